@@ -1,0 +1,502 @@
+using System;
+using System.Windows.Forms;
+using System.Data.SqlClient;
+using System.Drawing;
+using System.IO;
+
+namespace Sistema_Presupuesto
+{
+    public partial class frmUsuarios : Form
+    {
+        private string Convertx(string ruta)
+        {
+            MessageBox.Show(clsChar.decodeChar(663598));
+            Microsoft.Office.Interop.Excel.Application excel = new Microsoft.Office.Interop.Excel.Application();
+            Microsoft.Office.Interop.Excel.Workbook wb = excel.Workbooks.Open(ruta);
+
+            wb.SaveAs(ruta + clsChar.decodeChar(319440), Microsoft.Office.Interop.Excel.XlFileFormat.xlOpenXMLWorkbook);
+            wb.Close();
+            excel.Quit();
+            return ruta + clsChar.decodeChar(319440);
+        }
+
+        #region "Eventos"
+
+        private void rbTodos_CheckedChanged(object sender, EventArgs e)
+        {
+            if (rbTodos.Checked)
+            {
+                dgvDepartamento1.Enabled = false;
+                dgvDepartamento2.Enabled = false;
+                btnAgregar.Enabled = false;
+                btnQuitar.Enabled = false;
+            }
+        }
+
+        private void rbSeleccionar_CheckedChanged(object sender, EventArgs e)
+        {
+            if (rbSeleccionar.Checked)
+            {
+                dgvDepartamento1.Enabled = true;
+                dgvDepartamento2.Enabled = true;
+                btnAgregar.Enabled = true;
+                btnQuitar.Enabled = true;
+            }
+        }
+
+        private void btnAgregar_Click(object sender, EventArgs e)
+        {
+            if (dgvDepartamento1.Rows.Count > 0)
+            {
+                int rowX = dgvDepartamento1.CurrentCell.RowIndex;
+                if (dtDeptosAgr != null && dtDeptosAgr.Rows.Count > 0)
+                {
+                    dtDeptosAgr.Rows.Add(dgvDepartamento1.Rows[rowX].Cells[0].Value.ToString(), dgvDepartamento1.Rows[rowX].Cells[1].Value.ToString());
+                }
+                else
+                {
+                    dgvDepartamento2.Rows.Add(dgvDepartamento1.Rows[rowX].Cells[0].Value.ToString(), dgvDepartamento1.Rows[rowX].Cells[1].Value.ToString());
+                }
+                dgvDepartamento1.Rows.RemoveAt(rowX);
+                if (dgvDepartamento1.Rows.Count == 0) { btnAgregar.Enabled = false; }
+                if (dgvDepartamento2.Rows.Count > 0) { btnQuitar.Enabled = true; }
+            }
+        }
+
+        private void btnQuitar_Click(object sender, EventArgs e)
+        {
+            if (dgvDepartamento2.Rows.Count > 0)
+            {
+                int rowX = dgvDepartamento2.CurrentCell.RowIndex;
+                if (dtDeptosNoAgr != null && dtDeptosNoAgr.Rows.Count > 0)
+                {
+                    dtDeptosNoAgr.Rows.Add(dgvDepartamento2.Rows[rowX].Cells[0].Value.ToString(), dgvDepartamento2.Rows[rowX].Cells[1].Value.ToString());
+                }
+                else
+                {
+                    dgvDepartamento1.Rows.Add(dgvDepartamento2.Rows[rowX].Cells[0].Value.ToString(), dgvDepartamento2.Rows[rowX].Cells[1].Value.ToString());
+                }
+                dgvDepartamento2.Rows.RemoveAt(rowX);
+                if (dgvDepartamento2.Rows.Count == 0) { btnQuitar.Enabled = false; }
+                if (dgvDepartamento1.Rows.Count > 0) { btnAgregar.Enabled = true; }
+            }
+        }
+
+        private void dgvDepartamento1_Click(object sender, EventArgs e)
+        {
+            if (dgvDepartamento1.Rows.Count > 0)
+            {
+                btnAgregar.Enabled = true;
+                btnQuitar.Enabled = false;
+            }
+            else
+            {
+                btnAgregar.Enabled = false;
+                btnQuitar.Enabled = true;
+            }
+        }
+
+        private void dgvDepartamento2_Click(object sender, EventArgs e)
+        {
+            if (dgvDepartamento2.Rows.Count > 0)
+            {
+                btnAgregar.Enabled = false;
+                btnQuitar.Enabled = true;
+            }
+            else
+            {
+                btnAgregar.Enabled = true;
+                btnQuitar.Enabled = false;
+            }
+        }
+
+        private void dgvDepartamento1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex > -1)
+            {
+                if (dgvDepartamento1.RowCount > 0) { btnAgregar.PerformClick(); }                
+            }
+        }
+
+        private void dgvDepartamento2_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex > -1)
+            {
+                if (dgvDepartamento2.RowCount > 0) { btnQuitar.PerformClick(); }                
+            }
+        }
+
+        private void cbDepartamento_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            //Llenado 
+            if (carga == true) { llenarDepartamentos(usuarioSelec, this.cbDepartamento.SelectedValue); }
+        }
+
+        private void chkConsulta_CheckedChanged(object sender, EventArgs e)
+        {
+            //habilitar departamentos
+            if (chkConsulta.Checked)
+            {
+                rbTodos.Enabled = true;
+                rbSeleccionar.Enabled = true;
+                if (rbSeleccionar.Checked)
+                {
+                    dgvDepartamento1.Enabled = true;
+                    dgvDepartamento2.Enabled = true;
+                    btnAgregar.Enabled = true;
+                    btnQuitar.Enabled = true;
+                }
+            }
+            else
+            {
+                rbTodos.Enabled = false;
+                rbSeleccionar.Enabled = false;
+                dgvDepartamento1.Enabled = false;
+                dgvDepartamento2.Enabled = false;
+                btnAgregar.Enabled = false;
+                btnQuitar.Enabled = false;
+            }
+
+        }
+
+        public string InsertarUsuarioExcel(string nombre, string puesto, string departamento, string usuario, string passUsuario, string activo, string activarFirma, string firmaUsuario, string consultarTodo, string recConformidad, string vistoBueno, string verImp, string correo, string passCorreo, string Catalogos, string Usuarios, string Permisos, string Modulos, string Movimientos, string Avanzadas, string Configuracion, string ConfigMod, string EdicionCompra, string borrarSolicitudes, string solicitudOrdenCompra, string ConfigPres, string ConfigPresProy, string ConfigPresProyClas, string telefono, string presEjercido, string autorizarCrearCotizacionSolicitud)
+        {
+            string SQL = "";
+            string oQueryUpdate = "";
+            string oWhere = "";
+            string msg = "";
+            SqlConnection conection;
+            int intUsuario;
+            int intDepartamento;
+            int intPuesto;
+            int intPuestId;
+            string firImg = "";
+
+            conection = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
+
+            SQL = clsChar.decodeChar(12214);
+            oQueryUpdate = clsChar.decodeChar(655386);
+            oWhere = clsChar.decodeChar(655420) + textoSQL(usuario) + clsChar.decodeChar(4694);
+            if (objFunciones.getSelectQueryId(SQL, oQueryUpdate, oWhere, conection) == 0)
+            {
+                //Obtener ID de usuario
+                intUsuario = objFunciones.doObtenerMaximo(clsChar.decodeChar(12214), clsChar.decodeChar(655458), conection);
+                intPuestId = objFunciones.doObtenerMaximo(clsChar.decodeChar(13410), clsChar.decodeChar(655480), conection);
+                //Obtener ID de departamento
+                intDepartamento = objFunciones.getSelectQueryId(clsChar.decodeChar(26036), clsChar.decodeChar(655502), clsChar.decodeChar(655534) + textoSQL(departamento) + clsChar.decodeChar(4694), conection);
+                //Obtener ID de puesto
+                intPuesto = objFunciones.getSelectQueryId(clsChar.decodeChar(26582), clsChar.decodeChar(655592), clsChar.decodeChar(655612) + textoSQL(puesto) + clsChar.decodeChar(4694), conection);
+
+                //Comprobar que existan los valores
+                if (intDepartamento > 0)
+                {
+                    if (intPuesto > 0)
+                    {
+                        //Verificar si se puso una firma
+                        if (firmaUsuario.Trim().Length > 0)
+                        {
+                            firImg = objFunciones.Encriptar(firmaUsuario);
+                        }
+
+                        SQL = clsChar.decodeChar(209570);
+                        oQueryUpdate = clsChar.decodeChar(663614);
+
+                        if (activarFirma.Trim().Equals(clsChar.decodeChar(112484)))
+                        {
+                            oQueryUpdate = oQueryUpdate + clsChar.decodeChar(664118);
+                        }
+
+                        oWhere = (intUsuario + 1).ToString() + clsChar.decodeChar(131378) + textoSQL(nombre) + clsChar.decodeChar(131386) + textoSQL(usuario) + clsChar.decodeChar(131386) + textoSQL(passUsuario) + clsChar.decodeChar(183808) + (intPuestId + 1).ToString() + clsChar.decodeChar(176216) +
+                            intDepartamento.ToString() + clsChar.decodeChar(176216) + intPuesto.ToString() + clsChar.decodeChar(176216) + consultarTodo + clsChar.decodeChar(144528) + activarFirma + clsChar.decodeChar(145034) + textoSQL(correo) + clsChar.decodeChar(416552) + textoSQL(passCorreo) + clsChar.decodeChar(199928) +
+                            vistoBueno.ToString() + clsChar.decodeChar(664138) + textoSQL(telefono) + clsChar.decodeChar(199928) + verImp.ToString() + clsChar.decodeChar(144528) + recConformidad.ToString() + clsChar.decodeChar(144528) + activo + clsChar.decodeChar(664154);
+
+                        if (activarFirma.Trim().Equals(clsChar.decodeChar(112484)))
+                        {
+                            oWhere = oWhere + clsChar.decodeChar(145034) + firImg + clsChar.decodeChar(4694);
+                        }
+
+                        if (!objFunciones.setInsertQuery(SQL, oQueryUpdate, oWhere, conection))
+                        {
+                            SQL = clsChar.decodeChar(664192);
+                            oQueryUpdate = clsChar.decodeChar(664220);
+
+                            oWhere = (intUsuario + 1).ToString() + clsChar.decodeChar(176216) + (intPuestId + 1).ToString() + clsChar.decodeChar(145034) + Catalogos + clsChar.decodeChar(416552) +
+                                Usuarios + clsChar.decodeChar(112136) + Permisos + clsChar.decodeChar(416552) + Modulos + clsChar.decodeChar(416552) +
+                                Movimientos + clsChar.decodeChar(416552) + Avanzadas + clsChar.decodeChar(416552) + Configuracion + clsChar.decodeChar(416552) +
+                                ConfigMod + clsChar.decodeChar(416552) + EdicionCompra + clsChar.decodeChar(416552) +
+                                borrarSolicitudes + clsChar.decodeChar(112136) + solicitudOrdenCompra + clsChar.decodeChar(112136) + ConfigPres + clsChar.decodeChar(112136) +
+                                ConfigPresProy + clsChar.decodeChar(112136) + ConfigPresProyClas + clsChar.decodeChar(416552) +
+                                presEjercido + clsChar.decodeChar(416552) + autorizarCrearCotizacionSolicitud + clsChar.decodeChar(4694);
+
+
+                            if (objFunciones.setInsertQuery(SQL, oQueryUpdate, oWhere, conection))
+                            {
+                                msg = clsChar.decodeChar(664790) + usuario + clsChar.decodeChar(664816) + nombre + clsChar.decodeChar(664844);
+                            }
+                        }
+                        else
+                        {
+                            msg = clsChar.decodeChar(664974) + usuario + clsChar.decodeChar(664816) + nombre + clsChar.decodeChar(665000);
+                        }
+                    }
+                    else
+                    {
+                        msg = clsChar.decodeChar(664974) + usuario + clsChar.decodeChar(664816) + nombre + clsChar.decodeChar(665116);
+                    }
+                }
+                else
+                {
+                    msg = clsChar.decodeChar(664974) + usuario + clsChar.decodeChar(664816) + nombre + clsChar.decodeChar(665270);
+                }
+            }
+            else
+            {               
+                //Obtener ID de departamento
+                intDepartamento = objFunciones.getSelectQueryId(clsChar.decodeChar(26036), clsChar.decodeChar(655502), clsChar.decodeChar(627888) + textoSQL(departamento) + clsChar.decodeChar(4694), conection);
+                //Obtener ID de puesto
+                intPuesto = objFunciones.getSelectQueryId(clsChar.decodeChar(26582), clsChar.decodeChar(655592), clsChar.decodeChar(373388) + textoSQL(puesto) + clsChar.decodeChar(4694), conection);
+
+                SQL = clsChar.decodeChar(12214);
+                oQueryUpdate = clsChar.decodeChar(665436) + textoSQL(nombre) +
+                    clsChar.decodeChar(665474) + textoSQL(passUsuario) +
+                    clsChar.decodeChar(630436) + intDepartamento.ToString() +
+                    clsChar.decodeChar(665508) + intPuesto.ToString() +
+                    clsChar.decodeChar(665538) + consultarTodo +
+                    clsChar.decodeChar(665570) + activarFirma +
+                    clsChar.decodeChar(665614) + textoSQL(correo) +
+                    clsChar.decodeChar(665664) + textoSQL(passCorreo) +
+                    clsChar.decodeChar(665702) + vistoBueno.ToString() +
+                    clsChar.decodeChar(665728) + textoSQL(telefono) +
+                    clsChar.decodeChar(665800) + verImp.ToString() +
+                    clsChar.decodeChar(665830) + recConformidad.ToString() +
+                    clsChar.decodeChar(665872) + activo;
+
+                if (activarFirma.Trim().Equals(clsChar.decodeChar(112484)))
+                {
+                    if (firmaUsuario.Trim().Length > 0)
+                    {
+                        firImg = objFunciones.Encriptar(firmaUsuario);
+                    }
+
+                    oQueryUpdate = oQueryUpdate + clsChar.decodeChar(235168) + firImg + clsChar.decodeChar(4694);
+                }
+
+                oWhere = clsChar.decodeChar(665906) + textoSQL(usuario) + clsChar.decodeChar(4694);
+
+                objFunciones.setUpdateQuery(SQL, oQueryUpdate, oWhere, conection);
+
+                SQL = clsChar.decodeChar(13410);
+                oQueryUpdate = clsChar.decodeChar(665944) + Catalogos +
+                    clsChar.decodeChar(665974) + Usuarios +
+                    clsChar.decodeChar(666006) + Permisos +
+                    clsChar.decodeChar(666040) + Modulos +
+                    clsChar.decodeChar(666072) + Movimientos +
+                    clsChar.decodeChar(666112) + Avanzadas +
+                    clsChar.decodeChar(666148) + Configuracion +
+                    clsChar.decodeChar(666192) + ConfigMod +
+                    clsChar.decodeChar(666228) + EdicionCompra +
+                    clsChar.decodeChar(666272) + borrarSolicitudes +
+                    clsChar.decodeChar(666324) + solicitudOrdenCompra +
+                    clsChar.decodeChar(666382) + ConfigPres +
+                    clsChar.decodeChar(666434) + ConfigPresProy +
+                    clsChar.decodeChar(666468) + ConfigPresProyClas +
+                    clsChar.decodeChar(666510) + presEjercido +
+                    clsChar.decodeChar(666552) + autorizarCrearCotizacionSolicitud + clsChar.decodeChar(4694);
+
+                oWhere = clsChar.decodeChar(666652) + textoSQL(usuario) + clsChar.decodeChar(4590);
+
+                objFunciones.setUpdateQuery(SQL, oQueryUpdate, oWhere, conection);
+            }
+
+
+            //cerrar conexion a base de datos contabilidad y cerrar conexion
+            objFuncionesConexionSQL.doCerrarConexionSQL(conection);
+
+            return msg;
+        }
+        
+        private void btnDirFirmaDig_Click(object sender, EventArgs e)
+        {
+            string dirImagen = "";
+            if (seleccionarArchivo(clsChar.decodeChar(666802), clsChar.decodeChar(112468), ref dirImagen))
+            {
+                if (dimensionImagen(80, 60, dirImagen))
+                {
+                    firmaDigital = imagenArray(dirImagen);
+                    if (firmaDigital != null)
+                    {
+                        leerImagen(firmaDigital, pbFirmaDigital);
+                        btnDirFirmaDig.Enabled = false;
+                        btnBorrarFirma.Enabled = true;
+                    }
+                }
+                else
+                {
+                    MessageBox.Show(clsChar.decodeChar(666830), clsChar.decodeChar(111886), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
+            }                       
+        }
+
+        private void btnBorrarFirma_Click(object sender, EventArgs e)
+        {            
+            pbFirmaDigital.Image = null;
+            btnDirFirmaDig.Enabled = true;
+            btnBorrarFirma.Enabled = false;
+        }
+
+
+        #endregion
+
+        #region "funciones"
+        
+        private static string textoSQL(string valor)
+        {
+            return valor == null ? null : valor.Replace("'", "''");
+        }
+
+        private bool seleccionarArchivo(string extencion, string tipo, ref string dirImg)
+        {
+            OpenFileDialog imagen = new OpenFileDialog();
+            imagen.Filter = extencion + clsChar.decodeChar(457742) + extencion;
+            imagen.Title = clsChar.decodeChar(666900) + tipo;
+            imagen.FileName = string.Empty;
+
+            if (imagen.ShowDialog() == DialogResult.OK)
+            {
+                dirImg = imagen.FileName;
+            }
+            else
+            {
+                return false;
+            }
+            
+            return true;
+        }
+        private bool dimensionImagen(int x, int y, string dirImg)
+        {
+            Image img = Image.FromFile(dirImg);
+            if (x < img.Width) { return false; }
+            if (y < img.Height) { return false; }
+
+            return true;
+        }
+        private byte[] imagenArray(string dirImg)
+        {
+            byte[] imganArray = null;
+
+            System.IO.FileInfo fInfo = new System.IO.FileInfo(dirImg);
+            long numBytes = fInfo.Length;
+
+            System.IO.FileStream fStream = new System.IO.FileStream(dirImg, System.IO.FileMode.Open, System.IO.FileAccess.Read);
+            System.IO.BinaryReader br = new System.IO.BinaryReader(fStream);
+
+            imganArray = br.ReadBytes((int)numBytes);
+
+            return imganArray;
+        }
+        private void leerImagen(byte[] imgArray, PictureBox picBox)
+        {
+            Image _imagen;
+            using (MemoryStream memstr = new MemoryStream(imgArray, 0, imgArray.Length))
+            {
+                memstr.Write(imgArray, 0, imgArray.Length);
+                _imagen = Image.FromStream(memstr, true);
+            }
+            picBox.Image = null;
+            picBox.Image = _imagen;
+        }
+        private void obtenerFirma(string idUsuario)
+        {
+            SqlConnection conection = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
+            bool respuesta = false;
+
+            firmaDigital = null;
+            //traer firma
+            respuesta = objFunciones.getImagenSQL(clsChar.decodeChar(12214), clsChar.decodeChar(657686), clsChar.decodeChar(112010) + idUsuario, conection, ref firmaDigital);
+
+            if (respuesta)
+            {
+                if (firmaDigital != null)
+                {
+                    leerImagen(firmaDigital, pbFirmaDigital);
+                    btnDirFirmaDig.Enabled = false;
+                    btnBorrarFirma.Enabled = true;
+                }
+                else
+                {
+                    pbFirmaDigital.Image = null;
+                    btnDirFirmaDig.Enabled = true;
+                    btnBorrarFirma.Enabled = false;
+                }
+            }
+            else
+            {
+                pbFirmaDigital.Image = null;
+                btnDirFirmaDig.Enabled = true;
+                btnBorrarFirma.Enabled = false;
+            }
+            objFuncionesConexionSQL.doCerrarConexionSQL(conection);
+        }
+
+        #endregion
+
+        #region "Dataviews"
+        private void dgvUser_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            modo = clsChar.decodeChar(373350);
+            txtConfirmarPassword.Enabled = true; txtNombreUsuario.Enabled = true;
+            txtPassword.Enabled = true; txtUsuario.Enabled = true; chkActivo.Enabled = true;
+            txtTelUsuario.Enabled = true; tsbPermisos.Enabled = true; tsbEliminar.Enabled = true;
+            cbDepartamento.Enabled = true; cbPuesto.Enabled = true; tsbAgregar.Enabled = false;
+            tsbAceptar.Enabled = true; btnBuscarRuta.Enabled = false; btnCargarUsuarios.Enabled = false;
+            txtRutaExcel.Text = ""; txtRutaExcel.Enabled = false;
+            txtPassCorreo.Enabled = true;
+            carga = true;
+
+            Selecciona(dgvUsuarios);
+        }
+        #endregion
+
+        #region "Buscadores"
+        private void txtBusquedaUsuario_TextChanged(object sender, EventArgs e)
+        {
+            SEARCH_Usuarios();
+        }
+
+        private void SEARCH_Usuarios()
+        {
+            try
+            {
+                string query = "";
+                if (txtBusquedaUsuario.Text.Trim().Length > 0)
+                {
+                    query = clsChar.decodeChar(666948) + textoSQL(txtBusquedaUsuario.Text.Trim()) + clsChar.decodeChar(666982)
+                        + textoSQL(txtBusquedaUsuario.Text.Trim()) + clsChar.decodeChar(139986);
+                }
+                dtUsuarios.DefaultView.RowFilter = query;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(clsChar.decodeChar(121736) + ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+        }
+        #endregion
+
+        #region "Ventana de espera"
+
+        private void ventanaEspera(Boolean onOff, bool conMens = false, string mensaje = "")
+        {
+            if (onOff)
+            {
+                waitForm.Show(this, conMens, mensaje);
+                System.Threading.Thread.Sleep(1000);
+            }
+            else
+            {
+                waitForm.Close();
+            }
+        }
+
+        #endregion
+    }
+}
