@@ -8,50 +8,6 @@ namespace Sistema_Presupuesto
 {
     public partial class frmCompra : Form
     {
-        private string empresa;
-        private int idUsuario;
-        private int idDepartamentoCorreo;
-        private clsFuncionesConexionSQL objFuncionesConexionSQL;
-        private clsFunciones objFunciones;
-        private string modo;
-        private string idCompra;
-        private DataGridView dgvCotizaciones;
-        private DataGridView dgvDetalle1;
-        private TextBox txtTotal1;
-        private Button btnCalcula;
-        private TextBox txtImporte1;
-        private RadioButton rbtnDolares1;
-        private RadioButton rbtnPesos1;
-        private RadioButton rbtnDolares2;
-        private RadioButton rbtnPesos2;
-        private TextBox txtImporte2;
-        private DataGridView dgvDetalle2;
-        private RadioButton rbtnDolares3;
-        private RadioButton rbtnPesos3;
-        private TextBox txtImporte3;
-        private DataGridView dgvDetalle3;
-        private RadioButton rbtnDolares4;
-        private RadioButton rbtnPesos4;
-        private TextBox txtImporte4;
-        private DataGridView dgvDetalle4;
-        private RadioButton rbtnDolares5;
-        private RadioButton rbtnPesos5;
-        private TextBox txtImporte5;
-        private DataGridView dgvDetalle5;
-        private TextBox txtTC1;
-        private TextBox txtTC2;
-        private TextBox txtTC3;
-        private TextBox txtTC4;
-        private TextBox txtTC5;
-        public ToolStripMenuItem tsmiAsignarCuenta;
-        public ToolStripMenuItem tsmiAutorizar;
-        private ToolStripMenuItem tsmiRechazar;
-        private ToolStripMenuItem tsmiAceptarCambio;
-        private Label lblModoEdicion1;
-        private Label lblModoEdicion2;
-        private Label lblModoEdicion3;
-        private Label lblModoEdicion4;
-        private Label lblModoEdicion5;
 
         private void tsmGenerar_Click(object sender, EventArgs e)
         {

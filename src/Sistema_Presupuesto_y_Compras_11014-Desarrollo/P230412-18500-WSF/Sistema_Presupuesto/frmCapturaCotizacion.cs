@@ -10,7 +10,6 @@ namespace Sistema_Presupuesto
     public partial class frmCapturaCotizacion : Form
     {
         ///////////////***********VARIABLE DE ASIGNACION DE ALMACEN DEL PROYECTO*********************///////////////
-        string almacenPred = "";
         
         //******************DESHABILITAR CONTROLES DE PRESUPUESTO SEGUN CONFIGURACIÓN*********************//
         private void SELECT_MovimientosCotizacion()
