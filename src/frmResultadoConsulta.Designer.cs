@@ -38,7 +38,7 @@ namespace Sistema_Presupuesto
             this.dgridConsulta.BackgroundColor = System.Drawing.Color.White;
             estiloEncabezadoColumnas.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             estiloEncabezadoColumnas.BackColor = System.Drawing.SystemColors.Control;
-            estiloEncabezadoColumnas.Font = new System.Drawing.Font("<130144>", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            estiloEncabezadoColumnas.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             estiloEncabezadoColumnas.ForeColor = System.Drawing.SystemColors.WindowText;
             estiloEncabezadoColumnas.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             estiloEncabezadoColumnas.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
@@ -47,7 +47,7 @@ namespace Sistema_Presupuesto
             this.dgridConsulta.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             estiloCeldas.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             estiloCeldas.BackColor = System.Drawing.SystemColors.Window;
-            estiloCeldas.Font = new System.Drawing.Font("<130144>", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            estiloCeldas.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             estiloCeldas.ForeColor = System.Drawing.SystemColors.ControlText;
             estiloCeldas.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             estiloCeldas.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
@@ -55,11 +55,11 @@ namespace Sistema_Presupuesto
             this.dgridConsulta.DefaultCellStyle = estiloCeldas;
             this.dgridConsulta.Location = new System.Drawing.Point(12, 103);
             this.dgridConsulta.MultiSelect = false;
-            this.dgridConsulta.Name = "<608158>";
+            this.dgridConsulta.Name = "dgridConsulta";
             this.dgridConsulta.ReadOnly = true;
             estiloEncabezadoFilas.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             estiloEncabezadoFilas.BackColor = System.Drawing.SystemColors.Control;
-            estiloEncabezadoFilas.Font = new System.Drawing.Font("<130144>", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            estiloEncabezadoFilas.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             estiloEncabezadoFilas.ForeColor = System.Drawing.SystemColors.WindowText;
             estiloEncabezadoFilas.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             estiloEncabezadoFilas.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
@@ -73,17 +73,17 @@ namespace Sistema_Presupuesto
             // 
             // ltablaBusqueda
             // 
-            this.ltablaBusqueda.Font = new System.Drawing.Font("<130144>", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.ltablaBusqueda.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.ltablaBusqueda.Location = new System.Drawing.Point(8, 68);
-            this.ltablaBusqueda.Name = "<608188>";
+            this.ltablaBusqueda.Name = "ltablaBusqueda";
             this.ltablaBusqueda.Size = new System.Drawing.Size(201, 27);
             this.ltablaBusqueda.TabIndex = 1;
             // 
             // txtBuscar
             // 
-            this.txtBuscar.Font = new System.Drawing.Font("<130144>", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtBuscar.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtBuscar.Location = new System.Drawing.Point(215, 68);
-            this.txtBuscar.Name = "<131818>";
+            this.txtBuscar.Name = "txtBuscar";
             this.txtBuscar.Size = new System.Drawing.Size(252, 29);
             this.txtBuscar.TabIndex = 3;
             this.txtBuscar.TextChanged += new System.EventHandler(this.txtBuscar_TextChanged);
@@ -96,29 +96,29 @@ namespace Sistema_Presupuesto
             this.tsbBusqueda,
             this.tsbcerrarBusqueda});
             this.toolStrip1.Location = new System.Drawing.Point(0, 0);
-            this.toolStrip1.Name = "<130206>";
+            this.toolStrip1.Name = "toolStrip1";
             this.toolStrip1.Size = new System.Drawing.Size(481, 53);
             this.toolStrip1.TabIndex = 4;
-            this.toolStrip1.Text = "<130206>";
+            this.toolStrip1.Text = "toolStrip1";
             // 
             // tsbBusqueda
             // 
-            this.tsbBusqueda.Font = new System.Drawing.Font("<129532>", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.tsbBusqueda.Font = new System.Drawing.Font("Microsoft Sans Serif", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.tsbBusqueda.Image = global::Sistema_Presupuesto.Properties.Resources.BuscarL;
             this.tsbBusqueda.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-            this.tsbBusqueda.Name = "<608220>";
+            this.tsbBusqueda.Name = "tsbBusqueda";
             this.tsbBusqueda.Size = new System.Drawing.Size(145, 50);
-            this.tsbBusqueda.Text = "<402998>";
+            this.tsbBusqueda.Text = "Búsqueda";
             // 
             // tsbcerrarBusqueda
             // 
             this.tsbcerrarBusqueda.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
-            this.tsbcerrarBusqueda.Font = new System.Drawing.Font("<130144>", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.tsbcerrarBusqueda.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.tsbcerrarBusqueda.Image = global::Sistema_Presupuesto.Properties.Resources.cancelar;
             this.tsbcerrarBusqueda.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.tsbcerrarBusqueda.Name = "<608246>";
+            this.tsbcerrarBusqueda.Name = "tsbcerrarBusqueda";
             this.tsbcerrarBusqueda.Size = new System.Drawing.Size(74, 50);
-            this.tsbcerrarBusqueda.Text = "<126256>";
+            this.tsbcerrarBusqueda.Text = "Cerrar";
             this.tsbcerrarBusqueda.Click += new System.EventHandler(this.tsbcerrarBusqueda_Click);
             // 
             // frmResultadoConsulta
@@ -132,8 +132,8 @@ namespace Sistema_Presupuesto
             this.Controls.Add(this.txtBuscar);
             this.Controls.Add(this.ltablaBusqueda);
             this.Controls.Add(this.dgridConsulta);
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("<130874>")));
-            this.Name = "<608284>";
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.Name = "frmResultadoConsulta";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Load += new System.EventHandler(this.frmResultadoConsulta_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dgridConsulta)).EndInit();

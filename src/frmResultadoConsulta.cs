@@ -32,11 +32,11 @@ namespace Sistema_Presupuesto
             ltablaBusqueda.Text = recibeEtiqueta;
             dgridConsulta.DataSource = recibeDT;
 
-            if (recibeEtiqueta == "<128016>")
+            if (recibeEtiqueta == "Productos")
             {
                 dgridConsulta.Columns[0].Visible = false;
             }
-            if (recibeEtiqueta == "<126150>")
+            if (recibeEtiqueta == "Almacenes")
             {
                 dgridConsulta.Columns[0].Visible = false;
             }
@@ -55,7 +55,7 @@ namespace Sistema_Presupuesto
 
         private void dgridConsulta_DoubleClick(object sender, EventArgs e)
         {
-            if (ltablaBusqueda.Text != "<128016>" && dgridConsulta.CurrentRow != null)
+            if (ltablaBusqueda.Text != "Productos" && dgridConsulta.CurrentRow != null)
             {
                 int columnaID = Convert.ToInt32(dgridConsulta.CurrentRow.Cells[0].Value.ToString());
                 idBusqueda = columnaID;
@@ -74,12 +74,12 @@ namespace Sistema_Presupuesto
             DataTable dt = (DataTable)dgridConsulta.DataSource;
             string texto = txtBuscar.Text.Trim().Replace("'", "''");
 
-            if (ltablaBusqueda.Text == "<114248>")
-                dt.DefaultView.RowFilter = string.Format("<608064>", dt.Columns[dt.Columns.Count - 1], texto) + "<608146>" + string.Format("<608064>", dt.Columns[1], texto) + "<608146>" + string.Format("<608064>", dt.Columns[2], texto) + "<608146>" + string.Format("<608064>", dt.Columns[3], texto);
-            else if (ltablaBusqueda.Text == "<128016>")
-                dt.DefaultView.RowFilter = string.Format("<608064>", dt.Columns[dt.Columns.Count - 1], texto) + "<608146>" + string.Format("<608064>", dt.Columns[1], texto) + "<608146>" + string.Format("<608064>", dt.Columns[2], texto) + "<608146>" + string.Format("<608064>", dt.Columns[3], texto);
+            if (ltablaBusqueda.Text == "Presupuestos")
+                dt.DefaultView.RowFilter = string.Format("CONVERT([{0}],System.String)LIKE'%{1}%'", dt.Columns[dt.Columns.Count - 1], texto) + " OR " + string.Format("CONVERT([{0}],System.String)LIKE'%{1}%'", dt.Columns[1], texto) + " OR " + string.Format("CONVERT([{0}],System.String)LIKE'%{1}%'", dt.Columns[2], texto) + " OR " + string.Format("CONVERT([{0}],System.String)LIKE'%{1}%'", dt.Columns[3], texto);
+            else if (ltablaBusqueda.Text == "Productos")
+                dt.DefaultView.RowFilter = string.Format("CONVERT([{0}],System.String)LIKE'%{1}%'", dt.Columns[dt.Columns.Count - 1], texto) + " OR " + string.Format("CONVERT([{0}],System.String)LIKE'%{1}%'", dt.Columns[1], texto) + " OR " + string.Format("CONVERT([{0}],System.String)LIKE'%{1}%'", dt.Columns[2], texto) + " OR " + string.Format("CONVERT([{0}],System.String)LIKE'%{1}%'", dt.Columns[3], texto);
             else
-                dt.DefaultView.RowFilter = string.Format("<608064>", dt.Columns[dt.Columns.Count - 1], texto) + "<608146>" + string.Format("<608064>", dt.Columns[1], texto);
+                dt.DefaultView.RowFilter = string.Format("CONVERT([{0}],System.String)LIKE'%{1}%'", dt.Columns[dt.Columns.Count - 1], texto) + " OR " + string.Format("CONVERT([{0}],System.String)LIKE'%{1}%'", dt.Columns[1], texto);
         }
 
         private void txtBuscar_KeyPress(object sender, KeyPressEventArgs e)

@@ -470,5 +470,8 @@ namespace Sistema_Presupuesto
                 MessageBox.Show("No tiene instalado Crystal Reports, por lo tanto no puede reenviar una orden de compra.", "Atención!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
+
+        private const string CLCON_CT_ID = "COMERCIAL";
+        private const string STAT_VISUALIZAR = "visual";
     }
 }

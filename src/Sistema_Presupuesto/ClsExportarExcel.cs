@@ -301,5 +301,115 @@ namespace Sistema_Presupuesto
 
             return 0;
         }
+            public string exportarCompCot(System.Data.DataTable dtCotizaciones, string nomEmpresa, int idSol)
+        {
+            return guardarExcel("Comparativo de Cotizaciones", nomEmpresa, "Comparativo de Cotizaciones - Solicitud " + idSol.ToString(),
+                null, dtCotizaciones, false, "ComparativoCotizaciones_" + idSol.ToString());
+        }
+
+        public string exportarPresProy(System.Data.DataTable dtCabecera, System.Data.DataTable dtMovimientos, string nomEmpresa, string codigoProyecto)
+        {
+            return guardarExcel("Presupuesto Proyecto", nomEmpresa, "Presupuesto del Proyecto " + codigoProyecto,
+                dtCabecera, dtMovimientos, true, "PresupuestoProyecto_" + codigoProyecto);
+        }
+
+        public string exportarPresProyClas(System.Data.DataTable dtCabecera, System.Data.DataTable dtMovimientos, string nomEmpresa, string codigoProyecto)
+        {
+            return guardarExcel("Presupuesto Clasificacion", nomEmpresa, "Presupuesto del Proyecto " + codigoProyecto + " por Clasificacion",
+                dtCabecera, dtMovimientos, true, "PresupuestoProyectoClasificacion_" + codigoProyecto);
+        }
+
+        public string GENERATE_ReporteExcelUsuarios(System.Data.DataTable dtUsuarios)
+        {
+            return guardarExcel("Usuarios", "", "Reporte de Usuarios", null, dtUsuarios, true, "ReporteUsuarios");
+        }
+
+        private string guardarExcel(string hoja, string empresa, string titulo, System.Data.DataTable dtCabecera,
+            System.Data.DataTable dtDatos, bool conEncabezados, string nombreArchivo)
+        {
+            string carpeta = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "Resultados de busqueda");
+            foreach (char c in Path.GetInvalidFileNameChars()) nombreArchivo = nombreArchivo.Replace(c, '_');
+            string ruta = Path.Combine(carpeta, nombreArchivo + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".xlsx");
+            try
+            {
+                Directory.CreateDirectory(carpeta);
+                using (OfficeOpenXml.ExcelPackage paquete = new OfficeOpenXml.ExcelPackage())
+                {
+                    OfficeOpenXml.ExcelWorksheet ws = paquete.Workbook.Worksheets.Add(hoja);
+                    int fila = 1;
+                    if (!string.IsNullOrEmpty(empresa))
+                    {
+                        ws.Cells[fila, 1].Value = empresa;
+                        ws.Cells[fila++, 1].Style.Font.Bold = true;
+                    }
+                    ws.Cells[fila, 1].Value = titulo;
+                    ws.Cells[fila, 1].Style.Font.Bold = true;
+                    ws.Cells[fila++, 1].Style.Font.Size = 14;
+                    fila++;
+                    if (dtCabecera != null && dtCabecera.Rows.Count > 0)
+                    {
+                        foreach (System.Data.DataColumn col in dtCabecera.Columns)
+                        {
+                            ws.Cells[fila, 1].Value = col.ColumnName;
+                            ws.Cells[fila, 1].Style.Font.Bold = true;
+                            ws.Cells[fila++, 2].Value = valorCelda(dtCabecera.Rows[0][col]);
+                        }
+                        fila++;
+                    }
+                    if (dtDatos != null)
+                    {
+                        int filaEncabezado = fila;
+                        if (conEncabezados)
+                        {
+                            for (int j = 0; j < dtDatos.Columns.Count; j++) ws.Cells[fila, j + 1].Value = dtDatos.Columns[j].ColumnName;
+                            if (dtDatos.Columns.Count > 0)
+                            {
+                                OfficeOpenXml.ExcelRange encabezado = ws.Cells[fila, 1, fila, dtDatos.Columns.Count];
+                                encabezado.Style.Font.Bold = true;
+                                encabezado.Style.Fill.PatternType = OfficeOpenXml.Style.ExcelFillStyle.Solid;
+                                encabezado.Style.Fill.BackgroundColor.SetColor(System.Drawing.Color.LightGray);
+                            }
+                            fila++;
+                        }
+                        foreach (System.Data.DataRow row in dtDatos.Rows)
+                        {
+                            for (int j = 0; j < dtDatos.Columns.Count; j++) ws.Cells[fila, j + 1].Value = valorCelda(row[j]);
+                            fila++;
+                        }
+                        if (conEncabezados && dtDatos.Columns.Count > 0) ws.View.FreezePanes(filaEncabezado + 1, 1);
+                    }
+                    if (ws.Dimension != null) ws.Cells[ws.Dimension.Address].AutoFitColumns();
+                    ws.View.ShowGridLines = false;
+                    paquete.SaveAs(new FileInfo(ruta));
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("No se pudo generar el archivo de Excel: " + ex.Message, "Mensaje del Sistema", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return "";
+            }
+            try
+            {
+                Process.Start(ruta);
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("Archivo generado en: " + ruta, "Mensaje del Sistema", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            return ruta;
+        }
+
+        private static object valorCelda(object valor)
+        {
+            if (valor == null || valor == DBNull.Value) return "";
+            if (valor is DateTime)
+            {
+                DateTime f = (DateTime)valor;
+                return f.TimeOfDay == TimeSpan.Zero ? f.ToString("dd/MM/yyyy") : f.ToString("dd/MM/yyyy HH:mm:ss");
+            }
+            if (valor is string || valor is bool || valor is decimal || valor is double
+                || valor is float || valor is int || valor is long || valor is short || valor is byte) return valor;
+            return valor.ToString();
+        }
     }
 }

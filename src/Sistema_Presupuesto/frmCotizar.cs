@@ -579,5 +579,8 @@ namespace Sistema_Presupuesto
             dgvDetalleProv5 = null;
             actualizarProveedoresSeleccionados();
         }
+
+        private const string OPCION_SOLICITUDES = "Solicitud";
+        private const string OPCION_COTIZACION = "Cotizacion";
     }
 }

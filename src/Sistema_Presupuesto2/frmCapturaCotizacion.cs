@@ -484,5 +484,28 @@ namespace Sistema_Presupuesto
                 tsbCancelarCotizacionC.PerformClick();                
             }
         }
+
+        private int GenerarOrdendeCompraSQL(int idDocumentoComercial, string estado)
+        {
+            int idCot;
+            int.TryParse(txtCotizacion.Text, out idCot);
+            SqlConnection conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
+            if (conexion == null) return 0;
+            int idOrden = objFunciones.doObtenerMaximo("OrdenesCompra", "IDOrdenCompra", conexion) + 1;
+            bool error = objFunciones.setInsertQuery("OrdenesCompra", "IDOrdenCompra, cotizacion, IDDocumentoAlmacen, EstatusAprobacionEPC",
+                idOrden.ToString() + ", " + idCot.ToString() + ", " + idDocumentoComercial.ToString() + ", '" + comillas(estado) + "'", conexion);
+            objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
+            return error ? 0 : idOrden;
+        }
+
+        private void agregarRegistroAutorizacion(int idOrdenCompra)
+        {
+            SqlConnection conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
+            if (conexion == null) return;
+            int max = objFunciones.doObtenerMaximo("AUTORIZACIONES", "ID_AUTORIZACION", conexion) + 1;
+            objFunciones.setInsertQuery("AUTORIZACIONES", "ID_AUTORIZACION, ID_ORDEN_COMPRA, ID_USUARIO",
+                max.ToString() + "," + idOrdenCompra.ToString() + "," + idUsuario.ToString(), conexion);
+            objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
+        }
     }
 }

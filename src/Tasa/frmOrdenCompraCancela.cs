@@ -526,5 +526,8 @@ namespace Sistema_Presupuesto
             activarBoton();
         }
         #endregion
+
+        private const string sOCFuente = "OrdenesCompra";
+        private const string dDetalleOrdenCompra = "DetalleOrdenCompra";
     }
 }

@@ -13,9 +13,9 @@ namespace Sistema_Presupuesto
         {
             SqlConnection conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
 
-            dtUsuariosPr = objFunciones.getSelectQueryBusquedaGrid("per_nombres + CHAR(32) + per_apellidos as Nombres, CONVERT(int,per_codigo_persona) AS codigo_persona, per_fecha_nacimiento as Fecha_Nacimiento" +
+            dtUsuariosPr = objFunciones.getSelectQueryBusquedaGrid("persona", "per_nombres + CHAR(32) + per_apellidos as Nombres, CONVERT(int,per_codigo_persona) AS codigo_persona, per_fecha_nacimiento as Fecha_Nacimiento" +
                                             ",per_identificacion as Identificacion, Serie_empleado as Num_Empleado, per_salario as salario, IFNULL(per_correo_electronico,'') as Correo, IFNULL(per_telefono,'NO EXISTE') " +
-                                            " as telefono, IFNULL(per_password,'') as Password, per_cargo as Cargo, estado_nombre as Estado, IFNULL(per_clave_acceso, '') as Clave_Acceso", "persona", conexion);
+                                            " as telefono, IFNULL(per_password,'') as Password, per_cargo as Cargo, estado_nombre as Estado, IFNULL(per_clave_acceso, '') as Clave_Acceso", "1=1", conexion);
             objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
 
             if (dtUsuariosPr != null && dtUsuariosPr.Rows.Count > 0)

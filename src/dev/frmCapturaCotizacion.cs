@@ -273,5 +273,10 @@ namespace Sistema_Presupuesto
             }
         }
         #endregion
+
+        private string comillas(string texto)
+        {
+            return (texto ?? "").Replace("'", "''");
+        }
     }//FIN DEL frmCapturaCotizacon
 }//FIN DE namespace Sistema_Presupuesto

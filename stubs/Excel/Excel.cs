@@ -42,7 +42,10 @@ namespace Microsoft.Office.Interop.Excel
             return Agregar(paquete);
         }
 
-        public Workbook Open(string Filename)
+        public Workbook Open(string Filename, object UpdateLinks = null, object ReadOnly = null, object Format = null,
+            object Password = null, object WriteResPassword = null, object IgnoreReadOnlyRecommended = null, object Origin = null,
+            object Delimiter = null, object Editable = null, object Notify = null, object Converter = null, object AddToMru = null,
+            object Local = null, object CorruptLoad = null)
         {
             if (!Path.GetExtension(Filename).Equals(".xls", StringComparison.OrdinalIgnoreCase))
                 return Agregar(new ExcelPackage(new FileInfo(Filename)));
@@ -102,7 +105,7 @@ namespace Microsoft.Office.Interop.Excel
             Paquete.SaveAs(new FileInfo((string)Filename));
         }
 
-        public void Close() { Paquete.Dispose(); }
+        public void Close(object SaveChanges = null, object Filename = null, object RouteWorkbook = null) { Paquete.Dispose(); }
     }
 
     public class Sheets

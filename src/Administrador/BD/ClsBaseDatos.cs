@@ -55,8 +55,8 @@ namespace Sistema_Presupuesto
                 objFunciones.CrearBaseD(CREATE_Tabla_DORRIMEXRegClasificacionesSP(), cnn_sql_server);
                 objFunciones.CrearBaseD(CREATE_Tabla_AYAregExistencias(), cnn_sql_server);
                 objFunciones.CrearBaseD(CREATE_Tabla_DORRIMEXConfiguracionNotificacion(),cnn_sql_server);
-                objFunciones.CrearBaseD(CREATE_Tabla_DORRIMEXPresupuestoEjercido(), cnn_sql_server);
-                objFunciones.CrearBaseD(CREATE_Tabla_DORRIMEXMovimientosPresupuestoEjercido(), cnn_sql_server);
+                objFunciones.CrearBaseD(CREATE_Tabla_AYAPresupuestoEjercido(), cnn_sql_server);
+                objFunciones.CrearBaseD(CREATE_Tabla_AYAMovimientosPresupuestoEjercido(), cnn_sql_server);
 
                 objFunciones.CrearBaseD(CREATE_PROCEDURE_paginacionProducto(), cnn_sql_server);
                 objFunciones.CrearBaseD(ALTER_PROCEDURE_paginacionProducto(), cnn_sql_server);
@@ -107,14 +107,14 @@ namespace Sistema_Presupuesto
                     strSQL.AppendLine(ActualizacionTablas.ALTER_Tabla_ordenCompraDORRIMEX_2());
                     strSQL.AppendLine(ActualizacionTablas.ALTER_Tabla_ordenCompraDORRIMEX_3());
                     strSQL.AppendLine(ActualizacionTablas.ALTER_Tabla_ordenCompraDORRIMEX_4());
-                    strSQL.AppendLine(ActualizacionTablas.CREATE_Tabla_DORRIMEXDepartamentosUsuario());
-                    strSQL.AppendLine(ActualizacionTablas.CREATE_Tabla_DORRIMEXDocsRechazados());
+                    strSQL.AppendLine(CREATE_Tabla_DORRIMEXDepartamentosUsuario());
+                    strSQL.AppendLine(CREATE_Tabla_DORRIMEXDocsRechazados());
                     strSQL.AppendLine(CREATE_PROCEDURE_paginacionProducto());
-                    strSQL.AppendLine(ActualizacionTablas.ALTER_PROCEDURE_paginacionProducto());
-                    strSQL.AppendLine(ActualizacionTablas.INSERT_Tabla_DepartamentosDORRIMEX());
-                    strSQL.AppendLine(ActualizacionTablas.INSERT_Tabla_PermisosDORRIMEX());
-                    strSQL.AppendLine(ActualizacionTablas.INSERT_Tabla_PuestosDORRIMEX());
-                    strSQL.AppendLine(ActualizacionTablas.INSERT_Tabla_UsuariosSP_DORRIMEX());
+                    strSQL.AppendLine(ALTER_PROCEDURE_paginacionProducto());
+                    strSQL.AppendLine(INSERT_TABLE_DepartamentosDORRIMEX());
+                    strSQL.AppendLine(INSERT_TABLE_PermisosDORRIMEX());
+                    strSQL.AppendLine(INSERT_TABLE_PuestosDORRIMEX());
+                    strSQL.AppendLine(INSERT_TABLE_UsuariosSP_DORRIMEX());
                     objFunciones.CrearBaseD(strSQL.ToString(), cnn_sql_server);
                     objFunciones.setUpdateQuery(ActualizacionTablas.ALTER_Tabla_SolicitudesDORRIMEX_2(), ActualizacionTablas.ALTER_Tabla_SolicitudesDORRIMEX_3(), "", cnn_sql_server);
                     iNumeroColumnas = objFunciones.getSelectQueryUnidad("referencia", "DORRIMEXSolicitudes", "COUNT(*) (Número)", cnn_sql_server);
@@ -139,8 +139,8 @@ namespace Sistema_Presupuesto
                 {
                     StringBuilder strSQL = new StringBuilder();
                     strSQL.AppendLine(CREATE_Tabla_DORRIMEXDepartamentosUsuario());
-                    strSQL.AppendLine(ActualizacionTablas.INSERT_Tabla_DepartamentosDORRIMEX());
-                    strSQL.AppendLine(ActualizacionTablas.INSERT_Tabla_PermisosDORRIMEX());
+                    strSQL.AppendLine(INSERT_TABLE_DepartamentosDORRIMEX());
+                    strSQL.AppendLine(INSERT_TABLE_PermisosDORRIMEX());
                     objFunciones.CrearBaseD(strSQL.ToString(), cnn_sql_server);
                     objFunciones.setUpdateQuery(ActualizacionTablas.ALTER_Tabla_SolicitudesDORRIMEX_2(), ActualizacionTablas.ALTER_Tabla_SolicitudesDORRIMEX_3(), "", cnn_sql_server);
                 }

@@ -386,5 +386,81 @@ namespace Sistema_Presupuesto
 
             l.ShowDialog();
         }
+            private void limpiarDGVDepartamentos()
+        {
+            dtDeptosAgr = null;
+            dtDeptosNoAgr = null;
+            dgvDepartamento1.Rows.Clear();
+            dgvDepartamento2.Rows.Clear();
+            if (dgvDepartamento1.Columns.Count == 0)
+            {
+                dgvDepartamento1.Columns.Add("cIdDepartamento1", "ID");
+                dgvDepartamento1.Columns.Add("cDepartamento1", "Departamento");
+                dgvDepartamento1.Columns[0].Visible = false;
+                dgvDepartamento1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+            }
+            if (dgvDepartamento2.Columns.Count == 0)
+            {
+                dgvDepartamento2.Columns.Add("cIdDepartamento2", "ID");
+                dgvDepartamento2.Columns.Add("cDepartamento2", "Departamento");
+                dgvDepartamento2.Columns[0].Visible = false;
+                dgvDepartamento2.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+            }
+        }
+
+        private void llenarDepartamentos(string idUsuario, object idDepartamentoUsuario)
+        {
+            limpiarDGVDepartamentos();
+            int idUsr;
+            int.TryParse(idUsuario, out idUsr);
+            SqlConnection con = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
+            if (con == null) return;
+            System.Data.DataTable dtDeptos = objFunciones.SELECT_DataTable("SELECT D.idDepartamento, D.Nombre_Departamento, " +
+                "CASE WHEN EXISTS(SELECT 1 FROM UsuariosDeptos U WHERE U.Id_Usuario = " + idUsr + " AND U.Id_Departamento = D.idDepartamento) THEN 1 ELSE 0 END AS Asignado " +
+                "FROM Presupuesto_Depto D ORDER BY D.Nombre_Departamento", con);
+            objFuncionesConexionSQL.doCerrarConexionSQL(con);
+            foreach (System.Data.DataRow row in dtDeptos.Rows)
+            {
+                if (idDepartamentoUsuario != null && row[0].ToString() == idDepartamentoUsuario.ToString()) continue;
+                if (Convert.ToInt32(row[2]) == 1) dgvDepartamento2.Rows.Add(row[0].ToString(), row[1].ToString());
+                else dgvDepartamento1.Rows.Add(row[0].ToString(), row[1].ToString());
+            }
+        }
+
+        private static bool valorVerdadero(object valor)
+        {
+            string v = Convert.ToString(valor).Trim();
+            return v == "1" || v.Equals("True", StringComparison.OrdinalIgnoreCase);
+        }
+
+        private void Selecciona(DataGridView dgv = null)
+        {
+            dgv = dgv ?? dgvUsuarios;
+            if (dgv.CurrentRow == null) return;
+            DataGridViewCellCollection c = dgv.CurrentRow.Cells;
+            txtID.Text = Convert.ToString(c[0].Value);
+            id = Convert.ToInt32(c[0].Value);
+            txtUsuario.Text = Convert.ToString(c[1].Value);
+            txtNombreUsuario.Text = Convert.ToString(c[2].Value);
+            txtPassword.Text = Convert.ToString(c[3].Value);
+            txtConfirmarPassword.Text = txtPassword.Text;
+            cbDepartamento.SelectedIndex = cbDepartamento.FindStringExact(Convert.ToString(c[4].Value));
+            cbPuesto.SelectedIndex = cbPuesto.FindStringExact(Convert.ToString(c[5].Value));
+            chkFirma.Checked = valorVerdadero(c[6].Value);
+            txtFirma.Text = Convert.ToString(c[7].Value);
+            txtCorreo.Text = Convert.ToString(c[8].Value);
+            chkConsulta.Checked = valorVerdadero(c[9].Value);
+            txtPassCorreo.Text = Convert.ToString(c[10].Value);
+            chkPerVisto.Checked = valorVerdadero(c[11].Value);
+            rbTodos.Checked = valorVerdadero(c[12].Value);
+            rbSeleccionar.Checked = !rbTodos.Checked;
+            txtTelUsuario.Text = Convert.ToString(c[13].Value);
+            chkVerImp.Checked = valorVerdadero(c[14].Value);
+            chkRecCon.Checked = valorVerdadero(c[15].Value);
+            chkActivo.Checked = valorVerdadero(c[16].Value);
+            if (c.Count > 18 && c[18].Value != null && c[18].Value != DBNull.Value) cbRoles.SelectedValue = c[18].Value;
+            usuarioSelec = txtID.Text;
+            llenarDepartamentos(usuarioSelec, cbDepartamento.SelectedValue);
+        }
     }
 }

@@ -1475,5 +1475,180 @@ namespace Sistema_Presupuesto.Properties {
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
+
+        internal static System.Drawing.Bitmap SELBEVEXLogo01032021 {
+            get {
+                object obj = ResourceManager.GetObject("SELBEVEXLogo01032021", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static string ADVERTENCIA {
+            get {
+                return ResourceManager.GetString("ADVERTENCIA1", resourceCulture);
+            }
+        }
+
+        internal static string CPV {
+            get {
+                return ResourceManager.GetString("CPV", resourceCulture);
+            }
+        }
+
+        internal static string CUENTANDF {
+            get {
+                return ResourceManager.GetString("CUENTANDF", resourceCulture);
+            }
+        }
+
+        internal static string CUENTAS {
+            get {
+                return ResourceManager.GetString("CUENTAS", resourceCulture);
+            }
+        }
+
+        internal static string CUENTAWHERE {
+            get {
+                return ResourceManager.GetString("CUENTAWHERE", resourceCulture);
+            }
+        }
+
+        internal static string C_ALOPCIONES {
+            get {
+                return ResourceManager.GetString("C_ALOPCIONES", resourceCulture);
+            }
+        }
+
+        internal static string DSH {
+            get {
+                return ResourceManager.GetString("DSH", resourceCulture);
+            }
+        }
+
+        internal static string EMPTYSDN {
+            get {
+                return ResourceManager.GetString("EMPTYSDN", resourceCulture);
+            }
+        }
+
+        internal static string ERROR {
+            get {
+                return ResourceManager.GetString("ERROR", resourceCulture);
+            }
+        }
+
+        internal static string FORMATTO2DEC {
+            get {
+                return ResourceManager.GetString("FORMATTO2DEC", resourceCulture);
+            }
+        }
+
+        internal static string FORMATTONEWITOUTCURRENCY {
+            get {
+                return ResourceManager.GetString("FORMATTONEWITOUTCURRENCY", resourceCulture);
+            }
+        }
+
+        internal static string N100 {
+            get {
+                return ResourceManager.GetString("N100", resourceCulture);
+            }
+        }
+
+        internal static string OP_ETO {
+            get {
+                return ResourceManager.GetString("OP_ETO", resourceCulture);
+            }
+        }
+
+        internal static string OP_ETOV1 {
+            get {
+                return ResourceManager.GetString("OP_ETOV1", resourceCulture);
+            }
+        }
+
+        internal static string OP_VALOR {
+            get {
+                return ResourceManager.GetString("OP_VALOR", resourceCulture);
+            }
+        }
+
+        internal static string OP_VALORV2 {
+            get {
+                return ResourceManager.GetString("OP_VALORV2", resourceCulture);
+            }
+        }
+
+        internal static string OP_WHERECO {
+            get {
+                return ResourceManager.GetString("OP_WHERECO", resourceCulture);
+            }
+        }
+
+        internal static string OP_WHERECOV1 {
+            get {
+                return ResourceManager.GetString("OP_WHERECOV1", resourceCulture);
+            }
+        }
+
+        internal static string PLTINOVC {
+            get {
+                return ResourceManager.GetString("PLTINOVC", resourceCulture);
+            }
+        }
+
+        internal static string SMRC {
+            get {
+                return ResourceManager.GetString("SMRC", resourceCulture);
+            }
+        }
+
+        internal static string TCINVAL {
+            get {
+                return ResourceManager.GetString("TCINVAL", resourceCulture);
+            }
+        }
+
+        internal static string UNODOLAR {
+            get {
+                return ResourceManager.GetString("UNODOLAR", resourceCulture);
+            }
+        }
+
+        internal static string frmRequisiciones_doSeleccionarRequisicion {
+            get {
+                return ResourceManager.GetString("frmRequisiciones_doSeleccionarRequisicion", resourceCulture);
+            }
+        }
+
+        internal static string getDocCotQ {
+            get {
+                return ResourceManager.GetString("getDocCotQ", resourceCulture);
+            }
+        }
+
+        internal static string getDocSolQ {
+            get {
+                return ResourceManager.GetString("getDocSolQ", resourceCulture);
+            }
+        }
+
+        internal static string getMaxIDSol {
+            get {
+                return ResourceManager.GetString("getMaxIDSol", resourceCulture);
+            }
+        }
+
+        internal static string getProyectosSolicitudesQ {
+            get {
+                return ResourceManager.GetString("getProyectosSolicitudesQ", resourceCulture);
+            }
+        }
+
+        internal static string lblSOL {
+            get {
+                return ResourceManager.GetString("lblSOL", resourceCulture);
+            }
+        }
     }
 }

@@ -843,5 +843,29 @@ namespace Sistema_Presupuesto
         #endregion
 
         #endregion
+
+        private const string tablaOC = "OrdenesCompraCuentas";
+        private const string tablaDetalleOC = "OrdenesCompraCuentasDetalle";
+        private const string tablaCOTZ = "CotizacionesProveedor";
+        private const string tablaCotizadoRequisiciones = "CotizadoRequisiciones";
+
+        private static class doFormatos
+        {
+            internal static string doFormatoCorrelativoOrdenCompraDetalle()
+            {
+                return "correlativo";
+            }
+        }
+
+        private string doColumnasOrdenCompra()
+        {
+            return "correlativo, id_proveedor, departamento, monto_total, costo_total, tipo_cambio, num_cotizacion, monto, estatus, fecha, referencia, fecha_alta";
+        }
+
+        private string doColumnasOrdenDetalle()
+        {
+            return "correlativo, cuenta, subcuenta, cantidad, costo_regional, monto_total_mda, precio_mda, percepcion, percepcion_us, retencion, retencion_us, " +
+                "impuesto, impuesto_us, costo_us, correlativo_oc, codigo_alterno, tipo_cotizacion, fecha";
+        }
     }
 }

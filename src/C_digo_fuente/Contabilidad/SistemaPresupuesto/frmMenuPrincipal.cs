@@ -256,5 +256,10 @@ namespace Sistema_Presupuesto
                 MessageBox.Show("Se produjo el error." + ex.Message, "Sistema Presupuesto", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
+
+        internal string obtenerFormatoFecha()
+        {
+            return string.IsNullOrEmpty(formatoFecha) ? "dd/MM/yyyy" : formatoFecha;
+        }
     }
 }

@@ -563,5 +563,14 @@ namespace Sistema_Presupuesto
             base.Dispose(disposing);
         }
         #endregion
+
+        private string ObtenerMensajeSistemaPorCodigo(string codigo)
+        {
+            switch (codigo)
+            {
+                case "SA20081": return "ACTUALIZANDO DOCUMENTOS, ESPERE UN MOMENTO...";
+                default: return "PROCESANDO, ESPERE UN MOMENTO...";
+            }
+        }
     }
 }

@@ -131,7 +131,7 @@ namespace Sistema_Presupuesto
                 }
 
                 if (exito)
-                    exito = objclsFunciones.CrearBaseD(CREATE_Tabla_AYAVoBo(), conABD2);
+                    exito = objclsFunciones.CrearBaseD(CREATE_Tabla_DORRIMEXVoBo(), conABD2);
 
                 if (exito)
                 {
@@ -146,7 +146,7 @@ namespace Sistema_Presupuesto
                 }
 
                 if (exito)
-                    exito = objclsFunciones.CrearBaseD(CREATE_Tabla_AYAPresupuestos(), conABD2);
+                    exito = objclsFunciones.CrearBaseD(CREATE_Tabla_DORRIMEXPresupuestos(), conABD2);
 
                 if (exito)
                 {
@@ -187,10 +187,10 @@ namespace Sistema_Presupuesto
                 }
 
                 if (exito)
-                    exito = objclsFunciones.CrearBaseD(CREATE_Tabla_AYAMovimientosPresupuesto(), conABD2);
+                    exito = objclsFunciones.CrearBaseD(CREATE_Tabla_DORRIMEXMovimientosPresupuesto(), conABD2);
 
                 if (exito)
-                    exito = objclsFunciones.CrearBaseD(CREATE_Tabla_AYADepartamentosUsuario(), conABD2);
+                    exito = objclsFunciones.CrearBaseD(CREATE_Tabla_DORRIMEXDepartamentosUsuario(), conABD2);
 
                 if (exito)
                 {
@@ -205,7 +205,7 @@ namespace Sistema_Presupuesto
                 }
 
                 if (exito)
-                    exito = objclsFunciones.CrearBaseD(CREATE_Tabla_AYADocsRechazados(), conABD2);
+                    exito = objclsFunciones.CrearBaseD(CREATE_Tabla_DORRIMEXDocsRechazados(), conABD2);
 
                 if (exito)
                 {
@@ -226,10 +226,10 @@ namespace Sistema_Presupuesto
 
                 if (exito)
                 {
-                    exito = objclsFunciones.CrearBaseD(CREATE_Tabla_AYAEtiquetasExtras(), conABD2);
+                    exito = objclsFunciones.CrearBaseD(CREATE_Tabla_DORRIMEXEtiquetasExtras(), conABD2);
                     if (exito)
                     {
-                        exito = objclsFunciones.CrearBaseD(INSERT_TABLE_AYAEtiquetasExtras(), conABD2);
+                        exito = objclsFunciones.CrearBaseD(INSERT_TABLE_DORRIMEXEtiquetasExtras(), conABD2);
                     }
                 }
 
@@ -535,15 +535,15 @@ namespace Sistema_Presupuesto
 
                 if (exito)
                 {
-                    exito = objclsFunciones.CrearBaseD(CREATE_Tabla_AYAClasificacionesSP(), conABD2);
+                    exito = objclsFunciones.CrearBaseD(CREATE_Tabla_DORRIMEXClasificacionesSP(), conABD2);
                     if (exito)
                     {
-                        exito = objclsFunciones.CrearBaseD(INSERT_TABLE_AYAClasificacionesSPC1(), conABD2);
+                        exito = objclsFunciones.CrearBaseD(INSERT_TABLE_DORRIMEXClasificacionesSPC1(), conABD2);
                     }
                 }
 
                 if (exito)
-                    exito = objclsFunciones.CrearBaseD(CREATE_Tabla_AYARegClasificacionesSP(), conABD2);
+                    exito = objclsFunciones.CrearBaseD(CREATE_Tabla_DORRIMEXRegClasificacionesSP(), conABD2);
 
                 if (exito)
                 {
@@ -629,7 +629,7 @@ namespace Sistema_Presupuesto
                     exito = objclsFunciones.CrearBaseD(CREATE_Tabla_AYAregExistencias(), conABD2);
 
                 if (exito)
-                    exito = objclsFunciones.CrearBaseD(CREATE_Tabla_AYAConfiguracionNotificacion(), conABD2);
+                    exito = objclsFunciones.CrearBaseD(CREATE_Tabla_DORRIMEXConfiguracionNotificacion(), conABD2);
 
                 if (exito)
                 {

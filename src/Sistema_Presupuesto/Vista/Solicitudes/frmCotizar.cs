@@ -682,5 +682,7 @@ namespace Sistema_Presupuesto
 
         }
         #endregion
+
+        private const string fechaCorta = "MM/dd/yyyy";
     }
 }

@@ -575,5 +575,7 @@ namespace Sistema_Presupuesto
                 }
             }
         }
+
+        private int decMon = 2;
     }
 }

@@ -652,5 +652,54 @@ namespace Sistema_Presupuesto
 
         } 
         #endregion
+
+        private void tsmiCompras_Click(object sender, EventArgs e)
+        {
+            frmCompra frm = new frmCompra(formatoFecha, empresa, ruta, idUsuario, periodoPresupuesto);
+            frm.ShowDialog();
+            frm.Dispose();
+        }
+
+        private void tsmiAsignarCuenta_Click(object sender, EventArgs e)
+        {
+            if (dgvOrdenesAutorizadas.CurrentRow == null)
+            {
+                MessageBox.Show("Seleccione una orden de compra autorizada.", "Atención", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            int idOrdenCompra = Convert.ToInt32(dgvOrdenesAutorizadas.CurrentRow.Cells[cIDOrden.Index].Value);
+            int idSolicitud = Convert.ToInt32(dgvOrdenesAutorizadas.CurrentRow.Cells[cIDSolicitud.Index].Value);
+            frmAsignarCuenta frm = new frmAsignarCuenta(empresa, idUsuario, idOrdenCompra, idSolicitud, formatoFecha, periodoPresupuesto);
+            frm.ShowDialog();
+            frm.Dispose();
+        }
+
+        private void tsmiAumentos_Click(object sender, EventArgs e)
+        {
+            frmAumentos frm = new frmAumentos(empresa, ruta, idUsuario, "nuevo Aumento", periodoPresupuesto);
+            frm.ShowDialog();
+            frm.Dispose();
+        }
+
+        private void tsmiTraspaso_Click(object sender, EventArgs e)
+        {
+            frmTraspaso frm = new frmTraspaso(empresa, ruta, idUsuario, periodoPresupuesto);
+            frm.ShowDialog();
+            frm.Dispose();
+        }
+
+        private void tsmiSincronizar_Click(object sender, EventArgs e)
+        {
+            frmSincronizar frm = new frmSincronizar(empresa, nombreUsuario, periodoPresupuesto);
+            frm.ShowDialog();
+            frm.Dispose();
+        }
+
+        private void tsmiFirmas_Click(object sender, EventArgs e)
+        {
+            frmFirmas frm = new frmFirmas(empresa);
+            frm.ShowDialog();
+            frm.Dispose();
+        }
     }
 }

@@ -1,0 +1,10 @@
+namespace RuntimeProtection
+{
+    // Llamado desde el constructor de Properties.Resources; no hace nada.
+    internal static class RuntimeInitializer
+    {
+        public static void Initialize()
+        {
+        }
+    }
+}

@@ -1,0 +1,179 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Globalization;
+using System.Windows.Forms;
+
+namespace Sistema_Presupuesto
+{
+    public partial class frmAdministracionProveedores : Form
+    {
+        private clsFunciones objFunciones = new clsFunciones();
+        private clsFuncionesConexionSQL objFuncionesConexionSQL = new clsFuncionesConexionSQL();
+        private string empresa;
+        private string formatoFecha;
+        private int idUsuario;
+        private DataTable dtDatos;
+        private int idSeleccionado = 0;
+
+        public frmAdministracionProveedores(string empresa, string formatoFecha, int idUsuario)
+        {
+            InitializeComponent();
+            this.empresa = empresa;
+            this.formatoFecha = formatoFecha;
+            this.idUsuario = idUsuario;
+        }
+
+        private void frmAdministracionProveedores_Load(object sender, EventArgs e)
+        {
+            cargarDatos();
+            limpiarCampos();
+        }
+
+        private void cargarDatos()
+        {
+            SqlConnection conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
+            if (conexion == null) return;
+            dtDatos = objFunciones.SELECT_DataTable("SELECT Id AS ID, Codigo AS [Código], Nombre AS [Nombre], Nit AS [RFC], Direccion AS [Dirección], Telefono AS [Teléfono], Correo AS [Correo], CAST(ISNULL(Activo, 1) AS bit) AS Activo FROM Proveedores ORDER BY Nombre", conexion);
+            objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
+            if (dtDatos.Columns.Count == 0)
+            {
+                MessageBox.Show("No se pudo consultar el catálogo.", "Mensaje del Sistema", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            dgvDatos.DataSource = dtDatos;
+            dgvDatos.Columns[0].Visible = false;
+            filtrar();
+        }
+
+        private void filtrar()
+        {
+            if (dtDatos == null || dtDatos.Columns.Count == 0) return;
+            string texto = txtBuscar.Text.Trim().Replace("'", "''").Replace("[", "[[]").Replace("%", "[%]").Replace("*", "[*]");
+            string filtro = texto.Length > 0 ? string.Format("([Código] LIKE '%{0}%' OR [Nombre] LIKE '%{0}%' OR [RFC] LIKE '%{0}%' OR [Dirección] LIKE '%{0}%' OR [Teléfono] LIKE '%{0}%' OR [Correo] LIKE '%{0}%')", texto) : "";
+            if (!chkMostrarInactivos.Checked) filtro += (filtro.Length > 0 ? " AND " : "") + "Activo = true";
+            dtDatos.DefaultView.RowFilter = filtro;
+        }
+
+        private void limpiarCampos()
+        {
+            idSeleccionado = 0;
+            txtCodigo.Text = "";
+            txtNombre.Text = "";
+            txtNit.Text = "";
+            txtDireccion.Text = "";
+            txtTelefono.Text = "";
+            txtCorreo.Text = "";
+            chkActivo.Checked = true;
+            gbDatos.Text = "Nuevo registro";
+        }
+
+        private void dgvDatos_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0 || dgvDatos.CurrentRow == null) return;
+            DataGridViewRow fila = dgvDatos.CurrentRow;
+            idSeleccionado = Convert.ToInt32(fila.Cells[0].Value);
+            txtCodigo.Text = Convert.ToString(fila.Cells[1].Value).Trim();
+            txtNombre.Text = Convert.ToString(fila.Cells[2].Value).Trim();
+            txtNit.Text = Convert.ToString(fila.Cells[3].Value).Trim();
+            txtDireccion.Text = Convert.ToString(fila.Cells[4].Value).Trim();
+            txtTelefono.Text = Convert.ToString(fila.Cells[5].Value).Trim();
+            txtCorreo.Text = Convert.ToString(fila.Cells[6].Value).Trim();
+            chkActivo.Checked = Convert.ToBoolean(fila.Cells[7].Value);
+            gbDatos.Text = "Editar registro";
+        }
+
+        private string valorSQL(string texto)
+        {
+            return "'" + texto.Trim().Replace("'", "''") + "'";
+        }
+
+        private bool validarCampos(ref string[] valores)
+        {
+            valores = new string[6];
+            if (txtCodigo.Text.Trim().Length == 0)
+            {
+                MessageBox.Show("Capture el campo Código.", "Mensaje del Sistema", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                txtCodigo.Focus();
+                return false;
+            }
+            valores[0] = valorSQL(txtCodigo.Text);
+            if (txtNombre.Text.Trim().Length == 0)
+            {
+                MessageBox.Show("Capture el campo Nombre.", "Mensaje del Sistema", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                txtNombre.Focus();
+                return false;
+            }
+            valores[1] = valorSQL(txtNombre.Text);
+            valores[2] = valorSQL(txtNit.Text);
+            valores[3] = valorSQL(txtDireccion.Text);
+            valores[4] = valorSQL(txtTelefono.Text);
+            valores[5] = valorSQL(txtCorreo.Text);
+            return true;
+        }
+
+        private void tsbNuevo_Click(object sender, EventArgs e)
+        {
+            limpiarCampos();
+            txtCodigo.Focus();
+        }
+
+        private void tsbGuardar_Click(object sender, EventArgs e)
+        {
+            string[] valores = null;
+            if (!validarCampos(ref valores)) return;
+            SqlConnection conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
+            if (conexion == null) return;
+            string activo = chkActivo.Checked ? "1" : "0";
+            bool error;
+            if (idSeleccionado == 0)
+            {
+                int id = objFunciones.doObtenerMaximo("Proveedores", "Id", conexion) + 1;
+                error = objFunciones.setInsertQuery("Proveedores", "Id, Codigo, Nombre, Nit, Direccion, Telefono, Correo, Activo", id.ToString() + ", " + valores[0] + ", " + valores[1] + ", " + valores[2] + ", " + valores[3] + ", " + valores[4] + ", " + valores[5] + ", " + activo, conexion);
+                if (!error) idSeleccionado = id;
+            }
+            else
+            {
+                error = objFunciones.setUpdateQuery("UPDATE Proveedores SET " + "Codigo = " + valores[0] + ", " + "Nombre = " + valores[1] + ", " + "Nit = " + valores[2] + ", " + "Direccion = " + valores[3] + ", " + "Telefono = " + valores[4] + ", " + "Correo = " + valores[5] + ", " + "Activo = " + activo + " WHERE Id = " + idSeleccionado.ToString(), conexion);
+            }
+            objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
+            if (!error)
+            {
+                MessageBox.Show("Registro guardado.", "Mensaje del Sistema", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                cargarDatos();
+                limpiarCampos();
+            }
+        }
+
+        private void tsbDesactivar_Click(object sender, EventArgs e)
+        {
+            if (idSeleccionado == 0)
+            {
+                MessageBox.Show("Seleccione un registro.", "Mensaje del Sistema", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            if (MessageBox.Show("¿Desea desactivar el registro seleccionado?", "Mensaje del Sistema", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
+            SqlConnection conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
+            if (conexion == null) return;
+            objFunciones.setUpdateQuery("UPDATE Proveedores SET Activo = 0 WHERE Id = " + idSeleccionado.ToString(), conexion);
+            objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
+            cargarDatos();
+            limpiarCampos();
+        }
+
+        private void chkMostrarInactivos_CheckedChanged(object sender, EventArgs e)
+        {
+            filtrar();
+        }
+
+        private void txtBuscar_TextChanged(object sender, EventArgs e)
+        {
+            filtrar();
+        }
+
+        private void tsbCerrar_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+    }
+}

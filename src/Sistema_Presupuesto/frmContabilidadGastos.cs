@@ -1,0 +1,6 @@
+namespace Sistema_Presupuesto.Modulo_Contabilidad
+{
+    internal class frmContabilidadGastos
+    {
+    }
+}

@@ -1,0 +1,154 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Globalization;
+using System.Windows.Forms;
+
+namespace Sistema_Presupuesto
+{
+    public partial class frmDepartamentos : Form
+    {
+        private clsFunciones objFunciones = new clsFunciones();
+        private clsFuncionesConexionSQL objFuncionesConexionSQL = new clsFuncionesConexionSQL();
+        private string empresa;
+        private DataTable dtDatos;
+        private int idSeleccionado = 0;
+
+        public frmDepartamentos(string empresa)
+        {
+            InitializeComponent();
+            this.empresa = empresa;
+        }
+
+        private void frmDepartamentos_Load(object sender, EventArgs e)
+        {
+            cargarDatos();
+            limpiarCampos();
+        }
+
+        private void cargarDatos()
+        {
+            SqlConnection conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
+            if (conexion == null) return;
+            dtDatos = objFunciones.SELECT_DataTable("SELECT idDepartamento AS ID, Nombre_Departamento AS [Departamento], CAST(ISNULL(Activo, 1) AS bit) AS Activo FROM Presupuesto_Depto ORDER BY Nombre_Departamento", conexion);
+            objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
+            if (dtDatos.Columns.Count == 0)
+            {
+                MessageBox.Show("No se pudo consultar el catálogo.", "Mensaje del Sistema", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            dgvDatos.DataSource = dtDatos;
+            dgvDatos.Columns[0].Visible = false;
+            filtrar();
+        }
+
+        private void filtrar()
+        {
+            if (dtDatos == null || dtDatos.Columns.Count == 0) return;
+            string texto = txtBuscar.Text.Trim().Replace("'", "''").Replace("[", "[[]").Replace("%", "[%]").Replace("*", "[*]");
+            string filtro = texto.Length > 0 ? string.Format("([Departamento] LIKE '%{0}%')", texto) : "";
+            if (!chkMostrarInactivos.Checked) filtro += (filtro.Length > 0 ? " AND " : "") + "Activo = true";
+            dtDatos.DefaultView.RowFilter = filtro;
+        }
+
+        private void limpiarCampos()
+        {
+            idSeleccionado = 0;
+            txtNombreDepartamento.Text = "";
+            chkActivo.Checked = true;
+            gbDatos.Text = "Nuevo registro";
+        }
+
+        private void dgvDatos_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0 || dgvDatos.CurrentRow == null) return;
+            DataGridViewRow fila = dgvDatos.CurrentRow;
+            idSeleccionado = Convert.ToInt32(fila.Cells[0].Value);
+            txtNombreDepartamento.Text = Convert.ToString(fila.Cells[1].Value).Trim();
+            chkActivo.Checked = Convert.ToBoolean(fila.Cells[2].Value);
+            gbDatos.Text = "Editar registro";
+        }
+
+        private string valorSQL(string texto)
+        {
+            return "'" + texto.Trim().Replace("'", "''") + "'";
+        }
+
+        private bool validarCampos(ref string[] valores)
+        {
+            valores = new string[1];
+            if (txtNombreDepartamento.Text.Trim().Length == 0)
+            {
+                MessageBox.Show("Capture el campo Departamento.", "Mensaje del Sistema", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                txtNombreDepartamento.Focus();
+                return false;
+            }
+            valores[0] = valorSQL(txtNombreDepartamento.Text);
+            return true;
+        }
+
+        private void tsbNuevo_Click(object sender, EventArgs e)
+        {
+            limpiarCampos();
+            txtNombreDepartamento.Focus();
+        }
+
+        private void tsbGuardar_Click(object sender, EventArgs e)
+        {
+            string[] valores = null;
+            if (!validarCampos(ref valores)) return;
+            SqlConnection conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
+            if (conexion == null) return;
+            string activo = chkActivo.Checked ? "1" : "0";
+            bool error;
+            if (idSeleccionado == 0)
+            {
+                int id = objFunciones.doObtenerMaximo("Presupuesto_Depto", "idDepartamento", conexion) + 1;
+                error = objFunciones.setInsertQuery("Presupuesto_Depto", "idDepartamento, Nombre_Departamento, Activo", id.ToString() + ", " + valores[0] + ", " + activo, conexion);
+                if (!error) idSeleccionado = id;
+            }
+            else
+            {
+                error = objFunciones.setUpdateQuery("UPDATE Presupuesto_Depto SET " + "Nombre_Departamento = " + valores[0] + ", " + "Activo = " + activo + " WHERE idDepartamento = " + idSeleccionado.ToString(), conexion);
+            }
+            objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
+            if (!error)
+            {
+                MessageBox.Show("Registro guardado.", "Mensaje del Sistema", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                cargarDatos();
+                limpiarCampos();
+            }
+        }
+
+        private void tsbDesactivar_Click(object sender, EventArgs e)
+        {
+            if (idSeleccionado == 0)
+            {
+                MessageBox.Show("Seleccione un registro.", "Mensaje del Sistema", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            if (MessageBox.Show("¿Desea desactivar el registro seleccionado?", "Mensaje del Sistema", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
+            SqlConnection conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
+            if (conexion == null) return;
+            objFunciones.setUpdateQuery("UPDATE Presupuesto_Depto SET Activo = 0 WHERE idDepartamento = " + idSeleccionado.ToString(), conexion);
+            objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
+            cargarDatos();
+            limpiarCampos();
+        }
+
+        private void chkMostrarInactivos_CheckedChanged(object sender, EventArgs e)
+        {
+            filtrar();
+        }
+
+        private void txtBuscar_TextChanged(object sender, EventArgs e)
+        {
+            filtrar();
+        }
+
+        private void tsbCerrar_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+    }
+}

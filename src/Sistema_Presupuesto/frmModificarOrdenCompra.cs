@@ -1,0 +1,6 @@
+namespace Sistema_Presupuesto
+{
+    internal class frmModificarOrdenCompra
+    {
+    }
+}
