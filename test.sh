@@ -1,13 +1,22 @@
 #!/bin/bash
-# Builds the program and its tests, then runs the tests under Mono (in a virtual display when none is set).
+# Builds the program and its tests, starts the SQL Server stand-in with a fresh company database, then runs the
+# tests under Mono (in a virtual display when none is set).
 set -e
 cd "$(dirname "$0")"
+. stubs/SqlServer/servidor.sh
+dotnet build stubs/SqlServer -nologo -v q
 dotnet build tests/Sistema_Presupuesto.Tests.csproj -nologo -v q
+SALIDA=tests/bin/Debug/net48
 PKGS=${NUGET_PACKAGES:-$HOME/.nuget/packages}
-RUNNER=$PKGS/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe
+cp "$PKGS"/xunit.runner.console/2.9.3/tools/net48/* "$SALIDA"/
+cp bin/Debug/net48/Sistema_Presupuesto.exe.config bin/Debug/net48/*.so "$SALIDA"/
+export SP_DATOS=$(mktemp -d) SP_SERVIDOR=127.0.0.1,${SP_PUERTO:-14330} SP_USUARIO=sa SP_CLAVE=Prueba.123 SP_EMPRESA=EmpresaPrueba
+iniciar_servidor "${SP_SERVIDOR#*,}" "$SP_DATOS" "$SP_USUARIO" "$SP_CLAVE"
+trap 'kill $SP_SERVIDOR_PID 2>/dev/null' EXIT
+crear_empresa "$SP_DATOS" "$SP_EMPRESA"
 run() { if [ -n "$DISPLAY" ]; then "$@"; else xvfb-run -a "$@"; fi; }
 set +e
-run mono "$RUNNER" tests/bin/Debug/net48/Sistema_Presupuesto.Tests.dll -noshadow -xml /tmp/sp-tests.xml | tee /tmp/sp-tests.log
+run mono "$SALIDA/xunit.console.exe" "$SALIDA/Sistema_Presupuesto.Tests.dll" -noshadow -parallel none -xml /tmp/sp-tests.xml | tee /tmp/sp-tests.log
 rc=${PIPESTATUS[0]}
 python3 - <<'PY'
 import xml.etree.ElementTree as ET

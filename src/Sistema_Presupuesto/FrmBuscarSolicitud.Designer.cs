@@ -125,8 +125,8 @@ namespace Sistema_Presupuesto
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Buscar solicitud";
             this.Controls.Add(this.dgvSolicitudes);
-            this.Controls.Add(this.toolStrip1);
             this.Controls.Add(this.pnlBuscar);
+            this.Controls.Add(this.toolStrip1);
             this.Name = "FrmBuscarSolicitud";
             ((System.ComponentModel.ISupportInitialize)(this.dgvSolicitudes)).EndInit();
             this.toolStrip1.ResumeLayout(false);

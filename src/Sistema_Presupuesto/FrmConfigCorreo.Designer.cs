@@ -213,7 +213,6 @@ namespace Sistema_Presupuesto
             this.MinimizeBox = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Configuración de correo";
-            this.Controls.Add(this.toolStrip1);
             this.Controls.Add(this.lblServidor);
             this.Controls.Add(this.txtServidor);
             this.Controls.Add(this.lblPuerto);
@@ -230,6 +229,7 @@ namespace Sistema_Presupuesto
             this.Controls.Add(this.txtLogo);
             this.Controls.Add(this.btnLogo);
             this.Controls.Add(this.chkSSL);
+            this.Controls.Add(this.toolStrip1);
             this.Name = "FrmConfigCorreo";
             this.Load += new System.EventHandler(this.FrmConfigCorreo_Load);
             this.toolStrip1.ResumeLayout(false);

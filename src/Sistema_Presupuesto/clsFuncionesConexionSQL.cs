@@ -96,7 +96,7 @@ namespace Sistema_Presupuesto
             {
                 string linea;
                 string rutaEjecutable = Path.GetDirectoryName(Application.ExecutablePath);
-                StreamReader objReader = new StreamReader(@rutaEjecutable + "\\miconexion.sys", Encoding.Default);
+                StreamReader objReader = new StreamReader(@rutaEjecutable + "/miconexion.sys", Encoding.Default);
                 int pos, ini, fin;
                 string retorno = "";
                 string retornoPass = "";
@@ -161,7 +161,7 @@ namespace Sistema_Presupuesto
             {
                 string linea;
                 string rutaEjecutable = Path.GetDirectoryName(Application.ExecutablePath);
-                StreamReader objReader = new StreamReader(@rutaEjecutable+"\\miconexion.sys", Encoding.Default);
+                StreamReader objReader = new StreamReader(@rutaEjecutable+"/miconexion.sys", Encoding.Default);
                 int pos, ini, fin;
                 string retorno = "";
                 string retornoPass = "";
@@ -216,7 +216,7 @@ namespace Sistema_Presupuesto
             try
             {
                 string rutaEjecutable = Path.GetDirectoryName(Application.ExecutablePath);
-                StreamReader objReader = new StreamReader(@rutaEjecutable + "\\miconexion.sys", Encoding.Default);
+                StreamReader objReader = new StreamReader(@rutaEjecutable + "/miconexion.sys", Encoding.Default);
                 int pos, ini, fin;
                 string retornoPos = "";
                 string retornoPass = "";
@@ -273,7 +273,7 @@ namespace Sistema_Presupuesto
             {
                 string linea;
                 string rutaEjecutable = Path.GetDirectoryName(Application.ExecutablePath);
-                StreamReader objReader = new StreamReader(@rutaEjecutable + "\\miconexion.sys", Encoding.Default);
+                StreamReader objReader = new StreamReader(@rutaEjecutable + "/miconexion.sys", Encoding.Default);
                 int pos, ini, fin;
                 string retorno = "";
                 string Database = "";
@@ -311,7 +311,7 @@ namespace Sistema_Presupuesto
             {
                 string linea;
                 string rutaEjecutable = Path.GetDirectoryName(Application.ExecutablePath);
-                StreamReader objReader = new StreamReader(@rutaEjecutable + "\\miconexion.sys", Encoding.Default);
+                StreamReader objReader = new StreamReader(@rutaEjecutable + "/miconexion.sys", Encoding.Default);
                 int pos, ini, fin;
                 string retorno = "";
                 string empresa="";
@@ -353,7 +353,7 @@ namespace Sistema_Presupuesto
                 aviso = false;
                 string lineaR;
                 string retorno = "";
-                string rutaEjecutable = Path.GetDirectoryName(Application.ExecutablePath)+  "\\miconexion.sys";
+                string rutaEjecutable = Path.GetDirectoryName(Application.ExecutablePath)+  "/miconexion.sys";
                 StreamReader objReader = new StreamReader(@rutaEjecutable, Encoding.Default);
 
                 while (objReader.EndOfStream != true)
@@ -428,7 +428,7 @@ namespace Sistema_Presupuesto
                 string retorno = "";
                 string retRefresh = "";
                 string rutaEjecutable = Path.GetDirectoryName(Application.ExecutablePath);
-                StreamReader objReader = new StreamReader(@rutaEjecutable + "\\miconexion.sys", Encoding.Default);
+                StreamReader objReader = new StreamReader(@rutaEjecutable + "/miconexion.sys", Encoding.Default);
 
                 while (objReader.EndOfStream != true)
                 {
@@ -473,7 +473,7 @@ namespace Sistema_Presupuesto
                 string retorno = "";
                 string retAviso = "";
                 string rutaEjecutable = Path.GetDirectoryName(Application.ExecutablePath);
-                StreamReader objReader = new StreamReader(@rutaEjecutable + "\\miconexion.sys", Encoding.Default);
+                StreamReader objReader = new StreamReader(@rutaEjecutable + "/miconexion.sys", Encoding.Default);
 
                 while (objReader.EndOfStream != true)
                 {
@@ -515,7 +515,7 @@ namespace Sistema_Presupuesto
             try
             {
                 string rutaEjecutable = Path.GetDirectoryName(Application.ExecutablePath);
-                StreamReader objReader = new StreamReader(@rutaEjecutable + "\\miconexion.sys", Encoding.Default);
+                StreamReader objReader = new StreamReader(@rutaEjecutable + "/miconexion.sys", Encoding.Default);
                 int pos, ini, fin;
                 string  retornoPos = "";
                 string retornoPass = "";
@@ -564,7 +564,7 @@ namespace Sistema_Presupuesto
             try
             {
                 string rutaEjecutable = Path.GetDirectoryName(Application.ExecutablePath);
-                StreamReader objReader = new StreamReader(@rutaEjecutable + "\\miconexion.sys", Encoding.Default);
+                StreamReader objReader = new StreamReader(@rutaEjecutable + "/miconexion.sys", Encoding.Default);
                 int pos, ini, fin;
                 string retornoPos = "";
                 string retornoPass = "";
@@ -627,7 +627,7 @@ namespace Sistema_Presupuesto
         {
             try 
             { 
-                string rutaEjecutable = Path.GetDirectoryName(Application.ExecutablePath) + "\\miconexion.sys";
+                string rutaEjecutable = Path.GetDirectoryName(Application.ExecutablePath) + "/miconexion.sys";
                 if (File.Exists(@rutaEjecutable))
                 {
                         File.Delete(@rutaEjecutable);
@@ -687,7 +687,7 @@ namespace Sistema_Presupuesto
         {
             try
             {
-                string rutaEjecutable = Path.GetDirectoryName(Application.ExecutablePath) + "\\miconexion.sys";
+                string rutaEjecutable = Path.GetDirectoryName(Application.ExecutablePath) + "/miconexion.sys";
                 if (File.Exists(@rutaEjecutable))
                 {
                     string[] lineas = File.ReadAllLines(@rutaEjecutable);
@@ -717,7 +717,7 @@ namespace Sistema_Presupuesto
         {
             try
             {
-                string rutaEjecutable = Path.GetDirectoryName(Application.ExecutablePath) + "\\miconexion.sys";
+                string rutaEjecutable = Path.GetDirectoryName(Application.ExecutablePath) + "/miconexion.sys";
                 if (File.Exists(@rutaEjecutable))
                 {
                     string[] lineas = File.ReadAllLines(@rutaEjecutable);
@@ -748,7 +748,7 @@ namespace Sistema_Presupuesto
         {
             try
             {
-                string rutaEjecutable = Path.GetDirectoryName(Application.ExecutablePath) + "\\miconexion.sys";
+                string rutaEjecutable = Path.GetDirectoryName(Application.ExecutablePath) + "/miconexion.sys";
             
                 string bdEncrip = ClsStringCipher.Encrypt(bd, "CLAVE_CIFRADO_PLACEHOLDER");
                 string empresaEncrip = ClsStringCipher.Encrypt(empresa, "CLAVE_CIFRADO_PLACEHOLDER");

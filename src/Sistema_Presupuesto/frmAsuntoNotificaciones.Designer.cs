@@ -273,7 +273,6 @@ namespace Sistema_Presupuesto
             this.MinimizeBox = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Asunto de notificaciones";
-            this.Controls.Add(this.toolStrip1);
             this.Controls.Add(this.gbDocumento1);
             this.Controls.Add(this.gbDocumento2);
             this.Controls.Add(this.gbDocumento3);
@@ -283,6 +282,7 @@ namespace Sistema_Presupuesto
             this.Controls.Add(this.lblLogo);
             this.Controls.Add(this.txtLogoTitulo);
             this.Controls.Add(this.btnLogo);
+            this.Controls.Add(this.toolStrip1);
             this.Name = "frmAsuntoNotificaciones";
             this.Load += new System.EventHandler(this.frmAsuntoNotificaciones_Load);
             this.toolStrip1.ResumeLayout(false);

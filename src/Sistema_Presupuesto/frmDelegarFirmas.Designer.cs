@@ -181,8 +181,8 @@ namespace Sistema_Presupuesto
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Delegar firmas";
             this.Controls.Add(this.dgvDelegaciones);
-            this.Controls.Add(this.toolStrip1);
             this.Controls.Add(this.gbDelegacion);
+            this.Controls.Add(this.toolStrip1);
             this.Name = "frmDelegarFirmas";
             this.Load += new System.EventHandler(this.frmDelegarFirmas_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dgvDelegaciones)).EndInit();

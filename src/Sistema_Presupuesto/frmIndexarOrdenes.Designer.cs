@@ -92,8 +92,8 @@ namespace Sistema_Presupuesto
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Indexar órdenes de compra";
             this.Controls.Add(this.dgvTablas);
-            this.Controls.Add(this.toolStrip1);
             this.Controls.Add(this.lblEstado);
+            this.Controls.Add(this.toolStrip1);
             this.Name = "frmIndexarOrdenes";
             this.Load += new System.EventHandler(this.frmIndexarOrdenes_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dgvTablas)).EndInit();

@@ -152,9 +152,9 @@ namespace Sistema_Presupuesto
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Reporte de órdenes de compra";
             this.Controls.Add(this.dgvReporte);
-            this.Controls.Add(this.toolStrip1);
             this.Controls.Add(this.pnlFiltros);
             this.Controls.Add(this.lblTotal);
+            this.Controls.Add(this.toolStrip1);
             this.Name = "frmReporte2";
             this.Load += new System.EventHandler(this.frmReporte2_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dgvReporte)).EndInit();

@@ -165,9 +165,9 @@ namespace Sistema_Presupuesto
             this.MinimizeBox = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Simbología";
-            this.Controls.Add(this.toolStrip1);
             this.Controls.Add(this.gbPrioridad);
             this.Controls.Add(this.gbMontos);
+            this.Controls.Add(this.toolStrip1);
             this.Name = "frmSimbologia";
             this.toolStrip1.ResumeLayout(false);
             this.toolStrip1.PerformLayout();

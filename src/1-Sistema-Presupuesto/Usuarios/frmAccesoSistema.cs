@@ -42,7 +42,7 @@ namespace Sistema_Presupuesto
             {
                 SqlConnection Conx = objFuncionesConexionSQL.doConexionArchivoAcceso("master");
                 clsFunciones objRecuperarDato = new clsFunciones();
-                empresasCom = objRecuperarDato.getSelectQueryBusquedaGrid("name", "sys.databases", "sys.databases", Conx);
+                empresasCom = objRecuperarDato.getSelectQueryBusquedaGrid("sys.databases", "name AS Empresa, name AS Conexión", "", Conx);
                 objFuncionesConexionSQL.doCerrarConexionSQL(Conx);
 
                 if (empresasCom != null && empresasCom.Rows.Count > 0)
@@ -92,7 +92,7 @@ namespace Sistema_Presupuesto
         private Boolean VerificarArchivoAcceso()
         {
             Boolean conexionValida = false;
-            String path = Path.GetDirectoryName(Application.ExecutablePath) + @"\Conexiones\AccesoConexionSQL.txt";
+            String path = Path.GetDirectoryName(Application.ExecutablePath) + "/Conexiones/AccesoConexionSQL.txt";
             if (System.IO.File.Exists(path))
             {
                 if (!objFuncionesConexionSQL.VerificarAccesoConexion())

@@ -9,6 +9,7 @@ using System.Net;
 using System.Net.Mail;
 using System.Security.Cryptography;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Sistema_Presupuesto.Comercial;
@@ -33,6 +34,18 @@ namespace Sistema_Presupuesto
             IDUsuarioSesion = "";
             empresaConexion = "";
             datosCorreoUsuario = null;
+        }
+
+        // Arma la condición de las consultas: agrega WHERE solo cuando la condición no lo trae, y nada cuando viene
+        // vacía o empieza con ORDER BY, GROUP BY o un JOIN.
+        private static string Where(string condicion)
+        {
+            string c = (condicion ?? "").Trim();
+            if (c.Length == 0)
+                return "";
+            if (Regex.IsMatch(c, @"^(WHERE|ORDER\s+BY|GROUP\s+BY|(INNER\s+|LEFT\s+|RIGHT\s+)?(OUTER\s+)?JOIN)\b", RegexOptions.IgnoreCase))
+                return " " + c;
+            return " WHERE " + c;
         }
 
         //BASE DE DATOS
@@ -301,7 +314,7 @@ namespace Sistema_Presupuesto
         //BASE DE DATOS
         public void setDeleteQuery(string recibeTabla, string recibeWhere, System.Data.SqlClient.SqlConnection recibeConexion)
         {
-            string query = "DELETE FROM " + recibeTabla + " WHERE " + recibeWhere;
+            string query = "DELETE FROM " + recibeTabla + Where(recibeWhere);
             System.Data.SqlClient.SqlCommand comando = new System.Data.SqlClient.SqlCommand(query, recibeConexion);
             System.Data.SqlClient.SqlDataReader lector = comando.ExecuteReader();
             lector.Close();
@@ -318,7 +331,7 @@ namespace Sistema_Presupuesto
         //BASE DE DATOS
         public void setUpdateQuery(string recibeTabla, string recibeCampos, string recibeWhere, System.Data.SqlClient.SqlConnection recibeConexion)
         {
-            string query = "UPDATE " + recibeTabla + " SET " + recibeCampos + " WHERE " + recibeWhere;
+            string query = "UPDATE " + recibeTabla + " SET " + recibeCampos + Where(recibeWhere);
             System.Data.SqlClient.SqlCommand comando = new System.Data.SqlClient.SqlCommand(query, recibeConexion);
             try
             {
@@ -356,7 +369,7 @@ namespace Sistema_Presupuesto
         //BASE DE DATOS
         public int getSelectQueryBusqueda(string recibeTabla, string recibeCampos, string recibeWhere, System.Data.SqlClient.SqlConnection recibeConexion)
         {
-            string query = "SELECT " + recibeCampos + " FROM " + recibeTabla + " WHERE " + recibeWhere;
+            string query = "SELECT " + recibeCampos + " FROM " + recibeTabla + Where(recibeWhere);
           
             int regreso = 0;
 
@@ -423,7 +436,7 @@ namespace Sistema_Presupuesto
         //BASE DE DATOS
         public DataTable getSelectQueryBusquedaGrid(string recibeTabla, string recibeCampos, string recibeWhere, System.Data.SqlClient.SqlConnection recibeConexion)
         {
-            string query = "SELECT " + recibeCampos + " FROM " + recibeTabla + " WHERE " + recibeWhere;
+            string query = "SELECT " + recibeCampos + " FROM " + recibeTabla + Where(recibeWhere);
             DataTable dataReturn = new DataTable();
 
             System.Data.SqlClient.SqlCommand comando = new System.Data.SqlClient.SqlCommand(query, recibeConexion);
@@ -526,7 +539,7 @@ namespace Sistema_Presupuesto
         //BASE DE DATOS
         public string getSelectQueryString(string recibeTabla, string recibeCampos, string recibeWhere, System.Data.SqlClient.SqlConnection recibeConexion)
         {
-            string query = "SELECT " + recibeCampos + " FROM " + recibeTabla + " WHERE " + recibeWhere;
+            string query = "SELECT " + recibeCampos + " FROM " + recibeTabla + Where(recibeWhere);
             System.Data.SqlClient.SqlCommand comando = new System.Data.SqlClient.SqlCommand(query, recibeConexion);
             System.Data.SqlClient.SqlDataReader lector = comando.ExecuteReader();
             string regreso = "";
@@ -573,7 +586,7 @@ namespace Sistema_Presupuesto
         //BASE DE DATOS
         public int getSelectQueryId(string recibeTabla, string recibeCampos, string recibeWhere, System.Data.SqlClient.SqlConnection recibeConexion)
         {
-            string query = "SELECT " + recibeCampos + " FROM " + recibeTabla + " WHERE " + recibeWhere;
+            string query = "SELECT " + recibeCampos + " FROM " + recibeTabla + Where(recibeWhere);
             System.Data.SqlClient.SqlCommand comando = new System.Data.SqlClient.SqlCommand(query, recibeConexion);
             System.Data.SqlClient.SqlDataReader lector = comando.ExecuteReader();
             int regreso = 0;
@@ -620,7 +633,7 @@ namespace Sistema_Presupuesto
         //BASE DE DATOS
         public int getSelectQueryUnidad(string recibeTabla, string recibeCampos, string recibeWhere, System.Data.SqlClient.SqlConnection recibeConexion)
         {
-            string query = "SELECT " + recibeCampos + " FROM " + recibeTabla + " WHERE " + recibeWhere;
+            string query = "SELECT " + recibeCampos + " FROM " + recibeTabla + Where(recibeWhere);
             System.Data.SqlClient.SqlCommand comando = new System.Data.SqlClient.SqlCommand(query, recibeConexion);
             System.Data.SqlClient.SqlDataReader lector = comando.ExecuteReader();
             int regreso = -1;
@@ -637,7 +650,7 @@ namespace Sistema_Presupuesto
         public double getSelectQueryDouble(string recibeTabla, string recibeCampos, string recibeWhere, System.Data.SqlClient.SqlConnection recibeConexion)
         {
 
-            string query = "SELECT " + recibeCampos + " FROM " + recibeTabla + " WHERE " + recibeWhere;
+            string query = "SELECT " + recibeCampos + " FROM " + recibeTabla + Where(recibeWhere);
             System.Data.SqlClient.SqlCommand comando = new System.Data.SqlClient.SqlCommand(query, recibeConexion);
             System.Data.SqlClient.SqlDataReader lector = comando.ExecuteReader();
             double regreso = 0.0;
@@ -674,7 +687,7 @@ namespace Sistema_Presupuesto
         //BASE DE DATOS
         public decimal getSelectQueryDecimal(string recibeTabla, string recibeCampos, string recibeWhere, System.Data.SqlClient.SqlConnection recibeConexion)
         {
-            String query = "SELECT " + recibeCampos + " FROM " + recibeTabla + " WHERE " + recibeWhere;
+            String query = "SELECT " + recibeCampos + " FROM " + recibeTabla + Where(recibeWhere);
             System.Data.SqlClient.SqlCommand comando = new System.Data.SqlClient.SqlCommand(query, recibeConexion);
             System.Data.SqlClient.SqlDataReader lector = comando.ExecuteReader();
             decimal regreso = 0;
@@ -707,7 +720,7 @@ namespace Sistema_Presupuesto
         public float getSelectQueryFloat(string recibeTabla, string recibeCampos, string recibeWhere, System.Data.SqlClient.SqlConnection recibeConexion)
         {
 
-            string query = "SELECT " + recibeCampos + " FROM " + recibeTabla + " WHERE " + recibeWhere;
+            string query = "SELECT " + recibeCampos + " FROM " + recibeTabla + Where(recibeWhere);
             System.Data.SqlClient.SqlCommand comando = new System.Data.SqlClient.SqlCommand(query, recibeConexion);
             System.Data.SqlClient.SqlDataReader lector = comando.ExecuteReader();
             float regreso = 0;
@@ -724,7 +737,7 @@ namespace Sistema_Presupuesto
         public float getSelectQueryTotal(string recibeTabla, string recibeCampos, string recibeWhere, System.Data.SqlClient.SqlConnection recibeConexion)
         {
 
-            string query = "SELECT " + recibeCampos + " FROM " + recibeTabla + " WHERE " + recibeWhere;
+            string query = "SELECT " + recibeCampos + " FROM " + recibeTabla + Where(recibeWhere);
             System.Data.SqlClient.SqlCommand comando = new System.Data.SqlClient.SqlCommand(query, recibeConexion);
             System.Data.SqlClient.SqlDataReader lector = comando.ExecuteReader();
             float regreso = 0;
@@ -752,7 +765,7 @@ namespace Sistema_Presupuesto
         {
             bool regreso = false;
 
-            string query = "SELECT " + recibeCampos + " FROM " + recibeTabla + " WHERE " + recibeWhere;
+            string query = "SELECT " + recibeCampos + " FROM " + recibeTabla + Where(recibeWhere);
             System.Data.SqlClient.SqlCommand comando = new System.Data.SqlClient.SqlCommand(query, recibeConexion);
             System.Data.SqlClient.SqlDataReader lector = comando.ExecuteReader();
 
@@ -775,7 +788,7 @@ namespace Sistema_Presupuesto
         {
             bool regreso = false;
 
-            string query = "SELECT " + recibeCampos + " FROM " + recibeTabla + " WHERE " + recibeWhere;
+            string query = "SELECT " + recibeCampos + " FROM " + recibeTabla + Where(recibeWhere);
             System.Data.SqlClient.SqlCommand comando = new System.Data.SqlClient.SqlCommand(query, recibeConexion);
             System.Data.SqlClient.SqlDataReader lector = comando.ExecuteReader();
             if (lector.Read())
@@ -814,7 +827,7 @@ namespace Sistema_Presupuesto
         {
             bool regreso = false;
 
-            string query = "SELECT " + recibeCampos + " FROM " + recibeTabla + " WHERE " + recibeWhere;
+            string query = "SELECT " + recibeCampos + " FROM " + recibeTabla + Where(recibeWhere);
             System.Data.SqlClient.SqlCommand comando = new System.Data.SqlClient.SqlCommand(query, recibeConexion);
             System.Data.SqlClient.SqlDataReader lector = null;
 
@@ -850,7 +863,7 @@ namespace Sistema_Presupuesto
         {
             bool regreso = false;
 
-            string query = "SELECT " + recibeCampos + " FROM " + recibeTabla + " WHERE " + recibeWhere;
+            string query = "SELECT " + recibeCampos + " FROM " + recibeTabla + Where(recibeWhere);
             System.Data.SqlClient.SqlCommand comando = new System.Data.SqlClient.SqlCommand(query, recibeConexion);
             System.Data.SqlClient.SqlDataReader lector = null;
 
@@ -938,7 +951,7 @@ namespace Sistema_Presupuesto
         public float getSelectQueryFloat2(string recibeTabla, string recibeCampos, string recibeWhere, System.Data.SqlClient.SqlConnection recibeConexion)
         {
 
-            string query = "SELECT " + recibeCampos + " FROM " + recibeTabla + " WHERE " + recibeWhere;
+            string query = "SELECT " + recibeCampos + " FROM " + recibeTabla + Where(recibeWhere);
             System.Data.SqlClient.SqlCommand comando = new System.Data.SqlClient.SqlCommand(query, recibeConexion);
             System.Data.SqlClient.SqlDataReader lector = comando.ExecuteReader();
             float regreso = 0;
@@ -962,7 +975,7 @@ namespace Sistema_Presupuesto
         public DateTime getSelectQueryDate(string recibeTabla, string recibeCampos, string recibeWhere, System.Data.SqlClient.SqlConnection recibeConexion)
         {
 
-            string query = "SELECT " + recibeCampos + " FROM " + recibeTabla + " WHERE " + recibeWhere;
+            string query = "SELECT " + recibeCampos + " FROM " + recibeTabla + Where(recibeWhere);
             System.Data.SqlClient.SqlCommand comando = new System.Data.SqlClient.SqlCommand(query, recibeConexion);
             System.Data.SqlClient.SqlDataReader lector = comando.ExecuteReader();
             DateTime regreso = new DateTime();
@@ -986,7 +999,7 @@ namespace Sistema_Presupuesto
         public DateTime getSelectQueryDateA(string recibeTabla, string recibeCampos, string recibeWhere, System.Data.SqlClient.SqlConnection recibeConexion)
         {
 
-            String query = "SELECT " + recibeCampos + " FROM " + recibeTabla + " WHERE " + recibeWhere;
+            String query = "SELECT " + recibeCampos + " FROM " + recibeTabla + Where(recibeWhere);
             System.Data.SqlClient.SqlCommand comando = new System.Data.SqlClient.SqlCommand(query, recibeConexion);
             System.Data.SqlClient.SqlDataReader lector = comando.ExecuteReader();
             DateTime regreso = new DateTime();
@@ -1446,7 +1459,7 @@ namespace Sistema_Presupuesto
         {
 
             string regreso = "";
-            string query = "SELECT " + recibeCampos + " FROM " + recibeTabla + " WHERE " + recibeWhere;
+            string query = "SELECT " + recibeCampos + " FROM " + recibeTabla + Where(recibeWhere);
             System.Data.SqlClient.SqlCommand comando = new System.Data.SqlClient.SqlCommand(query, recibeConexion);
             System.Data.SqlClient.SqlDataReader lector = comando.ExecuteReader();
             try
@@ -1519,7 +1532,7 @@ namespace Sistema_Presupuesto
         {
 
             int regreso = 0;
-            string query = "SELECT " + recibeCampos + " FROM " + recibeTabla + " WHERE " + recibeWhere;
+            string query = "SELECT " + recibeCampos + " FROM " + recibeTabla + Where(recibeWhere);
             try
             {
                 System.Data.SqlClient.SqlCommand comando = new System.Data.SqlClient.SqlCommand(query, recibeConexion);
@@ -1592,7 +1605,7 @@ namespace Sistema_Presupuesto
             try
             {
                 DataTable dtDatos = new DataTable();
-                string query = "SELECT " + campos + " FROM " + tabla + " WHERE " + where;
+                string query = "SELECT " + campos + " FROM " + tabla + Where(where);
                 System.Data.SqlClient.SqlCommand comando = new System.Data.SqlClient.SqlCommand(query, recibeConexion);
                 try
                 {
@@ -1628,7 +1641,7 @@ namespace Sistema_Presupuesto
         {
             try
             {
-                System.Data.SqlClient.SqlCommand comandoW = new System.Data.SqlClient.SqlCommand("SELECT " + campos + " FROM " + tabla + " WHERE " + where, con);
+                System.Data.SqlClient.SqlCommand comandoW = new System.Data.SqlClient.SqlCommand("SELECT " + campos + " FROM " + tabla + Where(where), con);
                 System.Data.SqlClient.SqlDataReader lectorW = comandoW.ExecuteReader();
                 if (lectorW.Read())
                 {
@@ -1656,7 +1669,7 @@ namespace Sistema_Presupuesto
         {
             try
             {
-                System.Data.SqlClient.SqlCommand comando = new System.Data.SqlClient.SqlCommand("SELECT " + campos + " FROM " + tabla + " WHERE " + where, con);
+                System.Data.SqlClient.SqlCommand comando = new System.Data.SqlClient.SqlCommand("SELECT " + campos + " FROM " + tabla + Where(where), con);
                 System.Data.SqlClient.SqlDataAdapter adaptador = new System.Data.SqlClient.SqlDataAdapter(comando);
                 adaptador.Fill(dt);
                 if (dt == null || dt.Rows.Count == 0)
@@ -1677,7 +1690,7 @@ namespace Sistema_Presupuesto
         {
             try
             {
-                System.Data.SqlClient.SqlCommand comandoW = new System.Data.SqlClient.SqlCommand("UPDATE " + tabla + " SET " + campo + " = @imageM WHERE " + where, con);
+                System.Data.SqlClient.SqlCommand comandoW = new System.Data.SqlClient.SqlCommand("UPDATE " + tabla + " SET " + campo + " = @imageM" + Where(where), con);
                 comandoW.Parameters.Add(new System.Data.SqlClient.SqlParameter("@imageM", imgArray));
                 comandoW.ExecuteNonQuery();
             }

@@ -1,0 +1,75 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Sistema_Presupuesto.Tests
+{
+    // The server access and the company database that test.sh starts (SQL Server stand-in), written the way the
+    // program writes them (FrmConfiguracionAcceso, then the login's choice of company).
+    static class Entorno
+    {
+        public static readonly string Servidor = Environment.GetEnvironmentVariable("SP_SERVIDOR");
+        public static readonly string Usuario = Environment.GetEnvironmentVariable("SP_USUARIO");
+        public static readonly string Clave = Environment.GetEnvironmentVariable("SP_CLAVE");
+        public static readonly string Empresa = Environment.GetEnvironmentVariable("SP_EMPRESA");
+
+        public static string Carpeta => Path.GetDirectoryName(Application.ExecutablePath);
+
+        public static void ConfigurarAcceso()
+        {
+            var conexionSQL = new clsFuncionesConexionSQL();
+            conexionSQL.setParametrosConexionSistema(Servidor, Usuario, Clave, Usuario, Clave, Usuario, Clave, false, false);
+            conexionSQL.setParametrosConexionEmpresa(Empresa, Empresa);
+        }
+
+        public static SqlConnection Conexion()
+        {
+            ConfigurarAcceso();
+            return new clsFuncionesConexionSQL().doConexionArchivoAcceso(Empresa);
+        }
+
+        public static void Ejecutar(string sql)
+        {
+            using (SqlConnection conexion = Conexion())
+                new SqlCommand(sql, conexion).ExecuteNonQuery();
+        }
+    }
+
+    // Answers the message boxes and dialogs that the program shows while a test runs, and keeps their texts.
+    sealed class Dialogos : IDisposable
+    {
+        public readonly List<string> Mensajes = new List<string>();
+        private readonly Timer reloj = new Timer { Interval = 50 };
+
+        public Dialogos(DialogResult respuesta = DialogResult.OK, Func<Form, bool> atender = null)
+        {
+            reloj.Tick += (s, e) =>
+            {
+                foreach (Form forma in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                {
+                    bool esMensaje = forma.GetType().Name == "MessageBoxForm";
+                    if (esMensaje)
+                        Mensajes.Add((string)forma.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(forma) ?? forma.Text);
+                    if (esMensaje || (atender != null && atender(forma)))
+                    {
+                        forma.DialogResult = respuesta;
+                        forma.Close();
+                    }
+                }
+            };
+            reloj.Start();
+        }
+
+        public void Dispose()
+        {
+            reloj.Dispose();
+        }
+    }
+}
