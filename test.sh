@@ -16,11 +16,11 @@ trap 'kill $SP_SERVIDOR_PID 2>/dev/null' EXIT
 crear_empresa "$SP_DATOS" "$SP_EMPRESA"
 run() { if [ -n "$DISPLAY" ]; then "$@"; else xvfb-run -a "$@"; fi; }
 set +e
-run mono "$SALIDA/xunit.console.exe" "$SALIDA/Sistema_Presupuesto.Tests.dll" -noshadow -parallel none -xml /tmp/sp-tests.xml | tee /tmp/sp-tests.log
+run mono "$SALIDA/xunit.console.exe" "$SALIDA/Sistema_Presupuesto.Tests.dll" -noshadow -parallel none -xml "$SP_DATOS/pruebas.xml" | tee "$SP_DATOS/pruebas.log"
 rc=${PIPESTATUS[0]}
-python3 - <<'PY'
-import xml.etree.ElementTree as ET
-a = ET.parse('/tmp/sp-tests.xml').getroot().find('assembly')
+python3 - "$SP_DATOS/pruebas.xml" <<'PY'
+import sys, xml.etree.ElementTree as ET
+a = ET.parse(sys.argv[1]).getroot().find('assembly')
 print(f"{int(a.get('passed'))} passed, {int(a.get('failed')) + int(a.get('errors', 0))} failed, {a.get('skipped')} skipped")
 PY
 exit $rc
