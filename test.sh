@@ -16,7 +16,7 @@ trap 'kill $SP_SERVIDOR_PID 2>/dev/null' EXIT
 crear_empresa "$SP_DATOS" "$SP_EMPRESA"
 run() { if [ -n "$DISPLAY" ]; then "$@"; else xvfb-run -a "$@"; fi; }
 set +e
-run mono "$SALIDA/xunit.console.exe" "$SALIDA/Sistema_Presupuesto.Tests.dll" -noshadow -parallel none -xml "$SP_DATOS/pruebas.xml" | tee "$SP_DATOS/pruebas.log"
+run mono "$SALIDA/xunit.console.exe" "$SALIDA/Sistema_Presupuesto.Tests.dll" ${SP_CLASE:+-class "$SP_CLASE"} -noshadow -parallel none -xml "$SP_DATOS/pruebas.xml" | tee "$SP_DATOS/pruebas.log"
 rc=${PIPESTATUS[0]}
 python3 - "$SP_DATOS/pruebas.xml" <<'PY'
 import sys, xml.etree.ElementTree as ET
