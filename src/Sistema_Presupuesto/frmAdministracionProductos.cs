@@ -126,6 +126,12 @@ namespace Sistema_Presupuesto
             SqlConnection conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
             if (conexion == null) return;
             string activo = chkActivo.Checked ? "1" : "0";
+            if (objFunciones.getSelectQueryInt("Productos", "COUNT(*)", "Codigo = " + valores[0] + " AND Id <> " + idSeleccionado.ToString(), conexion) > 0)
+            {
+                objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
+                MessageBox.Show("Ya existe un registro con ese valor en el campo Código.", "Mensaje del Sistema", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             bool error;
             if (idSeleccionado == 0)
             {

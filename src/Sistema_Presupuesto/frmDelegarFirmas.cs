@@ -75,7 +75,7 @@ namespace Sistema_Presupuesto
             int id = objFunciones.doObtenerMaximo(tablaDelegaciones, "idDelegacion", conexion) + 1;
             bool error = objFunciones.setInsertQuery(tablaDelegaciones, "idDelegacion, idUsuario, idUsuarioDelegado, FechaInicio, FechaFin, Activo, FechaRegistro",
                 id.ToString() + ", " + idUsuario.ToString() + ", " + Convert.ToInt32(cbUsuarioDelegado.SelectedValue).ToString() + ", '" +
-                dtpFechaInicio.Value.ToString("yyyyMMdd") + "', '" + dtpFechaFin.Value.ToString("yyyyMMdd") + " 23:59:59', 1, GETDATE()", conexion);
+                dtpFechaInicio.Value.ToString("yyyyMMdd") + "', '" + dtpFechaFin.Value.ToString("yyyy-MM-dd") + "T23:59:59', 1, GETDATE()", conexion);
             objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
             if (!error)
             {

@@ -107,6 +107,12 @@ namespace Sistema_Presupuesto
             if (!validarCampos(ref valores)) return;
             SqlConnection conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
             if (conexion == null) return;
+            if (objFunciones.getSelectQueryInt("tipo_cambioDORRIMEX", "COUNT(*)", "fecha = " + valores[0] + " AND id_tipo_cambio <> " + idSeleccionado.ToString(), conexion) > 0)
+            {
+                objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
+                MessageBox.Show("Ya existe un registro con ese valor en el campo Fecha.", "Mensaje del Sistema", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             bool error;
             if (idSeleccionado == 0)
             {
