@@ -25,8 +25,9 @@ namespace Sistema_Presupuesto.Tests
                 var autorizacionOrden = new frmRequiereAutorizacion(Entorno.Empresa, "ORDEN COMPRA", "NORMAL", 1500.0, 1);
                 var cancela = new frmOrdenCompraCancela(Entorno.Empresa, "dd/MM/yyyy", 1);
                 var reporte = new frmReporte("", new DataTable(), "", "Solicitud", Entorno.Empresa);
+                var consulta = new frmResultadoConsulta();
 
-                foreach (Form forma in new Form[] { cotizar, ejercido, autorizacionSolicitud, autorizacionOrden, cancela, reporte })
+                foreach (Form forma in new Form[] { cotizar, ejercido, autorizacionSolicitud, autorizacionOrden, cancela, reporte, consulta })
                 {
                     Assert.Equal(forma.GetType().Name, forma.Name);
                     errores.AddRange(NombresDistintos(forma));
@@ -40,7 +41,7 @@ namespace Sistema_Presupuesto.Tests
                 Assert.Equal("La orden de compra requiere autorización para ser generada.", Campo<Label>(autorizacionOrden, "label1").Text);
                 Assert.Equal("Reporte", reporte.Text);
 
-                foreach (Form forma in new Form[] { cotizar, ejercido, autorizacionSolicitud, autorizacionOrden, cancela, reporte })
+                foreach (Form forma in new Form[] { cotizar, ejercido, autorizacionSolicitud, autorizacionOrden, cancela, reporte, consulta })
                     forma.Dispose();
             }
             Assert.Empty(errores);

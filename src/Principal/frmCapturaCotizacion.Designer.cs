@@ -1773,7 +1773,7 @@ namespace Sistema_Presupuesto
             this.plBarra.Dock = System.Windows.Forms.DockStyle.Top;
             this.plBarra.Location = new System.Drawing.Point(0, 0);
             this.plBarra.Name = "plBarra";
-            this.plBarra.Size = new System.Drawing.Size(1150, 37);
+            this.plBarra.Size = new System.Drawing.Size(1150, 64);
             this.plBarra.TabIndex = 0;
             // 
             // tsbGenerarOCCotizacionC
@@ -1908,6 +1908,8 @@ namespace Sistema_Presupuesto
             this.cCorreoUsuario,
             this.cFecha,
             this.cCorreoElectronico});
+            this.dgvNotificacionSolicitudes.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dgvNotificacionSolicitudes.Location = new System.Drawing.Point(0, 0);
             this.dgvNotificacionSolicitudes.Name = "dgvNotificacionSolicitudes";
             this.dgvNotificacionSolicitudes.AllowUserToAddRows = false;
             this.dgvNotificacionSolicitudes.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;

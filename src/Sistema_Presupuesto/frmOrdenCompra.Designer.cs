@@ -349,6 +349,7 @@ namespace Sistema_Presupuesto
             this.chkProveedor.Name = "chkProveedor";
             this.chkProveedor.Size = new System.Drawing.Size(86, 17);
             this.chkProveedor.TabIndex = 3;
+            this.chkProveedor.CheckedChanged += new System.EventHandler(this.chkProveedor_CheckedChanged);
             this.chkProveedor.Text = "Proveedor:";
             // 
             // dtpFechaB
@@ -366,6 +367,7 @@ namespace Sistema_Presupuesto
             this.chkFecha.Name = "chkFecha";
             this.chkFecha.Size = new System.Drawing.Size(61, 17);
             this.chkFecha.TabIndex = 5;
+            this.chkFecha.CheckedChanged += new System.EventHandler(this.chkFecha_CheckedChanged);
             this.chkFecha.Text = "Fecha:";
             // 
             // cmbDepartamentos
@@ -382,6 +384,7 @@ namespace Sistema_Presupuesto
             this.chkDepartamento.Name = "chkDepartamento";
             this.chkDepartamento.Size = new System.Drawing.Size(104, 17);
             this.chkDepartamento.TabIndex = 7;
+            this.chkDepartamento.CheckedChanged += new System.EventHandler(this.chkDepartamento_CheckedChanged);
             this.chkDepartamento.Text = "Departamento:";
             // 
             // txtCotizacionB
@@ -390,6 +393,7 @@ namespace Sistema_Presupuesto
             this.txtCotizacionB.Name = "txtCotizacionB";
             this.txtCotizacionB.Size = new System.Drawing.Size(150, 20);
             this.txtCotizacionB.TabIndex = 8;
+            this.txtCotizacionB.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtCotizacionB_KeyPress);
             // 
             // chkCotizacion
             // 
@@ -398,6 +402,7 @@ namespace Sistema_Presupuesto
             this.chkCotizacion.Name = "chkCotizacion";
             this.chkCotizacion.Size = new System.Drawing.Size(92, 17);
             this.chkCotizacion.TabIndex = 9;
+            this.chkCotizacion.CheckedChanged += new System.EventHandler(this.chkCotizacion_CheckedChanged);
             this.chkCotizacion.Text = "Cotización:";
             // 
             // cbEstadoCompra
@@ -414,6 +419,7 @@ namespace Sistema_Presupuesto
             this.chkEstadoOrdenCompra.Name = "chkEstadoOrdenCompra";
             this.chkEstadoOrdenCompra.Size = new System.Drawing.Size(73, 17);
             this.chkEstadoOrdenCompra.TabIndex = 11;
+            this.chkEstadoOrdenCompra.CheckedChanged += new System.EventHandler(this.chkEstadoOrdenCompra_CheckedChanged);
             this.chkEstadoOrdenCompra.Text = "Estatus:";
             // 
             // gbDetalleDocumento
@@ -540,6 +546,7 @@ namespace Sistema_Presupuesto
             this.btnCamExt.Name = "btnCamExt";
             this.btnCamExt.Size = new System.Drawing.Size(94, 25);
             this.btnCamExt.TabIndex = 9;
+            this.btnCamExt.Click += new System.EventHandler(this.btnCamExt_Click);
             this.btnCamExt.Text = "Campos extra";
             // 
             // chkVisto
@@ -583,6 +590,7 @@ namespace Sistema_Presupuesto
             this.chkSolicitante.Name = "chkSolicitante";
             this.chkSolicitante.Size = new System.Drawing.Size(98, 17);
             this.chkSolicitante.TabIndex = 13;
+            this.chkSolicitante.CheckedChanged += new System.EventHandler(this.chkSolicitante_CheckedChanged);
             this.chkSolicitante.Text = "Solicitante:";
             // 
             // cmbCotizador
@@ -599,6 +607,7 @@ namespace Sistema_Presupuesto
             this.chkCotizador.Name = "chkCotizador";
             this.chkCotizador.Size = new System.Drawing.Size(86, 17);
             this.chkCotizador.TabIndex = 15;
+            this.chkCotizador.CheckedChanged += new System.EventHandler(this.chkCotizador_CheckedChanged);
             this.chkCotizador.Text = "Comprador:";
             // 
             // chkRecCon
@@ -1277,6 +1286,7 @@ namespace Sistema_Presupuesto
             this.btnVerPDFSoli.Name = "btnVerPDFSoli";
             this.btnVerPDFSoli.Size = new System.Drawing.Size(100, 25);
             this.btnVerPDFSoli.TabIndex = 0;
+            this.btnVerPDFSoli.Click += new System.EventHandler(this.btnVerPDFSoli_Click);
             this.btnVerPDFSoli.Text = "PDF solicitud";
             // 
             // btnVerPDFCoti
@@ -1285,6 +1295,7 @@ namespace Sistema_Presupuesto
             this.btnVerPDFCoti.Name = "btnVerPDFCoti";
             this.btnVerPDFCoti.Size = new System.Drawing.Size(106, 25);
             this.btnVerPDFCoti.TabIndex = 1;
+            this.btnVerPDFCoti.Click += new System.EventHandler(this.btnVerPDFCoti_Click);
             this.btnVerPDFCoti.Text = "PDF cotización";
             // 
             // panel13
@@ -2052,6 +2063,7 @@ namespace Sistema_Presupuesto
             this.TSBCotizacion.Name = "TSBCotizacion";
             this.TSBCotizacion.Size = new System.Drawing.Size(106, 25);
             this.TSBCotizacion.TabIndex = 4;
+            this.TSBCotizacion.Click += new System.EventHandler(this.TSBCotizacion_Click);
             this.TSBCotizacion.Text = "Ver cotización";
             // 
             // tsbImprimirOrdenCompra

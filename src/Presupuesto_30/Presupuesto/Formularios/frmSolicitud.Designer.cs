@@ -208,7 +208,7 @@ namespace Sistema_Presupuesto
             // 
             // txtUnidad
             // 
-            this.txtUnidad.Location = new System.Drawing.Point(436, 75);
+            this.txtUnidad.Location = new System.Drawing.Point(280, 75);
             this.txtUnidad.Name = "txtUnidad";
             this.txtUnidad.Size = new System.Drawing.Size(150, 20);
             this.txtUnidad.TabIndex = 3;
