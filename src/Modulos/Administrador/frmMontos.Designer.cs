@@ -103,74 +103,74 @@ namespace Sistema_Presupuesto
             // 
             // txtMontoInicio1
             // 
-            this.txtMontoInicio1.Location = new System.Drawing.Point(120, 50);
+            this.txtMontoInicio1.Location = new System.Drawing.Point(80, 50);
             this.txtMontoInicio1.Name = "txtMontoInicio1";
-            this.txtMontoInicio1.Size = new System.Drawing.Size(120, 20);
+            this.txtMontoInicio1.Size = new System.Drawing.Size(90, 20);
             this.txtMontoInicio1.TabIndex = 0;
             this.txtMontoInicio1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtMontode1_KeyPress);
             // 
             // txtMontoInicio2
             // 
-            this.txtMontoInicio2.Location = new System.Drawing.Point(120, 78);
+            this.txtMontoInicio2.Location = new System.Drawing.Point(80, 78);
             this.txtMontoInicio2.Name = "txtMontoInicio2";
-            this.txtMontoInicio2.Size = new System.Drawing.Size(120, 20);
+            this.txtMontoInicio2.Size = new System.Drawing.Size(90, 20);
             this.txtMontoInicio2.TabIndex = 1;
             this.txtMontoInicio2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtMontode2_KeyPress);
             // 
             // txtMontoInicio3
             // 
-            this.txtMontoInicio3.Location = new System.Drawing.Point(120, 106);
+            this.txtMontoInicio3.Location = new System.Drawing.Point(80, 106);
             this.txtMontoInicio3.Name = "txtMontoInicio3";
-            this.txtMontoInicio3.Size = new System.Drawing.Size(120, 20);
+            this.txtMontoInicio3.Size = new System.Drawing.Size(90, 20);
             this.txtMontoInicio3.TabIndex = 2;
             this.txtMontoInicio3.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtMontode3_KeyPress);
             // 
             // txtMontoInicio4
             // 
-            this.txtMontoInicio4.Location = new System.Drawing.Point(120, 134);
+            this.txtMontoInicio4.Location = new System.Drawing.Point(80, 134);
             this.txtMontoInicio4.Name = "txtMontoInicio4";
-            this.txtMontoInicio4.Size = new System.Drawing.Size(120, 20);
+            this.txtMontoInicio4.Size = new System.Drawing.Size(90, 20);
             this.txtMontoInicio4.TabIndex = 3;
             this.txtMontoInicio4.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtMontode4_KeyPress);
             // 
             // txtMontoFin4
             // 
-            this.txtMontoFin4.Location = new System.Drawing.Point(268, 134);
+            this.txtMontoFin4.Location = new System.Drawing.Point(188, 134);
             this.txtMontoFin4.Name = "txtMontoFin4";
-            this.txtMontoFin4.Size = new System.Drawing.Size(120, 20);
+            this.txtMontoFin4.Size = new System.Drawing.Size(90, 20);
             this.txtMontoFin4.TabIndex = 4;
             this.txtMontoFin4.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtMontoA4_KeyPress);
             // 
             // txtMontoFin3
             // 
-            this.txtMontoFin3.Location = new System.Drawing.Point(268, 106);
+            this.txtMontoFin3.Location = new System.Drawing.Point(188, 106);
             this.txtMontoFin3.Name = "txtMontoFin3";
-            this.txtMontoFin3.Size = new System.Drawing.Size(120, 20);
+            this.txtMontoFin3.Size = new System.Drawing.Size(90, 20);
             this.txtMontoFin3.TabIndex = 5;
             this.txtMontoFin3.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtMontoA3_KeyPress);
             // 
             // txtMontoFin2
             // 
-            this.txtMontoFin2.Location = new System.Drawing.Point(268, 78);
+            this.txtMontoFin2.Location = new System.Drawing.Point(188, 78);
             this.txtMontoFin2.Name = "txtMontoFin2";
-            this.txtMontoFin2.Size = new System.Drawing.Size(120, 20);
+            this.txtMontoFin2.Size = new System.Drawing.Size(90, 20);
             this.txtMontoFin2.TabIndex = 6;
             this.txtMontoFin2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtMontoA2_KeyPress);
             // 
             // txtMontoFin1
             // 
-            this.txtMontoFin1.Location = new System.Drawing.Point(268, 50);
+            this.txtMontoFin1.Location = new System.Drawing.Point(188, 50);
             this.txtMontoFin1.Name = "txtMontoFin1";
-            this.txtMontoFin1.Size = new System.Drawing.Size(120, 20);
+            this.txtMontoFin1.Size = new System.Drawing.Size(90, 20);
             this.txtMontoFin1.TabIndex = 7;
             this.txtMontoFin1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtMontoA1_KeyPress);
             // 
             // chkAutorizacion1
             // 
             this.chkAutorizacion1.AutoSize = true;
-            this.chkAutorizacion1.Location = new System.Drawing.Point(400, 52);
+            this.chkAutorizacion1.Location = new System.Drawing.Point(285, 52);
             this.chkAutorizacion1.Name = "chkAutorizacion1";
-            this.chkAutorizacion1.Size = new System.Drawing.Size(160, 17);
+            this.chkAutorizacion1.Size = new System.Drawing.Size(135, 17);
             this.chkAutorizacion1.TabIndex = 8;
             this.chkAutorizacion1.Text = "Requiere autorización";
             this.chkAutorizacion1.CheckedChanged += new System.EventHandler(this.chkAutorizacion1_CheckedChanged);
@@ -178,7 +178,7 @@ namespace Sistema_Presupuesto
             // label10
             // 
             this.label10.AutoSize = true;
-            this.label10.Location = new System.Drawing.Point(248, 53);
+            this.label10.Location = new System.Drawing.Point(174, 53);
             this.label10.Name = "label10";
             this.label10.Size = new System.Drawing.Size(14, 13);
             this.label10.TabIndex = 9;
@@ -187,7 +187,7 @@ namespace Sistema_Presupuesto
             // label11
             // 
             this.label11.AutoSize = true;
-            this.label11.Location = new System.Drawing.Point(248, 81);
+            this.label11.Location = new System.Drawing.Point(174, 81);
             this.label11.Name = "label11";
             this.label11.Size = new System.Drawing.Size(14, 13);
             this.label11.TabIndex = 10;
@@ -196,7 +196,7 @@ namespace Sistema_Presupuesto
             // label12
             // 
             this.label12.AutoSize = true;
-            this.label12.Location = new System.Drawing.Point(248, 109);
+            this.label12.Location = new System.Drawing.Point(174, 109);
             this.label12.Name = "label12";
             this.label12.Size = new System.Drawing.Size(14, 13);
             this.label12.TabIndex = 11;
@@ -205,7 +205,7 @@ namespace Sistema_Presupuesto
             // label13
             // 
             this.label13.AutoSize = true;
-            this.label13.Location = new System.Drawing.Point(248, 137);
+            this.label13.Location = new System.Drawing.Point(174, 137);
             this.label13.Name = "label13";
             this.label13.Size = new System.Drawing.Size(14, 13);
             this.label13.TabIndex = 12;
@@ -214,9 +214,9 @@ namespace Sistema_Presupuesto
             // chkMonto1
             // 
             this.chkMonto1.AutoSize = true;
-            this.chkMonto1.Location = new System.Drawing.Point(12, 52);
+            this.chkMonto1.Location = new System.Drawing.Point(10, 52);
             this.chkMonto1.Name = "chkMonto1";
-            this.chkMonto1.Size = new System.Drawing.Size(100, 17);
+            this.chkMonto1.Size = new System.Drawing.Size(68, 17);
             this.chkMonto1.TabIndex = 13;
             this.chkMonto1.Text = "Rango 1:";
             this.chkMonto1.CheckedChanged += new System.EventHandler(this.chkMonto1_CheckedChanged);
@@ -224,9 +224,9 @@ namespace Sistema_Presupuesto
             // chkMonto2
             // 
             this.chkMonto2.AutoSize = true;
-            this.chkMonto2.Location = new System.Drawing.Point(12, 80);
+            this.chkMonto2.Location = new System.Drawing.Point(10, 80);
             this.chkMonto2.Name = "chkMonto2";
-            this.chkMonto2.Size = new System.Drawing.Size(100, 17);
+            this.chkMonto2.Size = new System.Drawing.Size(68, 17);
             this.chkMonto2.TabIndex = 14;
             this.chkMonto2.Text = "Rango 2:";
             this.chkMonto2.CheckedChanged += new System.EventHandler(this.chkMonto2_CheckedChanged);
@@ -234,9 +234,9 @@ namespace Sistema_Presupuesto
             // chkMonto3
             // 
             this.chkMonto3.AutoSize = true;
-            this.chkMonto3.Location = new System.Drawing.Point(12, 108);
+            this.chkMonto3.Location = new System.Drawing.Point(10, 108);
             this.chkMonto3.Name = "chkMonto3";
-            this.chkMonto3.Size = new System.Drawing.Size(100, 17);
+            this.chkMonto3.Size = new System.Drawing.Size(68, 17);
             this.chkMonto3.TabIndex = 15;
             this.chkMonto3.Text = "Rango 3:";
             this.chkMonto3.CheckedChanged += new System.EventHandler(this.chkMonto3_CheckedChanged);
@@ -244,9 +244,9 @@ namespace Sistema_Presupuesto
             // chkMonto4
             // 
             this.chkMonto4.AutoSize = true;
-            this.chkMonto4.Location = new System.Drawing.Point(12, 136);
+            this.chkMonto4.Location = new System.Drawing.Point(10, 136);
             this.chkMonto4.Name = "chkMonto4";
-            this.chkMonto4.Size = new System.Drawing.Size(100, 17);
+            this.chkMonto4.Size = new System.Drawing.Size(68, 17);
             this.chkMonto4.TabIndex = 16;
             this.chkMonto4.Text = "Rango 4:";
             this.chkMonto4.CheckedChanged += new System.EventHandler(this.chkMonto4_CheckedChanged);
@@ -254,9 +254,9 @@ namespace Sistema_Presupuesto
             // chkAutorizacion2
             // 
             this.chkAutorizacion2.AutoSize = true;
-            this.chkAutorizacion2.Location = new System.Drawing.Point(400, 80);
+            this.chkAutorizacion2.Location = new System.Drawing.Point(285, 80);
             this.chkAutorizacion2.Name = "chkAutorizacion2";
-            this.chkAutorizacion2.Size = new System.Drawing.Size(160, 17);
+            this.chkAutorizacion2.Size = new System.Drawing.Size(135, 17);
             this.chkAutorizacion2.TabIndex = 17;
             this.chkAutorizacion2.Text = "Requiere autorización";
             this.chkAutorizacion2.CheckedChanged += new System.EventHandler(this.chkAutorizacion2_CheckedChanged);
@@ -264,9 +264,9 @@ namespace Sistema_Presupuesto
             // chkAutorizacion3
             // 
             this.chkAutorizacion3.AutoSize = true;
-            this.chkAutorizacion3.Location = new System.Drawing.Point(400, 108);
+            this.chkAutorizacion3.Location = new System.Drawing.Point(285, 108);
             this.chkAutorizacion3.Name = "chkAutorizacion3";
-            this.chkAutorizacion3.Size = new System.Drawing.Size(160, 17);
+            this.chkAutorizacion3.Size = new System.Drawing.Size(135, 17);
             this.chkAutorizacion3.TabIndex = 18;
             this.chkAutorizacion3.Text = "Requiere autorización";
             this.chkAutorizacion3.CheckedChanged += new System.EventHandler(this.chkAutorizacion3_CheckedChanged);
@@ -274,9 +274,9 @@ namespace Sistema_Presupuesto
             // chkAutorizacion4
             // 
             this.chkAutorizacion4.AutoSize = true;
-            this.chkAutorizacion4.Location = new System.Drawing.Point(400, 136);
+            this.chkAutorizacion4.Location = new System.Drawing.Point(285, 136);
             this.chkAutorizacion4.Name = "chkAutorizacion4";
-            this.chkAutorizacion4.Size = new System.Drawing.Size(160, 17);
+            this.chkAutorizacion4.Size = new System.Drawing.Size(135, 17);
             this.chkAutorizacion4.TabIndex = 19;
             this.chkAutorizacion4.Text = "Requiere autorización";
             this.chkAutorizacion4.CheckedChanged += new System.EventHandler(this.chkAutorizacion4_CheckedChanged);
@@ -287,7 +287,7 @@ namespace Sistema_Presupuesto
             this.dgDisponibles1.Name = "dgDisponibles1";
             this.dgDisponibles1.AllowUserToAddRows = false;
             this.dgDisponibles1.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dgDisponibles1.Size = new System.Drawing.Size(380, 190);
+            this.dgDisponibles1.Size = new System.Drawing.Size(200, 280);
             this.dgDisponibles1.TabIndex = 0;
             this.dgDisponibles1.ReadOnly = true;
             this.dgDisponibles1.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
@@ -295,20 +295,20 @@ namespace Sistema_Presupuesto
             // 
             // btnAsignarMonto1
             // 
-            this.btnAsignarMonto1.Location = new System.Drawing.Point(400, 110);
+            this.btnAsignarMonto1.Location = new System.Drawing.Point(218, 160);
             this.btnAsignarMonto1.Name = "btnAsignarMonto1";
-            this.btnAsignarMonto1.Size = new System.Drawing.Size(50, 25);
+            this.btnAsignarMonto1.Size = new System.Drawing.Size(34, 25);
             this.btnAsignarMonto1.TabIndex = 1;
             this.btnAsignarMonto1.Text = ">>";
             this.btnAsignarMonto1.Click += new System.EventHandler(this.btnAsignarMonto1_Click);
             // 
             // dgAutorizados1
             // 
-            this.dgAutorizados1.Location = new System.Drawing.Point(460, 38);
+            this.dgAutorizados1.Location = new System.Drawing.Point(256, 38);
             this.dgAutorizados1.Name = "dgAutorizados1";
             this.dgAutorizados1.AllowUserToAddRows = false;
             this.dgAutorizados1.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dgAutorizados1.Size = new System.Drawing.Size(380, 190);
+            this.dgAutorizados1.Size = new System.Drawing.Size(200, 280);
             this.dgAutorizados1.TabIndex = 2;
             this.dgAutorizados1.ReadOnly = true;
             this.dgAutorizados1.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
@@ -326,7 +326,7 @@ namespace Sistema_Presupuesto
             // lblPermisos
             // 
             this.lblPermisos.AutoSize = true;
-            this.lblPermisos.Location = new System.Drawing.Point(460, 20);
+            this.lblPermisos.Location = new System.Drawing.Point(256, 20);
             this.lblPermisos.Name = "lblPermisos";
             this.lblPermisos.Size = new System.Drawing.Size(150, 13);
             this.lblPermisos.TabIndex = 4;
@@ -334,11 +334,11 @@ namespace Sistema_Presupuesto
             // 
             // dgAutorizados2
             // 
-            this.dgAutorizados2.Location = new System.Drawing.Point(460, 38);
+            this.dgAutorizados2.Location = new System.Drawing.Point(256, 38);
             this.dgAutorizados2.Name = "dgAutorizados2";
             this.dgAutorizados2.AllowUserToAddRows = false;
             this.dgAutorizados2.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dgAutorizados2.Size = new System.Drawing.Size(380, 190);
+            this.dgAutorizados2.Size = new System.Drawing.Size(200, 280);
             this.dgAutorizados2.TabIndex = 5;
             this.dgAutorizados2.ReadOnly = true;
             this.dgAutorizados2.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
@@ -347,9 +347,9 @@ namespace Sistema_Presupuesto
             // 
             // btnAsignarMonto2
             // 
-            this.btnAsignarMonto2.Location = new System.Drawing.Point(400, 110);
+            this.btnAsignarMonto2.Location = new System.Drawing.Point(218, 160);
             this.btnAsignarMonto2.Name = "btnAsignarMonto2";
-            this.btnAsignarMonto2.Size = new System.Drawing.Size(50, 25);
+            this.btnAsignarMonto2.Size = new System.Drawing.Size(34, 25);
             this.btnAsignarMonto2.TabIndex = 6;
             this.btnAsignarMonto2.Text = ">>";
             this.btnAsignarMonto2.Visible = false;
@@ -361,7 +361,7 @@ namespace Sistema_Presupuesto
             this.dgDisponibles2.Name = "dgDisponibles2";
             this.dgDisponibles2.AllowUserToAddRows = false;
             this.dgDisponibles2.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dgDisponibles2.Size = new System.Drawing.Size(380, 190);
+            this.dgDisponibles2.Size = new System.Drawing.Size(200, 280);
             this.dgDisponibles2.TabIndex = 7;
             this.dgDisponibles2.ReadOnly = true;
             this.dgDisponibles2.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
@@ -370,11 +370,11 @@ namespace Sistema_Presupuesto
             // 
             // dgAutorizados3
             // 
-            this.dgAutorizados3.Location = new System.Drawing.Point(460, 38);
+            this.dgAutorizados3.Location = new System.Drawing.Point(256, 38);
             this.dgAutorizados3.Name = "dgAutorizados3";
             this.dgAutorizados3.AllowUserToAddRows = false;
             this.dgAutorizados3.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dgAutorizados3.Size = new System.Drawing.Size(380, 190);
+            this.dgAutorizados3.Size = new System.Drawing.Size(200, 280);
             this.dgAutorizados3.TabIndex = 8;
             this.dgAutorizados3.ReadOnly = true;
             this.dgAutorizados3.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
@@ -383,9 +383,9 @@ namespace Sistema_Presupuesto
             // 
             // btnAsignarMonto3
             // 
-            this.btnAsignarMonto3.Location = new System.Drawing.Point(400, 110);
+            this.btnAsignarMonto3.Location = new System.Drawing.Point(218, 160);
             this.btnAsignarMonto3.Name = "btnAsignarMonto3";
-            this.btnAsignarMonto3.Size = new System.Drawing.Size(50, 25);
+            this.btnAsignarMonto3.Size = new System.Drawing.Size(34, 25);
             this.btnAsignarMonto3.TabIndex = 9;
             this.btnAsignarMonto3.Text = ">>";
             this.btnAsignarMonto3.Visible = false;
@@ -397,7 +397,7 @@ namespace Sistema_Presupuesto
             this.dgDisponibles3.Name = "dgDisponibles3";
             this.dgDisponibles3.AllowUserToAddRows = false;
             this.dgDisponibles3.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dgDisponibles3.Size = new System.Drawing.Size(380, 190);
+            this.dgDisponibles3.Size = new System.Drawing.Size(200, 280);
             this.dgDisponibles3.TabIndex = 10;
             this.dgDisponibles3.ReadOnly = true;
             this.dgDisponibles3.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
@@ -406,11 +406,11 @@ namespace Sistema_Presupuesto
             // 
             // dgAutorizados4
             // 
-            this.dgAutorizados4.Location = new System.Drawing.Point(460, 38);
+            this.dgAutorizados4.Location = new System.Drawing.Point(256, 38);
             this.dgAutorizados4.Name = "dgAutorizados4";
             this.dgAutorizados4.AllowUserToAddRows = false;
             this.dgAutorizados4.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dgAutorizados4.Size = new System.Drawing.Size(380, 190);
+            this.dgAutorizados4.Size = new System.Drawing.Size(200, 280);
             this.dgAutorizados4.TabIndex = 11;
             this.dgAutorizados4.ReadOnly = true;
             this.dgAutorizados4.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
@@ -419,9 +419,9 @@ namespace Sistema_Presupuesto
             // 
             // btnAsignarMonto4
             // 
-            this.btnAsignarMonto4.Location = new System.Drawing.Point(400, 110);
+            this.btnAsignarMonto4.Location = new System.Drawing.Point(218, 160);
             this.btnAsignarMonto4.Name = "btnAsignarMonto4";
-            this.btnAsignarMonto4.Size = new System.Drawing.Size(50, 25);
+            this.btnAsignarMonto4.Size = new System.Drawing.Size(34, 25);
             this.btnAsignarMonto4.TabIndex = 12;
             this.btnAsignarMonto4.Text = ">>";
             this.btnAsignarMonto4.Visible = false;
@@ -433,7 +433,7 @@ namespace Sistema_Presupuesto
             this.dgDisponibles4.Name = "dgDisponibles4";
             this.dgDisponibles4.AllowUserToAddRows = false;
             this.dgDisponibles4.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dgDisponibles4.Size = new System.Drawing.Size(380, 190);
+            this.dgDisponibles4.Size = new System.Drawing.Size(200, 280);
             this.dgDisponibles4.TabIndex = 13;
             this.dgDisponibles4.ReadOnly = true;
             this.dgDisponibles4.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
@@ -442,36 +442,36 @@ namespace Sistema_Presupuesto
             // 
             // btnVer1
             // 
-            this.btnVer1.Location = new System.Drawing.Point(570, 49);
+            this.btnVer1.Location = new System.Drawing.Point(425, 49);
             this.btnVer1.Name = "btnVer1";
-            this.btnVer1.Size = new System.Drawing.Size(110, 23);
+            this.btnVer1.Size = new System.Drawing.Size(95, 23);
             this.btnVer1.TabIndex = 20;
             this.btnVer1.Text = "Ver usuarios";
             this.btnVer1.Click += new System.EventHandler(this.btnVer1_Click);
             // 
             // btnVer2
             // 
-            this.btnVer2.Location = new System.Drawing.Point(570, 77);
+            this.btnVer2.Location = new System.Drawing.Point(425, 77);
             this.btnVer2.Name = "btnVer2";
-            this.btnVer2.Size = new System.Drawing.Size(110, 23);
+            this.btnVer2.Size = new System.Drawing.Size(95, 23);
             this.btnVer2.TabIndex = 21;
             this.btnVer2.Text = "Ver usuarios";
             this.btnVer2.Click += new System.EventHandler(this.btnVer2_Click);
             // 
             // btnVer3
             // 
-            this.btnVer3.Location = new System.Drawing.Point(570, 105);
+            this.btnVer3.Location = new System.Drawing.Point(425, 105);
             this.btnVer3.Name = "btnVer3";
-            this.btnVer3.Size = new System.Drawing.Size(110, 23);
+            this.btnVer3.Size = new System.Drawing.Size(95, 23);
             this.btnVer3.TabIndex = 22;
             this.btnVer3.Text = "Ver usuarios";
             this.btnVer3.Click += new System.EventHandler(this.btnVer3_Click);
             // 
             // btnVer4
             // 
-            this.btnVer4.Location = new System.Drawing.Point(570, 133);
+            this.btnVer4.Location = new System.Drawing.Point(425, 133);
             this.btnVer4.Name = "btnVer4";
-            this.btnVer4.Size = new System.Drawing.Size(110, 23);
+            this.btnVer4.Size = new System.Drawing.Size(95, 23);
             this.btnVer4.TabIndex = 23;
             this.btnVer4.Text = "Ver usuarios";
             this.btnVer4.Click += new System.EventHandler(this.btnVer4_Click);
@@ -496,7 +496,7 @@ namespace Sistema_Presupuesto
             // label3
             // 
             this.label3.AutoSize = true;
-            this.label3.Location = new System.Drawing.Point(12, 240);
+            this.label3.Location = new System.Drawing.Point(12, 330);
             this.label3.Name = "label3";
             this.label3.Size = new System.Drawing.Size(110, 13);
             this.label3.TabIndex = 14;
@@ -504,7 +504,7 @@ namespace Sistema_Presupuesto
             // 
             // txtFirmas1
             // 
-            this.txtFirmas1.Location = new System.Drawing.Point(130, 236);
+            this.txtFirmas1.Location = new System.Drawing.Point(130, 326);
             this.txtFirmas1.Name = "txtFirmas1";
             this.txtFirmas1.Size = new System.Drawing.Size(60, 20);
             this.txtFirmas1.TabIndex = 15;
@@ -512,7 +512,7 @@ namespace Sistema_Presupuesto
             // 
             // txtFirmas2
             // 
-            this.txtFirmas2.Location = new System.Drawing.Point(130, 236);
+            this.txtFirmas2.Location = new System.Drawing.Point(130, 326);
             this.txtFirmas2.Name = "txtFirmas2";
             this.txtFirmas2.Size = new System.Drawing.Size(60, 20);
             this.txtFirmas2.TabIndex = 16;
@@ -521,7 +521,7 @@ namespace Sistema_Presupuesto
             // 
             // txtFirmas3
             // 
-            this.txtFirmas3.Location = new System.Drawing.Point(130, 236);
+            this.txtFirmas3.Location = new System.Drawing.Point(130, 326);
             this.txtFirmas3.Name = "txtFirmas3";
             this.txtFirmas3.Size = new System.Drawing.Size(60, 20);
             this.txtFirmas3.TabIndex = 17;
@@ -530,7 +530,7 @@ namespace Sistema_Presupuesto
             // 
             // txtFirmas4
             // 
-            this.txtFirmas4.Location = new System.Drawing.Point(130, 236);
+            this.txtFirmas4.Location = new System.Drawing.Point(130, 326);
             this.txtFirmas4.Name = "txtFirmas4";
             this.txtFirmas4.Size = new System.Drawing.Size(60, 20);
             this.txtFirmas4.TabIndex = 18;
@@ -539,18 +539,18 @@ namespace Sistema_Presupuesto
             // 
             // btnVer6
             // 
-            this.btnVer6.Location = new System.Drawing.Point(570, 189);
+            this.btnVer6.Location = new System.Drawing.Point(425, 189);
             this.btnVer6.Name = "btnVer6";
-            this.btnVer6.Size = new System.Drawing.Size(110, 23);
+            this.btnVer6.Size = new System.Drawing.Size(95, 23);
             this.btnVer6.TabIndex = 26;
             this.btnVer6.Text = "Ver usuarios";
             this.btnVer6.Click += new System.EventHandler(this.btnVer6_Click);
             // 
             // btnVer5
             // 
-            this.btnVer5.Location = new System.Drawing.Point(570, 161);
+            this.btnVer5.Location = new System.Drawing.Point(425, 161);
             this.btnVer5.Name = "btnVer5";
-            this.btnVer5.Size = new System.Drawing.Size(110, 23);
+            this.btnVer5.Size = new System.Drawing.Size(95, 23);
             this.btnVer5.TabIndex = 27;
             this.btnVer5.Text = "Ver usuarios";
             this.btnVer5.Click += new System.EventHandler(this.btnVer5_Click);
@@ -558,9 +558,9 @@ namespace Sistema_Presupuesto
             // chkAutorizacion6
             // 
             this.chkAutorizacion6.AutoSize = true;
-            this.chkAutorizacion6.Location = new System.Drawing.Point(400, 192);
+            this.chkAutorizacion6.Location = new System.Drawing.Point(285, 192);
             this.chkAutorizacion6.Name = "chkAutorizacion6";
-            this.chkAutorizacion6.Size = new System.Drawing.Size(160, 17);
+            this.chkAutorizacion6.Size = new System.Drawing.Size(135, 17);
             this.chkAutorizacion6.TabIndex = 28;
             this.chkAutorizacion6.Text = "Requiere autorización";
             this.chkAutorizacion6.CheckedChanged += new System.EventHandler(this.chkAutorizacion6_CheckedChanged);
@@ -568,9 +568,9 @@ namespace Sistema_Presupuesto
             // chkAutorizacion5
             // 
             this.chkAutorizacion5.AutoSize = true;
-            this.chkAutorizacion5.Location = new System.Drawing.Point(400, 164);
+            this.chkAutorizacion5.Location = new System.Drawing.Point(285, 164);
             this.chkAutorizacion5.Name = "chkAutorizacion5";
-            this.chkAutorizacion5.Size = new System.Drawing.Size(160, 17);
+            this.chkAutorizacion5.Size = new System.Drawing.Size(135, 17);
             this.chkAutorizacion5.TabIndex = 29;
             this.chkAutorizacion5.Text = "Requiere autorización";
             this.chkAutorizacion5.CheckedChanged += new System.EventHandler(this.chkAutorizacion5_CheckedChanged);
@@ -578,9 +578,9 @@ namespace Sistema_Presupuesto
             // chkMonto6
             // 
             this.chkMonto6.AutoSize = true;
-            this.chkMonto6.Location = new System.Drawing.Point(12, 192);
+            this.chkMonto6.Location = new System.Drawing.Point(10, 192);
             this.chkMonto6.Name = "chkMonto6";
-            this.chkMonto6.Size = new System.Drawing.Size(100, 17);
+            this.chkMonto6.Size = new System.Drawing.Size(68, 17);
             this.chkMonto6.TabIndex = 30;
             this.chkMonto6.Text = "Rango 6:";
             this.chkMonto6.CheckedChanged += new System.EventHandler(this.chkMonto6_CheckedChanged);
@@ -588,9 +588,9 @@ namespace Sistema_Presupuesto
             // chkMonto5
             // 
             this.chkMonto5.AutoSize = true;
-            this.chkMonto5.Location = new System.Drawing.Point(12, 164);
+            this.chkMonto5.Location = new System.Drawing.Point(10, 164);
             this.chkMonto5.Name = "chkMonto5";
-            this.chkMonto5.Size = new System.Drawing.Size(100, 17);
+            this.chkMonto5.Size = new System.Drawing.Size(68, 17);
             this.chkMonto5.TabIndex = 31;
             this.chkMonto5.Text = "Rango 5:";
             this.chkMonto5.CheckedChanged += new System.EventHandler(this.chkMonto5_CheckedChanged);
@@ -598,7 +598,7 @@ namespace Sistema_Presupuesto
             // label4
             // 
             this.label4.AutoSize = true;
-            this.label4.Location = new System.Drawing.Point(248, 165);
+            this.label4.Location = new System.Drawing.Point(174, 165);
             this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(14, 13);
             this.label4.TabIndex = 32;
@@ -607,7 +607,7 @@ namespace Sistema_Presupuesto
             // label5
             // 
             this.label5.AutoSize = true;
-            this.label5.Location = new System.Drawing.Point(248, 193);
+            this.label5.Location = new System.Drawing.Point(174, 193);
             this.label5.Name = "label5";
             this.label5.Size = new System.Drawing.Size(14, 13);
             this.label5.TabIndex = 33;
@@ -615,43 +615,43 @@ namespace Sistema_Presupuesto
             // 
             // txtMontoFin6
             // 
-            this.txtMontoFin6.Location = new System.Drawing.Point(268, 190);
+            this.txtMontoFin6.Location = new System.Drawing.Point(188, 190);
             this.txtMontoFin6.Name = "txtMontoFin6";
-            this.txtMontoFin6.Size = new System.Drawing.Size(120, 20);
+            this.txtMontoFin6.Size = new System.Drawing.Size(90, 20);
             this.txtMontoFin6.TabIndex = 34;
             this.txtMontoFin6.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtMontoA6_KeyPress);
             // 
             // txtMontoFin5
             // 
-            this.txtMontoFin5.Location = new System.Drawing.Point(268, 162);
+            this.txtMontoFin5.Location = new System.Drawing.Point(188, 162);
             this.txtMontoFin5.Name = "txtMontoFin5";
-            this.txtMontoFin5.Size = new System.Drawing.Size(120, 20);
+            this.txtMontoFin5.Size = new System.Drawing.Size(90, 20);
             this.txtMontoFin5.TabIndex = 35;
             this.txtMontoFin5.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtMontoA5_KeyPress);
             // 
             // txtMontoInicio6
             // 
-            this.txtMontoInicio6.Location = new System.Drawing.Point(120, 190);
+            this.txtMontoInicio6.Location = new System.Drawing.Point(80, 190);
             this.txtMontoInicio6.Name = "txtMontoInicio6";
-            this.txtMontoInicio6.Size = new System.Drawing.Size(120, 20);
+            this.txtMontoInicio6.Size = new System.Drawing.Size(90, 20);
             this.txtMontoInicio6.TabIndex = 36;
             this.txtMontoInicio6.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtMontode6_KeyPress);
             // 
             // txtMontoInicio5
             // 
-            this.txtMontoInicio5.Location = new System.Drawing.Point(120, 162);
+            this.txtMontoInicio5.Location = new System.Drawing.Point(80, 162);
             this.txtMontoInicio5.Name = "txtMontoInicio5";
-            this.txtMontoInicio5.Size = new System.Drawing.Size(120, 20);
+            this.txtMontoInicio5.Size = new System.Drawing.Size(90, 20);
             this.txtMontoInicio5.TabIndex = 37;
             this.txtMontoInicio5.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtMontode5_KeyPress);
             // 
             // dgAutorizados5
             // 
-            this.dgAutorizados5.Location = new System.Drawing.Point(460, 38);
+            this.dgAutorizados5.Location = new System.Drawing.Point(256, 38);
             this.dgAutorizados5.Name = "dgAutorizados5";
             this.dgAutorizados5.AllowUserToAddRows = false;
             this.dgAutorizados5.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dgAutorizados5.Size = new System.Drawing.Size(380, 190);
+            this.dgAutorizados5.Size = new System.Drawing.Size(200, 280);
             this.dgAutorizados5.TabIndex = 19;
             this.dgAutorizados5.ReadOnly = true;
             this.dgAutorizados5.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
@@ -660,11 +660,11 @@ namespace Sistema_Presupuesto
             // 
             // dgAutorizados6
             // 
-            this.dgAutorizados6.Location = new System.Drawing.Point(460, 38);
+            this.dgAutorizados6.Location = new System.Drawing.Point(256, 38);
             this.dgAutorizados6.Name = "dgAutorizados6";
             this.dgAutorizados6.AllowUserToAddRows = false;
             this.dgAutorizados6.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dgAutorizados6.Size = new System.Drawing.Size(380, 190);
+            this.dgAutorizados6.Size = new System.Drawing.Size(200, 280);
             this.dgAutorizados6.TabIndex = 20;
             this.dgAutorizados6.ReadOnly = true;
             this.dgAutorizados6.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
@@ -677,7 +677,7 @@ namespace Sistema_Presupuesto
             this.dgDisponibles5.Name = "dgDisponibles5";
             this.dgDisponibles5.AllowUserToAddRows = false;
             this.dgDisponibles5.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dgDisponibles5.Size = new System.Drawing.Size(380, 190);
+            this.dgDisponibles5.Size = new System.Drawing.Size(200, 280);
             this.dgDisponibles5.TabIndex = 21;
             this.dgDisponibles5.ReadOnly = true;
             this.dgDisponibles5.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
@@ -690,7 +690,7 @@ namespace Sistema_Presupuesto
             this.dgDisponibles6.Name = "dgDisponibles6";
             this.dgDisponibles6.AllowUserToAddRows = false;
             this.dgDisponibles6.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dgDisponibles6.Size = new System.Drawing.Size(380, 190);
+            this.dgDisponibles6.Size = new System.Drawing.Size(200, 280);
             this.dgDisponibles6.TabIndex = 22;
             this.dgDisponibles6.ReadOnly = true;
             this.dgDisponibles6.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
@@ -699,9 +699,9 @@ namespace Sistema_Presupuesto
             // 
             // btnAsignarMonto5
             // 
-            this.btnAsignarMonto5.Location = new System.Drawing.Point(400, 110);
+            this.btnAsignarMonto5.Location = new System.Drawing.Point(218, 160);
             this.btnAsignarMonto5.Name = "btnAsignarMonto5";
-            this.btnAsignarMonto5.Size = new System.Drawing.Size(50, 25);
+            this.btnAsignarMonto5.Size = new System.Drawing.Size(34, 25);
             this.btnAsignarMonto5.TabIndex = 23;
             this.btnAsignarMonto5.Text = ">>";
             this.btnAsignarMonto5.Visible = false;
@@ -709,9 +709,9 @@ namespace Sistema_Presupuesto
             // 
             // btnAsignarMonto6
             // 
-            this.btnAsignarMonto6.Location = new System.Drawing.Point(400, 110);
+            this.btnAsignarMonto6.Location = new System.Drawing.Point(218, 160);
             this.btnAsignarMonto6.Name = "btnAsignarMonto6";
-            this.btnAsignarMonto6.Size = new System.Drawing.Size(50, 25);
+            this.btnAsignarMonto6.Size = new System.Drawing.Size(34, 25);
             this.btnAsignarMonto6.TabIndex = 24;
             this.btnAsignarMonto6.Text = ">>";
             this.btnAsignarMonto6.Visible = false;
@@ -719,7 +719,7 @@ namespace Sistema_Presupuesto
             // 
             // txtFirmas5
             // 
-            this.txtFirmas5.Location = new System.Drawing.Point(130, 236);
+            this.txtFirmas5.Location = new System.Drawing.Point(130, 326);
             this.txtFirmas5.Name = "txtFirmas5";
             this.txtFirmas5.Size = new System.Drawing.Size(60, 20);
             this.txtFirmas5.TabIndex = 25;
@@ -728,7 +728,7 @@ namespace Sistema_Presupuesto
             // 
             // txtFirmas6
             // 
-            this.txtFirmas6.Location = new System.Drawing.Point(130, 236);
+            this.txtFirmas6.Location = new System.Drawing.Point(130, 326);
             this.txtFirmas6.Name = "txtFirmas6";
             this.txtFirmas6.Size = new System.Drawing.Size(60, 20);
             this.txtFirmas6.TabIndex = 26;
@@ -776,10 +776,10 @@ namespace Sistema_Presupuesto
             this.groupBox1.Controls.Add(this.txtMontoFin6);
             this.groupBox1.Controls.Add(this.chkAutorizacion6);
             this.groupBox1.Controls.Add(this.btnVer6);
-            this.groupBox1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.groupBox1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.groupBox1.Location = new System.Drawing.Point(0, 0);
             this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new System.Drawing.Size(860, 225);
+            this.groupBox1.Size = new System.Drawing.Size(604, 377);
             this.groupBox1.TabIndex = 0;
             this.groupBox1.Text = "Rangos de montos";
             // 
@@ -812,10 +812,10 @@ namespace Sistema_Presupuesto
             this.gbSeleccionarUsuarios.Controls.Add(this.btnAsignarMonto6);
             this.gbSeleccionarUsuarios.Controls.Add(this.dgAutorizados6);
             this.gbSeleccionarUsuarios.Controls.Add(this.txtFirmas6);
-            this.gbSeleccionarUsuarios.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gbSeleccionarUsuarios.Dock = System.Windows.Forms.DockStyle.Right;
             this.gbSeleccionarUsuarios.Location = new System.Drawing.Point(0, 0);
             this.gbSeleccionarUsuarios.Name = "gbSeleccionarUsuarios";
-            this.gbSeleccionarUsuarios.Size = new System.Drawing.Size(860, 310);
+            this.gbSeleccionarUsuarios.Size = new System.Drawing.Size(465, 377);
             this.gbSeleccionarUsuarios.TabIndex = 1;
             this.gbSeleccionarUsuarios.Text = "Usuarios autorizados para firmar";
             // 
@@ -827,7 +827,7 @@ namespace Sistema_Presupuesto
             this.tsbCerrarConfiguraciones});
             this.toolStrip1.Location = new System.Drawing.Point(0, 0);
             this.toolStrip1.Name = "toolStrip1";
-            this.toolStrip1.Size = new System.Drawing.Size(860, 25);
+            this.toolStrip1.Size = new System.Drawing.Size(604, 25);
             this.toolStrip1.TabIndex = 2;
             // 
             // toolStripLabel1
@@ -863,9 +863,9 @@ namespace Sistema_Presupuesto
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(860, 560);
-            this.Controls.Add(this.gbSeleccionarUsuarios);
+            this.ClientSize = new System.Drawing.Size(604, 402);
             this.Controls.Add(this.groupBox1);
+            this.Controls.Add(this.gbSeleccionarUsuarios);
             this.Controls.Add(this.toolStrip1);
             this.Name = "frmMontos";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
