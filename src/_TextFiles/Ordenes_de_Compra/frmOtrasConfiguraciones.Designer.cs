@@ -229,9 +229,9 @@ namespace Sistema_Presupuesto
             this.groupBox1.Controls.Add(this.chkPorPresupuesto);
             this.groupBox1.Controls.Add(this.chkPorCompra);
             this.groupBox1.Controls.Add(this.groupBox3);
-            this.groupBox1.Location = new System.Drawing.Point(482, 389);
+            this.groupBox1.Location = new System.Drawing.Point(482, 347);
             this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new System.Drawing.Size(470, 189);
+            this.groupBox1.Size = new System.Drawing.Size(470, 175);
             this.groupBox1.TabIndex = 0;
             this.groupBox1.Text = "Control de compras";
             // 
@@ -392,7 +392,7 @@ namespace Sistema_Presupuesto
             this.groupBox6.Controls.Add(this.label6);
             this.groupBox6.Controls.Add(this.rbMovimiento);
             this.groupBox6.Controls.Add(this.rbOrdenCompra);
-            this.groupBox6.Location = new System.Drawing.Point(6, 584);
+            this.groupBox6.Location = new System.Drawing.Point(6, 514);
             this.groupBox6.Name = "groupBox6";
             this.groupBox6.Size = new System.Drawing.Size(470, 51);
             this.groupBox6.TabIndex = 1;
@@ -477,7 +477,7 @@ namespace Sistema_Presupuesto
             this.gpbPeriodoPresupuesto.Controls.Add(this.label8);
             this.gpbPeriodoPresupuesto.Controls.Add(this.rbtnAnual);
             this.gpbPeriodoPresupuesto.Controls.Add(this.rbtnMensual);
-            this.gpbPeriodoPresupuesto.Location = new System.Drawing.Point(482, 584);
+            this.gpbPeriodoPresupuesto.Location = new System.Drawing.Point(482, 528);
             this.gpbPeriodoPresupuesto.Name = "gpbPeriodoPresupuesto";
             this.gpbPeriodoPresupuesto.Size = new System.Drawing.Size(470, 51);
             this.gpbPeriodoPresupuesto.TabIndex = 2;
@@ -1252,9 +1252,9 @@ namespace Sistema_Presupuesto
             this.groupBox2.Controls.Add(this.chkActClas2);
             this.groupBox2.Controls.Add(this.chkUsarClasPresCom);
             this.groupBox2.Controls.Add(this.pUsarClasPresCom);
-            this.groupBox2.Location = new System.Drawing.Point(6, 389);
+            this.groupBox2.Location = new System.Drawing.Point(6, 373);
             this.groupBox2.Name = "groupBox2";
-            this.groupBox2.Size = new System.Drawing.Size(470, 143);
+            this.groupBox2.Size = new System.Drawing.Size(470, 135);
             this.groupBox2.TabIndex = 3;
             this.groupBox2.Text = "Clasificaciones";
             // 
@@ -1531,7 +1531,7 @@ namespace Sistema_Presupuesto
             this.groupBox8.Controls.Add(this.btnBuscar);
             this.groupBox8.Location = new System.Drawing.Point(6, 6);
             this.groupBox8.Name = "groupBox8";
-            this.groupBox8.Size = new System.Drawing.Size(470, 174);
+            this.groupBox8.Size = new System.Drawing.Size(470, 166);
             this.groupBox8.TabIndex = 4;
             this.groupBox8.Text = "Empresa";
             // 
@@ -1569,9 +1569,9 @@ namespace Sistema_Presupuesto
             this.groupBox10.Controls.Add(this.label15);
             this.groupBox10.Controls.Add(this.txtRFCA);
             this.groupBox10.Controls.Add(this.btnBuscarD);
-            this.groupBox10.Location = new System.Drawing.Point(6, 186);
+            this.groupBox10.Location = new System.Drawing.Point(6, 178);
             this.groupBox10.Name = "groupBox10";
-            this.groupBox10.Size = new System.Drawing.Size(470, 197);
+            this.groupBox10.Size = new System.Drawing.Size(470, 189);
             this.groupBox10.TabIndex = 5;
             this.groupBox10.Text = "Dirección fiscal";
             // 
@@ -1604,9 +1604,9 @@ namespace Sistema_Presupuesto
             this.groupBox11.Controls.Add(this.rbPresMensual);
             this.groupBox11.Controls.Add(this.lblFamilia);
             this.groupBox11.Controls.Add(this.cbFamilia);
-            this.groupBox11.Location = new System.Drawing.Point(482, 186);
+            this.groupBox11.Location = new System.Drawing.Point(482, 168);
             this.groupBox11.Name = "groupBox11";
-            this.groupBox11.Size = new System.Drawing.Size(470, 181);
+            this.groupBox11.Size = new System.Drawing.Size(470, 173);
             this.groupBox11.TabIndex = 6;
             this.groupBox11.Text = "Presupuesto";
             // 
@@ -1639,7 +1639,7 @@ namespace Sistema_Presupuesto
             this.groupBox9.Controls.Add(this.btnBuscarRutDocCot);
             this.groupBox9.Location = new System.Drawing.Point(482, 6);
             this.groupBox9.Name = "groupBox9";
-            this.groupBox9.Size = new System.Drawing.Size(470, 164);
+            this.groupBox9.Size = new System.Drawing.Size(470, 156);
             this.groupBox9.TabIndex = 7;
             this.groupBox9.Text = "Documentos";
             // 
