@@ -169,12 +169,12 @@ namespace Sistema_Presupuesto
 
             DataTable dtImpuestos = objFunciones.getSelectQueryBusquedaGrid(
                 "mae_configuracion_impuestos",
-                "case when (Imp1 reserva '') then '' else Imp1 end as Imp1, " +
-                    "case (Imp2 is null) when 1 then '' else Imp2 end as Imp2, " +
-                    "case (Imp3 is null) when 1 then '' else Imp3 end as Imp3," +
-                    "case (ISR is null) when 1 then '' else ISR end as ISR," +
-                    "case (IVAR is null) when 1 then '' else IVAR end as IVAR," +
-                    "case (Des1 is null) when 1 then '' else Des1 end as Des1," +
+                "case when (Imp1 is null) then '' else Imp1 end as Imp1, " +
+                    "case when (Imp2 is null) then '' else Imp2 end as Imp2, " +
+                    "case when (Imp3 is null) then '' else Imp3 end as Imp3," +
+                    "case when (ISR is null) then '' else ISR end as ISR," +
+                    "case when (IVAR is null) then '' else IVAR end as IVAR," +
+                    "case when (Des1 is null) then '' else Des1 end as Des1," +
                     "case when (Des2 is null) then '' else Des2 end as Des2, " +
                     "case when (Des3 is null) then '' else Des3 end as Des3, " +
                     "case when (Des4 is null) then '' else Des4 end as Des4, " +

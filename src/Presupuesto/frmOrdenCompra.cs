@@ -16,7 +16,7 @@ namespace Sistema_Presupuesto
             DataTable listaSolicitantes;
             string criterio = "";
             SqlConnection conexion = objConexionSQL.doConexionSQLContabilidad(empresa);
-            int tipoSolicitante = objFunciones.getSelectQueryInt("BPAR_INT_ACT", "BPARAMETROS", "BPAR_IDENTIFICADOR = " + idUsuario, conexion);
+            int tipoSolicitante = objFunciones.getSelectQueryInt("BPARAMETROS", "BPAR_INT_ACT", "BPAR_IDENTIFICADOR = " + idUsuario, conexion);
 
             if (tipoSolicitante == 2)
             {
@@ -27,8 +27,8 @@ namespace Sistema_Presupuesto
                 criterio = "";
             }
 
-            listaSolicitantes = objFunciones.getSelectQueryBusquedaGrid("BUSU_IDUSUARIO, BUSU_PRIMER_NOMBRE AS 'SOLICITANTES'",
-                                                                        "BUSUARIOS, BPARAMETROS", criterio, conexion);
+            listaSolicitantes = objFunciones.getSelectQueryBusquedaGrid("BUSUARIOS, BPARAMETROS",
+                                                                        "BUSU_IDUSUARIO, BUSU_PRIMER_NOMBRE AS 'SOLICITANTES'", criterio, conexion);
 
             if (listaSolicitantes != null)
             {
@@ -52,7 +52,7 @@ namespace Sistema_Presupuesto
             DataTable listaCotizadores;
             string criterio = "";
             SqlConnection conexion = objConexionSQL.doConexionSQLContabilidad(empresa);
-            int tipoCotizador = objFunciones.getSelectQueryInt("BPAR_INT_ACT", "BPARAMETROS", "BPAR_IDENTIFICADOR = " + idUsuario, conexion);
+            int tipoCotizador = objFunciones.getSelectQueryInt("BPARAMETROS", "BPAR_INT_ACT", "BPAR_IDENTIFICADOR = " + idUsuario, conexion);
 
             criterio = "INNER JOIN BDEPARTAMENTOS ON BDEPARTAMENTOS.DEPA_ID = BUSUARIOS.DEPA_ID ";
             criterio = criterio+" WHERE DEPA_NOMBRE IN ('Compras','Licitaciones') ";
@@ -64,8 +64,8 @@ namespace Sistema_Presupuesto
 
             criterio = criterio+" ORDER BY 2";
 
-            listaCotizadores = objFunciones.getSelectQueryBusquedaGrid("BUSU_IDUSUARIO, BUSU_PRIMER_NOMBRE AS 'COTIZADORES'",
-                                                                        "BUSUARIOS", criterio, conexion);
+            listaCotizadores = objFunciones.getSelectQueryBusquedaGrid("BUSUARIOS",
+                                                                        "BUSU_IDUSUARIO, BUSU_PRIMER_NOMBRE AS 'COTIZADORES'", criterio, conexion);
             if (listaCotizadores != null)
             {
                 if (listaCotizadores.Rows.Count > 0)

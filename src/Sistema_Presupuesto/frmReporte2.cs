@@ -32,9 +32,13 @@ namespace Sistema_Presupuesto
         {
             SqlConnection conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
             if (conexion == null) return;
-            dtReporte = objFunciones.SELECT_DataTable("SELECT ID AS [Orden de compra], FECHA AS Fecha, IDSOLICITUD AS Solicitud, Referencia, Moneda, TipoCambio AS [Tipo de cambio], " +
+            SqlCommand comando = new SqlCommand("SELECT ID AS [Orden de compra], FECHA AS Fecha, IDSOLICITUD AS Solicitud, Referencia, Moneda, TipoCambio AS [Tipo de cambio], " +
                 "SubTotal, IVA, ImporteTotal AS Total, ESTATUS AS Estatus, Observaciones FROM ORDENCOMPRA " +
-                "WHERE FECHA >= '" + dtpFechaInicio.Value.ToString("yyyyMMdd") + "' AND FECHA < '" + dtpFechaFin.Value.AddDays(1).ToString("yyyyMMdd") + "' ORDER BY FECHA, ID", conexion);
+                "WHERE FECHA >= @inicio AND FECHA < @fin ORDER BY FECHA, ID", conexion);
+            comando.Parameters.AddWithValue("@inicio", dtpFechaInicio.Value.Date);
+            comando.Parameters.AddWithValue("@fin", dtpFechaFin.Value.Date.AddDays(1));
+            dtReporte = new DataTable();
+            try { new SqlDataAdapter(comando).Fill(dtReporte); } catch (SqlException) { }
             objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
             dgvReporte.DataSource = dtReporte;
             decimal total = 0;

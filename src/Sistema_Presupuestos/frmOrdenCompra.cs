@@ -380,7 +380,7 @@ namespace Sistema_Presupuesto
             vTablas = "proveedores";
             vConditions = "activo=1 ORDER BY nombre";
 
-            dt = objFunciones.getSelectQueryBusquedaGrid(selectQuery, vTablas, vConditions, cn);
+            dt = objFunciones.getSelectQueryBusquedaGrid(vTablas, "*", vConditions, cn);
             if (dt != null && dt.Rows.Count > 0)
             {
                 this.cmbProveedores.ValueMember = "id_proveedor";
@@ -408,7 +408,7 @@ namespace Sistema_Presupuesto
             {
                 condicionesTablaPermisoUsuario = "1 = 1";
             }
-            dt = objFunciones.getSelectQueryBusquedaGrid("*", "usuarios", condicionesTablaPermisoUsuario, cn);
+            dt = objFunciones.getSelectQueryBusquedaGrid("usuarios", "*", condicionesTablaPermisoUsuario, cn);
             if (dt != null && dt.Rows.Count > 0)
             {
                 this.cmbDepartamentos.ValueMember = "user_name";

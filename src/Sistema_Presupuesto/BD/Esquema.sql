@@ -19,7 +19,47 @@
 -- ==== fin [cotizaciones] ====
 
 -- ==== Órdenes de compra [ordenes] ====
+IF OBJECT_ID('Global') IS NULL CREATE TABLE Global (RFCEmpresa1 varchar(20))
+IF OBJECT_ID('SPS_Licencia') IS NULL CREATE TABLE SPS_Licencia (ID int IDENTITY(1,1) PRIMARY KEY, Invoice varchar(500))
+-- Orden de compra (reporte de órdenes de compra)
+IF OBJECT_ID('ORDENCOMPRA') IS NULL CREATE TABLE ORDENCOMPRA (ID int IDENTITY(1,1) PRIMARY KEY, FECHA datetime, IDSOLICITUD int, Referencia varchar(100), Moneda varchar(20), TipoCambio float, SubTotal float, IVA float, ImporteTotal float, ESTATUS varchar(40), Observaciones varchar(500))
+-- Encabezados de solicitud y de orden de compra, autorizaciones por usuario
+IF OBJECT_ID('PS_ProAdmMatSolicitudEncabezado') IS NULL CREATE TABLE PS_ProAdmMatSolicitudEncabezado (IDPSPROADMMATSOLICITUDENCABEZADO int IDENTITY(1,1) PRIMARY KEY, N_ESTATUS int)
+IF OBJECT_ID('PS_ProAdmMatOperacionEncabezado') IS NULL CREATE TABLE PS_ProAdmMatOperacionEncabezado (IDPSPROADMMATOPERACIONEncabezado int IDENTITY(1,1) PRIMARY KEY, ID_SOLICITUD int, ID_OPERACION_COMERCIAL int, N_ESTATUS int, F_FECHA_MODIFICACION datetime)
+IF OBJECT_ID('PS_LicOperacionComprasAutorizador') IS NULL CREATE TABLE PS_LicOperacionComprasAutorizador (IDPSLICOPERACIONCOMPRASAUTORIZADOR int IDENTITY(1,1) PRIMARY KEY, ID_USUARIO int, ID_OPERACION int, ID_AREA int, F_FECHA datetime)
+-- Orden de compra preparada para el sistema contable: encabezado, movimientos y cuenta por almacén y proveedor
+IF OBJECT_ID('AMP_PREP') IS NULL CREATE TABLE AMP_PREP (id int IDENTITY(1,1) PRIMARY KEY, CodigoConcepto varchar(30), Serie varchar(12), Folio float, FolioReal float, idComercialDevolucion int DEFAULT 0, Usuario varchar(50), Fecha datetime, FormaPago varchar(30), Moneda varchar(20), TipoCambio float, CodigoAlmacen varchar(30), Body varchar(500), Proveedor varchar(30), MetodoPago varchar(30), Mensaje varchar(500), Metadata1 varchar(100), Metadata2 varchar(100), Metadata3 varchar(100), Metadata4 varchar(100), Metadata5 varchar(100), Referencia varchar(100), Utilizacion varchar(30), LugarExpedicion varchar(30), CondicionPago varchar(60), UUIDRelacionado varchar(60), TipoRelacion varchar(10), Borrador int)
+IF OBJECT_ID('AMP_PREMP') IS NULL CREATE TABLE AMP_PREMP (id int IDENTITY(1,1) PRIMARY KEY, IDPADRE int, codigoconcepto varchar(30), Producto varchar(30), Cantidad float, descuentoporcentaje float, Precio float, Proveedor varchar(30), CodigoAlmacen varchar(30), NO_IDENTIFICACION varchar(60), FORMA_PAGO varchar(30), METODO_PAGO varchar(30), IVA float, IEPS float, IVA_RETENIDO float, ISR_RETENIDO float, OBSERVACIONES varchar(500), Cuenta varchar(60), UNIDAD varchar(30))
+IF OBJECT_ID('CUNLG_ALM') IS NULL CREATE TABLE CUNLG_ALM (id int IDENTITY(1,1) PRIMARY KEY, CodigoAlmacen varchar(30), Proveedor varchar(30), Cuenta varchar(60), TipoCambio float, Body varchar(500), Observaciones varchar(500), MetodoPago varchar(30), Mensaje varchar(500), Metadata1 varchar(100), Metadata2 varchar(100), Metadata3 varchar(100), Metadata4 varchar(100))
 
+-- Parámetros, permisos por usuario y catálogos que lee la ventana de órdenes de compra
+IF OBJECT_ID('consultas') IS NULL CREATE TABLE consultas (nombreParametro varchar(60), valorParametro varchar(500))
+IF NOT EXISTS (SELECT * FROM consultas WHERE nombreParametro = 'pathEvidenciasCompras') INSERT INTO consultas (nombreParametro, valorParametro) VALUES ('pathEvidenciasCompras', '')
+IF NOT EXISTS (SELECT * FROM consultas WHERE nombreParametro = 'pathCotizaciones') INSERT INTO consultas (nombreParametro, valorParametro) VALUES ('pathCotizaciones', '')
+IF OBJECT_ID('formulario26') IS NULL CREATE TABLE formulario26 (cUsuario int, Departamento varchar(20), cMenu bit, cveMenu varchar(10), cveSubMenu bit)
+IF OBJECT_ID('formulario33') IS NULL CREATE TABLE formulario33 (cveFormulario int, activa int)
+IF OBJECT_ID('mae_parametros') IS NULL CREATE TABLE mae_parametros (idParametro varchar(10), valParametro int)
+IF NOT EXISTS (SELECT * FROM mae_parametros WHERE idParametro = '1') INSERT INTO mae_parametros (idParametro, valParametro) VALUES ('1', 0)
+IF NOT EXISTS (SELECT * FROM mae_parametros WHERE idParametro = '3') INSERT INTO mae_parametros (idParametro, valParametro) VALUES ('3', 0)
+IF NOT EXISTS (SELECT * FROM mae_parametros WHERE idParametro = '62') INSERT INTO mae_parametros (idParametro, valParametro) VALUES ('62', 0)
+IF NOT EXISTS (SELECT * FROM mae_parametros WHERE idParametro = '64') INSERT INTO mae_parametros (idParametro, valParametro) VALUES ('64', 0)
+IF NOT EXISTS (SELECT * FROM mae_parametros WHERE idParametro = '80') INSERT INTO mae_parametros (idParametro, valParametro) VALUES ('80', 0)
+IF OBJECT_ID('mae_configuracion_impuestos') IS NULL CREATE TABLE mae_configuracion_impuestos (Imp1 varchar(20), Imp2 varchar(20), Imp3 varchar(20), ISR varchar(20), IVAR varchar(20), Des1 varchar(20), Des2 varchar(20), Des3 varchar(20), Des4 varchar(20), Des5 varchar(20))
+IF NOT EXISTS (SELECT * FROM mae_configuracion_impuestos) INSERT INTO mae_configuracion_impuestos (Imp1, Imp2, Imp3, ISR, IVAR, Des1) VALUES ('IVA', 'IEPS', NULL, 'Ret. ISR', 'Ret. IVA', 'Descuento')
+IF OBJECT_ID('usuarios') IS NULL CREATE TABLE usuarios (ID int IDENTITY(1,1) PRIMARY KEY)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'UsUsuarios' AND object_id = OBJECT_ID('usuarios')) ALTER TABLE usuarios ADD UsUsuarios int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Permisos' AND object_id = OBJECT_ID('usuarios')) ALTER TABLE usuarios ADD Permisos varchar(50)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Activo' AND object_id = OBJECT_ID('usuarios')) ALTER TABLE usuarios ADD Activo int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'user_name' AND object_id = OBJECT_ID('usuarios')) ALTER TABLE usuarios ADD user_name int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'NOMBRE' AND object_id = OBJECT_ID('usuarios')) ALTER TABLE usuarios ADD NOMBRE varchar(100)
+IF OBJECT_ID('proveedores') IS NULL CREATE TABLE proveedores (id_proveedor int IDENTITY(1,1) PRIMARY KEY)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'id_proveedor' AND object_id = OBJECT_ID('proveedores')) ALTER TABLE proveedores ADD id_proveedor int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'nombre' AND object_id = OBJECT_ID('proveedores')) ALTER TABLE proveedores ADD nombre varchar(150)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'activo' AND object_id = OBJECT_ID('proveedores')) ALTER TABLE proveedores ADD activo int
+IF OBJECT_ID('permisos_users') IS NULL CREATE TABLE permisos_users (user_name int, tipo int)
+IF OBJECT_ID('BPARAMETROS') IS NULL CREATE TABLE BPARAMETROS (BPAR_IDENTIFICADOR int, BPAR_INT_ACT int)
+IF OBJECT_ID('BDEPARTAMENTOS') IS NULL CREATE TABLE BDEPARTAMENTOS (DEPA_ID int IDENTITY(1,1) PRIMARY KEY, DEPA_NOMBRE varchar(100))
+IF OBJECT_ID('BUSUARIOS') IS NULL CREATE TABLE BUSUARIOS (BUSU_IDUSUARIO int IDENTITY(1,1) PRIMARY KEY, BUSU_PRIMER_NOMBRE varchar(100), DEPA_ID int, CUN int, Cliente_ID int)
 -- ==== fin [ordenes] ====
 
 -- ==== Consultas e impresión masiva [consultas] ====

@@ -211,7 +211,7 @@ namespace Sistema_Presupuesto
         }
         private void InsertarAutorizacionOC(String idUsua, String idOC, SqlConnection conCAROC)
         {
-            objFunciones.setInsertQuery("PS_LicOperacionComprasAutorizador", "1,", idUsua + ", " + idOC + ", 1, GETDATE()", conCAROC);
+            objFunciones.setInsertQuery("PS_LicOperacionComprasAutorizador", "ID_USUARIO, ID_OPERACION, ID_AREA, F_FECHA", idUsua + ", " + idOC + ", 1, GETDATE()", conCAROC);
         }
         private String getCorreosAutorizaciones(int ordenCompra, float monto)
         {
