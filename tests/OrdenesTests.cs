@@ -13,11 +13,11 @@ namespace Sistema_Presupuesto.Tests
     {
         const BindingFlags Todo = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
 
-        static frmMenuPrincipal AbrirMenu()
+        static frmMenuPrincipal AbrirMenu(int idUsuario = 1)
         {
             Entorno.ConfigurarAcceso();
-            var menu = new frmMenuPrincipal(1, "yyyyMMdd", Entorno.Empresa, "", "Empresa", false, true);
-            menu.setDatosUsuario("admin", 1);
+            var menu = new frmMenuPrincipal(idUsuario, "yyyyMMdd", Entorno.Empresa, "", "Empresa", false, true);
+            menu.setDatosUsuario("admin", idUsuario);
             menu.Show();
             return menu;
         }
@@ -170,6 +170,128 @@ namespace Sistema_Presupuesto.Tests
                 Assert.True(lector.Read());
                 Assert.True(lector.GetInt32(0) > 0);
                 Assert.Equal(19, lector.GetInt32(1));
+            }
+        }
+
+        [Fact]
+        public void J36_RevisarUnaOrden_SoloDentroDelMontoDelUsuario()
+        {
+            Entorno.Ejecutar("INSERT INTO cXcmontoAut (cpclsidcla, ccmtomin, ccmtomax, ccact) VALUES (2, 0, 5000, 1)");
+            Entorno.Ejecutar("INSERT INTO COTIZAR (cpclsidcla, cpclssol) VALUES (2, '1|1|1|true')");
+            var abiertas = new List<int>();
+            using (var d = new Dialogos(DialogResult.OK, f =>
+            {
+                if (f is frmOrdenCompra) abiertas.Add(Campo<int>(f, "idOrdenCompra"));
+                return true;
+            }))
+            using (var menu = AbrirMenu(2))
+            {
+                var dt = new DataTable();
+                foreach (string c in new[] { "OC", "Total", "Conimptos", "factor", "IdCotizacion", "idProveedor", "EmpresaGASFECOM", "DigitoVerificador" })
+                    dt.Columns.Add(c);
+                dt.Rows.Add("41", "4000", "1", "1.16", "3", "900", "", "");   // 4,640 con impuestos: dentro del límite
+                dt.Rows.Add("42", "4500", "1", "1.16", "3", "900", "", "");   // 5,220 con impuestos: fuera del límite
+                var grid = Campo<DataGridView>(menu, "dgvOrdenesCompraPorAutorizar");
+                grid.DataSource = dt;
+                foreach (int renglon in new[] { 0, 1 })
+                {
+                    grid.CurrentCell = grid.Rows[renglon].Cells["OC"];
+                    Llamar(menu, "dgvOrdenesCompraPorAutorizar_CellDoubleClick", grid, new DataGridViewCellEventArgs(0, renglon));
+                }
+            }
+            Assert.Equal(new[] { 41 }, abiertas);
+        }
+
+        [Fact]
+        public void J42_CancelarLineaDeOrden_ListaLasOrdenesVigentes()
+        {
+            Entorno.Ejecutar("INSERT INTO usuarios (IDUsuario, NombreCompleto, Activo, NivelUsuario, IDDepartamento, DeptoGlobal, ConsultaTodos, VistoBuenoCompras) VALUES (1, 'Administrador', 1, 1, 5, 0, 0, 0)");
+            Entorno.Ejecutar("INSERT INTO Departamentos (IDDepartamento, Descripcion, Activo) VALUES (5, 'Compras', 1)");
+            Entorno.Ejecutar("INSERT INTO Solicitudes (IDSolicitud, Activa, IDDepartamento, Prioridad, IDUsuario) VALUES (70, 1, 5, 'ALTA', 1)");
+            Entorno.Ejecutar("INSERT INTO OrdenesCompra (IDSolicitud, CodProveedor, FechaGeneracion, Estatus, IDDocumentoComercial, CodigoConcepto) VALUES (70, 'P001', GETDATE(), 'AUTORIZADA', 1, '17')");
+            Entorno.Ejecutar("INSERT INTO OrdenesCompra (IDSolicitud, CodProveedor, FechaGeneracion, Estatus, Cancelada) VALUES (70, 'P001', GETDATE(), 'AUTORIZADA', 1)");
+            List<string> solicitudes = null;
+            using (var d = new Dialogos(DialogResult.OK, f =>
+            {
+                if (f is frmOrdenCompraCancela)
+                    solicitudes = ((DataGridView)f.Controls.Find("dgvCotizaciones", true).Single()).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()).ToList();
+                return true;
+            }))
+            using (var menu = AbrirMenu())
+            {
+                Assert.True(Campo<ToolStripMenuItem>(menu, "tsmiCancelarLineaDeOC").Enabled);
+                d.Mensajes.Clear();
+                Clic(menu, "tsmiCancelarLineaDeOC_Click");
+                Assert.Equal(new string[0], d.Mensajes);
+                Assert.Equal(new[] { "70" }, solicitudes);
+            }
+        }
+
+        [Fact]
+        public void J67_AsignarCuentaAUnaOrdenAutorizada()
+        {
+            var vistos = new List<string>();
+            using (var d = new Dialogos(DialogResult.OK, f => { vistos.Add(f.GetType().Name); return true; }))
+            using (var menu = AbrirMenu())
+            {
+                var grid = Campo<DataGridView>(menu, "dgvOrdenesAutorizadas");
+                grid.DataSource = null;
+                int renglon = grid.Rows.Add();
+                grid.Rows[renglon].Cells[Campo<DataGridViewColumn>(menu, "cIDOrden").Index].Value = 12;
+                grid.Rows[renglon].Cells[Campo<DataGridViewColumn>(menu, "cIDSolicitud").Index].Value = 70;
+                grid.CurrentCell = grid.Rows[renglon].Cells[Campo<DataGridViewColumn>(menu, "cIDOrden").Index];
+                d.Mensajes.Clear();
+                Clic(menu, "tsmiAsignarCuenta_Click");
+                Assert.Equal(new string[0], d.Mensajes);
+                Assert.Contains("frmAsignarCuenta", vistos);
+            }
+        }
+
+        [Fact]
+        public void J68_SincronizarCatalogosDesdeElMenu()
+        {
+            var vistos = new List<string>();
+            using (var d = new Dialogos(DialogResult.OK, f => { vistos.Add(f.GetType().Name); return true; }))
+            using (var menu = AbrirMenu())
+            {
+                d.Mensajes.Clear();
+                Clic(menu, "tsmiSincronizar_Click");
+                Assert.Equal(new string[0], d.Mensajes);
+                Assert.Contains("frmSincronizar", vistos);
+            }
+        }
+
+        [Fact]
+        public void J72_ComprasListaLasCotizacionesGanadoras()
+        {
+            Entorno.Ejecutar("INSERT INTO COMCOTcabecera (CotSOLNUM, CotPROVEEDOR, CotFECHA, ObsAnalistaCom, CotDESCRIPCION, IDESTATUS, CotSTATUS, CodDEPARTAMENTO) VALUES (70, 'Tornillería del Norte', GETDATE(), '', 'Tornillos', 1, 1, 'CMP')");
+            Entorno.Ejecutar("INSERT INTO COMCOTdetalle (CotNUM, CotIMPORTE) VALUES ((SELECT MAX(CotNUM) FROM COMCOTcabecera), 300)");
+            Entorno.Ejecutar("INSERT INTO COMCOTdetalle (CotNUM, CotIMPORTE) VALUES ((SELECT MAX(CotNUM) FROM COMCOTcabecera), 151.5)");
+            Entorno.Ejecutar("INSERT INTO PARAusuario (IdUsuario, CodDepartamento) VALUES (1, 'CMP')");
+            List<string> renglones = null;
+            using (var d = new Dialogos(DialogResult.OK, f =>
+            {
+                if (f is frmCompra)
+                    renglones = ((DataGridView)f.Controls.Find("dgvCotizaciones", true).Single()).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + "|" + r.Cells[3].Value).ToList();
+                return true;
+            }))
+            using (var menu = AbrirMenu())
+            {
+                d.Mensajes.Clear();
+                Clic(menu, "tsmiCompras_Click");
+                Assert.Equal(new string[0], d.Mensajes);
+                Assert.Equal(new[] { "Tornillería del Norte|451.5" }, renglones);
+            }
+        }
+
+        [Fact]
+        public void J73_SaldarComprometido()
+        {
+            using (var d = new Dialogos())
+            {
+                Entorno.ConfigurarAcceso();
+                new clsSaldarComprometido(Entorno.Empresa).doSaldarComprometido();
+                Assert.Equal(new[] { "Se terminó de saldar el compromiso." }, d.Mensajes);
             }
         }
     }

@@ -327,7 +327,7 @@ namespace Sistema_Presupuesto
                 if (dgvSolicitudesAutorizadas.Rows.Count > 0)
                 {
                     conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
-                    string idUsuarioCotizar = objFunciones.getSelectQueryString("cpclssol", "COTIZAR", ("cpclsidcla = " + idUsuario.ToString()), conexion);
+                    string idUsuarioCotizar = objFunciones.getSelectQueryString("COTIZAR", "cpclssol", ("cpclsidcla = " + idUsuario.ToString()), conexion);
                     objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
 
                     string[] sIdUsuario = idUsuarioCotizar.Split('|');
@@ -387,8 +387,8 @@ namespace Sistema_Presupuesto
                 if (dgvCotizacionesCapturadas.Rows.Count > 0)
                 {
                     conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
-                    boolVisto = objFunciones.getSelectQueryPermiso("usVisto", "Permisos1", ("idPantalla = 3 AND usuario = " + idUsuario.ToString()), conexion);
-                    string idUsuarioCotizar = objFunciones.getSelectQueryString("cpclssol", "COTIZAR", ("cpclsidcla = " + idUsuario.ToString()), conexion);
+                    boolVisto = objFunciones.getSelectQueryPermiso("Permisos1", "usVisto", ("idPantalla = 3 AND usuario = " + idUsuario.ToString()), conexion);
+                    string idUsuarioCotizar = objFunciones.getSelectQueryString("COTIZAR", "cpclssol", ("cpclsidcla = " + idUsuario.ToString()), conexion);
 
                     objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
 
@@ -425,12 +425,12 @@ namespace Sistema_Presupuesto
                         bool montoOK = true;
 
                         conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
-                        boolVisto = objFunciones.getSelectQueryPermiso("usVisto", "Permisos1", ("idPantalla = 3 AND usuario = " + idUsuario.ToString()), conexion);
-                        string idUsuarioCotizar = objFunciones.getSelectQueryString("cpclssol", "COTIZAR", ("cpclsidcla = " + idUsuario.ToString()), conexion);
+                        boolVisto = objFunciones.getSelectQueryPermiso("Permisos1", "usVisto", ("idPantalla = 3 AND usuario = " + idUsuario.ToString()), conexion);
+                        string idUsuarioCotizar = objFunciones.getSelectQueryString("COTIZAR", "cpclssol", ("cpclsidcla = " + idUsuario.ToString()), conexion);
 
                         if (idUsuarioPrin != idUsuario)
                         {
-                            dtMontosAutorizacion = objFunciones.getSelectQueryBusquedaGrid("min(ccmtomin), MAX(ccmtomax)", "cXcmontoAut", ("cpclsidcla = " + idUsuario.ToString() + " AND ccact = 1"), conexion);
+                            dtMontosAutorizacion = objFunciones.getSelectQueryBusquedaGrid("cXcmontoAut", "min(ccmtomin), MAX(ccmtomax)", ("cpclsidcla = " + idUsuario.ToString() + " AND ccact = 1"), conexion);
                             objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
 
                             if (dtMontosAutorizacion != null)
@@ -475,7 +475,7 @@ namespace Sistema_Presupuesto
                                     string empresaGASFECOM = dgvOrdenesCompraPorAutorizar.Rows[currentRow].Cells["EmpresaGASFECOM"].Value.ToString();
                                     string digitoVerificador = dgvOrdenesCompraPorAutorizar.Rows[currentRow].Cells["DigitoVerificador"].Value.ToString();
 
-                                    frmOrdenCompra frm = new frmOrdenCompra(Convert.ToInt32(idPro), empresa, formatoFecha, periodoPresupuesto, idUsuario);
+                                    frmOrdenCompra frm = new frmOrdenCompra(Convert.ToInt32(dgvOrdenesCompraPorAutorizar.Rows[currentRow].Cells["OC"].Value), empresa, formatoFecha, periodoPresupuesto, idUsuario);
                                     frm.modoInicio = "Ver";
                                     frm.montoOk = montoOK;
                                     frm.tsbCotizar.Visible = false;

@@ -60,6 +60,53 @@ IF OBJECT_ID('permisos_users') IS NULL CREATE TABLE permisos_users (user_name in
 IF OBJECT_ID('BPARAMETROS') IS NULL CREATE TABLE BPARAMETROS (BPAR_IDENTIFICADOR int, BPAR_INT_ACT int)
 IF OBJECT_ID('BDEPARTAMENTOS') IS NULL CREATE TABLE BDEPARTAMENTOS (DEPA_ID int IDENTITY(1,1) PRIMARY KEY, DEPA_NOMBRE varchar(100))
 IF OBJECT_ID('BUSUARIOS') IS NULL CREATE TABLE BUSUARIOS (BUSU_IDUSUARIO int IDENTITY(1,1) PRIMARY KEY, BUSU_PRIMER_NOMBRE varchar(100), DEPA_ID int, CUN int, Cliente_ID int)
+-- Límites de monto por usuario para revisar órdenes de compra, permisos de visto y de cotizar
+IF OBJECT_ID('cXcmontoAut') IS NULL CREATE TABLE cXcmontoAut (id int IDENTITY(1,1) PRIMARY KEY, cpclsidcla int, ccmtomin float, ccmtomax float, ccact int)
+IF OBJECT_ID('Permisos1') IS NULL CREATE TABLE Permisos1 (usuario int, idPantalla int, usVisto bit)
+IF OBJECT_ID('COTIZAR') IS NULL CREATE TABLE COTIZAR (cpclsidcla int, cpclssol varchar(100))
+-- Cancelación de líneas de órdenes de compra: órdenes, solicitudes, usuarios, departamentos y parámetros que consulta
+IF OBJECT_ID('ParametrosCompras') IS NULL CREATE TABLE ParametrosCompras (RutaDocSolicitud varchar(500), RutaDocCotizacion varchar(500))
+IF OBJECT_ID('CamposExtras') IS NULL CREATE TABLE CamposExtras (IDCampoExtra int IDENTITY(1,1) PRIMARY KEY, Nombre varchar(100))
+IF OBJECT_ID('DatosEmpresas') IS NULL CREATE TABLE DatosEmpresas (NombreImpuesto1 varchar(30), NombreImpuesto2 varchar(30), NombreImpuesto3 varchar(30), NombreRetencion1 varchar(30), NombreRetencion2 varchar(30), NombreDescuento1 varchar(30), NombreDescuento2 varchar(30), NombreDescuento3 varchar(30), NombreDescuento4 varchar(30), NombreDescuento5 varchar(30))
+IF NOT EXISTS (SELECT * FROM DatosEmpresas) INSERT INTO DatosEmpresas (NombreImpuesto1, NombreImpuesto2, NombreImpuesto3, NombreRetencion1, NombreRetencion2, NombreDescuento1) VALUES ('IVA', 'IEPS', 'Impuesto 3', 'Ret. ISR', 'Ret. IVA', 'Descuento')
+IF OBJECT_ID('Configuracion') IS NULL CREATE TABLE Configuracion (PresupuestoActivo int)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'PresupuestoActivo' AND object_id = OBJECT_ID('Configuracion')) ALTER TABLE Configuracion ADD PresupuestoActivo int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDCaractProd' AND object_id = OBJECT_ID('Configuracion')) ALTER TABLE Configuracion ADD IDCaractProd int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDTipoPresupuesto' AND object_id = OBJECT_ID('Configuracion')) ALTER TABLE Configuracion ADD IDTipoPresupuesto int
+IF NOT EXISTS (SELECT * FROM Configuracion) INSERT INTO Configuracion (PresupuestoActivo, IDCaractProd, IDTipoPresupuesto) VALUES (0, 0, 0)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDUsuario' AND object_id = OBJECT_ID('usuarios')) ALTER TABLE usuarios ADD IDUsuario int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'NivelUsuario' AND object_id = OBJECT_ID('usuarios')) ALTER TABLE usuarios ADD NivelUsuario int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDDepartamento' AND object_id = OBJECT_ID('usuarios')) ALTER TABLE usuarios ADD IDDepartamento int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'DeptoGlobal' AND object_id = OBJECT_ID('usuarios')) ALTER TABLE usuarios ADD DeptoGlobal int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'ConsultaTodos' AND object_id = OBJECT_ID('usuarios')) ALTER TABLE usuarios ADD ConsultaTodos int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'VistoBuenoCompras' AND object_id = OBJECT_ID('usuarios')) ALTER TABLE usuarios ADD VistoBuenoCompras int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'NombreCompleto' AND object_id = OBJECT_ID('usuarios')) ALTER TABLE usuarios ADD NombreCompleto varchar(150)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Cotizador' AND object_id = OBJECT_ID('usuarios')) ALTER TABLE usuarios ADD Cotizador int
+IF OBJECT_ID('Permisos') IS NULL CREATE TABLE Permisos (IDPermiso int IDENTITY(1,1) PRIMARY KEY)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDUsuario' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD IDUsuario int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Activo' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD Activo int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CadenaPermisos' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD CadenaPermisos varchar(50)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDProv' AND object_id = OBJECT_ID('proveedores')) ALTER TABLE proveedores ADD IDProv int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Nombre' AND object_id = OBJECT_ID('proveedores')) ALTER TABLE proveedores ADD Nombre varchar(150)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Activo' AND object_id = OBJECT_ID('proveedores')) ALTER TABLE proveedores ADD Activo int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Eliminado' AND object_id = OBJECT_ID('proveedores')) ALTER TABLE proveedores ADD Eliminado int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CodProveedor' AND object_id = OBJECT_ID('proveedores')) ALTER TABLE proveedores ADD CodProveedor varchar(30)
+IF OBJECT_ID('Departamentos') IS NULL CREATE TABLE Departamentos (IDDepartamento int IDENTITY(1,1) PRIMARY KEY)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDDepartamento' AND object_id = OBJECT_ID('Departamentos')) ALTER TABLE Departamentos ADD IDDepartamento int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Descripcion' AND object_id = OBJECT_ID('Departamentos')) ALTER TABLE Departamentos ADD Descripcion varchar(100)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Encargado' AND object_id = OBJECT_ID('Departamentos')) ALTER TABLE Departamentos ADD Encargado varchar(100)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Activo' AND object_id = OBJECT_ID('Departamentos')) ALTER TABLE Departamentos ADD Activo int
+IF OBJECT_ID('Solicitudes') IS NULL CREATE TABLE Solicitudes (IDSolicitud int IDENTITY(1,1) PRIMARY KEY)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDSolicitud' AND object_id = OBJECT_ID('Solicitudes')) ALTER TABLE Solicitudes ADD IDSolicitud int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Activa' AND object_id = OBJECT_ID('Solicitudes')) ALTER TABLE Solicitudes ADD Activa int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDDepartamento' AND object_id = OBJECT_ID('Solicitudes')) ALTER TABLE Solicitudes ADD IDDepartamento int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Prioridad' AND object_id = OBJECT_ID('Solicitudes')) ALTER TABLE Solicitudes ADD Prioridad varchar(30)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDUsuario' AND object_id = OBJECT_ID('Solicitudes')) ALTER TABLE Solicitudes ADD IDUsuario int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'DocumentoSolicitud' AND object_id = OBJECT_ID('Solicitudes')) ALTER TABLE Solicitudes ADD DocumentoSolicitud varchar(500)
+IF OBJECT_ID('OrdenesCompra') IS NULL CREATE TABLE OrdenesCompra (IDOrdenCompra int IDENTITY(1,1) PRIMARY KEY, IDSolicitud int, IDCotizacion int, IDProveedor int, CodProveedor varchar(30), FechaGeneracion datetime, Estatus varchar(30), IDComercial int, DocumentoCotizacion varchar(500), IDDocumentoComercial int, CodigoConcepto varchar(30), Cancelada int DEFAULT 0, IDUsuarioCotizo int)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IdDatosEmpresa' AND object_id = OBJECT_ID('DatosEmpresas')) ALTER TABLE DatosEmpresas ADD IdDatosEmpresa int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'ConfiguracionFechaAlmacenes' AND object_id = OBJECT_ID('DatosEmpresas')) ALTER TABLE DatosEmpresas ADD ConfiguracionFechaAlmacenes varchar(2)
+UPDATE DatosEmpresas SET IdDatosEmpresa = 1, ConfiguracionFechaAlmacenes = '0' WHERE IdDatosEmpresa IS NULL
 -- ==== fin [ordenes] ====
 
 -- ==== Consultas e impresión masiva [consultas] ====
@@ -75,5 +122,20 @@ IF OBJECT_ID('BUSUARIOS') IS NULL CREATE TABLE BUSUARIOS (BUSU_IDUSUARIO int IDE
 -- ==== fin [administracion] ====
 
 -- ==== CONTPAQi [contpaqi] ====
+-- Compras desde cotizaciones ganadoras (cabecera y detalle de cotización, usuario y departamento, nivel y permiso de compras)
+IF OBJECT_ID('COMCOTcabecera') IS NULL CREATE TABLE COMCOTcabecera (CotNUM int IDENTITY(1,1) PRIMARY KEY, CotSOLNUM int, CotPROVEEDOR varchar(150), CotFECHA datetime, ObsAnalistaCom varchar(500), CotDESCRIPCION varchar(500), IDESTATUS int, CotSTATUS int, CodDEPARTAMENTO varchar(30))
+IF OBJECT_ID('COMCOTdetalle') IS NULL CREATE TABLE COMCOTdetalle (IdDetalle int IDENTITY(1,1) PRIMARY KEY, CotNUM int, CotIMPORTE float)
+IF OBJECT_ID('PARAusuario') IS NULL CREATE TABLE PARAusuario (IdUsuario int, CodDepartamento varchar(30))
+IF OBJECT_ID('PARAdepartamentos') IS NULL CREATE TABLE PARAdepartamentos (ID int IDENTITY(1,1) PRIMARY KEY, CodDepartamento varchar(30))
+IF OBJECT_ID('COMnivel') IS NULL CREATE TABLE COMnivel (IDUSUARIO int, CONDICIONVISIBLE varchar(2))
+IF OBJECT_ID('SELECT_PERMISO_COMPRAS') IS NULL CREATE TABLE SELECT_PERMISO_COMPRAS (IDUSUARIO int, DeptoGlobal bit)
+-- Saldos comprometidos contra lo pagado en el sistema contable
+IF OBJECT_ID('SPS_Saldo') IS NULL CREATE TABLE SPS_Saldo (idSaldo int IDENTITY(1,1) PRIMARY KEY, Numero int, idMovimiento int, Cierre int, CUnidades float, CPrecioU float, Cuenta varchar(60), idSegmento int, idSolicitud int, CierreContpaq datetime, SFolio float, SPxSurtir float)
+IF OBJECT_ID('SPS_Pedido') IS NULL CREATE TABLE SPS_Pedido (idSolicitud int, idEstatus int)
 
+-- Asignación de cuentas a las líneas de órdenes de compra
+IF OBJECT_ID('CONFIG_PROPIEDADES_COMPRAS') IS NULL CREATE TABLE CONFIG_PROPIEDADES_COMPRAS (TABLA varchar(40), ASIGNACION int)
+IF NOT EXISTS (SELECT * FROM CONFIG_PROPIEDADES_COMPRAS) INSERT INTO CONFIG_PROPIEDADES_COMPRAS (TABLA, ASIGNACION) VALUES ('OrdenCompraDetalle', 1)
+IF OBJECT_ID('CONFIGPROPIEDADES') IS NULL CREATE TABLE CONFIGPROPIEDADES (NOMBRE varchar(60), VALOR varchar(100))
+IF OBJECT_ID('ORDENCOMPRADETALLE') IS NULL CREATE TABLE ORDENCOMPRADETALLE (IDDETALLE int IDENTITY(1,1) PRIMARY KEY, IDORDENC int, IDGAMAIL int, IDGASTO int, IDMOV int, ID_CLASIFICACION int, SEGMENTO varchar(60), CUENTA varchar(60), CLASIFICACION_MOSTRAR varchar(100), CANTIDAD float, COSTO float, TOTAL float, IDSEGMENTO int, COTIZAICON varchar(30), ESTATUS varchar(30), FECHAASIGGASTO datetime)
 -- ==== fin [contpaqi] ====

@@ -1032,8 +1032,8 @@ namespace Sistema_Presupuesto
         {
 
             string numeracion = "";
-            string query = "SELECT ConfiguracionFechaAlmacenes";
-            string recibeCampos = "Campo1";
+            string query = "DatosEmpresas";
+            string recibeCampos = "ConfiguracionFechaAlmacenes";
             string recibeWhere = "IdDatosEmpresa=1";
             string recibeEmpresa = getSelectQueryString(query, recibeCampos, recibeWhere, conexion);
 

@@ -44,7 +44,7 @@ namespace Sistema_Presupuesto
                     string cuenta = dtRow[6].ToString();
                     int idSegmento = Convert.ToInt32(dtRow[7].ToString());
                     double cprecioU = Convert.ToDouble(dtRow[5].ToString());
-                    int idSolicitud = Convert.ToInt32(dtRow[9].ToString());
+                    int idSolicitud = Convert.ToInt32(dtRow[8].ToString());
                     DateTime fecha = objFunciones.getSelectQueryDate("SPS_Saldo", "CierreContpaq", "idSaldo=" + idSaldo.ToString(), conexion);
                     double pagado = objFuncionesAdminPAq.getUnidades03(num);
                     porcentaje = goPorcentajePagado(num.ToString(), rutaEmpresaSQL);

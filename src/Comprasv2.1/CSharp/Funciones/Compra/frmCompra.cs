@@ -207,11 +207,11 @@ namespace Sistema_Presupuesto
         {
             SqlConnection cnn = this.objFuncionesConexionSQL.doConexionSQLContabilidad(this.empresa);
 
-            this.deptoGlobal = this.objFunciones.getSelectQueryPermiso("1", "SELECT_PERMISO_COMPRAS", "WHERE IDUSUARIO = " + this.idUsuario.ToString(), cnn);
+            this.deptoGlobal = this.objFunciones.getSelectQueryPermiso("SELECT_PERMISO_COMPRAS", "DeptoGlobal", "WHERE IDUSUARIO = " + this.idUsuario.ToString(), cnn);
             this.formato = this.objFunciones.doObtenerFormatoFecha(cnn);
 
-            this.idDepartamentoCorreo = this.objFunciones.getSelectQueryId("ID", "PARAdepartamentos", "WHERE CodDepartamento = " + this.idUsuario.ToString(), cnn);
-            if (objFunciones.getSelectQueryString("CONDICIONVISIBLE", "COMnivel", "WHERE IDUSUARIO = " + this.idUsuario.ToString(), cnn) == "SI")
+            this.idDepartamentoCorreo = this.objFunciones.getSelectQueryId("PARAdepartamentos", "ID", "WHERE CodDepartamento = " + this.idUsuario.ToString(), cnn);
+            if (objFunciones.getSelectQueryString("COMnivel", "CONDICIONVISIBLE", "WHERE IDUSUARIO = " + this.idUsuario.ToString(), cnn) == "SI")
             {
                 tsmiModificarPrecios.Visible = true;
             }
@@ -318,7 +318,7 @@ namespace Sistema_Presupuesto
             campos = "CotNUM";
             tablas = "COMCOTcabecera";
             condiciones = "WHERE IDESTATUS IN(1, 3) AND CotSTATUS = 1";
-            numCotizaciones = this.objFunciones.getSelectQueryId(campos, tablas, condiciones, cnn);
+            numCotizaciones = this.objFunciones.getSelectQueryId(tablas, campos, condiciones, cnn);
             this.objFuncionesConexionSQL.doCerrarConexionSQL(cnn);
 
             return numCotizaciones;
@@ -337,7 +337,7 @@ namespace Sistema_Presupuesto
             campos = "CodDepartamento";
             tablas = "PARAusuario";
             condiciones = "Where IdUsuario = " + this.idUsuario.ToString();
-            this.departamentoUsr = this.objFunciones.getSelectQueryString(campos, tablas, condiciones, cnn);
+            this.departamentoUsr = this.objFunciones.getSelectQueryString(tablas, campos, condiciones, cnn);
 
             campos = "sum(COMCOTdetalle.CotIMPORTE) as 'Total',COMCOTcabecera.CotSOLNUM,COMCOTcabecera.CotNUM, COMCOTcabecera.CotPROVEEDOR, COMCOTcabecera.CotFECHA, COMCOTcabecera.ObsAnalistaCom, COMCOTcabecera.CotDESCRIPCION";
             tablas = "COMCOTcabecera inner join COMCOTdetalle ON COMCOTcabecera.CotNUM = COMCOTdetalle.CotNUM";
@@ -354,7 +354,7 @@ namespace Sistema_Presupuesto
             this.dgvCotizaciones.RowHeadersVisible = false;
             this.dgvCotizaciones.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
 
-            dtSelect = this.objFunciones.getSelectQueryBusquedaGrid(campos, tablas, condiciones, cnn);
+            dtSelect = this.objFunciones.getSelectQueryBusquedaGrid(tablas, campos, condiciones, cnn);
 
             if (dtSelect == null)
             {
@@ -416,9 +416,9 @@ namespace Sistema_Presupuesto
             campos = "CodDepartamento";
             tablas = "PARAusuario";
             condiciones = "Where IdUsuario = " + this.idUsuario.ToString();
-            this.departamentoUsr = this.objFunciones.getSelectQueryString(campos, tablas, condiciones, cnn);
+            this.departamentoUsr = this.objFunciones.getSelectQueryString(tablas, campos, condiciones, cnn);
 
-            campos = "sum(COMCOTdetalle.CotIMPORTE) as 'Total',COMCOTcabecera.CotSOLNUM,COMCOTcabecera.CotNUM, COMCOTcabecera.CotPROVEEDOR, COMCOTcabecera.CotFECHA, COMCOTcabecera.ObsAnalistaCom, COMCOTcabecera.CotDESCRIPCION";
+            campos = "COMCOTcabecera.CotNUM, COMCOTcabecera.CotPROVEEDOR, COMCOTcabecera.CotFECHA, sum(COMCOTdetalle.CotIMPORTE) as 'Total', COMCOTcabecera.ObsAnalistaCom, COMCOTcabecera.CotDESCRIPCION, COMCOTcabecera.CotSOLNUM";
             tablas = "COMCOTcabecera inner join COMCOTdetalle ON COMCOTcabecera.CotNUM = COMCOTdetalle.CotNUM";
             condiciones = "WHERE IDESTATUS IN(1, 3) AND CotSTATUS = 1";
             if (!this.deptoGlobal)
@@ -433,7 +433,7 @@ namespace Sistema_Presupuesto
             this.dgvCotizaciones.RowHeadersVisible = false;
             this.dgvCotizaciones.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
 
-            dtSelect = this.objFunciones.getSelectQueryBusquedaGrid(campos, tablas, condiciones, cnn);
+            dtSelect = this.objFunciones.getSelectQueryBusquedaGrid(tablas, campos, condiciones, cnn);
 
             if (dtSelect == null)
             {
