@@ -251,7 +251,16 @@ namespace Sistema_Presupuesto.Tests
         public void J68_SincronizarCatalogosDesdeElMenu()
         {
             var vistos = new List<string>();
-            using (var d = new Dialogos(DialogResult.OK, f => { vistos.Add(f.GetType().Name); return true; }))
+            using (var d = new Dialogos(DialogResult.OK, f =>
+            {
+                vistos.Add(f.GetType().Name);
+                if (f is frmSincronizar && vistos.Count == 1)
+                {
+                    ((CheckBox)f.Controls.Find("chkAlmacenes", true).Single()).Checked = true;
+                    Clic(f, "tsmiSincronizar_Click");
+                }
+                return true;
+            }))
             using (var menu = AbrirMenu())
             {
                 d.Mensajes.Clear();

@@ -732,7 +732,7 @@ namespace Sistema_Presupuesto
                 ProcessStartInfo processStartInfo = new ProcessStartInfo();
                 string strPath = System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase;
                 strPath = System.IO.Path.GetDirectoryName(strPath);
-                processStartInfo.FileName = strPath + @"\SincronizacionCAA.exe";
+                processStartInfo.FileName = strPath + "/SincronizacionCAA.exe";
                 processStartInfo.Arguments = strConsulta;
                 try
                 {
