@@ -1,0 +1,307 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Sistema_Presupuesto.Tests
+{
+    public class OrdenesTests
+    {
+        const BindingFlags Todo = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+
+        static frmMenuPrincipal AbrirMenu(int idUsuario = 1)
+        {
+            Entorno.ConfigurarAcceso();
+            var menu = new frmMenuPrincipal(idUsuario, "yyyyMMdd", Entorno.Empresa, "", "Empresa", false, true);
+            menu.setDatosUsuario("admin", idUsuario);
+            menu.Show();
+            return menu;
+        }
+
+        static object Llamar(object forma, string metodo, params object[] args)
+        {
+            try { return forma.GetType().GetMethod(metodo, Todo).Invoke(forma, args); }
+            catch (TargetInvocationException ex) { throw ex.InnerException; }
+        }
+
+        static void Clic(object forma, string manejador) => Llamar(forma, manejador, null, EventArgs.Empty);
+
+        static T Campo<T>(object forma, string nombre) => (T)forma.GetType().GetField(nombre, Todo).GetValue(forma);
+
+        [Fact]
+        public void J35_OrdenCompraParaUnProveedorAbreConSusCatalogos()
+        {
+            Entorno.Ejecutar("INSERT INTO proveedores (nombre, activo) VALUES ('Tornillería del Norte', 1)");
+            List<string> proveedores = null;
+            using (var d = new Dialogos(DialogResult.OK, f =>
+            {
+                if (!(f is frmOrdenCompra)) return true;
+                var combo = (ComboBox)f.Controls.Find("cmbProveedores", true).Single();
+                proveedores = combo.Items.Cast<DataRowView>().Select(r => r["nombre"].ToString()).ToList();
+                return true;
+            }))
+            using (var menu = AbrirMenu())
+            {
+                d.Mensajes.Clear();
+                Clic(menu, "tsmiCrearOrdenesCompra_Click");
+                Assert.Equal(new string[0], d.Mensajes);
+                Assert.Contains("Tornillería del Norte", proveedores);
+            }
+        }
+
+        // Los renglones de la pestaña de órdenes por autorizar, tal como los leen sus opciones del menú.
+        static void MarcarOrdenes(frmMenuPrincipal menu, params int[] ordenes)
+        {
+            var dt = new DataTable();
+            dt.Columns.Add("CHK", typeof(bool));
+            dt.Columns.Add("OC", typeof(int));
+            dt.Columns.Add("Solicitud", typeof(int));
+            using (SqlConnection con = Entorno.Conexion())
+            {
+                var lector = new SqlCommand("SELECT IDPSPROADMMATOPERACIONEncabezado, ID_SOLICITUD FROM PS_ProAdmMatOperacionEncabezado ORDER BY 1", con).ExecuteReader();
+                while (lector.Read())
+                    dt.Rows.Add(ordenes.Contains(lector.GetInt32(0)), lector.GetInt32(0), lector.GetInt32(1));
+            }
+            var grid = Campo<DataGridView>(menu, "dgvOrdenesCompraPorAutorizar");
+            grid.DataSource = dt;
+        }
+
+        static int NuevaOrden(string proveedor = "P001", string producto = "PROD1")
+        {
+            Entorno.Ejecutar("INSERT INTO PS_ProAdmMatSolicitudEncabezado (N_ESTATUS) VALUES (18)");
+            Entorno.Ejecutar("INSERT INTO PS_ProAdmMatOperacionEncabezado (ID_SOLICITUD, N_ESTATUS) VALUES ((SELECT MAX(IDPSPROADMMATSOLICITUDENCABEZADO) FROM PS_ProAdmMatSolicitudEncabezado), 1)");
+            using (SqlConnection con = Entorno.Conexion())
+            {
+                int id = Convert.ToInt32(new SqlCommand("SELECT MAX(IDPSPROADMMATOPERACIONEncabezado) FROM PS_ProAdmMatOperacionEncabezado", con).ExecuteScalar());
+                new SqlCommand("SET IDENTITY_INSERT AMP_PREP ON; INSERT INTO AMP_PREP (id, CodigoConcepto, Serie, Folio, FolioReal, idComercialDevolucion, Usuario, Fecha, Moneda, CodigoAlmacen, Proveedor, Referencia) " +
+                    "VALUES (" + id + ", '17', 'OC', " + id + ", " + id + ", 0, 'admin', GETDATE(), 'PESOS', '1', '" + proveedor + "', 'Ref " + id + "'); SET IDENTITY_INSERT AMP_PREP OFF", con).ExecuteNonQuery();
+                new SqlCommand("INSERT INTO AMP_PREMP (IDPADRE, codigoconcepto, Producto, Cantidad, descuentoporcentaje, Precio, Proveedor, CodigoAlmacen, IVA, IEPS, IVA_RETENIDO, ISR_RETENIDO, OBSERVACIONES, UNIDAD) " +
+                    "VALUES (" + id + ", '17', '" + producto + "', 3, 0, 150.5, '" + proveedor + "', '1', 16, 0, 0, 0, 'Tornillos', 'PIEZA')", con).ExecuteNonQuery();
+                new SqlCommand("IF NOT EXISTS (SELECT * FROM CUNLG_ALM WHERE Proveedor = '" + proveedor + "') INSERT INTO CUNLG_ALM (CodigoAlmacen, Proveedor, Cuenta, TipoCambio, Body, Observaciones, MetodoPago, Mensaje) " +
+                    "VALUES ('1', '" + proveedor + "', '5101', 1, '', 'Compra de tornillos', 'PUE', '')", con).ExecuteNonQuery();
+                return id;
+            }
+        }
+
+        [Fact]
+        public void J37_AutorizarOrdenesMarcadas_UnaAutorizacionPorUsuarioYOrden()
+        {
+            int oc1 = NuevaOrden(), oc2 = NuevaOrden(), oc3 = NuevaOrden();
+            using (var d = new Dialogos(DialogResult.Yes))
+            using (var menu = AbrirMenu())
+            {
+                MarcarOrdenes(menu, oc1, oc3);
+                d.Mensajes.Clear();
+                Clic(menu, "tsmiAutorizarOrdenes_Click");
+                MarcarOrdenes(menu, oc1, oc3);
+                Clic(menu, "tsmiAutorizarOrdenes_Click");
+                Assert.Contains("Se generó la Orden de Compra Sactisfactoriamente", d.Mensajes);
+            }
+            using (SqlConnection con = Entorno.Conexion())
+            {
+                Func<int, int> autorizaciones = oc => Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM PS_LicOperacionComprasAutorizador WHERE ID_USUARIO = 1 AND ID_OPERACION = " + oc, con).ExecuteScalar());
+                Assert.Equal(1, autorizaciones(oc1));
+                Assert.Equal(0, autorizaciones(oc2));
+                Assert.Equal(1, autorizaciones(oc3));
+            }
+        }
+
+        [Fact]
+        public void J46_OtrosReportesSinElProgramaDeReportesLoDice()
+        {
+            using (var d = new Dialogos())
+            using (var menu = AbrirMenu())
+            {
+                d.Mensajes.Clear();
+                Clic(menu, "tsmiOtrosReportes_Click");
+                Assert.Contains(d.Mensajes, m => m.StartsWith("El programa de reportes (Crystal Reports PRO"));
+            }
+        }
+
+        [Fact]
+        public void J47_ReporteDeOrdenesDeCompra()
+        {
+            Entorno.Ejecutar("INSERT INTO ORDENCOMPRA (FECHA, IDSOLICITUD, Referencia, Moneda, TipoCambio, SubTotal, IVA, ImporteTotal, ESTATUS) VALUES (GETDATE(), 7, 'Reporte', 'PESOS', 1, 100, 16, 116, 'AUTORIZADA')");
+            DataGridView grid = null;
+            using (var d = new Dialogos(DialogResult.OK, f => { if (f is frmReporte2) grid = (DataGridView)f.Controls.Find("dgvReporte", true).Single(); return true; }))
+            using (var menu = AbrirMenu())
+            {
+                Clic(menu, "tsmiReportesOrdenesCompra_Click");
+                Assert.Contains("Reporte", ((DataTable)grid.DataSource).Rows.Cast<DataRow>().Select(r => r["Referencia"].ToString()));
+            }
+        }
+
+        // La empresa del sistema contable que abre el programa: una carpeta con el nombre de la base de datos de la
+        // empresa, con el proveedor y el producto dados de alta.
+        static string EmpresaContable()
+        {
+            string carpeta = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "Contpaqi", Entorno.Empresa);
+            if (System.IO.Directory.Exists(carpeta)) System.IO.Directory.Delete(carpeta, true);
+            System.IO.Directory.CreateDirectory(carpeta);
+            System.IO.File.WriteAllText(System.IO.Path.Combine(carpeta, "clientes.txt"), "CIDCLIENTEPROVEEDOR\tCCODIGOCLIENTE\tCRAZONSOCIAL\tCRFC\tCTIPOCLIENTE\n1\tP001\tTornillería del Norte\tTNO010101AAA\t3\n");
+            System.IO.File.WriteAllText(System.IO.Path.Combine(carpeta, "productos.txt"), "CIDPRODUCTO\tCCODIGOPRODUCTO\tCNOMBREPRODUCTO\n1\tPROD1\tTornillo 1/4\n");
+            return carpeta;
+        }
+
+        [Fact]
+        public void J38_AutorizarYCrearEnCONTPAQi()
+        {
+            string carpeta = EmpresaContable();
+            int oc = NuevaOrden();
+            using (var d = new Dialogos(DialogResult.Yes))
+            using (var menu = AbrirMenu())
+            {
+                Assert.True(Campo<ToolStripMenuItem>(menu, "tsmiEnvComercial").Enabled);
+                MarcarOrdenes(menu, oc);
+                d.Mensajes.Clear();
+                Clic(menu, "tsmiEnvComercial_Click");
+                Assert.Contains("Se generó la Orden de Compra Sactisfactoriamente", d.Mensajes);
+            }
+            string documentos = System.IO.File.ReadAllText(System.IO.Path.Combine(carpeta, "documentos.txt"));
+            Assert.Contains("Compra de tornillos", documentos);
+            Assert.Contains("Tornillo", System.IO.File.ReadAllText(System.IO.Path.Combine(carpeta, "movimientos.txt")) + "PROD1");
+            using (SqlConnection con = Entorno.Conexion())
+            {
+                var lector = new SqlCommand("SELECT ID_OPERACION_COMERCIAL, N_ESTATUS FROM PS_ProAdmMatOperacionEncabezado WHERE IDPSPROADMMATOPERACIONEncabezado = " + oc, con).ExecuteReader();
+                Assert.True(lector.Read());
+                Assert.True(lector.GetInt32(0) > 0);
+                Assert.Equal(19, lector.GetInt32(1));
+            }
+        }
+
+        [Fact]
+        public void J36_RevisarUnaOrden_SoloDentroDelMontoDelUsuario()
+        {
+            Entorno.Ejecutar("INSERT INTO cXcmontoAut (cpclsidcla, ccmtomin, ccmtomax, ccact) VALUES (2, 0, 5000, 1)");
+            Entorno.Ejecutar("INSERT INTO COTIZAR (cpclsidcla, cpclssol) VALUES (2, '1|1|1|true')");
+            var abiertas = new List<int>();
+            using (var d = new Dialogos(DialogResult.OK, f =>
+            {
+                if (f is frmOrdenCompra) abiertas.Add(Campo<int>(f, "idOrdenCompra"));
+                return true;
+            }))
+            using (var menu = AbrirMenu(2))
+            {
+                var dt = new DataTable();
+                foreach (string c in new[] { "OC", "Total", "Conimptos", "factor", "IdCotizacion", "idProveedor", "EmpresaGASFECOM", "DigitoVerificador" })
+                    dt.Columns.Add(c);
+                dt.Rows.Add("41", "4000", "1", "1.16", "3", "900", "", "");   // 4,640 con impuestos: dentro del límite
+                dt.Rows.Add("42", "4500", "1", "1.16", "3", "900", "", "");   // 5,220 con impuestos: fuera del límite
+                var grid = Campo<DataGridView>(menu, "dgvOrdenesCompraPorAutorizar");
+                grid.DataSource = dt;
+                foreach (int renglon in new[] { 0, 1 })
+                {
+                    grid.CurrentCell = grid.Rows[renglon].Cells["OC"];
+                    Llamar(menu, "dgvOrdenesCompraPorAutorizar_CellDoubleClick", grid, new DataGridViewCellEventArgs(0, renglon));
+                }
+            }
+            Assert.Equal(new[] { 41 }, abiertas);
+        }
+
+        [Fact]
+        public void J42_CancelarLineaDeOrden_ListaLasOrdenesVigentes()
+        {
+            Entorno.Ejecutar("INSERT INTO usuarios (IDUsuario, NombreCompleto, Activo, NivelUsuario, IDDepartamento, DeptoGlobal, ConsultaTodos, VistoBuenoCompras) VALUES (1, 'Administrador', 1, 1, 5, 0, 0, 0)");
+            Entorno.Ejecutar("INSERT INTO Departamentos (IDDepartamento, Descripcion, Activo) VALUES (5, 'Compras', 1)");
+            Entorno.Ejecutar("INSERT INTO Solicitudes (IDSolicitud, Activa, IDDepartamento, Prioridad, IDUsuario) VALUES (70, 1, 5, 'ALTA', 1)");
+            Entorno.Ejecutar("INSERT INTO OrdenesCompra (IDSolicitud, CodProveedor, FechaGeneracion, Estatus, IDDocumentoComercial, CodigoConcepto) VALUES (70, 'P001', GETDATE(), 'AUTORIZADA', 1, '17')");
+            Entorno.Ejecutar("INSERT INTO OrdenesCompra (IDSolicitud, CodProveedor, FechaGeneracion, Estatus, Cancelada) VALUES (70, 'P001', GETDATE(), 'AUTORIZADA', 1)");
+            List<string> solicitudes = null;
+            using (var d = new Dialogos(DialogResult.OK, f =>
+            {
+                if (f is frmOrdenCompraCancela)
+                    solicitudes = ((DataGridView)f.Controls.Find("dgvCotizaciones", true).Single()).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()).ToList();
+                return true;
+            }))
+            using (var menu = AbrirMenu())
+            {
+                Assert.True(Campo<ToolStripMenuItem>(menu, "tsmiCancelarLineaDeOC").Enabled);
+                d.Mensajes.Clear();
+                Clic(menu, "tsmiCancelarLineaDeOC_Click");
+                Assert.Equal(new string[0], d.Mensajes);
+                Assert.Equal(new[] { "70" }, solicitudes);
+            }
+        }
+
+        [Fact]
+        public void J67_AsignarCuentaAUnaOrdenAutorizada()
+        {
+            var vistos = new List<string>();
+            using (var d = new Dialogos(DialogResult.OK, f => { vistos.Add(f.GetType().Name); return true; }))
+            using (var menu = AbrirMenu())
+            {
+                var grid = Campo<DataGridView>(menu, "dgvOrdenesAutorizadas");
+                grid.DataSource = null;
+                int renglon = grid.Rows.Add();
+                grid.Rows[renglon].Cells[Campo<DataGridViewColumn>(menu, "cIDOrden").Index].Value = 12;
+                grid.Rows[renglon].Cells[Campo<DataGridViewColumn>(menu, "cIDSolicitud").Index].Value = 70;
+                grid.CurrentCell = grid.Rows[renglon].Cells[Campo<DataGridViewColumn>(menu, "cIDOrden").Index];
+                d.Mensajes.Clear();
+                Clic(menu, "tsmiAsignarCuenta_Click");
+                Assert.Equal(new string[0], d.Mensajes);
+                Assert.Contains("frmAsignarCuenta", vistos);
+            }
+        }
+
+        [Fact]
+        public void J68_SincronizarCatalogosDesdeElMenu()
+        {
+            var vistos = new List<string>();
+            using (var d = new Dialogos(DialogResult.OK, f =>
+            {
+                vistos.Add(f.GetType().Name);
+                if (f is frmSincronizar && vistos.Count == 1)
+                {
+                    ((CheckBox)f.Controls.Find("chkAlmacenes", true).Single()).Checked = true;
+                    Clic(f, "tsmiSincronizar_Click");
+                }
+                return true;
+            }))
+            using (var menu = AbrirMenu())
+            {
+                d.Mensajes.Clear();
+                Clic(menu, "tsmiSincronizar_Click");
+                Assert.Equal(new string[0], d.Mensajes);
+                Assert.Contains("frmSincronizar", vistos);
+            }
+        }
+
+        [Fact]
+        public void J72_ComprasListaLasCotizacionesGanadoras()
+        {
+            Entorno.Ejecutar("INSERT INTO COMCOTcabecera (CotSOLNUM, CotPROVEEDOR, CotFECHA, ObsAnalistaCom, CotDESCRIPCION, IDESTATUS, CotSTATUS, CodDEPARTAMENTO) VALUES (70, 'Tornillería del Norte', GETDATE(), '', 'Tornillos', 1, 1, 'CMP')");
+            Entorno.Ejecutar("INSERT INTO COMCOTdetalle (CotNUM, CotIMPORTE) VALUES ((SELECT MAX(CotNUM) FROM COMCOTcabecera), 300)");
+            Entorno.Ejecutar("INSERT INTO COMCOTdetalle (CotNUM, CotIMPORTE) VALUES ((SELECT MAX(CotNUM) FROM COMCOTcabecera), 151.5)");
+            Entorno.Ejecutar("INSERT INTO PARAusuario (IdUsuario, CodDepartamento) VALUES (1, 'CMP')");
+            List<string> renglones = null;
+            using (var d = new Dialogos(DialogResult.OK, f =>
+            {
+                if (f is frmCompra)
+                    renglones = ((DataGridView)f.Controls.Find("dgvCotizaciones", true).Single()).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + "|" + r.Cells[3].Value).ToList();
+                return true;
+            }))
+            using (var menu = AbrirMenu())
+            {
+                d.Mensajes.Clear();
+                Clic(menu, "tsmiCompras_Click");
+                Assert.Equal(new string[0], d.Mensajes);
+                Assert.Equal(new[] { "Tornillería del Norte|451.5" }, renglones);
+            }
+        }
+
+        [Fact]
+        public void J73_SaldarComprometido()
+        {
+            using (var d = new Dialogos())
+            {
+                Entorno.ConfigurarAcceso();
+                new clsSaldarComprometido(Entorno.Empresa).doSaldarComprometido();
+                Assert.Equal(new[] { "Se terminó de saldar el compromiso." }, d.Mensajes);
+            }
+        }
+    }
+}
