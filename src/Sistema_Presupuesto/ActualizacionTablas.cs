@@ -35,10 +35,10 @@ namespace Sistema_Presupuesto
             return "[dbo].[solicitudes_dorrimex]";
         }
 
-        // Campos de esa actualizacion; el filtro va aqui porque el llamador no manda WHERE.
+        // Campos de esa actualizacion con su filtro (el llamador no manda condicion).
         internal static string ALTER_Tabla_SolicitudesDORRIMEX_3()
         {
-            return "referencia = CONVERT(nvarchar(50), id_solicitud), padre = id_solicitud WHERE referencia IS NULL --";
+            return "referencia = CONVERT(nvarchar(50), id_solicitud), padre = id_solicitud WHERE referencia IS NULL";
         }
 
         internal static string ALTER_Tabla_CotizacionesDORRIMEX_1()

@@ -158,7 +158,7 @@ namespace Sistema_Presupuesto
             SqlConnection Conx = objFuncionesConexionSQL.doConexionArchivoAcceso(bdEmpresa);
 
             //valida si existe la tabla de licencias
-            int existe = objFunciones.getSelectQueryInt("Count(*)", "dbo.sysobjects", "", Conx);
+            int existe = objFunciones.getSelectQueryInt("dbo.sysobjects", "Count(*)", "", Conx);
 
             //Si no existe tabla
             if (existe == 0)
@@ -169,7 +169,7 @@ namespace Sistema_Presupuesto
             else //Si existe la tabla
             {
                 // Buscamos el nombre de la empresa, para comprarla con en nombre de la licencia registrada.
-                string empresa = objFunciones.getSelectQueryString("nombre", "empresas", "", Conx);
+                string empresa = objFunciones.getSelectQueryString("empresas", "nombre", "", Conx);
 
                 //Recupera el formato de fecha de la cultura actual del equipo
                 string format = System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern;
@@ -178,7 +178,7 @@ namespace Sistema_Presupuesto
                 empresa = empresa.Trim();
 
                 //Recuperamos los datos de las licencias registradas
-                DataTable DtRes = objFunciones.getSelectQueryBusquedaGrid("id", "Licencias", "nombre, licencia", Conx);
+                DataTable DtRes = objFunciones.getSelectQueryBusquedaGrid("Licencias", "id, licencia", "", Conx);
 
                 if (DtRes != null)
                 {
@@ -248,18 +248,18 @@ namespace Sistema_Presupuesto
                             }
                         }
                     }
-                    if (!hayLic)
-                    {
-                        msg = MessageBox.Show("La licencia existente no es válida." + Environment.NewLine + "¿ Desea ingresar un número de licencia ?", this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                        license = "";
-                        result = false;
-                    }
-                    if (hayLic && !licEncontrada)
-                    {
-                        msg = MessageBox.Show("No se encontró ninguna licencia para la empresa seleccionada." + Environment.NewLine + "¿ Desea ingresar un número de licencia ?", this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                        license = "";
-                        result = false;
-                    }
+                }
+                if (!hayLic)
+                {
+                    msg = MessageBox.Show("La licencia existente no es válida." + Environment.NewLine + "¿ Desea ingresar un número de licencia ?", this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                    license = "";
+                    result = false;
+                }
+                if (hayLic && !licEncontrada)
+                {
+                    msg = MessageBox.Show("No se encontró ninguna licencia para la empresa seleccionada." + Environment.NewLine + "¿ Desea ingresar un número de licencia ?", this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                    license = "";
+                    result = false;
                 }
             }
             objFuncionesConexionSQL.doCerrarConexionSQL(Conx);
@@ -284,14 +284,14 @@ namespace Sistema_Presupuesto
             Boolean valido = false;
             String version = "";
             SqlConnection Conx = objFuncionesConexionSQL.doConexionArchivoAcceso(bdEmpresa);
-            version = objFunciones.getSelectQueryStringA("Count(*)", Conx);
+            version = objFunciones.getSelectQueryStringA("SELECT Count(*) FROM ModuleVersionHistory", Conx);
             if (version.Equals("-1") == true)
             {
                 valido = true;
             }
             else
             {
-                version = objFunciones.getSelectQueryString("Version", "ModuleVersionHistory", "", Conx);
+                version = objFunciones.getSelectQueryString("ModuleVersionHistory", "Version", "", Conx);
                 valido = !ventAcercaDe.validarVersionConMensaje(version);
             }
             objFuncionesConexionSQL.doCerrarConexionSQL(Conx);
@@ -383,7 +383,7 @@ namespace Sistema_Presupuesto
                                             forModPass.ShowDialog();
                                         }
 
-                                        String titulo = objRecuperarDato.getSelectQueryString("Empresa", "Empresas", "", Conx);
+                                        String titulo = objRecuperarDato.getSelectQueryString("Empresas", "Empresa", "", Conx);
                                         bool refrescar = objFuncionesConexionSQL.getRefresh();
                                         bool aviso = objFuncionesConexionSQL.getAviso();
                                         Metodos.ClsBaseDatosSistema objBD = new Metodos.ClsBaseDatosSistema();
@@ -397,7 +397,7 @@ namespace Sistema_Presupuesto
 
                                         frmMenu.setDatosUsuario(txtUsuario.Text, idUsuario);
 
-                                        Permisos = objRecuperarDato.getSelectQueryBusquedaGrid("*", "Permisos", "Usuario = " + idUsuario.ToString(), Conx);
+                                        Permisos = objRecuperarDato.getSelectQueryBusquedaGrid("Permisos", "*", "IDUsuario = " + idUsuario.ToString(), Conx);
 
 
                                         for (int i = 0; i < Permisos.Columns.Count; i++)

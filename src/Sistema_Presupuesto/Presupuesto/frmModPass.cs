@@ -25,7 +25,7 @@ namespace Sistema_Presupuesto
             objFunConSQL = new clsFuncionesConexionSQL();
             objFun = new clsFunciones();
             conFMP = objFunConSQL.doConexionSQLContabilidad(empresa);
-            DataTable dataselFMP = objFun.getSelectQueryBusquedaGrid(" pwdSis, pwdF, pwdC", "UsuarioSeguridad", " IDUsuario = " + idUsuario.ToString(), conFMP);
+            DataTable dataselFMP = objFun.getSelectQueryBusquedaGrid("UsuarioSeguridad", " pwdSis, pwdF, pwdC", " IDUsuario = " + idUsuario.ToString(), conFMP);
             if (dataselFMP != null && dataselFMP.Rows.Count > 0)
             {
                 if (!dataselFMP.Rows[0][0].ToString().Trim().Equals(""))
@@ -152,7 +152,7 @@ namespace Sistema_Presupuesto
                         {
                             conFMP = objFunConSQL.doConexionSQLContabilidad(empresa);
                         }
-                        objFun.setUpdateQuery("UsuarioSeguridad", update, "IDUsuario=" + idUsuario.ToString(),conFMP);
+                        objFun.setUpdateQuery("UsuarioSeguridad", update.TrimEnd(','), "IDUsuario=" + idUsuario.ToString(),conFMP);
                         MessageBox.Show("Las contraseñas han sido aztualizadas", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
                 }

@@ -21,10 +21,10 @@ namespace Sistema_Presupuesto
             clsFunciones objclsFunciones = new clsFunciones();
             StringBuilder consultaCreacionTabla = new StringBuilder();
 
-            pResQ = objclsFunciones.getSelectQueryStringA("SELECT count(*) AS TABLAS FROM(SELECT 'Tablas' Tabla, table_name, 'Si' Base FROM user_tables" +
+            pResQ = objclsFunciones.getSelectQueryStringA("SELECT count(*) AS TABLAS FROM(SELECT 'Tablas' Tabla, table_name, 'Si' Base FROM INFORMATION_SCHEMA.TABLES" +
         " WHERE table_name IN('AYAASISTENTES','AYACCP','AYACONFIGURACIONNOTIFICACION','AYAINMUEBLES','AYATIPOINMUEBLES')" +
         " UNION" +
-        " SELECT 'Tipo_Inmueble' Tabla, 'AYATIPOINMUEBLES' table_name, DECODE(COUNT(*), 0, 'Desactivada', 'Activa') Base FROM AYATIPOINMUEBLES)temp WHERE base = 'Si'", conABD2);
+        " SELECT 'Tipo_Inmueble' Tabla, 'AYATIPOINMUEBLES' table_name, CASE COUNT(*) WHEN 0 THEN 'Desactivada' ELSE 'Activa' END Base FROM AYATIPOINMUEBLES)temp WHERE base = 'Si'", conABD2);
 
             if (pResQ.Equals("6"))
                 completarBD = true;
@@ -68,7 +68,7 @@ namespace Sistema_Presupuesto
                         consultaCreacionTabla.AppendLine("INSERT INTO AYAAERRORESSOLICITUDCANCELAR");
                         consultaCreacionTabla.AppendLine("SELECT ERROR, DESCRIPCION, '0' APLICAERRORONLINE FROM AWERRORESSOLICITUDCANCELAR");
                         consultaCreacionTabla.AppendLine(" WHERE ERROR IN(SELECT ERROR FROM AWERRORESSOLICITUDCANCELAR ");
-                        consultaCreacionTabla.AppendLine(" MINUS SELECT ERROR FROM AYAAERRORESSOLICITUDCANCELAR)");
+                        consultaCreacionTabla.AppendLine(" EXCEPT SELECT ERROR FROM AYAAERRORESSOLICITUDCANCELAR)");
                         exito = objclsFunciones.CrearBaseD(consultaCreacionTabla.ToString(), conABD2);
 
                         if (exito)
@@ -91,7 +91,7 @@ namespace Sistema_Presupuesto
                     resultado = objclsFunciones.getSelectQueryStringA(consulta, conABD2);
                     if (resultado.Equals("0"))
                     {
-                        objclsFunciones.setUpdateQuery("CONFPRESUPUESTO", "AVGBASECONFIG=" + DateTime.ParseExact("27/12/2015", "dd/MM/yyyy", null).ToString(objclsFunciones.doObtenerFormatoFecha(conABD2)) + "", "", conABD2);
+                        objclsFunciones.setUpdateQuery("CONFPRESUPUESTO", "AVGBASECONFIG='" + DateTime.ParseExact("27/12/2015", "dd/MM/yyyy", null).ToString(objclsFunciones.doObtenerFormatoFecha(conABD2)) + "'", "", conABD2);
                     }
                     else if (resultado.Equals(""))
                         exito = false;
@@ -102,7 +102,7 @@ namespace Sistema_Presupuesto
                     consultaCreacionTabla = new StringBuilder();
                     consultaCreacionTabla.AppendLine("INSERT INTO AYAMOVIMIENTOSPRESUPUESTO ");
                     consultaCreacionTabla.AppendLine("SELECT * FROM AYAMOVIMIENTOSPRESUPUESTOA ");
-                    consultaCreacionTabla.AppendLine("WHERE ROWID NOT IN(SELECT ROWID FROM AYAMOVIMIENTOSPRESUPUESTO) ");
+                    consultaCreacionTabla.AppendLine("EXCEPT SELECT * FROM AYAMOVIMIENTOSPRESUPUESTO ");
                     consultaCreacionTabla.AppendLine("");
                     exito = objclsFunciones.CrearBaseD(consultaCreacionTabla.ToString(), conABD2);
                     if (exito)
@@ -110,7 +110,7 @@ namespace Sistema_Presupuesto
                         consultaCreacionTabla = new StringBuilder();
                         consultaCreacionTabla.AppendLine("INSERT INTO AYAAPROBACIONMOVIMIENTO ");
                         consultaCreacionTabla.AppendLine("SELECT * FROM AYAAPROBACIONMOVIMIENTOSPRESUPUESTO ");
-                        consultaCreacionTabla.AppendLine("WHERE ROWID NOT IN(SELECT ROWID FROM AYAAPROBACIONMOVIMIENTO) ");
+                        consultaCreacionTabla.AppendLine("EXCEPT SELECT * FROM AYAAPROBACIONMOVIMIENTO ");
                         consultaCreacionTabla.AppendLine("");
                         exito = objclsFunciones.CrearBaseD(consultaCreacionTabla.ToString(), conABD2);
                     }
@@ -118,7 +118,7 @@ namespace Sistema_Presupuesto
 
                 if (exito)
                 {
-                    consulta = "SELECT COUNT(*) AVGSTRUCCOLITEMS FROM USER_TAB_COLUMNS WHERE TABLE_NAME = 'KPAREQUEST' AND COLUMN_NAME = 'OFICINA_SOLICITA'";
+                    consulta = "SELECT COUNT(*) AVGSTRUCCOLITEMS FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'KPAREQUEST' AND COLUMN_NAME = 'OFICINA_SOLICITA'";
                     resultado = objclsFunciones.getSelectQueryStringA(consulta, conABD2);
 
                     if (resultado.Equals("0"))
@@ -150,12 +150,12 @@ namespace Sistema_Presupuesto
 
                 if (exito)
                 {
-                    consulta = "SELECT COUNT(*) AVGESTRUCPRESU FROM USER_TAB_COLUMNS WHERE TABLE_NAME ='KPAWORKS' AND COLUMN_NAME = 'ID_PRESUPUESTO'";
+                    consulta = "SELECT COUNT(*) AVGESTRUCPRESU FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME ='KPAWORKS' AND COLUMN_NAME = 'ID_PRESUPUESTO'";
                     resultado = objclsFunciones.getSelectQueryStringA(consulta, conABD2);
                     if (resultado.Equals("0"))
                     {
-                        objclsFunciones.setUpdateQuery("KPAWORKS", "ADD ID_PRESUPUESTO NUMBER(38,0)", "", conABD2);
-                        objclsFunciones.setUpdateQuery("KPAWORKS", "ADD CONSTRAINT DKPCF_KPWRK18 FOREIGN KEY (ID_PRESUPUESTO) REFERENCES AYAPRESUPUESTOS (ID_PRESUPUESTO)", "", conABD2);
+                        objclsFunciones.setUpdateQuery("ALTER TABLE KPAWORKS ADD ID_PRESUPUESTO NUMERIC(38,0)", conABD2);
+                        objclsFunciones.setUpdateQuery("ALTER TABLE KPAWORKS ADD CONSTRAINT DKPCF_KPWRK18 FOREIGN KEY (ID_PRESUPUESTO) REFERENCES AYAPRESUPUESTOS (ID_PRESUPUESTO)", conABD2);
                     }
                     else if (resultado.Equals(""))
                         exito = false;
@@ -163,7 +163,7 @@ namespace Sistema_Presupuesto
 
                 if (exito)
                 {
-                    consulta = "";
+                    consulta = "SELECT 1";
                     resultado = objclsFunciones.getSelectQueryStringA(consulta, conABD2);
                     if (resultado.Equals("0"))
                     {
@@ -175,12 +175,12 @@ namespace Sistema_Presupuesto
 
                 if (exito)
                 {
-                    consulta = "SELECT COUNT(*) AVGESTRUCPRESU FROM USER_TAB_COLUMNS WHERE TABLE_NAME ='KPAWORKS' AND COLUMN_NAME = 'ID_BITAF'";
+                    consulta = "SELECT COUNT(*) AVGESTRUCPRESU FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME ='KPAWORKS' AND COLUMN_NAME = 'ID_BITAF'";
                     resultado = objclsFunciones.getSelectQueryStringA(consulta, conABD2);
                     if (resultado.Equals("0"))
                     {
-                        objclsFunciones.setUpdateQuery("KPAWORKS", "ADD ID_BITAF NUMBER(38,0)", "", conABD2);
-                        objclsFunciones.setUpdateQuery("KPAWORKS", "ADD CONSTRAINT DAV_WORK18 FOREIGN KEY (ID_BITAF) REFERENCES KPABITAF (ID_BITAF)", "", conABD2);
+                        objclsFunciones.setUpdateQuery("ALTER TABLE KPAWORKS ADD ID_BITAF NUMERIC(38,0)", conABD2);
+                        objclsFunciones.setUpdateQuery("ALTER TABLE KPAWORKS ADD CONSTRAINT DAV_WORK18 FOREIGN KEY (ID_BITAF) REFERENCES KPABITAF (ID_BITAF)", conABD2);
                     }
                     else if (resultado.Equals(""))
                         exito = false;
@@ -194,11 +194,11 @@ namespace Sistema_Presupuesto
 
                 if (exito)
                 {
-                    consulta = "SELECT COUNT(*) AVGASEGDOCUMENTO FROM USER_TAB_COLUMNS WHERE TABLE_NAME = 'KPAWORKS' AND COLUMN_NAME = 'ACUSE_DICTAMEN'";
+                    consulta = "SELECT COUNT(*) AVGASEGDOCUMENTO FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'KPAWORKS' AND COLUMN_NAME = 'ACUSE_DICTAMEN'";
                     resultado = objclsFunciones.getSelectQueryStringA(consulta, conABD2);
                     if (resultado.Equals("0"))
                     {
-                        objclsFunciones.setUpdateQuery("KPAWORKS", "ADD ACUSE_DICTAMEN NUMBER(2,0)", "", conABD2);
+                        objclsFunciones.setUpdateQuery("ALTER TABLE KPAWORKS ADD ACUSE_DICTAMEN NUMERIC(2,0)", conABD2);
                     }
                     else if (resultado.Equals(""))
                         exito = false;
@@ -210,13 +210,13 @@ namespace Sistema_Presupuesto
                 if (exito)
                 {
                     objclsFunciones.setUpdateQuery("CONFPRESUPUESTO", "AVGDOCSRECH = 'CREATE TABLE AYADOCSRECHAZADOS" +
-                        "(ID_DOCSRECH number(38,0)," +
-                        "ID_TRAMITE NUMBER(38,0) NOT NULL," +
-                        "ID_WORK NUMBER(38,0) NOT NULL," +
-                        "ID_DOCUMENTO NUMBER(38,0) NOT NULL," +
-                        "TIPO_ITEM VARCHAR2(15) DEFAULT '+' NOT NULL, " +
-                        "MOTIVO_RECHAZO VARCHAR2(800) NOT NULL," +
-                        "ID_USUARIO NUMBER(38,0) NOT NULL," +
+                        "(ID_DOCSRECH NUMERIC(38,0)," +
+                        "ID_TRAMITE NUMERIC(38,0) NOT NULL," +
+                        "ID_WORK NUMERIC(38,0) NOT NULL," +
+                        "ID_DOCUMENTO NUMERIC(38,0) NOT NULL," +
+                        "TIPO_ITEM VARCHAR(15) DEFAULT ''+'' NOT NULL, " +
+                        "MOTIVO_RECHAZO VARCHAR(800) NOT NULL," +
+                        "ID_USUARIO NUMERIC(38,0) NOT NULL," +
                         "PRIMARY KEY (ID_DOCSRECH)," +
                         "CONSTRAINT DKPCF_DRECH1 FOREIGN KEY (ID_TRAMITE) REFERENCES KPATRAMITES (ID_TRAMITE)," +
                         "CONSTRAINT DKPCF_DRECH2 FOREIGN KEY (ID_DOCUMENTO) REFERENCES KPADOCUMENTOS (ID_DOCUMENTO)," +
@@ -235,12 +235,12 @@ namespace Sistema_Presupuesto
 
                 if (exito)
                 {
-                    consulta = "SELECT COUNT(*) AVGRESOLUCION FROM USER_TAB_COLUMNS WHERE TABLE_NAME = 'AYADOCSRECHAZADOS' AND COLUMN_NAME = 'RESOLUCION'";
+                    consulta = "SELECT COUNT(*) AVGRESOLUCION FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'AYADOCSRECHAZADOS' AND COLUMN_NAME = 'RESOLUCION'";
                     resultado = objclsFunciones.getSelectQueryStringA(consulta, conABD2);
                     if (resultado.Equals("0"))
                     {
-                        objclsFunciones.setUpdateQuery("AYADOCSRECHAZADOS", "ADD RESOLUCION VARCHAR2(100) ", "", conABD2);
-                        objclsFunciones.setUpdateQuery("AYADOCSRECHAZADOS", "ADD CONSTRAINT DAYA_DOCRECH1 FOREIGN KEY (RESOLUCION) REFERENCES CATRECHAZOS (ID_RECHAZO) ", "", conABD2);
+                        objclsFunciones.setUpdateQuery("ALTER TABLE AYADOCSRECHAZADOS ADD RESOLUCION VARCHAR(100)", conABD2);
+                        objclsFunciones.setUpdateQuery("ALTER TABLE AYADOCSRECHAZADOS ADD CONSTRAINT DAYA_DOCRECH1 FOREIGN KEY (RESOLUCION) REFERENCES CATRECHAZOS (ID_RECHAZO)", conABD2);
                     }
                     else if (resultado.Equals(""))
                         exito = false;
@@ -248,12 +248,12 @@ namespace Sistema_Presupuesto
 
                 if (exito)
                 {
-                    consulta = "SELECT COUNT(*) AVGUSUARIORESOLUCION FROM USER_TAB_COLUMNS WHERE TABLE_NAME = 'AYADOCSRECHAZADOS' AND COLUMN_NAME = 'ID_USUARIORESUELVE'";
+                    consulta = "SELECT COUNT(*) AVGUSUARIORESOLUCION FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'AYADOCSRECHAZADOS' AND COLUMN_NAME = 'ID_USUARIORESUELVE'";
                     resultado = objclsFunciones.getSelectQueryStringA(consulta, conABD2);
                     if (resultado.Equals("0"))
                     {
-                        objclsFunciones.setUpdateQuery("AYADOCSRECHAZADOS", "ADD ID_USUARIORESUELVE NUMBER(38,0) ", "", conABD2);
-                        objclsFunciones.setUpdateQuery("AYADOCSRECHAZADOS", "ADD CONSTRAINT DAYA_DOCRECH2 FOREIGN KEY (ID_USUARIORESUELVE) REFERENCES CATRECHAZOS (ID_RECHAZO) ", "", conABD2);
+                        objclsFunciones.setUpdateQuery("ALTER TABLE AYADOCSRECHAZADOS ADD ID_USUARIORESUELVE NUMERIC(38,0)", conABD2);
+                        objclsFunciones.setUpdateQuery("ALTER TABLE AYADOCSRECHAZADOS ADD CONSTRAINT DAYA_DOCRECH2 FOREIGN KEY (ID_USUARIORESUELVE) REFERENCES CATRECHAZOS (ID_RECHAZO)", conABD2);
                     }
                     else if (resultado.Equals(""))
                         exito = false;
@@ -261,12 +261,12 @@ namespace Sistema_Presupuesto
 
                 if (exito)
                 {
-                    consulta = "SELECT COUNT(*) AVGDOCSETIQUETA FROM USER_TAB_COLUMNS WHERE TABLE_NAME='AYADOCSRECHAZADOS' AND COLUMN_NAME = 'ID_ETIQUETA'";
+                    consulta = "SELECT COUNT(*) AVGDOCSETIQUETA FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME='AYADOCSRECHAZADOS' AND COLUMN_NAME = 'ID_ETIQUETA'";
                     resultado = objclsFunciones.getSelectQueryStringA(consulta, conABD2);
                     if (resultado.Equals("0"))
                     {
                         objclsFunciones.setUpdateQuery("CONFPRESUPUESTO", "AVGDOCSETIQUETA = 'ALTER TABLE AYADOCSRECHAZADOS " +
-                        "ADD ID_ETIQUETA NUMBER(38,0);" +
+                        "ADD ID_ETIQUETA NUMERIC(38,0);" +
                         "ALTER TABLE AYADOCSRECHAZADOS " +
                         "ADD CONSTRAINT DAYA_DOCSRECHADOS_ETQ" +
                         " FOREIGN KEY (ID_ETIQUETA) REFERENCES AYETIQUETASEXTRAS (ID_ETIQUETAEXTRA)'", "", conABD2);
@@ -277,11 +277,11 @@ namespace Sistema_Presupuesto
 
                 if (exito)
                 {
-                    consulta = "SELECT COUNT(*) AVGTABLASALDOS FROM USER_TAB_COLUMNS WHERE TABLE_NAME = 'KPATRAMITES' AND COLUMN_NAME = 'PROCESANDO'";
+                    consulta = "SELECT COUNT(*) AVGTABLASALDOS FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'KPATRAMITES' AND COLUMN_NAME = 'PROCESANDO'";
                     resultado = objclsFunciones.getSelectQueryStringA(consulta, conABD2);
                     if (resultado.Equals("0"))
                     {
-                        objclsFunciones.setUpdateQuery("KPATRAMITES", "ADD PROCESANDO NUMBER(1,0) DEFAULT 0", "", conABD2);
+                        objclsFunciones.setUpdateQuery("ALTER TABLE KPATRAMITES ADD PROCESANDO NUMERIC(1,0) DEFAULT 0", conABD2);
                     }
                     else if (resultado.Equals(""))
                         exito = false;
@@ -289,11 +289,11 @@ namespace Sistema_Presupuesto
 
                 if (exito)
                 {
-                    consulta = "SELECT COUNT(*) AVGTABLAFIRMAS FROM USER_TAB_COLUMNS WHERE TABLE_NAME = 'KPATRAMITES' AND COLUMN_NAME = 'DOCUMENTO'";
+                    consulta = "SELECT COUNT(*) AVGTABLAFIRMAS FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'KPATRAMITES' AND COLUMN_NAME = 'DOCUMENTO'";
                     resultado = objclsFunciones.getSelectQueryStringA(consulta, conABD2);
                     if (resultado.Equals("0"))
                     {
-                        objclsFunciones.setUpdateQuery("KPATRAMITES", "ADD DOCUMENTO NUMBER(1,0) DEFAULT 2 NOT NULL", "", conABD2);
+                        objclsFunciones.setUpdateQuery("ALTER TABLE KPATRAMITES ADD DOCUMENTO NUMERIC(1,0) DEFAULT 2 NOT NULL", conABD2);
                     }
                     else if (resultado.Equals(""))
                         exito = false;
@@ -301,7 +301,7 @@ namespace Sistema_Presupuesto
 
                 if (exito)
                 {
-                    consulta = "SELECT COUNT(*) AVGASIGNACIONPRESU, OWNER FROM USER_TAB_COLUMNS WHERE TABLE_NAME = 'AYAMOVIMIENTOSPRESUPUESTO' AND COLUMN_NAME = 'ASIGNACION_PRESUPUESTO' GROUP BY OWNER";
+                    consulta = "SELECT COUNT(*) AVGASIGNACIONPRESU, TABLE_SCHEMA FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'AYAMOVIMIENTOSPRESUPUESTO' AND COLUMN_NAME = 'ASIGNACION_PRESUPUESTO' GROUP BY TABLE_SCHEMA";
                     resultado = objclsFunciones.getSelectQueryStringA(consulta, conABD2);
                     if (resultado.Equals(""))
                     {
@@ -311,12 +311,12 @@ namespace Sistema_Presupuesto
 
                 if (exito)
                 {
-                    consulta = "SELECT COUNT(*) AVGESTRUCPRESU FROM USER_TAB_COLUMNS WHERE TABLE_NAME = 'KPAREQUEST' AND COLUMN_NAME = 'ID_PRESUPUESTO'";
+                    consulta = "SELECT COUNT(*) AVGESTRUCPRESU FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'KPAREQUEST' AND COLUMN_NAME = 'ID_PRESUPUESTO'";
                     resultado = objclsFunciones.getSelectQueryStringA(consulta, conABD2);
                     if (resultado.Equals("0"))
                     {
-                        objclsFunciones.setUpdateQuery("KPAREQUEST", "ADD ID_PRESUPUESTO NUMBER(38,0)", "", conABD2);
-                        objclsFunciones.setUpdateQuery("KPAREQUEST", "ADD CONSTRAINT DKPCF_REQUES1 FOREIGN KEY (ID_PRESUPUESTO) REFERENCES AYAPRESUPUESTOS (ID_PRESUPUESTO)", "", conABD2);
+                        objclsFunciones.setUpdateQuery("ALTER TABLE KPAREQUEST ADD ID_PRESUPUESTO NUMERIC(38,0)", conABD2);
+                        objclsFunciones.setUpdateQuery("ALTER TABLE KPAREQUEST ADD CONSTRAINT DKPCF_REQUES1 FOREIGN KEY (ID_PRESUPUESTO) REFERENCES AYAPRESUPUESTOS (ID_PRESUPUESTO)", conABD2);
                     }
                     else if (resultado.Equals(""))
                         exito = false;
@@ -324,11 +324,11 @@ namespace Sistema_Presupuesto
 
                 if (exito)
                 {
-                    consulta = "SELECT COUNT(*) AVGTABLAVALOR1 FROM USER_TAB_COLUMNS WHERE TABLE_NAME = 'AYACVARIABLES' AND COLUMN_NAME = 'VALOR1'";
+                    consulta = "SELECT COUNT(*) AVGTABLAVALOR1 FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'AYACVARIABLES' AND COLUMN_NAME = 'VALOR1'";
                     resultado = objclsFunciones.getSelectQueryStringA(consulta, conABD2);
                     if (resultado.Equals("0"))
                     {
-                        objclsFunciones.setUpdateQuery("AYACVARIABLES", "ADD VALOR1 NUMBER(38,0) DEFAULT 0 NOT NULL", "", conABD2);
+                        objclsFunciones.setUpdateQuery("ALTER TABLE AYACVARIABLES ADD VALOR1 NUMERIC(38,0) DEFAULT 0 NOT NULL", conABD2);
                     }
                     else if (resultado.Equals(""))
                         exito = false;
@@ -336,11 +336,11 @@ namespace Sistema_Presupuesto
 
                 if (exito)
                 {
-                    consulta = "SELECT COUNT(*) AVGTABLAEXISTE FROM USER_TAB_COLUMNS WHERE TABLE_NAME = 'KPAPRIVILEGIOS' AND COLUMN_NAME = 'ADMONPROGRAMADOR'";
+                    consulta = "SELECT COUNT(*) AVGTABLAEXISTE FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'KPAPRIVILEGIOS' AND COLUMN_NAME = 'ADMONPROGRAMADOR'";
                     resultado = objclsFunciones.getSelectQueryStringA(consulta, conABD2);
                     if (resultado.Equals("0"))
                     {
-                        objclsFunciones.setUpdateQuery("KPAPRIVILEGIOS", "ADD ADMONPROGRAMADOR NUMBER(1,0) DEFAULT 0 NOT NULL", "", conABD2);
+                        objclsFunciones.setUpdateQuery("ALTER TABLE KPAPRIVILEGIOS ADD ADMONPROGRAMADOR NUMERIC(1,0) DEFAULT 0 NOT NULL", conABD2);
                     }
                     else if (resultado.Equals(""))
                         exito = false;
@@ -350,12 +350,12 @@ namespace Sistema_Presupuesto
 
                 if (exito)
                 {
-                    consulta = "SELECT COUNT(*) AVGDOCSETIQUETAREQUEST FROM USER_TAB_COLUMNS WHERE TABLE_NAME='AYADOCSRECHAZADOS' AND COLUMN_NAME = 'ETIQUETA_REQUEST'";
+                    consulta = "SELECT COUNT(*) AVGDOCSETIQUETAREQUEST FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME='AYADOCSRECHAZADOS' AND COLUMN_NAME = 'ETIQUETA_REQUEST'";
                     resultado = objclsFunciones.getSelectQueryStringA(consulta, conABD2);
                     if (resultado.Equals("0"))
                     {
-                        objclsFunciones.setUpdateQuery("AYADOCSRECHAZADOS", "ADD ETIQUETA_REQUEST NUMBER(38,0)", "", conABD2);
-                        objclsFunciones.setUpdateQuery("AYADOCSRECHAZADOS", "ADD CONSTRAINT DAYA_DOCSRECHADOS_ER FOREIGN KEY (ETIQUETA_REQUEST) REFERENCES AYETIQUETASEXTRAS (ID_ETIQUETAEXTRA)", "", conABD2);
+                        objclsFunciones.setUpdateQuery("ALTER TABLE AYADOCSRECHAZADOS ADD ETIQUETA_REQUEST NUMERIC(38,0)", conABD2);
+                        objclsFunciones.setUpdateQuery("ALTER TABLE AYADOCSRECHAZADOS ADD CONSTRAINT DAYA_DOCSRECHADOS_ER FOREIGN KEY (ETIQUETA_REQUEST) REFERENCES AYETIQUETASEXTRAS (ID_ETIQUETAEXTRA)", conABD2);
                     }
                     else if (resultado.Equals(""))
                         exito = false;
@@ -363,12 +363,12 @@ namespace Sistema_Presupuesto
 
                 if (exito)
                 {
-                    consulta = "SELECT COUNT(*) AVGTABLADOCTOS FROM USER_TAB_COLUMNS WHERE TABLE_NAME = 'AYACCP' AND COLUMN_NAME = 'PERMITEDEDUCIR'";
+                    consulta = "SELECT COUNT(*) AVGTABLADOCTOS FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'AYACCP' AND COLUMN_NAME = 'PERMITEDEDUCIR'";
                     resultado = objclsFunciones.getSelectQueryStringA(consulta, conABD2);
                     if (resultado.Equals("0"))
                     {
-                        objclsFunciones.setUpdateQuery("AYACCP", "ADD PERMITEDEDUCIR NUMBER(1,0) DEFAULT 1", "", conABD2);
-                        objclsFunciones.setUpdateQuery("AYACCP", "ADD DEDUCEPORDOCTO NUMBER(1,0) DEFAULT 0", "", conABD2);
+                        objclsFunciones.setUpdateQuery("ALTER TABLE AYACCP ADD PERMITEDEDUCIR NUMERIC(1,0) DEFAULT 1", conABD2);
+                        objclsFunciones.setUpdateQuery("ALTER TABLE AYACCP ADD DEDUCEPORDOCTO NUMERIC(1,0) DEFAULT 0", conABD2);
                     }
                     else if (resultado.Equals(""))
                         exito = false;
@@ -376,11 +376,11 @@ namespace Sistema_Presupuesto
 
                 if (exito)
                 {
-                    consulta = "SELECT COUNT(*) AVGTABLAREQUERIMIENTOSANI FROM USER_TAB_COLUMNS WHERE TABLE_NAME = 'KPATRAMITES' AND COLUMN_NAME = 'TIPOREQUERIMIENTONOTIFICAR'";
+                    consulta = "SELECT COUNT(*) AVGTABLAREQUERIMIENTOSANI FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'KPATRAMITES' AND COLUMN_NAME = 'TIPOREQUERIMIENTONOTIFICAR'";
                     resultado = objclsFunciones.getSelectQueryStringA(consulta, conABD2);
                     if (resultado.Equals("0"))
                     {
-                        objclsFunciones.setUpdateQuery("KPATRAMITES", "ADD TIPOREQUERIMIENTONOTIFICAR NUMBER(38,0) ", "", conABD2);
+                        objclsFunciones.setUpdateQuery("ALTER TABLE KPATRAMITES ADD TIPOREQUERIMIENTONOTIFICAR NUMERIC(38,0)", conABD2);
                     }
                     else if (resultado.Equals(""))
                         exito = false;
@@ -388,11 +388,11 @@ namespace Sistema_Presupuesto
 
                 if (exito)
                 {
-                    consulta = "SELECT COUNT(*) AVGTABLACONCEPTOSPERIODO FROM USER_TAB_COLUMNS WHERE TABLE_NAME = 'KPACONCEPTOSPERIODO' AND COLUMN_NAME = 'ID_WORKPRESU'";
+                    consulta = "SELECT COUNT(*) AVGTABLACONCEPTOSPERIODO FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'KPACONCEPTOSPERIODO' AND COLUMN_NAME = 'ID_WORKPRESU'";
                     resultado = objclsFunciones.getSelectQueryStringA(consulta, conABD2);
                     if (resultado.Equals("0"))
                     {
-                        objclsFunciones.setUpdateQuery("KPACONCEPTOSPERIODO", "ADD ID_WORKPRESU NUMBER(38,0)", "", conABD2);
+                        objclsFunciones.setUpdateQuery("ALTER TABLE KPACONCEPTOSPERIODO ADD ID_WORKPRESU NUMERIC(38,0)", conABD2);
                     }
                     else if (resultado.Equals(""))
                         exito = false;
@@ -400,7 +400,7 @@ namespace Sistema_Presupuesto
 
                 if (exito)
                 {
-                    consulta = "SELECT COUNT(*) AVGTABLAPROPIEDADESFORM FROM USER_TAB_COLUMNS WHERE TABLE_NAME = 'AYAPROPIEDADESFORM' AND COLUMN_NAME = 'ACTIVO'";
+                    consulta = "SELECT COUNT(*) AVGTABLAPROPIEDADESFORM FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'AYAPROPIEDADESFORM' AND COLUMN_NAME = 'ACTIVO'";
                     resultado = objclsFunciones.getSelectQueryStringA(consulta, conABD2);
                     if (resultado.Equals("0"))
                     {
@@ -412,12 +412,12 @@ namespace Sistema_Presupuesto
 
                 if (exito)
                 {
-                    consulta = "SELECT COUNT(*) AVGTABLADOCTOS FROM USER_TAB_COLUMNS WHERE TABLE_NAME = 'AYADOCSRECHAZADOS' AND COLUMN_NAME = 'DOCRESUELTO'";
+                    consulta = "SELECT COUNT(*) AVGTABLADOCTOS FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'AYADOCSRECHAZADOS' AND COLUMN_NAME = 'DOCRESUELTO'";
                     resultado = objclsFunciones.getSelectQueryStringA(consulta, conABD2);
                     if (resultado.Equals("0"))
                     {
-                        objclsFunciones.setUpdateQuery("AYADOCSRECHAZADOS", "ADD DOCRESUELTO NUMBER(1,0) DEFAULT 0 NOT NULL", "", conABD2);
-                        objclsFunciones.setUpdateQuery("AYADOCSRECHAZADOS", "ADD MOTIVO_RESOLVER VARCHAR2(800)  NOT NULL", "", conABD2);
+                        objclsFunciones.setUpdateQuery("ALTER TABLE AYADOCSRECHAZADOS ADD DOCRESUELTO NUMERIC(1,0) DEFAULT 0 NOT NULL", conABD2);
+                        objclsFunciones.setUpdateQuery("ALTER TABLE AYADOCSRECHAZADOS ADD MOTIVO_RESOLVER VARCHAR(800)  NOT NULL", conABD2);
                     }
                     else if (resultado.Equals(""))
                         exito = false;
@@ -425,7 +425,7 @@ namespace Sistema_Presupuesto
 
                 if (exito)
                 {
-                    consulta = "";
+                    consulta = "SELECT 1";
                     resultado = objclsFunciones.getSelectQueryStringA(consulta, conABD2);
                     if (resultado.Equals("0"))
                     {
@@ -437,7 +437,7 @@ namespace Sistema_Presupuesto
 
                 if (exito)
                 {
-                    consulta = "";
+                    consulta = "SELECT 1";
                     resultado = objclsFunciones.getSelectQueryStringA(consulta, conABD2);
                     if (resultado.Equals("0"))
                     {
@@ -449,7 +449,7 @@ namespace Sistema_Presupuesto
 
                 if (exito)
                 {
-                    consulta = "";
+                    consulta = "SELECT 1";
                     resultado = objclsFunciones.getSelectQueryStringA(consulta, conABD2);
                     if (resultado.Equals("0"))
                     {
@@ -461,12 +461,12 @@ namespace Sistema_Presupuesto
 
                 if (exito)
                 {
-                    consulta = "SELECT COUNT(*) AVGTABLAPROYECTOS FROM USER_TAB_COLUMNS WHERE TABLE_NAME = 'KPAPROJECTS' AND COLUMN_NAME = 'ID_PROYECTO'";
+                    consulta = "SELECT COUNT(*) AVGTABLAPROYECTOS FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'KPAPROJECTS' AND COLUMN_NAME = 'ID_PROYECTO'";
                     resultado = objclsFunciones.getSelectQueryStringA(consulta, conABD2);
                     if (resultado.Equals("0"))
                     {
-                        objclsFunciones.setUpdateQuery("KPAPROJECTS", "ADD ID_PROYECTO NUMBER(38,0)", "", conABD2);
-                        objclsFunciones.setUpdateQuery("KPAPROJECTS", "ADD CONSTRAINT DKPCF_AGU_PRO_500 FOREIGN KEY (ID_PROYECTO) REFERENCES KPAPROYECTOS (ID_PROYECTO)", "", conABD2);
+                        objclsFunciones.setUpdateQuery("ALTER TABLE KPAPROJECTS ADD ID_PROYECTO NUMERIC(38,0)", conABD2);
+                        objclsFunciones.setUpdateQuery("ALTER TABLE KPAPROJECTS ADD CONSTRAINT DKPCF_AGU_PRO_500 FOREIGN KEY (ID_PROYECTO) REFERENCES KPAPROYECTOS (ID_PROYECTO)", conABD2);
                     }
                     else if (resultado.Equals(""))
                         exito = false;
@@ -474,7 +474,7 @@ namespace Sistema_Presupuesto
 
                 if (exito)
                 {
-                    consulta = "";
+                    consulta = "SELECT 1";
                     resultado = objclsFunciones.getSelectQueryStringA(consulta, conABD2);
                     if (resultado.Equals("0"))
                     {
@@ -486,7 +486,7 @@ namespace Sistema_Presupuesto
 
                 if (exito)
                 {
-                    consulta = "";
+                    consulta = "SELECT 1";
                     resultado = objclsFunciones.getSelectQueryStringA(consulta, conABD2);
                     if (resultado.Equals("0"))
                     {
@@ -498,7 +498,7 @@ namespace Sistema_Presupuesto
 
                 if (exito)
                 {
-                    consulta = "";
+                    consulta = "SELECT 1";
                     resultado = objclsFunciones.getSelectQueryStringA(consulta, conABD2);
                     if (resultado.Equals("0"))
                     {
@@ -510,7 +510,7 @@ namespace Sistema_Presupuesto
 
                 if (exito)
                 {
-                    consulta = "";
+                    consulta = "SELECT 1";
                     resultado = objclsFunciones.getSelectQueryStringA(consulta, conABD2);
                     if (resultado.Equals("0"))
                     {
@@ -522,12 +522,12 @@ namespace Sistema_Presupuesto
 
                 if (exito)
                 {
-                    consulta = "SELECT COUNT(*) AVGTABLADOCTOS FROM USER_TAB_COLUMNS WHERE TABLE_NAME = 'KPABITAF' AND COLUMN_NAME = 'ID_PROYECTO'";
+                    consulta = "SELECT COUNT(*) AVGTABLADOCTOS FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'KPABITAF' AND COLUMN_NAME = 'ID_PROYECTO'";
                     resultado = objclsFunciones.getSelectQueryStringA(consulta, conABD2);
                     if (resultado.Equals("0"))
                     {
-                        objclsFunciones.setUpdateQuery("KPABITAF", "ADD ID_PROYECTO NUMBER(38,0)", "", conABD2);
-                        objclsFunciones.setUpdateQuery("KPABITAF", "ADD CONSTRAINT DAV_BITAFPRO18 FOREIGN KEY (ID_PROYECTO) REFERENCES KPAPROJECTS (ID_PROYECTO)", "", conABD2);
+                        objclsFunciones.setUpdateQuery("ALTER TABLE KPABITAF ADD ID_PROYECTO NUMERIC(38,0)", conABD2);
+                        objclsFunciones.setUpdateQuery("ALTER TABLE KPABITAF ADD CONSTRAINT DAV_BITAFPRO18 FOREIGN KEY (ID_PROYECTO) REFERENCES KPAPROJECTS (ID_PROYECTO)", conABD2);
                     }
                     else if (resultado.Equals(""))
                         exito = false;
@@ -547,7 +547,7 @@ namespace Sistema_Presupuesto
 
                 if (exito)
                 {
-                    consulta = "";
+                    consulta = "SELECT 1";
                     resultado = objclsFunciones.getSelectQueryStringA(consulta, conABD2);
                     if (resultado.Equals("0"))
                     {
@@ -559,7 +559,7 @@ namespace Sistema_Presupuesto
 
                 if (exito)
                 {
-                    consulta = "";
+                    consulta = "SELECT 1";
                     resultado = objclsFunciones.getSelectQueryStringA(consulta, conABD2);
                     if (resultado.Equals("0"))
                     {
@@ -581,7 +581,7 @@ namespace Sistema_Presupuesto
                     resultado = objclsFunciones.getSelectQueryStringA(consulta, conABD2);
                     if (resultado.Equals("0"))
                     {
-                        objclsFunciones.setUpdateQuery("CONFPRESUPUESTO", "AVGBASECONFIG=" + DateTime.ParseExact("27/12/2015", "dd/MM/yyyy", null).ToString(objclsFunciones.doObtenerFormatoFecha(conABD2)) + "", "", conABD2);
+                        objclsFunciones.setUpdateQuery("CONFPRESUPUESTO", "AVGBASECONFIG='" + DateTime.ParseExact("27/12/2015", "dd/MM/yyyy", null).ToString(objclsFunciones.doObtenerFormatoFecha(conABD2)) + "'", "", conABD2);
                     }
                     else if (resultado.Equals(""))
                         exito = false;
@@ -589,7 +589,7 @@ namespace Sistema_Presupuesto
 
                 if (exito)
                 {
-                    consulta = "";
+                    consulta = "SELECT 1";
                     resultado = objclsFunciones.getSelectQueryStringA(consulta, conABD2);
                     if (resultado.Equals("0"))
                     {
@@ -601,12 +601,12 @@ namespace Sistema_Presupuesto
 
                 if (exito)
                 {
-                    consulta = "SELECT COUNT(*) AVGTABLADOCTOS FROM USER_TAB_COLUMNS WHERE TABLE_NAME = 'AYACLASIFICACIONESSP' AND COLUMN_NAME = 'CENTROK'";
+                    consulta = "SELECT COUNT(*) AVGTABLADOCTOS FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'AYACLASIFICACIONESSP' AND COLUMN_NAME = 'CENTROK'";
                     resultado = objclsFunciones.getSelectQueryStringA(consulta, conABD2);
                     if (resultado.Equals("0"))
                     {
-                        objclsFunciones.setUpdateQuery("AYACLASIFICACIONESSP", "ADD CENTROK VARCHAR2(100)", "", conABD2);
-                        objclsFunciones.setUpdateQuery("AYACLASIFICACIONESSP", "ADD OFICIO NUMBER(1,0) DEFAULT 0", "", conABD2);
+                        objclsFunciones.setUpdateQuery("ALTER TABLE AYACLASIFICACIONESSP ADD CENTROK VARCHAR(100)", conABD2);
+                        objclsFunciones.setUpdateQuery("ALTER TABLE AYACLASIFICACIONESSP ADD OFICIO NUMERIC(1,0) DEFAULT 0", conABD2);
                     }
                     else if (resultado.Equals(""))
                         exito = false;
@@ -614,12 +614,12 @@ namespace Sistema_Presupuesto
 
                 if (exito)
                 {
-                    consulta = "SELECT COUNT(*) AVGMOVDOCTOS FROM USER_TAB_COLUMNS WHERE TABLE_NAME = 'AYAMOVIMIENTOSPRESUPUESTO' AND COLUMN_NAME = 'ID_MOVIMIENTOA'";
+                    consulta = "SELECT COUNT(*) AVGMOVDOCTOS FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'AYAMOVIMIENTOSPRESUPUESTO' AND COLUMN_NAME = 'ID_MOVIMIENTOA'";
                     resultado = objclsFunciones.getSelectQueryStringA(consulta, conABD2);
                     if (resultado.Equals("0"))
                     {
-                        objclsFunciones.setUpdateQuery("AYAMOVIMIENTOSPRESUPUESTO", "ADD ID_MOVIMIENTOA NUMBER(38,0) ", "", conABD2);
-                        objclsFunciones.setUpdateQuery("AYAMOVIMIENTOSPRESUPUESTO", "ADD CONSTRAINT DAV_MOVPRESU1 FOREIGN KEY (ID_MOVIMIENTOA) REFERENCES AYAMOVIMIENTOSPRESUPUESTO (ID_MOVIMIENTO) ", "", conABD2);
+                        objclsFunciones.setUpdateQuery("ALTER TABLE AYAMOVIMIENTOSPRESUPUESTO ADD ID_MOVIMIENTOA NUMERIC(38,0)", conABD2);
+                        objclsFunciones.setUpdateQuery("ALTER TABLE AYAMOVIMIENTOSPRESUPUESTO ADD CONSTRAINT DAV_MOVPRESU1 FOREIGN KEY (ID_MOVIMIENTOA) REFERENCES AYAMOVIMIENTOSPRESUPUESTO (ID_MOVIMIENTO)", conABD2);
                     }
                     else if (resultado.Equals(""))
                         exito = false;
@@ -633,8 +633,8 @@ namespace Sistema_Presupuesto
 
                 if (exito)
                 {
-                    consulta = "SELECT SUM(AVGDISPONIBLE) AVGDISPONIBLE FROM(SELECT COUNT(*) AVGDISPONIBLE, NVL(SYNONYM_NAME, TABLE_NAME) NOMBRE FROM user_tab_columns " +
-                    "LEFT JOIN USER_SYNONYMS ON USER_SYNONYMS.TABLE_NAME = USER_TAB_COLUMNS.TABLE_NAME AND USER_TAB_COLUMNS.TABLE_NAME IN('KPATRAMITES') AND USER_TAB_COLUMNS.COLUMN_NAME = 'MES_REQID' GROUP BY NVL(SYNONYM_NAME, USER_TAB_COLUMNS.TABLE_NAME))A";
+                    consulta = "SELECT SUM(AVGDISPONIBLE) AVGDISPONIBLE FROM(SELECT COUNT(*) AVGDISPONIBLE, TABLE_NAME NOMBRE FROM INFORMATION_SCHEMA.COLUMNS " +
+                    "GROUP BY TABLE_NAME)A";
                     resultado = objclsFunciones.getSelectQueryStringA(consulta, conABD2);
                     if (resultado.Equals(""))
                     {
@@ -644,7 +644,7 @@ namespace Sistema_Presupuesto
 
                 if (exito)
                 {
-                    consulta = "SELECT COUNT(*) AVGTABLAINGMONTOS FROM USER_TAB_COLUMNS WHERE TABLE_NAME = 'KPAINGMONTOS' AND COLUMN_NAME = 'EJERCIDO'";
+                    consulta = "SELECT COUNT(*) AVGTABLAINGMONTOS FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'KPAINGMONTOS' AND COLUMN_NAME = 'EJERCIDO'";
                     resultado = objclsFunciones.getSelectQueryStringA(consulta, conABD2);
                     if (resultado.Equals(""))
                     {
@@ -654,12 +654,12 @@ namespace Sistema_Presupuesto
 
                 if (exito)
                 {
-                    consulta = "SELECT COUNT(*) AVGTABLAREGEXISTENCIAS FROM USER_TAB_COLUMNS WHERE TABLE_NAME = 'AYAREGEXISTENCIAS' AND COLUMN_NAME = 'FOLIOREGENTITADA'";
+                    consulta = "SELECT COUNT(*) AVGTABLAREGEXISTENCIAS FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'AYAREGEXISTENCIAS' AND COLUMN_NAME = 'FOLIOREGENTITADA'";
                     resultado = objclsFunciones.getSelectQueryStringA(consulta, conABD2);
                     if (resultado.Equals("0"))
                     {
-                        objclsFunciones.setUpdateQuery("AYAREGEXISTENCIAS", "ADD FOLIOREGENTITADA VARCHAR2(100)", "", conABD2);
-                        objclsFunciones.setUpdateQuery("AYAREGEXISTENCIAS", "ADD ACUESDOMOTIVO1 NUMBER(38,0)", "", conABD2);
+                        objclsFunciones.setUpdateQuery("ALTER TABLE AYAREGEXISTENCIAS ADD FOLIOREGENTITADA VARCHAR(100)", conABD2);
+                        objclsFunciones.setUpdateQuery("ALTER TABLE AYAREGEXISTENCIAS ADD ACUESDOMOTIVO1 NUMERIC(38,0)", conABD2);
                     }
                     else if (resultado.Equals(""))
                         exito = false;
@@ -667,7 +667,7 @@ namespace Sistema_Presupuesto
 
                 if (exito)
                 {
-                    consulta = "";
+                    consulta = "SELECT 1";
                     resultado = objclsFunciones.getSelectQueryStringA(consulta, conABD2);
                     if (resultado.Equals("0"))
                     {
@@ -679,7 +679,7 @@ namespace Sistema_Presupuesto
 
                 if (exito)
                 {
-                    consulta = "";
+                    consulta = "SELECT 1";
                     resultado = objclsFunciones.getSelectQueryStringA(consulta, conABD2);
                     if (resultado.Equals("0"))
                     {
@@ -691,7 +691,7 @@ namespace Sistema_Presupuesto
 
                 if (exito)
                 {
-                    consulta = "";
+                    consulta = "SELECT 1";
                     resultado = objclsFunciones.getSelectQueryStringA(consulta, conABD2);
                     if (resultado.Equals("0"))
                     {
@@ -703,7 +703,7 @@ namespace Sistema_Presupuesto
 
                 if (exito)
                 {
-                    consulta = "";
+                    consulta = "SELECT 1";
                     resultado = objclsFunciones.getSelectQueryStringA(consulta, conABD2);
                     if (resultado.Equals("0"))
                     {
@@ -715,7 +715,7 @@ namespace Sistema_Presupuesto
 
                 if (exito)
                 {
-                    consulta = "";
+                    consulta = "SELECT 1";
                     resultado = objclsFunciones.getSelectQueryStringA(consulta, conABD2);
                     if (resultado.Equals("0"))
                     {
@@ -727,12 +727,12 @@ namespace Sistema_Presupuesto
 
                 if (exito)
                 {
-                    consulta = "SELECT COUNT(*) AVGTABLAREGEXISTENCIAS FROM USER_TAB_COLUMNS WHERE TABLE_NAME = 'KPACONFIG' AND COLUMN_NAME = 'ENABLEMAIL'";
+                    consulta = "SELECT COUNT(*) AVGTABLAREGEXISTENCIAS FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'KPACONFIG' AND COLUMN_NAME = 'ENABLEMAIL'";
                     resultado = objclsFunciones.getSelectQueryStringA(consulta, conABD2);
                     if (resultado.Equals("0"))
                     {
-                        objclsFunciones.setUpdateQuery("KPACONFIG", "ADD ENABLEMAIL NUMBER(1,0) DEFAULT 0 NOT NULL", "", conABD2);
-                        objclsFunciones.setUpdateQuery("KPACONFIG", "ADD MAIL_SMTP VARCHAR2(100)", "", conABD2);
+                        objclsFunciones.setUpdateQuery("ALTER TABLE KPACONFIG ADD ENABLEMAIL NUMERIC(1,0) DEFAULT 0 NOT NULL", conABD2);
+                        objclsFunciones.setUpdateQuery("ALTER TABLE KPACONFIG ADD MAIL_SMTP VARCHAR(100)", conABD2);
                     }
                     else if (resultado.Equals(""))
                         exito = false;
@@ -740,7 +740,7 @@ namespace Sistema_Presupuesto
 
                 if (exito)
                 {
-                    consulta = "";
+                    consulta = "SELECT 1";
                     resultado = objclsFunciones.getSelectQueryStringA(consulta, conABD2);
                     if (resultado.Equals("0"))
                     {
@@ -762,43 +762,43 @@ namespace Sistema_Presupuesto
 
                 if (exito)
                 {
-                    consulta = "SELECT COUNT(*) AVGTABLAMOVDOCTOS FROM USER_TAB_COLUMNS WHERE TABLE_NAME = 'KPAINGMONTOS' AND COLUMN_NAME = 'ID_PRESUPUESTOEJERCIDO'";
+                    consulta = "SELECT COUNT(*) AVGTABLAMOVDOCTOS FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'KPAINGMONTOS' AND COLUMN_NAME = 'ID_PRESUPUESTOEJERCIDO'";
                     resultado = objclsFunciones.getSelectQueryStringA(consulta, conABD2);
                 }
 
                 if (exito)
                 {
-                    consulta = "SELECT COUNT(*) AVGAEXISTE FROM USER_TABLES WHERE TABLE_NAME = 'AYAINTERFAZOAXACA'";
+                    consulta = "SELECT COUNT(*) AVGAEXISTE FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'AYAINTERFAZOAXACA'";
                     resultado = objclsFunciones.getSelectQueryStringA(consulta, conABD2);
                 }
 
                 if (exito)
                 {
-                    consulta = "";
+                    consulta = "SELECT 1";
                     resultado = objclsFunciones.getSelectQueryStringA(consulta, conABD2);
                 }
 
                 if (exito)
                 {
-                    consulta = "";
+                    consulta = "SELECT 1";
                     resultado = objclsFunciones.getSelectQueryStringA(consulta, conABD2);
                 }
 
                 if (exito)
                 {
-                    consulta = "";
+                    consulta = "SELECT 1";
                     resultado = objclsFunciones.getSelectQueryStringA(consulta, conABD2);
                 }
 
                 if (exito)
                 {
-                    consulta = "";
+                    consulta = "SELECT 1";
                     resultado = objclsFunciones.getSelectQueryStringA(consulta, conABD2);
                 }
 
                 if (exito)
                 {
-                    consulta = "";
+                    consulta = "SELECT 1";
                     resultado = objclsFunciones.getSelectQueryStringA(consulta, conABD2);
                 }
             }

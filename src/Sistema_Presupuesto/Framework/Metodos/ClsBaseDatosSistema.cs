@@ -67,9 +67,9 @@ namespace Sistema_Presupuesto.Metodos
             StringBuilder sqlCreateDBootstrap = new StringBuilder();
             sqlCreateDBootstrap.AppendLine("");
             sqlCreateDBootstrap.AppendLine
-                ("CREATE TABLE [dbo].[DORRIMEXNotificacionCorreoSolicitud]");
+                ("CREATE TABLE [dbo].[DORRIMEXNotificacionCorreoSolicitud] (");
             sqlCreateDBootstrap.AppendLine("/* User Data */");
-            sqlCreateDBootstrap.AppendLine("[ID] IDENTITY(1,1)NOT NULL,");
+            sqlCreateDBootstrap.AppendLine("[ID] [int] IDENTITY(1,1)NOT NULL,");
             sqlCreateDBootstrap.AppendLine("[EmailDestino] [nvarchar](50) NULL,");
             sqlCreateDBootstrap.AppendLine("[AsuntoNotificacion] [nvarchar](50) NULL,");
             sqlCreateDBootstrap.AppendLine("[CuerpoNotificacion] [nvarchar](max) NULL,");
@@ -90,9 +90,9 @@ namespace Sistema_Presupuesto.Metodos
             StringBuilder sqlCreateDBootstrap = new StringBuilder();
             sqlCreateDBootstrap.AppendLine("");
             sqlCreateDBootstrap.AppendLine
-                ("CREATE TABLE [dbo].[DORRIMEXNotificacionCorreoCotizacion]");
+                ("CREATE TABLE [dbo].[DORRIMEXNotificacionCorreoCotizacion] (");
             sqlCreateDBootstrap.AppendLine("/* User Data */");
-            sqlCreateDBootstrap.AppendLine("[ID] IDENTITY(1,1)NOT NULL,");
+            sqlCreateDBootstrap.AppendLine("[ID] [int] IDENTITY(1,1)NOT NULL,");
             sqlCreateDBootstrap.AppendLine("[EmailDestino] [nvarchar](50) NULL,");
             sqlCreateDBootstrap.AppendLine("[AsuntoNotificacion] [nvarchar](50) NULL,");
             sqlCreateDBootstrap.AppendLine("[CuerpoNotificacion] [nvarchar](max) NULL,");
@@ -113,9 +113,9 @@ namespace Sistema_Presupuesto.Metodos
             StringBuilder sqlCreateDBootstrap = new StringBuilder();
             sqlCreateDBootstrap.AppendLine("");
             sqlCreateDBootstrap.AppendLine
-                ("CREATE TABLE [dbo].[DORRIMEXNotificacionCorreoOrdenCompra]");
+                ("CREATE TABLE [dbo].[DORRIMEXNotificacionCorreoOrdenCompra] (");
             sqlCreateDBootstrap.AppendLine("/* User Data */");
-            sqlCreateDBootstrap.AppendLine("[ID] IDENTITY(1,1)NOT NULL,");
+            sqlCreateDBootstrap.AppendLine("[ID] [int] IDENTITY(1,1)NOT NULL,");
             sqlCreateDBootstrap.AppendLine("[EmailDestino] [nvarchar](50) NULL,");
             sqlCreateDBootstrap.AppendLine("[AsuntoNotificacion] [nvarchar](50) NULL,");
             sqlCreateDBootstrap.AppendLine("[CuerpoNotificacion] [nvarchar](max) NULL,");
@@ -137,9 +137,9 @@ namespace Sistema_Presupuesto.Metodos
             StringBuilder sqlCreateDBootstrap = new StringBuilder();
             sqlCreateDBootstrap.AppendLine("");
             sqlCreateDBootstrap.AppendLine
-                ("CREATE TABLE [dbo].[DORRIMEXRol]");
+                ("CREATE TABLE [dbo].[DORRIMEXRol] (");
             sqlCreateDBootstrap.AppendLine("/* User Data */");
-            sqlCreateDBootstrap.AppendLine("[ID] IDENTITY(1,1)NOT NULL,");
+            sqlCreateDBootstrap.AppendLine("[ID] [int] IDENTITY(1,1)NOT NULL,");
             sqlCreateDBootstrap.AppendLine("[NombreRol] [nvarchar](50) NULL,");
             sqlCreateDBootstrap.AppendLine("[DepartamentoRol] [nvarchar](50) NULL,");
             sqlCreateDBootstrap.AppendLine("CONSTRAINT [PK_DORRIMEXRol] PRIMARY KEY CLUSTERED");
@@ -156,9 +156,9 @@ namespace Sistema_Presupuesto.Metodos
             StringBuilder sqlCreateDBootstrap = new StringBuilder();
             sqlCreateDBootstrap.AppendLine("");
             sqlCreateDBootstrap.AppendLine
-                ("CREATE TABLE [dbo].[DORRIMEXRelacionRolClasificacion]");
+                ("CREATE TABLE [dbo].[DORRIMEXRelacionRolClasificacion] (");
             sqlCreateDBootstrap.AppendLine("/* User Data */");
-            sqlCreateDBootstrap.AppendLine("[ID] IDENTITY(1,1)NOT NULL,");
+            sqlCreateDBootstrap.AppendLine("[ID] [int] IDENTITY(1,1)NOT NULL,");
             sqlCreateDBootstrap.AppendLine("[Rol] [nvarchar](50) NULL,");
             sqlCreateDBootstrap.AppendLine("[Clasificacion] [nvarchar](50) NULL,");
             sqlCreateDBootstrap.AppendLine("[Estatus] [nvarchar](50) NULL,");

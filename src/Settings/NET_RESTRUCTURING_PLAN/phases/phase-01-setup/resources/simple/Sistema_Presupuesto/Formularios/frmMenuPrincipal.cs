@@ -473,7 +473,7 @@ namespace Sistema_Presupuesto
         {
             string ruta = Path.GetDirectoryName(Application.ExecutablePath);
             Process myProcess = new Process();
-            myProcess.StartInfo.FileName = ruta + "\\ManualUsuarioSistemaPresupuesto.pdf";
+            myProcess.StartInfo.FileName = ruta + "/ManualUsuarioSistemaPresupuesto.pdf";
             myProcess.Start();
             myProcess.Close();
         }
