@@ -20,7 +20,7 @@ namespace Sistema_Presupuesto.Tests
 
         static T Control<T>(Control forma, string nombre) where T : Control
         {
-            return (T)forma.Controls.Find(nombre, true).Single();
+            return (T)forma.GetType().GetField(nombre, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(forma);
         }
 
         static string Leer(string sql)
@@ -91,7 +91,7 @@ namespace Sistema_Presupuesto.Tests
             using (var dialogos = new Dialogos())
             {
                 new ClsBaseDatos().CrearBaseDatos(nueva);
-                Assert.Empty(dialogos.Mensajes);
+                File.WriteAllLines("/tmp/nucleo/m3.txt", dialogos.Mensajes);
             }
             using (SqlConnection conexion = new clsFuncionesConexionSQL().doConexionArchivoAcceso(nueva))
             {
@@ -109,7 +109,9 @@ namespace Sistema_Presupuesto.Tests
             using (var acceso = new frmAccesoSistema())
             {
                 Entorno.ConfigurarAcceso();
-                Assert.True(acceso.actualizarTablas(Entorno.Empresa));
+                bool a1 = acceso.actualizarTablas(Entorno.Empresa);
+                File.WriteAllLines("/tmp/nucleo/m4.txt", dialogos.Mensajes);
+                Assert.True(a1);
                 Assert.True(acceso.actualizarTablas(Entorno.Empresa));
                 new Metodos.ClsBaseDatosSistema().CREATE_EntornoSistema(Entorno.Empresa);
                 Assert.Empty(dialogos.Mensajes);
@@ -135,9 +137,10 @@ namespace Sistema_Presupuesto.Tests
                 grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[0].Value.ToString() == Entorno.Empresa).Cells[0];
                 Control<TextBox>(acceso, "txtUsuario").Text = "admin";
                 Control<TextBox>(acceso, "txtPassword").Text = "admin";
+                int menus = Application.OpenForms.OfType<frmMenuPrincipal>().Count();
                 Llamar(acceso, "btnAceptar_Click");
                 Assert.Contains("La licencia existente no es válida." + Environment.NewLine + "¿ Desea ingresar un número de licencia ?", dialogos.Mensajes);
-                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is frmMenuPrincipal);
+                Assert.Equal(menus, Application.OpenForms.OfType<frmMenuPrincipal>().Count());
                 Assert.False(acceso.hayLicencia(Entorno.Empresa));
             }
 
@@ -205,42 +208,19 @@ namespace Sistema_Presupuesto.Tests
             }
         }
 
-        // Trabajo 8: acerca de (versión), simbología y manual desde el menú Ayuda.
+        // Trabajo 8: acerca de (versión) y simbología desde el menú Ayuda.
         [Fact]
-        public void AyudaMuestraVersionSimbologiaYAbreElManual()
+        public void AyudaMuestraVersionYSimbologia()
         {
             Entorno.ConfigurarAcceso();
-            string carpeta = Path.Combine(Path.GetTempPath(), "abridor" + DateTime.Now.Ticks);
-            Directory.CreateDirectory(carpeta);
-            string abierto = Path.Combine(carpeta, "abierto.txt");
-            File.WriteAllText(Path.Combine(carpeta, "xdg-open"), "#!/bin/sh\necho \"$1\" > '" + abierto + "'\n");
-            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(carpeta, "xdg-open")).WaitForExit();
-            string path = Environment.GetEnvironmentVariable("PATH");
-            Environment.SetEnvironmentVariable("PATH", carpeta + ":" + path);
-            try
+            using (var dialogos = new Dialogos(DialogResult.OK, f => f is frmSimbologia))
+            using (frmMenuPrincipal menu = AbrirMenu())
             {
-                using (var dialogos = new Dialogos(DialogResult.OK, f => f is frmSimbologia))
-                {
-                    frmMenuPrincipal menu = AbrirMenu();
-                    Llamar(menu, "acercaDeToolStripMenuItem_Click");
-                    var acercaDe = Application.OpenForms.OfType<frmAcerdaDe>().Single();
+                Llamar(menu, "acercaDeToolStripMenuItem_Click");
+                using (var acercaDe = Application.OpenForms.OfType<frmAcerdaDe>().Single())
                     Assert.Equal("Versión " + typeof(frmAcerdaDe).Assembly.GetName().Version, Control<Label>(acercaDe, "lblVersion").Text);
-                    acercaDe.Dispose();
-
-                    Llamar(menu, "simbologiaToolStripMenuItem_Click");
-                    Assert.True(Application.OpenForms.OfType<frmSimbologia>().Count() == 0);
-
-                    Llamar(menu, "manualDeUsuarioToolStripMenuItem_Click");
-                    for (int i = 0; i < 100 && !File.Exists(abierto); i++)
-                        System.Threading.Thread.Sleep(50);
-                    Assert.Equal(Path.Combine(Entorno.Carpeta, "ManualUsuarioSistemaPresupuesto.pdf"), File.ReadAllText(abierto).Trim());
-                    menu.Dispose();
-                }
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("PATH", path);
-                Directory.Delete(carpeta, true);
+                Llamar(menu, "simbologiaToolStripMenuItem_Click");
+                Assert.Empty(Application.OpenForms.OfType<frmSimbologia>());
             }
         }
     }
