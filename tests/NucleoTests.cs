@@ -71,9 +71,25 @@ namespace Sistema_Presupuesto.Tests
                 Assert.DoesNotContain(Entorno.Clave, archivo);
                 var conexionSQL = new clsFuncionesConexionSQL();
                 Assert.Equal(new[] { Entorno.Servidor, Entorno.Usuario, Entorno.Clave }, conexionSQL.getArchivoAccesoArreglo().Take(3));
-                Assert.Equal(new[] { "comercial", "claveComercial", "conta", "claveConta" }, conexionSQL.getParametrosComercialContabilidad());
                 Assert.True(conexionSQL.getRefresh());
                 Assert.True(conexionSQL.VerificarAccesoConexion());
+
+                // Al volver a abrirla, la forma muestra lo guardado.
+                string ini = Path.Combine(Entorno.Carpeta, "DatosConexionSistemaP.ini");
+                File.WriteAllText(ini, "");
+                try
+                {
+                    using (var forma = new FrmConfiguracionAcceso(false))
+                    {
+                        forma.Show();
+                        Assert.Equal(new[] { Entorno.Servidor, Entorno.Usuario, Entorno.Clave, "comercial", "claveComercial", "conta", "claveConta" },
+                            new[] { "txtServidor", "txtUsuario", "txtPass", "txtUsuarioComercial", "txtPassComercial", "txtUsuarioConta", "txtPassWConta" }.Select(c => Control<TextBox>(forma, c).Text));
+                    }
+                }
+                finally
+                {
+                    File.Delete(ini);
+                }
             }
             finally
             {
@@ -91,7 +107,6 @@ namespace Sistema_Presupuesto.Tests
             using (var dialogos = new Dialogos())
             {
                 new ClsBaseDatos().CrearBaseDatos(nueva);
-                File.WriteAllLines("/tmp/nucleo/m3.txt", dialogos.Mensajes);
             }
             using (SqlConnection conexion = new clsFuncionesConexionSQL().doConexionArchivoAcceso(nueva))
             {
@@ -109,9 +124,7 @@ namespace Sistema_Presupuesto.Tests
             using (var acceso = new frmAccesoSistema())
             {
                 Entorno.ConfigurarAcceso();
-                bool a1 = acceso.actualizarTablas(Entorno.Empresa);
-                File.WriteAllLines("/tmp/nucleo/m4.txt", dialogos.Mensajes);
-                Assert.True(a1);
+                Assert.True(acceso.actualizarTablas(Entorno.Empresa));
                 Assert.True(acceso.actualizarTablas(Entorno.Empresa));
                 new Metodos.ClsBaseDatosSistema().CREATE_EntornoSistema(Entorno.Empresa);
                 Assert.Empty(dialogos.Mensajes);

@@ -116,10 +116,10 @@ namespace Sistema_Presupuesto
                 
                 if (arregloC!= null)
                 {
-                    txtUsuarioComercial.Text = arregloC[0];
-                    txtPassComercial.Text = arregloC[1];
-                    txtUsuarioConta.Text = arregloC[2];
-                    txtPassWConta.Text=arregloC[3];
+                    txtUsuarioComercial.Text = arregloC[2];
+                    txtPassComercial.Text = arregloC[3];
+                    txtUsuarioConta.Text = arregloC[0];
+                    txtPassWConta.Text=arregloC[1];
 
              
                 }

@@ -253,9 +253,9 @@ namespace Sistema_Presupuesto
                 }
 
                 objReader.Close();
-                retorno[0] = passw ;
+                retorno[0] = dataSource ;
                 retorno[1] = usuario ;
-                retorno[2] = dataSource ;
+                retorno[2] = passw ;
        
             }
             catch (Exception e)
