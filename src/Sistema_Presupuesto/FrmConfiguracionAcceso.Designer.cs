@@ -66,6 +66,7 @@ namespace Sistema_Presupuesto
             // 
             // toolStripButton1
             // 
+            this.toolStripButton1.Text = "Cerrar";
             this.toolStripButton1.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             this.toolStripButton1.Image = global::Sistema_Presupuesto.Properties.Resources.cancelar;
             this.toolStripButton1.ImageTransparentColor = System.Drawing.Color.Magenta;
@@ -74,6 +75,7 @@ namespace Sistema_Presupuesto
             // 
             // tsbGuardarInfo
             // 
+            this.tsbGuardarInfo.Text = "Guardar";
             this.tsbGuardarInfo.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             this.tsbGuardarInfo.Image = global::Sistema_Presupuesto.Properties.Resources.aceptar;
             this.tsbGuardarInfo.ImageTransparentColor = System.Drawing.Color.Magenta;
@@ -82,11 +84,13 @@ namespace Sistema_Presupuesto
             // 
             // tslProductos
             // 
+            this.tslProductos.Text = "Configuración de Acceso";
             this.tslProductos.Image = global::Sistema_Presupuesto.Properties.Resources.ConfigAcceso;
             this.tslProductos.Size = new System.Drawing.Size(197, 25);
             // 
             // lbServidor
             // 
+            this.lbServidor.Text = "Servidor";
             this.lbServidor.AutoSize = true;
             this.lbServidor.Location = new System.Drawing.Point(6, 3);
             this.lbServidor.Size = new System.Drawing.Size(67, 20);
@@ -115,6 +119,7 @@ namespace Sistema_Presupuesto
             // 
             // lbUsuario
             // 
+            this.lbUsuario.Text = "Usuario";
             this.lbUsuario.AutoSize = true;
             this.lbUsuario.Location = new System.Drawing.Point(6, 55);
             this.lbUsuario.Size = new System.Drawing.Size(64, 20);
@@ -129,6 +134,7 @@ namespace Sistema_Presupuesto
             // 
             // lbPassword
             // 
+            this.lbPassword.Text = "Contraseña";
             this.lbPassword.AutoSize = true;
             this.lbPassword.Location = new System.Drawing.Point(205, 55);
             this.lbPassword.Size = new System.Drawing.Size(92, 20);
@@ -136,6 +142,7 @@ namespace Sistema_Presupuesto
             // 
             // lbBD
             // 
+            this.lbBD.Text = "Base de Datos";
             this.lbBD.AutoSize = true;
             this.lbBD.Location = new System.Drawing.Point(6, 107);
             this.lbBD.Size = new System.Drawing.Size(115, 20);
@@ -143,6 +150,7 @@ namespace Sistema_Presupuesto
             // 
             // lbRutaEmpresa
             // 
+            this.lbRutaEmpresa.Text = "Ruta Empresa";
             this.lbRutaEmpresa.AutoSize = true;
             this.lbRutaEmpresa.Location = new System.Drawing.Point(6, 55);
             this.lbRutaEmpresa.Size = new System.Drawing.Size(112, 20);
@@ -150,6 +158,7 @@ namespace Sistema_Presupuesto
             // 
             // label2
             // 
+            this.label2.Text = "Usuario";
             this.label2.AutoSize = true;
             this.label2.Location = new System.Drawing.Point(6, 3);
             this.label2.Size = new System.Drawing.Size(64, 20);
@@ -164,6 +173,7 @@ namespace Sistema_Presupuesto
             // 
             // label1
             // 
+            this.label1.Text = "Contraseña";
             this.label1.AutoSize = true;
             this.label1.Location = new System.Drawing.Point(207, 3);
             this.label1.Size = new System.Drawing.Size(92, 20);
@@ -215,6 +225,7 @@ namespace Sistema_Presupuesto
             // 
             // tabPage1
             // 
+            this.tabPage1.Text = "SQL Server";
             this.tabPage1.Controls.Add(this.lbServidor);
             this.tabPage1.Controls.Add(this.txtUsuario);
             this.tabPage1.Controls.Add(this.lbBD);
@@ -232,6 +243,7 @@ namespace Sistema_Presupuesto
             // 
             // tabPage2
             // 
+            this.tabPage2.Text = "Comercial";
             this.tabPage2.Controls.Add(this.lbRutaEmpresa);
             this.tabPage2.Controls.Add(this.label2);
             this.tabPage2.Controls.Add(this.txtUsuarioComercial);
@@ -247,6 +259,7 @@ namespace Sistema_Presupuesto
             // 
             // tabPage3
             // 
+            this.tabPage3.Text = "Contabilidad";
             this.tabPage3.Controls.Add(this.label3);
             this.tabPage3.Controls.Add(this.txtUsuarioConta);
             this.tabPage3.Controls.Add(this.txtPassWConta);
@@ -259,6 +272,7 @@ namespace Sistema_Presupuesto
             // 
             // label3
             // 
+            this.label3.Text = "Usuario";
             this.label3.AutoSize = true;
             this.label3.Location = new System.Drawing.Point(6, 3);
             this.label3.Size = new System.Drawing.Size(64, 20);
@@ -280,6 +294,7 @@ namespace Sistema_Presupuesto
             // 
             // label4
             // 
+            this.label4.Text = "Contraseña";
             this.label4.AutoSize = true;
             this.label4.Location = new System.Drawing.Point(207, 3);
             this.label4.Size = new System.Drawing.Size(92, 20);
@@ -287,6 +302,7 @@ namespace Sistema_Presupuesto
             // 
             // FrmConfiguracionAcceso
             // 
+            this.Text = "Configuración de Acceso";
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
