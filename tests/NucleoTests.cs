@@ -233,7 +233,7 @@ namespace Sistema_Presupuesto.Tests
                 using (var acercaDe = Application.OpenForms.OfType<frmAcerdaDe>().Single())
                     Assert.Equal("Versión " + typeof(frmAcerdaDe).Assembly.GetName().Version, Control<Label>(acercaDe, "lblVersion").Text);
                 Llamar(menu, "simbologiaToolStripMenuItem_Click");
-                Assert.Empty(Application.OpenForms.OfType<frmSimbologia>());
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is frmSimbologia);
             }
         }
     }

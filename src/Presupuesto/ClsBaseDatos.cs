@@ -10,18 +10,18 @@ namespace Sistema_Presupuesto
         {
             StringBuilder cmdCreateTable = new StringBuilder();
             cmdCreateTable.AppendLine("CREATE TABLE DireccionFiscalDORRIMEX (");
-            cmdCreateTable.AppendLine("IdRegistro INTEGER NOT NULL PRIMARY KEY AUTOINCREMENT,");
-            cmdCreateTable.AppendLine("idProveedor INTEGER REFERENCES CatalogoProveedoresDORRIMEX(idProveedor) ON DELETE RESTRICT ON UPDATE RESTRICT,");
-            cmdCreateTable.AppendLine("idEmpresa INTEGER REFERENCES EmpresasDORRIMEX(idEmpresa) ON DELETE RESTRICT ON UPDATE RESTRICT,");
+            cmdCreateTable.AppendLine("IdRegistro INT IDENTITY(1,1) NOT NULL PRIMARY KEY,");
+            cmdCreateTable.AppendLine("idProveedor INTEGER REFERENCES CatalogoProveedoresDORRIMEX(idProveedor) ON DELETE NO ACTION ON UPDATE NO ACTION,");
+            cmdCreateTable.AppendLine("idEmpresa INTEGER REFERENCES EmpresasDORRIMEX(idEmpresa) ON DELETE NO ACTION ON UPDATE NO ACTION,");
             cmdCreateTable.AppendLine("Titular TEXT,");
             cmdCreateTable.AppendLine("RFC TEXT,");
             cmdCreateTable.AppendLine("Calle TEXT,");
             cmdCreateTable.AppendLine("NoExterior TEXT,");
             cmdCreateTable.AppendLine("NoInterior TEXT,");
             cmdCreateTable.AppendLine("Colonia TEXT,");
-            cmdCreateTable.AppendLine("IdMunicipio INTEGER REFERENCES Municipios(IdMunicipio) ON DELETE RESTRICT ON UPDATE RESTRICT,");
-            cmdCreateTable.AppendLine("IdEstado INTEGER REFERENCES Estados(IdEstado) ON DELETE RESTRICT ON UPDATE RESTRICT,");
-            cmdCreateTable.AppendLine("IdPais INTEGER REFERENCES Paises(IdPais) ON DELETE RESTRICT ON UPDATE RESTRICT,");
+            cmdCreateTable.AppendLine("IdMunicipio INTEGER REFERENCES Municipios(IdMunicipio) ON DELETE NO ACTION ON UPDATE NO ACTION,");
+            cmdCreateTable.AppendLine("IdEstado INTEGER REFERENCES Estados(IdEstado) ON DELETE NO ACTION ON UPDATE NO ACTION,");
+            cmdCreateTable.AppendLine("IdPais INTEGER REFERENCES Paises(IdPais) ON DELETE NO ACTION ON UPDATE NO ACTION,");
             cmdCreateTable.AppendLine("CP TEXT,");
             cmdCreateTable.AppendLine("Email TEXT,");
             cmdCreateTable.AppendLine("Telefono TEXT");
@@ -32,7 +32,7 @@ namespace Sistema_Presupuesto
         {
             StringBuilder cmdCreateTable = new StringBuilder();
             cmdCreateTable.AppendLine("CREATE TABLE EmpresasDORRIMEX (");
-            cmdCreateTable.AppendLine("idEmpresa INTEGER NOT NULL PRIMARY KEY AUTOINCREMENT,");
+            cmdCreateTable.AppendLine("idEmpresa INT IDENTITY(1,1) NOT NULL PRIMARY KEY,");
             cmdCreateTable.AppendLine("Clave TEXT,");
             cmdCreateTable.AppendLine("Iniciales TEXT,");
             cmdCreateTable.AppendLine("Descripcion TEXT,");
@@ -47,8 +47,8 @@ namespace Sistema_Presupuesto
         {
             StringBuilder cmdCreateTable = new StringBuilder();
             cmdCreateTable.AppendLine("CREATE TABLE MovimientosDORRIMEX (");
-            cmdCreateTable.AppendLine("IdRegistro INTEGER NOT NULL PRIMARY KEY AUTOINCREMENT,");
-            cmdCreateTable.AppendLine("idUsuario INTEGER REFERENCES CatalogoUsuariosDORRIMEX(idUsuario) ON DELETE RESTRICT ON UPDATE RESTRICT,");
+            cmdCreateTable.AppendLine("IdRegistro INT IDENTITY(1,1) NOT NULL PRIMARY KEY,");
+            cmdCreateTable.AppendLine("idUsuario INTEGER REFERENCES CatalogoUsuariosDORRIMEX(idUsuario) ON DELETE NO ACTION ON UPDATE NO ACTION,");
             cmdCreateTable.AppendLine("FechaAlta TEXT,");
             cmdCreateTable.AppendLine("TablaModificada TEXT,");
             cmdCreateTable.AppendLine("RegistroNuevo INTEGER,");
@@ -72,8 +72,8 @@ namespace Sistema_Presupuesto
         {
             StringBuilder cmdCreateTable = new StringBuilder();
             cmdCreateTable.AppendLine("CREATE TABLE ordenCompraAutorizacionesDORRIMEX (");
-            cmdCreateTable.AppendLine("IdRegistro INTEGER NOT NULL PRIMARY KEY AUTOINCREMENT,");
-            cmdCreateTable.AppendLine("idOrden INTEGER REFERENCES ordenCompraDORRIMEX(idOrden) ON DELETE RESTRICT ON UPDATE RESTRICT,");
+            cmdCreateTable.AppendLine("IdRegistro INT IDENTITY(1,1) NOT NULL PRIMARY KEY,");
+            cmdCreateTable.AppendLine("idOrden INTEGER REFERENCES ordenCompraDORRIMEX(idOrden) ON DELETE NO ACTION ON UPDATE NO ACTION,");
             cmdCreateTable.AppendLine("Rol TEXT,");
             cmdCreateTable.AppendLine("Nombre TEXT,");
             cmdCreateTable.AppendLine("Puesto TEXT,");
@@ -85,18 +85,18 @@ namespace Sistema_Presupuesto
         {
             StringBuilder cmdCreateTable = new StringBuilder();
             cmdCreateTable.AppendLine("CREATE TABLE ordenCompraDORRIMEX (");
-            cmdCreateTable.AppendLine("idOrden INTEGER NOT NULL PRIMARY KEY AUTOINCREMENT,");
-            cmdCreateTable.AppendLine("IdEmpresa INTEGER REFERENCES EmpresasDORRIMEX(IdEmpresa) ON DELETE RESTRICT ON UPDATE RESTRICT,");
-            cmdCreateTable.AppendLine("IdDeptoSolicitante INTEGER REFERENCES DepartamentosDORRIMEX(idDepartamento) ON DELETE RESTRICT ON UPDATE RESTRICT,");
-            cmdCreateTable.AppendLine("IdDeptoAutoriza INTEGER REFERENCES DepartamentosDORRIMEX(idDepartamento) ON DELETE RESTRICT ON UPDATE RESTRICT,");
+            cmdCreateTable.AppendLine("idOrden INT IDENTITY(1,1) NOT NULL PRIMARY KEY,");
+            cmdCreateTable.AppendLine("IdEmpresa INTEGER REFERENCES EmpresasDORRIMEX(IdEmpresa) ON DELETE NO ACTION ON UPDATE NO ACTION,");
+            cmdCreateTable.AppendLine("IdDeptoSolicitante INTEGER REFERENCES DepartamentosDORRIMEX(idDepartamento) ON DELETE NO ACTION ON UPDATE NO ACTION,");
+            cmdCreateTable.AppendLine("IdDeptoAutoriza INTEGER REFERENCES DepartamentosDORRIMEX(idDepartamento) ON DELETE NO ACTION ON UPDATE NO ACTION,");
             cmdCreateTable.AppendLine("NumeroOrden TEXT,");
             cmdCreateTable.AppendLine("NumeroCotizacionProveedor TEXT,");
             cmdCreateTable.AppendLine("Fecha TEXT,");
-            cmdCreateTable.AppendLine("IdProveedor INTEGER REFERENCES CatalogoProveedoresDORRIMEX(IdProveedor) ON DELETE RESTRICT ON UPDATE RESTRICT,");
-            cmdCreateTable.AppendLine("IdEmpleado INTEGER REFERENCES CatalogoEmpleadosDORRIMEX(IdEmpleado) ON DELETE RESTRICT ON UPDATE RESTRICT,");
-            cmdCreateTable.AppendLine("IdFormaPago INTEGER REFERENCES CatalogoFormaPagoDORRIMEX(IdPago) ON DELETE RESTRICT ON UPDATE RESTRICT,");
+            cmdCreateTable.AppendLine("IdProveedor INTEGER REFERENCES CatalogoProveedoresDORRIMEX(IdProveedor) ON DELETE NO ACTION ON UPDATE NO ACTION,");
+            cmdCreateTable.AppendLine("IdEmpleado INTEGER REFERENCES CatalogoEmpleadosDORRIMEX(IdEmpleado) ON DELETE NO ACTION ON UPDATE NO ACTION,");
+            cmdCreateTable.AppendLine("IdFormaPago INTEGER REFERENCES CatalogoFormaPagoDORRIMEX(IdPago) ON DELETE NO ACTION ON UPDATE NO ACTION,");
             cmdCreateTable.AppendLine("TipoPagoSolicitud INTEGER,");
-            cmdCreateTable.AppendLine("IdObra INTEGER REFERENCES CatalogoObrasDORRIMEX(IdObra) ON DELETE RESTRICT ON UPDATE RESTRICT,");
+            cmdCreateTable.AppendLine("IdObra INTEGER REFERENCES CatalogoObrasDORRIMEX(IdObra) ON DELETE NO ACTION ON UPDATE NO ACTION,");
             cmdCreateTable.AppendLine("Descripcion TEXT,");
             cmdCreateTable.AppendLine("Observaciones TEXT,");
             cmdCreateTable.AppendLine("DescuentoImporte REAL,");
@@ -129,22 +129,22 @@ namespace Sistema_Presupuesto
         {
             StringBuilder cmdCreateTable = new StringBuilder();
             cmdCreateTable.AppendLine("CREATE TABLE ordenCompraDetalleDORRIMEX (");
-            cmdCreateTable.AppendLine("IdRegistro INTEGER NOT NULL PRIMARY KEY AUTOINCREMENT,");
-            cmdCreateTable.AppendLine("IdOrden INTEGER REFERENCES ordenCompraDORRIMEX(IdOrden) ON DELETE RESTRICT ON UPDATE RESTRICT,");
+            cmdCreateTable.AppendLine("IdRegistro INT IDENTITY(1,1) NOT NULL PRIMARY KEY,");
+            cmdCreateTable.AppendLine("IdOrden INTEGER REFERENCES ordenCompraDORRIMEX(IdOrden) ON DELETE NO ACTION ON UPDATE NO ACTION,");
             cmdCreateTable.AppendLine("Cantidad REAL,");
-            cmdCreateTable.AppendLine("IdUnidadMedida INTEGER REFERENCES CatalogoUnidadMedidaDORRIMEX(IdUnidadMedida) ON DELETE RESTRICT ON UPDATE RESTRICT,");
+            cmdCreateTable.AppendLine("IdUnidadMedida INTEGER REFERENCES CatalogoUnidadMedidaDORRIMEX(IdUnidadMedida) ON DELETE NO ACTION ON UPDATE NO ACTION,");
             cmdCreateTable.AppendLine("Descripcion TEXT,");
             cmdCreateTable.AppendLine("PrecioUnitario REAL,");
             cmdCreateTable.AppendLine("Subtotal REAL,");
             cmdCreateTable.AppendLine("Subtotal1 REAL,");
-            cmdCreateTable.AppendLine("IdCuentaContable INTEGER REFERENCES contpaqiCuentasDORRIMEX(IdCuentaContable) ON DELETE RESTRICT ON UPDATE RESTRICT,");
-            cmdCreateTable.AppendLine("IdEmpleado INTEGER REFERENCES CatalogoEmpleadosDORRIMEX(IdEmpleado) ON DELETE RESTRICT ON UPDATE RESTRICT,");
+            cmdCreateTable.AppendLine("IdCuentaContable INTEGER REFERENCES contpaqiCuentasDORRIMEX(IdCuentaContable) ON DELETE NO ACTION ON UPDATE NO ACTION,");
+            cmdCreateTable.AppendLine("IdEmpleado INTEGER REFERENCES CatalogoEmpleadosDORRIMEX(IdEmpleado) ON DELETE NO ACTION ON UPDATE NO ACTION,");
             cmdCreateTable.AppendLine("DescuentoImporte REAL,");
             cmdCreateTable.AppendLine("DescuentoImporte1 REAL,");
             cmdCreateTable.AppendLine("DescuentoPorcentaje REAL,");
             cmdCreateTable.AppendLine("DescuentoPorcentaje1 REAL,");
-            cmdCreateTable.AppendLine("IdObra INTEGER REFERENCES CatalogoObrasDORRIMEX(IdObra) ON DELETE RESTRICT ON UPDATE RESTRICT,");
-            cmdCreateTable.AppendLine("IdEnlace INTEGER REFERENCES precontraReportesDORRIMEX(IdRegistro) ON DELETE RESTRICT ON UPDATE RESTRICT,");
+            cmdCreateTable.AppendLine("IdObra INTEGER REFERENCES CatalogoObrasDORRIMEX(IdObra) ON DELETE NO ACTION ON UPDATE NO ACTION,");
+            cmdCreateTable.AppendLine("IdEnlace INTEGER REFERENCES precontraReportesDORRIMEX(IdRegistro) ON DELETE NO ACTION ON UPDATE NO ACTION,");
             cmdCreateTable.AppendLine("Status INTEGER,");
             cmdCreateTable.AppendLine("Linea INTEGER");
             cmdCreateTable.AppendLine(")");
@@ -154,7 +154,7 @@ namespace Sistema_Presupuesto
         {
             StringBuilder cmdCreateTable = new StringBuilder();
             cmdCreateTable.AppendLine("CREATE TABLE OtrasConfiguracionesDORRIMEX (");
-            cmdCreateTable.AppendLine("idConfiguracion INTEGER NOT NULL PRIMARY KEY AUTOINCREMENT,");
+            cmdCreateTable.AppendLine("idConfiguracion INT IDENTITY(1,1) NOT NULL PRIMARY KEY,");
             cmdCreateTable.AppendLine("ExportarFormatoExcel INTEGER,");
             cmdCreateTable.AppendLine("ExportarExcel2003 INTEGER,");
             cmdCreateTable.AppendLine("VisorPDF TEXT,");
@@ -212,8 +212,8 @@ namespace Sistema_Presupuesto
         {
             StringBuilder cmdCreateTable = new StringBuilder();
             cmdCreateTable.AppendLine("CREATE TABLE PermisosDORRIMEX (");
-            cmdCreateTable.AppendLine("IdRegistro INTEGER NOT NULL PRIMARY KEY AUTOINCREMENT,");
-            cmdCreateTable.AppendLine("idUsuario INTEGER REFERENCES CatalogoUsuariosDORRIMEX(idUsuario) ON DELETE RESTRICT ON UPDATE RESTRICT,");
+            cmdCreateTable.AppendLine("IdRegistro INT IDENTITY(1,1) NOT NULL PRIMARY KEY,");
+            cmdCreateTable.AppendLine("idUsuario INTEGER REFERENCES CatalogoUsuariosDORRIMEX(idUsuario) ON DELETE NO ACTION ON UPDATE NO ACTION,");
             cmdCreateTable.AppendLine("Modulo TEXT,");
             cmdCreateTable.AppendLine("Concepto TEXT,");
             cmdCreateTable.AppendLine("Alta INTEGER,");
@@ -235,11 +235,11 @@ namespace Sistema_Presupuesto
         {
             StringBuilder cmdCreateTable = new StringBuilder();
             cmdCreateTable.AppendLine("CREATE TABLE PuestosDORRIMEX (");
-            cmdCreateTable.AppendLine("idPuesto INTEGER NOT NULL PRIMARY KEY AUTOINCREMENT,");
+            cmdCreateTable.AppendLine("idPuesto INT IDENTITY(1,1) NOT NULL PRIMARY KEY,");
             cmdCreateTable.AppendLine("Clave TEXT,");
             cmdCreateTable.AppendLine("Puesto TEXT,");
             cmdCreateTable.AppendLine("Activo INTEGER,");
-            cmdCreateTable.AppendLine("idEmpresa INTEGER REFERENCES EmpresasDORRIMEX(idEmpresa) ON DELETE RESTRICT ON UPDATE RESTRICT");
+            cmdCreateTable.AppendLine("idEmpresa INTEGER REFERENCES EmpresasDORRIMEX(idEmpresa) ON DELETE NO ACTION ON UPDATE NO ACTION");
             cmdCreateTable.AppendLine(")");
             return cmdCreateTable.ToString();
         }
@@ -247,9 +247,9 @@ namespace Sistema_Presupuesto
         {
             StringBuilder cmdCreateTable = new StringBuilder();
             cmdCreateTable.AppendLine("CREATE TABLE relacionUnidadesDORRIMEX (");
-            cmdCreateTable.AppendLine("idRelacionUnidad INTEGER NOT NULL PRIMARY KEY AUTOINCREMENT,");
-            cmdCreateTable.AppendLine("idUnidadSolicitante INTEGER REFERENCES DepartamentosDORRIMEX(idDepartamento) ON DELETE RESTRICT ON UPDATE RESTRICT,");
-            cmdCreateTable.AppendLine("idUnidadAdmon INTEGER REFERENCES DepartamentosDORRIMEX(idDepartamento) ON DELETE RESTRICT ON UPDATE RESTRICT,");
+            cmdCreateTable.AppendLine("idRelacionUnidad INT IDENTITY(1,1) NOT NULL PRIMARY KEY,");
+            cmdCreateTable.AppendLine("idUnidadSolicitante INTEGER REFERENCES DepartamentosDORRIMEX(idDepartamento) ON DELETE NO ACTION ON UPDATE NO ACTION,");
+            cmdCreateTable.AppendLine("idUnidadAdmon INTEGER REFERENCES DepartamentosDORRIMEX(idDepartamento) ON DELETE NO ACTION ON UPDATE NO ACTION,");
             cmdCreateTable.AppendLine("Status INTEGER");
             cmdCreateTable.AppendLine(")");
             return cmdCreateTable.ToString();

@@ -11,7 +11,7 @@ namespace Sistema_Presupuesto
             StringBuilder sqlt = new StringBuilder();
             sqlt.AppendLine("CREATE TABLE DORRIMEXAutorizaOC");
             sqlt.AppendLine("(");
-            sqlt.AppendLine("ID INTEGER PRIMARY KEY AUTOINCREMENT,");
+            sqlt.AppendLine("ID INT IDENTITY(1,1) PRIMARY KEY,");
             sqlt.AppendLine("nrc VARCHAR(20),");
             sqlt.AppendLine("CLAVE_EMPRESA INTEGER,");
             sqlt.AppendLine("CLAVE_CC INTEGER,");
@@ -30,7 +30,7 @@ namespace Sistema_Presupuesto
             StringBuilder sqlt = new StringBuilder();
             sqlt.AppendLine("CREATE TABLE DORRIMEXAutorizaS");
             sqlt.AppendLine("(");
-            sqlt.AppendLine("ID INTEGER PRIMARY KEY AUTOINCREMENT,");
+            sqlt.AppendLine("ID INT IDENTITY(1,1) PRIMARY KEY,");
             sqlt.AppendLine("nrc VARCHAR(20),");
             sqlt.AppendLine("CLAVE_EMPRESA INTEGER,");
             sqlt.AppendLine("CLAVE_CC INTEGER,");
@@ -122,7 +122,7 @@ namespace Sistema_Presupuesto
             StringBuilder sqlt = new StringBuilder();
             sqlt.AppendLine("CREATE TABLE DORRIMEXUsuariosComercial");
             sqlt.AppendLine("(");
-            sqlt.AppendLine("ID INTEGER PRIMARY KEY AUTOINCREMENT,");
+            sqlt.AppendLine("ID INT IDENTITY(1,1) PRIMARY KEY,");
             sqlt.AppendLine("CLAVE_EMPRESA INTEGER,");
             sqlt.AppendLine("Num_Usuario VARCHAR(20),");
             sqlt.AppendLine("Usuario TEXT,");
@@ -186,7 +186,7 @@ namespace Sistema_Presupuesto
             StringBuilder sqlt = new StringBuilder();
             sqlt.AppendLine("CREATE TABLE CotizacionesDORRIMEX");
             sqlt.AppendLine("(");
-            sqlt.AppendLine("ID INTEGER PRIMARY KEY AUTOINCREMENT,");
+            sqlt.AppendLine("ID INT IDENTITY(1,1) PRIMARY KEY,");
             sqlt.AppendLine("workName TEXT,");
             sqlt.AppendLine("legalName TEXT,");
             sqlt.AppendLine("sucursal VARCHAR(20),");
@@ -228,7 +228,7 @@ namespace Sistema_Presupuesto
             StringBuilder sqlt = new StringBuilder();
             sqlt.AppendLine("CREATE TABLE DepartamentosDORRIMEX");
             sqlt.AppendLine("(");
-            sqlt.AppendLine("ID INTEGER PRIMARY KEY AUTOINCREMENT,");
+            sqlt.AppendLine("ID INT IDENTITY(1,1) PRIMARY KEY,");
             sqlt.AppendLine("legalName TEXT ,");
             sqlt.AppendLine("departmentName VARCHAR(50) ,");
             sqlt.AppendLine("phoneIntern VARCHAR(30) ,");
@@ -246,7 +246,7 @@ namespace Sistema_Presupuesto
             StringBuilder sqlt = new StringBuilder();
             sqlt.AppendLine("CREATE TABLE DetalleCotizacionDORRIMEX");
             sqlt.AppendLine("(");
-            sqlt.AppendLine("ID INTEGER PRIMARY KEY AUTOINCREMENT,");
+            sqlt.AppendLine("ID INT IDENTITY(1,1) PRIMARY KEY,");
             sqlt.AppendLine("Position VARCHAR(80),");
             sqlt.AppendLine("PRate VARCHAR(20),");
             sqlt.AppendLine("QTY VARCHAR(10),");
