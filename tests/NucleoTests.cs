@@ -124,6 +124,7 @@ namespace Sistema_Presupuesto.Tests
             using (var acceso = new frmAccesoSistema())
             {
                 Entorno.ConfigurarAcceso();
+                Assert.True(acceso.validarVersion(Entorno.Empresa));
                 Assert.True(acceso.actualizarTablas(Entorno.Empresa));
                 Assert.True(acceso.actualizarTablas(Entorno.Empresa));
                 new Metodos.ClsBaseDatosSistema().CREATE_EntornoSistema(Entorno.Empresa);
@@ -174,6 +175,8 @@ namespace Sistema_Presupuesto.Tests
                 var funciones = new clsFunciones();
                 Assert.Equal(1, funciones.doObtenerUsuario("admin", "admin", conexion));
                 Assert.Equal(0, funciones.doObtenerUsuario("admin", "otra", conexion));
+                new SqlCommand("INSERT INTO Tbl_Usuarios (Usuario, Contrasenia, Estatus) VALUES ('baja', 'baja', 0)", conexion).ExecuteNonQuery();
+                Assert.Equal(0, funciones.doObtenerUsuario("baja", "baja", conexion));
                 Assert.Equal("dd/MM/yyyy", funciones.doObtenerFormatoFecha(conexion));
             }
         }
