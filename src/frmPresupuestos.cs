@@ -105,7 +105,7 @@ namespace Sistema_Presupuesto
         {
             if (comprobarConSQL(conSQL))
             {
-                DataTable anioDT = objFunSQL.getSelectQueryBusquedaGrid("yr", "budget", "", this.conSQL);
+                DataTable anioDT = objFunSQL.getSelectQueryBusquedaGrid("budget", "yr", "", this.conSQL);
 
                 if ((anioDT != null) && (anioDT.Rows.Count > 0))
                 {
@@ -179,7 +179,7 @@ namespace Sistema_Presupuesto
         {
             if (comprobarConSQL(this.conSQL))
             {
-                presupDT = objFunSQL.getSelectQueryBusquedaGrid("idbudget, Cost, Budget, amount0, amount1, amount2, amount3, amount4, amount5, amount6, amount7, amount8, amount9, amount10, amount11, Total", "v_budget", "v_budget.yr = " + anio.ToString() + "", this.conSQL);
+                presupDT = objFunSQL.getSelectQueryBusquedaGrid("v_budget", "idbudget, Cost, Budget, amount0, amount1, amount2, amount3, amount4, amount5, amount6, amount7, amount8, amount9, amount10, amount11, Total", "v_budget.yr = " + anio.ToString() + "", this.conSQL);
 
                 if ((presupDT != null) && (presupDT.Rows.Count > 0))
                 {
@@ -228,13 +228,13 @@ namespace Sistema_Presupuesto
             {
                 if (comprobarConSQL(this.conSQL))
                 {
-                    int idprespuesto = objFunSQL.getSelectQueryId("maxid", "tt_budget", "", this.conSQL) + 1;
+                    int idprespuesto = objFunSQL.getSelectQueryId("tt_budget", "MAX(tt_id) AS maxid", "", this.conSQL) + 1;
 
                     foreach (DataGridViewRow item in dgvPresupuesto.Rows)
                     {
                         if (item.Cells[0].Value.ToString().Equals("0"))
                         {
-                            objFunSQL.setInsertQuery("tt_budget", "tt_id,Cost,Budget,amount0,amount1,amount2,amount3,amount4,amount5,amount6,amount7,amount8,amount9,amount10,amount11,amount12,yr,idusr,datec", idprespuesto.ToString() + ",'" + item.Cells[1].Value.ToString().Replace("'", "''") + "','" + item.Cells[2].Value.ToString().Replace("'", "''") + "','" + item.Cells[3].Value.ToString() + "','" + item.Cells[4].Value.ToString() + "','" + item.Cells[5].Value.ToString() + "','" + item.Cells[6].Value.ToString() + "','" + item.Cells[7].Value.ToString() + "','" + item.Cells[8].Value.ToString() + "','" + item.Cells[9].Value.ToString() + "','" + item.Cells[10].Value.ToString() + "','" + item.Cells[11].Value.ToString() + "','" + item.Cells[12].Value.ToString() + "','" + item.Cells[13].Value.ToString() + "','" + item.Cells[14].Value.ToString() + "'," + lblAnioNum.Text + "," + idUsu.ToString() + ",'" + DateTime.Today.ToString(formatoSQL) + "'", this.conSQL);
+                            objFunSQL.setInsertQuery("tt_budget", "tt_id,Cost,Budget,amount0,amount1,amount2,amount3,amount4,amount5,amount6,amount7,amount8,amount9,amount10,amount11,yr,idusr,datec", idprespuesto.ToString() + ",'" + item.Cells[1].Value.ToString().Replace("'", "''") + "','" + item.Cells[2].Value.ToString().Replace("'", "''") + "','" + item.Cells[3].Value.ToString() + "','" + item.Cells[4].Value.ToString() + "','" + item.Cells[5].Value.ToString() + "','" + item.Cells[6].Value.ToString() + "','" + item.Cells[7].Value.ToString() + "','" + item.Cells[8].Value.ToString() + "','" + item.Cells[9].Value.ToString() + "','" + item.Cells[10].Value.ToString() + "','" + item.Cells[11].Value.ToString() + "','" + item.Cells[12].Value.ToString() + "','" + item.Cells[13].Value.ToString() + "','" + item.Cells[14].Value.ToString() + "'," + lblAnioNum.Text + "," + idUsu.ToString() + ",'" + DateTime.Today.ToString(formatoSQL) + "'", this.conSQL);
 
                             idprespuesto++;
                         }
@@ -332,7 +332,7 @@ namespace Sistema_Presupuesto
             {
                 bool valido = false;
 
-                DataTable cveCostoDT = objFunSQL.getSelectQueryBusquedaGrid("id_cumple", "costo_centros", "", this.conSQL);
+                DataTable cveCostoDT = objFunSQL.getSelectQueryBusquedaGrid("costo_centros", "id_cumple", "", this.conSQL);
 
                 foreach (DataGridViewRow item in dgvPresupuesto.Rows)
                 {
@@ -359,7 +359,7 @@ namespace Sistema_Presupuesto
                 if (valido)
                 {
                     cveCostoDT = new DataTable();
-                    cveCostoDT = objFunSQL.getSelectQueryBusquedaGrid("id_subpartida", "subpartidas", "idflag = 1 OR idflag = 0", this.conSQL);
+                    cveCostoDT = objFunSQL.getSelectQueryBusquedaGrid("subpartidas", "id_subpartida", "idflag = 1 OR idflag = 0", this.conSQL);
 
                     foreach (DataGridViewRow item in dgvPresupuesto.Rows)
                     {
@@ -440,7 +440,7 @@ namespace Sistema_Presupuesto
                                         if (valnue != valor)
                                         {
                                             valnue = valnue - valor;
-                                            objFunSQL.setInsertQuery("tt_updbudget", "upd_id,Cost,detail,amount,idusr,datec", "" + item.Cells[0].Value.ToString() + "," + (j - 2) + "," + Math.Round(valnue, 2).ToString() + "," + idUsu.ToString() + ",'" + DateTime.Today.ToString(formatoSQL) + "'", this.conSQL);
+                                            objFunSQL.setInsertQuery("tt_updbudget", "upd_id,detail,amount,idusr,datec", "" + item.Cells[0].Value.ToString() + "," + (j - 2) + "," + Math.Round(valnue, 2).ToString() + "," + idUsu.ToString() + ",'" + DateTime.Today.ToString(formatoSQL) + "'", this.conSQL);
                                         }
                                     }
 

@@ -12,11 +12,12 @@ namespace Sistema_Presupuesto
         public int anio;
         public bool agrePre;
 
-        // soloConsulta: sólo se elige un año existente; si no, también se puede agregar el presupuesto de un año nuevo.
-        public frmSelectAnio(bool soloConsulta, DataTable dtAnios)
+        // agregar (alta de presupuesto): se elige un año existente, para agregarle partidas (agrePre), o un año nuevo;
+        // si no (modificación), sólo un año existente.
+        public frmSelectAnio(bool agregar, DataTable dtAnios)
         {
             InitializeComponent();
-            this.soloConsulta = soloConsulta;
+            this.soloConsulta = !agregar;
             this.dtAnios = dtAnios;
         }
 
@@ -68,7 +69,7 @@ namespace Sistema_Presupuesto
                     return;
                 }
                 anio = (int)cbAnio.SelectedItem;
-                agrePre = false;
+                agrePre = !soloConsulta;
             }
             DialogResult = DialogResult.OK;
             Close();

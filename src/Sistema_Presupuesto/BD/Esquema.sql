@@ -27,6 +27,34 @@
 -- ==== fin [consultas] ====
 
 -- ==== Presupuesto [presupuesto] ====
+-- Lo que lee el menú principal al abrirse (también de otras áreas): RFC de la empresa y la tabla de licencias (sin filas).
+IF OBJECT_ID('Global') IS NULL CREATE TABLE Global (RFCEmpresa1 varchar(20))
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'RFCEmpresa1' AND object_id = OBJECT_ID('Global')) ALTER TABLE Global ADD RFCEmpresa1 varchar(20)
+IF OBJECT_ID('SPS_Licencia') IS NULL CREATE TABLE SPS_Licencia (ID int IDENTITY(1,1) PRIMARY KEY, Invoice varchar(max))
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Invoice' AND object_id = OBJECT_ID('SPS_Licencia')) ALTER TABLE SPS_Licencia ADD Invoice varchar(max)
+-- Presupuesto anual (frmPresupuestos): partidas (centros de costo) y subpartidas; las altas van a tt_budget y los cambios
+-- de montos a tt_updbudget (detail = mes 1..12); budget y v_budget los leen con los cambios aplicados.
+IF OBJECT_ID('costo_centros') IS NULL CREATE TABLE costo_centros (id_cumple varchar(50) NOT NULL PRIMARY KEY, descripcion varchar(150))
+IF OBJECT_ID('subpartidas') IS NULL CREATE TABLE subpartidas (id_subpartida varchar(50) NOT NULL PRIMARY KEY, descripcion varchar(150), idflag int DEFAULT 1)
+IF OBJECT_ID('tt_budget') IS NULL CREATE TABLE tt_budget (tt_id int NOT NULL PRIMARY KEY, Cost varchar(50), Budget varchar(50), amount0 decimal(18,2) DEFAULT 0, amount1 decimal(18,2) DEFAULT 0, amount2 decimal(18,2) DEFAULT 0, amount3 decimal(18,2) DEFAULT 0, amount4 decimal(18,2) DEFAULT 0, amount5 decimal(18,2) DEFAULT 0, amount6 decimal(18,2) DEFAULT 0, amount7 decimal(18,2) DEFAULT 0, amount8 decimal(18,2) DEFAULT 0, amount9 decimal(18,2) DEFAULT 0, amount10 decimal(18,2) DEFAULT 0, amount11 decimal(18,2) DEFAULT 0, amount12 decimal(18,2) DEFAULT 0, yr int, idusr int, datec datetime)
+IF OBJECT_ID('tt_updbudget') IS NULL CREATE TABLE tt_updbudget (id int IDENTITY(1,1) PRIMARY KEY, upd_id int, detail int, amount decimal(18,2), idusr int, datec datetime)
+GO
+IF OBJECT_ID('v_budget') IS NULL EXEC('CREATE VIEW v_budget AS SELECT b.tt_id AS idbudget, b.Cost, b.Budget, '
+ + 'b.amount0 + ISNULL((SELECT SUM(u.amount) FROM tt_updbudget u WHERE u.upd_id = b.tt_id AND u.detail = 1), 0) AS amount0, '
+ + 'b.amount1 + ISNULL((SELECT SUM(u.amount) FROM tt_updbudget u WHERE u.upd_id = b.tt_id AND u.detail = 2), 0) AS amount1, '
+ + 'b.amount2 + ISNULL((SELECT SUM(u.amount) FROM tt_updbudget u WHERE u.upd_id = b.tt_id AND u.detail = 3), 0) AS amount2, '
+ + 'b.amount3 + ISNULL((SELECT SUM(u.amount) FROM tt_updbudget u WHERE u.upd_id = b.tt_id AND u.detail = 4), 0) AS amount3, '
+ + 'b.amount4 + ISNULL((SELECT SUM(u.amount) FROM tt_updbudget u WHERE u.upd_id = b.tt_id AND u.detail = 5), 0) AS amount4, '
+ + 'b.amount5 + ISNULL((SELECT SUM(u.amount) FROM tt_updbudget u WHERE u.upd_id = b.tt_id AND u.detail = 6), 0) AS amount5, '
+ + 'b.amount6 + ISNULL((SELECT SUM(u.amount) FROM tt_updbudget u WHERE u.upd_id = b.tt_id AND u.detail = 7), 0) AS amount6, '
+ + 'b.amount7 + ISNULL((SELECT SUM(u.amount) FROM tt_updbudget u WHERE u.upd_id = b.tt_id AND u.detail = 8), 0) AS amount7, '
+ + 'b.amount8 + ISNULL((SELECT SUM(u.amount) FROM tt_updbudget u WHERE u.upd_id = b.tt_id AND u.detail = 9), 0) AS amount8, '
+ + 'b.amount9 + ISNULL((SELECT SUM(u.amount) FROM tt_updbudget u WHERE u.upd_id = b.tt_id AND u.detail = 10), 0) AS amount9, '
+ + 'b.amount10 + ISNULL((SELECT SUM(u.amount) FROM tt_updbudget u WHERE u.upd_id = b.tt_id AND u.detail = 11), 0) AS amount10, '
+ + 'b.amount11 + ISNULL((SELECT SUM(u.amount) FROM tt_updbudget u WHERE u.upd_id = b.tt_id AND u.detail = 12), 0) AS amount11, '
+ + 'CAST(0 AS float) AS Total, b.yr FROM tt_budget b')
+IF OBJECT_ID('budget') IS NULL EXEC('CREATE VIEW budget AS SELECT DISTINCT yr FROM tt_budget')
+GO
 
 -- ==== fin [presupuesto] ====
 
