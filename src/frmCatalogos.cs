@@ -241,7 +241,7 @@ namespace Sistema_Presupuesto
         {
             con = objConSQL.doConexionSQLContabilidad(empresa);
 
-            dtClasificaciones = objFun.getSelectQueryBusquedaGrid("clasificador", "", "nombre_clasificador", con);
+            dtClasificaciones = objFun.getSelectQueryBusquedaGrid("clasificador", "*", "ORDER BY nombre_clasificador", con);
 
             if (dtClasificaciones != null)
             {
@@ -268,9 +268,8 @@ namespace Sistema_Presupuesto
             dtElementos = objFun.getSelectQueryBusquedaGrid("elementos_clasificador", "folio, nombre_elemento_clasificador AS elemento, '0' AS tiene_registro, '0' AS actualiza"
                 , "folio_clasificador = " + cbClasificaciones.SelectedValue.ToString() + " ORDER BY folio", con);
 
-            if (dtElementos != null)
             {
-                if (dtElementos.Rows.Count > 0)
+                if (dtElementos != null && dtElementos.Rows.Count > 0)
                 {
                     dgvElementos.DataSource = dtElementos;
                 }
@@ -379,8 +378,8 @@ namespace Sistema_Presupuesto
                 {
                     if (row.Cells[0].Value.ToString().Equals("0"))
                     {
-                        objFun.setInsertQuery("elementos_clasificador", "(folio, folio_clasificador, nombre_elemento_clasificador)"
-                            , "(SELECT COALESCE((MAX(folio) + 1), 1) AS folio, " + idClas.ToString() + ", '" + row.Cells[1].Value.ToString().Replace("'", "''") + "'", con);
+                        objFun.setInsertQuery("INSERT INTO elementos_clasificador (folio, folio_clasificador, nombre_elemento_clasificador)"
+                            + " SELECT COALESCE((MAX(folio) + 1), 1) AS folio, " + idClas.ToString() + ", '" + row.Cells[1].Value.ToString().Replace("'", "''") + "' FROM elementos_clasificador", con);
                     }
                     else
                     {

@@ -56,6 +56,17 @@ IF OBJECT_ID('v_budget') IS NULL EXEC('CREATE VIEW v_budget AS SELECT b.tt_id AS
 IF OBJECT_ID('budget') IS NULL EXEC('CREATE VIEW budget AS SELECT DISTINCT yr FROM tt_budget')
 GO
 
+-- Catálogos de clasificaciones del presupuesto (frmCatalogos): las clasificaciones vienen dadas, sólo se renombran;
+-- sus elementos se agregan, renombran y borran.
+IF OBJECT_ID('clasificador') IS NULL CREATE TABLE clasificador (id int IDENTITY(1,1) PRIMARY KEY, folio_clasificador int NOT NULL, nombre_clasificador varchar(100))
+IF OBJECT_ID('elementos_clasificador') IS NULL CREATE TABLE elementos_clasificador (folio int NOT NULL PRIMARY KEY, folio_clasificador int NOT NULL, nombre_elemento_clasificador varchar(100))
+IF NOT EXISTS (SELECT * FROM clasificador WHERE folio_clasificador = 1) INSERT INTO clasificador (folio_clasificador, nombre_clasificador) VALUES (1, 'CLASIFICACION 1')
+IF NOT EXISTS (SELECT * FROM clasificador WHERE folio_clasificador = 2) INSERT INTO clasificador (folio_clasificador, nombre_clasificador) VALUES (2, 'CLASIFICACION 2')
+IF NOT EXISTS (SELECT * FROM clasificador WHERE folio_clasificador = 3) INSERT INTO clasificador (folio_clasificador, nombre_clasificador) VALUES (3, 'CLASIFICACION 3')
+IF NOT EXISTS (SELECT * FROM clasificador WHERE folio_clasificador = 4) INSERT INTO clasificador (folio_clasificador, nombre_clasificador) VALUES (4, 'CLASIFICACION 4')
+IF NOT EXISTS (SELECT * FROM clasificador WHERE folio_clasificador = 5) INSERT INTO clasificador (folio_clasificador, nombre_clasificador) VALUES (5, 'CLASIFICACION 5')
+IF NOT EXISTS (SELECT * FROM clasificador WHERE folio_clasificador = 6) INSERT INTO clasificador (folio_clasificador, nombre_clasificador) VALUES (6, 'CLASIFICACION 6')
+
 -- ==== fin [presupuesto] ====
 
 -- ==== Administración y configuración [administracion] ====
