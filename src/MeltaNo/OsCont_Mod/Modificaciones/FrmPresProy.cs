@@ -202,9 +202,9 @@ namespace Sistema_Presupuesto
 
             query.AppendLine("SELECT");
             query.AppendLine("NOMBRE,");
-            query.AppendLine("convert(varchar, FECHAINICIO, " + formatoPC + ") as 'FECHAINICIO',");
+            query.AppendLine("convert(varchar, FECHAINICIO, 103) as 'FECHAINICIO',");
             query.AppendLine("case when CERRADO = 1 then 'Si' else 'No' end as 'CERRADO',");
-            query.AppendLine("convert(varchar, FECHAFIN, " + formatoPC + ") as 'FECHAFIN',");
+            query.AppendLine("convert(varchar, FECHAFIN, 103) as 'FECHAFIN',");
             query.AppendLine("case when tienePresupuesto = 1 then '1' else '0' end as 'tienePresupuesto'");
             query.AppendLine("FROM");
             query.AppendLine("[PROYECTOS]");
@@ -242,8 +242,8 @@ namespace Sistema_Presupuesto
                             "d.IDMOV = (SELECT IDPRESUPUESTOPROY FROM PRESUPUESTOPROY WHERE IDPROYECTO = " + idProy.ToString() + ")", conGPP);
                     else if (tipoPres == 2)
                         dtPres = objFunSQL.getSelectQueryBusquedaGrid(
-                            "DETALLEMOV[d] left join CAROASPECTOSCONC[c] on d.IDCARACTCONCLISTA = c.IDCARACTCONCLISTA left join LISTACARACTERISTICAS [l] on d.IDCARACTCONCLISTA = l.IDLISTACARACT left join UNIDAD[u] on d.IDUNIDAD = u.IDUNIDAD",
-                            "d.IDDET[idRegMov],d.IDCARACTCONCLISTA[idProd],c.DATO[Codigo], l.INFORMACION[Descripción], d.CANTIDAD_TOTAL_PEND[Total],d.CANTIDAD_TOTAL_PEND[CantPend],d.IDUNIDAD[idUn],u.CODIGO[CodUn],u.INFORMACION[Unidad], d.MONTO_TOTAL_PEND[MontoTotal], d.MONTO_TOTAL[MontTtlPend]",
+                            "DETALLEMOV[d] left join CAROASPECTOSCONC[c] on d.IDPRODUCTO = c.IDCARACTCONCLISTA left join LISTACARACTERISTICAS [l] on d.IDPRODUCTO = l.IDLISTACARACT left join UNIDAD[u] on d.IDUNIDAD = u.IDUNIDAD",
+                            "d.IDDET[idRegMov],d.IDPRODUCTO[idProd],c.DATO[Codigo], l.INFORMACION[Descripción], d.CANTIDAD_TOTAL_PEND[Total],d.CANTIDAD_TOTAL_PEND[CantPend],d.IDUNIDAD[idUn],u.CODIGO[CodUn],u.INFORMACION[Unidad], d.MONTO_TOTAL_PEND[MontoTotal], d.MONTO_TOTAL[MontTtlPend]",
                             "d.IDMOV = (SELECT IDPRESUPUESTOPROY FROM PRESUPUESTOPROY WHERE IDPROYECTO = " + idProy.ToString() + ")", conGPP);
 
                     if (dtPres != null && dtPres.Rows.Count > 0)
@@ -319,7 +319,7 @@ namespace Sistema_Presupuesto
 
             dt = objFunSQL.getSelectQueryBusquedaGrid(
                 "PROYECTOS",
-                "CODIGO,NOMBRE,convert(varchar, FECHAINICIO, " + formatoPC + ") as 'FECHAINICIO', case when CERRADO = 1 then 'Si' else 'No' end as 'CERRADO', convert(varchar, FECHAFIN, " + formatoPC + ") as 'FECHAFIN'",
+                "CODIGO,NOMBRE,convert(varchar, FECHAINICIO, 103) as 'FECHAINICIO', case when CERRADO = 1 then 'Si' else 'No' end as 'CERRADO', convert(varchar, FECHAFIN, 103) as 'FECHAFIN'",
                 "IDPROYECTO = " + idProy.ToString(), conGPP);
 
             if (dt != null && dt.Rows.Count > 0)
@@ -961,7 +961,7 @@ namespace Sistema_Presupuesto
             if (modificar)
             {
                 idPreProy = objFunSQL.getSelectQueryInt("PRESUPUESTOPROY", "IDPRESUPUESTOPROY", "IDPROYECTO = " + idProy.ToString(), conSQL);
-                idDet = objFunSQL.getSelectQueryInt("DETALLEMOV", "IDDETALLE", "", conSQL);
+                idDet = objFunSQL.getSelectQueryInt("DETALLEMOV", "MAX(IDDET)", "", conSQL);
 
                 if (activarPresupuesto)
                 {
@@ -1039,7 +1039,7 @@ namespace Sistema_Presupuesto
                 }
                 else // Pendiente (Falta guardar cabecera)
                 {
-                    idPreProy = objFunSQL.getSelectQueryInt("PRESUPUESTOPROY", "IDPRESUPUESTOPROY", "", conSQL);
+                    idPreProy = objFunSQL.getSelectQueryInt("PRESUPUESTOPROY", "MAX(IDPRESUPUESTOPROY)", "", conSQL);
                     idPreProy++;
 
                     queryT.Clear();
@@ -1064,7 +1064,7 @@ namespace Sistema_Presupuesto
                     objFunSQL.setUpdateQuery(queryT.ToString(), conSQL);
                 }
 
-                idDet = objFunSQL.getSelectQueryInt("DETALLEMOV", "IDDETALLE", "", conSQL);
+                idDet = objFunSQL.getSelectQueryInt("DETALLEMOV", "MAX(IDDET)", "", conSQL);
 
                 foreach (DataGridViewRow row in dgvMovProy.Rows)
                 {
