@@ -59,7 +59,7 @@ namespace Sistema_Presupuesto
                     return;
                 }
                 anio = nuevo;
-                agrePre = true;
+                agrePre = false;
             }
             else
             {
