@@ -92,6 +92,18 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'VALIDAR' AND object_id = 
 IF OBJECT_ID('PRESUPUESTOPROY') IS NULL CREATE TABLE PRESUPUESTOPROY (IDPRESUPUESTOPROY int NOT NULL PRIMARY KEY, IDPROYECTO int, USUARIO int, FECHA datetime, ESTATUS int, IDALMACEN int, tipoPresupuesto int, VALIDAR bit)
 IF OBJECT_ID('DETALLEMOV') IS NULL CREATE TABLE DETALLEMOV (IDDET int NOT NULL PRIMARY KEY, IDMOV int, IDPRODUCTO int, IDUNIDAD int, IDCARACTCONCLISTA int, CANTIDAD decimal(18,4), CANTIDAD_TOTAL_PEND decimal(18,4), GASTADO_PEND decimal(18,4), MONTO_TOTAL_PEND decimal(18,2), MONTO_TOTAL decimal(18,2), USUARIO int, FECHA datetime)
 
+-- Traspasos entre cuentas (frmTraspaso) y su catálogo de cuentas (frmCuentas): movimientos de presupuesto por cuenta y
+-- periodo; Tipo 1 asignado, 2 traspaso recibido, 3 traspaso enviado, 4 reserva, 5 reserva ejercida, 6 ejercido, 7 modificado.
+IF OBJECT_ID('Cuentas') IS NULL CREATE TABLE Cuentas (Id int NOT NULL PRIMARY KEY, Codigo varchar(30), Nombre varchar(150), Afectable bit DEFAULT 1, EsBaja bit DEFAULT 0)
+IF OBJECT_ID('SegmentosNegocio') IS NULL CREATE TABLE SegmentosNegocio (Id int NOT NULL PRIMARY KEY, Codigo varchar(30), Nombre varchar(150))
+IF OBJECT_ID('PresupuestoConfiguracion') IS NULL CREATE TABLE PresupuestoConfiguracion (PeriodoInicial int, PeriodoFinal int, UsarSegmento int)
+IF NOT EXISTS (SELECT * FROM PresupuestoConfiguracion) INSERT INTO PresupuestoConfiguracion (PeriodoInicial, PeriodoFinal, UsarSegmento) VALUES (1, 12, 0)
+IF OBJECT_ID('PresupuestoMovimientosCuentas') IS NULL CREATE TABLE PresupuestoMovimientosCuentas (id int NOT NULL PRIMARY KEY, IdCuenta int, PeriodoDesde int, PeriodoHasta int, Importe float, ImporteOriginal float, Usuario varchar(50), Tipo int, Fecha datetime, IdSegmento int DEFAULT 0)
+IF OBJECT_ID('ConfiguracionFechaAlmacenes') IS NULL CREATE TABLE ConfiguracionFechaAlmacenes (IdDatosEmpresa int, Campo1 varchar(10))
+IF NOT EXISTS (SELECT * FROM ConfiguracionFechaAlmacenes WHERE IdDatosEmpresa = 1) INSERT INTO ConfiguracionFechaAlmacenes (IdDatosEmpresa, Campo1) VALUES (1, '1')
+IF OBJECT_ID('Tbl_Usuarios') IS NULL CREATE TABLE Tbl_Usuarios (Id int IDENTITY(1,1) PRIMARY KEY, Usuario varchar(50))
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Usuario' AND object_id = OBJECT_ID('Tbl_Usuarios')) ALTER TABLE Tbl_Usuarios ADD Usuario varchar(50)
+
 -- ==== fin [presupuesto] ====
 
 -- ==== Administración y configuración [administracion] ====
