@@ -104,6 +104,14 @@ IF NOT EXISTS (SELECT * FROM ConfiguracionFechaAlmacenes WHERE IdDatosEmpresa = 
 IF OBJECT_ID('Tbl_Usuarios') IS NULL CREATE TABLE Tbl_Usuarios (Id int IDENTITY(1,1) PRIMARY KEY, Usuario varchar(50))
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Usuario' AND object_id = OBJECT_ID('Tbl_Usuarios')) ALTER TABLE Tbl_Usuarios ADD Usuario varchar(50)
 
+-- Aumentos y rebajas del presupuesto de una cuenta (frmAumentos), con los nombres de tabla que usa la forma: numero guarda el
+-- presupuesto solicitado (tipidpresupuestoplantilla 1) y los movimientos (plantilla 2; IdTipTraslado 3 aumento, 4 rebaja),
+-- smalldatetime el indicador de segmentos (Identificador 1: sin segmentos), CodigosPresupuestoUsuario los códigos de cada usuario.
+IF OBJECT_ID('numero') IS NULL CREATE TABLE numero (IdPresTrasladoSolicitud int NOT NULL PRIMARY KEY, IdPresupuesto int, IdMonedaCuenta int, idpresupuestocuentas int, idpresupuestosegmento int DEFAULT 0, tipidpresupuestoplantilla int DEFAULT 2, estid int DEFAULT 1, IdTipTraslado int, moneID int DEFAULT 1, monto float, montolocal float, documonedaID int, documonto float, IdEstadoEjecucion int, CodigosPresupuesto nvarchar(250), fecha smalldatetime)
+IF OBJECT_ID('smalldatetime') IS NULL CREATE TABLE smalldatetime (Identificador int)
+IF NOT EXISTS (SELECT * FROM smalldatetime) INSERT INTO smalldatetime (Identificador) VALUES (0)
+IF OBJECT_ID('CodigosPresupuestoUsuario') IS NULL CREATE TABLE CodigosPresupuestoUsuario (cus_id int, IdTipTraslado int, CodigosPresupuesto nvarchar(250))
+
 -- ==== fin [presupuesto] ====
 
 -- ==== Administración y configuración [administracion] ====

@@ -58,17 +58,17 @@ namespace Sistema_Presupuesto
             if (formatoFecha == "dmy") formatoFecha = "dd/mm/yyyy";
             if (formatoFecha == "ymd") formatoFecha = "mm/dd/yyyy";
 
-            codigosPre = objFunciones.getSelectQueryString("nvarchar(250)", "CodigosPresupuesto", "IdTipTraslado=1 and cus_id=" + IdUsuario.ToString(), conexion);
+            codigosPre = objFunciones.getSelectQueryString("CodigosPresupuestoUsuario", "CodigosPresupuesto", "IdTipTraslado=1 and cus_id=" + IdUsuario.ToString(), conexion);
             trasladoId = objFunciones.doObtenerMaximo("numero", "IdPresTrasladoSolicitud", conexion) + 1;
                         
             IdPresupuesto = objFunciones.getSelectQueryId("numero", "IdPresupuesto", "", conexion);
             IdMonedaCuenta = objFunciones.getSelectQueryId("numero", "IdMonedaCuenta", "", conexion);
 
-            fecha= objFunciones.getSelectQueryString("smalldatetime", "convert(smalldatetime, convert(varchar(20),cast('" + formatoFecha + "' as datetime), 101))", "", conexion);
+            fecha= objFunciones.getSelectQueryString("smalldatetime", "convert(smalldatetime, convert(varchar(20),cast('" + DateTime.Today.ToString(formatoFecha, CultureInfo.InvariantCulture) + "' as datetime), 101))", "", conexion);
             sql = trasladoId.ToString() + "," + txtID.Text + "," + IdPresupuesto.ToString() + "," + IdMonedaCuenta.ToString() + "," + txtMonto.Text.Replace(",", "") + "," + txtMonto.Text.Replace(",", "") + ",'" + codigosPre + "','" + tipo + "','" + fecha + "'," + txtIdSeg1.Text;
 
 
-            objFunciones.setInsertQuery("numero", "visPresAumentos", sql , conexion);
+            objFunciones.setInsertQuery("numero", "IdPresTrasladoSolicitud, idpresupuestocuentas, IdPresupuesto, IdMonedaCuenta, monto, montolocal, CodigosPresupuesto, IdTipTraslado, fecha, idpresupuestosegmento", sql , conexion);
 
             objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
 
@@ -128,7 +128,7 @@ namespace Sistema_Presupuesto
             string where;
 
             montolocalTemp = "case moneID when 1 then montolocal else monto * 1 end";
-            where = "tidpresupuestoplantilla=2 and estid not in (4,6) and idmonedacuenta=" + IdMoneda.ToString() + " and idpresupuestocuentas=" + Cuenta.ToString();
+            where = "tipidpresupuestoplantilla=2 and estid not in (4,6) and idmonedacuenta=" + IdMoneda.ToString() + " and idpresupuestocuentas=" + Cuenta.ToString();
             if (!EsSegmento())
             {
                 montolocalTemp = "case moneID when 1 then montolocal else monto * 1 end";
