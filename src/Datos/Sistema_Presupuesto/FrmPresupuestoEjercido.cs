@@ -400,7 +400,7 @@ namespace Sistema_Presupuesto
                             querySB.AppendLine("IDDepartamento,");
                             querySB.AppendLine("Nombre");
                             querySB.AppendLine("FROM Departamento");
-                            querySB.AppendLine("WHERE IDDepartamento <> (SELECT IDDepartamento FROM Departamento d INNER JOIN Usuario u ON d.IDDepartamento = u.IDDepartamento WHERE u.IDUsuario = " + GET_IDUsuarioSQL() + ")");
+                            querySB.AppendLine("WHERE IDDepartamento <> (SELECT d.IDDepartamento FROM Departamento d INNER JOIN Usuario u ON d.IDDepartamento = u.IDDepartamento WHERE u.IDUsuario = " + GET_IDUsuarioSQL() + ")");
                             querySB.AppendLine("AND EstadoDepartamento = 'ACTIVO'");
                             querySB.AppendLine("ORDER BY Nombre");
 

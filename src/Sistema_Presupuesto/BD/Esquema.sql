@@ -112,6 +112,39 @@ IF OBJECT_ID('smalldatetime') IS NULL CREATE TABLE smalldatetime (Identificador 
 IF NOT EXISTS (SELECT * FROM smalldatetime) INSERT INTO smalldatetime (Identificador) VALUES (0)
 IF OBJECT_ID('CodigosPresupuestoUsuario') IS NULL CREATE TABLE CodigosPresupuestoUsuario (cus_id int, IdTipTraslado int, CodigosPresupuesto nvarchar(250))
 
+-- Presupuesto ejercido (FrmPresupuestoEjercido): lo que lee al abrirse (empresa y logo, usuario solicitante y su departamento,
+-- tipos de movimiento, configuración de la unidad de negocio, clasificaciones de proyecto).
+IF OBJECT_ID('Logo') IS NULL CREATE TABLE Logo (IDLogo int NOT NULL PRIMARY KEY, RutaArchivo varchar(250))
+IF OBJECT_ID('Empresa') IS NULL CREATE TABLE Empresa (IDEmpresa int IDENTITY(1,1) PRIMARY KEY)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDLogo' AND object_id = OBJECT_ID('Empresa')) ALTER TABLE Empresa ADD IDLogo int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'RFC' AND object_id = OBJECT_ID('Empresa')) ALTER TABLE Empresa ADD RFC varchar(20)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'NombreComercial' AND object_id = OBJECT_ID('Empresa')) ALTER TABLE Empresa ADD NombreComercial varchar(150)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Activa' AND object_id = OBJECT_ID('Empresa')) ALTER TABLE Empresa ADD Activa bit DEFAULT 1
+IF OBJECT_ID('Departamento') IS NULL CREATE TABLE Departamento (IDDepartamento int NOT NULL PRIMARY KEY)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Nombre' AND object_id = OBJECT_ID('Departamento')) ALTER TABLE Departamento ADD Nombre varchar(100)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Descripcion' AND object_id = OBJECT_ID('Departamento')) ALTER TABLE Departamento ADD Descripcion varchar(150)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EstadoDepartamento' AND object_id = OBJECT_ID('Departamento')) ALTER TABLE Departamento ADD EstadoDepartamento varchar(20) DEFAULT 'ACTIVO'
+IF OBJECT_ID('UsuariosTipo') IS NULL CREATE TABLE UsuariosTipo (IDTipo int NOT NULL PRIMARY KEY, Nombre varchar(50))
+IF OBJECT_ID('Usuario') IS NULL CREATE TABLE Usuario (IDUsuario int NOT NULL PRIMARY KEY)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Nombre' AND object_id = OBJECT_ID('Usuario')) ALTER TABLE Usuario ADD Nombre varchar(100)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Apellidos' AND object_id = OBJECT_ID('Usuario')) ALTER TABLE Usuario ADD Apellidos varchar(100)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDDepartamento' AND object_id = OBJECT_ID('Usuario')) ALTER TABLE Usuario ADD IDDepartamento int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'TipoUsuario' AND object_id = OBJECT_ID('Usuario')) ALTER TABLE Usuario ADD TipoUsuario int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EnvioEmailMovimientos' AND object_id = OBJECT_ID('Usuario')) ALTER TABLE Usuario ADD EnvioEmailMovimientos bit
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EMail' AND object_id = OBJECT_ID('Usuario')) ALTER TABLE Usuario ADD EMail varchar(150)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'SupervisorGlobal' AND object_id = OBJECT_ID('Usuario')) ALTER TABLE Usuario ADD SupervisorGlobal varchar(2)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'AutorizaPresupuestosGastos' AND object_id = OBJECT_ID('Usuario')) ALTER TABLE Usuario ADD AutorizaPresupuestosGastos bit
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'AutorizaPresupuestosGastos_Importe' AND object_id = OBJECT_ID('Usuario')) ALTER TABLE Usuario ADD AutorizaPresupuestosGastos_Importe varchar(20)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Reportes_Impresión' AND object_id = OBJECT_ID('Usuario')) ALTER TABLE Usuario ADD Reportes_Impresión varchar(50)
+IF OBJECT_ID('APLICACIONTABLAS') IS NULL CREATE TABLE APLICACIONTABLAS (TABLA varchar(100), ITEM int, Nombre varchar(100))
+IF NOT EXISTS (SELECT * FROM APLICACIONTABLAS WHERE TABLA = 'AnexoTecnicoMovimientosClasificaciones' AND ITEM = 1) INSERT INTO APLICACIONTABLAS (TABLA, ITEM, Nombre) VALUES ('AnexoTecnicoMovimientosClasificaciones', 1, 'PRODUCTOS')
+IF NOT EXISTS (SELECT * FROM APLICACIONTABLAS WHERE TABLA = 'AnexoTecnicoMovimientosClasificaciones' AND ITEM = 2) INSERT INTO APLICACIONTABLAS (TABLA, ITEM, Nombre) VALUES ('AnexoTecnicoMovimientosClasificaciones', 2, 'PAQUETES')
+IF NOT EXISTS (SELECT * FROM APLICACIONTABLAS WHERE TABLA = 'AnexoTecnicoMovimientosClasificaciones' AND ITEM = 3) INSERT INTO APLICACIONTABLAS (TABLA, ITEM, Nombre) VALUES ('AnexoTecnicoMovimientosClasificaciones', 3, 'SERVICIOS')
+IF OBJECT_ID('ConfigUnidadNegocio') IS NULL CREATE TABLE ConfigUnidadNegocio (ActivarManejoPresupuestoDeProyecto int DEFAULT 0, UsarClasificacionPresupuestos int DEFAULT 0, IDClasificacionPresupuestos int DEFAULT 0, ActivarIgnorarPresupuestos bit DEFAULT 0, CapturarProyectoObligatorio int DEFAULT 0, ActivarPresupuestoMenorSolicitudes int DEFAULT 0, IDCaracteristicasProductoClasificacion int DEFAULT 0, ActivarClasificacionDepartamento1 int DEFAULT 0, ActivarClasificacionDepartamento2 int DEFAULT 0, ActivarTipoPresupuesto int DEFAULT 0, DefaultTipoPresupuesto int DEFAULT 0, RutaDocumentosUnidadNegocio varchar(250))
+IF NOT EXISTS (SELECT * FROM ConfigUnidadNegocio) INSERT INTO ConfigUnidadNegocio (ActivarManejoPresupuestoDeProyecto, UsarClasificacionPresupuestos, IDClasificacionPresupuestos, ActivarIgnorarPresupuestos, CapturarProyectoObligatorio, ActivarPresupuestoMenorSolicitudes, IDCaracteristicasProductoClasificacion, ActivarClasificacionDepartamento1, ActivarClasificacionDepartamento2, ActivarTipoPresupuesto, DefaultTipoPresupuesto, RutaDocumentosUnidadNegocio) VALUES (0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '')
+IF OBJECT_ID('TipoProyectoCaracteristica') IS NULL CREATE TABLE TipoProyectoCaracteristica (IDTipoProyectoCaracteristica int NOT NULL PRIMARY KEY, Descripcion varchar(100), IDTipoProyecto int, IDCaracteristicasProductos int)
+IF OBJECT_ID('DepartamentoProyecto') IS NULL CREATE TABLE DepartamentoProyecto (IDDepartamento int, IDTipoProyectoCaracteristica int)
+
 -- ==== fin [presupuesto] ====
 
 -- ==== Administración y configuración [administracion] ====
