@@ -1,14 +1,14 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
 namespace Sistema_Presupuesto.Tests
 {
-    // The main menu (frmMenuPrincipal) opened as the login opens it, its tabs on rows entered here, its filters,
+    // The main menu (frmMenuPrincipal) opened as the login opens it, its tabs on rows entered here, their filters,
     // refresh and menu items; then the document queries (frmConsultaSolicitudes) and the mass printing.
     public class MenuTests : IDisposable
     {
@@ -20,30 +20,23 @@ namespace Sistema_Presupuesto.Tests
             Datos.Sembrar();
         }
 
-        // The access settings with automatic refresh and the totals shown (Refresh={1}, Aviso={1}).
-        static void ConfigurarAccesoConAviso()
-        {
-            new clsFuncionesConexionSQL().setParametrosConexionSistema(Entorno.Servidor, Entorno.Usuario, Entorno.Clave, Entorno.Usuario, Entorno.Clave, Entorno.Usuario, Entorno.Clave, true, true);
-            new clsFuncionesConexionSQL().setParametrosConexionEmpresa(Entorno.Empresa, Entorno.Empresa);
-        }
-
         public void Dispose()
         {
             foreach (Form forma in Application.OpenForms.Cast<Form>().ToArray())
                 forma.Dispose();
         }
 
-        // As frmAccesoSistema.btnAceptar_Click opens it.
-        static frmMenuPrincipal AbrirMenu(Dialogos dialogos)
+        // As frmAccesoSistema.btnAceptar_Click opens it, with the totals shown and automatic refresh (Aviso={1}, Refresh={1}).
+        static frmMenuPrincipal AbrirMenu()
         {
-            var conexionSQL = new clsFuncionesConexionSQL();
             string titulo;
             using (var conexion = Entorno.Conexion())
                 titulo = new clsFunciones().getSelectQueryString("Empresas", "Empresa", "", conexion);
-            ConfigurarAccesoConAviso();
-
+            var conexionSQL = new clsFuncionesConexionSQL();
+            conexionSQL.setParametrosConexionSistema(Entorno.Servidor, Entorno.Usuario, Entorno.Clave, Entorno.Usuario, Entorno.Clave, Entorno.Usuario, Entorno.Clave, true, true);
+            conexionSQL.setParametrosConexionEmpresa(Entorno.Empresa, Entorno.Empresa);
             var menu = new frmMenuPrincipal(IdUsuario, FormatoFecha, Entorno.Empresa, "", titulo, conexionSQL.getRefresh(), conexionSQL.getAviso());
-            menu.setDatosUsuario("admin", IdUsuario);
+            menu.setDatosUsuario("ana", IdUsuario);
             menu.Show();
             Application.DoEvents();
             return menu;
@@ -51,37 +44,176 @@ namespace Sistema_Presupuesto.Tests
 
         static void SinMensajes(Dialogos dialogos) => Assert.True(dialogos.Mensajes.Count == 0, string.Join("\n----\n", dialogos.Mensajes));
 
-        static T Campo<T>
-(object o, string nombre) =>
+        static T Campo<T>(object o, string nombre) =>
             (T)o.GetType().GetField(nombre, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
 
         static object Llamar(object o, string metodo, params object[] args) =>
             o.GetType().GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args);
 
-        static List<DataGridViewRow> Visibles(DataGridView dgv) => dgv.Rows.Cast<DataGridViewRow>().Where(r => r.Visible).ToList();
+        static string[] Visibles(DataGridView dgv, string columna) =>
+            dgv.Rows.Cast<DataGridViewRow>().Where(r => r.Visible).Select(r => r.Cells[columna].Value.ToString()).ToArray();
+
+        // Ticks (or clicks) a filter check box as the user does: its state changes, then its Click handler runs.
+        static void Marcar(frmMenuPrincipal menu, string casilla, bool valor, string manejador = null)
+        {
+            Campo<CheckBox>(menu, casilla).Checked = valor;
+            if (manejador != null)
+                Llamar(menu, manejador, null, EventArgs.Empty);
+        }
+
+        // Double-clicks a row and returns the form that the handler opened (closed at once) and the texts shown.
+        static T DobleClic<T>(frmMenuPrincipal menu, string grid, string manejador, int fila, out List<string> mensajes) where T : Form
+        {
+            var dgv = Campo<DataGridView>(menu, grid);
+            dgv.CurrentCell = dgv.Rows[fila].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            T abierto = null;
+            using (var dialogos = new Dialogos(DialogResult.OK, f => { if (f is T t) { abierto = t; return Mostrada(t) && Application.OpenForms.Cast<Form>().Last() == t; } return false; }))
+            {
+                // an error in the document's own Load is that form's matter: as on Windows, it is reported and the form stays
+                ThreadExceptionEventHandler error = (s, e) => dialogos.Mensajes.Add(e.Exception.Message);
+                Application.ThreadException += error;
+                try { Llamar(menu, manejador, dgv, new DataGridViewCellEventArgs(dgv.CurrentCell.ColumnIndex, fila)); }
+                finally { Application.ThreadException -= error; }
+                mensajes = dialogos.Mensajes;
+            }
+            Assert.True(abierto != null, typeof(T).Name + " no se abrió: " + string.Join(" | ", mensajes));
+            return abierto;
+        }
+
+        // Whether the form has finished its Load and is on screen (Mono's Form keeps it in shown_raised).
+        static bool Mostrada(Form forma) =>
+            (bool?)typeof(Form).GetField("shown_raised", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(forma) ?? forma.Visible;
 
         [Fact]
-        public void Job09_SolicitudesEnAutorizacionYMisSolicitudes()
+        public void Job09_SolicitudesEnAutorizacionMisSolicitudesYAbrirUna()
         {
             using (var dialogos = new Dialogos())
             {
-                var menu = AbrirMenu(dialogos);
+                var menu = AbrirMenu();
                 SinMensajes(dialogos);
                 var dgv = Campo<DataGridView>(menu, "dgvSolicitudes");
-                Console.WriteLine("DBG cols=" + dgv.Columns.Count + " cant=" + Campo<Label>(menu, "lblCantidadSolicitudes").Text + " chk=" + Campo<CheckBox>(menu, "chkMisSol").Enabled + " vis=" + menu.lblCantidadSA.Visible + " login=" + Campo<ToolStripStatusLabel>(menu, "lblLogin").Text + " ds=" + (dgv.DataSource == null));
-
-                Assert.Equal(new[] { "3", "2", "1" }, dgv.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Id_solicitud"].Value.ToString()));
+                Assert.Equal(new[] { "3", "2", "1" }, Visibles(dgv, "cSolicitudS"));
                 Assert.Equal("3", Campo<Label>(menu, "lblCantidadSolicitudes").Text);
-                Campo<CheckBox>(menu, "chkMisSol").Checked = true;
-                Assert.Equal(new[] { "3", "1" }, Visibles(dgv).Select(r => r.Cells["Id_solicitud"].Value.ToString()));
-                Campo<CheckBox>(menu, "chkMisSol").Checked = false;
-                Assert.Equal(3, Visibles(dgv).Count);
+                Marcar(menu, "chkMisSol", true);
+                Assert.Equal(new[] { "3", "1" }, Visibles(dgv, "cSolicitudS"));
+                Marcar(menu, "chkMisSol", false);
+                Assert.Equal(3, Visibles(dgv, "cSolicitudS").Length);
+                var solicitud = DobleClic<frmSolicitud>(menu, "dgvSolicitudes", "dgvSolicitudes_CellDoubleClick", 1, out _);
+                Assert.Equal("2", solicitud.solicitudConsultar);
+                Assert.Equal("2", solicitud.usuarioCreoSolicitud);
+            }
+        }
+
+        [Fact]
+        public void Job10_SolicitudesAutorizadasPorCotizarMisSolicitudesYAbrirUna()
+        {
+            using (var dialogos = new Dialogos())
+            {
+                var menu = AbrirMenu();
                 SinMensajes(dialogos);
+                var dgv = Campo<DataGridView>(menu, "dgvSolicitudesAutorizadas");
+                Assert.Equal(new[] { "2", "1" }, Visibles(dgv, "cSolicitudA"));
+                dgv.CurrentCell = dgv.Rows[1].Cells["cSolicitudA"]; // on one of her own rows (Mono cannot hide the row at the binding position)
+                Marcar(menu, "chkMisSolAut", true);
+                Assert.Equal(new[] { "1" }, Visibles(dgv, "cSolicitudA"));
+                Marcar(menu, "chkMisSolAut", false);
+                var cotizar = DobleClic<frmCotizar>(menu, "dgvSolicitudesAutorizadas", "dgvSolicitudesAutorizadas_CellDoubleClick", 0, out _);
+                Assert.Equal(2, cotizar.idSolicitud);
+            }
+        }
+
+        [Fact]
+        public void Job11_CotizacionesCapturadasSusFiltrosYAbrirUna()
+        {
+            using (var dialogos = new Dialogos())
+            {
+                var menu = AbrirMenu();
+                SinMensajes(dialogos);
+                var dgv = Campo<DataGridView>(menu, "dgvCotizacionesCapturadas");
+                Assert.True(Campo<RadioButton>(menu, "rbSinOrdenCompraCC").Checked);
+                Assert.Equal(new[] { "3", "2", "1" }, Visibles(dgv, "cIDCotizacion"));
+                Marcar(menu, "chkbSinCapturaCC", true, "chkbSinCapturaCC_Click");
+                Assert.Equal(new[] { "1" }, Visibles(dgv, "cIDCotizacion"));
+                Marcar(menu, "chkbConParcialesCC", true, "chkbConParcialesCC_Click");
+                Assert.False(Campo<CheckBox>(menu, "chkbSinCapturaCC").Checked);
+                Assert.Equal(new[] { "2" }, Visibles(dgv, "cIDCotizacion"));
+                Marcar(menu, "chkbConParcialesCC", false, "chkbConParcialesCC_Click");
+                Marcar(menu, "chkbMisCotizacionesCapturadas", true, "chkbMisCotizacionesCapturadas_Click");
+                Assert.Equal(new[] { "3", "1" }, Visibles(dgv, "cIDCotizacion"));
+                Marcar(menu, "chkbMisCotizacionesCapturadas", false, "chkbMisCotizacionesCapturadas_Click");
+                SinMensajes(dialogos);
+                var captura = DobleClic<frmCapturaCotizacion>(menu, "dgvCotizacionesCapturadas", "dgvCotizacionesCapturadas_CellDoubleClick", 1, out _);
+                Assert.Equal(2, captura.idCotizacion);
+            }
+        }
+
+        [Fact]
+        public void Job12_OrdenesPorAutorizarMisOrdenesYAbrirUna()
+        {
+            using (var dialogos = new Dialogos())
+            {
+                var menu = AbrirMenu();
+                SinMensajes(dialogos);
+                var dgv = Campo<DataGridView>(menu, "dgvOrdenesCompraPorAutorizar");
+                // the main user sees the authorized OCs of the users he authorizes, from his amount up
+                Assert.Equal(new[] { "2", "1" }, Visibles(dgv, "No_OC"));
+                Marcar(menu, "chkMisOCPorAut", true);
+                Assert.Equal(new[] { "2" }, Visibles(dgv, "No_OC"));
+                Marcar(menu, "chkMisOCPorAut", false);
+                var orden = DobleClic<frmOrdenCompra>(menu, "dgvOrdenesCompraPorAutorizar", "dgvOrdenesCompraPorAutorizar_CellDoubleClick", 1, out _);
+                Assert.Equal("Ver", orden.modoInicio);
+                Assert.Equal(1, Campo<int>(orden, "idOrdenCompra"));
+            }
+        }
+
+        [Fact]
+        public void Job13_OrdenesAutorizadasSusFiltrosMasDocumentosYAbrirUna()
+        {
+            Entorno.Ejecutar("UPDATE GralParametros SET Refrescar = '300000/1/5' WHERE Cb_id = 1");
+            try
+            {
+                using (var dialogos = new Dialogos())
+                {
+                    var menu = AbrirMenu();
+                    SinMensajes(dialogos);
+                    var dgv = Campo<DataGridView>(menu, "dgvOrdenesAutorizadas");
+                    Assert.Equal(new[] { "OC-002", "OC-004", "OC-001", "OC-003" }, Visibles(dgv, "No_OC"));
+                    Marcar(menu, "chkFSurtidos", true);
+                    Assert.Equal(new[] { "OC-001" }, Visibles(dgv, "No_OC"));
+                    Marcar(menu, "chkFParciales", true);
+                    Assert.Equal(new[] { "OC-002", "OC-001" }, Visibles(dgv, "No_OC"));
+                    Marcar(menu, "chkFTodos", true);
+                    Marcar(menu, "chkFNoSurtidos", true);
+                    Assert.Equal(new[] { "OC-003" }, Visibles(dgv, "No_OC"));
+                    Marcar(menu, "chkConformidad", true);
+                    Marcar(menu, "chkFNoSurtidos", false);
+                    Assert.Equal(new[] { "OC-004" }, Visibles(dgv, "No_OC"));
+                    Marcar(menu, "chkConformidad", false);
+                    Assert.True(Campo<CheckBox>(menu, "chkFTodos").Checked);
+                    Assert.Equal(4, Visibles(dgv, "No_OC").Length);
+                    Marcar(menu, "chkOCAut", true);
+                    Assert.Equal(new[] { "OC-004", "OC-001", "OC-003" }, Visibles(dgv, "No_OC"));
+                    Marcar(menu, "chkOCAut", false);
+                    Marcar(menu, "chkPedCot", true, "chkPedCot_Click");
+                    Assert.Equal(new[] { "OC-002", "OC-004" }, Visibles(dgv, "No_OC"));
+                    Marcar(menu, "chkPedCot", false, "chkPedCot_Click");
+                    Llamar(menu, "tsmiMasDocumentos_Click", null, EventArgs.Empty);
+                    Assert.Equal(new[] { "OC-002", "OC-004", "OC-001", "OC-003", "OC-006" }, Visibles(dgv, "No_OC"));
+                    SinMensajes(dialogos);
+                    var orden = DobleClic<frmOrdenCompra>(menu, "dgvOrdenesAutorizadas", "dgvOrdenesAutorizadas_CellDoubleClick", 2, out _);
+                    Assert.Equal("INICIO-CAPTURA-COTIZACION", orden.modoInicio);
+                    Assert.Equal(1, Campo<int>(orden, "idOrdenCompra"));
+                }
+            }
+            finally
+            {
+                Entorno.Ejecutar("UPDATE GralParametros SET Refrescar = '300000/0/0' WHERE Cb_id = 1");
             }
         }
     }
 
-    // Rows of the menu's tabs: two users of one department, three requests (two of user 1), …
+    // Rows of the menu's tabs: two users of one department (Ana, the main user, and Beto), two projects, and
+    // for each tab documents of both users, with one row the tab must leave out.
     static class Datos
     {
         static bool sembrado;
@@ -90,9 +222,13 @@ namespace Sistema_Presupuesto.Tests
         {
             if (sembrado) return;
             sembrado = true;
+            string hoy = DateTime.Today.ToString("yyyy-MM-dd");
+            Func<int, string> dia = n => DateTime.Today.AddDays(-n).ToString("yyyy-MM-dd");
             Entorno.Ejecutar(@"
 INSERT INTO CB_Usuario (CB_Nombre, CB_IdDepartamento, CB_Correo, VerOCSinImporte, EliminarComp) VALUES ('Ana Compras', 10, 'ana@empresa.mx', 1, 1);
 INSERT INTO CB_Usuario (CB_Nombre, CB_IdDepartamento, CB_Correo, VerOCSinImporte, EliminarComp) VALUES ('Beto Almacén', 10, 'beto@empresa.mx', 1, 0);
+INSERT INTO PROYECTOS (CODIGO, NOMBRE) VALUES ('P-01', 'Nave industrial');
+INSERT INTO PROYECTOS (CODIGO, NOMBRE) VALUES ('P-02', 'Oficinas');
 INSERT INTO tblAlta_usuario (Con_usuario, Con_nombreCompleto, Con_departamento, Cod_departamento, Cod_AdmConstPerfiles, Con_usuarios) VALUES (1, 'Ana Compras', 10, 10, 'NO', '1,2');
 INSERT INTO tblAlta_usuario (Con_usuario, Con_nombreCompleto, Con_departamento, Cod_departamento, Cod_AdmConstPerfiles, Con_usuarios) VALUES (2, 'Beto Almacén', 10, 10, 'NO', '2');
 INSERT INTO M_CON_PreRequisitosCapSol_Detalle (Con_descripcion, Con_estatus) VALUES ('Cotización anexa', 'A');
@@ -109,6 +245,52 @@ INSERT INTO M_ADQ_SOLICITUDC (Id_solicitante, Id_proyecto, Id_paquete, Cod_depar
 INSERT INTO M_ADQ_SOLICITUDD (Id_solicitud, Id_conprioridad) VALUES (1, 1);
 INSERT INTO M_ADQ_SOLICITUDD (Id_solicitud, Id_conprioridad) VALUES (2, 2);
 INSERT INTO M_ADQ_SOLICITUDD (Id_solicitud, Id_conprioridad) VALUES (3, 1);
+INSERT INTO tbUsuario (IdUsuario, MasterId, departmentId, nombre) VALUES (1, 1, 1, 'Ana Compras');
+INSERT INTO MSP_USR_DPTO (idUsuario, idDepartamento) VALUES (1, 10);
+INSERT INTO MSP_DEPARTMENT (depart_id, departament) VALUES (10, 'Compras');
+INSERT INTO MSP_DEPARTMENT (depart_id, departament) VALUES (20, 'Ventas');
+INSERT INTO MSP_PROYECTO (pry_id, Descripcion) VALUES (1, 'Nave industrial');
+INSERT INTO MSP_PROYECTO (pry_id, Descripcion) VALUES (2, 'Oficinas');
+INSERT INTO MSP_USUARIO (usr_id, Nombre_Usuario, MasterId) VALUES (1, 'Ana Compras', 1);
+INSERT INTO MSP_USUARIO (usr_id, Nombre_Usuario, MasterId) VALUES (2, 'Beto Almacén', 2);
+INSERT INTO MSP_PRESUPUESTO_EJERCIDO (usr_id, pry_id, mst_id, Departamento, EMPRESA, PresupuestoPeriodo, Ppto_Disponible, FechaEmision, estatus) VALUES (1, 1, 10, 'Compras', 'E1', '2026', 1000, '" + dia(2) + @"', 'AUTORIZADO');
+INSERT INTO MSP_PRESUPUESTO_EJERCIDO (usr_id, pry_id, mst_id, Departamento, EMPRESA, PresupuestoPeriodo, Ppto_Disponible, FechaEmision, estatus) VALUES (2, 2, 10, 'Compras', 'E1', '2026', 2000, '" + dia(1) + @"', 'AUTORIZADO');
+INSERT INTO MSP_PRESUPUESTO_EJERCIDO (usr_id, pry_id, mst_id, Departamento, EMPRESA, PresupuestoPeriodo, Ppto_Disponible, FechaEmision, estatus) VALUES (1, 2, 10, 'Compras', 'E1', '2026', 3000, '" + hoy + @"', 'PENDIENTE');
+INSERT INTO MSP_PRESUPUESTO_EJERCIDO (usr_id, pry_id, mst_id, Departamento, EMPRESA, PresupuestoPeriodo, Ppto_Disponible, FechaEmision, estatus) VALUES (2, 1, 20, 'Ventas', 'E1', '2026', 4000, '" + hoy + @"', 'AUTORIZADO');
+INSERT INTO cpclssol (cpclsidcla, COTIZAR) VALUES (1, 'SOL|OC|true|true|VER|true');
+INSERT INTO cpprov (ccidprov, ccnomprov) VALUES (1, 'Papelería del Centro');
+INSERT INTO cpprov (ccidprov, ccnomprov) VALUES (2, 'Aceros del Norte');
+INSERT INTO cpusua (idup, nOMup) VALUES (1, 'Ana Compras');
+INSERT INTO cpusua (idup, nOMup) VALUES (2, 'Beto Almacén');
+INSERT INTO cssoli (CSSOIdSoli, CSSODescrip, CSSOIdProyecto) VALUES (1, 'Material de oficina', 1);
+INSERT INTO cssoli (CSSOIdSoli, CSSODescrip, CSSOIdProyecto) VALUES (2, 'Acero estructural', 2);
+INSERT INTO cpcoti (ccidprov, idsolicitud, Cpcreaop, Ccote1reng, Cpcopotliber, CPCOVigPres) VALUES (1, 1, 1, 'C1', 1, '" + dia(-10) + @"');
+INSERT INTO cpcoti (ccidprov, idsolicitud, Cpcreaop, Ccote1reng, Cpcopotliber, CPCOVigPres) VALUES (2, 2, 2, 'C2', 1, '" + dia(-10) + @"');
+INSERT INTO cpcoti (ccidprov, idsolicitud, Cpcreaop, Ccote1reng, Cpcopotliber, CPCOVigPres) VALUES (1, 2, 1, 'C3', 1, '" + dia(-10) + @"');
+INSERT INTO cpcoti (ccidprov, idsolicitud, Cpcreaop, Ccote1reng, Cpcopotliber, CPCOVigPres) VALUES (2, 1, 1, 'C4', 0, '" + dia(-10) + @"');
+INSERT INTO CPPARCIAL (CPCOVidCoti, CPCOVConsPre, Capturada_Parcial) VALUES (1, 1, '0');
+INSERT INTO CPPARCIAL (CPCOVidCoti, CPCOVConsPre, Capturada_Parcial) VALUES (2, 1, '1');
+INSERT INTO CPPARCIAL (CPCOVidCoti, CPCOVConsPre, Capturada_Parcial) VALUES (3, 1, '2');
+INSERT INTO Sis_Usuarios (ID_Usuario, nombre, apellido1) VALUES (1, 'Ana', 'Compras');
+INSERT INTO Sis_Usuarios (ID_Usuario, nombre, apellido1) VALUES (2, 'Beto', 'Almacén');
+INSERT INTO To_Usuarios_Autorizados (ID_UsuarioAutorizado, ID_UsuarioAutoriza, Montos) VALUES (2, 1, 1000);
+INSERT INTO To_Autorizacion_OrdenCompra (Estatus_OC, Monto_Total_Total, ID_Usuario, ID_UsuarioAutorizado, ID_Proyecto, Codigo_Proveedor, Nombre_Proveedor, Codigo_Prioridad) VALUES ('Autorizada', 1500, 2, 2, 1, 'P01', 'Papelería del Centro', 'ALTA');
+INSERT INTO To_Autorizacion_OrdenCompra (Estatus_OC, Monto_Total_Total, ID_Usuario, ID_UsuarioAutorizado, ID_Proyecto, Codigo_Proveedor, Nombre_Proveedor, Codigo_Prioridad) VALUES ('Autorizada', 5000, 1, 2, 2, 'P02', 'Aceros del Norte', 'MEDIA');
+INSERT INTO To_Autorizacion_OrdenCompra (Estatus_OC, Monto_Total_Total, ID_Usuario, ID_UsuarioAutorizado, ID_Proyecto, Codigo_Proveedor, Nombre_Proveedor) VALUES ('Autorizada', 500, 1, 2, 1, 'P01', 'Papelería del Centro');
+INSERT INTO To_Autorizacion_OrdenCompra (Estatus_OC, Monto_Total_Total, ID_Usuario, ID_UsuarioAutorizado, ID_Proyecto, Codigo_Proveedor, Nombre_Proveedor) VALUES ('Pendiente en Orden de Compra', 3000, 2, 2, 1, 'P01', 'Papelería del Centro');
+INSERT INTO MF_Proveedor (PROVEEDOR, NOMBRE) VALUES ('P01', 'Papelería del Centro');
+INSERT INTO MF_Proveedor (PROVEEDOR, NOMBRE) VALUES ('P02', 'Aceros del Norte');
+INSERT INTO CatUsuario (idUsuario, NOMBRE) VALUES (1, 'Ana Compras');
+INSERT INTO CatUsuario (idUsuario, NOMBRE) VALUES (2, 'Beto Almacén');
+INSERT INTO MFN_OrdenCompra_Captura (OC_Autorizado, OC_NumOrdenCompra, OC_Fecha, OC_Proveedor, OC_Proyecto, OC_S_Status, Stado_oc) VALUES (1, 'OC-001', '" + dia(1) + @"', 'P01', '1', 8, 'SURTIDA');
+INSERT INTO MFN_OrdenCompra_Captura (OC_Autorizado, OC_NumOrdenCompra, OC_Fecha, OC_Proveedor, OC_Proyecto, OC_S_Status, Stado_oc) VALUES (2, 'OC-002', '" + hoy + @" 10:00', 'P02', '2', 8, 'SU-PARCIAL');
+INSERT INTO MFN_OrdenCompra_Captura (OC_Autorizado, OC_NumOrdenCompra, OC_Fecha, OC_Proveedor, OC_Proyecto, OC_S_Status, Stado_oc) VALUES (1, 'OC-003', '" + dia(2) + @"', 'P01', '1', 8, 'AUTORIZADA');
+INSERT INTO MFN_OrdenCompra_Captura (OC_Autorizado, OC_NumOrdenCompra, OC_Fecha, OC_Proveedor, OC_Proyecto, OC_S_Status, Stado_oc) VALUES (1, 'OC-004', '" + hoy + @" 09:00', 'P02', '2', 8, 'CONFORMIDAD');
+INSERT INTO MFN_OrdenCompra_Captura (OC_Autorizado, OC_NumOrdenCompra, OC_Fecha, OC_Proveedor, OC_Proyecto, OC_S_Status, Stado_oc) VALUES (1, 'OC-005', '" + hoy + @"', 'P01', '1', 5, 'AUTORIZADA');
+INSERT INTO MFN_OrdenCompra_Captura (OC_Autorizado, OC_NumOrdenCompra, OC_Fecha, OC_Proveedor, OC_Proyecto, OC_S_Status, Stado_oc) VALUES (2, 'OC-006', '" + dia(8) + @"', 'P02', '2', 8, 'SURTIDA');
+INSERT INTO To_Verificar_Permiso (Usuario, Numero_Solicitante) VALUES (1, 'SOL|OC|VER|COTIZACION');
+INSERT INTO Documento (IDTipoDoc, IDUsuario, Comentario, Total) VALUES (3, 1, 'Material de oficina', 1200);
+INSERT INTO Documento (IDTipoDoc, IDUsuario, Comentario, Total) VALUES (3, 2, 'Acero estructural', 48000);
 ");
         }
     }

@@ -72,6 +72,7 @@ namespace Sistema_Presupuesto
                         sbQuery.AppendLine("  , '' as OCaprobada, c.idsolicitud, cs.CSSODescrip ");
                         sbQuery.AppendLine("  , Case when LternaXProv = 1 then '** '+cs.CSSODescrip+' **' ELSE CSSODescrip END as DescCotiXSoliXProv ");
                         sbQuery.AppendLine("   , (Select Top 1 Case When Capturada_Parcial = '2' THEN '201' When Capturada_Parcial = '1' THEN '200' ELSE '100' END From CPPARCIAL WITH(NOLOCK) WHERE CPCOVidCoti = c.Cpvidcoti) AS COEstatusCaptura ");
+                        sbQuery.AppendLine("   , c.Cpcreaop, cs.CSSOIdProyecto AS IdProyecto From dbo.cpcoti c WITH(NOLOCK) LEFT JOIN dbo.cpprov M WITH(NOLOCK) ON M.ccidprov = c.ccidprov LEFT JOIN dbo.cpusua CU WITH(NOLOCK) ON CU.idup = c.Cpcreaop LEFT JOIN dbo.cssoli cs WITH(NOLOCK) ON cs.CSSOIdSoli = c.idsolicitud Where (c.Cpcopotliber = 1 ");
                         if (validarFecha.Trim().Length > 0)
                         {
                             sbQuery.AppendLine(validarFecha);
@@ -475,7 +476,7 @@ namespace Sistema_Presupuesto
                                     string empresaGASFECOM = dgvOrdenesCompraPorAutorizar.Rows[currentRow].Cells["EmpresaGASFECOM"].Value.ToString();
                                     string digitoVerificador = dgvOrdenesCompraPorAutorizar.Rows[currentRow].Cells["DigitoVerificador"].Value.ToString();
 
-                                    frmOrdenCompra frm = new frmOrdenCompra(Convert.ToInt32(idPro), empresa, formatoFecha, periodoPresupuesto, idUsuario);
+                                    frmOrdenCompra frm = new frmOrdenCompra(Convert.ToInt32(dgvOrdenesCompraPorAutorizar.Rows[currentRow].Cells["No_OC"].Value), empresa, formatoFecha, periodoPresupuesto, idUsuario);
                                     frm.modoInicio = "Ver";
                                     frm.montoOk = montoOK;
                                     frm.tsbCotizar.Visible = false;

@@ -50,7 +50,7 @@ namespace Sistema_Presupuesto
 
                         consulta.AppendLine("SELECT ");
                         consulta.AppendLine("	COUNT(*) AS CONTADOR, ");
-                        consulta.AppendLine("	SUM(CASE WHEN dbo.MFN_ORDENCOMPRA_DESTINOS.OD_IdUsuarioOrdenesCompraAutorizadas = " + IDUsuarioOrdenesCompraPorAutorizar + " THEN 1 ELSE 0 END) AS USER_ORDENES_DESTINO, ");
+                        consulta.AppendLine("	SUM(CASE WHEN T.OD_IdUsuarioOrdenesCompraAutorizadas = " + IDUsuarioOrdenesCompraPorAutorizar + " THEN 1 ELSE 0 END) AS USER_ORDENES_DESTINO, ");
                         consulta.AppendLine("	STRING_AGG(OD_IdUsuarioOrdenesCompraAutorizadas, ',') AS USR_ST ");
                         consulta.AppendLine (" FROM (SELECT OD_IdUsuarioOrdenesCompraAutorizadas ");
                         consulta.AppendLine (" FROM dbo.MFN_ORDENCOMPRA_DESTINOS LEFT JOIN dbo.MFN_ORDENCOMPRA_DETALLE_CAPTURA dcap ON dbo.MFN_ORDENCOMPRA_DESTINOS.OD_IdOrdenCompraCaptura = dcap.IdOrdenCompraCaptura inner join MFN_OrdenCompra_Captura d on dcap.IdOrdenCompraCaptura = d.IdOrdenCompraCaptura GROUP BY OD_IdUsuarioOrdenesCompraAutorizadas, OC_Autorizado ) AS T ");
@@ -86,7 +86,7 @@ namespace Sistema_Presupuesto
                         consulta.AppendLine("	ISNULL(dbo.MF_Proveedor.NOMBRE, dbo.MFN_OrdenCompra_Captura.OC_NombreProveedorAbierto) AS PROVEEDOR, ");
                         consulta.AppendLine("	ISNULL(dbo.MFN_ORDENCOMPRA_TIPOS.CatTipoOrdenCompraDesc, '') AS TIPOOC, ");
                         consulta.AppendLine("	ISNULL(dbo.MF_SAT_c_Moneda.Clave, '') AS MONEDA, ");
-                        consulta.AppendLine("	ISNULL(FORMAT(dbo.MFN_ORDENCOMPRA_DETALLE_CAPTURA.OdImporteSinImpuestos, 'C', 'es-MX'), '$0.00') AS IMPORTECOMPRA, ");
+                        consulta.AppendLine("	ISNULL(FORMAT(dcap.OdImporteSinImpuestos, 'C', 'es-MX'), '$0.00') AS IMPORTECOMPRA, ");
                         consulta.AppendLine("	ISNULL(dbo.MFN_OrdenCompra_Captura.OdImporteFijo, '0.00') AS IMPORTEFIJO, ");
                         consulta.AppendLine("	dbo.MFN_OrdenCompra_Captura.OC_ComprasMultiusuario AS MULTIUSUARIO, ");
                         consulta.AppendLine("	CASE  ");
@@ -132,6 +132,7 @@ namespace Sistema_Presupuesto
                         consulta.AppendLine("	, HoraOCProvCaptu ");
                         consulta.AppendLine("	, OC_usr_mod ");
                         consulta.AppendLine("	, OC_fecha_mod ");
+                        consulta.AppendLine("	, dbo.MFN_OrdenCompra_Captura.Stado_oc, dbo.MFN_OrdenCompra_Captura.OC_S_Status AS Estatus, dbo.MFN_OrdenCompra_Captura.IdOrdenCompraCaptura AS Orden_Compra_Exenta, dbo.MFN_OrdenCompra_Captura.OC_NumOrdenCompra AS No_OC, dbo.MFN_OrdenCompra_Captura.OC_Tipo AS Tipo_OC, dbo.MFN_OrdenCompra_Captura.OC_Proyecto AS solicitudProyectoID ");
                         consulta.AppendLine("FROM ");
                         consulta.AppendLine("	dbo.MFN_OrdenCompra_Captura WITH (NOLOCK) ");
                         consulta.AppendLine("	LEFT OUTER JOIN dbo.MF_Proveedor WITH (NOLOCK) ON dbo.MF_Proveedor.PROVEEDOR = dbo.MFN_OrdenCompra_Captura.OC_Proveedor ");

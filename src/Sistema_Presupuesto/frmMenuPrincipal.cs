@@ -231,6 +231,7 @@ namespace Sistema_Presupuesto
                         }
 
                         querys.Clear();
+                        querys.AppendLine(@"DECLARE @activarConfiguraciones bit = 0, @bl_filtDepAct bit = 0, @departamento nvarchar(100) =''; ");
                         querys.AppendLine(@"SELECT 
                                         @activarConfiguraciones = FiltrosDepTodasSolAut, 
                                         @bl_filtDepAct = FiltroDepMisSolAut FROM tbConfiguracionSistema ");
@@ -241,13 +242,14 @@ namespace Sistema_Presupuesto
                                               MD.idDepartamento = D.depart_id AND
                                               (U.MasterId = " + IDUsuarioSolicitudesAutorizadas + @" OR 
                                               U.IdUsuario = " + IDUsuarioSolicitudesAutorizadas + @") ");
+                        querys.AppendLine(@"SELECT @bl_filtDepAct ");
                         string bl_porDefecto = objFunciones.getSelectQueryString(querys.ToString(), conexion);
 
                         if (bl_porDefecto.Equals("False"))
                         {
                             querys.Clear();
                             querys.AppendLine(@"SELECT con_consecuti as Contador ,Descripcion AS Proyecto,PR.pry_id AS IDPRY,
-                                            Nombre_Usuario AS Nombre,PresupuestoE.usr_id as IdUsuario,pry_id AS IdProyecto,Departamento,
+                                            Nombre_Usuario AS Nombre,PresupuestoE.usr_id as IdUsuario,PresupuestoE.pry_id AS IdProyecto,Departamento,
 		                                    EMPRESA AS IdEmpresa,(EMPRESA + '|' + PresupuestoPeriodo) AS Periodo,
 		                                    FORMAT(Ppto_Disponible, 'N2','en-US') + CHAR(13) + 
 		                                    CHAR(13) + '0.00' AS Monto,

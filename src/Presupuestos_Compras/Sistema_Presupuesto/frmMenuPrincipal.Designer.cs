@@ -1597,53 +1597,63 @@ namespace Sistema_Presupuesto
             // 
             this.cPrioridadSolicitud.HeaderText = "Prioridad";
             this.cPrioridadSolicitud.Name = "cPrioridadSolicitud";
+            this.cPrioridadSolicitud.DataPropertyName = "Id_conprioridad";
             // 
             // cSolicitudS
             // 
             this.cSolicitudS.HeaderText = "Solicitud";
             this.cSolicitudS.Name = "cSolicitudS";
+            this.cSolicitudS.DataPropertyName = "Id_solicitud";
             // 
             // cDepartamentoSolicitud
             // 
             this.cDepartamentoSolicitud.HeaderText = "Departamento";
             this.cDepartamentoSolicitud.Name = "cDepartamentoSolicitud";
+            this.cDepartamentoSolicitud.DataPropertyName = "Cod_departamento";
             // 
             // cIDSolicitanteSolicitud
             // 
             this.cIDSolicitanteSolicitud.HeaderText = "ID solicitante";
             this.cIDSolicitanteSolicitud.Name = "cIDSolicitanteSolicitud";
+            this.cIDSolicitanteSolicitud.DataPropertyName = "Id_solicitante";
             this.cIDSolicitanteSolicitud.Visible = false;
             // 
             // cNombreSolicitante
             // 
             this.cNombreSolicitante.HeaderText = "Nombre solicitante";
             this.cNombreSolicitante.Name = "cNombreSolicitante";
+            this.cNombreSolicitante.DataPropertyName = "Con_nombreCompleto";
             // 
             // cFechaSolicitud
             // 
             this.cFechaSolicitud.HeaderText = "Fecha";
             this.cFechaSolicitud.Name = "cFechaSolicitud";
+            this.cFechaSolicitud.DataPropertyName = "FechaHora_sol";
             // 
             // cIDProyectoSolicitud
             // 
             this.cIDProyectoSolicitud.HeaderText = "ID proyecto";
             this.cIDProyectoSolicitud.Name = "cIDProyectoSolicitud";
+            this.cIDProyectoSolicitud.DataPropertyName = "Id_proyecto";
             this.cIDProyectoSolicitud.Visible = false;
             // 
             // cCodigoProyectoSolicitud
             // 
             this.cCodigoProyectoSolicitud.HeaderText = "Código proyecto";
             this.cCodigoProyectoSolicitud.Name = "cCodigoProyectoSolicitud";
+            this.cCodigoProyectoSolicitud.DataPropertyName = "FolioPresupuesto";
             // 
             // cProyectoSolicitud
             // 
             this.cProyectoSolicitud.HeaderText = "Proyecto";
             this.cProyectoSolicitud.Name = "cProyectoSolicitud";
+            this.cProyectoSolicitud.DataPropertyName = "Pro_nombre";
             // 
             // cObservacionesSolicitud
             // 
             this.cObservacionesSolicitud.HeaderText = "Observaciones";
             this.cObservacionesSolicitud.Name = "cObservacionesSolicitud";
+            this.cObservacionesSolicitud.DataPropertyName = "Obs_precio";
             // 
             // cSeleccionarOCPA
             // 
@@ -1675,16 +1685,19 @@ namespace Sistema_Presupuesto
             // 
             this.cEstatusOCPA.HeaderText = "Estatus";
             this.cEstatusOCPA.Name = "cEstatusOCPA";
+            this.cEstatusOCPA.DataPropertyName = "Estatus";
             // 
             // cFechaGeneracionOCPA
             // 
             this.cFechaGeneracionOCPA.HeaderText = "Fecha generacion";
             this.cFechaGeneracionOCPA.Name = "cFechaGeneracionOCPA";
+            this.cFechaGeneracionOCPA.DataPropertyName = "Fecha_OC";
             // 
             // cSolicitanteOCPA
             // 
             this.cSolicitanteOCPA.HeaderText = "Solicitante";
             this.cSolicitanteOCPA.Name = "cSolicitanteOCPA";
+            this.cSolicitanteOCPA.DataPropertyName = "Preparado_Por";
             // 
             // cDepartamentoOCPA
             // 
@@ -1695,6 +1708,7 @@ namespace Sistema_Presupuesto
             // 
             this.cProveedorOCPA.HeaderText = "Proveedor";
             this.cProveedorOCPA.Name = "cProveedorOCPA";
+            this.cProveedorOCPA.DataPropertyName = "Nombre_Proveedor";
             // 
             // cMontoOCPA
             // 
@@ -1710,6 +1724,7 @@ namespace Sistema_Presupuesto
             // 
             this.cConceptoOCPA.HeaderText = "Concepto";
             this.cConceptoOCPA.Name = "cConceptoOCPA";
+            this.cConceptoOCPA.DataPropertyName = "Descripcion";
             // 
             // cAutorizacionesOCPA
             // 
@@ -1730,6 +1745,7 @@ namespace Sistema_Presupuesto
             // 
             this.cIDSolicitanteOCPA.HeaderText = "ID solicitante";
             this.cIDSolicitanteOCPA.Name = "cIDSolicitanteOCPA";
+            this.cIDSolicitanteOCPA.DataPropertyName = "ID_Usuario";
             this.cIDSolicitanteOCPA.Visible = false;
             // 
             // cIDProyectoOCPA
@@ -1758,12 +1774,14 @@ namespace Sistema_Presupuesto
             // 
             this.cIDCotizacion.HeaderText = "ID cotización";
             this.cIDCotizacion.Name = "cIDCotizacion";
+            this.cIDCotizacion.DataPropertyName = "Cpvidcoti";
             this.cIDCotizacion.Visible = false;
             // 
             // cSolicitud
             // 
             this.cSolicitud.HeaderText = "Solicitud";
             this.cSolicitud.Name = "cSolicitud";
+            this.cSolicitud.DataPropertyName = "idsolicitud";
             // 
             // cPrioridadCotizacion
             // 
@@ -1779,16 +1797,19 @@ namespace Sistema_Presupuesto
             // 
             this.cComprador.HeaderText = "Comprador";
             this.cComprador.Name = "cComprador";
+            this.cComprador.DataPropertyName = "UsuarioQueCredo";
             // 
             // cProveedor
             // 
             this.cProveedor.HeaderText = "Proveedor";
             this.cProveedor.Name = "cProveedor";
+            this.cProveedor.DataPropertyName = "ccnomprov";
             // 
             // cFechaCaptura
             // 
             this.cFechaCaptura.HeaderText = "Fecha captura";
             this.cFechaCaptura.Name = "cFechaCaptura";
+            this.cFechaCaptura.DataPropertyName = "CotVigencia";
             // 
             // cMoneda
             // 
@@ -1814,22 +1835,26 @@ namespace Sistema_Presupuesto
             // 
             this.cConOC.HeaderText = "Con OC";
             this.cConOC.Name = "cConOC";
+            this.cConOC.DataPropertyName = "OCaprobada";
             // 
             // cEstatusCaptura
             // 
             this.cEstatusCaptura.HeaderText = "Estatus captura";
             this.cEstatusCaptura.Name = "cEstatusCaptura";
+            this.cEstatusCaptura.DataPropertyName = "COEstatusCaptura";
             // 
             // cIDUsuarioSolicitanteCotizado
             // 
             this.cIDUsuarioSolicitanteCotizado.HeaderText = "ID usuario solicitante cotizado";
             this.cIDUsuarioSolicitanteCotizado.Name = "cIDUsuarioSolicitanteCotizado";
+            this.cIDUsuarioSolicitanteCotizado.DataPropertyName = "Cpcreaop";
             this.cIDUsuarioSolicitanteCotizado.Visible = false;
             // 
             // cIDProyectoCotizacion
             // 
             this.cIDProyectoCotizacion.HeaderText = "ID proyecto";
             this.cIDProyectoCotizacion.Name = "cIDProyectoCotizacion";
+            this.cIDProyectoCotizacion.DataPropertyName = "IdProyecto";
             this.cIDProyectoCotizacion.Visible = false;
             // 
             // cCodigoProyectoCotizacion
@@ -1867,11 +1892,13 @@ namespace Sistema_Presupuesto
             // 
             this.cCompradorOCA.HeaderText = "Comprador";
             this.cCompradorOCA.Name = "cCompradorOCA";
+            this.cCompradorOCA.DataPropertyName = "LIBERADOPOR";
             // 
             // cIDOrden
             // 
             this.cIDOrden.HeaderText = "ID orden";
             this.cIDOrden.Name = "cIDOrden";
+            this.cIDOrden.DataPropertyName = "IdOrdenCompraCaptura";
             this.cIDOrden.Visible = false;
             // 
             // cEstatus
@@ -1883,11 +1910,13 @@ namespace Sistema_Presupuesto
             // 
             this.cGeneracionOC.HeaderText = "Generación OC";
             this.cGeneracionOC.Name = "cGeneracionOC";
+            this.cGeneracionOC.DataPropertyName = "FECHACRE";
             // 
             // cAutorizacionOC
             // 
             this.cAutorizacionOC.HeaderText = "Autorización OC";
             this.cAutorizacionOC.Name = "cAutorizacionOC";
+            this.cAutorizacionOC.DataPropertyName = "FECHALIBERACIONOC";
             // 
             // cDepartamentoOCA
             // 
@@ -1898,16 +1927,19 @@ namespace Sistema_Presupuesto
             // 
             this.cProveedorOCA.HeaderText = "Proveedor";
             this.cProveedorOCA.Name = "cProveedorOCA";
+            this.cProveedorOCA.DataPropertyName = "PROVEEDOR";
             // 
             // cMonto
             // 
             this.cMonto.HeaderText = "Monto";
             this.cMonto.Name = "cMonto";
+            this.cMonto.DataPropertyName = "IMPORTECOMPRA";
             // 
             // cMonedaOCA
             // 
             this.cMonedaOCA.HeaderText = "Moneda";
             this.cMonedaOCA.Name = "cMonedaOCA";
+            this.cMonedaOCA.DataPropertyName = "MONEDA";
             // 
             // cEstatusCorreo
             // 
@@ -1923,6 +1955,7 @@ namespace Sistema_Presupuesto
             // 
             this.cConcepto.HeaderText = "Concepto";
             this.cConcepto.Name = "cConcepto";
+            this.cConcepto.DataPropertyName = "NOTAS";
             // 
             // cEstatusComercial
             // 
@@ -1953,6 +1986,7 @@ namespace Sistema_Presupuesto
             // 
             this.cIDSolicitante.HeaderText = "ID solicitante";
             this.cIDSolicitante.Name = "cIDSolicitante";
+            this.cIDSolicitante.DataPropertyName = "IDUSUARIO";
             this.cIDSolicitante.Visible = false;
             // 
             // cIDProyecto
@@ -1986,16 +2020,19 @@ namespace Sistema_Presupuesto
             // 
             this.cSolicitudA.HeaderText = "Solicitud";
             this.cSolicitudA.Name = "cSolicitudA";
+            this.cSolicitudA.DataPropertyName = "Contador";
             // 
             // cDepartamentoSA
             // 
             this.cDepartamentoSA.HeaderText = "Departamento";
             this.cDepartamentoSA.Name = "cDepartamentoSA";
+            this.cDepartamentoSA.DataPropertyName = "Departamento";
             // 
             // cSolicitanteSA
             // 
             this.cSolicitanteSA.HeaderText = "Solicitante";
             this.cSolicitanteSA.Name = "cSolicitanteSA";
+            this.cSolicitanteSA.DataPropertyName = "Nombre";
             // 
             // cAutorisoSA
             // 
@@ -2006,6 +2043,7 @@ namespace Sistema_Presupuesto
             // 
             this.cFechaSA.HeaderText = "Fecha";
             this.cFechaSA.Name = "cFechaSA";
+            this.cFechaSA.DataPropertyName = "FechaEmision";
             // 
             // cFechaAutorizacionSA
             // 
@@ -2016,6 +2054,7 @@ namespace Sistema_Presupuesto
             // 
             this.cIDCompradorSA.HeaderText = "ID comprador";
             this.cIDCompradorSA.Name = "cIDCompradorSA";
+            this.cIDCompradorSA.DataPropertyName = "IdUsuario";
             this.cIDCompradorSA.Visible = false;
             // 
             // cCompradorSA
@@ -2027,6 +2066,7 @@ namespace Sistema_Presupuesto
             // 
             this.cIDProyectoSA.HeaderText = "ID proyecto";
             this.cIDProyectoSA.Name = "cIDProyectoSA";
+            this.cIDProyectoSA.DataPropertyName = "IdProyecto";
             this.cIDProyectoSA.Visible = false;
             // 
             // cCodigoProyectoSA
@@ -2038,11 +2078,13 @@ namespace Sistema_Presupuesto
             // 
             this.cProyectoSA.HeaderText = "Proyecto";
             this.cProyectoSA.Name = "cProyectoSA";
+            this.cProyectoSA.DataPropertyName = "Proyecto";
             // 
             // cObservacionesSA
             // 
             this.cObservacionesSA.HeaderText = "Observaciones";
             this.cObservacionesSA.Name = "cObservacionesSA";
+            this.cObservacionesSA.DataPropertyName = "comentario";
             // 
             // cObservacionesComprador
             // 

@@ -47,6 +47,62 @@ IF OBJECT_ID('tblCONT_AlmacenesPrincipales') IS NULL CREATE TABLE tblCONT_Almace
 IF OBJECT_ID('tblCONT_EspecificacionImpresionPDF') IS NULL CREATE TABLE tblCONT_EspecificacionImpresionPDF (Con_codigoAlmacen varchar(10) PRIMARY KEY, Con_descripcion varchar(100))
 IF OBJECT_ID('tblCONT_estadosProv') IS NULL CREATE TABLE tblCONT_estadosProv (Con_estado varchar(10) PRIMARY KEY, Con_descEstado varchar(100))
 
+-- Solicitudes autorizadas (pestaña Solicitudes autorizadas)
+IF OBJECT_ID('tbConfiguracionSistema') IS NULL CREATE TABLE tbConfiguracionSistema (Id int IDENTITY(1,1) PRIMARY KEY, FiltrosDepTodasSolAut bit DEFAULT 0, FiltroDepMisSolAut bit DEFAULT 0)
+IF NOT EXISTS (SELECT * FROM tbConfiguracionSistema) INSERT INTO tbConfiguracionSistema (FiltrosDepTodasSolAut, FiltroDepMisSolAut) VALUES (0, 0)
+IF OBJECT_ID('tbUsuario') IS NULL CREATE TABLE tbUsuario (IdUsuario int PRIMARY KEY, MasterId int, departmentId int, nombre varchar(150))
+IF OBJECT_ID('MSP_USR_DPTO') IS NULL CREATE TABLE MSP_USR_DPTO (Id int IDENTITY(1,1) PRIMARY KEY, idUsuario int, idDepartamento int)
+IF OBJECT_ID('MSP_DEPARTMENT') IS NULL CREATE TABLE MSP_DEPARTMENT (depart_id int PRIMARY KEY, departament varchar(100))
+IF OBJECT_ID('MSP_PROYECTO') IS NULL CREATE TABLE MSP_PROYECTO (pry_id int PRIMARY KEY, Descripcion varchar(150))
+IF OBJECT_ID('MSP_USUARIO') IS NULL CREATE TABLE MSP_USUARIO (usr_id int PRIMARY KEY, Nombre_Usuario varchar(150), MasterId int, C_EMAIL varchar(150) DEFAULT '', ID_USUARIO int)
+IF OBJECT_ID('MSP_PRESUPUESTO_EJERCIDO') IS NULL CREATE TABLE MSP_PRESUPUESTO_EJERCIDO (con_consecuti int IDENTITY(1,1) PRIMARY KEY, usr_id int, pry_id int, mst_id int, Departamento varchar(100) DEFAULT '', EMPRESA varchar(50) DEFAULT '', PresupuestoPeriodo varchar(20) DEFAULT '', Ppto_Disponible money DEFAULT 0, Monto_XAutorizar money, FechaEmision datetime DEFAULT GETDATE(), ppto_comentario varchar(300) DEFAULT '', estatus varchar(20) DEFAULT 'PENDIENTE', Cadena varchar(50) DEFAULT '')
+IF OBJECT_ID('cpclssol') IS NULL CREATE TABLE cpclssol (cpclsidcla int PRIMARY KEY, COTIZAR varchar(100))
+IF OBJECT_ID('usVisto') IS NULL CREATE TABLE usVisto (Id int IDENTITY(1,1) PRIMARY KEY, usuario int, idPantalla int, Permisos1 bit DEFAULT 0)
+-- Cotizaciones capturadas (pestaña Órdenes de compra)
+IF OBJECT_ID('PVTAAcomodoPerfilesRelCampos') IS NULL CREATE TABLE PVTAAcomodoPerfilesRelCampos (CPPVIdPerf int PRIMARY KEY, ACPFe_Con001 varchar(10) DEFAULT '0', ACPFv_Con001 varchar(100) DEFAULT '')
+IF NOT EXISTS (SELECT * FROM PVTAAcomodoPerfilesRelCampos WHERE CPPVIdPerf = 113) INSERT INTO PVTAAcomodoPerfilesRelCampos (CPPVIdPerf, ACPFe_Con001, ACPFv_Con001) VALUES (113, '0', '')
+IF NOT EXISTS (SELECT * FROM PVTAAcomodoPerfilesRelCampos WHERE CPPVIdPerf = 114) INSERT INTO PVTAAcomodoPerfilesRelCampos (CPPVIdPerf, ACPFe_Con001, ACPFv_Con001) VALUES (114, '0', '')
+IF NOT EXISTS (SELECT * FROM PVTAAcomodoPerfilesRelCampos WHERE CPPVIdPerf = 115) INSERT INTO PVTAAcomodoPerfilesRelCampos (CPPVIdPerf, ACPFe_Con001, ACPFv_Con001) VALUES (115, '0', '')
+IF OBJECT_ID('cpprov') IS NULL CREATE TABLE cpprov (ccidprov int PRIMARY KEY, ccnomprov varchar(150))
+IF OBJECT_ID('cpusua') IS NULL CREATE TABLE cpusua (idup int PRIMARY KEY, nOMup varchar(150))
+IF OBJECT_ID('cssoli') IS NULL CREATE TABLE cssoli (CSSOIdSoli int PRIMARY KEY, CSSODescrip varchar(200), CSSOIdProyecto int DEFAULT 0)
+IF OBJECT_ID('cpcoti') IS NULL CREATE TABLE cpcoti (Cpvidcoti int IDENTITY(1,1) PRIMARY KEY, ccidprov int, idsolicitud int, Cpcreaop int, Ccote1reng varchar(50) DEFAULT '', Cpcopotliber bit DEFAULT 1, CPCOVigPres datetime, CSCVDTexCom varchar(300) DEFAULT '', LternaXProv bit DEFAULT 0, Cpcotope datetime DEFAULT GETDATE())
+IF OBJECT_ID('CPCOTCONCEP') IS NULL CREATE TABLE CPCOTCONCEP (Id int IDENTITY(1,1) PRIMARY KEY, cpvidcoti int, CPCOVConsPre int, CPCODiasLibera int DEFAULT 0, CPCODiasEntrega datetime)
+IF OBJECT_ID('CPPARCIAL') IS NULL CREATE TABLE CPPARCIAL (Id int IDENTITY(1,1) PRIMARY KEY, CPCOVidCoti int, CPCOVConsPre int, CSCVFPartida int, CSCVFEntrega datetime, Capturada_Parcial varchar(1) DEFAULT '0')
+-- Órdenes de compra por autorizar
+IF OBJECT_ID('Sis_Parametros') IS NULL CREATE TABLE Sis_Parametros (Id int IDENTITY(1,1) PRIMARY KEY, ACTIVAR_RANGO_DIAS bit DEFAULT 0, ACTIVAR_MONTO bit DEFAULT 0, MAXIMO_DIAS_ORDENES_COMPRA int DEFAULT 30)
+IF NOT EXISTS (SELECT * FROM Sis_Parametros) INSERT INTO Sis_Parametros (ACTIVAR_RANGO_DIAS, ACTIVAR_MONTO, MAXIMO_DIAS_ORDENES_COMPRA) VALUES (0, 0, 30)
+IF OBJECT_ID('Sis_Usuarios') IS NULL CREATE TABLE Sis_Usuarios (ID_Usuario int PRIMARY KEY, nombre varchar(50), apellido1 varchar(50) DEFAULT '', apellido2 varchar(50) DEFAULT '')
+IF OBJECT_ID('Sis_Categorias') IS NULL CREATE TABLE Sis_Categorias (Codigo_C varchar(20), Descripcion_C varchar(100), Tipo_Categoria varchar(50), Codigo_Prioridad int)
+IF NOT EXISTS (SELECT * FROM Sis_Categorias WHERE Tipo_Categoria = 'Prioridades') INSERT INTO Sis_Categorias (Codigo_C, Descripcion_C, Tipo_Categoria, Codigo_Prioridad) VALUES ('ALTA', 'Alta', 'Prioridades', 1)
+IF NOT EXISTS (SELECT * FROM Sis_Categorias WHERE Codigo_C = 'MEDIA') INSERT INTO Sis_Categorias (Codigo_C, Descripcion_C, Tipo_Categoria, Codigo_Prioridad) VALUES ('MEDIA', 'Media', 'Prioridades', 2)
+IF OBJECT_ID('To_Usuarios_Autorizados') IS NULL CREATE TABLE To_Usuarios_Autorizados (Id int IDENTITY(1,1) PRIMARY KEY, ID_UsuarioAutorizado int, ID_UsuarioAutoriza int, Montos money DEFAULT 0)
+IF OBJECT_ID('To_Autorizacion_OrdenCompra') IS NULL CREATE TABLE To_Autorizacion_OrdenCompra (CodigoAutorizarOC int IDENTITY(1,1) PRIMARY KEY, Estatus_OC varchar(50), Monto_Base_Total money DEFAULT 0, Monto_Total_Total money DEFAULT 0, Fecha_OC datetime DEFAULT GETDATE(), Fecha_Autorizacion datetime DEFAULT GETDATE(), ID_Usuario int, ID_UsuarioAutorizado int, ID_Proyecto int DEFAULT 0, IdCotizacion int DEFAULT 0, Codigo_Proveedor varchar(30) DEFAULT '', Nombre_Proveedor varchar(150) DEFAULT '', Codigo_Proveedor_Pago varchar(30), Nombre_Proveedor_Pago varchar(150), Comentario_OC varchar(300) DEFAULT '', Codigo_Prioridad varchar(20) DEFAULT '', Observaciones varchar(300) DEFAULT '', Conimptos bit DEFAULT 0, factor float DEFAULT 1, EmpresaGASFECOM varchar(50) DEFAULT '', DigitoVerificador varchar(5) DEFAULT '', DatosRealizadosDesdeServidor bit DEFAULT 1, DatosRealizadosDesdeServidorDeLicencia varchar(50) DEFAULT '', DatosCorrectosDesdeServidor bit DEFAULT 1)
+IF OBJECT_ID('cXcmontoAut') IS NULL CREATE TABLE cXcmontoAut (Id int IDENTITY(1,1) PRIMARY KEY, cpclsidcla int, ccmtomin money, ccmtomax money, ccact bit DEFAULT 1)
+-- Órdenes de compra autorizadas
+IF OBJECT_ID('MFN_OrdenCompra_Captura') IS NULL CREATE TABLE MFN_OrdenCompra_Captura (IdOrdenCompraCaptura int IDENTITY(1,1) PRIMARY KEY, OC_Autorizado int, OC_NumOrdenCompra varchar(30), OC_FechaCreacion datetime DEFAULT GETDATE(), OC_HoraCreacion datetime DEFAULT GETDATE(), OC_Fecha datetime DEFAULT GETDATE(), OC_Hora datetime DEFAULT GETDATE(), OC_NotasInternas varchar(300) DEFAULT '', OC_Proveedor varchar(30), OC_NombreProveedorAbierto varchar(150) DEFAULT '', OC_Tipo int, OC_Importancia int, OdImporteFijo money DEFAULT 0, OC_ComprasMultiusuario bit DEFAULT 0, OC_ImportadoXml bit DEFAULT 0, OC_ImportadoCsv bit DEFAULT 0, OC_ImportadoViaPDF bit DEFAULT 0, OC_ImportadoCorreo bit DEFAULT 0, OC_Numero varchar(30), OC_S_Status int DEFAULT 8, OC_MotivoRechazo varchar(300), CC_Condiciones int, CC_Cuentas int, OC_Proyecto varchar(30), IdTipoCambioOC int DEFAULT 1, IdMotivoImportanteOC int, SUCURSAL varchar(50), Direccion1 varchar(100), Direccion2 varchar(100), Direccion3 varchar(100), Direccion4 varchar(100), Direccion5 varchar(100), Direccion6 varchar(100), CodPostal varchar(10), EXPORTADO_API varchar(10), EvidenciaEvaluacionProveedores varchar(200), EvidenciaEvaluacionProveedoresNombre varchar(200), NumOCProvCaptu varchar(30), FechaOCProvCaptu datetime, HoraOCProvCaptu varchar(10), OC_usr_mod int, OC_fecha_mod datetime, Stado_oc varchar(30) DEFAULT 'AUTORIZADA')
+IF OBJECT_ID('MFN_ORDENCOMPRA_DETALLE_CAPTURA') IS NULL CREATE TABLE MFN_ORDENCOMPRA_DETALLE_CAPTURA (Id int IDENTITY(1,1) PRIMARY KEY, IdOrdenCompraCaptura int, OdImporteSinImpuestos money DEFAULT 0, CampoLibreOrdenCompra_1 varchar(100), CampoLibreOrdenCompra_2 varchar(100), CampoLibreOrdenCompra_3 varchar(100), CampoLibreOCI_CC varchar(100))
+IF OBJECT_ID('MFN_ORDENCOMPRA_DESTINOS') IS NULL CREATE TABLE MFN_ORDENCOMPRA_DESTINOS (Id int IDENTITY(1,1) PRIMARY KEY, OD_IdOrdenCompraCaptura int, OD_IdUsuarioOrdenesCompraAutorizadas int, OD_CampoLibre_1 varchar(100), OD_CampoLibre_2 varchar(100), OD_CampoLibre_3 varchar(100))
+IF OBJECT_ID('MF_Proveedor') IS NULL CREATE TABLE MF_Proveedor (PROVEEDOR varchar(30) PRIMARY KEY, NOMBRE varchar(150))
+IF OBJECT_ID('MFN_ORDENCOMPRA_TIPOS') IS NULL CREATE TABLE MFN_ORDENCOMPRA_TIPOS (IdCatTipoOrdenCompra int PRIMARY KEY, CatTipoOrdenCompraDesc varchar(100))
+IF OBJECT_ID('MFN_ORDENCOMPRA_IMPORTANTE') IS NULL CREATE TABLE MFN_ORDENCOMPRA_IMPORTANTE (CatImportanteId int PRIMARY KEY, CatImportanteDesc varchar(100))
+IF OBJECT_ID('CatUsuario') IS NULL CREATE TABLE CatUsuario (idUsuario int PRIMARY KEY, NOMBRE varchar(150))
+IF OBJECT_ID('MFN_ORDENCOMPRA_CONDICIONES') IS NULL CREATE TABLE MFN_ORDENCOMPRA_CONDICIONES (CatCondicionesId int PRIMARY KEY, CatCondicionesDesc varchar(100))
+IF OBJECT_ID('MFN_ORDENCOMPRA_CUENTAS') IS NULL CREATE TABLE MFN_ORDENCOMPRA_CUENTAS (CatCuentasId int PRIMARY KEY, CatCuentasDesc varchar(100))
+IF OBJECT_ID('MF_PROYECTO') IS NULL CREATE TABLE MF_PROYECTO (NUMERO varchar(30) PRIMARY KEY, NOMBRE varchar(150))
+IF OBJECT_ID('MF_SAT_c_Moneda') IS NULL CREATE TABLE MF_SAT_c_Moneda (IdTipoMoneda int PRIMARY KEY, Clave varchar(5), Descripcion varchar(50), c_Moneda varchar(5), t_TipoCambio varchar(20))
+IF NOT EXISTS (SELECT * FROM MF_SAT_c_Moneda WHERE IdTipoMoneda = 1) INSERT INTO MF_SAT_c_Moneda (IdTipoMoneda, Clave, Descripcion, c_Moneda, t_TipoCambio) VALUES (1, 'MXN', 'Peso mexicano', 'MXN', '1')
+IF OBJECT_ID('Usuarios_Roles_MF') IS NULL CREATE TABLE Usuarios_Roles_MF (Id_Usr int PRIMARY KEY, Rol varchar(50))
+IF OBJECT_ID('To_Verificar_Permiso') IS NULL CREATE TABLE To_Verificar_Permiso (Usuario int PRIMARY KEY, Numero_Solicitante varchar(200))
+-- Filtro por proyecto (frmConsultaPaginado) y búsqueda de solicitudes (FrmBuscarSolicitud)
+IF OBJECT_ID('PROYECTOS') IS NULL CREATE TABLE PROYECTOS (IDPROYECTO int IDENTITY(1,1) PRIMARY KEY, CODIGO varchar(30), NOMBRE varchar(150), VALIDAR bit DEFAULT 0, tienePresupuesto bit DEFAULT 0, CERRADO bit DEFAULT 0)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'VALIDAR' AND object_id = OBJECT_ID('PROYECTOS')) ALTER TABLE PROYECTOS ADD VALIDAR bit DEFAULT 0
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'tienePresupuesto' AND object_id = OBJECT_ID('PROYECTOS')) ALTER TABLE PROYECTOS ADD tienePresupuesto bit DEFAULT 0
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CERRADO' AND object_id = OBJECT_ID('PROYECTOS')) ALTER TABLE PROYECTOS ADD CERRADO bit DEFAULT 0
+IF OBJECT_ID('Documento') IS NULL CREATE TABLE Documento (IDDocumento int IDENTITY(1,1) PRIMARY KEY, IDTipoDoc int, Fecha datetime DEFAULT GETDATE(), IDUsuario int, Comentario varchar(300) DEFAULT '', Total money DEFAULT 0)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDTipoDoc' AND object_id = OBJECT_ID('Documento')) ALTER TABLE Documento ADD IDTipoDoc int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Comentario' AND object_id = OBJECT_ID('Documento')) ALTER TABLE Documento ADD Comentario varchar(300) DEFAULT ''
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Total' AND object_id = OBJECT_ID('Documento')) ALTER TABLE Documento ADD Total money DEFAULT 0
 -- ==== fin [menu] ====
 
 -- ==== Solicitudes [solicitudes] ====

@@ -176,6 +176,7 @@ namespace Sistema_Presupuesto
                         consultaSQL.AppendLine("   END) as PrioridadOCPA, ");
                         consultaSQL.AppendLine("  AutorizarOC.Estatus_OC as Orden, ");
                         consultaSQL.AppendLine("  AutorizarOC.Observaciones as Observaciones ");
+                        consultaSQL.AppendLine("  , AutorizarOC.ID_Usuario, AutorizarOC.ID_Proyecto AS cantidadProyID, Monto_Total_Total AS Total, AutorizarOC.Conimptos, AutorizarOC.factor, AutorizarOC.IdCotizacion, AutorizarOC.Codigo_Proveedor AS idProveedor, AutorizarOC.EmpresaGASFECOM, AutorizarOC.DigitoVerificador ");
 
                         consultaSQL.AppendLine("  FROM [dbo].[To_Autorizacion_OrdenCompra] as AutorizarOC ");
                         consultaSQL.AppendLine("   left join Sis_Categorias as Solicitudes ON  ");

@@ -157,7 +157,7 @@ namespace Sistema_Presupuesto
                 if (this.chkOCAut.CheckState == CheckState.Checked)
                 {
                     // Mis ordenes...
-                    textSearch = $"Con_usuario = {this.idUsuario}";
+                    textSearch = $"IDUSUARIO = {this.idUsuario}";
                 }
 
                 if (this.chkFParciales.CheckState == CheckState.Checked)
@@ -560,7 +560,7 @@ namespace Sistema_Presupuesto
                         {
                             strSelect.Clear();
                             strSelect.AppendLine("SELECT distinct ");
-                            strSelect.AppendLine("LC.Id_solicitud, ");
+                            strSelect.AppendLine("LC.Id_solicitud, LC.Id_solicitante, ");
                             strSelect.AppendLine("CONVERT(CHAR(11),LC.FechaHora_sol,106) AS FechaHora_sol, ");
                             strSelect.AppendLine("LC.FolioPresupuesto, ");
                             strSelect.AppendLine("LC.Con_transfAlmacen, ");
