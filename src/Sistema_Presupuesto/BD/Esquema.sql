@@ -103,6 +103,9 @@ IF OBJECT_ID('Documento') IS NULL CREATE TABLE Documento (IDDocumento int IDENTI
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDTipoDoc' AND object_id = OBJECT_ID('Documento')) ALTER TABLE Documento ADD IDTipoDoc int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Comentario' AND object_id = OBJECT_ID('Documento')) ALTER TABLE Documento ADD Comentario varchar(300) DEFAULT ''
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Total' AND object_id = OBJECT_ID('Documento')) ALTER TABLE Documento ADD Total money DEFAULT 0
+-- Opciones del menú: permisos de las ventanas y configuraciones avanzadas
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IdPermiso' AND object_id = OBJECT_ID('GralPermisoUsuario')) ALTER TABLE GralPermisoUsuario ADD IdPermiso int
+IF OBJECT_ID('CON_SP_ConfigAvanzados') IS NULL CREATE TABLE CON_SP_ConfigAvanzados (Con_usuario int PRIMARY KEY, resultado varchar(100) DEFAULT 'S|S|S|S|S|S|S|S|S')
 -- ==== fin [menu] ====
 
 -- ==== Solicitudes [solicitudes] ====

@@ -156,7 +156,7 @@ namespace Sistema_Presupuesto
             // Se crea una nueva instancia del form frmUsuarios 
             frmUsuarios frmUsuarios = new frmUsuarios(empresa, "",idUsuario,formatoFecha);
             conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
-            dt =objFunciones.getSelectQueryBusquedaGrid("GralPermisoUsuario", "GralPermisos.Descripcion + '|' + CAST(GralPermisoUsuario.NuevoActivo as varchar(1)) + '|' + CAST(GralPermisoUsuario.BorrarActivo AS varchar(1)) + '|' + CAST(GralPermisoUsuario.CambiosActivo as varchar(1)) + '|' + CAST(GralPermisoUsuario.ImprimirActivo as varchar(1)) AS Permiso", "GralPermisoUsuario.IdUsuario = " + idUsuario.ToString(), conexion);
+            dt =objFunciones.getSelectQueryBusquedaGrid("GralPermisoUsuario INNER JOIN GralPermisos ON GralPermisos.IdPermiso = GralPermisoUsuario.IdPermiso", "GralPermisos.Descripcion + '|' + CAST(GralPermisoUsuario.NuevoActivo as varchar(1)) + '|' + CAST(GralPermisoUsuario.BorrarActivo AS varchar(1)) + '|' + CAST(GralPermisoUsuario.CambiosActivo as varchar(1)) + '|' + CAST(GralPermisoUsuario.ImprimirActivo as varchar(1)) AS Permiso", "GralPermisoUsuario.IdUsuario = " + idUsuario.ToString(), conexion);
             objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
             string[] arr;
             arr = dt.Rows[0][0].ToString().Split('|');
@@ -443,7 +443,7 @@ namespace Sistema_Presupuesto
         {
             frmMontos frmConsultaSolicitudes = new frmMontos(empresa);
             conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
-            dt = objFunciones.getSelectQueryBusquedaGrid("GralPermisoUsuario", "GralPermisos.Descripcion + '|' + CAST(GralPermisoUsuario.NuevoActivo as varchar(1)) + '|' + CAST(GralPermisoUsuario.BorrarActivo AS varchar(1)) + '|' + CAST(GralPermisoUsuario.CambiosActivo as varchar(1)) + '|' + CAST(GralPermisoUsuario.ImprimirActivo as varchar(1)) AS Permiso", "GralPermisoUsuario.IdUsuario = " + idUsuario.ToString(), conexion);
+            dt = objFunciones.getSelectQueryBusquedaGrid("GralPermisoUsuario INNER JOIN GralPermisos ON GralPermisos.IdPermiso = GralPermisoUsuario.IdPermiso", "GralPermisos.Descripcion + '|' + CAST(GralPermisoUsuario.NuevoActivo as varchar(1)) + '|' + CAST(GralPermisoUsuario.BorrarActivo AS varchar(1)) + '|' + CAST(GralPermisoUsuario.CambiosActivo as varchar(1)) + '|' + CAST(GralPermisoUsuario.ImprimirActivo as varchar(1)) AS Permiso", "GralPermisoUsuario.IdUsuario = " + idUsuario.ToString(), conexion);
             objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
             string[] arr;
             arr = dt.Rows[0][0].ToString().Split('|');
