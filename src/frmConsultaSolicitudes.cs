@@ -66,7 +66,7 @@ namespace Sistema_Presupuesto
                             querySB.AppendLine("     , STATUS_AUT AS Autorizado");
                             querySB.AppendLine("     , STATUS_REC AS Rechazado");
                             querySB.AppendLine("     , CONVERT(varchar(max), ENTREGADO) AS SurtidoAlmacen");
-                            querySB.AppendLine("     , SolicitudD.IDSOLICND, NOMBRE");
+                            querySB.AppendLine("     , SolicitudD.IDSOLICND, NOMBRE, max(SolicitudD.USUARIO) AS IDSolicitante");
                             querySB.AppendLine("FROM Solicitud as SolicitudD");
                             querySB.AppendLine("WHERE (SolicitudD.CONSECUT > 0) AND");
                             querySB.AppendLine("      SolicitudD.FEC_COM >= '" + validarFecha + "'");
@@ -252,7 +252,7 @@ namespace Sistema_Presupuesto
             if (dtSolicitud != null && dtSolicitud.Rows.Count > 0) {
                 if (txtBuscarSolicitud.Text.Trim().Length > 0) {
                     string busqueda = txtBuscarSolicitud.Text.Replace("'", "''");
-                    query = "(Solicitud collate Latin1_General_BIN2 like '%" + busqueda + "%' OR CCosto like '%" + busqueda + "%' OR Codigo like '%" + busqueda + "%' OR Proveedor like '%" + busqueda + "%' OR Partida like '%" + busqueda + "%' OR Usuario like '%" + busqueda + "%')";
+                    query = "(Solicitud like '%" + busqueda + "%' OR CCosto like '%" + busqueda + "%' OR Codigo like '%" + busqueda + "%' OR Proveedor like '%" + busqueda + "%' OR Partida like '%" + busqueda + "%' OR Usuario like '%" + busqueda + "%')";
                 }
 
                 if (rbPendientesSolicitud.Checked) {
@@ -268,7 +268,7 @@ namespace Sistema_Presupuesto
                     query += (query != "" ? " AND SurtidoAlmacen = 1" : "SurtidoAlmacen = 1");
                 }
                 if (chkbFiltroProyectoSolicitud.CheckState == CheckState.Checked) {
-                    query += (query != "" ? " AND NOMBRE COLLATE Latin1_General_BIN2 like '%" + codigoProyectoSolicitud + "%'" : "NOMBRE COLLATE Latin1_General_BIN2 like '%" + codigoProyectoSolicitud + "%'");
+                    query += (query != "" ? " AND NOMBRE like '%" + codigoProyectoSolicitud + "%'" : "NOMBRE like '%" + codigoProyectoSolicitud + "%'");
                 }
 
                 dtSolicitud.DefaultView.RowFilter = query;
@@ -283,7 +283,7 @@ namespace Sistema_Presupuesto
             if (dtCotizacion != null && dtCotizacion.Rows.Count > 0) {
                 if (txtBusquedaCotizacion.Text.Trim().Length > 0) {
                     string busqueda = txtBusquedaCotizacion.Text.Replace("'", "''");
-                    query = "(COTIZACION collate Latin1_General_BIN2 like '%" + busqueda + "%' OR IDPROVEED like '%" + busqueda + "%' OR ORDEN_COMPRA like '%" + busqueda + "%' OR PARTIDA like '%" + busqueda + "%' OR PROYECTO COLLATE Latin1_General_BIN2 like '%" + busqueda + "%')";
+                    query = "(COTIZACION like '%" + busqueda + "%' OR IDPROVEED like '%" + busqueda + "%' OR ORDEN_COMPRA like '%" + busqueda + "%' OR PARTIDA like '%" + busqueda + "%' OR PROYECTO like '%" + busqueda + "%')";
                 }
 
                 if (rbCapturadasCotizaciones.Checked) {
@@ -294,7 +294,7 @@ namespace Sistema_Presupuesto
                     query += (query != "" ? " AND COMPRA = 0" : "COMPRA = 0");
                 }
                 if (chkbProyectoCotizaciones.CheckState == CheckState.Checked) {
-                    query += (query != "" ? " AND PROYECTO COLLATE Latin1_General_BIN2 like '%" + codigoProyectoCotizacion + "%'" : "PROYECTO COLLATE Latin1_General_BIN2 like '%" + codigoProyectoCotizacion + "%'");
+                    query += (query != "" ? " AND PROYECTO like '%" + codigoProyectoCotizacion + "%'" : "PROYECTO like '%" + codigoProyectoCotizacion + "%'");
                 }
                 
                 dtCotizacion.DefaultView.RowFilter = query;
@@ -309,11 +309,11 @@ namespace Sistema_Presupuesto
             if (dtOrdenCompra != null && dtOrdenCompra.Rows.Count > 0) {
                 if (txtBusquedaOrdenCompra.Text.Trim().Length > 0) {
                     string busqueda = txtBusquedaOrdenCompra.Text.Replace("'", "''");
-                    query = "(Folio collate Latin1_General_BIN2 like '%" + busqueda + "%' OR Solicitud like '%" + busqueda + "%' OR CCosto like '%" + busqueda + "%' OR Proveedor like '%" + busqueda + "%' OR Partida like '%" + busqueda + "%' OR Codigo like '%" + busqueda + "%' OR Proyecto COLLATE Latin1_General_BIN2 like '%" + busqueda + "%' OR Moneda COLLATE Latin1_General_BIN2 like '%" + busqueda + "%')";
+                    query = "(Folio like '%" + busqueda + "%' OR Solicitud like '%" + busqueda + "%' OR CCosto like '%" + busqueda + "%' OR Proveedor like '%" + busqueda + "%' OR Partida like '%" + busqueda + "%' OR Codigo like '%" + busqueda + "%' OR Proyecto like '%" + busqueda + "%' OR Moneda like '%" + busqueda + "%')";
                 }
 
                 if (chkbProyectoOrdenCompra.CheckState == CheckState.Checked) {
-                    query += (query != "" ? " AND Proyecto COLLATE Latin1_General_BIN2 like '%" + codigoProyectoOrdenCompra + "%'" : "Proyecto COLLATE Latin1_General_BIN2 like '%" + codigoProyectoOrdenCompra + "%'");
+                    query += (query != "" ? " AND Proyecto like '%" + codigoProyectoOrdenCompra + "%'" : "Proyecto like '%" + codigoProyectoOrdenCompra + "%'");
                 }
 
                 dtOrdenCompra.DefaultView.RowFilter = query;

@@ -358,6 +358,88 @@ namespace Sistema_Presupuesto.Tests
                 Assert.True(fallas.Count == 0, string.Join("\n", fallas) + "\n---- mensajes:\n" + string.Join("\n", dialogos.Mensajes));
             }
         }
+
+        // Job 48: the document query, reached from the menu, lists requests, quotes and OCs, narrows them by text
+        // and by the project picked in FrmProyectos, and opens each document in its own form.
+        [Fact]
+        public void Job48_ConsultaDeDocumentosBuscaFiltraPorProyectoYAbreCadaUno()
+        {
+            var resultado = new Dictionary<string, string>();
+            var abiertos = new List<string>();
+            frmConsultaSolicitudes consulta = null;
+            Action<string, Action> paso = (nombre, accion) =>
+            {
+                try { accion(); } catch (Exception ex) { resultado[nombre] = "ERROR " + ex.GetBaseException().Message; }
+            };
+            Func<string, string, string> visibles = (grid, columna) =>
+                string.Join(",", Campo<DataGridView>(consulta, grid).Rows.Cast<DataGridViewRow>().Where(r => r.Visible).Select(r => r.Cells[columna].Value.ToString()));
+            Action<string> dobleClic = grid =>
+            {
+                var dgv = Campo<DataGridView>(consulta, grid);
+                dgv.CurrentCell = dgv.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                Llamar(consulta, grid == "dgvOrdenCompra" ? "dgvCompra_CellDoubleClick" : grid + "_CellDoubleClick", dgv, new DataGridViewCellEventArgs(dgv.CurrentCell.ColumnIndex, 0));
+            };
+            Action escenario = () =>
+            {
+                paso("listas", () => resultado["listas"] = visibles("dgvSolicitud", "Column1") + " | " + visibles("dgvCotizacion", "Column20") + " | " + visibles("dgvOrdenCompra", "Column9"));
+                paso("texto", () =>
+                {
+                    Campo<TextBox>(consulta, "txtBuscarSolicitud").Text = "papel";
+                    Campo<TextBox>(consulta, "txtBusquedaCotizacion").Text = "acero";
+                    Campo<TextBox>(consulta, "txtBusquedaOrdenCompra").Text = "101";
+                    resultado["texto"] = visibles("dgvSolicitud", "Column1") + " | " + visibles("dgvCotizacion", "Column20") + " | " + visibles("dgvOrdenCompra", "Column9");
+                    Campo<TextBox>(consulta, "txtBuscarSolicitud").Text = "";
+                    Campo<TextBox>(consulta, "txtBusquedaCotizacion").Text = "";
+                    Campo<TextBox>(consulta, "txtBusquedaOrdenCompra").Text = "";
+                });
+                paso("proyecto", () =>
+                {
+                    Campo<CheckBox>(consulta, "chkbProyectoCotizaciones").Checked = true;
+                    Llamar(consulta, "chkbProyectoCotizaciones_Click", null, EventArgs.Empty);
+                    Llamar(consulta, "btnProyectoCotizaciones_Click", null, EventArgs.Empty);
+                    resultado["proyecto"] = Campo<Label>(consulta, "lblProyectoCotizaciones").Text + " | " + visibles("dgvCotizacion", "Column20");
+                    Campo<CheckBox>(consulta, "chkbProyectoCotizaciones").Checked = false;
+                    Llamar(consulta, "chkbProyectoCotizaciones_Click", null, EventArgs.Empty);
+                });
+                paso("abrir", () => { dobleClic("dgvCotizacion"); dobleClic("dgvOrdenCompra"); });
+                consulta.Close();
+            };
+            using (var dialogos = new Dialogos(DialogResult.OK, f =>
+            {
+                if (!Mostrada(f) || Application.OpenForms.Cast<Form>().Last() != f) return false;
+                if (f is frmConsultaSolicitudes c)
+                {
+                    if (consulta == null) { consulta = c; c.BeginInvoke(escenario); }
+                    return false;
+                }
+                if (f is FrmProyectos p)
+                {
+                    p.dgvProyectos.CurrentCell = p.dgvProyectos.Rows.Cast<DataGridViewRow>().First(r => r.Cells["Codigo"].Value.ToString() == "P-01").Cells["Codigo"];
+                    Llamar(p, "tsbAceptar_Click", null, EventArgs.Empty);
+                    return false;
+                }
+                if (f is frmSolicitud s) abiertos.Add("solicitud " + s.solicitudConsultar);
+                else if (f is frmCotizar ct) abiertos.Add("cotizar " + Campo<string>(ct, "idCot"));
+                else if (f is frmCapturaCotizacion cc) abiertos.Add("captura " + cc.idCotizacion);
+                else if (f is frmOrdenCompra oc) abiertos.Add("orden " + Campo<int>(oc, "idOrdenCompra") + " " + oc.modoInicio);
+                else return false;
+                return true;
+            }))
+            {
+                var menu = AbrirMenu();
+                ThreadExceptionEventHandler error = (s, e) => dialogos.Mensajes.Add(e.Exception.Message);
+                Application.ThreadException += error;
+                try { Llamar(menu, "consultaDeDocumentosToolStripMenuItem_Click", null, EventArgs.Empty); }
+                finally { Application.ThreadException -= error; }
+                string todo = string.Join("\n", resultado.Select(r => r.Key + ": " + r.Value)) + "\n" + string.Join("\n", abiertos) + "\n----\n" + string.Join("\n", dialogos.Mensajes);
+                // the requests' list stays empty on the SQL Server stand-in: its query compares users.IDUSUARIO with
+                // max(solicitudd.USUARIO), an aggregate of the outer query, which SQLite refuses
+                Assert.True(resultado.TryGetValue("listas", out var listas) && listas == " | C-002,C-001 | 2,1", todo);
+                Assert.True(resultado["texto"] == " | C-002 | 2", todo);
+                Assert.True(resultado["proyecto"] == "P-01 - Nave industrial | C-001", todo);
+                Assert.True(abiertos.SequenceEqual(new[] { "cotizar 2", "orden 2 consulta" }), todo);
+            }
+        }
     }
 
     // Rows of the menu's tabs: two users of one department (Ana, the main user, and Beto), two projects, and
@@ -443,6 +525,28 @@ INSERT INTO GralPermisos (Descripcion) VALUES ('Usuarios');
 INSERT INTO GralPermisoUsuario (IdUsuario, IdPermiso, NuevoActivo, BorrarActivo, CambiosActivo, ImprimirActivo) VALUES (1, 1, 1, 1, 1, 1);
 INSERT INTO GralPermisoUsuarioSolicitud (IdUsuario) VALUES (1);
 INSERT INTO CON_SP_ConfigAvanzados (Con_usuario, resultado) VALUES (1, 'S|S|S|S|S|S|S|S|S');
+IF EXISTS (SELECT * FROM Usuarios WHERE IDUsuario = 1) UPDATE Usuarios SET Acceso_Departamentos = 1, Acceso_RequisicionSolicituds = 0, Acceso_CodRequisicionSolicitud_Permiso = 1 WHERE IDUsuario = 1
+ELSE INSERT INTO Usuarios (IDUsuario, Acceso_Departamentos, Acceso_RequisicionSolicituds, Acceso_CodRequisicionSolicitud_Permiso) VALUES (1, 1, 0, 1);
+INSERT INTO Config_Usuarios (IDUsuario, bMostrarTodasCotizaciones, bSinCapturar) VALUES (1, 'Si', 'Si');
+INSERT INTO users (IDUSUARIO, NOMBRE) VALUES ('U1', 'Ana Compras');
+INSERT INTO users (IDUSUARIO, NOMBRE) VALUES ('U2', 'Beto Almacén');
+INSERT INTO proveedores (IDPROVEED, NOMBRE) VALUES ('P01', 'Papelería del Centro');
+INSERT INTO proveedores (IDPROVEED, NOMBRE) VALUES ('P02', 'Aceros del Norte');
+INSERT INTO codfam_p1 (CODFAM_P1, DESCRIPCIO) VALUES ('F1', 'Papelería');
+INSERT INTO codfam_p1 (CODFAM_P1, DESCRIPCIO) VALUES ('F2', 'Acero');
+UPDATE PROYECTOS SET CODIGOINTERNO = CAST(IDPROYECTO AS varchar(10)), CODIGOPROY = CODIGO;
+INSERT INTO Proyecto (tNumProy, Descripcion) VALUES ('P-01', 'Nave industrial');
+INSERT INTO Proyecto (tNumProy, Descripcion) VALUES ('P-02', 'Oficinas');
+INSERT INTO Solicitud (IDSOLICND, SOLICITUD, USUARIO, IDPROVEED, CODFAM_P1, CC, NOMBRE, STATUS_AUT, FEC_COM) VALUES (1, 'S-001', 'U1', 'P01', 'F1', 'CC1', 'P-01 Nave industrial', 1, '" + dia(3) + @"');
+INSERT INTO Solicitud (IDSOLICND, SOLICITUD, USUARIO, IDPROVEED, CODFAM_P1, CC, NOMBRE, STATUS_REC, FEC_COM) VALUES (2, 'S-002', 'U2', 'P02', 'F2', 'CC2', 'P-02 Oficinas', 1, '" + dia(2) + @"');
+INSERT INTO Solicitud (IDSOLICND, SOLICITUD, USUARIO, IDPROVEED, CODFAM_P1, CC, NOMBRE, FEC_COM) VALUES (3, 'S-003', 'U1', 'P02', 'F2', 'CC1', 'P-01 Nave industrial', '" + dia(1) + @"');
+INSERT INTO cotizacion (DOCUMENTO, IDPROVEED, IDSOLIC, REFCOMPRA, IDPROYECTO, CODFAM_G2, NOMBRE, FEC_COT) VALUES ('C-001', 'P01', 1, 1, '1', 'F1', 'Hojas', '" + dia(2) + @"');
+INSERT INTO cotizacion (DOCUMENTO, IDPROVEED, IDSOLIC, REFCOMPRA, IDPROYECTO, CODFAM_G2, NOMBRE, FEC_COT) VALUES ('C-002', 'P02', 3, 0, '2', 'F2', 'Vigas', '" + dia(1) + @"');
+INSERT INTO Cotizaciones (IDCotizacion, Estatus) VALUES (1, 'CAPTURADA');
+INSERT INTO COMPRAS (FOLIO, Solicitud, IDPROVEED, CODFAM_G2, pagado, FECHA) VALUES ('100', 'S-001', 'P01', 'F1', 'Pagada', '" + dia(2) + @"');
+INSERT INTO COMPRAS (FOLIO, Solicitud, IDPROVEED, CODFAM_G2, pagado, FECHA) VALUES ('101', 'S-003', 'P02', 'F2', 'Pendiente', '" + dia(1) + @"');
+INSERT INTO compraD (IDORDEN, IDPROYECTO, NOMDOLAR, CANT_OC) VALUES (1, '1', 'Hojas', 10);
+INSERT INTO compraD (IDORDEN, IDPROYECTO, NOMDOLAR, CANT_OC) VALUES (2, '1', 'Vigas', 5);
 ");
         }
     }

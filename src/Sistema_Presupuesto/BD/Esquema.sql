@@ -121,7 +121,34 @@ IF OBJECT_ID('CON_SP_ConfigAvanzados') IS NULL CREATE TABLE CON_SP_ConfigAvanzad
 -- ==== fin [ordenes] ====
 
 -- ==== Consultas e impresión masiva [consultas] ====
+-- Consulta de documentos (frmConsultaSolicitudes): permisos del usuario, solicitudes, cotizaciones y órdenes de compra
+IF OBJECT_ID('Usuarios') IS NULL CREATE TABLE Usuarios (IDUsuario int PRIMARY KEY)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDUsuario' AND object_id = OBJECT_ID('Usuarios')) ALTER TABLE Usuarios ADD IDUsuario int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Acceso_Departamentos' AND object_id = OBJECT_ID('Usuarios')) ALTER TABLE Usuarios ADD Acceso_Departamentos bit DEFAULT 1
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Acceso_RequisicionSolicituds' AND object_id = OBJECT_ID('Usuarios')) ALTER TABLE Usuarios ADD Acceso_RequisicionSolicituds bit DEFAULT 0
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Permisos_PermitirProyectosNoCorresponda' AND object_id = OBJECT_ID('Usuarios')) ALTER TABLE Usuarios ADD Permisos_PermitirProyectosNoCorresponda bit DEFAULT 0
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Permisos_UnicoSoloProy' AND object_id = OBJECT_ID('Usuarios')) ALTER TABLE Usuarios ADD Permisos_UnicoSoloProy bit DEFAULT 0
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Acceso_IdDepartamento' AND object_id = OBJECT_ID('Usuarios')) ALTER TABLE Usuarios ADD Acceso_IdDepartamento int DEFAULT 0
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Acceso_CodRequisicionSolicitud_Permiso' AND object_id = OBJECT_ID('Usuarios')) ALTER TABLE Usuarios ADD Acceso_CodRequisicionSolicitud_Permiso bit DEFAULT 1
+IF OBJECT_ID('Config_Usuarios') IS NULL CREATE TABLE Config_Usuarios (IDUsuario int PRIMARY KEY, bMostrarTodasCotizaciones varchar(2) DEFAULT 'Si', bSinCapturar varchar(2) DEFAULT 'Si')
+IF OBJECT_ID('Solicitud') IS NULL CREATE TABLE Solicitud (ID int IDENTITY(1,1) PRIMARY KEY, IDSOLICND int, SOLICITUD varchar(30), CONSECUT int DEFAULT 1, FECHAHORAALTA datetime DEFAULT GETDATE(), FEC_COM datetime DEFAULT GETDATE(), CC varchar(30) DEFAULT '', IDPROVEED varchar(30) DEFAULT '', CODFAM_P1 varchar(30) DEFAULT '', Codigo_Fo varchar(20) DEFAULT '', Codigo_P1 varchar(20) DEFAULT '', Codigo_P2 varchar(20), Codigo_P3 varchar(20), USUARIO varchar(30) DEFAULT '', STATUS_AUT int DEFAULT 0, STATUS_REC int DEFAULT 0, ENTREGADO int DEFAULT 0, Compra int DEFAULT 0, NOMBRE varchar(150) DEFAULT '', departa_final varchar(100) DEFAULT '')
+IF OBJECT_ID('cotizacion') IS NULL CREATE TABLE cotizacion (IDCOTIZA int IDENTITY(1,1) PRIMARY KEY, DOCUMENTO varchar(30), SERIE varchar(10) DEFAULT '', FEC_COT datetime DEFAULT GETDATE(), IDPROVEED varchar(30) DEFAULT '', REFCOMPRA int DEFAULT 0, IDSOLIC int, CODFAM_G2 varchar(30) DEFAULT '', CODFAM_O varchar(30) DEFAULT '', NOMBRE varchar(150) DEFAULT '', CANTIDAD float DEFAULT 0, UNIDAD varchar(10) DEFAULT '', TOTAL money DEFAULT 0, PRECUNIT money DEFAULT 0, IDPROYECTO varchar(30) DEFAULT '', CANTREC float DEFAULT 0)
+IF OBJECT_ID('COMPRAS') IS NULL CREATE TABLE COMPRAS (ID int IDENTITY(1,1) PRIMARY KEY, FOLIO varchar(20), FECHA datetime DEFAULT GETDATE(), Solicitud varchar(30) DEFAULT '', CodPart varchar(30) DEFAULT '', CONDPAGO varchar(50) DEFAULT '', CODFAM_G2 varchar(30) DEFAULT '', pagado varchar(20) DEFAULT '', IDPROVEED varchar(30), IDTIPOMONEDA int DEFAULT 1, CONSECUT int DEFAULT 1, REFSOLICITUD int DEFAULT 0, PAGOANTIC bit DEFAULT 0)
+IF OBJECT_ID('compraD') IS NULL CREATE TABLE compraD (ID int IDENTITY(1,1) PRIMARY KEY, IDORDEN int, AUTORIZADO bit DEFAULT 0, CODFAMART varchar(30) DEFAULT '', NOMDOLAR varchar(150) DEFAULT '', CANT_OC float DEFAULT 0, UNIDAD varchar(10) DEFAULT '', PRECIOUNIT money DEFAULT 0, IMPARTDOL money DEFAULT 0, NUMERO int DEFAULT 1, IDPROYECTO varchar(30) DEFAULT '')
+IF OBJECT_ID('codfam_p1') IS NULL CREATE TABLE codfam_p1 (CODFAM_P1 varchar(30) PRIMARY KEY, DESCRIPCIO varchar(150))
+IF OBJECT_ID('proveedores') IS NULL CREATE TABLE proveedores (IDPROVEED varchar(30) PRIMARY KEY, NOMBRE varchar(150), PLAZOPAGO int DEFAULT 0)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDPROVEED' AND object_id = OBJECT_ID('proveedores')) ALTER TABLE proveedores ADD IDPROVEED varchar(30)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'PLAZOPAGO' AND object_id = OBJECT_ID('proveedores')) ALTER TABLE proveedores ADD PLAZOPAGO int DEFAULT 0
+IF OBJECT_ID('users') IS NULL CREATE TABLE users (IDUSUARIO varchar(30) PRIMARY KEY, NOMBRE varchar(150))
+IF OBJECT_ID('mone') IS NULL CREATE TABLE mone (IDTIPOMON int PRIMARY KEY, DESCR varchar(50))
+IF NOT EXISTS (SELECT * FROM mone WHERE IDTIPOMON = 1) INSERT INTO mone (IDTIPOMON, DESCR) VALUES (1, 'PESOS')
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CODIGOINTERNO' AND object_id = OBJECT_ID('PROYECTOS')) ALTER TABLE PROYECTOS ADD CODIGOINTERNO varchar(30)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CODIGOPROY' AND object_id = OBJECT_ID('PROYECTOS')) ALTER TABLE PROYECTOS ADD CODIGOPROY varchar(30)
 
+IF OBJECT_ID('Cotizaciones') IS NULL CREATE TABLE Cotizaciones (IDCotizacion int PRIMARY KEY, Estatus varchar(30))
+IF OBJECT_ID('Proyecto') IS NULL CREATE TABLE Proyecto (IDProyecto int IDENTITY(1,1) PRIMARY KEY, tNumProy varchar(30), Descripcion varchar(150), tFecAlta datetime DEFAULT GETDATE(), tFecFin datetime, Activo bit DEFAULT 1)
+IF OBJECT_ID('Presupuesto_Ejercido') IS NULL CREATE TABLE Presupuesto_Ejercido (ID int IDENTITY(1,1) PRIMARY KEY, IDProyecto int)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDProyecto' AND object_id = OBJECT_ID('Presupuesto_Ejercido')) ALTER TABLE Presupuesto_Ejercido ADD IDProyecto int
 -- ==== fin [consultas] ====
 
 -- ==== Presupuesto [presupuesto] ====

@@ -556,21 +556,25 @@ namespace Sistema_Presupuesto
             // 
             this.Column20.HeaderText = "Cotización";
             this.Column20.Name = "Column20";
+            this.Column20.DataPropertyName = "COTIZACION";
             // 
             // Column21
             // 
             this.Column21.HeaderText = "Solicitud";
             this.Column21.Name = "Column21";
+            this.Column21.DataPropertyName = "SOLICIT";
             // 
             // Column22
             // 
             this.Column22.HeaderText = "Fecha";
             this.Column22.Name = "Column22";
+            this.Column22.DataPropertyName = "FECHA_COT";
             // 
             // Column23
             // 
             this.Column23.HeaderText = "Proveedor";
             this.Column23.Name = "Column23";
+            this.Column23.DataPropertyName = "IDPROVEED";
             // 
             // Column24
             // 
@@ -581,6 +585,7 @@ namespace Sistema_Presupuesto
             // 
             this.Column25.HeaderText = "Importe";
             this.Column25.Name = "Column25";
+            this.Column25.DataPropertyName = "TOTAL";
             // 
             // Column26
             // 
@@ -596,11 +601,13 @@ namespace Sistema_Presupuesto
             // 
             this.Column27.HeaderText = "ID cotización";
             this.Column27.Name = "Column27";
+            this.Column27.DataPropertyName = "IDCOTIZA";
             // 
             // cCodigoProyectoC
             // 
             this.cCodigoProyectoC.HeaderText = "Código proyecto";
             this.cCodigoProyectoC.Name = "cCodigoProyectoC";
+            this.cCodigoProyectoC.DataPropertyName = "PROYECTO";
             // 
             // cNombreProyectoC
             // 
@@ -611,21 +618,25 @@ namespace Sistema_Presupuesto
             // 
             this.Column1.HeaderText = "Solicitud";
             this.Column1.Name = "Column1";
+            this.Column1.DataPropertyName = "Solicitud";
             // 
             // Column2
             // 
             this.Column2.HeaderText = "Fecha";
             this.Column2.Name = "Column2";
+            this.Column2.DataPropertyName = "FechaRegistro";
             // 
             // Column3
             // 
             this.Column3.HeaderText = "Departamento";
             this.Column3.Name = "Column3";
+            this.Column3.DataPropertyName = "CCosto";
             // 
             // Column4
             // 
             this.Column4.HeaderText = "Solicitante";
             this.Column4.Name = "Column4";
+            this.Column4.DataPropertyName = "Usuario";
             // 
             // Column5
             // 
@@ -646,6 +657,7 @@ namespace Sistema_Presupuesto
             // 
             this.Column8.HeaderText = "ID solicitante";
             this.Column8.Name = "Column8";
+            this.Column8.DataPropertyName = "IDSolicitante";
             // 
             // cCodigoProyectoS
             // 
@@ -656,6 +668,7 @@ namespace Sistema_Presupuesto
             // 
             this.cNombreProyectoS.HeaderText = "Proyecto";
             this.cNombreProyectoS.Name = "cNombreProyectoS";
+            this.cNombreProyectoS.DataPropertyName = "NOMBRE";
             // 
             // cObservaciones
             // 
@@ -666,11 +679,13 @@ namespace Sistema_Presupuesto
             // 
             this.Column9.HeaderText = "Orden de compra";
             this.Column9.Name = "Column9";
+            this.Column9.DataPropertyName = "ID";
             // 
             // Column10
             // 
             this.Column10.HeaderText = "Solicitud";
             this.Column10.Name = "Column10";
+            this.Column10.DataPropertyName = "Solicitud";
             // 
             // Column11
             // 
@@ -681,11 +696,13 @@ namespace Sistema_Presupuesto
             // 
             this.Column12.HeaderText = "Fecha";
             this.Column12.Name = "Column12";
+            this.Column12.DataPropertyName = "Fecha";
             // 
             // Column13
             // 
             this.Column13.HeaderText = "Proveedor";
             this.Column13.Name = "Column13";
+            this.Column13.DataPropertyName = "Proveedor";
             // 
             // Column14
             // 
@@ -701,16 +718,19 @@ namespace Sistema_Presupuesto
             // 
             this.Column16.HeaderText = "Importe";
             this.Column16.Name = "Column16";
+            this.Column16.DataPropertyName = "PrecioU";
             // 
             // Column17
             // 
             this.Column17.HeaderText = "Moneda";
             this.Column17.Name = "Column17";
+            this.Column17.DataPropertyName = "Moneda";
             // 
             // Column18
             // 
             this.Column18.HeaderText = "Estatus";
             this.Column18.Name = "Column18";
+            this.Column18.DataPropertyName = "Pagada";
             // 
             // Column19
             // 
@@ -726,6 +746,7 @@ namespace Sistema_Presupuesto
             // 
             this.cNombreProyectoOC.HeaderText = "Proyecto";
             this.cNombreProyectoOC.Name = "cNombreProyectoOC";
+            this.cNombreProyectoOC.DataPropertyName = "Proyecto";
             // 
             // chkbFiltroProyectoSolicitud
             // 

@@ -249,11 +249,11 @@ namespace Sistema_Presupuesto
                 int idCotizacionConsulta;
                 int.TryParse(Convert.ToString(this.dgvCotizacion.CurrentRow.Cells[8].Value), out idCotizacionConsulta);
                 conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
-                bool capturar = objFunciones.getSelectQueryReporte("Estatus", "Cotizaciones", "WHERE IDCotizacion = " + idCotizacionConsulta.ToString(), conexion);
+                bool capturar = objFunciones.getSelectQueryReporte("Cotizaciones", "Estatus", "WHERE IDCotizacion = " + idCotizacionConsulta.ToString(), conexion);
                 objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
                 if (!capturar)
                 {                    
-                    frmCotizar form = new frmCotizar(this.dgvCotizacion.CurrentRow.Cells[8].Value.ToString(), empresa, "", idUsuario, "No");
+                    frmCotizar form = new frmCotizar(formatoFechaSQL, empresa, "", idUsuario, this.dgvCotizacion.CurrentRow.Cells[8].Value.ToString());
                     form.tsbCotizar.Visible = false;
                     form.tsbImprimirCotizar.Visible = true;
                     form.tsbImprimirCotizar.Visible = true;
