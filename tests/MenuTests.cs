@@ -22,9 +22,19 @@ namespace Sistema_Presupuesto.Tests
 
         public void Dispose()
         {
-            foreach (Form forma in Application.OpenForms.Cast<Form>().ToArray())
-                forma.Dispose();
+            foreach (Form forma in Application.OpenForms.Cast<Form>().Concat(vistas).ToArray())
+                if (!forma.IsDisposed)
+                    forma.Dispose();
         }
+
+        // Forms that the handlers show as dialogs and never dispose: disposed here, while the display is still there.
+        readonly List<Form> vistas = new List<Form>();
+
+        Func<Form, bool> Anotar(Func<Form, bool> atender) => f =>
+        {
+            if (!vistas.Contains(f)) vistas.Add(f);
+            return atender(f);
+        };
 
         // As frmAccesoSistema.btnAceptar_Click opens it, with the totals shown and automatic refresh (Aviso={1}, Refresh={1}).
         static frmMenuPrincipal AbrirMenu()
@@ -62,12 +72,12 @@ namespace Sistema_Presupuesto.Tests
         }
 
         // Double-clicks a row and returns the form that the handler opened (closed at once) and the texts shown.
-        static T DobleClic<T>(frmMenuPrincipal menu, string grid, string manejador, int fila, out List<string> mensajes) where T : Form
+        T DobleClic<T>(frmMenuPrincipal menu, string grid, string manejador, int fila, out List<string> mensajes) where T : Form
         {
             var dgv = Campo<DataGridView>(menu, grid);
             dgv.CurrentCell = dgv.Rows[fila].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
             T abierto = null;
-            using (var dialogos = new Dialogos(DialogResult.OK, f => { if (f is T t) { abierto = t; return Mostrada(t) && Application.OpenForms.Cast<Form>().Last() == t; } return false; }))
+            using (var dialogos = new Dialogos(DialogResult.OK, Anotar(f => { if (f is T t) { abierto = t; return Mostrada(t) && Application.OpenForms.Cast<Form>().Last() == t; } return false; })))
             {
                 // an error in the document's own Load is that form's matter: as on Windows, it is reported and the form stays
                 ThreadExceptionEventHandler error = (s, e) => dialogos.Mensajes.Add(e.Exception.Message);
@@ -216,7 +226,7 @@ namespace Sistema_Presupuesto.Tests
         {
             try
             {
-                using (var dialogos = new Dialogos(DialogResult.OK, ElegirProyectoOBuscar))
+                using (var dialogos = new Dialogos(DialogResult.OK, Anotar(ElegirProyectoOBuscar)))
                 {
                     var menu = AbrirMenu();
                     var solAut = Campo<DataGridView>(menu, "dgvSolicitudesAutorizadas");
@@ -326,12 +336,12 @@ namespace Sistema_Presupuesto.Tests
             };
             var abiertas = new List<string>();
             var fallas = new List<string>();
-            using (var dialogos = new Dialogos(DialogResult.Cancel, f =>
+            using (var dialogos = new Dialogos(DialogResult.Cancel, Anotar(f =>
             {
                 if (!Mostrada(f) || Application.OpenForms.Cast<Form>().Last() != f) return false;
                 abiertas.Add(f.GetType().Name);
                 return true;
-            }))
+            })))
             {
                 var menu = AbrirMenu();
                 ThreadExceptionEventHandler error = (s, e) => dialogos.Mensajes.Add(e.Exception.Message);
@@ -404,7 +414,7 @@ namespace Sistema_Presupuesto.Tests
                 paso("abrir", () => { dobleClic("dgvCotizacion"); dobleClic("dgvOrdenCompra"); });
                 consulta.Close();
             };
-            using (var dialogos = new Dialogos(DialogResult.OK, f =>
+            using (var dialogos = new Dialogos(DialogResult.OK, Anotar(f =>
             {
                 if (!Mostrada(f) || Application.OpenForms.Cast<Form>().Last() != f) return false;
                 if (f is frmConsultaSolicitudes c)
@@ -424,7 +434,7 @@ namespace Sistema_Presupuesto.Tests
                 else if (f is frmOrdenCompra oc) abiertos.Add("orden " + Campo<int>(oc, "idOrdenCompra") + " " + oc.modoInicio);
                 else return false;
                 return true;
-            }))
+            })))
             {
                 var menu = AbrirMenu();
                 ThreadExceptionEventHandler error = (s, e) => dialogos.Mensajes.Add(e.Exception.Message);
