@@ -450,6 +450,55 @@ namespace Sistema_Presupuesto.Tests
                 Assert.True(abiertos.SequenceEqual(new[] { "cotizar 2", "orden 2 consulta" }), todo);
             }
         }
+
+        // Job 49: mass printing from the document query: frmFiltroDocs picks the range, each request is printed
+        // through the reporting engine (the stand-in spools a PDF per document).
+        [Fact]
+        public void Job49_ImpresionMasivaDeSolicitudes()
+        {
+            string cola = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "cola_" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("CRYSTAL_SPOOL", cola);
+            // the reporting runtime installed, as the program checks for it
+            Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\SAP BusinessObjects\Crystal Reports for .NET Framework 4.0").Dispose();
+            var pasos = new List<string>();
+            frmConsultaSolicitudes consulta = null;
+            using (var dialogos = new Dialogos(DialogResult.OK, Anotar(f =>
+            {
+                if (!Mostrada(f) || Application.OpenForms.Cast<Form>().Last() != f) return false;
+                if (f is frmConsultaSolicitudes c)
+                {
+                    if (consulta == null)
+                    {
+                        consulta = c;
+                        c.BeginInvoke(new Action(() =>
+                        {
+                            try { c.tcConsulta.SelectedIndex = 0; Llamar(c, "tsbImpMas_Click", null, EventArgs.Empty); }
+                            catch (Exception ex) { pasos.Add("ERROR " + ex.GetBaseException().Message); }
+                            c.Close();
+                        }));
+                    }
+                    return false;
+                }
+                if (f is frmFiltroDocs filtro)
+                {
+                    pasos.Add("filtro");
+                    Campo<CheckBox>(filtro, "chkNum").Checked = true;
+                    Campo<ComboBox>(filtro, "cbDocInicio").SelectedIndex = 0;
+                    Llamar(filtro, "btnAceptar_Click", null, EventArgs.Empty);
+                    return false;
+                }
+                pasos.Add(f.GetType().Name);
+                return true;
+            })))
+            {
+                var menu = AbrirMenu();
+                Llamar(menu, "consultaDeDocumentosToolStripMenuItem_Click", null, EventArgs.Empty);
+                var impresos = System.IO.Directory.Exists(cola) ? System.IO.Directory.GetFiles(cola).Select(System.IO.Path.GetFileName).ToArray() : new string[0];
+                string todo = string.Join(", ", pasos) + "\n" + string.Join("\n", impresos) + "\n----\n" + string.Join("\n", dialogos.Mensajes);
+                Assert.True(impresos.Length == 2 && impresos.All(a => a.StartsWith("Solicitud_DP")), todo);
+                Assert.True(dialogos.Mensajes.Last() == "Impresión terminada.", todo);
+            }
+        }
     }
 
     // Rows of the menu's tabs: two users of one department (Ana, the main user, and Beto), two projects, and
@@ -557,6 +606,14 @@ INSERT INTO COMPRAS (FOLIO, Solicitud, IDPROVEED, CODFAM_G2, pagado, FECHA) VALU
 INSERT INTO COMPRAS (FOLIO, Solicitud, IDPROVEED, CODFAM_G2, pagado, FECHA) VALUES ('101', 'S-003', 'P02', 'F2', 'Pendiente', '" + dia(1) + @"');
 INSERT INTO compraD (IDORDEN, IDPROYECTO, NOMDOLAR, CANT_OC) VALUES (1, '1', 'Hojas', 10);
 INSERT INTO compraD (IDORDEN, IDPROYECTO, NOMDOLAR, CANT_OC) VALUES (2, '1', 'Vigas', 5);
+INSERT INTO qVistaCotizacion (idCotizacion, idGrupo) VALUES (1, 1);
+INSERT INTO qVistaCotizacion (idCotizacion, idGrupo) VALUES (2, 1);
+INSERT INTO Solicitudes (ID_SOLICITUD, TIPODOCUMENTO, ACTIVO) VALUES (1, 'SOLICITUD DP', 1);
+INSERT INTO Solicitudes (ID_SOLICITUD, TIPODOCUMENTO, ACTIVO) VALUES (2, 'SOLICITUD DP', 1);
+INSERT INTO Solicitudes (ID_SOLICITUD, TIPODOCUMENTO, ACTIVO) VALUES (3, 'SOLICITUD DP', 1);
+INSERT INTO TBL_DOCUMENTOS_SOLICITUD_OC (ID_SOLICITUD_CABECERA, DEST_SOL, txt_ObservacionesSolicitud) VALUES (1, 'Planta Norte', 'Material de oficina');
+INSERT INTO TBL_DOCUMENTOS_SOLICITUD_OC (ID_SOLICITUD_CABECERA, DEST_SOL, txt_ObservacionesSolicitud) VALUES (2, 'Planta Sur', 'Acero estructural');
+INSERT INTO TBL_GENERAL_OBSERVACIONES (ID_IDENTIFICACION_SOLICITUD_CABECERA, txt_ObservacionesGenericas) VALUES ('1', 'Entregar en almacén');
 ");
         }
     }

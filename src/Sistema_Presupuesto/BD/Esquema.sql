@@ -149,6 +149,12 @@ IF OBJECT_ID('Cotizaciones') IS NULL CREATE TABLE Cotizaciones (IDCotizacion int
 IF OBJECT_ID('Proyecto') IS NULL CREATE TABLE Proyecto (IDProyecto int IDENTITY(1,1) PRIMARY KEY, tNumProy varchar(30), Descripcion varchar(150), tFecAlta datetime DEFAULT GETDATE(), tFecFin datetime, Activo bit DEFAULT 1)
 IF OBJECT_ID('Presupuesto_Ejercido') IS NULL CREATE TABLE Presupuesto_Ejercido (ID int IDENTITY(1,1) PRIMARY KEY, IDProyecto int)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDProyecto' AND object_id = OBJECT_ID('Presupuesto_Ejercido')) ALTER TABLE Presupuesto_Ejercido ADD IDProyecto int
+-- Impresión masiva (frmFiltroDocs, tipoDocumento, impresionMasiva)
+IF OBJECT_ID('qVistaCotizacion') IS NULL CREATE TABLE qVistaCotizacion (idCotizacion int PRIMARY KEY, idGrupo int DEFAULT 1)
+IF OBJECT_ID('Solicitudes') IS NULL CREATE TABLE Solicitudes (ID_SOLICITUD int PRIMARY KEY, TIPODOCUMENTO varchar(30) DEFAULT 'SOLICITUD DP', ACTIVO bit DEFAULT 1, FECHA datetime DEFAULT GETDATE(), ESTATUS int DEFAULT 0, AUTORIZADA bit DEFAULT 0)
+IF OBJECT_ID('TBL_CON_SIS_CONTAC') IS NULL CREATE TABLE TBL_CON_SIS_CONTAC (Id int IDENTITY(1,1) PRIMARY KEY, Telefono varchar(30), Email varchar(150), DepartamentoLlamada int, Empresa varchar(50))
+IF OBJECT_ID('TBL_DOCUMENTOS_SOLICITUD_OC') IS NULL CREATE TABLE TBL_DOCUMENTOS_SOLICITUD_OC (ID_SOLICITUD_CABECERA int PRIMARY KEY, fch_DestinoSolicitud datetime, txt_ObservacionesSolicitud varchar(300) DEFAULT '', txt_IDSolicitudesOC varchar(100) DEFAULT '', Fecha datetime DEFAULT GETDATE(), DEST_SOL varchar(150) DEFAULT '')
+IF OBJECT_ID('TBL_GENERAL_OBSERVACIONES') IS NULL CREATE TABLE TBL_GENERAL_OBSERVACIONES (Id int IDENTITY(1,1) PRIMARY KEY, ID_IDENTIFICACION_SOLICITUD_CABECERA varchar(20), txt_ObservacionesGenericas varchar(300), N_OBSERVACIONES_DATE datetime DEFAULT GETDATE())
 -- ==== fin [consultas] ====
 
 -- ==== Presupuesto [presupuesto] ====

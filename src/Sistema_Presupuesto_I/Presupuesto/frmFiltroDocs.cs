@@ -89,7 +89,7 @@ namespace Sistema_Presupuesto
             DataTable dtFinal = new DataTable();
 
             if (this.tipoDoc == 1)
-                dtInicio = this.funSQL.getSelectQueryBusquedaGrid("idCotizacion", "qVistaCotizacion", "where idCotizacion > 0 AND idGrupo = 1", this.conSQL);
+                dtInicio = this.funSQL.getSelectQueryBusquedaGrid("qVistaCotizacion", "idCotizacion", "where idCotizacion > 0 AND idGrupo = 1", this.conSQL);
             else if (this.tipoDoc == 2)
                 dtInicio = this.funSQL.getSelectQueryBusquedaGrid("mer_i.idFacturaNueva", "qVistaCotizacion", "INNER JOIN mer_i_serie AS mer_i ON mer_i.idFacturaNueva = l_v.idFactura where mer_i.idFacturaNueva > 0 AND l_v.Estatus = 'A' AND mer_i.Fecha <= (SELECT TOP 1 fechaFinal FROM cfgTipoCambio) AND mer_i.Fecha >= (SELECT TOP 1 fechaInicial FROM cfgTipoCambio) AND mer_i.noSerie = 0 AND l_v.noMov < 7 GROUP BY mer_i.idFacturaNueva, l_v.documento_id, l_v.Waybill, l_v.Origin, l_v.Destination, l_v.Cliente, mer_i.Fecha, mer_i.FechaRegistro, l_v.Trafico, l_v.Cliente2, l_v.Atiende, l_v.BoundPed, l_v.Description, l_v.totalUSD, l_v.totalMXN, l_v.Moneda, l_v.Comentario, l_v.noMov ORDER BY mer_i.idFacturaNueva", this.conSQL);
             else if (this.tipoDoc == 3)
@@ -97,10 +97,10 @@ namespace Sistema_Presupuesto
             if (dtInicio != null && dtInicio.Rows.Count > 0)
             {
                 this.cbDocInicio.DataSource = (object)dtInicio;
-                this.cbDocInicio.DisplayMember = "ID";
+                this.cbDocInicio.DisplayMember = dtInicio.Columns[0].ColumnName;
                 dtFinal = dtInicio.Copy();
                 this.cbDocFinal.DataSource = (object)dtFinal;
-                this.cbDocFinal.DisplayMember = "ID";
+                this.cbDocFinal.DisplayMember = dtInicio.Columns[0].ColumnName;
                 this.cbDocFinal.SelectedIndex = dtFinal.Rows.Count - 1;
             }
             else

@@ -31,7 +31,7 @@ namespace Sistema_Presupuesto
 
                 #region Datos de contactos del sistema.
                 //NOMBRE, EMAIL TELEFONO DE LOS CONTACTOS DEL SISTEMA.
-                miTableEmp = objFunciones.getSelectQueryBusquedaGrid("TBL_CON_SIS_CONTAC.Telefono AS Telefono, Email", "TBL_CON_SIS_CONTAC", "DepartamentoLlamada = 1 AND Empresa = 'INGENIERIA'", conexion);
+                miTableEmp = objFunciones.getSelectQueryBusquedaGrid("TBL_CON_SIS_CONTAC", "TBL_CON_SIS_CONTAC.Telefono AS Telefono, Email", "DepartamentoLlamada = 1 AND Empresa = 'INGENIERIA'", conexion);
 
                 if (miTableEmp != null && miTableEmp.Rows.Count > 0)
                 {
@@ -46,8 +46,8 @@ namespace Sistema_Presupuesto
                 //TIPO DE SOLICITUD
                 if (tipoDoc == 1)
                 {
-                    miTablaP = objFunciones.getSelectQueryBusquedaGrid("'Solicitud de Orden de Compra' AS TipoSol, fch_DestinoSolicitud, txt_ObservacionesSolicitud," +
-                        "txt_IDSolicitudesOC, Fecha, ID_SOLICITUD_CABECERA, DEST_SOL", "TBL_DOCUMENTOS_SOLICITUD_OC", "ID_SOLICITUD_CABECERA = " + idSol.ToString(), conexion);
+                    miTablaP = objFunciones.getSelectQueryBusquedaGrid("TBL_DOCUMENTOS_SOLICITUD_OC", "'Solicitud de Orden de Compra' AS TipoSol, fch_DestinoSolicitud, txt_ObservacionesSolicitud," +
+                        "txt_IDSolicitudesOC, Fecha, ID_SOLICITUD_CABECERA, DEST_SOL", "ID_SOLICITUD_CABECERA = " + idSol.ToString(), conexion);
                 }
                 else if (tipoDoc == 2)
                 {
@@ -132,13 +132,13 @@ namespace Sistema_Presupuesto
                 //COMENTARIOS
                 if (tipoDoc == 1 || tipoDoc == 2)
                 {
-                    busquedaSol = objFunciones.getSelectQueryString("txt_ObservacionesGenericas", "TBL_GENERAL_OBSERVACIONES",
+                    busquedaSol = objFunciones.getSelectQueryString("TBL_GENERAL_OBSERVACIONES", "txt_ObservacionesGenericas",
                     "ID_IDENTIFICACION_SOLICITUD_CABECERA = '" + idSol.ToString() + "' ORDER BY N_OBSERVACIONES_DATE DESC", conexion);
                 }
 
                 objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
                 CrystalDecisions.CrystalReports.Engine.ReportDocument myRd = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
-                myRd.Load(Application.StartupPath + @"\Plantillas\" + plantilla);
+                myRd.Load(Application.StartupPath + "/Plantillas/" + plantilla);
 
                 //SE DECLARAN LOS CAMPOS EN EL REPORTE EN BASE A LO RECIBIDO POR FILTROS Y LOS OBTENIDOS DE LAS QUERYS REALIZADAS.
                 myRd.DataDefinition.FormulaFields["FORM_CONTACTO_SOLICITANTE"].Text = "'" + solicitante + "'";

@@ -468,7 +468,7 @@ namespace Sistema_Presupuesto
             String[] claves = oKey.GetSubKeyNames();
             foreach (String clave in claves)
             {
-                if (clave.Equals("SOFTWARE"))
+                if (clave.Equals("SOFTWARE", StringComparison.OrdinalIgnoreCase))
                 {
                     Microsoft.Win32.RegistryKey oKey2;
                     oKey2 = oKey.OpenSubKey(clave);
@@ -476,7 +476,7 @@ namespace Sistema_Presupuesto
                     {
                         foreach (string a in oKey2.GetSubKeyNames())
                         {
-                            if (a.Equals("SAP BusinessObjects"))
+                            if (a.Equals("SAP BusinessObjects", StringComparison.OrdinalIgnoreCase))
                             {
                                 Microsoft.Win32.RegistryKey oKey3;
                                 oKey3 = oKey2.OpenSubKey(a);
@@ -484,7 +484,7 @@ namespace Sistema_Presupuesto
                                 {
                                     foreach (string b in oKey3.GetSubKeyNames())
                                     {
-                                        if (b.Equals("Crystal Reports for .NET Framework 4.0"))
+                                        if (b.Equals("Crystal Reports for .NET Framework 4.0", StringComparison.OrdinalIgnoreCase))
                                         {
                                             retorno = true;
                                         }
