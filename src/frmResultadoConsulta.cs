@@ -42,6 +42,8 @@ namespace Sistema_Presupuesto
             }
 
             dgridConsulta.Columns[0].AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
+            if (dgridConsulta.Columns.Count < 3)
+                return;
             dgridConsulta.Columns[1].AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
             dgridConsulta.Columns[2].AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
             dgridConsulta.ColumnHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
@@ -79,7 +81,7 @@ namespace Sistema_Presupuesto
             else if (ltablaBusqueda.Text == "Productos")
                 dt.DefaultView.RowFilter = string.Format("CONVERT([{0}],System.String)LIKE'%{1}%'", dt.Columns[dt.Columns.Count - 1], texto) + " OR " + string.Format("CONVERT([{0}],System.String)LIKE'%{1}%'", dt.Columns[1], texto) + " OR " + string.Format("CONVERT([{0}],System.String)LIKE'%{1}%'", dt.Columns[2], texto) + " OR " + string.Format("CONVERT([{0}],System.String)LIKE'%{1}%'", dt.Columns[3], texto);
             else
-                dt.DefaultView.RowFilter = string.Format("CONVERT([{0}],System.String)LIKE'%{1}%'", dt.Columns[dt.Columns.Count - 1], texto) + " OR " + string.Format("CONVERT([{0}],System.String)LIKE'%{1}%'", dt.Columns[1], texto);
+                dt.DefaultView.RowFilter = string.Format("CONVERT([{0}],System.String)LIKE'%{1}%'", dt.Columns[dt.Columns.Count - 1], texto) + " OR " + string.Format("CONVERT([{0}],System.String)LIKE'%{1}%'", dt.Columns[Math.Min(1, dt.Columns.Count - 1)], texto);
         }
 
         private void txtBuscar_KeyPress(object sender, KeyPressEventArgs e)

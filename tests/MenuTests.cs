@@ -499,6 +499,33 @@ namespace Sistema_Presupuesto.Tests
                 Assert.True(dialogos.Mensajes.Last() == "Impresión terminada.", todo);
             }
         }
+
+        // The search popup behind clsFunciones.getSelectQueryBusqueda: the callers ask it for one column
+        // (ControlesFormularios, frmCotizar, frmSolicitud…); the user filters by text and double-clicks a row.
+        [Theory]
+        [InlineData("IDPROYECTO", "2", 2)]
+        [InlineData("IDPROYECTO, CODIGO, NOMBRE", "ofi", 2)]
+        public void LaBusquedaDevuelveElRenglonElegido(string columnas, string texto, int esperado)
+        {
+            var visibles = new List<string>();
+            using (var dialogos = new Dialogos(DialogResult.OK, Anotar(f =>
+            {
+                if (!(f is frmResultadoConsulta r) || !Mostrada(f)) return false;
+                Campo<TextBox>(r, "txtBuscar").Text = texto;
+                var dgv = Campo<DataGridView>(r, "dgridConsulta");
+                visibles.AddRange(dgv.Rows.Cast<DataGridViewRow>().Select(x => x.Cells[0].Value.ToString()));
+                dgv.CurrentCell = dgv.Rows[0].Cells[0];
+                Llamar(r, "dgridConsulta_DoubleClick", dgv, EventArgs.Empty);
+                return false;
+            })))
+            using (var conexion = Entorno.Conexion())
+            {
+                int id = new clsFunciones().getSelectQueryBusqueda("PROYECTOS", columnas, "IDPROYECTO > 0 ORDER BY IDPROYECTO", conexion);
+                Assert.Equal(new[] { esperado.ToString() }, visibles);
+                Assert.Equal(esperado, id);
+                SinMensajes(dialogos);
+            }
+        }
     }
 
     // Rows of the menu's tabs: two users of one department (Ana, the main user, and Beto), two projects, and
