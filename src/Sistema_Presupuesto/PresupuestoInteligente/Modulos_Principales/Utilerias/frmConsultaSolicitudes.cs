@@ -249,11 +249,11 @@ namespace Sistema_Presupuesto
                 int idCotizacionConsulta;
                 int.TryParse(Convert.ToString(this.dgvCotizacion.CurrentRow.Cells[8].Value), out idCotizacionConsulta);
                 conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
-                bool capturar = objFunciones.getSelectQueryReporte("Estatus", "Cotizaciones", "WHERE IDCotizacion = " + idCotizacionConsulta.ToString(), conexion);
+                bool capturar = objFunciones.getSelectQueryReporte("Cotizaciones", "Estatus", "WHERE IDCotizacion = " + idCotizacionConsulta.ToString(), conexion);
                 objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
                 if (!capturar)
                 {                    
-                    frmCotizar form = new frmCotizar(this.dgvCotizacion.CurrentRow.Cells[8].Value.ToString(), empresa, "", idUsuario, "No");
+                    frmCotizar form = new frmCotizar(formatoFechaSQL, empresa, "", idUsuario, this.dgvCotizacion.CurrentRow.Cells[8].Value.ToString());
                     form.tsbCotizar.Visible = false;
                     form.tsbImprimirCotizar.Visible = true;
                     form.tsbImprimirCotizar.Visible = true;
@@ -468,7 +468,7 @@ namespace Sistema_Presupuesto
             String[] claves = oKey.GetSubKeyNames();
             foreach (String clave in claves)
             {
-                if (clave.Equals("SOFTWARE"))
+                if (clave.Equals("SOFTWARE", StringComparison.OrdinalIgnoreCase))
                 {
                     Microsoft.Win32.RegistryKey oKey2;
                     oKey2 = oKey.OpenSubKey(clave);
@@ -476,7 +476,7 @@ namespace Sistema_Presupuesto
                     {
                         foreach (string a in oKey2.GetSubKeyNames())
                         {
-                            if (a.Equals("SAP BusinessObjects"))
+                            if (a.Equals("SAP BusinessObjects", StringComparison.OrdinalIgnoreCase))
                             {
                                 Microsoft.Win32.RegistryKey oKey3;
                                 oKey3 = oKey2.OpenSubKey(a);
@@ -484,7 +484,7 @@ namespace Sistema_Presupuesto
                                 {
                                     foreach (string b in oKey3.GetSubKeyNames())
                                     {
-                                        if (b.Equals("Crystal Reports for .NET Framework 4.0"))
+                                        if (b.Equals("Crystal Reports for .NET Framework 4.0", StringComparison.OrdinalIgnoreCase))
                                         {
                                             retorno = true;
                                         }
