@@ -4,13 +4,13 @@
 
 -- ==== Núcleo: empresa, usuarios, permisos, parámetros y licencia (acceso al sistema) [nucleo] ====
 -- Acceso: la empresa, sus usuarios (contraseña tal como la compara el acceso), permisos del menú y formato de fecha.
-IF OBJECT_ID('usuarios') IS NULL CREATE TABLE usuarios (ID int IDENTITY(1,1) PRIMARY KEY, Nombre nvarchar(100) NULL)
-IF OBJECT_ID('Tbl_Usuarios') IS NULL CREATE TABLE Tbl_Usuarios (Id int IDENTITY(1,1) PRIMARY KEY, Usuario nvarchar(50) NOT NULL, Contrasenia nvarchar(100) NULL, Estatus int NOT NULL DEFAULT 1)
+IF OBJECT_ID('usuarios') IS NULL CREATE TABLE usuarios (ID int IDENTITY(1,1) PRIMARY KEY, Nombre nvarchar(100) NULL, IDUsuario int)
+IF OBJECT_ID('Tbl_Usuarios') IS NULL CREATE TABLE Tbl_Usuarios (Id int IDENTITY(1,1) PRIMARY KEY, Usuario nvarchar(50), Contrasenia nvarchar(100) NULL, Estatus int DEFAULT 1)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Usuario' AND object_id = OBJECT_ID('Tbl_Usuarios')) ALTER TABLE Tbl_Usuarios ADD Usuario nvarchar(50) NULL
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Contrasenia' AND object_id = OBJECT_ID('Tbl_Usuarios')) ALTER TABLE Tbl_Usuarios ADD Contrasenia nvarchar(100) NULL
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Estatus' AND object_id = OBJECT_ID('Tbl_Usuarios')) ALTER TABLE Tbl_Usuarios ADD Estatus int NULL
 IF NOT EXISTS (SELECT * FROM Tbl_Usuarios WHERE Usuario = 'admin') INSERT INTO Tbl_Usuarios (Usuario, Contrasenia, Estatus) VALUES ('admin', 'admin', 1)
-IF OBJECT_ID('Empresas') IS NULL CREATE TABLE Empresas (nombre nvarchar(150) NULL, Empresa nvarchar(150) NULL)
+IF OBJECT_ID('Empresas') IS NULL CREATE TABLE Empresas (nombre nvarchar(150) NULL, Empresa nvarchar(150) NULL, IdEmpresa int IDENTITY(1,1) PRIMARY KEY)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'nombre' AND object_id = OBJECT_ID('Empresas')) ALTER TABLE Empresas ADD nombre nvarchar(150) NULL
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Empresa' AND object_id = OBJECT_ID('Empresas')) ALTER TABLE Empresas ADD Empresa nvarchar(150) NULL
 IF NOT EXISTS (SELECT * FROM Empresas) INSERT INTO Empresas (nombre, Empresa) VALUES ('EMPRESA DEMO', 'Empresa Demo')
@@ -19,10 +19,10 @@ IF NOT EXISTS (SELECT * FROM Global) INSERT INTO Global (RFCEmpresa1) VALUES ('X
 IF OBJECT_ID('Licencias') IS NULL CREATE TABLE Licencias (id int IDENTITY(1,1) PRIMARY KEY, nombre nvarchar(150) NULL, licencia nvarchar(max) NULL)
 IF OBJECT_ID('SPS_Licencia') IS NULL CREATE TABLE SPS_Licencia (ID int IDENTITY(1,1) PRIMARY KEY, Invoice varchar(max) NULL)
 IF OBJECT_ID('ModuleVersionHistory') IS NULL CREATE TABLE ModuleVersionHistory (Id int IDENTITY(1,1) PRIMARY KEY, Version nvarchar(20) NULL)
-IF OBJECT_ID('ConfiguracionFechaAlmacenes') IS NULL CREATE TABLE ConfiguracionFechaAlmacenes (IdDatosEmpresa int NOT NULL, Campo1 nvarchar(10) NULL)
+IF OBJECT_ID('ConfiguracionFechaAlmacenes') IS NULL CREATE TABLE ConfiguracionFechaAlmacenes (IdDatosEmpresa int, Campo1 nvarchar(10) NULL)
 IF NOT EXISTS (SELECT * FROM ConfiguracionFechaAlmacenes WHERE IdDatosEmpresa = 1) INSERT INTO ConfiguracionFechaAlmacenes (IdDatosEmpresa, Campo1) VALUES (1, '2')
 -- Permisos del menú: una lista "-1|-2|…" por grupo (-2 visible, -1 oculto), por IDUsuario.
-IF OBJECT_ID('Permisos') IS NULL CREATE TABLE Permisos (IDUsuario int NOT NULL, Usuario nvarchar(100) NULL, Procesos nvarchar(100) NULL, Otros nvarchar(100) NULL, Configuraciones nvarchar(100) NULL, Movimientos nvarchar(100) NULL, MenuPresyProy nvarchar(100) NULL, presyproyClas nvarchar(100) NULL, presEjercido nvarchar(100) NULL)
+IF OBJECT_ID('Permisos') IS NULL CREATE TABLE Permisos (IDUsuario int, Usuario nvarchar(100) NULL, Procesos nvarchar(100) NULL, Otros nvarchar(100) NULL, Configuraciones nvarchar(100) NULL, Movimientos nvarchar(100) NULL, MenuPresyProy nvarchar(100) NULL, presyproyClas nvarchar(100) NULL, presEjercido nvarchar(100) NULL, IDPermiso int IDENTITY(1,1) PRIMARY KEY)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDUsuario' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD IDUsuario int NULL
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Usuario' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD Usuario nvarchar(100) NULL
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Procesos' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD Procesos nvarchar(100) NULL
@@ -37,14 +37,14 @@ IF NOT EXISTS (SELECT * FROM Permisos WHERE IDUsuario = 1) INSERT INTO Permisos 
 IF OBJECT_ID('UsuarioSeguridad') IS NULL CREATE TABLE UsuarioSeguridad (IDUsuario int NOT NULL, pwdSis nvarchar(100) NULL, pwdF nvarchar(200) NULL, pwdC nvarchar(100) NULL)
 IF NOT EXISTS (SELECT * FROM UsuarioSeguridad WHERE IDUsuario = 1) INSERT INTO UsuarioSeguridad (IDUsuario, pwdSis, pwdF, pwdC) VALUES (1, 'admin', '', 'admin')
 -- Lo que el menú lee al abrir: datos del usuario y parámetros generales (Refrescar = "ms/1 o 0/días").
-IF OBJECT_ID('CB_Usuario') IS NULL CREATE TABLE CB_Usuario (Cb_id int NOT NULL, CB_Nombre nvarchar(100) NULL, CB_IdDepartamento int NULL, CB_Correo nvarchar(100) NULL, VerOCSinImporte int NULL, EliminarComp int NULL)
+IF OBJECT_ID('CB_Usuario') IS NULL CREATE TABLE CB_Usuario (Cb_id int IDENTITY(1,1) PRIMARY KEY, CB_Nombre nvarchar(100) NULL, CB_IdDepartamento int NULL, CB_Correo nvarchar(100) NULL, VerOCSinImporte int NULL, EliminarComp int NULL)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CB_Nombre' AND object_id = OBJECT_ID('CB_Usuario')) ALTER TABLE CB_Usuario ADD CB_Nombre nvarchar(100) NULL
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CB_IdDepartamento' AND object_id = OBJECT_ID('CB_Usuario')) ALTER TABLE CB_Usuario ADD CB_IdDepartamento int NULL
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CB_Correo' AND object_id = OBJECT_ID('CB_Usuario')) ALTER TABLE CB_Usuario ADD CB_Correo nvarchar(100) NULL
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'VerOCSinImporte' AND object_id = OBJECT_ID('CB_Usuario')) ALTER TABLE CB_Usuario ADD VerOCSinImporte int NULL
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EliminarComp' AND object_id = OBJECT_ID('CB_Usuario')) ALTER TABLE CB_Usuario ADD EliminarComp int NULL
 IF NOT EXISTS (SELECT * FROM CB_Usuario WHERE Cb_id = 1) INSERT INTO CB_Usuario (Cb_id, CB_Nombre, CB_IdDepartamento, CB_Correo, VerOCSinImporte, EliminarComp) VALUES (1, 'Administrador', 1, 'admin@empresa.example', 0, 1)
-IF OBJECT_ID('GralParametros') IS NULL CREATE TABLE GralParametros (Cb_id int NOT NULL, Cb_UsuarioSolicitudPrin int NULL, Refrescar nvarchar(50) NULL)
+IF OBJECT_ID('GralParametros') IS NULL CREATE TABLE GralParametros (Cb_id int, Cb_UsuarioSolicitudPrin int NULL, Refrescar nvarchar(50) NULL)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Cb_UsuarioSolicitudPrin' AND object_id = OBJECT_ID('GralParametros')) ALTER TABLE GralParametros ADD Cb_UsuarioSolicitudPrin int NULL
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Refrescar' AND object_id = OBJECT_ID('GralParametros')) ALTER TABLE GralParametros ADD Refrescar nvarchar(50) NULL
 IF NOT EXISTS (SELECT * FROM GralParametros WHERE Cb_id = 1) INSERT INTO GralParametros (Cb_id, Cb_UsuarioSolicitudPrin, Refrescar) VALUES (1, 1, '300000/0/0')
@@ -84,21 +84,16 @@ IF OBJECT_ID('KPACONFIG') IS NULL CREATE TABLE KPACONFIG (ID_CONFIG int NOT NULL
 -- ==== fin [nucleo] ====
 
 -- ==== Menú principal [menu] ====
-IF OBJECT_ID('CB_Usuario') IS NULL CREATE TABLE CB_Usuario (Cb_id int IDENTITY(1,1) PRIMARY KEY, CB_Nombre varchar(100), CB_IdDepartamento int DEFAULT 0, CB_Correo varchar(150) DEFAULT '', VerOCSinImporte bit DEFAULT 1, EliminarComp bit DEFAULT 0)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CB_Nombre' AND object_id = OBJECT_ID('CB_Usuario')) ALTER TABLE CB_Usuario ADD CB_Nombre varchar(100)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CB_IdDepartamento' AND object_id = OBJECT_ID('CB_Usuario')) ALTER TABLE CB_Usuario ADD CB_IdDepartamento int DEFAULT 0
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CB_Correo' AND object_id = OBJECT_ID('CB_Usuario')) ALTER TABLE CB_Usuario ADD CB_Correo varchar(150) DEFAULT ''
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'VerOCSinImporte' AND object_id = OBJECT_ID('CB_Usuario')) ALTER TABLE CB_Usuario ADD VerOCSinImporte bit DEFAULT 1
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EliminarComp' AND object_id = OBJECT_ID('CB_Usuario')) ALTER TABLE CB_Usuario ADD EliminarComp bit DEFAULT 0
-IF OBJECT_ID('GralParametros') IS NULL CREATE TABLE GralParametros (Cb_id int PRIMARY KEY, Cb_UsuarioSolicitudPrin int DEFAULT 1, Refrescar varchar(50) DEFAULT '300000/0/0')
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Cb_UsuarioSolicitudPrin' AND object_id = OBJECT_ID('GralParametros')) ALTER TABLE GralParametros ADD Cb_UsuarioSolicitudPrin int DEFAULT 1
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Refrescar' AND object_id = OBJECT_ID('GralParametros')) ALTER TABLE GralParametros ADD Refrescar varchar(50) DEFAULT '300000/0/0'
 IF NOT EXISTS (SELECT * FROM GralParametros WHERE Cb_id = 1) INSERT INTO GralParametros (Cb_id, Cb_UsuarioSolicitudPrin, Refrescar) VALUES (1, 1, '300000/0/0')
-IF OBJECT_ID('Empresas') IS NULL CREATE TABLE Empresas (IdEmpresa int IDENTITY(1,1) PRIMARY KEY, Empresa varchar(150))
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Empresa' AND object_id = OBJECT_ID('Empresas')) ALTER TABLE Empresas ADD Empresa varchar(150)
 IF NOT EXISTS (SELECT * FROM Empresas) INSERT INTO Empresas (Empresa) VALUES ('Empresa')
-IF OBJECT_ID('Global') IS NULL CREATE TABLE Global (RFCEmpresa1 varchar(20))
-IF OBJECT_ID('SPS_Licencia') IS NULL CREATE TABLE SPS_Licencia (ID int IDENTITY(1,1) PRIMARY KEY, Invoice varchar(500))
 IF OBJECT_ID('GralPermisos') IS NULL CREATE TABLE GralPermisos (IdPermiso int IDENTITY(1,1) PRIMARY KEY, Descripcion varchar(100))
 IF OBJECT_ID('GralPermisoUsuario') IS NULL CREATE TABLE GralPermisoUsuario (IdPermisoUsuario int IDENTITY(1,1) PRIMARY KEY, IdUsuario int, IdPermiso int, NuevoActivo bit DEFAULT 1, BorrarActivo bit DEFAULT 1, CambiosActivo bit DEFAULT 1, ImprimirActivo bit DEFAULT 1)
 IF OBJECT_ID('GralPermisoUsuarioSolicitud') IS NULL CREATE TABLE GralPermisoUsuarioSolicitud (IdUsuario int PRIMARY KEY, PermisoLun bit DEFAULT 1, PermisoMar bit DEFAULT 1, PermisoMie bit DEFAULT 1, PermisoJue bit DEFAULT 1, PermisoVie bit DEFAULT 1, PermisoSab bit DEFAULT 1, PermisoDom bit DEFAULT 1)
@@ -194,8 +189,6 @@ IF OBJECT_ID('CON_SP_ConfigAvanzados') IS NULL CREATE TABLE CON_SP_ConfigAvanzad
 -- ==== fin [cotizaciones] ====
 
 -- ==== Órdenes de compra [ordenes] ====
-IF OBJECT_ID('Global') IS NULL CREATE TABLE Global (RFCEmpresa1 varchar(20))
-IF OBJECT_ID('SPS_Licencia') IS NULL CREATE TABLE SPS_Licencia (ID int IDENTITY(1,1) PRIMARY KEY, Invoice varchar(500))
 -- Orden de compra (reporte de órdenes de compra)
 IF OBJECT_ID('ORDENCOMPRA') IS NULL CREATE TABLE ORDENCOMPRA (ID int IDENTITY(1,1) PRIMARY KEY, FECHA datetime, IDSOLICITUD int, Referencia varchar(100), Moneda varchar(20), TipoCambio float, SubTotal float, IVA float, ImporteTotal float, ESTATUS varchar(40), Observaciones varchar(500))
 -- Encabezados de solicitud y de orden de compra, autorizaciones por usuario
@@ -221,13 +214,12 @@ IF NOT EXISTS (SELECT * FROM mae_parametros WHERE idParametro = '64') INSERT INT
 IF NOT EXISTS (SELECT * FROM mae_parametros WHERE idParametro = '80') INSERT INTO mae_parametros (idParametro, valParametro) VALUES ('80', 0)
 IF OBJECT_ID('mae_configuracion_impuestos') IS NULL CREATE TABLE mae_configuracion_impuestos (Imp1 varchar(20), Imp2 varchar(20), Imp3 varchar(20), ISR varchar(20), IVAR varchar(20), Des1 varchar(20), Des2 varchar(20), Des3 varchar(20), Des4 varchar(20), Des5 varchar(20))
 IF NOT EXISTS (SELECT * FROM mae_configuracion_impuestos) INSERT INTO mae_configuracion_impuestos (Imp1, Imp2, Imp3, ISR, IVAR, Des1) VALUES ('IVA', 'IEPS', NULL, 'Ret. ISR', 'Ret. IVA', 'Descuento')
-IF OBJECT_ID('usuarios') IS NULL CREATE TABLE usuarios (ID int IDENTITY(1,1) PRIMARY KEY)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'UsUsuarios' AND object_id = OBJECT_ID('usuarios')) ALTER TABLE usuarios ADD UsUsuarios int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Permisos' AND object_id = OBJECT_ID('usuarios')) ALTER TABLE usuarios ADD Permisos varchar(50)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Activo' AND object_id = OBJECT_ID('usuarios')) ALTER TABLE usuarios ADD Activo int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'user_name' AND object_id = OBJECT_ID('usuarios')) ALTER TABLE usuarios ADD user_name int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'NOMBRE' AND object_id = OBJECT_ID('usuarios')) ALTER TABLE usuarios ADD NOMBRE varchar(100)
-IF OBJECT_ID('proveedores') IS NULL CREATE TABLE proveedores (id_proveedor int IDENTITY(1,1) PRIMARY KEY)
+IF OBJECT_ID('proveedores') IS NULL CREATE TABLE proveedores (id_proveedor int IDENTITY(1,1) PRIMARY KEY, IDPROVEED varchar(30), NOMBRE varchar(150), PLAZOPAGO int DEFAULT 0)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'id_proveedor' AND object_id = OBJECT_ID('proveedores')) ALTER TABLE proveedores ADD id_proveedor int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'nombre' AND object_id = OBJECT_ID('proveedores')) ALTER TABLE proveedores ADD nombre varchar(150)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'activo' AND object_id = OBJECT_ID('proveedores')) ALTER TABLE proveedores ADD activo int
@@ -236,7 +228,6 @@ IF OBJECT_ID('BPARAMETROS') IS NULL CREATE TABLE BPARAMETROS (BPAR_IDENTIFICADOR
 IF OBJECT_ID('BDEPARTAMENTOS') IS NULL CREATE TABLE BDEPARTAMENTOS (DEPA_ID int IDENTITY(1,1) PRIMARY KEY, DEPA_NOMBRE varchar(100))
 IF OBJECT_ID('BUSUARIOS') IS NULL CREATE TABLE BUSUARIOS (BUSU_IDUSUARIO int IDENTITY(1,1) PRIMARY KEY, BUSU_PRIMER_NOMBRE varchar(100), DEPA_ID int, CUN int, Cliente_ID int)
 -- Límites de monto por usuario para revisar órdenes de compra, permisos de visto y de cotizar
-IF OBJECT_ID('cXcmontoAut') IS NULL CREATE TABLE cXcmontoAut (id int IDENTITY(1,1) PRIMARY KEY, cpclsidcla int, ccmtomin float, ccmtomax float, ccact int)
 IF OBJECT_ID('Permisos1') IS NULL CREATE TABLE Permisos1 (usuario int, idPantalla int, usVisto bit)
 IF OBJECT_ID('COTIZAR') IS NULL CREATE TABLE COTIZAR (cpclsidcla int, cpclssol varchar(100))
 -- Cancelación de líneas de órdenes de compra: órdenes, solicitudes, usuarios, departamentos y parámetros que consulta
@@ -257,7 +248,6 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'ConsultaTodos' AND object
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'VistoBuenoCompras' AND object_id = OBJECT_ID('usuarios')) ALTER TABLE usuarios ADD VistoBuenoCompras int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'NombreCompleto' AND object_id = OBJECT_ID('usuarios')) ALTER TABLE usuarios ADD NombreCompleto varchar(150)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Cotizador' AND object_id = OBJECT_ID('usuarios')) ALTER TABLE usuarios ADD Cotizador int
-IF OBJECT_ID('Permisos') IS NULL CREATE TABLE Permisos (IDPermiso int IDENTITY(1,1) PRIMARY KEY)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDUsuario' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD IDUsuario int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Activo' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD Activo int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CadenaPermisos' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD CadenaPermisos varchar(50)
@@ -271,7 +261,7 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDDepartamento' AND objec
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Descripcion' AND object_id = OBJECT_ID('Departamentos')) ALTER TABLE Departamentos ADD Descripcion varchar(100)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Encargado' AND object_id = OBJECT_ID('Departamentos')) ALTER TABLE Departamentos ADD Encargado varchar(100)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Activo' AND object_id = OBJECT_ID('Departamentos')) ALTER TABLE Departamentos ADD Activo int
-IF OBJECT_ID('Solicitudes') IS NULL CREATE TABLE Solicitudes (IDSolicitud int IDENTITY(1,1) PRIMARY KEY)
+IF OBJECT_ID('Solicitudes') IS NULL CREATE TABLE Solicitudes (IDSolicitud int IDENTITY(1,1) PRIMARY KEY, ID_SOLICITUD int, TIPODOCUMENTO varchar(30) DEFAULT 'SOLICITUD DP', ACTIVO bit DEFAULT 1, FECHA datetime DEFAULT GETDATE(), ESTATUS int DEFAULT 0, AUTORIZADA bit DEFAULT 0)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDSolicitud' AND object_id = OBJECT_ID('Solicitudes')) ALTER TABLE Solicitudes ADD IDSolicitud int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Activa' AND object_id = OBJECT_ID('Solicitudes')) ALTER TABLE Solicitudes ADD Activa int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDDepartamento' AND object_id = OBJECT_ID('Solicitudes')) ALTER TABLE Solicitudes ADD IDDepartamento int
@@ -286,7 +276,6 @@ UPDATE DatosEmpresas SET IdDatosEmpresa = 1, ConfiguracionFechaAlmacenes = '0' W
 
 -- ==== Consultas e impresión masiva [consultas] ====
 -- Consulta de documentos (frmConsultaSolicitudes): permisos del usuario, solicitudes, cotizaciones y órdenes de compra
-IF OBJECT_ID('Usuarios') IS NULL CREATE TABLE Usuarios (IDUsuario int PRIMARY KEY)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDUsuario' AND object_id = OBJECT_ID('Usuarios')) ALTER TABLE Usuarios ADD IDUsuario int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Acceso_Departamentos' AND object_id = OBJECT_ID('Usuarios')) ALTER TABLE Usuarios ADD Acceso_Departamentos bit DEFAULT 1
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Acceso_RequisicionSolicituds' AND object_id = OBJECT_ID('Usuarios')) ALTER TABLE Usuarios ADD Acceso_RequisicionSolicituds bit DEFAULT 0
@@ -300,7 +289,6 @@ IF OBJECT_ID('cotizacion') IS NULL CREATE TABLE cotizacion (IDCOTIZA int IDENTIT
 IF OBJECT_ID('COMPRAS') IS NULL CREATE TABLE COMPRAS (ID int IDENTITY(1,1) PRIMARY KEY, FOLIO varchar(20), FECHA datetime DEFAULT GETDATE(), Solicitud varchar(30) DEFAULT '', CodPart varchar(30) DEFAULT '', CONDPAGO varchar(50) DEFAULT '', CODFAM_G2 varchar(30) DEFAULT '', pagado varchar(20) DEFAULT '', IDPROVEED varchar(30), IDTIPOMONEDA int DEFAULT 1, CONSECUT int DEFAULT 1, REFSOLICITUD int DEFAULT 0, PAGOANTIC bit DEFAULT 0)
 IF OBJECT_ID('compraD') IS NULL CREATE TABLE compraD (ID int IDENTITY(1,1) PRIMARY KEY, IDORDEN int, AUTORIZADO bit DEFAULT 0, CODFAMART varchar(30) DEFAULT '', NOMDOLAR varchar(150) DEFAULT '', CANT_OC float DEFAULT 0, UNIDAD varchar(10) DEFAULT '', PRECIOUNIT money DEFAULT 0, IMPARTDOL money DEFAULT 0, NUMERO int DEFAULT 1, IDPROYECTO varchar(30) DEFAULT '')
 IF OBJECT_ID('codfam_p1') IS NULL CREATE TABLE codfam_p1 (CODFAM_P1 varchar(30) PRIMARY KEY, DESCRIPCIO varchar(150))
-IF OBJECT_ID('proveedores') IS NULL CREATE TABLE proveedores (IDPROVEED varchar(30) PRIMARY KEY, NOMBRE varchar(150), PLAZOPAGO int DEFAULT 0)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDPROVEED' AND object_id = OBJECT_ID('proveedores')) ALTER TABLE proveedores ADD IDPROVEED varchar(30)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'PLAZOPAGO' AND object_id = OBJECT_ID('proveedores')) ALTER TABLE proveedores ADD PLAZOPAGO int DEFAULT 0
 IF OBJECT_ID('users') IS NULL CREATE TABLE users (IDUSUARIO varchar(30) PRIMARY KEY, NOMBRE varchar(150))
@@ -315,7 +303,6 @@ IF OBJECT_ID('Presupuesto_Ejercido') IS NULL CREATE TABLE Presupuesto_Ejercido (
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDProyecto' AND object_id = OBJECT_ID('Presupuesto_Ejercido')) ALTER TABLE Presupuesto_Ejercido ADD IDProyecto int
 -- Impresión masiva (frmFiltroDocs, tipoDocumento, impresionMasiva)
 IF OBJECT_ID('qVistaCotizacion') IS NULL CREATE TABLE qVistaCotizacion (idCotizacion int PRIMARY KEY, idGrupo int DEFAULT 1)
-IF OBJECT_ID('Solicitudes') IS NULL CREATE TABLE Solicitudes (ID_SOLICITUD int PRIMARY KEY, TIPODOCUMENTO varchar(30) DEFAULT 'SOLICITUD DP', ACTIVO bit DEFAULT 1, FECHA datetime DEFAULT GETDATE(), ESTATUS int DEFAULT 0, AUTORIZADA bit DEFAULT 0)
 IF OBJECT_ID('TBL_CON_SIS_CONTAC') IS NULL CREATE TABLE TBL_CON_SIS_CONTAC (Id int IDENTITY(1,1) PRIMARY KEY, Telefono varchar(30), Email varchar(150), DepartamentoLlamada int, Empresa varchar(50))
 IF OBJECT_ID('TBL_DOCUMENTOS_SOLICITUD_OC') IS NULL CREATE TABLE TBL_DOCUMENTOS_SOLICITUD_OC (ID_SOLICITUD_CABECERA int PRIMARY KEY, fch_DestinoSolicitud datetime, txt_ObservacionesSolicitud varchar(300) DEFAULT '', txt_IDSolicitudesOC varchar(100) DEFAULT '', Fecha datetime DEFAULT GETDATE(), DEST_SOL varchar(150) DEFAULT '')
 IF OBJECT_ID('TBL_GENERAL_OBSERVACIONES') IS NULL CREATE TABLE TBL_GENERAL_OBSERVACIONES (Id int IDENTITY(1,1) PRIMARY KEY, ID_IDENTIFICACION_SOLICITUD_CABECERA varchar(20), txt_ObservacionesGenericas varchar(300), N_OBSERVACIONES_DATE datetime DEFAULT GETDATE())
@@ -323,9 +310,7 @@ IF OBJECT_ID('TBL_GENERAL_OBSERVACIONES') IS NULL CREATE TABLE TBL_GENERAL_OBSER
 
 -- ==== Presupuesto [presupuesto] ====
 -- Lo que lee el menú principal al abrirse (también de otras áreas): RFC de la empresa y la tabla de licencias (sin filas).
-IF OBJECT_ID('Global') IS NULL CREATE TABLE Global (RFCEmpresa1 varchar(20))
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'RFCEmpresa1' AND object_id = OBJECT_ID('Global')) ALTER TABLE Global ADD RFCEmpresa1 varchar(20)
-IF OBJECT_ID('SPS_Licencia') IS NULL CREATE TABLE SPS_Licencia (ID int IDENTITY(1,1) PRIMARY KEY, Invoice varchar(max))
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Invoice' AND object_id = OBJECT_ID('SPS_Licencia')) ALTER TABLE SPS_Licencia ADD Invoice varchar(max)
 -- Presupuesto anual (frmPresupuestos): partidas (centros de costo) y subpartidas; las altas van a tt_budget y los cambios
 -- de montos a tt_updbudget (detail = mes 1..12); budget y v_budget los leen con los cambios aplicados.
@@ -366,7 +351,6 @@ IF NOT EXISTS (SELECT * FROM clasificador WHERE folio_clasificador = 6) INSERT I
 -- (IDPRODUCTO guarda el producto, o el elemento de LISTACARACTERISTICAS en el presupuesto por clasificación).
 IF OBJECT_ID('DATOSEMPRESA') IS NULL CREATE TABLE DATOSEMPRESA (DECIMALCANTIDAD int)
 IF NOT EXISTS (SELECT * FROM DATOSEMPRESA) INSERT INTO DATOSEMPRESA (DECIMALCANTIDAD) VALUES (2)
-IF OBJECT_ID('USUARIOS') IS NULL CREATE TABLE USUARIOS (IDUsuario int NOT NULL PRIMARY KEY)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDUsuario' AND object_id = OBJECT_ID('USUARIOS')) ALTER TABLE USUARIOS ADD IDUsuario int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'PERMISOS' AND object_id = OBJECT_ID('USUARIOS')) ALTER TABLE USUARIOS ADD PERMISOS varchar(100)
 IF OBJECT_ID('ALMACEN') IS NULL CREATE TABLE ALMACEN (IDALMACEN int NOT NULL PRIMARY KEY, INFORMACION varchar(100))
@@ -375,7 +359,6 @@ IF OBJECT_ID('PRODUCTOS_MATERIALES') IS NULL CREATE TABLE PRODUCTOS_MATERIALES (
 IF OBJECT_ID('CARACTERISTICASPROD') IS NULL CREATE TABLE CARACTERISTICASPROD (IDCARPROD int NOT NULL PRIMARY KEY, INFORMACION varchar(100))
 IF OBJECT_ID('LISTACARACTERISTICAS') IS NULL CREATE TABLE LISTACARACTERISTICAS (IDLISTACARACT int NOT NULL PRIMARY KEY, IDCARPROD int, INFORMACION varchar(150))
 IF OBJECT_ID('CAROASPECTOSCONC') IS NULL CREATE TABLE CAROASPECTOSCONC (IDCARACTCONCLISTA int NOT NULL PRIMARY KEY, DATO varchar(50))
-IF OBJECT_ID('PROYECTOS') IS NULL CREATE TABLE PROYECTOS (IDPROYECTO int NOT NULL PRIMARY KEY)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CODIGO' AND object_id = OBJECT_ID('PROYECTOS')) ALTER TABLE PROYECTOS ADD CODIGO varchar(30)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'NOMBRE' AND object_id = OBJECT_ID('PROYECTOS')) ALTER TABLE PROYECTOS ADD NOMBRE varchar(150)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'FECHAINICIO' AND object_id = OBJECT_ID('PROYECTOS')) ALTER TABLE PROYECTOS ADD FECHAINICIO datetime
@@ -394,9 +377,7 @@ IF OBJECT_ID('SegmentosNegocio') IS NULL CREATE TABLE SegmentosNegocio (Id int N
 IF OBJECT_ID('PresupuestoConfiguracion') IS NULL CREATE TABLE PresupuestoConfiguracion (PeriodoInicial int, PeriodoFinal int, UsarSegmento int)
 IF NOT EXISTS (SELECT * FROM PresupuestoConfiguracion) INSERT INTO PresupuestoConfiguracion (PeriodoInicial, PeriodoFinal, UsarSegmento) VALUES (1, 12, 0)
 IF OBJECT_ID('PresupuestoMovimientosCuentas') IS NULL CREATE TABLE PresupuestoMovimientosCuentas (id int NOT NULL PRIMARY KEY, IdCuenta int, PeriodoDesde int, PeriodoHasta int, Importe float, ImporteOriginal float, Usuario varchar(50), Tipo int, Fecha datetime, IdSegmento int DEFAULT 0)
-IF OBJECT_ID('ConfiguracionFechaAlmacenes') IS NULL CREATE TABLE ConfiguracionFechaAlmacenes (IdDatosEmpresa int, Campo1 varchar(10))
 IF NOT EXISTS (SELECT * FROM ConfiguracionFechaAlmacenes WHERE IdDatosEmpresa = 1) INSERT INTO ConfiguracionFechaAlmacenes (IdDatosEmpresa, Campo1) VALUES (1, '1')
-IF OBJECT_ID('Tbl_Usuarios') IS NULL CREATE TABLE Tbl_Usuarios (Id int IDENTITY(1,1) PRIMARY KEY, Usuario varchar(50))
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Usuario' AND object_id = OBJECT_ID('Tbl_Usuarios')) ALTER TABLE Tbl_Usuarios ADD Usuario varchar(50)
 
 -- Aumentos y rebajas del presupuesto de una cuenta (frmAumentos), con los nombres de tabla que usa la forma: numero guarda el
