@@ -98,7 +98,7 @@ namespace Sistema_Presupuesto.Tests
 
         static void Catalogo<T>(string menuItem, string tabla, string campoId, string campoNombre, string campoActivo, Action<T, string> capturar, int columnaNombre = 1) where T : Form
         {
-            var menu = AbrirMenu();
+            using var menu = AbrirMenu();
             var mensajes = EnForma<T>(() => Invocar(menu, menuItem), forma =>
             {
                 capturar(forma, "Alta");
@@ -161,7 +161,7 @@ namespace Sistema_Presupuesto.Tests
         public void CatalogoDePuestos()
         {
             // El menú abre la forma de puestos sin esperar (Show): se trabaja sobre la ventana abierta.
-            var menu = AbrirMenu();
+            using var menu = AbrirMenu();
             using (var dialogos = new Dialogos(DialogResult.Yes))
             {
                 Invocar(menu, "puestosToolStripMenuItem_Click");
@@ -180,6 +180,135 @@ namespace Sistema_Presupuesto.Tests
             Assert.Single(dt.Rows);
             Assert.Equal("Jefe de compras", dt.Rows[0][0]);
             Assert.False(Convert.ToBoolean(dt.Rows[0][1]));
+        }
+            // ---- 64. Roles ----
+
+        [Fact]
+        public void CatalogoDeRoles()
+        {
+            Catalogo<frmRol>("tsmiRoles_Click", "Presupuesto_Roles", "idRol", "roles", "activo", (f, texto) =>
+            {
+                Campo<TextBox>(f, "txtRoles").Text = texto;
+                Campo<TextBox>(f, "txtDescripcion").Text = "Rol " + texto;
+            });
+        }
+
+        // ---- 63. Tipo de cambio ----
+
+        [Fact]
+        public void TipoDeCambioDelDia()
+        {
+            using var menu = AbrirMenu();
+            using (var dialogos = new Dialogos(DialogResult.Yes))
+            {
+                Invocar(menu, "tsmiTipoDeCambio_Click");
+                var forma = Application.OpenForms.OfType<frmTipoCambio>().Single();
+                Campo<DateTimePicker>(forma, "dtpFecha").Value = new DateTime(2025, 3, 14);
+                Campo<TextBox>(forma, "txtTipoCambio").Text = (17.25m).ToString(System.Globalization.CultureInfo.CurrentCulture);
+                Invocar(forma, "tsbGuardar_Click");
+                var dgv = Campo<DataGridView>(forma, "dgvDatos");
+                Seleccionar(forma, dgv, 0, "dgvDatos_CellClick");
+                Campo<TextBox>(forma, "txtTipoCambio").Text = (17.5m).ToString(System.Globalization.CultureInfo.CurrentCulture);
+                Invocar(forma, "tsbGuardar_Click");
+                forma.Close();
+            }
+            DataTable dt = Consulta("SELECT fecha, tipo_cambio FROM tipo_cambioDORRIMEX");
+            Assert.Single(dt.Rows);
+            Assert.Equal(new DateTime(2025, 3, 14), Convert.ToDateTime(dt.Rows[0][0]).Date);
+            Assert.Equal(17.5m, Convert.ToDecimal(dt.Rows[0][1]));
+        }
+
+        // ---- 62. Servidor de correo (probado contra un servidor SMTP local) y asunto de las notificaciones ----
+
+        [Fact]
+        public void ServidorDeCorreoSeGuardaYSePrueba()
+        {
+            string img = System.IO.Path.Combine(Entorno.Carpeta, "Img");
+            System.IO.Directory.CreateDirectory(img);
+            System.IO.File.WriteAllBytes(System.IO.Path.Combine(img, "logo.jpg"), new byte[] { 0xFF, 0xD8, 0xFF, 0xD9 });
+            System.IO.File.WriteAllBytes(System.IO.Path.Combine(img, "baner.jpg"), new byte[] { 0xFF, 0xD8, 0xFF, 0xD9 });
+            var libre = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            libre.Start();
+            int puerto = ((System.Net.IPEndPoint)libre.LocalEndpoint).Port;
+            libre.Stop();
+            using (var smtp = netDumbster.smtp.SimpleSmtpServer.Start(puerto))
+            {
+                using var menu = AbrirMenu();
+                var mensajes = EnForma<FrmConfigCorreo>(() => Invocar(menu, "tsmiCorreo_Click"), forma =>
+                {
+                    Campo<TextBox>(forma, "txtServidor").Text = "127.0.0.1";
+                    Campo<TextBox>(forma, "txtPuerto").Text = puerto.ToString();
+                    Campo<TextBox>(forma, "txtCorreoEnvio").Text = "compras@empresa.mx";
+                    Campo<TextBox>(forma, "txtPasswordEnvio").Text = "secreto";
+                    Campo<CheckBox>(forma, "chkSSL").Checked = false;
+                    Invocar(forma, "tsbGuardar_Click");
+                    Invocar(forma, "tsbProbar_Click");
+                });
+                Assert.Contains("Se envió un correo de prueba a compras@empresa.mx.", mensajes);
+                Assert.Equal(1, smtp.ReceivedEmailCount);
+                Assert.Equal("Correo de Prueba", smtp.ReceivedEmail[0].Subject);
+                Assert.Equal("compras@empresa.mx", smtp.ReceivedEmail[0].ToAddresses[0].Address);
+                DataTable dt = Consulta("SELECT SMTPHost, SMTPPort, mailEnvio FROM tConfiguracionCorreos");
+                Assert.Single(dt.Rows);
+                Assert.Equal("127.0.0.1", dt.Rows[0][0]);
+                Assert.Equal(puerto, Convert.ToInt32(dt.Rows[0][1]));
+            }
+        }
+
+        [Fact]
+        public void AsuntoDeLasNotificaciones()
+        {
+            using var menu = AbrirMenu();
+            EnForma<frmAsuntoNotificaciones>(() => Invocar(menu, "tsmiAsuntoNotificacionCorreo_Click"), forma =>
+            {
+                Campo<TextBox>(forma, "txtAsunto1").Text = "Solicitud por autorizar";
+                Campo<TextBox>(forma, "txtTexto1").Text = "Tiene una solicitud pendiente";
+                Invocar(forma, "tsbGuardar_Click");
+            });
+            Assert.Equal("Solicitud por autorizar", Valor("SELECT Asunto1 FROM tb_ConfiguracionNotificacion"));
+        }
+
+        // ---- 66. Selector de proveedor: devuelve el código y el nombre que lee quien lo abre ----
+
+        [Fact]
+        public void SelectorDeProveedorDevuelveCodigoYNombre()
+        {
+            Entorno.Ejecutar("INSERT INTO Proveedores (Id, Codigo, Nombre, Nit, Activo) VALUES (101, 'PRV-101', 'Papelería del Centro', 'PCE010101AAA', 1)");
+            Entorno.Ejecutar("INSERT INTO Proveedores (Id, Codigo, Nombre, Nit, Activo) VALUES (102, 'PRV-102', 'Ferretería Norte', 'FNO010101BBB', 1)");
+            Entorno.ConfigurarAcceso();
+            var selector = new frmProveedores(Entorno.Empresa, "CATÁLOGOS");
+            EnForma<frmProveedores>(() => selector.ShowDialog(), forma =>
+            {
+                var dgv = Campo<DataGridView>(forma, "dgProveedores");
+                Seleccionar(forma, dgv, Fila(dgv, 2, "Ferretería Norte"));
+                Invocar(forma, "aceptarTSMI_Click");
+            });
+            Assert.Equal("PRV-102", selector.getCodigoProveedor());
+            Assert.Equal("Ferretería Norte", selector.getNombreProveedor());
+        }
+
+        // ---- 71. Firmas por categoría ----
+
+        [Fact]
+        public void FirmasPorCategoria()
+        {
+            Entorno.Ejecutar("INSERT INTO Administrativo (Codigo, descripci) VALUES ('A01', 'Ana Pérez')");
+            Entorno.Ejecutar("INSERT INTO Administrativo (Codigo, descripci) VALUES ('A02', 'Luis Gómez')");
+            Entorno.Ejecutar("INSERT INTO Sistema_Administracion_Usuario_Firmas (Administrativo, categoria) VALUES ('A01', 1)");
+            Entorno.Ejecutar("INSERT INTO Sistema_Administracion_Usuario_Firmas (Administrativo, categoria) VALUES ('A02', 1)");
+            using var menu = AbrirMenu();
+            EnForma<frmFirmas>(() => Invocar(menu, "tsmiFirmas_Click"), forma =>
+            {
+                var disponibles = Campo<DataGridView>(forma, "dgUsuariosDisponiblesSolicitud");
+                Seleccionar(forma, disponibles, Fila(disponibles, 0, "A02"));
+                Invocar(forma, "dgUsuariosDisponiblesSolicitud_DoubleClick");
+                Invocar(forma, "tsbGuardarFormasAutorizacion_Click");
+            });
+            // Al volver a abrirla, la firma asignada aparece en su categoría.
+            List<string> asignadas = null;
+            EnForma<frmFirmas>(() => Invocar(menu, "tsmiFirmas_Click"), forma =>
+                asignadas = Campo<DataGridView>(forma, "dgFirmasAsignadasSolicitud").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value.ToString()).ToList());
+            Assert.Equal(new[] { "Luis Gómez" }, asignadas);
         }
     }
 }

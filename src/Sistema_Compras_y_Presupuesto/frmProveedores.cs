@@ -57,7 +57,7 @@ namespace Sistema_Presupuesto
             clsFuncionesConexionSQL fcsql = new clsFuncionesConexionSQL();
             var cn = fcsql.doConexionSQLContabilidad(this.rutaEmpresa);
             this.dgProveedores.RowHeadersVisible = false;
-            DataTable dataSource = this.objFunciones.getSelectQueryBusquedaGrid("Select * from Proveedores", "Codigo", "AñoSQL", cn);
+            DataTable dataSource = this.objFunciones.getSelectQueryBusquedaGrid("Select * from Proveedores", cn);
             fcsql.doCerrarConexionSQL(cn);
             if (dataSource.Rows.Count > 0)
             {

@@ -65,6 +65,11 @@ IF OBJECT_ID('tipo_cambioDORRIMEX') IS NULL CREATE TABLE tipo_cambioDORRIMEX (id
 -- Correo: servidor de envío y textos de las notificaciones
 IF OBJECT_ID('tConfiguracionCorreos') IS NULL CREATE TABLE tConfiguracionCorreos (SMTPHost varchar(100) NULL, SMTPPort int NULL, userGmail varchar(150) NULL, passGmail varchar(100) NULL, mailEnvio varchar(150) NULL, passEnvio varchar(100) NULL, imgCorreo varchar(260) NULL)
 IF OBJECT_ID('tb_ConfiguracionNotificacion') IS NULL CREATE TABLE tb_ConfiguracionNotificacion (Asunto1 varchar(200) NULL, Texto1 varchar(1000) NULL, Asunto2 varchar(200) NULL, Texto2 varchar(1000) NULL, Asunto3 varchar(200) NULL, Texto3 varchar(1000) NULL, ColorHeader varchar(20) NULL, LogoTitulo varchar(260) NULL)
+
+-- Firmas por categoría (1 solicitudes, 2 incrementos, 3 traspasos, 4 disminuciones): personal administrativo y quién firma
+IF OBJECT_ID('Administrativo') IS NULL CREATE TABLE Administrativo (Codigo varchar(20) NOT NULL PRIMARY KEY, descripci varchar(150) NULL)
+IF OBJECT_ID('Sistema_Administracion_Usuario_Firmas') IS NULL CREATE TABLE Sistema_Administracion_Usuario_Firmas (id int IDENTITY(1,1) NOT NULL PRIMARY KEY, Administrativo varchar(20) NULL, categoria int NULL)
+IF OBJECT_ID('Sistema_Administracion_Configuracion_Firmas') IS NULL CREATE TABLE Sistema_Administracion_Configuracion_Firmas (id int NOT NULL PRIMARY KEY, Administrativo varchar(20) NULL, Administrativo_usuario_firma int NULL, Categoria int NULL)
 -- ==== fin [administracion] ====
 
 -- ==== CONTPAQi [contpaqi] ====

@@ -87,8 +87,8 @@ namespace Sistema_Presupuesto
                 string cuerpoMensaje = "<p><img alt=\"\" class=\"img-responsive\" src=\"cid:imglogo\" width=\"512\" /></p> <p><img alt=\"\" class=\"img-responsive\" src=\"cid:imgBaner\" width=\"512\" /></p>";
                 AlternateView avHtml = AlternateView.CreateAlternateViewFromString(cuerpoMensaje, Encoding.UTF8, MediaTypeNames.Text.Html);
 
-                string RutaImgLogo = Path.GetDirectoryName(Application.ExecutablePath) + "\\Img\\logo.jpg";
-                string imgBaner = Path.GetDirectoryName(Application.ExecutablePath) + "\\Img\\baner.jpg";
+                string RutaImgLogo = Path.GetDirectoryName(Application.ExecutablePath) + "/Img/logo.jpg";
+                string imgBaner = Path.GetDirectoryName(Application.ExecutablePath) + "/Img/baner.jpg";
                 var inlineLogo = new LinkedResource(RutaImgLogo ?? "", MediaTypeNames.Image.Jpeg);
                 var inlineBaner = new LinkedResource(imgBaner ?? "", MediaTypeNames.Image.Jpeg);
                 inlineLogo.ContentId = "imglogo";

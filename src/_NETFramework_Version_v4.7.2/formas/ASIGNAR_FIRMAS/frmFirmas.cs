@@ -90,8 +90,8 @@ namespace Sistema_Presupuesto
             {
                 int idFirmaConfig = objFunciones.doObtenerMaximo("Sistema_Administracion_Configuracion_Firmas", "id", conexion);
                 idFirmaConfig = idFirmaConfig + 1;
-                string valoresInsert = idFirmaConfig.ToString() + @",'" + row.Cells[1].Value.ToString().Replace("'", "''");
-                objFunciones.setInsertQuery("Sistema_Administracion_Configuracion_Firmas", "id,Administrativo", valoresInsert, conexion);
+                string valoresInsert = idFirmaConfig.ToString() + @",'" + row.Cells[1].Value.ToString().Replace("'", "''") + "', 4, (SELECT id FROM Sistema_Administracion_Usuario_Firmas WHERE categoria = 4 AND Administrativo = '" + row.Cells[1].Value.ToString().Replace("'", "''") + "')";
+                objFunciones.setInsertQuery("Sistema_Administracion_Configuracion_Firmas", "id,Administrativo,Categoria,Administrativo_usuario_firma", valoresInsert, conexion);
             };
         }
 
@@ -102,8 +102,8 @@ namespace Sistema_Presupuesto
             {
                 int idFirmaConfig = objFunciones.doObtenerMaximo("Sistema_Administracion_Configuracion_Firmas", "id", conexion);
                 idFirmaConfig = idFirmaConfig + 1;
-                string valoresInsert = idFirmaConfig.ToString() + @",'" + row.Cells[1].Value.ToString().Replace("'", "''");
-                objFunciones.setInsertQuery("Sistema_Administracion_Configuracion_Firmas", "id,Administrativo", valoresInsert, conexion);
+                string valoresInsert = idFirmaConfig.ToString() + @",'" + row.Cells[1].Value.ToString().Replace("'", "''") + "', 3, (SELECT id FROM Sistema_Administracion_Usuario_Firmas WHERE categoria = 3 AND Administrativo = '" + row.Cells[1].Value.ToString().Replace("'", "''") + "')";
+                objFunciones.setInsertQuery("Sistema_Administracion_Configuracion_Firmas", "id,Administrativo,Categoria,Administrativo_usuario_firma", valoresInsert, conexion);
             }
         }
 
@@ -114,8 +114,8 @@ namespace Sistema_Presupuesto
             {
                 int idFirmaConfig = objFunciones.doObtenerMaximo("Sistema_Administracion_Configuracion_Firmas", "id", conexion);
                 idFirmaConfig = idFirmaConfig + 1;
-                string valoresInsert = idFirmaConfig.ToString() + @",'" + row.Cells[1].Value.ToString().Replace("'", "''");
-                objFunciones.setInsertQuery("Sistema_Administracion_Configuracion_Firmas", "id,Administrativo", valoresInsert, conexion);
+                string valoresInsert = idFirmaConfig.ToString() + @",'" + row.Cells[1].Value.ToString().Replace("'", "''") + "', 2, (SELECT id FROM Sistema_Administracion_Usuario_Firmas WHERE categoria = 2 AND Administrativo = '" + row.Cells[1].Value.ToString().Replace("'", "''") + "')";
+                objFunciones.setInsertQuery("Sistema_Administracion_Configuracion_Firmas", "id,Administrativo,Categoria,Administrativo_usuario_firma", valoresInsert, conexion);
             }
 
         }
@@ -127,8 +127,8 @@ namespace Sistema_Presupuesto
             {
                 int idFirmaConfig = objFunciones.doObtenerMaximo("Sistema_Administracion_Configuracion_Firmas", "id", conexion);
                 idFirmaConfig = idFirmaConfig + 1;
-                string valoresInsert = idFirmaConfig.ToString() + @",'" + row.Cells[1].Value.ToString().Replace("'", "''");
-                objFunciones.setInsertQuery("Sistema_Administracion_Configuracion_Firmas", "id,Administrativo", valoresInsert, conexion);
+                string valoresInsert = idFirmaConfig.ToString() + @",'" + row.Cells[1].Value.ToString().Replace("'", "''") + "', 1, (SELECT id FROM Sistema_Administracion_Usuario_Firmas WHERE categoria = 1 AND Administrativo = '" + row.Cells[1].Value.ToString().Replace("'", "''") + "')";
+                objFunciones.setInsertQuery("Sistema_Administracion_Configuracion_Firmas", "id,Administrativo,Categoria,Administrativo_usuario_firma", valoresInsert, conexion);
             }
 
 
