@@ -188,7 +188,7 @@ namespace Sistema_Presupuesto
                 SQL = "SELECT idDepartamento,Nombre_Departamento from Presupuesto_Depto";
                 SQL2 = "idDepartamento";
                 SQL3 = "Nombre_Departamento";
-                DataTable data = objFunciones.getSelectQueryBusquedaGrid(SQL, SQL2, SQL3, myCnn);
+                DataTable data = objFunciones.getSelectQueryBusquedaGrid(SQL, myCnn);
                 if (data != null)
                 {
 
@@ -202,7 +202,7 @@ namespace Sistema_Presupuesto
                 SQL = "SELECT ID_PUESTO,NOMBRE_PUESTO FROM Presupuesto_Puestos";
                 SQL2 = "NOMBRE_PUESTO";
                 SQL3 = "ID_PUESTO";
-                DataTable data2 = objFunciones.getSelectQueryBusquedaGrid(SQL, SQL2, SQL3, myCnn);
+                DataTable data2 = objFunciones.getSelectQueryBusquedaGrid(SQL, myCnn);
                 if (data2 != null)
                 {
                     

@@ -15,12 +15,36 @@ namespace Sistema_Presupuesto.Tests
         const BindingFlags Miembros = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
 
         // El menú como lo abre el acceso al sistema, con el usuario 1.
-        static frmMenuPrincipal AbrirMenu()
+        static frmMenuPrincipal AbrirMenu(int idUsuario = 1)
         {
             Entorno.ConfigurarAcceso();
-            var menu = new frmMenuPrincipal(1, "yyyyMMdd", Entorno.Empresa, "", "Empresa", false, false);
-            menu.setDatosUsuario("admin", 1);
+            SembrarUsuarios();
+            var menu = new frmMenuPrincipal(idUsuario, "yyyyMMdd", Entorno.Empresa, "", "Empresa", false, false);
+            menu.setDatosUsuario("admin", idUsuario);
             return menu;
+        }
+
+        // Departamentos, puestos, un rol y el administrador (usuario 1, con todos los botones de usuarios permitidos).
+        static void SembrarUsuarios()
+        {
+            if (Convert.ToInt32(Valor("SELECT COUNT(*) FROM Presupuesto_Usuario WHERE idUsuario = 1")) > 0) return;
+            Entorno.Ejecutar("INSERT INTO Presupuesto_Depto (idDepartamento, Nombre_Departamento, Activo) VALUES (50, 'Compras', 1)");
+            Entorno.Ejecutar("INSERT INTO Presupuesto_Depto (idDepartamento, Nombre_Departamento, Activo) VALUES (51, 'Almacén', 1)");
+            Entorno.Ejecutar("INSERT INTO Presupuesto_Puestos (ID_PUESTO, NOMBRE_PUESTO, ACTIVO) VALUES (50, 'Comprador', 1)");
+            Entorno.Ejecutar("INSERT INTO Presupuesto_Roles (idRol, roles, descripcion, activo) VALUES (50, 'ADM', 'Administrador', 1)");
+            Usuario(1, "admin", "Administrador", "Admin.1");
+            Entorno.Ejecutar("INSERT INTO GralPermisoUsuario (IdUsuario, IdPermiso, NuevoActivo, BorrarActivo, CambiosActivo, ImprimirActivo) VALUES (1, 1, 1, 1, 1, 1)");
+            Usuario(70, "jperez", "Juan Pérez", "Juan.70");
+            Usuario(71, "lruiz", "Laura Ruiz", "Laura.71");
+            Usuario(72, "capturista", "Capturista", "Cap.72");
+            Usuario(73, "gsanchez", "Gabriela Sánchez", "Gab.73");
+            Usuario(74, "ptorres", "Pedro Torres", "Ped.74");
+        }
+
+        static void Usuario(int id, string usuario, string nombre, string clave)
+        {
+            Entorno.Ejecutar("INSERT INTO Presupuesto_Usuario (idUsuario, Usuario, Nombre, Palabra_Secreta, idDepartamento, idPuesto, Correo, Activo, TodosDepartamentos, FIRMA_AUT) VALUES (" +
+                id + ", '" + usuario + "', '" + nombre + "', '" + new clsFunciones().Encriptar(clave) + "', 50, 50, '" + usuario + "@empresa.mx', 1, 1, 0)");
         }
 
         static object Invocar(object o, string metodo, params object[] args)
@@ -28,7 +52,7 @@ namespace Sistema_Presupuesto.Tests
             if (args.Length == 0) args = new object[] { null, EventArgs.Empty };
             MethodInfo m = o.GetType().GetMethods(Miembros).First(x => x.Name == metodo && x.GetParameters().Length == args.Length);
             try { return m.Invoke(o, args); }
-            catch (TargetInvocationException ex) { throw ex.InnerException; }
+            catch (TargetInvocationException ex) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw(); throw; }
         }
 
         static T Campo<T>(object o, string nombre)
@@ -42,16 +66,21 @@ namespace Sistema_Presupuesto.Tests
         {
             bool iniciado = false, hecho = false;
             Exception error = null;
+            Form abierta = null;
             List<string> mensajes;
             // La acción se encola en la forma (no corre dentro del reloj de Dialogos, que así sigue contestando los mensajes).
             using (var dialogos = new Dialogos(DialogResult.Yes, f =>
             {
-                if (!(f is T) || iniciado) return false;
+                if (!(f is T)) return false;
+                if (hecho) return true;
+                if (iniciado || !f.Visible) return false;
                 iniciado = true;
+                abierta = f;
                 f.BeginInvoke((Action)(() =>
                 {
                     try { accion((T)f); } catch (Exception ex) { error = ex; }
                     hecho = true;
+                    f.DialogResult = DialogResult.Cancel;
                     f.Close();
                 }));
                 return false;
@@ -60,6 +89,7 @@ namespace Sistema_Presupuesto.Tests
                 abrir();
                 mensajes = dialogos.Mensajes;
             }
+            abierta?.Dispose();
             if (error != null) throw new Exception("En " + typeof(T).Name + ": " + error.Message + " / " + string.Join(" | ", mensajes), error);
             Assert.True(hecho, typeof(T).Name + " no se abrió. Mensajes: " + string.Join(" | ", mensajes));
             return mensajes;
@@ -167,16 +197,16 @@ namespace Sistema_Presupuesto.Tests
                 Invocar(menu, "puestosToolStripMenuItem_Click");
                 var forma = Application.OpenForms.OfType<frmPuestos>().Single();
                 var dgv = Campo<DataGridView>(forma, "dgvDatos");
-                Campo<TextBox>(forma, "txtNOMBREPUESTO").Text = "Comprador";
+                Campo<TextBox>(forma, "txtNOMBREPUESTO").Text = "Auxiliar";
                 Invocar(forma, "tsbGuardar_Click");
-                Seleccionar(forma, dgv, Fila(dgv, 1, "Comprador"), "dgvDatos_CellClick");
+                Seleccionar(forma, dgv, Fila(dgv, 1, "Auxiliar"), "dgvDatos_CellClick");
                 Campo<TextBox>(forma, "txtNOMBREPUESTO").Text = "Jefe de compras";
                 Invocar(forma, "tsbGuardar_Click");
                 Seleccionar(forma, dgv, Fila(dgv, 1, "Jefe de compras"), "dgvDatos_CellClick");
                 Invocar(forma, "tsbDesactivar_Click");
                 forma.Close();
             }
-            DataTable dt = Consulta("SELECT NOMBRE_PUESTO, ACTIVO FROM Presupuesto_Puestos WHERE NOMBRE_PUESTO IN ('Comprador', 'Jefe de compras')");
+            DataTable dt = Consulta("SELECT NOMBRE_PUESTO, ACTIVO FROM Presupuesto_Puestos WHERE NOMBRE_PUESTO IN ('Auxiliar', 'Jefe de compras')");
             Assert.Single(dt.Rows);
             Assert.Equal("Jefe de compras", dt.Rows[0][0]);
             Assert.False(Convert.ToBoolean(dt.Rows[0][1]));
@@ -309,6 +339,230 @@ namespace Sistema_Presupuesto.Tests
             EnForma<frmFirmas>(() => Invocar(menu, "tsmiFirmas_Click"), forma =>
                 asignadas = Campo<DataGridView>(forma, "dgFirmasAsignadasSolicitud").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value.ToString()).ToList());
             Assert.Equal(new[] { "Luis Gómez" }, asignadas);
+        }
+            // ---- 55. Usuarios: alta con departamentos e imagen de firma, cambio y baja; carga desde Excel ----
+
+        static void AbrirUsuario(frmUsuarios forma, string usuario)
+        {
+            var dgv = Campo<DataGridView>(forma, "dgvUsuarios");
+            Seleccionar(forma, dgv, Fila(dgv, 1, usuario), "dgvUsuarios_CellDoubleClick");
+        }
+
+        static void Elegir(ComboBox cb, string texto)
+        {
+            cb.SelectedIndex = cb.FindStringExact(texto);
+            Assert.True(cb.SelectedIndex >= 0, texto);
+        }
+
+        [Fact]
+        public void AltaDeUsuarioConDepartamentosYFirma()
+        {
+            string imagen = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "firma_prueba.png");
+            using (var bmp = new System.Drawing.Bitmap(60, 40))
+                bmp.Save(imagen, System.Drawing.Imaging.ImageFormat.Png);
+            using var menu = AbrirMenu();
+            var mensajes = EnForma<frmUsuarios>(() => Invocar(menu, "usuariosToolStripMenuItem_Click"), forma =>
+            {
+                Invocar(forma, "tsbAgregar_Click");
+                Campo<TextBox>(forma, "txtNombreUsuario").Text = "María López";
+                Campo<TextBox>(forma, "txtUsuario").Text = "mlopez";
+                Campo<TextBox>(forma, "txtPassword").Text = "Clave.123";
+                Campo<TextBox>(forma, "txtConfirmarPassword").Text = "Clave.123";
+                Elegir(Campo<ComboBox>(forma, "cbDepartamento"), "Compras");
+                Elegir(Campo<ComboBox>(forma, "cbPuesto"), "Comprador");
+                Campo<RadioButton>(forma, "rbSeleccionar").Checked = true;
+                var disponibles = Campo<DataGridView>(forma, "dgvDepartamento1");
+                Seleccionar(forma, disponibles, Fila(disponibles, 1, "Almacén"));
+                Invocar(forma, "btnAgregar_Click");
+                Campo<CheckBox>(forma, "chkFirma").Checked = true;
+                Campo<TextBox>(forma, "txtFirma").Text = "mar24";
+                Campo<TextBox>(forma, "txtCorreo").Text = "mlopez@empresa.mx";
+                Campo<TextBox>(forma, "txtPassCorreo").Text = "correo.1";
+                // Lo que hace el botón de la imagen de firma con el archivo elegido
+                byte[] firma = (byte[])Invocar(forma, "imagenArray", imagen);
+                forma.GetType().GetField("firmaDigital", Miembros).SetValue(forma, firma);
+                Invocar(forma, "leerImagen", firma, Campo<PictureBox>(forma, "pbFirmaDigital"));
+                Invocar(forma, "tsbAceptar_Click");
+            });
+            Assert.Contains("El Usuario se registró exitosamente", mensajes);
+            DataTable dt = Consulta("SELECT idUsuario, Nombre, Palabra_Secreta, idDepartamento, idPuesto, FIRMA_AUT, IMAGENFIRMA, Activo FROM Presupuesto_Usuario WHERE Usuario = 'mlopez'");
+            Assert.Single(dt.Rows);
+            DataRow u = dt.Rows[0];
+            Assert.Equal("María López", u["Nombre"]);
+            Assert.Equal("Clave.123", new clsFunciones().Desencriptar(u["Palabra_Secreta"].ToString()));
+            Assert.Equal(50, Convert.ToInt32(u["idDepartamento"]));
+            Assert.Equal(50, Convert.ToInt32(u["idPuesto"]));
+            Assert.True(Convert.ToBoolean(u["FIRMA_AUT"]) && Convert.ToBoolean(u["Activo"]));
+            Assert.Equal(System.IO.File.ReadAllBytes(imagen), (byte[])u["IMAGENFIRMA"]);
+            Assert.Equal(51, Convert.ToInt32(Valor("SELECT Id_Departamento FROM UsuariosDeptos WHERE Id_Usuario = " + u["idUsuario"])));
+
+            // Al abrirlo de nuevo, la forma muestra sus datos y su imagen de firma
+            EnForma<frmUsuarios>(() => Invocar(menu, "usuariosToolStripMenuItem_Click"), forma =>
+            {
+                AbrirUsuario(forma, "mlopez");
+                Assert.Equal("Compras", Campo<ComboBox>(forma, "cbDepartamento").Text);
+                Assert.NotNull(Campo<PictureBox>(forma, "pbFirmaDigital").Image);
+                Assert.Equal(new[] { "Almacén" }, Campo<DataGridView>(forma, "dgvDepartamento2").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()));
+            });
+        }
+
+        [Fact]
+        public void CambioYBajaDeUsuario()
+        {
+            using var menu = AbrirMenu();
+            var mensajes = EnForma<frmUsuarios>(() => Invocar(menu, "usuariosToolStripMenuItem_Click"), forma =>
+            {
+                AbrirUsuario(forma, "jperez");
+                Assert.Equal("Juan.70", Campo<TextBox>(forma, "txtPassword").Text);
+                Campo<TextBox>(forma, "txtTelUsuario").Text = "555-1234";
+                Elegir(Campo<ComboBox>(forma, "cbDepartamento"), "Almacén");
+                Campo<CheckBox>(forma, "chkActivo").Checked = false;
+                Invocar(forma, "tsbAceptar_Click");
+            });
+            Assert.Contains("¿Desea desactivar al usuario seleccionado?", mensajes);
+            DataTable dt = Consulta("SELECT Telefono, idDepartamento, Activo FROM Presupuesto_Usuario WHERE idUsuario = 70");
+            Assert.Equal("555-1234", dt.Rows[0]["Telefono"]);
+            Assert.Equal(51, Convert.ToInt32(dt.Rows[0]["idDepartamento"]));
+            Assert.False(Convert.ToBoolean(dt.Rows[0]["Activo"]));
+        }
+
+        [Fact]
+        public void ElAdministradorNoSePuedeDesactivar()
+        {
+            using var menu = AbrirMenu();
+            var mensajes = EnForma<frmUsuarios>(() => Invocar(menu, "usuariosToolStripMenuItem_Click"), forma =>
+            {
+                AbrirUsuario(forma, "admin");
+                Campo<CheckBox>(forma, "chkActivo").Checked = false;
+                Invocar(forma, "tsbAceptar_Click");
+            });
+            Assert.Contains("El usuario administrador no puede desactivarse.", mensajes);
+            Assert.True(Convert.ToBoolean(Valor("SELECT Activo FROM Presupuesto_Usuario WHERE idUsuario = 1")));
+        }
+
+        [Fact]
+        public void CargaDeUsuariosDesdeExcel()
+        {
+            string archivo = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "usuarios_carga.xlsx");
+            using (var paquete = new OfficeOpenXml.ExcelPackage())
+            {
+                var hoja = paquete.Workbook.Worksheets.Add("Usuarios");
+                hoja.Cells[1, 1].Value = "Nombre";
+                hoja.Cells[2, 1].Value = "1TELMEXHG";
+                object[] fila = { "Rosa Díaz", "Comprador", "Almacén", "555-0101", "rdiaz", "Rosa.1", "1", "0", "", "0", "0", "0", "1", "rdiaz@empresa.mx", "" };
+                for (int c = 0; c < fila.Length; c++) hoja.Cells[3, c + 1].Value = fila[c];
+                paquete.SaveAs(new System.IO.FileInfo(archivo));
+            }
+            using var menu = AbrirMenu();
+            var mensajes = EnForma<frmUsuarios>(() => Invocar(menu, "usuariosToolStripMenuItem_Click"), forma =>
+            {
+                Campo<TextBox>(forma, "txtRutaExcel").Text = archivo;
+                Invocar(forma, "btnCargarUsuarios_Click");
+            });
+            Assert.Contains("Los usuarios se cargaron correctamente.", mensajes);
+            DataTable dt = Consulta("SELECT Nombre, Palabra_Secreta, idDepartamento, idPuesto, Telefono, Correo, Activo FROM Presupuesto_Usuario WHERE Usuario = 'rdiaz'");
+            Assert.True(dt.Rows.Count == 1, string.Join(" | ", mensajes));
+            Assert.Equal("Rosa Díaz", dt.Rows[0]["Nombre"]);
+            Assert.Equal("Rosa.1", new clsFunciones().Desencriptar(dt.Rows[0]["Palabra_Secreta"].ToString()));
+            Assert.Equal(51, Convert.ToInt32(dt.Rows[0]["idDepartamento"]));
+            Assert.Equal(50, Convert.ToInt32(dt.Rows[0]["idPuesto"]));
+            Assert.Equal("rdiaz@empresa.mx", dt.Rows[0]["Correo"]);
+        }
+
+        // ---- 56. Lista de usuarios a Excel (un .xlsx real, leído con EPPlus) ----
+
+        [Fact]
+        public void ListaDeUsuariosAExcel()
+        {
+            using var menu = AbrirMenu();
+            string carpeta = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "Resultados de busqueda");
+            var antes = System.IO.Directory.Exists(carpeta) ? System.IO.Directory.GetFiles(carpeta, "ReporteUsuarios_*.xlsx") : new string[0];
+            EnForma<frmUsuarios>(() => Invocar(menu, "usuariosToolStripMenuItem_Click"), forma => Invocar(forma, "btnReportUsuarios_Click"));
+            string archivo = System.IO.Directory.GetFiles(carpeta, "ReporteUsuarios_*.xlsx").Except(antes).Single();
+            using (var paquete = new OfficeOpenXml.ExcelPackage(new System.IO.FileInfo(archivo)))
+            {
+                var hoja = paquete.Workbook.Worksheets["Usuarios"];
+                Assert.Equal("Reporte de Usuarios", hoja.Cells[1, 1].Text);
+                Assert.Equal("Nombre", hoja.Cells[3, 1].Text);
+                Assert.Equal("Password", hoja.Cells[3, 9].Text);
+                var filas = Enumerable.Range(4, hoja.Dimension.End.Row - 3).ToList();
+                int admin = filas.Single(f => hoja.Cells[f, 3].Text == "admin");
+                Assert.Equal("Administrador", hoja.Cells[admin, 1].Text);
+                Assert.Equal("Compras", hoja.Cells[admin, 4].Text);
+                Assert.Equal("Comprador", hoja.Cells[admin, 5].Text);
+                Assert.Equal("Activo", hoja.Cells[admin, 8].Text);
+                Assert.Equal("Admin.1", hoja.Cells[admin, 9].Text);
+            }
+            System.IO.File.Delete(archivo);
+        }
+
+        // ---- 57. Permisos de un usuario; el menú respeta los permisos de botones del usuario que entra ----
+
+        [Fact]
+        public void PermisosDeUnUsuario()
+        {
+            using var menu = AbrirMenu();
+            Entorno.Ejecutar("INSERT INTO BAJA (ID_USUARIO, BAJAS) VALUES (71, '1')");
+            Entorno.Ejecutar("INSERT INTO UsuariosPermisos VALUES (71, '1|0|0|0|0|0', '0|0|0|0', '0', '0|0', '0|0|0|0|0|0|0|0|0|0', '0|0|0', '0|0|0|0|0', '0|0|0|0|0|0|0|0|0', '0', '0', '0', '0|0|0', '0|0|0', '0|0|0', 0, 0)");
+            EnForma<frmUsuarios>(() => Invocar(menu, "usuariosToolStripMenuItem_Click"), forma =>
+            {
+                AbrirUsuario(forma, "lruiz");
+                EnForma<frmPermisos>(() => Invocar(forma, "tsbPermisos_Click"), permisos =>
+                {
+                    Assert.True(Campo<CheckBox>(permisos, "chkbUsuarios").Checked);
+                    Campo<CheckBox>(permisos, "chkbUsuarios").Checked = false;
+                    Campo<CheckBox>(permisos, "chkDepartamentos").Checked = true;
+                    Campo<CheckBox>(permisos, "chkMontos").Checked = true;
+                    Invocar(permisos, "tsbAceptar_Click");
+                });
+
+            });
+            Assert.Equal("0|1|0|0|0|0", Valor("SELECT Crear FROM UsuariosPermisos WHERE UsuarioId = 71"));
+            Assert.Equal("0|0|0|1|0", Valor("SELECT ActFirmas FROM UsuariosPermisos WHERE UsuarioId = 71"));
+        }
+
+        [Fact]
+        public void ElMenuMuestraSoloLosBotonesDeUsuariosPermitidos()
+        {
+            Entorno.ConfigurarAcceso();
+            SembrarUsuarios();
+            Entorno.Ejecutar("INSERT INTO GralPermisoUsuario (IdUsuario, IdPermiso, NuevoActivo, BorrarActivo, CambiosActivo, ImprimirActivo) VALUES (72, 1, 0, 0, 1, 1)");
+            using var menu = AbrirMenu(72);
+            var visibles = new Dictionary<string, bool>();
+            EnForma<frmUsuarios>(() => Invocar(menu, "usuariosToolStripMenuItem_Click"), forma =>
+            {
+                foreach (string boton in new[] { "tsbAgregar", "tsbEliminar", "tsbAceptar", "tsbPermisos" })
+                    visibles[boton] = forma.tsbAgregar.Owner.Items[boton].Visible;
+            });
+            Assert.False(visibles["tsbAgregar"]);
+            Assert.False(visibles["tsbEliminar"]);
+            Assert.True(visibles["tsbAceptar"]);
+            Assert.True(visibles["tsbPermisos"]);
+        }
+
+        // ---- 58. Delegar firmas ----
+
+        [Fact]
+        public void DelegarFirmas()
+        {
+            using var menu = AbrirMenu();
+            EnForma<frmUsuarios>(() => Invocar(menu, "usuariosToolStripMenuItem_Click"), forma =>
+            {
+                AbrirUsuario(forma, "gsanchez");
+                EnForma<frmDelegarFirmas>(() => Invocar(forma, "btnDelegarFirmas_Click"), delegar =>
+                {
+                    Campo<ComboBox>(delegar, "cbUsuarioDelegado").SelectedValue = 74;
+                    Campo<DateTimePicker>(delegar, "dtpFechaInicio").Value = new DateTime(2025, 7, 1);
+                    Campo<DateTimePicker>(delegar, "dtpFechaFin").Value = new DateTime(2025, 7, 15);
+                    Invocar(delegar, "tsbDelegar_Click");
+                    Assert.Equal(1, Campo<DataGridView>(delegar, "dgvDelegaciones").Rows.Count);
+                });
+            });
+            DataTable dt = Consulta("SELECT idUsuarioDelegado, FechaInicio, FechaFin, Activo FROM Presupuesto_FirmasDelegadas WHERE idUsuario = 73");
+            Assert.Single(dt.Rows);
+            Assert.Equal(74, Convert.ToInt32(dt.Rows[0][0]));
+            Assert.Equal(new DateTime(2025, 7, 1), Convert.ToDateTime(dt.Rows[0][1]).Date);
+            Assert.Equal(new DateTime(2025, 7, 15), Convert.ToDateTime(dt.Rows[0][2]).Date);
         }
     }
 }

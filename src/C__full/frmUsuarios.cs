@@ -174,18 +174,18 @@ namespace Sistema_Presupuesto
 
             conection = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
 
-            SQL = clsChar.decodeChar(12214);
+            SQL = "Presupuesto_Usuario";
             oQueryUpdate = clsChar.decodeChar(655386);
-            oWhere = clsChar.decodeChar(655420) + textoSQL(usuario) + clsChar.decodeChar(4694);
+            oWhere = "Usuario = '" + textoSQL(usuario) + clsChar.decodeChar(4694);
             if (objFunciones.getSelectQueryId(SQL, oQueryUpdate, oWhere, conection) == 0)
             {
                 //Obtener ID de usuario
-                intUsuario = objFunciones.doObtenerMaximo(clsChar.decodeChar(12214), clsChar.decodeChar(655458), conection);
+                intUsuario = objFunciones.doObtenerMaximo("Presupuesto_Usuario", clsChar.decodeChar(655458), conection);
                 intPuestId = objFunciones.doObtenerMaximo(clsChar.decodeChar(13410), clsChar.decodeChar(655480), conection);
                 //Obtener ID de departamento
-                intDepartamento = objFunciones.getSelectQueryId(clsChar.decodeChar(26036), clsChar.decodeChar(655502), clsChar.decodeChar(655534) + textoSQL(departamento) + clsChar.decodeChar(4694), conection);
+                intDepartamento = objFunciones.getSelectQueryId("Presupuesto_Depto", "idDepartamento", "RTRIM(Nombre_Departamento)='" + textoSQL(departamento) + clsChar.decodeChar(4694), conection);
                 //Obtener ID de puesto
-                intPuesto = objFunciones.getSelectQueryId(clsChar.decodeChar(26582), clsChar.decodeChar(655592), clsChar.decodeChar(655612) + textoSQL(puesto) + clsChar.decodeChar(4694), conection);
+                intPuesto = objFunciones.getSelectQueryId("Presupuesto_Puestos", "ID_PUESTO", "RTRIM(NOMBRE_PUESTO)='" + textoSQL(puesto) + clsChar.decodeChar(4694), conection);
 
                 //Comprobar que existan los valores
                 if (intDepartamento > 0)
@@ -198,15 +198,15 @@ namespace Sistema_Presupuesto
                             firImg = objFunciones.Encriptar(firmaUsuario);
                         }
 
-                        SQL = clsChar.decodeChar(209570);
-                        oQueryUpdate = clsChar.decodeChar(663614);
+                        SQL = "Presupuesto_Usuario";
+                        oQueryUpdate = "idUsuario, Nombre, Usuario, Palabra_Secreta, IDPERMISO, idDepartamento, idPuesto, Consulta, FIRMA_AUT, Correo, PasswordCorreo, VistoBueno, TodosDepartamentos, Telefono, VerImportes, RecibeConformidad, Activo, FechaAlta, idRol";
 
                         if (activarFirma.Trim().Equals(clsChar.decodeChar(112484)))
                         {
-                            oQueryUpdate = oQueryUpdate + clsChar.decodeChar(664118);
+                            oQueryUpdate = oQueryUpdate + ", Firma ";
                         }
 
-                        oWhere = (intUsuario + 1).ToString() + clsChar.decodeChar(131378) + textoSQL(nombre) + clsChar.decodeChar(131386) + textoSQL(usuario) + clsChar.decodeChar(131386) + textoSQL(passUsuario) + clsChar.decodeChar(183808) + (intPuestId + 1).ToString() + clsChar.decodeChar(176216) +
+                        oWhere = (intUsuario + 1).ToString() + clsChar.decodeChar(131378) + textoSQL(nombre) + clsChar.decodeChar(131386) + textoSQL(usuario) + clsChar.decodeChar(131386) + objFunciones.Encriptar(passUsuario) + clsChar.decodeChar(183808) + (intPuestId + 1).ToString() + clsChar.decodeChar(176216) +
                             intDepartamento.ToString() + clsChar.decodeChar(176216) + intPuesto.ToString() + clsChar.decodeChar(176216) + consultarTodo + clsChar.decodeChar(144528) + activarFirma + clsChar.decodeChar(145034) + textoSQL(correo) + clsChar.decodeChar(416552) + textoSQL(passCorreo) + clsChar.decodeChar(199928) +
                             vistoBueno.ToString() + clsChar.decodeChar(664138) + textoSQL(telefono) + clsChar.decodeChar(199928) + verImp.ToString() + clsChar.decodeChar(144528) + recConformidad.ToString() + clsChar.decodeChar(144528) + activo + clsChar.decodeChar(664154);
 
@@ -252,24 +252,24 @@ namespace Sistema_Presupuesto
             else
             {               
                 //Obtener ID de departamento
-                intDepartamento = objFunciones.getSelectQueryId(clsChar.decodeChar(26036), clsChar.decodeChar(655502), clsChar.decodeChar(627888) + textoSQL(departamento) + clsChar.decodeChar(4694), conection);
+                intDepartamento = objFunciones.getSelectQueryId("Presupuesto_Depto", "idDepartamento", "Nombre_Departamento = '" + textoSQL(departamento) + clsChar.decodeChar(4694), conection);
                 //Obtener ID de puesto
-                intPuesto = objFunciones.getSelectQueryId(clsChar.decodeChar(26582), clsChar.decodeChar(655592), clsChar.decodeChar(373388) + textoSQL(puesto) + clsChar.decodeChar(4694), conection);
+                intPuesto = objFunciones.getSelectQueryId("Presupuesto_Puestos", "ID_PUESTO", "NOMBRE_PUESTO = '" + textoSQL(puesto) + clsChar.decodeChar(4694), conection);
 
-                SQL = clsChar.decodeChar(12214);
-                oQueryUpdate = clsChar.decodeChar(665436) + textoSQL(nombre) +
-                    clsChar.decodeChar(665474) + textoSQL(passUsuario) +
-                    clsChar.decodeChar(630436) + intDepartamento.ToString() +
-                    clsChar.decodeChar(665508) + intPuesto.ToString() +
-                    clsChar.decodeChar(665538) + consultarTodo +
-                    clsChar.decodeChar(665570) + activarFirma +
-                    clsChar.decodeChar(665614) + textoSQL(correo) +
-                    clsChar.decodeChar(665664) + textoSQL(passCorreo) +
-                    clsChar.decodeChar(665702) + vistoBueno.ToString() +
-                    clsChar.decodeChar(665728) + textoSQL(telefono) +
-                    clsChar.decodeChar(665800) + verImp.ToString() +
-                    clsChar.decodeChar(665830) + recConformidad.ToString() +
-                    clsChar.decodeChar(665872) + activo;
+                SQL = "Presupuesto_Usuario";
+                oQueryUpdate = "Nombre = '" + textoSQL(nombre) +
+                    "', Palabra_Secreta = '" + objFunciones.Encriptar(passUsuario) +
+                    "', idDepartamento = " + intDepartamento.ToString() +
+                    ", idPuesto = " + intPuesto.ToString() +
+                    ", Consulta = " + consultarTodo +
+                    ", FIRMA_AUT = " + activarFirma +
+                    ", Correo = '" + textoSQL(correo) +
+                    "', PasswordCorreo = '" + textoSQL(passCorreo) +
+                    "', VistoBueno = " + vistoBueno.ToString() +
+                    ", TodosDepartamentos = 0, Telefono = '" + textoSQL(telefono) +
+                    "', VerImportes = " + verImp.ToString() +
+                    ", RecibeConformidad = " + recConformidad.ToString() +
+                    ", Activo = " + activo;
 
                 if (activarFirma.Trim().Equals(clsChar.decodeChar(112484)))
                 {
@@ -278,10 +278,10 @@ namespace Sistema_Presupuesto
                         firImg = objFunciones.Encriptar(firmaUsuario);
                     }
 
-                    oQueryUpdate = oQueryUpdate + clsChar.decodeChar(235168) + firImg + clsChar.decodeChar(4694);
+                    oQueryUpdate = oQueryUpdate + ", Firma = '" + firImg + clsChar.decodeChar(4694);
                 }
 
-                oWhere = clsChar.decodeChar(665906) + textoSQL(usuario) + clsChar.decodeChar(4694);
+                oWhere = "Usuario = '" + textoSQL(usuario) + clsChar.decodeChar(4694);
 
                 objFunciones.setUpdateQuery(SQL, oQueryUpdate, oWhere, conection);
 
@@ -303,7 +303,7 @@ namespace Sistema_Presupuesto
                     clsChar.decodeChar(666510) + presEjercido +
                     clsChar.decodeChar(666552) + autorizarCrearCotizacionSolicitud + clsChar.decodeChar(4694);
 
-                oWhere = clsChar.decodeChar(666652) + textoSQL(usuario) + clsChar.decodeChar(4590);
+                oWhere = "IDUSUARIO = (SELECT TOP 1 idUsuario FROM Presupuesto_Usuario WHERE Usuario = '" + textoSQL(usuario) + clsChar.decodeChar(4590);
 
                 objFunciones.setUpdateQuery(SQL, oQueryUpdate, oWhere, conection);
             }
@@ -412,7 +412,7 @@ namespace Sistema_Presupuesto
 
             firmaDigital = null;
             //traer firma
-            respuesta = objFunciones.getImagenSQL(clsChar.decodeChar(12214), clsChar.decodeChar(657686), clsChar.decodeChar(112010) + idUsuario, conection, ref firmaDigital);
+            respuesta = objFunciones.getImagenSQL("Presupuesto_Usuario", clsChar.decodeChar(657686), clsChar.decodeChar(112010) + idUsuario, conection, ref firmaDigital);
 
             if (respuesta)
             {

@@ -273,7 +273,7 @@ namespace Sistema_Presupuesto
         private void frmPermisos_Load(object sender, EventArgs e)
         {
             SqlConnection sqlConnection = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
-            DataTable selectQueryBusquedaGrid = objFunciones.getSelectQueryBusquedaGrid("UsuariosPermisos", "Crear|Modificar|Usuarios|MovimientosPresPermisos|SolicitudesPermisos|Movimientos|ActFirmas|ActSeg|ComprasPermisos|CamBorrSols|GenOC|PresupuestosPermisos|PresProyect|PresProyectClas|Ejercido|Color", "UsuarioId=" + idUser, sqlConnection);
+            DataTable selectQueryBusquedaGrid = objFunciones.getSelectQueryBusquedaGrid("UsuariosPermisos", "Crear,Modificar,Usuarios,MovimientosPresPermisos,SolicitudesPermisos,Movimientos,ActFirmas,ActSeg,ComprasPermisos,CamBorrSols,GenOC,PresupuestosPermisos,PresProyect,PresProyectClas,Ejercido,Color", "UsuarioId=" + idUser, sqlConnection);
             objFuncionesConexionSQL.doCerrarConexionSQL(sqlConnection);
             int num = 0;
             while (num < selectQueryBusquedaGrid.Columns.Count)
@@ -736,7 +736,7 @@ namespace Sistema_Presupuesto
             text10 = Convert.ToInt16(chkBorrarSolicitudes.Checked).ToString();
             text14 = Convert.ToInt16(chkGenerarOrdenCompra.Checked).ToString();
             SqlConnection sqlConnection = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
-            objFunciones.setUpdateQuery("UsuariosPermisos", "Crear='" + text + "',Modificar='" + text2 + "',Usuarios='" + text3 + "',MovimientosPresPermisos='" + text4 + "',SolicitudesPermisos='" + text5 + "',Movimientos='" + text6 + "',ActFirmas='" + text7 + "',ActSeg='" + text8 + "',ComprasPermisos='" + text9 + "',CamBorrSols='" + text10 + "',GenOC='" + text14 + "',PresupuestosPermisos='" + text11 + "',PresProyect='" + text12 + "',PresProyectClas='" + text13 + "'," + string.Format("Ejercido={0},", Convert.ToInt32(Convert.ToBoolean(chkbPresupuestoEjercido.Checked))) + string.Format("Color={0}", Convert.ToInt32(Convert.ToBoolean(chkbCrearCotizacionFENLENIX.Checked))), "UserId=" + idUser, sqlConnection);
+            objFunciones.setUpdateQuery("UsuariosPermisos", "Crear='" + text + "',Modificar='" + text2 + "',Usuarios='" + text3 + "',MovimientosPresPermisos='" + text4 + "',SolicitudesPermisos='" + text5 + "',Movimientos='" + text6 + "',ActFirmas='" + text7 + "',ActSeg='" + text8 + "',ComprasPermisos='" + text9 + "',CamBorrSols='" + text10 + "',GenOC='" + text14 + "',PresupuestosPermisos='" + text11 + "',PresProyect='" + text12 + "',PresProyectClas='" + text13 + "'," + string.Format("Ejercido={0},", Convert.ToInt32(Convert.ToBoolean(chkbPresupuestoEjercido.Checked))) + string.Format("Color={0}", Convert.ToInt32(Convert.ToBoolean(chkbCrearCotizacionFENLENIX.Checked))), "UsuarioId=" + idUser, sqlConnection);
             objFuncionesConexionSQL.doCerrarConexionSQL(sqlConnection);
             MessageBox.Show("Cambios guardados con éxito", "Atención", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }

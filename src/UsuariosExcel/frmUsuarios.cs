@@ -13,9 +13,9 @@ namespace Sistema_Presupuesto
         {
             SqlConnection conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
 
-            dtUsuariosPr = objFunciones.getSelectQueryBusquedaGrid("persona", "per_nombres + CHAR(32) + per_apellidos as Nombres, CONVERT(int,per_codigo_persona) AS codigo_persona, per_fecha_nacimiento as Fecha_Nacimiento" +
-                                            ",per_identificacion as Identificacion, Serie_empleado as Num_Empleado, per_salario as salario, IFNULL(per_correo_electronico,'') as Correo, IFNULL(per_telefono,'NO EXISTE') " +
-                                            " as telefono, IFNULL(per_password,'') as Password, per_cargo as Cargo, estado_nombre as Estado, IFNULL(per_clave_acceso, '') as Clave_Acceso", "1=1", conexion);
+            dtUsuariosPr = objFunciones.getSelectQueryBusquedaGrid("Presupuesto_Usuario U LEFT JOIN Presupuesto_Depto D ON D.idDepartamento = U.idDepartamento LEFT JOIN Presupuesto_Puestos P ON P.ID_PUESTO = U.idPuesto", "U.Nombre as Nombre, U.idUsuario AS ID, U.Usuario, D.Nombre_Departamento as Departamento" +
+                                            ", P.NOMBRE_PUESTO as Puesto, ISNULL(U.Correo,'') as Correo, ISNULL(U.Telefono,'') as Telefono, CASE WHEN U.Activo = 1 THEN 'Activo' ELSE 'Inactivo' END as Estado" +
+                                            ", ISNULL(U.Palabra_Secreta,'') as Password", "1=1", conexion);
             objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
 
             if (dtUsuariosPr != null && dtUsuariosPr.Rows.Count > 0)

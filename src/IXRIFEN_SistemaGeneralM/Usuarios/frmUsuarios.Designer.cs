@@ -1523,7 +1523,7 @@ namespace Sistema_Presupuesto
             // cNombreDepartamento
             // 
             cNombreDepartamento.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.DisplayedCells;
-            cNombreDepartamento.DataPropertyName = "Departamento";
+            cNombreDepartamento.DataPropertyName = "NombreDepartamento";
             cNombreDepartamento.HeaderText = "Departamento";
             cNombreDepartamento.Name = "cNombreDepartamento";
             cNombreDepartamento.ReadOnly = true;
@@ -1533,7 +1533,7 @@ namespace Sistema_Presupuesto
             // cNombrePuesto
             // 
             cNombrePuesto.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.DisplayedCells;
-            cNombrePuesto.DataPropertyName = "Puesto";
+            cNombrePuesto.DataPropertyName = "NombrePuesto";
             cNombrePuesto.HeaderText = "Puesto";
             cNombrePuesto.Name = "cNombrePuesto";
             cNombrePuesto.ReadOnly = true;
@@ -1583,7 +1583,7 @@ namespace Sistema_Presupuesto
             // cPasswordCorreo
             // 
             cPasswordCorreo.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.DisplayedCells;
-            cPasswordCorreo.DataPropertyName = "PassCorreo";
+            cPasswordCorreo.DataPropertyName = "PasswordCorreo";
             cPasswordCorreo.HeaderText = "Contraseña de correo";
             cPasswordCorreo.Name = "cPasswordCorreo";
             cPasswordCorreo.ReadOnly = true;
@@ -1593,7 +1593,7 @@ namespace Sistema_Presupuesto
             // cVisto
             // 
             cVisto.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.DisplayedCells;
-            cVisto.DataPropertyName = "PermisoVisto";
+            cVisto.DataPropertyName = "Visto";
             cVisto.HeaderText = "PermisoVisto";
             cVisto.Name = "cVisto";
             cVisto.ReadOnly = true;
@@ -1603,7 +1603,7 @@ namespace Sistema_Presupuesto
             // cTodosDepartamentos
             // 
             cTodosDepartamentos.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.DisplayedCells;
-            cTodosDepartamentos.DataPropertyName = "TodosDepartamentos";
+            cTodosDepartamentos.DataPropertyName = "Todos Departamentos";
             cTodosDepartamentos.HeaderText = "Consulta por departamentos";
             cTodosDepartamentos.Name = "cTodosDepartamentos";
             cTodosDepartamentos.ReadOnly = true;
@@ -1613,7 +1613,7 @@ namespace Sistema_Presupuesto
             // cTelefonoUsuario
             // 
             cTelefonoUsuario.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.DisplayedCells;
-            cTelefonoUsuario.DataPropertyName = "Telefono";
+            cTelefonoUsuario.DataPropertyName = "Telefono Usuario";
             cTelefonoUsuario.HeaderText = "Teléfono del Usuario";
             cTelefonoUsuario.Name = "cTelefonoUsuario";
             cTelefonoUsuario.ReadOnly = true;
@@ -1623,7 +1623,7 @@ namespace Sistema_Presupuesto
             // cVerImportes
             // 
             cVerImportes.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.DisplayedCells;
-            cVerImportes.DataPropertyName = "VerImportes";
+            cVerImportes.DataPropertyName = "Ver Importes";
             cVerImportes.HeaderText = "Ver importes";
             cVerImportes.Name = "cVerImportes";
             cVerImportes.ReadOnly = true;
@@ -1633,7 +1633,7 @@ namespace Sistema_Presupuesto
             // cRecConformidad
             // 
             cRecConformidad.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.DisplayedCells;
-            cRecConformidad.DataPropertyName = "RecibeConformidad";
+            cRecConformidad.DataPropertyName = "Recibe Conformidad";
             cRecConformidad.HeaderText = "Recibe conformidad";
             cRecConformidad.Name = "cRecConformidad";
             cRecConformidad.ReadOnly = true;
@@ -1643,7 +1643,7 @@ namespace Sistema_Presupuesto
             // cEstatusUsuario
             // 
             cEstatusUsuario.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.DisplayedCells;
-            cEstatusUsuario.DataPropertyName = "EstatusU";
+            cEstatusUsuario.DataPropertyName = "Activo";
             cEstatusUsuario.HeaderText = "Estatus";
             cEstatusUsuario.Name = "cEstatusUsuario";
             cEstatusUsuario.ReadOnly = true;

@@ -70,6 +70,58 @@ IF OBJECT_ID('tb_ConfiguracionNotificacion') IS NULL CREATE TABLE tb_Configuraci
 IF OBJECT_ID('Administrativo') IS NULL CREATE TABLE Administrativo (Codigo varchar(20) NOT NULL PRIMARY KEY, descripci varchar(150) NULL)
 IF OBJECT_ID('Sistema_Administracion_Usuario_Firmas') IS NULL CREATE TABLE Sistema_Administracion_Usuario_Firmas (id int IDENTITY(1,1) NOT NULL PRIMARY KEY, Administrativo varchar(20) NULL, categoria int NULL)
 IF OBJECT_ID('Sistema_Administracion_Configuracion_Firmas') IS NULL CREATE TABLE Sistema_Administracion_Configuracion_Firmas (id int NOT NULL PRIMARY KEY, Administrativo varchar(20) NULL, Administrativo_usuario_firma int NULL, Categoria int NULL)
+
+-- Usuarios del sistema (alta, cambios, baja lógica, firma e imagen de firma), sus departamentos y permisos
+IF OBJECT_ID('Presupuesto_Usuario') IS NULL CREATE TABLE Presupuesto_Usuario (idUsuario int NOT NULL PRIMARY KEY, Usuario varchar(50) NULL, Nombre varchar(150) NULL, Palabra_Secreta varchar(200) NULL, idDepartamento int NULL, idPuesto int NULL, FIRMA_AUT bit NULL, Firma varchar(200) NULL, IMAGENFIRMA varbinary(max) NULL, Correo varchar(150) NULL, Consulta bit NULL, PasswordCorreo varchar(100) NULL, VistoBueno bit NULL, TodosDepartamentos bit NULL, Telefono varchar(30) NULL, VerImportes bit NULL, RecibeConformidad bit NULL, Activo bit NULL, PermisoCapturarSolicitud varchar(20) NULL, idRol int NULL, UsuarioCreacion int NULL, IDPERMISO int NULL, FechaAlta datetime NULL)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Usuario' AND object_id = OBJECT_ID('Presupuesto_Usuario')) ALTER TABLE Presupuesto_Usuario ADD Usuario varchar(50) NULL
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Nombre' AND object_id = OBJECT_ID('Presupuesto_Usuario')) ALTER TABLE Presupuesto_Usuario ADD Nombre varchar(150) NULL
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Palabra_Secreta' AND object_id = OBJECT_ID('Presupuesto_Usuario')) ALTER TABLE Presupuesto_Usuario ADD Palabra_Secreta varchar(200) NULL
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'idDepartamento' AND object_id = OBJECT_ID('Presupuesto_Usuario')) ALTER TABLE Presupuesto_Usuario ADD idDepartamento int NULL
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'idPuesto' AND object_id = OBJECT_ID('Presupuesto_Usuario')) ALTER TABLE Presupuesto_Usuario ADD idPuesto int NULL
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'FIRMA_AUT' AND object_id = OBJECT_ID('Presupuesto_Usuario')) ALTER TABLE Presupuesto_Usuario ADD FIRMA_AUT bit NULL
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Firma' AND object_id = OBJECT_ID('Presupuesto_Usuario')) ALTER TABLE Presupuesto_Usuario ADD Firma varchar(200) NULL
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IMAGENFIRMA' AND object_id = OBJECT_ID('Presupuesto_Usuario')) ALTER TABLE Presupuesto_Usuario ADD IMAGENFIRMA varbinary(max) NULL
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Correo' AND object_id = OBJECT_ID('Presupuesto_Usuario')) ALTER TABLE Presupuesto_Usuario ADD Correo varchar(150) NULL
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Consulta' AND object_id = OBJECT_ID('Presupuesto_Usuario')) ALTER TABLE Presupuesto_Usuario ADD Consulta bit NULL
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'PasswordCorreo' AND object_id = OBJECT_ID('Presupuesto_Usuario')) ALTER TABLE Presupuesto_Usuario ADD PasswordCorreo varchar(100) NULL
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'VistoBueno' AND object_id = OBJECT_ID('Presupuesto_Usuario')) ALTER TABLE Presupuesto_Usuario ADD VistoBueno bit NULL
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'TodosDepartamentos' AND object_id = OBJECT_ID('Presupuesto_Usuario')) ALTER TABLE Presupuesto_Usuario ADD TodosDepartamentos bit NULL
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Telefono' AND object_id = OBJECT_ID('Presupuesto_Usuario')) ALTER TABLE Presupuesto_Usuario ADD Telefono varchar(30) NULL
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'VerImportes' AND object_id = OBJECT_ID('Presupuesto_Usuario')) ALTER TABLE Presupuesto_Usuario ADD VerImportes bit NULL
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'RecibeConformidad' AND object_id = OBJECT_ID('Presupuesto_Usuario')) ALTER TABLE Presupuesto_Usuario ADD RecibeConformidad bit NULL
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Activo' AND object_id = OBJECT_ID('Presupuesto_Usuario')) ALTER TABLE Presupuesto_Usuario ADD Activo bit NULL
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'PermisoCapturarSolicitud' AND object_id = OBJECT_ID('Presupuesto_Usuario')) ALTER TABLE Presupuesto_Usuario ADD PermisoCapturarSolicitud varchar(20) NULL
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'idRol' AND object_id = OBJECT_ID('Presupuesto_Usuario')) ALTER TABLE Presupuesto_Usuario ADD idRol int NULL
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'UsuarioCreacion' AND object_id = OBJECT_ID('Presupuesto_Usuario')) ALTER TABLE Presupuesto_Usuario ADD UsuarioCreacion int NULL
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDPERMISO' AND object_id = OBJECT_ID('Presupuesto_Usuario')) ALTER TABLE Presupuesto_Usuario ADD IDPERMISO int NULL
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'FechaAlta' AND object_id = OBJECT_ID('Presupuesto_Usuario')) ALTER TABLE Presupuesto_Usuario ADD FechaAlta datetime NULL
+IF OBJECT_ID('UsuariosDeptos') IS NULL CREATE TABLE UsuariosDeptos (Id_Usuario int NOT NULL, Id_Departamento int NOT NULL)
+IF OBJECT_ID('UsuariosPermisosPuestos') IS NULL CREATE TABLE UsuariosPermisosPuestos (Id_Usuario int NOT NULL, Id_PermisoPuesto int NOT NULL)
+IF OBJECT_ID('BAJA') IS NULL CREATE TABLE BAJA (ID_USUARIO int NOT NULL, BAJAS varchar(20) NULL)
+IF OBJECT_ID('UsuariosPermisos') IS NULL CREATE TABLE UsuariosPermisos (UsuarioId int NOT NULL PRIMARY KEY, Crear varchar(50) NULL, Modificar varchar(50) NULL, Usuarios varchar(50) NULL, MovimientosPresPermisos varchar(50) NULL, SolicitudesPermisos varchar(50) NULL, Movimientos varchar(50) NULL, ActFirmas varchar(50) NULL, ActSeg varchar(50) NULL, ComprasPermisos varchar(50) NULL, CamBorrSols varchar(50) NULL, GenOC varchar(50) NULL, PresupuestosPermisos varchar(50) NULL, PresProyect varchar(50) NULL, PresProyectClas varchar(50) NULL, Ejercido int NULL, Color bit NULL)
+IF OBJECT_ID('GralPermisos') IS NULL CREATE TABLE GralPermisos (IdPermiso int NOT NULL PRIMARY KEY, Descripcion varchar(100) NULL)
+IF OBJECT_ID('GralPermisoUsuario') IS NULL CREATE TABLE GralPermisoUsuario (IdUsuario int NOT NULL, IdPermiso int NOT NULL, NuevoActivo bit NULL, BorrarActivo bit NULL, CambiosActivo bit NULL, ImprimirActivo bit NULL)
+IF NOT EXISTS (SELECT * FROM GralPermisos WHERE IdPermiso = 1) INSERT INTO GralPermisos (IdPermiso, Descripcion) VALUES (1, 'Usuarios')
+-- Permisos de los usuarios que se cargan desde Excel
+IF OBJECT_ID('Permisos') IS NULL CREATE TABLE Permisos (IDUSUARIO int NULL)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDUSUARIO' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD IDUSUARIO int NULL
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDPERMISO' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD IDPERMISO int NULL
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CATALOGOS' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD CATALOGOS varchar(100) NULL
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'USUARIO' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD USUARIO varchar(100) NULL
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'PERMISOS' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD PERMISOS varchar(100) NULL
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'MODULOS' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD MODULOS varchar(100) NULL
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'MOVIMIENTOS' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD MOVIMIENTOS varchar(100) NULL
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'AVANZADAS' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD AVANZADAS varchar(100) NULL
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CONFIGURACION' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD CONFIGURACION varchar(100) NULL
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CONFIGMOD' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD CONFIGMOD varchar(100) NULL
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EDICIONCOMPRA' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD EDICIONCOMPRA varchar(100) NULL
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'BORRARSOLICITUDES' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD BORRARSOLICITUDES varchar(100) NULL
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'SOLICITUDORDENCOMPRA' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD SOLICITUDORDENCOMPRA varchar(100) NULL
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CONFIGPRESUPUESTO' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD CONFIGPRESUPUESTO varchar(100) NULL
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'PRESPROY' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD PRESPROY varchar(100) NULL
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'PRESPROYCLAS' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD PRESPROYCLAS varchar(100) NULL
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'PRESEJERCIDO' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD PRESEJERCIDO varchar(100) NULL
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'AUTORIZARCREARCOTIZACIONSOLICITUD' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD AUTORIZARCREARCOTIZACIONSOLICITUD varchar(100) NULL
 -- ==== fin [administracion] ====
 
 -- ==== CONTPAQi [contpaqi] ====

@@ -28,13 +28,13 @@ namespace Sistema_Presupuesto
             {
                 if (txtPassword.Text == txtConfirmarPassword.Text)
                 {
-                    DEPARTAMENTO = objFunciones.getSelectQueryId("ID_DEPTO", "SD_DEPARTAMENTOS", "NOM_DEPTO = '" + textoSql(cbDepartamento.Text) + "'", Con);
-                    PUESTO = objFunciones.getSelectQueryId("ID_PUESTO", "SD_PUESTOS", "NOM_PUESTO = '" + textoSql(cbPuesto.Text) + "'", Con);
+                    DEPARTAMENTO = objFunciones.getSelectQueryId("Presupuesto_Depto", "idDepartamento", "Nombre_Departamento = '" + textoSql(cbDepartamento.Text) + "'", Con);
+                    PUESTO = objFunciones.getSelectQueryId("Presupuesto_Puestos", "ID_PUESTO", "NOMBRE_PUESTO = '" + textoSql(cbPuesto.Text) + "'", Con);
 
                     ConsultaTodosReq = Convert.ToInt16(chkConsulta.Checked);
                     Per_Visto = Convert.ToInt16(chkPerVisto.Checked);
                     Ver_Impresion = Convert.ToInt16(chkVerImp.Checked);
-                    Solo_Deptos = Convert.ToInt16(rbSeleccionar.Checked);
+                    Solo_Deptos = Convert.ToInt16(rbTodos.Checked);
                     Rec_Constancia = Convert.ToInt16(chkRecCon.Checked);
                     if (chkActivo.Checked)
                     {
@@ -49,12 +49,12 @@ namespace Sistema_Presupuesto
                             idRol = cbRoles.SelectedValue.ToString();
                         }
 
-                        string cadenaSql = "UPDATE USUARIOS SET NOM_USUARIO = '" + textoSql(txtNombreUsuario.Text) + "', ALIAS = '" + textoSql(txtUsuario.Text) + "', PASSWORD = '" +
-                            textoSql(txtPassword.Text) + "', ID_DEPTO = " + DEPARTAMENTO.ToString() + ", ID_PUESTO  = " + PUESTO.ToString() + ", CONSULTA_TODOS_REQ = " + ConsultaTodosReq.ToString() + ",  CORREO  = '" + textoSql(txtCorreo.Text) + "',PASS_CORREO = '" + textoSql(txtPassCorreo.Text) + "', PERMISO_VISUALIZAR = " + Per_Visto.ToString() + ", DEPTOS_VISTO = " + Solo_Deptos.ToString()
-                                 + ", TELEFONO_USUARIO = '" + textoSql(txtTelUsuario.Text) + "',PERMISO_CAPTURA_IMP = " + Ver_Impresion.ToString() + ",PERMISO_RECIBIR_CONSTANCIA = " + Rec_Constancia.ToString() +
-                                    ", ACTIVO = " + Activo + ", PerCapSol = '" + Per_CapSol + "', IdRol = " + idRol;
-                        string condicionSql = " ID = " + txtID.Text;
-                        objFunciones.setUpdateQuery("USUARIOS", cadenaSql, condicionSql, Con);
+                        string cadenaSql = "Nombre = '" + textoSql(txtNombreUsuario.Text) + "', Usuario = '" + textoSql(txtUsuario.Text) + "', Palabra_Secreta = '" +
+                            objFunciones.Encriptar(txtPassword.Text) + "', idDepartamento = " + DEPARTAMENTO.ToString() + ", idPuesto  = " + PUESTO.ToString() + ", Consulta = " + ConsultaTodosReq.ToString() + ",  Correo  = '" + textoSql(txtCorreo.Text) + "',PasswordCorreo = '" + textoSql(txtPassCorreo.Text) + "', VistoBueno = " + Per_Visto.ToString() + ", TodosDepartamentos = " + Solo_Deptos.ToString()
+                                 + ", Telefono = '" + textoSql(txtTelUsuario.Text) + "',VerImportes = " + Ver_Impresion.ToString() + ",RecibeConformidad = " + Rec_Constancia.ToString() +
+                                    ", Activo = " + Activo + ", PermisoCapturarSolicitud = '" + Per_CapSol + "', idRol = " + idRol + ", FIRMA_AUT = 0";
+                        string condicionSql = " idUsuario = " + txtID.Text;
+                        objFunciones.setUpdateQuery("Presupuesto_Usuario", cadenaSql, condicionSql, Con);
                         updateDeptosUsuario(rbSeleccionar.Checked, usuarioSelec,Con);
                         limpiar();
                         SELECT_Usuarios();
@@ -78,16 +78,16 @@ namespace Sistema_Presupuesto
 
                                     string passFirma = objFunciones.Encriptar(txtFirma.Text);
 
-                                    string cadenaSql = "UPDATE USUARIOS SET NOM_USUARIO = '" + textoSql(txtNombreUsuario.Text) + "', ALIAS = '" + textoSql(txtUsuario.Text) + "', PASSWORD = '" +
-                                        textoSql(txtPassword.Text) + "', ID_DEPTO = " + DEPARTAMENTO.ToString() + ", ID_PUESTO  = " + PUESTO.ToString() + ", CONSULTA_TODOS_REQ = " + ConsultaTodosReq.ToString() +
-                                         ",FIRMA_DIGITAL  = '" + textoSql(passFirma) + "', CORREO  = '" + textoSql(txtCorreo.Text) + "',PASS_CORREO = '" + textoSql(txtPassCorreo.Text) + "', PERMISO_VISUALIZAR = " + Per_Visto.ToString() + ", DEPTOS_VISTO = " + Solo_Deptos.ToString()
-                                         + ", TELEFONO_USUARIO = '" + textoSql(txtTelUsuario.Text) + "',PERMISO_CAPTURA_IMP = " + Ver_Impresion.ToString() + ",PERMISO_RECIBIR_CONSTANCIA = " + Rec_Constancia.ToString() +
-                                         ", ACTIVO = " + Activo + ", PerCapSol = '" + Per_CapSol + "', IdRol = " + idRol;
-                                    string condicionSql = " ID = " + txtID.Text;
-                                    objFunciones.setUpdateQuery("USUARIOS", cadenaSql, condicionSql, Con);
+                                    string cadenaSql = "Nombre = '" + textoSql(txtNombreUsuario.Text) + "', Usuario = '" + textoSql(txtUsuario.Text) + "', Palabra_Secreta = '" +
+                                        objFunciones.Encriptar(txtPassword.Text) + "', idDepartamento = " + DEPARTAMENTO.ToString() + ", idPuesto  = " + PUESTO.ToString() + ", Consulta = " + ConsultaTodosReq.ToString() +
+                                         ", FIRMA_AUT = 1, Firma  = '" + textoSql(passFirma) + "', Correo  = '" + textoSql(txtCorreo.Text) + "',PasswordCorreo = '" + textoSql(txtPassCorreo.Text) + "', VistoBueno = " + Per_Visto.ToString() + ", TodosDepartamentos = " + Solo_Deptos.ToString()
+                                         + ", Telefono = '" + textoSql(txtTelUsuario.Text) + "',VerImportes = " + Ver_Impresion.ToString() + ",RecibeConformidad = " + Rec_Constancia.ToString() +
+                                         ", Activo = " + Activo + ", PermisoCapturarSolicitud = '" + Per_CapSol + "', idRol = " + idRol;
+                                    string condicionSql = " idUsuario = " + txtID.Text;
+                                    objFunciones.setUpdateQuery("Presupuesto_Usuario", cadenaSql, condicionSql, Con);
                                     if (pbFirmaDigital.Image != null)
                                     {
-                                        objFunciones.updateImagenSQL("USUARIOS", "IMAGENFIRMA", "ID = " + txtID.Text, firmaDigital, Con);
+                                        objFunciones.updateImagenSQL("Presupuesto_Usuario", "IMAGENFIRMA", "idUsuario = " + txtID.Text, firmaDigital, Con);
                                     }
                                     updateDeptosUsuario(rbSeleccionar.Checked, usuarioSelec, Con); 
                                     limpiar();
@@ -236,7 +236,7 @@ namespace Sistema_Presupuesto
         {
             int id = 0;
             SqlConnection Con = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
-            id = objFunciones.getSelectQueryInt("COUNT(ID)", "USUARIOS", "FIRMA_DIGITAL IS NOT NULL AND IMAGENFIRMA IS NOT NULL AND ID = " + idUsuario, Con);
+            id = objFunciones.getSelectQueryInt("Presupuesto_Usuario", "COUNT(idUsuario)", "Firma IS NOT NULL AND IMAGENFIRMA IS NOT NULL AND idUsuario = " + idUsuario, Con);
             objFuncionesConexionSQL.doCerrarConexionSQL(Con);
             if (id != 0)
             {
@@ -463,6 +463,8 @@ namespace Sistema_Presupuesto
             chkActivo.Checked = valorVerdadero(c[16]);
             if (c[18] != null && c[18] != DBNull.Value) cbRoles.SelectedValue = c[18];
             usuarioSelec = txtID.Text;
+            activoTemp = chkActivo.Checked ? 1 : 0;
+            obtenerFirma(txtID.Text);
             llenarDepartamentos(usuarioSelec, cbDepartamento.SelectedValue);
         }
     }

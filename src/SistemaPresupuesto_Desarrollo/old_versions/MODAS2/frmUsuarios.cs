@@ -17,24 +17,24 @@ namespace Sistema_Presupuesto
             string statusSolicitudesS = "";
             string strStatusEdicion = "0";
             SqlConnection objConM = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
-            dbName = "Usuarios";
+            dbName = "Presupuesto_Usuario";
             script = "COUNT(*)";
-            where = "where Username = '" + sqlTexto(txtUsuario.Text) + "';";
+            where = "where Usuario = '" + sqlTexto(txtUsuario.Text) + "';";
             if (objFunciones.getSelectQueryId(dbName, script, where, objConM) == 0)
             {
                 if (txtConfirmarPassword.Text != string.Empty && txtPassword.Text != string.Empty && txtUsuario.Text != string.Empty && txtNombreUsuario.Text != string.Empty && cbDepartamento.Text != string.Empty && cbPuesto.Text != string.Empty)
                 {
                     if (txtPassword.Text == txtConfirmarPassword.Text)
                     {
-                        maximo = objFunciones.doObtenerMaximo("Usuarios", "Id_Usuario", objConM);
+                        maximo = objFunciones.doObtenerMaximo("Presupuesto_Usuario", "idUsuario", objConM);
                         maxUPER = objFunciones.doObtenerMaximo("UsuariosPermisosPuestos", "Id_PermisoPuesto", objConM);
-                        int idDep = objFunciones.getSelectQueryId("Departamentos", "Id_Departamento", "where Nombre_Departamento = '" + sqlTexto(cbDepartamento.Text) + "';", objConM);
-                        int idPuesto = objFunciones.getSelectQueryId("Puestos", "Id_Puesto", "where Nombre_Puesto = '" + sqlTexto(cbPuesto.Text) + "';", objConM);
+                        int idDep = objFunciones.getSelectQueryId("Presupuesto_Depto", "idDepartamento", "where Nombre_Departamento = '" + sqlTexto(cbDepartamento.Text) + "';", objConM);
+                        int idPuesto = objFunciones.getSelectQueryId("Presupuesto_Puestos", "ID_PUESTO", "where NOMBRE_PUESTO = '" + sqlTexto(cbPuesto.Text) + "';", objConM);
 
                         int consulta = Convert.ToInt16(chkConsulta.Checked);
                         int pervisto = Convert.ToInt16(chkPerVisto.Checked);
                         int verImp = Convert.ToInt16(chkVerImp.Checked);
-                        permisoSeleccion = Convert.ToInt16(rbSeleccionar.Checked);
+                        permisoSeleccion = Convert.ToInt16(rbTodos.Checked);
                         recCon  = Convert.ToInt16(chkRecCon.Checked);
 
                         if (chkActivo.Checked)
@@ -52,13 +52,13 @@ namespace Sistema_Presupuesto
                             {
                                 rol = cbRoles.SelectedValue.ToString();
                             }
-                            dbName = "Usuarios";
-                            script = "(Id_Usuario, Nombre_Usuario, Username, Password, UsuarioCreacion, PuestoU, DepartamentoU, Consultar, Correo, PasswordCorreo, PermisosXPer, Permiso,TelefonoU, AltasPresupuesto, RecibosConta, StatusEdicion, Editables, Rol)";
-                            where = (maximo + 1).ToString() + ",'" + sqlTexto(txtNombreUsuario.Text) + "','" + sqlTexto(txtUsuario.Text) + "','" + sqlTexto(txtPassword.Text) + "'," + (maxUPER + 1).ToString() + "," + idDep.ToString() + "," + idPuesto.ToString() + "," + consulta.ToString() + ",'" + sqlTexto(txtCorreo.Text) + "','" + sqlTexto(txtPassCorreo.Text) + "'," + pervisto.ToString() + "," + permisoSeleccion.ToString() + ",'" + sqlTexto(txtTelUsuario.Text) + "'," + verImp.ToString() + "," + recCon.ToString() + "," + strStatusEdicion+",'"+statusSolicitudesS+"'," + rol;
+                            dbName = "Presupuesto_Usuario";
+                            script = "idUsuario, Nombre, Usuario, Palabra_Secreta, UsuarioCreacion, idDepartamento, idPuesto, Consulta, Correo, PasswordCorreo, VistoBueno, TodosDepartamentos, Telefono, VerImportes, RecibeConformidad, Activo, PermisoCapturarSolicitud, idRol";
+                            where = (maximo + 1).ToString() + ",'" + sqlTexto(txtNombreUsuario.Text) + "','" + sqlTexto(txtUsuario.Text) + "','" + objFunciones.Encriptar(txtPassword.Text) + "'," + (maxUPER + 1).ToString() + "," + idDep.ToString() + "," + idPuesto.ToString() + "," + consulta.ToString() + ",'" + sqlTexto(txtCorreo.Text) + "','" + sqlTexto(txtPassCorreo.Text) + "'," + pervisto.ToString() + "," + permisoSeleccion.ToString() + ",'" + sqlTexto(txtTelUsuario.Text) + "'," + verImp.ToString() + "," + recCon.ToString() + "," + strStatusEdicion+",'"+statusSolicitudesS+"'," + rol;
                             objFunciones.setInsertQuery(dbName, script, where, objConM);
                             dbName = "UsuariosPermisosPuestos";
-                            script = "(Id_Usuario,Id_PermisoPuesto) VALUES (";
-                            where = (maximo + 1).ToString() + "," + (maxUPER + 1).ToString() + ")";
+                            script = "Id_Usuario,Id_PermisoPuesto";
+                            where = (maximo + 1).ToString() + "," + (maxUPER + 1).ToString();
 
                             objFunciones.setInsertQuery(dbName, script, where, objConM);
                             insertDeptosUsuario(rbSeleccionar.Checked, maximo + 1, objConM);
@@ -87,20 +87,20 @@ namespace Sistema_Presupuesto
 
                                         string Firma = objFunciones.Encriptar(txtFirma.Text);
                                        
-                                        dbName = "Usuarios";
-                                        script = "(Id_Usuario, Nombre_Usuario, Username, Password, UsuarioCreacion, PuestoU, DepartamentoU, Consultar, Autorizacion,Correo, PasswordCorreo, PermisosXPer, Permiso,TelefonoU, AltasPresupuesto, RecibosConta,StatusEdicion,Editables, Rol)";
-                                        where = " VALUES (" + (maximo + 1).ToString() + ",'" + sqlTexto(txtNombreUsuario.Text) + "','" + sqlTexto(txtUsuario.Text) + "','" + sqlTexto(txtPassword.Text) + "'," + (maxUPER + 1).ToString() + "," + idDep.ToString() + "," + idPuesto.ToString() + "," + consulta.ToString() + ",'" + Firma + "','" + sqlTexto(txtCorreo.Text) + "','" + sqlTexto(txtPassCorreo.Text) + "'," + pervisto.ToString() + "," + permisoSeleccion.ToString() + ",'" + sqlTexto(txtTelUsuario.Text) + "'," + verImp.ToString() + "," + recCon.ToString()+","+ strStatusEdicion + ",'" + statusSolicitudesS + "'," + rol;
+                                        dbName = "Presupuesto_Usuario";
+                                        script = "idUsuario, Nombre, Usuario, Palabra_Secreta, UsuarioCreacion, idDepartamento, idPuesto, Consulta, FIRMA_AUT, Firma, Correo, PasswordCorreo, VistoBueno, TodosDepartamentos, Telefono, VerImportes, RecibeConformidad, Activo, PermisoCapturarSolicitud, idRol";
+                                        where = (maximo + 1).ToString() + ",'" + sqlTexto(txtNombreUsuario.Text) + "','" + sqlTexto(txtUsuario.Text) + "','" + objFunciones.Encriptar(txtPassword.Text) + "'," + (maxUPER + 1).ToString() + "," + idDep.ToString() + "," + idPuesto.ToString() + "," + consulta.ToString() + ",1,'" + Firma + "','" + sqlTexto(txtCorreo.Text) + "','" + sqlTexto(txtPassCorreo.Text) + "'," + pervisto.ToString() + "," + permisoSeleccion.ToString() + ",'" + sqlTexto(txtTelUsuario.Text) + "'," + verImp.ToString() + "," + recCon.ToString()+","+ strStatusEdicion + ",'" + statusSolicitudesS + "'," + rol;
 
                                         objFunciones.setInsertQuery(dbName, script, where, objConM);
 
                                         if (pbFirmaDigital.Image != null)
                                         {
-                                            objFunciones.updateImagenSQL("Usuarios", "FirmaD", "Id_Usuario=" + (maximo + 1).ToString(), firmaDigital, objConM);
+                                            objFunciones.updateImagenSQL("Presupuesto_Usuario", "IMAGENFIRMA", "idUsuario=" + (maximo + 1).ToString(), firmaDigital, objConM);
                                         }
 
                                         dbName = "UsuariosPermisosPuestos";
-                                        script = "(Id_Usuario,Id_PermisoPuesto) VALUES (";
-                                        where = (maximo + 1).ToString() + "," + (maxUPER + 1).ToString() + ")";
+                                        script = "Id_Usuario,Id_PermisoPuesto";
+                                        where = (maximo + 1).ToString() + "," + (maxUPER + 1).ToString();
 
                                         objFunciones.setInsertQuery(dbName, script, where, objConM);
 
@@ -149,7 +149,7 @@ namespace Sistema_Presupuesto
                 {
                     foreach (DataGridViewRow row in dgvDepartamento2.Rows)
                     {
-                        objFunciones.setInsertQuery("UsuariosDeptos", "(Id_Usuario,Id_Departamento)", "VALUES(" + idUsuarioDep.ToString()+","+row.Cells[0].Value.ToString(), conIDU);
+                        objFunciones.setInsertQuery("UsuariosDeptos", "Id_Usuario,Id_Departamento", idUsuarioDep.ToString()+","+row.Cells[0].Value.ToString(), conIDU);
                     }
                 }
             }
@@ -179,9 +179,9 @@ namespace Sistema_Presupuesto
                     //agregar nuevas configuraciones
                     foreach (DataGridViewRow row in dgvDepartamento2.Rows)
                     {
-                        if (objFunciones.getSelectQueryInt("UsuariosDeptos","Id_Departamento","Id_Usuario="+idUsuarioDep+"and Id_Departamento="+row.Cells[0].Value.ToString(),conUDU) == 0)
+                        if (objFunciones.getSelectQueryInt("UsuariosDeptos","Id_Departamento","Id_Usuario="+idUsuarioDep+" and Id_Departamento="+row.Cells[0].Value.ToString(),conUDU) == 0)
                         {
-                            objFunciones.setInsertQuery("UsuariosDeptos", "(Id_Usuario,Id_Departamento)", "VALUES(" + idUsuarioDep + "," + row.Cells[0].Value.ToString(), conUDU);
+                            objFunciones.setInsertQuery("UsuariosDeptos", "Id_Usuario,Id_Departamento", idUsuarioDep + "," + row.Cells[0].Value.ToString(), conUDU);
                         }
                     }
                         

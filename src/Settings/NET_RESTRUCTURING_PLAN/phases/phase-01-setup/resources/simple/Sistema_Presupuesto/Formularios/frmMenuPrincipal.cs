@@ -156,7 +156,7 @@ namespace Sistema_Presupuesto
             // Se crea una nueva instancia del form frmUsuarios 
             frmUsuarios frmUsuarios = new frmUsuarios(empresa, "",idUsuario,formatoFecha);
             conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
-            dt =objFunciones.getSelectQueryBusquedaGrid("GralPermisoUsuario", "GralPermisos.Descripcion + '|' + CAST(GralPermisoUsuario.NuevoActivo as varchar(1)) + '|' + CAST(GralPermisoUsuario.BorrarActivo AS varchar(1)) + '|' + CAST(GralPermisoUsuario.CambiosActivo as varchar(1)) + '|' + CAST(GralPermisoUsuario.ImprimirActivo as varchar(1)) AS Permiso", "GralPermisoUsuario.IdUsuario = " + idUsuario.ToString(), conexion);
+            dt =objFunciones.getSelectQueryBusquedaGrid("GralPermisoUsuario", "GralPermisos.Descripcion + '|' + CAST(GralPermisoUsuario.NuevoActivo as varchar(1)) + '|' + CAST(GralPermisoUsuario.BorrarActivo AS varchar(1)) + '|' + CAST(GralPermisoUsuario.CambiosActivo as varchar(1)) + '|' + CAST(GralPermisoUsuario.ImprimirActivo as varchar(1)) AS Permiso", "INNER JOIN GralPermisos ON GralPermisos.IdPermiso = GralPermisoUsuario.IdPermiso WHERE GralPermisoUsuario.IdUsuario = " + idUsuario.ToString(), conexion);
             objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
             string[] arr;
             arr = dt.Rows[0][0].ToString().Split('|');
@@ -164,14 +164,14 @@ namespace Sistema_Presupuesto
             switch (dt.Columns[0].ColumnName)
             {
                 case "Permiso":                                  
-                if (arr[0] == "1") frmUsuarios.tsbAgregar.Visible = true;
-                if (arr[0] == "0") frmUsuarios.tsbAgregar.Visible = false;
-                if (arr[1] == "1") frmUsuarios.tsbEliminar.Visible = true;
-                if (arr[1] == "0") frmUsuarios.tsbEliminar.Visible = false;
-                if (arr[2] == "1") frmUsuarios.tsbAceptar.Visible = true;
-                if (arr[2] == "0") frmUsuarios.tsbAceptar.Visible = false;
-                if (arr[3] == "1") frmUsuarios.tsbPermisos.Visible = true;
-                if (arr[3] == "0") frmUsuarios.tsbPermisos.Visible = false;
+                if (arr[1] == "1") frmUsuarios.tsbAgregar.Visible = true;
+                if (arr[1] == "0") frmUsuarios.tsbAgregar.Visible = false;
+                if (arr[2] == "1") frmUsuarios.tsbEliminar.Visible = true;
+                if (arr[2] == "0") frmUsuarios.tsbEliminar.Visible = false;
+                if (arr[3] == "1") frmUsuarios.tsbAceptar.Visible = true;
+                if (arr[3] == "0") frmUsuarios.tsbAceptar.Visible = false;
+                if (arr[4] == "1") frmUsuarios.tsbPermisos.Visible = true;
+                if (arr[4] == "0") frmUsuarios.tsbPermisos.Visible = false;
                 break;
                default:
                 MessageBox.Show("Error al acceder al sistema", "Proveedor", MessageBoxButtons.OK, MessageBoxIcon.Stop);
@@ -443,7 +443,7 @@ namespace Sistema_Presupuesto
         {
             frmMontos frmConsultaSolicitudes = new frmMontos(empresa);
             conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
-            dt = objFunciones.getSelectQueryBusquedaGrid("GralPermisoUsuario", "GralPermisos.Descripcion + '|' + CAST(GralPermisoUsuario.NuevoActivo as varchar(1)) + '|' + CAST(GralPermisoUsuario.BorrarActivo AS varchar(1)) + '|' + CAST(GralPermisoUsuario.CambiosActivo as varchar(1)) + '|' + CAST(GralPermisoUsuario.ImprimirActivo as varchar(1)) AS Permiso", "GralPermisoUsuario.IdUsuario = " + idUsuario.ToString(), conexion);
+            dt = objFunciones.getSelectQueryBusquedaGrid("GralPermisoUsuario", "GralPermisos.Descripcion + '|' + CAST(GralPermisoUsuario.NuevoActivo as varchar(1)) + '|' + CAST(GralPermisoUsuario.BorrarActivo AS varchar(1)) + '|' + CAST(GralPermisoUsuario.CambiosActivo as varchar(1)) + '|' + CAST(GralPermisoUsuario.ImprimirActivo as varchar(1)) AS Permiso", "INNER JOIN GralPermisos ON GralPermisos.IdPermiso = GralPermisoUsuario.IdPermiso WHERE GralPermisoUsuario.IdUsuario = " + idUsuario.ToString(), conexion);
             objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
             string[] arr;
             arr = dt.Rows[0][0].ToString().Split('|');
