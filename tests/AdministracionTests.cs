@@ -564,5 +564,36 @@ namespace Sistema_Presupuesto.Tests
             Assert.Equal(new DateTime(2025, 7, 1), Convert.ToDateTime(dt.Rows[0][1]).Date);
             Assert.Equal(new DateTime(2025, 7, 15), Convert.ToDateTime(dt.Rows[0][2]).Date);
         }
+            // ---- 59. Quién firma las solicitudes y las órdenes de compra ----
+
+        [Fact]
+        public void FirmasDeSolicitudesYOrdenesDeCompra()
+        {
+            using var menu = AbrirMenu();
+            EnForma<FrmConfiguracionFirmas>(() => Invocar(menu, "firmasDeAutorizaciónToolStripMenuItem_Click"), forma =>
+            {
+                var usuariosS = Campo<DataGridView>(forma, "dgvUsuariosDS");
+                Seleccionar(forma, usuariosS, Fila(usuariosS, 1, "Pedro Torres"));
+                Invocar(forma, "btnPasar1_Click");
+                var usuariosOC = Campo<DataGridView>(forma, "dgvUsuariosDOC");
+                Control pagina = usuariosOC;
+                while (!(pagina is TabPage)) pagina = pagina.Parent;
+                ((TabControl)pagina.Parent).SelectedTab = (TabPage)pagina;
+                Seleccionar(forma, usuariosOC, Fila(usuariosOC, 1, "Laura Ruiz"));
+                Invocar(forma, "btnPasar3_Click");
+                Invocar(forma, "tsbAceptarConfiguraciones_Click");
+            });
+            Assert.Equal(74, Convert.ToInt32(Valor("SELECT usuarioId FROM sp_DeleteFirmaUsuarioS")));
+            Assert.Equal(71, Convert.ToInt32(Valor("SELECT usuarioId FROM sp_DeleteFirmaUsuarioOC")));
+            // Al volver a abrirla, cada quien aparece entre las firmas de su documento
+            List<string> firmasS = null, firmasOC = null;
+            EnForma<FrmConfiguracionFirmas>(() => Invocar(menu, "firmasDeAutorizaciónToolStripMenuItem_Click"), forma =>
+            {
+                firmasS = Campo<DataGridView>(forma, "dgvFirmasUS").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[1].Value.ToString()).ToList();
+                firmasOC = Campo<DataGridView>(forma, "dgvFirmasUOC").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[1].Value.ToString()).ToList();
+            });
+            Assert.Equal(new[] { "Pedro Torres" }, firmasS);
+            Assert.Equal(new[] { "Laura Ruiz" }, firmasOC);
+        }
     }
 }

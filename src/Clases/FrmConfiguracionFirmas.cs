@@ -199,9 +199,9 @@ namespace Sistema_Presupuesto
 
             objConexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
 
-            objParametros = "('1','id','nombre','habilitado','claveUsuario')";
+            objParametros = "id, nombre";
             spNombre = "sp_DatosUsuario";
-            objDatos = "'0','2000-01-01','2000-01-01','" + 1 + "','0',''";
+            objDatos = "";
             objLista = objFunciones.getSelectQueryBusquedaGrid(spNombre, objParametros, objDatos, objConexion);
 
             if (objLista != null)
@@ -224,9 +224,9 @@ namespace Sistema_Presupuesto
 
             objConexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
 
-            objParametros = "('1','id','usuarioId','nombre','habilitado','claveUsuario')";
+            objParametros = "id, nombre";
             spNombre = "sp_UsuariosDocOC";
-            objDatos = "'0','2000-01-01','2000-01-01','" + 1 + "','0','0',''";
+            objDatos = "";
             objLista = objFunciones.getSelectQueryBusquedaGrid(spNombre, objParametros, objDatos, objConexion);
 
             if (objLista != null)
@@ -247,7 +247,7 @@ namespace Sistema_Presupuesto
 
             objConexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
 
-            objParametros= "('usuarioId')";
+            objParametros= "usuarioId";
             spNombre = "sp_DeleteFirmaUsuarioOC";
             objDatos=""+ NormalizarId(IDUsuarioGuarda) +"";
             objFunciones.setInsertQuery(spNombre, objParametros, objDatos, objConexion);
@@ -380,9 +380,9 @@ namespace Sistema_Presupuesto
 
             objConexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
 
-            objParametros = "('1','id','nombre','habilitado','claveUsuario')";
+            objParametros = "id, nombre";
             spNombre = "sp_DatosUsuario";
-            objDatos = "'0','2000-01-01','2000-01-01','" + 1 + "','0',''";
+            objDatos = "";
             objLista = objFunciones.getSelectQueryBusquedaGrid(spNombre, objParametros, objDatos, objConexion);
 
             if (objLista != null)
@@ -405,9 +405,9 @@ namespace Sistema_Presupuesto
 
             objConexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
 
-            objParametros = "('1','id','usuarioId','nombre','habilitado','claveUsuario')";
+            objParametros = "id, nombre";
             spNombre = "sp_UsuariosDocS";
-            objDatos = "'0','2000-01-01','2000-01-01','" + 1 + "','0','0',''";
+            objDatos = "";
             objLista = objFunciones.getSelectQueryBusquedaGrid(spNombre, objParametros, objDatos, objConexion);
 
             if (objLista != null)
@@ -428,7 +428,7 @@ namespace Sistema_Presupuesto
 
             objConexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
 
-            objParametros = "('usuarioId')";
+            objParametros = "usuarioId";
             spNombre = "sp_DeleteFirmaUsuarioS";
             objDatos = "" + NormalizarId(IDUsuarioGuarda) + "";
             objFunciones.setInsertQuery(spNombre, objParametros, objDatos, objConexion);

@@ -122,6 +122,21 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'PRESPROY' AND object_id =
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'PRESPROYCLAS' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD PRESPROYCLAS varchar(100) NULL
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'PRESEJERCIDO' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD PRESEJERCIDO varchar(100) NULL
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'AUTORIZARCREARCOTIZACIONSOLICITUD' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD AUTORIZARCREARCOTIZACIONSOLICITUD varchar(100) NULL
+
+-- Quién firma las solicitudes (S) y las órdenes de compra (OC); la forma las consulta por estos nombres
+IF OBJECT_ID('sp_DeleteFirmaUsuarioOC') IS NULL CREATE TABLE sp_DeleteFirmaUsuarioOC (id int IDENTITY(1,1) NOT NULL PRIMARY KEY, usuarioId int NOT NULL)
+IF OBJECT_ID('sp_DeleteFirmaUsuarioS') IS NULL CREATE TABLE sp_DeleteFirmaUsuarioS (id int IDENTITY(1,1) NOT NULL PRIMARY KEY, usuarioId int NOT NULL)
+GO
+IF OBJECT_ID('sp_SeleccionarFirmaUsuarioOC') IS NULL EXEC('CREATE VIEW sp_SeleccionarFirmaUsuarioOC AS SELECT id, usuarioId FROM sp_DeleteFirmaUsuarioOC')
+GO
+IF OBJECT_ID('sp_SeleccionarFirmaUsuarioS') IS NULL EXEC('CREATE VIEW sp_SeleccionarFirmaUsuarioS AS SELECT id, usuarioId FROM sp_DeleteFirmaUsuarioS')
+GO
+IF OBJECT_ID('sp_UsuariosDocOC') IS NULL EXEC('CREATE VIEW sp_UsuariosDocOC AS SELECT F.usuarioId AS id, U.Nombre AS nombre FROM sp_DeleteFirmaUsuarioOC F INNER JOIN Presupuesto_Usuario U ON U.idUsuario = F.usuarioId')
+GO
+IF OBJECT_ID('sp_UsuariosDocS') IS NULL EXEC('CREATE VIEW sp_UsuariosDocS AS SELECT F.usuarioId AS id, U.Nombre AS nombre FROM sp_DeleteFirmaUsuarioS F INNER JOIN Presupuesto_Usuario U ON U.idUsuario = F.usuarioId')
+GO
+IF OBJECT_ID('sp_DatosUsuario') IS NULL EXEC('CREATE VIEW sp_DatosUsuario AS SELECT idUsuario AS id, Nombre AS nombre FROM Presupuesto_Usuario WHERE Activo = 1')
+GO
 -- ==== fin [administracion] ====
 
 -- ==== CONTPAQi [contpaqi] ====
