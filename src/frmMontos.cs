@@ -300,7 +300,7 @@ namespace Sistema_Presupuesto
         private bool agregarFirmas(SqlConnection conexion)
         {
             this.cmbFirmas.Items.Clear();
-            DataTable dt = objFunciones.getSelectQueryBusquedaGrid("CodJefe as [Codigo]", "Jefe", "CodJefe in (Select CodigoFirma from FirmasMonto)", conexion);
+            DataTable dt = objFunciones.getSelectQueryBusquedaGrid("Jefe", "CodJefe as [Codigo]", "CodJefe in (Select CodigoFirma from FirmasMonto)", conexion);
             if (dt == null)
             {
                 return false;
@@ -346,7 +346,7 @@ namespace Sistema_Presupuesto
             string grupo = "";
             campo = "Descripcion";
             tabla = "GRUPOSSEGURIDAD";
-            grupo = objFunciones.getSelectQueryString(campo, tabla, "IdCategoria in (Select GrupoFirma from GrupoSeguridad where IdCategoria = GrupoFirma);", conexion);
+            grupo = objFunciones.getSelectQueryString(tabla, campo, "IdCategoria in (Select GrupoFirma from GrupoSeguridad where IdCategoria = GrupoFirma);", conexion);
             if (!grupo.Equals(""))
             {
                 // El grupo devuelto se asigna al ComboBox
@@ -530,25 +530,25 @@ namespace Sistema_Presupuesto
         // Método para guardar la firma principal seleccionada en la configuración
         private void doGuardarFirmaPrincipal(SqlConnection conexion)
         {
-            int existeFirma = objFunciones.getSelectQueryId("Montos", "NumMonto", "TipoFirma = 1", conexion);
+            int existeFirma = objFunciones.getSelectQueryId("Montos_Grupo", "COUNT(*)", "TipoFirma = 1", conexion);
             if (existeFirma == 0)
             {
                 // Si no existe la firma principal, inserta una nueva
-                string campos = "NumMonto, MontoInicio, MontoLimite, Autorizacion, Firmas";
+                string campos = "CodigoFirma, TipoFirma";
                 string valores = "(select CodJefe from Jefe where Nombre = ''), 1";
-                objFunciones.setInsertQuery("Montos", campos, valores, conexion);
+                objFunciones.setInsertQuery("Montos_Grupo", campos, valores, conexion);
 
                 // Inserta el grupo de la firma principal con el siguiente número de monto
                 int maximo = objFunciones.doObtenerMaximo("Montos_Grupo", "NumMonto", conexion);
                 maximo++;
-                int codJefe = objFunciones.getSelectQueryId("(select CodJefe from Jefe", "Grupo", "Nombre = '" + cmbFirmas.Text.Replace("'", "''") + @"';", conexion);
+                int codJefe = objFunciones.getSelectQueryId("Jefe", "CodJefe", "Nombre = '" + cmbFirmas.Text.Replace("'", "''") + @"';", conexion);
                 string insert = maximo.ToString() + @",'1'," + codJefe.ToString();
                 objFunciones.setInsertQuery("Montos_Grupo", "NumMonto, Grupo, CodJefe", insert, conexion);
             }
             else
             {
                 // Si la firma principal ya existe, actualiza sus datos
-                int codJefe = objFunciones.getSelectQueryId("(select CodJefe from Jefe", "Grupo", "Nombre = '" + cmbFirmas.Text.Replace("'", "''") + @"';", conexion);
+                int codJefe = objFunciones.getSelectQueryId("Jefe", "CodJefe", "Nombre = '" + cmbFirmas.Text.Replace("'", "''") + @"';", conexion);
                 string update = "TipoFirma = 1, CodigoFirma = " + codJefe.ToString();
                 objFunciones.setUpdateQuery("Montos_Grupo", update, @"CodigoFirma = 1;", conexion);
             }

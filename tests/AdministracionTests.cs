@@ -595,5 +595,80 @@ namespace Sistema_Presupuesto.Tests
             Assert.Equal(new[] { "Pedro Torres" }, firmasS);
             Assert.Equal(new[] { "Laura Ruiz" }, firmasOC);
         }
+            // ---- 60. Rangos de montos y sus firmas; control de montos ----
+
+        static void SembrarFirmasDeMontos()
+        {
+            if (Convert.ToInt32(Valor("SELECT COUNT(*) FROM Jefe")) > 0) return;
+            Entorno.Ejecutar("INSERT INTO Jefe (CodJefe, Nombre, Grupo) VALUES (1, 'Ana Pérez', 'G1')");
+            Entorno.Ejecutar("INSERT INTO FirmasMonto (CodigoFirma) VALUES (1)");
+            Entorno.Ejecutar("INSERT INTO GrupoSeguridad (Grupo, CodJefe, GrupoFirma, IdCategoria) VALUES ('G1', 1, 1, 1)");
+        }
+
+        static void Rango(frmMontos forma, int n, string inicio, string fin)
+        {
+            Campo<CheckBox>(forma, "chkMonto" + n).Checked = true;
+            Campo<TextBox>(forma, "txtMontoInicio" + n).Text = inicio;
+            Campo<TextBox>(forma, "txtMontoFin" + n).Text = fin;
+        }
+
+        [Fact]
+        public void RangosDeMontos()
+        {
+            using var menu = AbrirMenu();
+            SembrarFirmasDeMontos();
+            Entorno.Ejecutar("DELETE FROM Montos");
+            var mensajes = EnForma<frmMontos>(() => Invocar(menu, "tsmiMontos_Click"), forma =>
+            {
+                Assert.True(forma.tsbAceptarConfiguraciones.Visible);
+                Campo<ComboBox>(forma, "cmbFirmas").SelectedIndex = 0;
+                Rango(forma, 1, "0", "2000");
+                Rango(forma, 2, "5000", "10000"); // deja un hueco entre 2,000 y 5,000: la forma no lo impide
+                Invocar(forma, "tsbAceptarConfiguraciones_Click");
+            });
+            Assert.Contains("Configuración Realizada con Éxito!", mensajes);
+            DataTable dt = Consulta("SELECT NumMonto, MontoInicio, MontoLimite FROM Montos WHERE NumMonto > 0 ORDER BY NumMonto");
+            Assert.Equal(new[] { "1:0-2000", "2:5000-10000" }, dt.Rows.Cast<DataRow>().Select(r => r[0] + ":" + Convert.ToDouble(r[1]) + "-" + Convert.ToDouble(r[2])));
+
+            // Al volver a abrirla muestra los rangos; desde ahí, el control de montos agrega otro
+            string inicio2 = null;
+            EnForma<frmMontos>(() => Invocar(menu, "tsmiMontos_Click"), forma =>
+            {
+                inicio2 = Campo<TextBox>(forma, "txtMontoInicio2").Text;
+                EnForma<FrmControlMontos>(() => Invocar(forma, "btnPueba_Click"), control =>
+                {
+                    Assert.Equal(2, Campo<DataGridView>(control, "dgvMontos").Rows.Count);
+                    Campo<NumericUpDown>(control, "nudNumMonto").Value = 3;
+                    Campo<NumericUpDown>(control, "nudMontoInicio").Value = 10000.01m;
+                    Campo<NumericUpDown>(control, "nudMontoLimite").Value = 50000m;
+                    Campo<CheckBox>(control, "chkAutorizacion").Checked = true;
+                    Campo<NumericUpDown>(control, "nudFirmas").Value = 1;
+                    Invocar(control, "tsbGuardar_Click");
+                });
+            });
+            Assert.Equal("5,000.00", inicio2);
+            Assert.Equal(50000.0, Convert.ToDouble(Valor("SELECT MontoLimite FROM Montos WHERE NumMonto = 3")));
+        }
+
+        [Fact]
+        public void RangosDeMontosQueSeEnciman()
+        {
+            using var menu = AbrirMenu();
+            SembrarFirmasDeMontos();
+            Entorno.Ejecutar("DELETE FROM Montos");
+            var mensajes = EnForma<frmMontos>(() => Invocar(menu, "tsmiMontos_Click"), forma =>
+            {
+                Campo<ComboBox>(forma, "cmbFirmas").SelectedIndex = 0;
+                Rango(forma, 1, "0", "2000");
+                Rango(forma, 2, "1500", "10000");
+                Invocar(forma, "tsbAceptarConfiguraciones_Click");
+                Rango(forma, 2, "12000", "10000");
+                Invocar(forma, "tsbAceptarConfiguraciones_Click");
+            });
+            Assert.Contains("El rando de monto 2 debe ser mayor que el monto 1.", mensajes);
+            Assert.Contains("El monto final debe ser mayor que el inicio", mensajes);
+            Assert.DoesNotContain("Configuración Realizada con Éxito!", mensajes);
+            Assert.Equal(0, Convert.ToInt32(Valor("SELECT COUNT(*) FROM Montos")));
+        }
     }
 }

@@ -22,7 +22,7 @@ namespace Sistema_Presupuesto
                 int id_row = objFunciones.doObtenerMaximo("tbl_ag_montos_autorizados", "id_secuencia", conexion);
                 id_row = id_row + 1;
                 string insertarValores = id_row.ToString() + ", " + row.Cells[0].Value.ToString();
-                objFunciones.setInsertQuery("tbl_ag_montos_autorizados", "id_secuencia, codigo_plaza", insertarValores, conexion);
+                objFunciones.setInsertQuery("Montos_Grupo", "NumMonto, Grupo, CodJefe", "1, '" + row.Cells["Grupo"].Value.ToString().Replace("'", "''") + "', (SELECT CodJefe FROM Jefe WHERE Nombre = '" + row.Cells["Nombre"].Value.ToString().Replace("'", "''") + "')", conexion);
                 string tipoPlaza = row.Cells[1].Value.ToString();
             }
         }
@@ -33,7 +33,7 @@ namespace Sistema_Presupuesto
                 int id_row = objFunciones.doObtenerMaximo("tbl_ag_montos_autorizados", "id_secuencia", conexion);
                 id_row = id_row + 1;
                 string insertarValores = id_row.ToString() + ", " + row.Cells[0].Value.ToString();
-                objFunciones.setInsertQuery("tbl_ag_montos_autorizados", "id_secuencia2, codigo_plaza", insertarValores, conexion);
+                objFunciones.setInsertQuery("Montos_Grupo", "NumMonto, Grupo, CodJefe", "2, '" + row.Cells["Grupo"].Value.ToString().Replace("'", "''") + "', (SELECT CodJefe FROM Jefe WHERE Nombre = '" + row.Cells["Nombre"].Value.ToString().Replace("'", "''") + "')", conexion);
                 string tipoPlaza = row.Cells[1].Value.ToString();
             }
         }
@@ -44,7 +44,7 @@ namespace Sistema_Presupuesto
                 int id_row = objFunciones.doObtenerMaximo("tbl_ag_montos_autorizados", "id_secuencia", conexion);
                 id_row = id_row + 1;
                 string insertarValores = id_row.ToString() + ", " + row.Cells[0].Value.ToString();
-                objFunciones.setInsertQuery("tbl_ag_montos_autorizados", "id_secuencia2, codigo_plaza", insertarValores, conexion);
+                objFunciones.setInsertQuery("Montos_Grupo", "NumMonto, Grupo, CodJefe", "3, '" + row.Cells["Grupo"].Value.ToString().Replace("'", "''") + "', (SELECT CodJefe FROM Jefe WHERE Nombre = '" + row.Cells["Nombre"].Value.ToString().Replace("'", "''") + "')", conexion);
                 string tipoPlaza = row.Cells[1].Value.ToString();
             }
         }
@@ -55,7 +55,7 @@ namespace Sistema_Presupuesto
                 int id_row = objFunciones.doObtenerMaximo("tbl_ag_montos_autorizados", "id_secuencia", conexion);
                 id_row = id_row + 1;
                 string insertarValores = id_row.ToString() + ", " + row.Cells[0].Value.ToString();
-                objFunciones.setInsertQuery("tbl_ag_montos_autorizados", "id_secuencia2, codigo_plaza", insertarValores, conexion);
+                objFunciones.setInsertQuery("Montos_Grupo", "NumMonto, Grupo, CodJefe", "4, '" + row.Cells["Grupo"].Value.ToString().Replace("'", "''") + "', (SELECT CodJefe FROM Jefe WHERE Nombre = '" + row.Cells["Nombre"].Value.ToString().Replace("'", "''") + "')", conexion);
                 string tipoPlaza = row.Cells[1].Value.ToString();
             }
         }
@@ -66,7 +66,7 @@ namespace Sistema_Presupuesto
                 int id_row = objFunciones.doObtenerMaximo("tbl_ag_montos_autorizados", "id_secuencia", conexion);
                 id_row = id_row + 1;
                 string insertarValores = id_row.ToString() + ", " + row.Cells[0].Value.ToString();
-                objFunciones.setInsertQuery("tbl_ag_montos_autorizados", "id_secuencia2, codigo_plaza", insertarValores, conexion);
+                objFunciones.setInsertQuery("Montos_Grupo", "NumMonto, Grupo, CodJefe", "6, '" + row.Cells["Grupo"].Value.ToString().Replace("'", "''") + "', (SELECT CodJefe FROM Jefe WHERE Nombre = '" + row.Cells["Nombre"].Value.ToString().Replace("'", "''") + "')", conexion);
                 string tipoPlaza = row.Cells[1].Value.ToString();
             }
         }
@@ -77,7 +77,7 @@ namespace Sistema_Presupuesto
                 int id_row = objFunciones.doObtenerMaximo("tbl_ag_montos_autorizados", "id_secuencia", conexion);
                 id_row = id_row + 1;
                 string insertarValores = id_row.ToString() + ", " + row.Cells[0].Value.ToString();
-                objFunciones.setInsertQuery("tbl_ag_montos_autorizados", "id_secuencia2, codigo_plaza", insertarValores, conexion);
+                objFunciones.setInsertQuery("Montos_Grupo", "NumMonto, Grupo, CodJefe", "7, '" + row.Cells["Grupo"].Value.ToString().Replace("'", "''") + "', (SELECT CodJefe FROM Jefe WHERE Nombre = '" + row.Cells["Nombre"].Value.ToString().Replace("'", "''") + "')", conexion);
                 string tipoPlaza = row.Cells[1].Value.ToString();
             }
         }

@@ -137,6 +137,14 @@ IF OBJECT_ID('sp_UsuariosDocS') IS NULL EXEC('CREATE VIEW sp_UsuariosDocS AS SEL
 GO
 IF OBJECT_ID('sp_DatosUsuario') IS NULL EXEC('CREATE VIEW sp_DatosUsuario AS SELECT idUsuario AS id, Nombre AS nombre FROM Presupuesto_Usuario WHERE Activo = 1')
 GO
+
+-- Rangos de montos (hasta 6) y quién firma en cada uno; firmas que pueden autorizar
+IF OBJECT_ID('Montos') IS NULL CREATE TABLE Montos (NumMonto int NOT NULL PRIMARY KEY, MontoInicio float NULL, MontoLimite float NULL, Autorizacion bit NULL, Firmas int NULL, TipoFirma int NULL)
+IF OBJECT_ID('Montos_Grupo') IS NULL CREATE TABLE Montos_Grupo (NumMonto int NULL, Grupo varchar(20) NULL, CodJefe int NULL, TipoFirma int NULL, CodigoFirma int NULL)
+IF OBJECT_ID('Jefe') IS NULL CREATE TABLE Jefe (CodJefe int NOT NULL PRIMARY KEY, Nombre varchar(150) NULL, Grupo varchar(20) NULL)
+IF OBJECT_ID('FirmasMonto') IS NULL CREATE TABLE FirmasMonto (CodigoFirma int NOT NULL PRIMARY KEY)
+IF OBJECT_ID('GrupoSeguridad') IS NULL CREATE TABLE GrupoSeguridad (Grupo varchar(20) NULL, CodJefe int NULL, GrupoFirma int NULL, IdCategoria int NULL)
+IF OBJECT_ID('GRUPOSSEGURIDAD') IS NULL CREATE TABLE GRUPOSSEGURIDAD (IdCategoria int NULL, Descripcion varchar(100) NULL)
 -- ==== fin [administracion] ====
 
 -- ==== CONTPAQi [contpaqi] ====
