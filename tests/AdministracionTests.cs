@@ -670,5 +670,24 @@ namespace Sistema_Presupuesto.Tests
             Assert.DoesNotContain("Configuración Realizada con Éxito!", mensajes);
             Assert.Equal(0, Convert.ToInt32(Valor("SELECT COUNT(*) FROM Montos")));
         }
+            // ---- 61. Otras configuraciones: la dirección fiscal elegida de los domicilios de la empresa ----
+        // (la forma se crea como la crea el menú; su carga lee tablas en esquemas RecursosMateriales, Administracion y Datos_Varios)
+
+        [Fact]
+        public void DireccionFiscalDeLaEmpresa()
+        {
+            Entorno.Ejecutar("INSERT INTO admDomicilios (CIDDIRECCION, CIDCATALOGO, CTIPOCATALOGO, CTIPODIRECCION, CNOMBRECALLE, CNUMEROEXTERIOR, CNUMEROINTERIOR, CCOLONIA, CCODIGOPOSTAL, CCIUDAD, CESTADO, CPAIS) " +
+                "VALUES (1, 1, 4, 0, 'Av. Juárez', '100', '', 'Centro', '06000', 'Ciudad de México', 'CDMX', 'México')");
+            Entorno.ConfigurarAcceso();
+            using var configuracion = new frmOtrasConfiguraciones(Entorno.Empresa);
+            EnForma<frmDireccionFiscal>(() => Invocar(configuracion, "btnBuscarD_Click"), direccion => Invocar(direccion, "tsbAceptar_Click"));
+            Assert.Equal("Av. Juárez 100, COL. Centro", Campo<TextBox>(configuracion, "txtDireccionA").Text);
+            Assert.Equal("06000", Campo<TextBox>(configuracion, "txtCPA").Text);
+            Campo<TextBox>(configuracion, "txtRFCA").Text = "EMP010101AAA";
+            typeof(frmOtrasConfiguraciones).GetMethod("GuardarDireccionEmpresa", Miembros).Invoke(configuracion, null);
+            DataTable dt = Consulta("SELECT CALLE, CODIGO_POSTAL, MUNICIPIO, ESTADO, PAIS, RFC FROM DIRECCION_EMISOR");
+            Assert.Single(dt.Rows);
+            Assert.Equal(new object[] { "Av. Juárez 100, COL. Centro", "06000", "Ciudad de México", "CDMX", "México", "EMP010101AAA" }, dt.Rows[0].ItemArray);
+        }
     }
 }

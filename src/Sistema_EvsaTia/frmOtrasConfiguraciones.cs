@@ -587,7 +587,7 @@ namespace Sistema_Presupuesto
 
         private void activarRefresh()
         {
-            string path = Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + "\\" + "Presupuestos.ini";
+            string path = Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + "/" + "Presupuestos.ini";
             if (File.Exists(path))
             {
                 refreshAut = objFuncionesConexionSQL.getRefresh();
@@ -596,7 +596,7 @@ namespace Sistema_Presupuesto
         }
         private void activarAviso()
         {
-            string path = Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + "\\" + "Presupuestos.ini";
+            string path = Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + "/" + "Presupuestos.ini";
             if (File.Exists(path))
             {
                 avisoAct = objFuncionesConexionSQL.getAviso();

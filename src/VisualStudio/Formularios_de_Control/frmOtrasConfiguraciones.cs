@@ -290,7 +290,7 @@ namespace Sistema_Presupuesto
             registro.Close();
 
             //Obtenindo los impuestos y retenciones para utilizarlos como check
-            DataTable tablaTesoreria = objFunciones.getSelectQueryBusquedaGrid("top 1 c_Tesoreria_Cuenta1_Valor, c_Tesoreria_Cuenta2_Valor, c_Tesoreria_Cuenta3_Valor, c_Tesoreria_Cuenta4_Valor, c_Tesoreria_Cuenta5_Valor, c_Cuenta1_Valor, c_Cuenta2_Valor, c_Cuenta3_Valor, c_Cuenta4_Valor, c_Cuenta5_Valor", "TBL_TESORERIA", "order by id_tesoreria desc", conexion);
+            DataTable tablaTesoreria = objFunciones.getSelectQueryBusquedaGrid("TBL_TESORERIA", "top 1 c_Tesoreria_Cuenta1_Valor, c_Tesoreria_Cuenta2_Valor, c_Tesoreria_Cuenta3_Valor, c_Tesoreria_Cuenta4_Valor, c_Tesoreria_Cuenta5_Valor, c_Cuenta1_Valor, c_Cuenta2_Valor, c_Cuenta3_Valor, c_Cuenta4_Valor, c_Cuenta5_Valor", "order by id_tesoreria desc", conexion);
             if (tablaTesoreria != null && tablaTesoreria.Rows.Count > 0)
             {
                 chkImp1.Text = tablaTesoreria.Rows[0][0].ToString().Trim();
@@ -307,7 +307,7 @@ namespace Sistema_Presupuesto
 
 
 
-            string dataTree = objFunciones.getSelectQueryString("valor", "TBL_CONFIG_VENTANAS", "where nom_ventana = 'frmConfiguracion'", conexion);
+            string dataTree = objFunciones.getSelectQueryString("TBL_CONFIG_VENTANAS", "valor", "where nom_ventana = 'frmConfiguracion'", conexion);
             if (dataTree != null && !dataTree.Equals(""))
             {
                 string[] divicion = dataTree.Split('|');
@@ -327,7 +327,7 @@ namespace Sistema_Presupuesto
         private void consutarCamposExtras(SqlConnection conexion)
         {
             //Obteniendo nombre de campos extras
-            DataTable tablaCamposExtras = objFunciones.getSelectQueryBusquedaGrid("c_te_campo1, t_te_campo1, c_te_campo2, t_te_campo2, c_te_campo3, t_te_campo3, c_ie_campo1, t_ie_campo1, c_ie_campo2, t_ie_campo2, c_ie_campo3, t_ie_campo3, c_ie_campo4, t_ie_campo4, c_fe_campo1, t_fe_campo1", "TBL_CAMPOS_EXTRAS", "order by id_camposextras desc", conexion);
+            DataTable tablaCamposExtras = objFunciones.getSelectQueryBusquedaGrid("TBL_CAMPOS_EXTRAS", "c_te_campo1, t_te_campo1, c_te_campo2, t_te_campo2, c_te_campo3, t_te_campo3, c_ie_campo1, t_ie_campo1, c_ie_campo2, t_ie_campo2, c_ie_campo3, t_ie_campo3, c_ie_campo4, t_ie_campo4, c_fe_campo1, t_fe_campo1", "order by id_camposextras desc", conexion);
             if (tablaCamposExtras != null && tablaCamposExtras.Rows.Count > 0)
             {
                 txtCampoTE1.Text = tablaCamposExtras.Rows[0][0].ToString();

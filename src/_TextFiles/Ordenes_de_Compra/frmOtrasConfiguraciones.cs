@@ -263,7 +263,7 @@ namespace Sistema_Presupuesto
         {   
             String a = "";
 
-            DataTable dt0 = objFunciones.getSelectQueryBusquedaGrid("idAlmacen,NombreAlmacen,Ubicacion", "RecursosMateriales.Almacen", "", conexion);
+            DataTable dt0 = objFunciones.getSelectQueryBusquedaGrid("RecursosMateriales.Almacen", "idAlmacen,NombreAlmacen,Ubicacion", "", conexion);
             if (dt0 != null && dt0.Rows.Count > 0)
             {
                 cbAlmacen.DataSource = dt0;
@@ -273,7 +273,7 @@ namespace Sistema_Presupuesto
                 cbAlmacen.SelectedValue = dt0.Rows[0][0].ToString();
             }
 
-            DataTable dt1 = objFunciones.getSelectQueryBusquedaGrid("Id", "Administracion.Familias", "", conexion);
+            DataTable dt1 = objFunciones.getSelectQueryBusquedaGrid("Administracion.Familias", "Id", "", conexion);
             if (dt1 != null && dt1.Rows.Count > 0)
             {
                 cbFamilia.DataSource = dt1;
@@ -286,13 +286,13 @@ namespace Sistema_Presupuesto
             for (int i = 1; i <= 5; i++)
                 cbCantProv.Items.Add(i.ToString());
 
-            a = objFunciones.getSelectQueryString("DVal", "Administracion.HE_Descripciones", "Label = 'TE_4'", conexion);
+            a = objFunciones.getSelectQueryString("Administracion.HE_Descripciones", "DVal", "Label = 'TE_4'", conexion);
             if (!a.Equals(""))
             {
                 rbClas1.Text = a;
             }
 
-            a = objFunciones.getSelectQueryString("DVal", "Administracion.HE_Descripciones", "Label = 'IE_5'", conexion);
+            a = objFunciones.getSelectQueryString("Administracion.HE_Descripciones", "DVal", "Label = 'IE_5'", conexion);
             if (!a.Equals(""))
             {
                 rbClas2.Text = a;
@@ -482,7 +482,7 @@ namespace Sistema_Presupuesto
         private void ConsultarDireccionGuardada()
         {
             SqlConnection conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
-            DataTable dt = objFunciones.getSelectQueryBusquedaGrid("pa.Direccion,pa.CodigoPostal,pa.Ciudad,pa.Estado,pa.Pais", "Datos_Varios.Datos_Empresa as pa", "", conexion);
+            DataTable dt = objFunciones.getSelectQueryBusquedaGrid("Datos_Varios.Datos_Empresa as pa", "pa.Direccion,pa.CodigoPostal,pa.Ciudad,pa.Estado,pa.Pais", "", conexion);
             if (dt != null)
             {
                 if (dt.Rows.Count > 0)
@@ -503,7 +503,7 @@ namespace Sistema_Presupuesto
         {
             SqlConnection conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
             txtRFCA.Text = "";
-            txtRFCA.Text = objFunciones.getSelectQueryString("RFC", "Datos_Varios.Datos_Empresa", "", conexion);
+            txtRFCA.Text = objFunciones.getSelectQueryString("Datos_Varios.Datos_Empresa", "RFC", "", conexion);
             objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
         }
 
