@@ -146,6 +146,9 @@ IF OBJECT_ID('FirmasMonto') IS NULL CREATE TABLE FirmasMonto (CodigoFirma int NO
 IF OBJECT_ID('GrupoSeguridad') IS NULL CREATE TABLE GrupoSeguridad (Grupo varchar(20) NULL, CodJefe int NULL, GrupoFirma int NULL, IdCategoria int NULL)
 IF OBJECT_ID('GRUPOSSEGURIDAD') IS NULL CREATE TABLE GRUPOSSEGURIDAD (IdCategoria int NULL, Descripcion varchar(100) NULL)
 
+-- Partes de las otras configuraciones que cada usuario puede cambiar (S/N separados por |)
+IF OBJECT_ID('CON_SP_ConfigAvanzados') IS NULL CREATE TABLE CON_SP_ConfigAvanzados (Con_usuario int NOT NULL, resultado varchar(100) NULL)
+
 -- Dirección fiscal de la empresa: domicilios del sistema contable y la dirección del emisor que se guarda
 IF OBJECT_ID('admDomicilios') IS NULL CREATE TABLE admDomicilios (CIDDIRECCION int NOT NULL PRIMARY KEY, CIDCATALOGO int NULL, CTIPOCATALOGO int NULL, CTIPODIRECCION int NULL, CNOMBRECALLE varchar(60) NULL, CNUMEROEXTERIOR varchar(30) NULL, CNUMEROINTERIOR varchar(30) NULL, CCOLONIA varchar(60) NULL, CCODIGOPOSTAL varchar(6) NULL, CCIUDAD varchar(60) NULL, CESTADO varchar(60) NULL, CPAIS varchar(60) NULL)
 IF OBJECT_ID('DIRECCION_EMISOR') IS NULL CREATE TABLE DIRECCION_EMISOR (CONTABILIDAD_ID int NULL, CALLE varchar(250) NULL, CODIGO_POSTAL varchar(10) NULL, MUNICIPIO varchar(100) NULL, ESTADO varchar(100) NULL, PAIS varchar(100) NULL, RFC varchar(20) NULL)
