@@ -28,7 +28,7 @@ namespace Sistema_Presupuesto
             {
                 
                 conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
-                if (objFunciones.getSelectQueryString("CB_Usuario", "EliminarComp", "Cb_id = " + idUsuario.ToString(), conexion) == "1")
+                if (objFunciones.getSelectQueryString("UsuarioSolicitud.EliminarComp", "CB_Usuario", "Cb_id = " + idUsuario.ToString(), conexion) == "1")
                 {
                     tsmiEliminarSolicitudes.Visible = true;
                 }
@@ -38,12 +38,12 @@ namespace Sistema_Presupuesto
                 }
                 string[] datosEmp;
                 datosEmp = new string[4];
-                objFunciones.getSelectQueryStringArray("CB_Usuario", "CB_Nombre,CB_IdDepartamento,CB_Correo,VerOCSinImporte", "Cb_id = " + idUsuario.ToString(), conexion, ref datosEmp);
+                objFunciones.getSelectQueryStringArray("CB_Nombre,CB_IdDepartamento,CB_Correo,VerOCSinImporte", "CB_Usuario", "Cb_id = " + idUsuario.ToString(), conexion, ref datosEmp);
                 lblLogin.Text = lblLogin.Text + datosEmp[0];
                 idDepartamentoUsuario = int.Parse(datosEmp[1]);
                 correoUsuario = datosEmp[2];
                 boolVerImp = (datosEmp[3].Equals("0")) ? true : false;
-                idUsuarioPrin = objFunciones.getSelectQueryId("GralParametros", "Cb_UsuarioSolicitudPrin", "Cb_id = 1", conexion);
+                idUsuarioPrin = objFunciones.getSelectQueryId("Cb_UsuarioSolicitudPrin", "GralParametros", "Cb_id = 1", conexion);
                 chkMisSol.Enabled = true;
                 chkMisSolAut.Enabled = true;
                 chkbMisCotizacionesCapturadas.Enabled = true;
@@ -53,7 +53,7 @@ namespace Sistema_Presupuesto
               
                
                 string cRef = "";
-                cRef = objFunciones.getSelectQueryString("GralParametros", "Refrescar", "", conexion);
+                cRef = objFunciones.getSelectQueryString("Refrescar", "GralParametros", "", conexion);
                 if (!cRef.Equals(""))
                 {
                     strArrTemp = cRef.Split('/');
@@ -156,7 +156,7 @@ namespace Sistema_Presupuesto
             // Se crea una nueva instancia del form frmUsuarios 
             frmUsuarios frmUsuarios = new frmUsuarios(empresa, "",idUsuario,formatoFecha);
             conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
-            dt =objFunciones.getSelectQueryBusquedaGrid("GralPermisoUsuario INNER JOIN GralPermisos ON GralPermisos.IdPermiso = GralPermisoUsuario.IdPermiso", "GralPermisos.Descripcion + '|' + CAST(GralPermisoUsuario.NuevoActivo as varchar(1)) + '|' + CAST(GralPermisoUsuario.BorrarActivo AS varchar(1)) + '|' + CAST(GralPermisoUsuario.CambiosActivo as varchar(1)) + '|' + CAST(GralPermisoUsuario.ImprimirActivo as varchar(1)) AS Permiso", "GralPermisoUsuario.IdUsuario = " + idUsuario.ToString(), conexion);
+            dt =objFunciones.getSelectQueryBusquedaGrid("GralPermisoUsuario", "GralPermisos.Descripcion + '|' + CAST(GralPermisoUsuario.NuevoActivo as varchar(1)) + '|' + CAST(GralPermisoUsuario.BorrarActivo AS varchar(1)) + '|' + CAST(GralPermisoUsuario.CambiosActivo as varchar(1)) + '|' + CAST(GralPermisoUsuario.ImprimirActivo as varchar(1)) AS Permiso", "INNER JOIN GralPermisos ON GralPermisos.IdPermiso = GralPermisoUsuario.IdPermiso WHERE GralPermisoUsuario.IdUsuario = " + idUsuario.ToString(), conexion);
             objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
             string[] arr;
             arr = dt.Rows[0][0].ToString().Split('|');
@@ -164,14 +164,14 @@ namespace Sistema_Presupuesto
             switch (dt.Columns[0].ColumnName)
             {
                 case "Permiso":                                  
-                if (arr[0] == "1") frmUsuarios.tsbAgregar.Visible = true;
-                if (arr[0] == "0") frmUsuarios.tsbAgregar.Visible = false;
-                if (arr[1] == "1") frmUsuarios.tsbEliminar.Visible = true;
-                if (arr[1] == "0") frmUsuarios.tsbEliminar.Visible = false;
-                if (arr[2] == "1") frmUsuarios.tsbAceptar.Visible = true;
-                if (arr[2] == "0") frmUsuarios.tsbAceptar.Visible = false;
-                if (arr[3] == "1") frmUsuarios.tsbPermisos.Visible = true;
-                if (arr[3] == "0") frmUsuarios.tsbPermisos.Visible = false;
+                if (arr[1] == "1") frmUsuarios.tsbAgregar.Visible = true;
+                if (arr[1] == "0") frmUsuarios.tsbAgregar.Visible = false;
+                if (arr[2] == "1") frmUsuarios.tsbEliminar.Visible = true;
+                if (arr[2] == "0") frmUsuarios.tsbEliminar.Visible = false;
+                if (arr[3] == "1") frmUsuarios.tsbAceptar.Visible = true;
+                if (arr[3] == "0") frmUsuarios.tsbAceptar.Visible = false;
+                if (arr[4] == "1") frmUsuarios.tsbPermisos.Visible = true;
+                if (arr[4] == "0") frmUsuarios.tsbPermisos.Visible = false;
                 break;
                default:
                 MessageBox.Show("Error al acceder al sistema", "Proveedor", MessageBoxButtons.OK, MessageBoxIcon.Stop);
@@ -443,7 +443,7 @@ namespace Sistema_Presupuesto
         {
             frmMontos frmConsultaSolicitudes = new frmMontos(empresa);
             conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
-            dt = objFunciones.getSelectQueryBusquedaGrid("GralPermisoUsuario INNER JOIN GralPermisos ON GralPermisos.IdPermiso = GralPermisoUsuario.IdPermiso", "GralPermisos.Descripcion + '|' + CAST(GralPermisoUsuario.NuevoActivo as varchar(1)) + '|' + CAST(GralPermisoUsuario.BorrarActivo AS varchar(1)) + '|' + CAST(GralPermisoUsuario.CambiosActivo as varchar(1)) + '|' + CAST(GralPermisoUsuario.ImprimirActivo as varchar(1)) AS Permiso", "GralPermisoUsuario.IdUsuario = " + idUsuario.ToString(), conexion);
+            dt = objFunciones.getSelectQueryBusquedaGrid("GralPermisoUsuario", "GralPermisos.Descripcion + '|' + CAST(GralPermisoUsuario.NuevoActivo as varchar(1)) + '|' + CAST(GralPermisoUsuario.BorrarActivo AS varchar(1)) + '|' + CAST(GralPermisoUsuario.CambiosActivo as varchar(1)) + '|' + CAST(GralPermisoUsuario.ImprimirActivo as varchar(1)) AS Permiso", "INNER JOIN GralPermisos ON GralPermisos.IdPermiso = GralPermisoUsuario.IdPermiso WHERE GralPermisoUsuario.IdUsuario = " + idUsuario.ToString(), conexion);
             objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
             string[] arr;
             arr = dt.Rows[0][0].ToString().Split('|');
@@ -473,7 +473,7 @@ namespace Sistema_Presupuesto
         {
             string ruta = Path.GetDirectoryName(Application.ExecutablePath);
             Process myProcess = new Process();
-            myProcess.StartInfo.FileName = ruta + "/ManualUsuarioSistemaPresupuesto.pdf";
+            myProcess.StartInfo.FileName = ruta + "\\ManualUsuarioSistemaPresupuesto.pdf";
             myProcess.Start();
             myProcess.Close();
         }
@@ -595,9 +595,9 @@ namespace Sistema_Presupuesto
         {
             for (int i = 0; i < dgvOrdenesCompraPorAutorizar.Rows.Count; i++)
             {
-                if (!Convert.IsDBNull(dgvOrdenesCompraPorAutorizar.Rows[i].Cells["CHK"].Value))
+                if (!Convert.IsDBNull(dgvOrdenesCompraPorAutorizar.Rows[i].Cells[14].Value))
                 {
-                    if (Convert.ToBoolean(Convert.ToInt32(dgvOrdenesCompraPorAutorizar.Rows[i].Cells["CHK"].Value)))
+                    if (Convert.ToBoolean(Convert.ToInt32(dgvOrdenesCompraPorAutorizar.Rows[i].Cells[14].Value)))
                     {
                         return true;
                     }

@@ -1,0 +1,693 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Sistema_Presupuesto.Tests
+{
+    // Administración y configuración: usuarios, permisos, firmas, montos, correo, catálogos.
+    public class AdministracionTests
+    {
+        const BindingFlags Miembros = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+
+        // El menú como lo abre el acceso al sistema, con el usuario 1.
+        static frmMenuPrincipal AbrirMenu(int idUsuario = 1)
+        {
+            Entorno.ConfigurarAcceso();
+            SembrarUsuarios();
+            var menu = new frmMenuPrincipal(idUsuario, "yyyyMMdd", Entorno.Empresa, "", "Empresa", false, false);
+            menu.setDatosUsuario("admin", idUsuario);
+            return menu;
+        }
+
+        // Departamentos, puestos, un rol y el administrador (usuario 1, con todos los botones de usuarios permitidos).
+        static void SembrarUsuarios()
+        {
+            if (Convert.ToInt32(Valor("SELECT COUNT(*) FROM Presupuesto_Usuario WHERE idUsuario = 1")) > 0) return;
+            Entorno.Ejecutar("INSERT INTO Presupuesto_Depto (idDepartamento, Nombre_Departamento, Activo) VALUES (50, 'Compras', 1)");
+            Entorno.Ejecutar("INSERT INTO Presupuesto_Depto (idDepartamento, Nombre_Departamento, Activo) VALUES (51, 'Almacén', 1)");
+            Entorno.Ejecutar("INSERT INTO Presupuesto_Puestos (ID_PUESTO, NOMBRE_PUESTO, ACTIVO) VALUES (50, 'Comprador', 1)");
+            Entorno.Ejecutar("INSERT INTO Presupuesto_Roles (idRol, roles, descripcion, activo) VALUES (50, 'ADM', 'Administrador', 1)");
+            Usuario(1, "admin", "Administrador", "Admin.1");
+            Entorno.Ejecutar("INSERT INTO GralPermisoUsuario (IdUsuario, IdPermiso, NuevoActivo, BorrarActivo, CambiosActivo, ImprimirActivo) VALUES (1, 1, 1, 1, 1, 1)");
+            Usuario(70, "jperez", "Juan Pérez", "Juan.70");
+            Usuario(71, "lruiz", "Laura Ruiz", "Laura.71");
+            Usuario(72, "capturista", "Capturista", "Cap.72");
+            Usuario(73, "gsanchez", "Gabriela Sánchez", "Gab.73");
+            Usuario(74, "ptorres", "Pedro Torres", "Ped.74");
+        }
+
+        static void Usuario(int id, string usuario, string nombre, string clave)
+        {
+            Entorno.Ejecutar("INSERT INTO Presupuesto_Usuario (idUsuario, Usuario, Nombre, Palabra_Secreta, idDepartamento, idPuesto, Correo, Activo, TodosDepartamentos, FIRMA_AUT) VALUES (" +
+                id + ", '" + usuario + "', '" + nombre + "', '" + new clsFunciones().Encriptar(clave) + "', 50, 50, '" + usuario + "@empresa.mx', 1, 1, 0)");
+        }
+
+        static object Invocar(object o, string metodo, params object[] args)
+        {
+            if (args.Length == 0) args = new object[] { null, EventArgs.Empty };
+            MethodInfo m = o.GetType().GetMethods(Miembros).First(x => x.Name == metodo && x.GetParameters().Length == args.Length);
+            try { return m.Invoke(o, args); }
+            catch (TargetInvocationException ex) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw(); throw; }
+        }
+
+        static T Campo<T>(object o, string nombre)
+        {
+            return (T)o.GetType().GetField(nombre, Miembros).GetValue(o);
+        }
+
+        // Corre la acción del menú; cuando se abre como diálogo la forma T, hace en ella `accion` y la cierra.
+        // Devuelve los mensajes que el programa mostró mientras tanto.
+        static List<string> EnForma<T>(Action abrir, Action<T> accion) where T : Form
+        {
+            bool iniciado = false, hecho = false;
+            Exception error = null;
+            Form abierta = null;
+            List<string> mensajes;
+            // La acción se encola en la forma (no corre dentro del reloj de Dialogos, que así sigue contestando los mensajes).
+            using (var dialogos = new Dialogos(DialogResult.Yes, f =>
+            {
+                if (!(f is T)) return false;
+                if (hecho) return true;
+                if (iniciado || !f.Visible) return false;
+                iniciado = true;
+                abierta = f;
+                f.BeginInvoke((Action)(() =>
+                {
+                    try { accion((T)f); } catch (Exception ex) { error = ex; }
+                    hecho = true;
+                    f.DialogResult = DialogResult.Cancel;
+                    f.Close();
+                }));
+                return false;
+            }))
+            {
+                abrir();
+                mensajes = dialogos.Mensajes;
+            }
+            abierta?.Dispose();
+            if (error != null) throw new Exception("En " + typeof(T).Name + ": " + error.Message + " / " + string.Join(" | ", mensajes), error);
+            Assert.True(hecho, typeof(T).Name + " no se abrió. Mensajes: " + string.Join(" | ", mensajes));
+            return mensajes;
+        }
+
+        static void Seleccionar(object forma, DataGridView dgv, int fila, string manejador = null)
+        {
+            int columna = dgv.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index;
+            dgv.CurrentCell = dgv.Rows[fila].Cells[columna];
+            if (manejador != null)
+                Invocar(forma, manejador, dgv, new DataGridViewCellEventArgs(columna, fila));
+        }
+
+        static int Fila(DataGridView dgv, int columna, string texto)
+        {
+            return dgv.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells[columna].Value).Trim() == texto).Index;
+        }
+
+        static DataTable Consulta(string sql)
+        {
+            using (SqlConnection conexion = Entorno.Conexion())
+            {
+                var dt = new DataTable();
+                new SqlDataAdapter(sql, conexion).Fill(dt);
+                return dt;
+            }
+        }
+
+        static object Valor(string sql)
+        {
+            using (SqlConnection conexion = Entorno.Conexion())
+                return new SqlCommand(sql, conexion).ExecuteScalar();
+        }
+
+        // ---- 65. Catálogos: alta, cambio y baja desde el menú Catálogos ----
+
+        static void Catalogo<T>(string menuItem, string tabla, string campoId, string campoNombre, string campoActivo, Action<T, string> capturar, int columnaNombre = 1) where T : Form
+        {
+            using var menu = AbrirMenu();
+            var mensajes = EnForma<T>(() => Invocar(menu, menuItem), forma =>
+            {
+                capturar(forma, "Alta");
+                Invocar(forma, "tsbGuardar_Click");
+                var dgv = Campo<DataGridView>(forma, "dgvDatos");
+                Seleccionar(forma, dgv, Fila(dgv, columnaNombre, "Alta"), "dgvDatos_CellClick");
+                capturar(forma, "Cambio");
+                Invocar(forma, "tsbGuardar_Click");
+                Seleccionar(forma, dgv, Fila(dgv, columnaNombre, "Cambio"), "dgvDatos_CellClick");
+                Invocar(forma, "tsbDesactivar_Click");
+            });
+            DataTable dt = Consulta("SELECT " + campoNombre + ", " + campoActivo + " FROM " + tabla + " WHERE " + campoNombre + " IN ('Alta', 'Cambio')");
+            Assert.True(dt.Rows.Count == 1, string.Join(" | ", mensajes));
+            Assert.Equal("Cambio", dt.Rows[0][0].ToString());
+            Assert.False(Convert.ToBoolean(dt.Rows[0][1]));
+        }
+
+        [Fact]
+        public void CatalogoDeDepartamentos()
+        {
+            Catalogo<frmDepartamentos>("departamentosToolStripMenuItem_Click", "Presupuesto_Depto", "idDepartamento", "Nombre_Departamento", "Activo",
+                (f, texto) => Campo<TextBox>(f, "txtNombreDepartamento").Text = texto);
+        }
+
+        [Fact]
+        public void CatalogoDeUnidades()
+        {
+            Catalogo<frmAdministracionUM>("unidadesDeMedidaToolStripMenuItem_Click", "UNIDADES", "IDUNIDAD", "NOMBRE", "Activo", (f, texto) =>
+            {
+                Campo<TextBox>(f, "txtNOMBRE").Text = texto;
+                Campo<TextBox>(f, "txtABREVIATURA").Text = texto.Substring(0, 2);
+            });
+        }
+
+        [Fact]
+        public void CatalogoDeProductos()
+        {
+            Catalogo<frmAdministracionProductos>("productosToolStripMenuItem_Click", "Productos", "Id", "Nombre", "Activo", (f, texto) =>
+            {
+                Campo<TextBox>(f, "txtCodigo").Text = "P-" + texto;
+                Campo<TextBox>(f, "txtNombre").Text = texto;
+                Campo<TextBox>(f, "txtTipo").Text = "Material";
+                Campo<TextBox>(f, "txtPorcentajeIva").Text = "16";
+            }, 2);
+        }
+
+        [Fact]
+        public void CatalogoDeProveedores()
+        {
+            Catalogo<frmAdministracionProveedores>("proveedoresToolStripMenuItem_Click", "Proveedores", "Id", "Nombre", "Activo", (f, texto) =>
+            {
+                Campo<TextBox>(f, "txtCodigo").Text = "PRV-" + texto;
+                Campo<TextBox>(f, "txtNombre").Text = texto;
+                Campo<TextBox>(f, "txtNit").Text = "XAXX010101000";
+                Campo<TextBox>(f, "txtCorreo").Text = "ventas@proveedor.mx";
+            }, 2);
+        }
+
+        [Fact]
+        public void CatalogoDePuestos()
+        {
+            // El menú abre la forma de puestos sin esperar (Show): se trabaja sobre la ventana abierta.
+            using var menu = AbrirMenu();
+            using (var dialogos = new Dialogos(DialogResult.Yes))
+            {
+                Invocar(menu, "puestosToolStripMenuItem_Click");
+                var forma = Application.OpenForms.OfType<frmPuestos>().Single();
+                var dgv = Campo<DataGridView>(forma, "dgvDatos");
+                Campo<TextBox>(forma, "txtNOMBREPUESTO").Text = "Auxiliar";
+                Invocar(forma, "tsbGuardar_Click");
+                Seleccionar(forma, dgv, Fila(dgv, 1, "Auxiliar"), "dgvDatos_CellClick");
+                Campo<TextBox>(forma, "txtNOMBREPUESTO").Text = "Jefe de compras";
+                Invocar(forma, "tsbGuardar_Click");
+                Seleccionar(forma, dgv, Fila(dgv, 1, "Jefe de compras"), "dgvDatos_CellClick");
+                Invocar(forma, "tsbDesactivar_Click");
+                forma.Close();
+            }
+            DataTable dt = Consulta("SELECT NOMBRE_PUESTO, ACTIVO FROM Presupuesto_Puestos WHERE NOMBRE_PUESTO IN ('Auxiliar', 'Jefe de compras')");
+            Assert.Single(dt.Rows);
+            Assert.Equal("Jefe de compras", dt.Rows[0][0]);
+            Assert.False(Convert.ToBoolean(dt.Rows[0][1]));
+        }
+            // ---- 64. Roles ----
+
+        [Fact]
+        public void CatalogoDeRoles()
+        {
+            Catalogo<frmRol>("tsmiRoles_Click", "Presupuesto_Roles", "idRol", "roles", "activo", (f, texto) =>
+            {
+                Campo<TextBox>(f, "txtRoles").Text = texto;
+                Campo<TextBox>(f, "txtDescripcion").Text = "Rol " + texto;
+            });
+        }
+
+        // ---- 63. Tipo de cambio ----
+
+        [Fact]
+        public void TipoDeCambioDelDia()
+        {
+            using var menu = AbrirMenu();
+            using (var dialogos = new Dialogos(DialogResult.Yes))
+            {
+                Invocar(menu, "tsmiTipoDeCambio_Click");
+                var forma = Application.OpenForms.OfType<frmTipoCambio>().Single();
+                Campo<DateTimePicker>(forma, "dtpFecha").Value = new DateTime(2025, 3, 14);
+                Campo<TextBox>(forma, "txtTipoCambio").Text = (17.25m).ToString(System.Globalization.CultureInfo.CurrentCulture);
+                Invocar(forma, "tsbGuardar_Click");
+                var dgv = Campo<DataGridView>(forma, "dgvDatos");
+                Seleccionar(forma, dgv, 0, "dgvDatos_CellClick");
+                Campo<TextBox>(forma, "txtTipoCambio").Text = (17.5m).ToString(System.Globalization.CultureInfo.CurrentCulture);
+                Invocar(forma, "tsbGuardar_Click");
+                forma.Close();
+            }
+            DataTable dt = Consulta("SELECT fecha, tipo_cambio FROM tipo_cambioDORRIMEX");
+            Assert.Single(dt.Rows);
+            Assert.Equal(new DateTime(2025, 3, 14), Convert.ToDateTime(dt.Rows[0][0]).Date);
+            Assert.Equal(17.5m, Convert.ToDecimal(dt.Rows[0][1]));
+        }
+
+        // ---- 62. Servidor de correo (probado contra un servidor SMTP local) y asunto de las notificaciones ----
+
+        [Fact]
+        public void ServidorDeCorreoSeGuardaYSePrueba()
+        {
+            string img = System.IO.Path.Combine(Entorno.Carpeta, "Img");
+            System.IO.Directory.CreateDirectory(img);
+            System.IO.File.WriteAllBytes(System.IO.Path.Combine(img, "logo.jpg"), new byte[] { 0xFF, 0xD8, 0xFF, 0xD9 });
+            System.IO.File.WriteAllBytes(System.IO.Path.Combine(img, "baner.jpg"), new byte[] { 0xFF, 0xD8, 0xFF, 0xD9 });
+            var libre = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            libre.Start();
+            int puerto = ((System.Net.IPEndPoint)libre.LocalEndpoint).Port;
+            libre.Stop();
+            using (var smtp = netDumbster.smtp.SimpleSmtpServer.Start(puerto))
+            {
+                using var menu = AbrirMenu();
+                var mensajes = EnForma<FrmConfigCorreo>(() => Invocar(menu, "tsmiCorreo_Click"), forma =>
+                {
+                    Campo<TextBox>(forma, "txtServidor").Text = "127.0.0.1";
+                    Campo<TextBox>(forma, "txtPuerto").Text = puerto.ToString();
+                    Campo<TextBox>(forma, "txtCorreoEnvio").Text = "compras@empresa.mx";
+                    Campo<TextBox>(forma, "txtPasswordEnvio").Text = "secreto";
+                    Campo<CheckBox>(forma, "chkSSL").Checked = false;
+                    Invocar(forma, "tsbGuardar_Click");
+                    Invocar(forma, "tsbProbar_Click");
+                });
+                Assert.Contains("Se envió un correo de prueba a compras@empresa.mx.", mensajes);
+                Assert.Equal(1, smtp.ReceivedEmailCount);
+                Assert.Equal("Correo de Prueba", smtp.ReceivedEmail[0].Subject);
+                Assert.Equal("compras@empresa.mx", smtp.ReceivedEmail[0].ToAddresses[0].Address);
+                DataTable dt = Consulta("SELECT SMTPHost, SMTPPort, mailEnvio FROM tConfiguracionCorreos");
+                Assert.Single(dt.Rows);
+                Assert.Equal("127.0.0.1", dt.Rows[0][0]);
+                Assert.Equal(puerto, Convert.ToInt32(dt.Rows[0][1]));
+            }
+        }
+
+        [Fact]
+        public void AsuntoDeLasNotificaciones()
+        {
+            using var menu = AbrirMenu();
+            EnForma<frmAsuntoNotificaciones>(() => Invocar(menu, "tsmiAsuntoNotificacionCorreo_Click"), forma =>
+            {
+                Campo<TextBox>(forma, "txtAsunto1").Text = "Solicitud por autorizar";
+                Campo<TextBox>(forma, "txtTexto1").Text = "Tiene una solicitud pendiente";
+                Invocar(forma, "tsbGuardar_Click");
+            });
+            Assert.Equal("Solicitud por autorizar", Valor("SELECT Asunto1 FROM tb_ConfiguracionNotificacion"));
+        }
+
+        // ---- 66. Selector de proveedor: devuelve el código y el nombre que lee quien lo abre ----
+
+        [Fact]
+        public void SelectorDeProveedorDevuelveCodigoYNombre()
+        {
+            Entorno.Ejecutar("INSERT INTO Proveedores (Id, Codigo, Nombre, Nit, Activo) VALUES (101, 'PRV-101', 'Papelería del Centro', 'PCE010101AAA', 1)");
+            Entorno.Ejecutar("INSERT INTO Proveedores (Id, Codigo, Nombre, Nit, Activo) VALUES (102, 'PRV-102', 'Ferretería Norte', 'FNO010101BBB', 1)");
+            Entorno.ConfigurarAcceso();
+            var selector = new frmProveedores(Entorno.Empresa, "CATÁLOGOS");
+            EnForma<frmProveedores>(() => selector.ShowDialog(), forma =>
+            {
+                var dgv = Campo<DataGridView>(forma, "dgProveedores");
+                Seleccionar(forma, dgv, Fila(dgv, 2, "Ferretería Norte"));
+                Invocar(forma, "aceptarTSMI_Click");
+            });
+            Assert.Equal("PRV-102", selector.getCodigoProveedor());
+            Assert.Equal("Ferretería Norte", selector.getNombreProveedor());
+        }
+
+        // ---- 71. Firmas por categoría ----
+
+        [Fact]
+        public void FirmasPorCategoria()
+        {
+            Entorno.Ejecutar("INSERT INTO Administrativo (Codigo, descripci) VALUES ('A01', 'Ana Pérez')");
+            Entorno.Ejecutar("INSERT INTO Administrativo (Codigo, descripci) VALUES ('A02', 'Luis Gómez')");
+            Entorno.Ejecutar("INSERT INTO Sistema_Administracion_Usuario_Firmas (Administrativo, categoria) VALUES ('A01', 1)");
+            Entorno.Ejecutar("INSERT INTO Sistema_Administracion_Usuario_Firmas (Administrativo, categoria) VALUES ('A02', 1)");
+            using var menu = AbrirMenu();
+            EnForma<frmFirmas>(() => Invocar(menu, "tsmiFirmas_Click"), forma =>
+            {
+                var disponibles = Campo<DataGridView>(forma, "dgUsuariosDisponiblesSolicitud");
+                Seleccionar(forma, disponibles, Fila(disponibles, 0, "A02"));
+                Invocar(forma, "dgUsuariosDisponiblesSolicitud_DoubleClick");
+                Invocar(forma, "tsbGuardarFormasAutorizacion_Click");
+            });
+            // Al volver a abrirla, la firma asignada aparece en su categoría.
+            List<string> asignadas = null;
+            EnForma<frmFirmas>(() => Invocar(menu, "tsmiFirmas_Click"), forma =>
+                asignadas = Campo<DataGridView>(forma, "dgFirmasAsignadasSolicitud").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value.ToString()).ToList());
+            Assert.Equal(new[] { "Luis Gómez" }, asignadas);
+        }
+            // ---- 55. Usuarios: alta con departamentos e imagen de firma, cambio y baja; carga desde Excel ----
+
+        static void AbrirUsuario(frmUsuarios forma, string usuario)
+        {
+            var dgv = Campo<DataGridView>(forma, "dgvUsuarios");
+            Seleccionar(forma, dgv, Fila(dgv, 1, usuario), "dgvUsuarios_CellDoubleClick");
+        }
+
+        static void Elegir(ComboBox cb, string texto)
+        {
+            cb.SelectedIndex = cb.FindStringExact(texto);
+            Assert.True(cb.SelectedIndex >= 0, texto);
+        }
+
+        [Fact]
+        public void AltaDeUsuarioConDepartamentosYFirma()
+        {
+            string imagen = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "firma_prueba.png");
+            using (var bmp = new System.Drawing.Bitmap(60, 40))
+                bmp.Save(imagen, System.Drawing.Imaging.ImageFormat.Png);
+            using var menu = AbrirMenu();
+            var mensajes = EnForma<frmUsuarios>(() => Invocar(menu, "usuariosToolStripMenuItem_Click"), forma =>
+            {
+                Invocar(forma, "tsbAgregar_Click");
+                Campo<TextBox>(forma, "txtNombreUsuario").Text = "María López";
+                Campo<TextBox>(forma, "txtUsuario").Text = "mlopez";
+                Campo<TextBox>(forma, "txtPassword").Text = "Clave.123";
+                Campo<TextBox>(forma, "txtConfirmarPassword").Text = "Clave.123";
+                Elegir(Campo<ComboBox>(forma, "cbDepartamento"), "Compras");
+                Elegir(Campo<ComboBox>(forma, "cbPuesto"), "Comprador");
+                Campo<RadioButton>(forma, "rbSeleccionar").Checked = true;
+                var disponibles = Campo<DataGridView>(forma, "dgvDepartamento1");
+                Seleccionar(forma, disponibles, Fila(disponibles, 1, "Almacén"));
+                Invocar(forma, "btnAgregar_Click");
+                Campo<CheckBox>(forma, "chkFirma").Checked = true;
+                Campo<TextBox>(forma, "txtFirma").Text = "mar24";
+                Campo<TextBox>(forma, "txtCorreo").Text = "mlopez@empresa.mx";
+                Campo<TextBox>(forma, "txtPassCorreo").Text = "correo.1";
+                // Lo que hace el botón de la imagen de firma con el archivo elegido
+                byte[] firma = (byte[])Invocar(forma, "imagenArray", imagen);
+                forma.GetType().GetField("firmaDigital", Miembros).SetValue(forma, firma);
+                Invocar(forma, "leerImagen", firma, Campo<PictureBox>(forma, "pbFirmaDigital"));
+                Invocar(forma, "tsbAceptar_Click");
+            });
+            Assert.Contains("El Usuario se registró exitosamente", mensajes);
+            DataTable dt = Consulta("SELECT idUsuario, Nombre, Palabra_Secreta, idDepartamento, idPuesto, FIRMA_AUT, IMAGENFIRMA, Activo FROM Presupuesto_Usuario WHERE Usuario = 'mlopez'");
+            Assert.Single(dt.Rows);
+            DataRow u = dt.Rows[0];
+            Assert.Equal("María López", u["Nombre"]);
+            Assert.Equal("Clave.123", new clsFunciones().Desencriptar(u["Palabra_Secreta"].ToString()));
+            Assert.Equal(50, Convert.ToInt32(u["idDepartamento"]));
+            Assert.Equal(50, Convert.ToInt32(u["idPuesto"]));
+            Assert.True(Convert.ToBoolean(u["FIRMA_AUT"]) && Convert.ToBoolean(u["Activo"]));
+            Assert.Equal(System.IO.File.ReadAllBytes(imagen), (byte[])u["IMAGENFIRMA"]);
+            Assert.Equal(51, Convert.ToInt32(Valor("SELECT Id_Departamento FROM UsuariosDeptos WHERE Id_Usuario = " + u["idUsuario"])));
+
+            // Al abrirlo de nuevo, la forma muestra sus datos y su imagen de firma
+            EnForma<frmUsuarios>(() => Invocar(menu, "usuariosToolStripMenuItem_Click"), forma =>
+            {
+                AbrirUsuario(forma, "mlopez");
+                Assert.Equal("Compras", Campo<ComboBox>(forma, "cbDepartamento").Text);
+                Assert.NotNull(Campo<PictureBox>(forma, "pbFirmaDigital").Image);
+                Assert.Equal(new[] { "Almacén" }, Campo<DataGridView>(forma, "dgvDepartamento2").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()));
+            });
+        }
+
+        [Fact]
+        public void CambioYBajaDeUsuario()
+        {
+            using var menu = AbrirMenu();
+            var mensajes = EnForma<frmUsuarios>(() => Invocar(menu, "usuariosToolStripMenuItem_Click"), forma =>
+            {
+                AbrirUsuario(forma, "jperez");
+                Assert.Equal("Juan.70", Campo<TextBox>(forma, "txtPassword").Text);
+                Campo<TextBox>(forma, "txtTelUsuario").Text = "555-1234";
+                Elegir(Campo<ComboBox>(forma, "cbDepartamento"), "Almacén");
+                Campo<CheckBox>(forma, "chkActivo").Checked = false;
+                Invocar(forma, "tsbAceptar_Click");
+            });
+            Assert.Contains("¿Desea desactivar al usuario seleccionado?", mensajes);
+            DataTable dt = Consulta("SELECT Telefono, idDepartamento, Activo FROM Presupuesto_Usuario WHERE idUsuario = 70");
+            Assert.Equal("555-1234", dt.Rows[0]["Telefono"]);
+            Assert.Equal(51, Convert.ToInt32(dt.Rows[0]["idDepartamento"]));
+            Assert.False(Convert.ToBoolean(dt.Rows[0]["Activo"]));
+        }
+
+        [Fact]
+        public void ElAdministradorNoSePuedeDesactivar()
+        {
+            using var menu = AbrirMenu();
+            var mensajes = EnForma<frmUsuarios>(() => Invocar(menu, "usuariosToolStripMenuItem_Click"), forma =>
+            {
+                AbrirUsuario(forma, "admin");
+                Campo<CheckBox>(forma, "chkActivo").Checked = false;
+                Invocar(forma, "tsbAceptar_Click");
+            });
+            Assert.Contains("El usuario administrador no puede desactivarse.", mensajes);
+            Assert.True(Convert.ToBoolean(Valor("SELECT Activo FROM Presupuesto_Usuario WHERE idUsuario = 1")));
+        }
+
+        [Fact]
+        public void CargaDeUsuariosDesdeExcel()
+        {
+            string archivo = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "usuarios_carga.xlsx");
+            using (var paquete = new OfficeOpenXml.ExcelPackage())
+            {
+                var hoja = paquete.Workbook.Worksheets.Add("Usuarios");
+                hoja.Cells[1, 1].Value = "Nombre";
+                hoja.Cells[2, 1].Value = "1TELMEXHG";
+                object[] fila = { "Rosa Díaz", "Comprador", "Almacén", "555-0101", "rdiaz", "Rosa.1", "1", "0", "", "0", "0", "0", "1", "rdiaz@empresa.mx", "" };
+                for (int c = 0; c < fila.Length; c++) hoja.Cells[3, c + 1].Value = fila[c];
+                paquete.SaveAs(new System.IO.FileInfo(archivo));
+            }
+            using var menu = AbrirMenu();
+            var mensajes = EnForma<frmUsuarios>(() => Invocar(menu, "usuariosToolStripMenuItem_Click"), forma =>
+            {
+                Campo<TextBox>(forma, "txtRutaExcel").Text = archivo;
+                Invocar(forma, "btnCargarUsuarios_Click");
+            });
+            Assert.Contains("Los usuarios se cargaron correctamente.", mensajes);
+            DataTable dt = Consulta("SELECT Nombre, Palabra_Secreta, idDepartamento, idPuesto, Telefono, Correo, Activo FROM Presupuesto_Usuario WHERE Usuario = 'rdiaz'");
+            Assert.True(dt.Rows.Count == 1, string.Join(" | ", mensajes));
+            Assert.Equal("Rosa Díaz", dt.Rows[0]["Nombre"]);
+            Assert.Equal("Rosa.1", new clsFunciones().Desencriptar(dt.Rows[0]["Palabra_Secreta"].ToString()));
+            Assert.Equal(51, Convert.ToInt32(dt.Rows[0]["idDepartamento"]));
+            Assert.Equal(50, Convert.ToInt32(dt.Rows[0]["idPuesto"]));
+            Assert.Equal("rdiaz@empresa.mx", dt.Rows[0]["Correo"]);
+        }
+
+        // ---- 56. Lista de usuarios a Excel (un .xlsx real, leído con EPPlus) ----
+
+        [Fact]
+        public void ListaDeUsuariosAExcel()
+        {
+            using var menu = AbrirMenu();
+            string carpeta = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "Resultados de busqueda");
+            var antes = System.IO.Directory.Exists(carpeta) ? System.IO.Directory.GetFiles(carpeta, "ReporteUsuarios_*.xlsx") : new string[0];
+            EnForma<frmUsuarios>(() => Invocar(menu, "usuariosToolStripMenuItem_Click"), forma => Invocar(forma, "btnReportUsuarios_Click"));
+            string archivo = System.IO.Directory.GetFiles(carpeta, "ReporteUsuarios_*.xlsx").Except(antes).Single();
+            using (var paquete = new OfficeOpenXml.ExcelPackage(new System.IO.FileInfo(archivo)))
+            {
+                var hoja = paquete.Workbook.Worksheets["Usuarios"];
+                Assert.Equal("Reporte de Usuarios", hoja.Cells[1, 1].Text);
+                Assert.Equal("Nombre", hoja.Cells[3, 1].Text);
+                Assert.Equal("Password", hoja.Cells[3, 9].Text);
+                var filas = Enumerable.Range(4, hoja.Dimension.End.Row - 3).ToList();
+                int admin = filas.Single(f => hoja.Cells[f, 3].Text == "admin");
+                Assert.Equal("Administrador", hoja.Cells[admin, 1].Text);
+                Assert.Equal("Compras", hoja.Cells[admin, 4].Text);
+                Assert.Equal("Comprador", hoja.Cells[admin, 5].Text);
+                Assert.Equal("Activo", hoja.Cells[admin, 8].Text);
+                Assert.Equal("Admin.1", hoja.Cells[admin, 9].Text);
+            }
+            System.IO.File.Delete(archivo);
+        }
+
+        // ---- 57. Permisos de un usuario; el menú respeta los permisos de botones del usuario que entra ----
+
+        [Fact]
+        public void PermisosDeUnUsuario()
+        {
+            using var menu = AbrirMenu();
+            Entorno.Ejecutar("INSERT INTO BAJA (ID_USUARIO, BAJAS) VALUES (71, '1')");
+            Entorno.Ejecutar("INSERT INTO UsuariosPermisos VALUES (71, '1|0|0|0|0|0', '0|0|0|0', '0', '0|0', '0|0|0|0|0|0|0|0|0|0', '0|0|0', '0|0|0|0|0', '0|0|0|0|0|0|0|0|0', '0', '0', '0', '0|0|0', '0|0|0', '0|0|0', 0, 0)");
+            EnForma<frmUsuarios>(() => Invocar(menu, "usuariosToolStripMenuItem_Click"), forma =>
+            {
+                AbrirUsuario(forma, "lruiz");
+                EnForma<frmPermisos>(() => Invocar(forma, "tsbPermisos_Click"), permisos =>
+                {
+                    Assert.True(Campo<CheckBox>(permisos, "chkbUsuarios").Checked);
+                    Campo<CheckBox>(permisos, "chkbUsuarios").Checked = false;
+                    Campo<CheckBox>(permisos, "chkDepartamentos").Checked = true;
+                    Campo<CheckBox>(permisos, "chkMontos").Checked = true;
+                    Invocar(permisos, "tsbAceptar_Click");
+                });
+
+            });
+            Assert.Equal("0|1|0|0|0|0", Valor("SELECT Crear FROM UsuariosPermisos WHERE UsuarioId = 71"));
+            Assert.Equal("0|0|0|1|0", Valor("SELECT ActFirmas FROM UsuariosPermisos WHERE UsuarioId = 71"));
+        }
+
+        [Fact]
+        public void ElMenuMuestraSoloLosBotonesDeUsuariosPermitidos()
+        {
+            Entorno.ConfigurarAcceso();
+            SembrarUsuarios();
+            Entorno.Ejecutar("INSERT INTO GralPermisoUsuario (IdUsuario, IdPermiso, NuevoActivo, BorrarActivo, CambiosActivo, ImprimirActivo) VALUES (72, 1, 0, 0, 1, 1)");
+            using var menu = AbrirMenu(72);
+            var visibles = new Dictionary<string, bool>();
+            EnForma<frmUsuarios>(() => Invocar(menu, "usuariosToolStripMenuItem_Click"), forma =>
+            {
+                foreach (string boton in new[] { "tsbAgregar", "tsbEliminar", "tsbAceptar", "tsbPermisos" })
+                    visibles[boton] = forma.tsbAgregar.Owner.Items[boton].Visible;
+            });
+            Assert.False(visibles["tsbAgregar"]);
+            Assert.False(visibles["tsbEliminar"]);
+            Assert.True(visibles["tsbAceptar"]);
+            Assert.True(visibles["tsbPermisos"]);
+        }
+
+        // ---- 58. Delegar firmas ----
+
+        [Fact]
+        public void DelegarFirmas()
+        {
+            using var menu = AbrirMenu();
+            EnForma<frmUsuarios>(() => Invocar(menu, "usuariosToolStripMenuItem_Click"), forma =>
+            {
+                AbrirUsuario(forma, "gsanchez");
+                EnForma<frmDelegarFirmas>(() => Invocar(forma, "btnDelegarFirmas_Click"), delegar =>
+                {
+                    Campo<ComboBox>(delegar, "cbUsuarioDelegado").SelectedValue = 74;
+                    Campo<DateTimePicker>(delegar, "dtpFechaInicio").Value = new DateTime(2025, 7, 1);
+                    Campo<DateTimePicker>(delegar, "dtpFechaFin").Value = new DateTime(2025, 7, 15);
+                    Invocar(delegar, "tsbDelegar_Click");
+                    Assert.Equal(1, Campo<DataGridView>(delegar, "dgvDelegaciones").Rows.Count);
+                });
+            });
+            DataTable dt = Consulta("SELECT idUsuarioDelegado, FechaInicio, FechaFin, Activo FROM Presupuesto_FirmasDelegadas WHERE idUsuario = 73");
+            Assert.Single(dt.Rows);
+            Assert.Equal(74, Convert.ToInt32(dt.Rows[0][0]));
+            Assert.Equal(new DateTime(2025, 7, 1), Convert.ToDateTime(dt.Rows[0][1]).Date);
+            Assert.Equal(new DateTime(2025, 7, 15), Convert.ToDateTime(dt.Rows[0][2]).Date);
+        }
+            // ---- 59. Quién firma las solicitudes y las órdenes de compra ----
+
+        [Fact]
+        public void FirmasDeSolicitudesYOrdenesDeCompra()
+        {
+            using var menu = AbrirMenu();
+            EnForma<FrmConfiguracionFirmas>(() => Invocar(menu, "firmasDeAutorizaciónToolStripMenuItem_Click"), forma =>
+            {
+                var usuariosS = Campo<DataGridView>(forma, "dgvUsuariosDS");
+                Seleccionar(forma, usuariosS, Fila(usuariosS, 1, "Pedro Torres"));
+                Invocar(forma, "btnPasar1_Click");
+                var usuariosOC = Campo<DataGridView>(forma, "dgvUsuariosDOC");
+                Control pagina = usuariosOC;
+                while (!(pagina is TabPage)) pagina = pagina.Parent;
+                ((TabControl)pagina.Parent).SelectedTab = (TabPage)pagina;
+                Seleccionar(forma, usuariosOC, Fila(usuariosOC, 1, "Laura Ruiz"));
+                Invocar(forma, "btnPasar3_Click");
+                Invocar(forma, "tsbAceptarConfiguraciones_Click");
+            });
+            Assert.Equal(74, Convert.ToInt32(Valor("SELECT usuarioId FROM sp_DeleteFirmaUsuarioS")));
+            Assert.Equal(71, Convert.ToInt32(Valor("SELECT usuarioId FROM sp_DeleteFirmaUsuarioOC")));
+            // Al volver a abrirla, cada quien aparece entre las firmas de su documento
+            List<string> firmasS = null, firmasOC = null;
+            EnForma<FrmConfiguracionFirmas>(() => Invocar(menu, "firmasDeAutorizaciónToolStripMenuItem_Click"), forma =>
+            {
+                firmasS = Campo<DataGridView>(forma, "dgvFirmasUS").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[1].Value.ToString()).ToList();
+                firmasOC = Campo<DataGridView>(forma, "dgvFirmasUOC").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[1].Value.ToString()).ToList();
+            });
+            Assert.Equal(new[] { "Pedro Torres" }, firmasS);
+            Assert.Equal(new[] { "Laura Ruiz" }, firmasOC);
+        }
+            // ---- 60. Rangos de montos y sus firmas; control de montos ----
+
+        static void SembrarFirmasDeMontos()
+        {
+            if (Convert.ToInt32(Valor("SELECT COUNT(*) FROM Jefe")) > 0) return;
+            Entorno.Ejecutar("INSERT INTO Jefe (CodJefe, Nombre, Grupo) VALUES (1, 'Ana Pérez', 'G1')");
+            Entorno.Ejecutar("INSERT INTO FirmasMonto (CodigoFirma) VALUES (1)");
+            Entorno.Ejecutar("INSERT INTO GrupoSeguridad (Grupo, CodJefe, GrupoFirma, IdCategoria) VALUES ('G1', 1, 1, 1)");
+        }
+
+        static void Rango(frmMontos forma, int n, string inicio, string fin)
+        {
+            Campo<CheckBox>(forma, "chkMonto" + n).Checked = true;
+            Campo<TextBox>(forma, "txtMontoInicio" + n).Text = inicio;
+            Campo<TextBox>(forma, "txtMontoFin" + n).Text = fin;
+        }
+
+        [Fact]
+        public void RangosDeMontos()
+        {
+            using var menu = AbrirMenu();
+            SembrarFirmasDeMontos();
+            Entorno.Ejecutar("DELETE FROM Montos");
+            var mensajes = EnForma<frmMontos>(() => Invocar(menu, "tsmiMontos_Click"), forma =>
+            {
+                Assert.True(forma.tsbAceptarConfiguraciones.Visible);
+                Campo<ComboBox>(forma, "cmbFirmas").SelectedIndex = 0;
+                Rango(forma, 1, "0", "2000");
+                Rango(forma, 2, "5000", "10000"); // deja un hueco entre 2,000 y 5,000: la forma no lo impide
+                Invocar(forma, "tsbAceptarConfiguraciones_Click");
+            });
+            Assert.Contains("Configuración Realizada con Éxito!", mensajes);
+            DataTable dt = Consulta("SELECT NumMonto, MontoInicio, MontoLimite FROM Montos WHERE NumMonto > 0 ORDER BY NumMonto");
+            Assert.Equal(new[] { "1:0-2000", "2:5000-10000" }, dt.Rows.Cast<DataRow>().Select(r => r[0] + ":" + Convert.ToDouble(r[1]) + "-" + Convert.ToDouble(r[2])));
+
+            // Al volver a abrirla muestra los rangos; desde ahí, el control de montos agrega otro
+            string inicio2 = null;
+            EnForma<frmMontos>(() => Invocar(menu, "tsmiMontos_Click"), forma =>
+            {
+                inicio2 = Campo<TextBox>(forma, "txtMontoInicio2").Text;
+                EnForma<FrmControlMontos>(() => Invocar(forma, "btnPueba_Click"), control =>
+                {
+                    Assert.Equal(2, Campo<DataGridView>(control, "dgvMontos").Rows.Count);
+                    Campo<NumericUpDown>(control, "nudNumMonto").Value = 3;
+                    Campo<NumericUpDown>(control, "nudMontoInicio").Value = 10000.01m;
+                    Campo<NumericUpDown>(control, "nudMontoLimite").Value = 50000m;
+                    Campo<CheckBox>(control, "chkAutorizacion").Checked = true;
+                    Campo<NumericUpDown>(control, "nudFirmas").Value = 1;
+                    Invocar(control, "tsbGuardar_Click");
+                });
+            });
+            Assert.Equal("5,000.00", inicio2);
+            Assert.Equal(50000.0, Convert.ToDouble(Valor("SELECT MontoLimite FROM Montos WHERE NumMonto = 3")));
+        }
+
+        [Fact]
+        public void RangosDeMontosQueSeEnciman()
+        {
+            using var menu = AbrirMenu();
+            SembrarFirmasDeMontos();
+            Entorno.Ejecutar("DELETE FROM Montos");
+            var mensajes = EnForma<frmMontos>(() => Invocar(menu, "tsmiMontos_Click"), forma =>
+            {
+                Campo<ComboBox>(forma, "cmbFirmas").SelectedIndex = 0;
+                Rango(forma, 1, "0", "2000");
+                Rango(forma, 2, "1500", "10000");
+                Invocar(forma, "tsbAceptarConfiguraciones_Click");
+                Rango(forma, 2, "12000", "10000");
+                Invocar(forma, "tsbAceptarConfiguraciones_Click");
+            });
+            Assert.Contains("El rando de monto 2 debe ser mayor que el monto 1.", mensajes);
+            Assert.Contains("El monto final debe ser mayor que el inicio", mensajes);
+            Assert.DoesNotContain("Configuración Realizada con Éxito!", mensajes);
+            Assert.Equal(0, Convert.ToInt32(Valor("SELECT COUNT(*) FROM Montos")));
+        }
+            // ---- 61. Otras configuraciones: la dirección fiscal elegida de los domicilios de la empresa ----
+        // (la forma se crea como la crea el menú; su carga lee tablas en esquemas RecursosMateriales, Administracion y Datos_Varios)
+
+        [Fact]
+        public void DireccionFiscalDeLaEmpresa()
+        {
+            Entorno.Ejecutar("INSERT INTO admDomicilios (CIDDIRECCION, CIDCATALOGO, CTIPOCATALOGO, CTIPODIRECCION, CNOMBRECALLE, CNUMEROEXTERIOR, CNUMEROINTERIOR, CCOLONIA, CCODIGOPOSTAL, CCIUDAD, CESTADO, CPAIS) " +
+                "VALUES (1, 1, 4, 0, 'Av. Juárez', '100', '', 'Centro', '06000', 'Ciudad de México', 'CDMX', 'México')");
+            Entorno.ConfigurarAcceso();
+            using var configuracion = new frmOtrasConfiguraciones(Entorno.Empresa);
+            EnForma<frmDireccionFiscal>(() => Invocar(configuracion, "btnBuscarD_Click"), direccion => Invocar(direccion, "tsbAceptar_Click"));
+            Assert.Equal("Av. Juárez 100, COL. Centro", Campo<TextBox>(configuracion, "txtDireccionA").Text);
+            Assert.Equal("06000", Campo<TextBox>(configuracion, "txtCPA").Text);
+            Campo<TextBox>(configuracion, "txtRFCA").Text = "EMP010101AAA";
+            typeof(frmOtrasConfiguraciones).GetMethod("GuardarDireccionEmpresa", Miembros).Invoke(configuracion, null);
+            DataTable dt = Consulta("SELECT CALLE, CODIGO_POSTAL, MUNICIPIO, ESTADO, PAIS, RFC FROM DIRECCION_EMISOR");
+            Assert.Single(dt.Rows);
+            Assert.Equal(new object[] { "Av. Juárez 100, COL. Centro", "06000", "Ciudad de México", "CDMX", "México", "EMP010101AAA" }, dt.Rows[0].ItemArray);
+        }
+    }
+}
