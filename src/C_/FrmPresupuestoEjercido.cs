@@ -42,7 +42,7 @@ namespace Sistema_Presupuesto
                         querySB.AppendLine("FROM");
                         querySB.AppendLine("	Departamento");
                         querySB.AppendLine("WHERE");
-                        querySB.AppendLine(string.Format("	Departamento = {0}", cbDepartamento.SelectedValue));
+                        querySB.AppendLine(string.Format("	IDDepartamento = {0}", cbDepartamento.SelectedValue));
                         
                         IDDepartamento = cbDepartamento.SelectedValue.ToString();
 
@@ -174,21 +174,21 @@ namespace Sistema_Presupuesto
 
                                 // Lista repetible
 
-                                DataRow[] filasFiltradas = dtMovimientosPresupuestoEjercido.Select("IDPresupuestoEjercido > -1");         
+                                DataRow[] filasFiltradas = dtMovimientosPresupuestoEjercido.Select("IDPresupuestoE > -1");         
 
                                 string query = "";
                                 foreach (DataRow filaMovimiento in filasFiltradas)
                                 {
-                                    ArticuloID = filaMovimiento["IDArticulo"].ToString();
-                                    ArticuloClave = filaMovimiento["Clave"].ToString();
+                                    ArticuloID = filaMovimiento["ID"].ToString();
+                                    ArticuloClave = filaMovimiento["Codigo"].ToString();
                                     ArticuloNombre = DELETE_Comillas(filaMovimiento["Nombre"].ToString());
-                                    PersonaClave = filaMovimiento["Persona"].ToString();
+                                    PersonaClave = IDUsuario;
                                     Unidad = filaMovimiento["Unidad"].ToString();
-                                    CantidadSurtida = filaMovimiento["Cantidad"].ToString();
-                                    Precio = filaMovimiento["PrecioUnitario"].ToString();
-                                    SubTotal = filaMovimiento["SubTotal"].ToString();
-                                    ImporteTotal = DELETE_Comillas(filaMovimiento["ImporteTotal"].ToString());
-                                    IDProyectoPresupuestoGenerado = filaMovimiento["IDProyectoPresupuestoGenerado"].ToString();
+                                    CantidadSurtida = filaMovimiento["Importe"].ToString();
+                                    Precio = filaMovimiento["PrecioUnidad"].ToString();
+                                    SubTotal = filaMovimiento["PrecioTotal"].ToString();
+                                    ImporteTotal = DELETE_Comillas(filaMovimiento["Importe"].ToString());
+                                    IDProyectoPresupuestoGenerado = IDProyectoString;
 
                                     contenidoSB.Clear();
                                     contenidoSB.AppendLine("(");

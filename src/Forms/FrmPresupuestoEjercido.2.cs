@@ -79,7 +79,7 @@ namespace Sistema_Presupuesto
                     foreach (string col1 in columnas)
                     {
                         col = new DataColumn();
-                        col.DataType = System.Type.GetType("System.Int32");
+                        col.DataType = System.Type.GetType("System.String");
                         col.ColumnName = col1;
                         dtFormateado.Columns.Add(col);
                     }
@@ -87,16 +87,16 @@ namespace Sistema_Presupuesto
                     double sumCant = 0;
                     dt = dtMovimientosPresupuestoEjercido;
                     DataView dv = new DataView(dtMovimientosPresupuestoEjercido);
-                    dtAgrupadoPoridMovimiento = dv.ToTable(true, "idMoldePlugin");
+                    dtAgrupadoPoridMovimiento = dv.ToTable(true, "ID");
                     foreach (DataRow row2 in dtAgrupadoPoridMovimiento.Rows)
                     {
                         sumCant = 0;
 
-                        DataRow[] filasAgrupadasPormovimiento = dt.Select($"idMoldePlugin = {row2["idMoldePlugin"]}");
+                        DataRow[] filasAgrupadasPormovimiento = dt.Select($"ID = {row2["ID"]}");
 
                         foreach (DataRow row3 in filasAgrupadasPormovimiento)
                         {
-                            sumCant = sumCant + Convert.ToDouble(row3["Cantidad"]);
+                            sumCant = sumCant + Convert.ToDouble(row3["Importe"]);
                         }
 
                         dtFormateado.Rows.Add(

@@ -309,6 +309,36 @@ IF NOT EXISTS (SELECT * FROM ConfigUnidadNegocio) INSERT INTO ConfigUnidadNegoci
 IF OBJECT_ID('TipoProyectoCaracteristica') IS NULL CREATE TABLE TipoProyectoCaracteristica (IDTipoProyectoCaracteristica int NOT NULL PRIMARY KEY, Descripcion varchar(100), IDTipoProyecto int, IDCaracteristicasProductos int)
 IF OBJECT_ID('DepartamentoProyecto') IS NULL CREATE TABLE DepartamentoProyecto (IDDepartamento int, IDTipoProyectoCaracteristica int)
 
+-- Captura del presupuesto ejercido: productos, paquetes y servicios con sus unidades (Tipo 1..3 de APLICACIONTABLAS), conceptos
+-- de proyecto, el encabezado Presupuesto_Ejercido (que lista y borra la pestaña del menú, con proyectosMeses) y sus renglones
+-- Presupuesto_Ejercido_Movimientos; presupuesto del año (Produccion_Presupuestos_Resultados) y por clasificación del departamento.
+IF OBJECT_ID('Productos') IS NULL CREATE TABLE Productos (Producto varchar(30) NOT NULL PRIMARY KEY)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Producto' AND object_id = OBJECT_ID('Productos')) ALTER TABLE Productos ADD Producto varchar(30)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Nombre' AND object_id = OBJECT_ID('Productos')) ALTER TABLE Productos ADD Nombre varchar(150)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Tipo' AND object_id = OBJECT_ID('Productos')) ALTER TABLE Productos ADD Tipo int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Status' AND object_id = OBJECT_ID('Productos')) ALTER TABLE Productos ADD Status varchar(30) DEFAULT ''
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Nivel' AND object_id = OBJECT_ID('Productos')) ALTER TABLE Productos ADD Nivel int DEFAULT 1
+IF OBJECT_ID('PreProyectosConceptos') IS NULL CREATE TABLE PreProyectosConceptos (proyecto varchar(30), producto varchar(30), cantidad decimal(18,4), costo decimal(18,4))
+IF OBJECT_ID('Presupuestos_Catalogo_PreCatUnidadesMedidaPrecio') IS NULL CREATE TABLE Presupuestos_Catalogo_PreCatUnidadesMedidaPrecio (UnidadU int NOT NULL PRIMARY KEY, Nombre varchar(50), ClaveClasificacion varchar(30))
+IF OBJECT_ID('Presupuestos_Catalogo_PreCatProductosServiciosUnidades') IS NULL CREATE TABLE Presupuestos_Catalogo_PreCatProductosServiciosUnidades (producto varchar(30), unidadu int)
+IF OBJECT_ID('PreCfgCategoriasMayor') IS NULL CREATE TABLE PreCfgCategoriasMayor (Categoria varchar(30), Nombre varchar(150))
+IF OBJECT_ID('VISTA_CLASIFICACION_CONTPAQi') IS NULL CREATE TABLE VISTA_CLASIFICACION_CONTPAQi (ID varchar(30), [Clasificación] varchar(100), [Tipo (clasificación)] int)
+IF OBJECT_ID('TAB_HERRAMIENTAS') IS NULL CREATE TABLE TAB_HERRAMIENTAS (IDHERRAMIENTA int)
+IF OBJECT_ID('PAR_Parametros') IS NULL CREATE TABLE PAR_Parametros (IDParametro varchar(10), vValorParam1FechaHora varchar(10))
+IF NOT EXISTS (SELECT * FROM PAR_Parametros WHERE IDParametro = '02') INSERT INTO PAR_Parametros (IDParametro, vValorParam1FechaHora) VALUES ('02', '0')
+IF OBJECT_ID('PAR_Departamentos') IS NULL CREATE TABLE PAR_Departamentos (IDDepartamento int, Nombre varchar(100), IDPadre int, TipoDepartamento int, SegmentoContable varchar(50))
+IF OBJECT_ID('Produccion_Presupuestos_Resultados') IS NULL CREATE TABLE Produccion_Presupuestos_Resultados (IDPeriodo int)
+IF OBJECT_ID('MRP_ClasificacionProducto') IS NULL CREATE TABLE MRP_ClasificacionProducto (ID int, Estado int, [AñoEjercicio] varchar(4), Departmentid varchar(20))
+IF OBJECT_ID('Presupuesto_Ejercido') IS NULL CREATE TABLE Presupuesto_Ejercido (IDPresupuesto_Ejercido int IDENTITY(1,1) PRIMARY KEY, IDDepartamento int, IDMovimiento varchar(50), Movimiento varchar(50), FechaRegistro datetime, IDUsuario int, Prioridad varchar(20), AlmacenClave varchar(10), SegmentoContable varchar(50), Observaciones varchar(max), ArchivoReferencia varchar(250), ArchivoDirectorioTemporal varchar(250), IDDocumentoComercial varchar(50), IDProyecto int, IDClasificacion1 varchar(50), IDClasificacion2 varchar(50), CampoExtra1 varchar(250), CampoExtra2 varchar(250), CampoExtra3 varchar(250), CampoExtra4 varchar(250), CampoExtra5 varchar(250), CampoExtra6 varchar(250), CampoExtra7 varchar(250), CampoExtra8 varchar(250), factura varchar(100), fecha varchar(30), xml varchar(max), Autorizar_Firmas int DEFAULT 0, Cancelado bit DEFAULT 0, STATUS varchar(20) DEFAULT 'ACTUAL', MODIFICADO_POR varchar(50), codigoCONCEPTO varchar(150), conceptoDescrip varchar(150), codigoPROYECTO varchar(150), proyectoDecrip varchar(150), codigoEMPRESA varchar(150), empresaDecrip varchar(150), folioCP varchar(150), codigoCLIEN_PROV varchar(150), nombreCLIEN_PROV varchar(150), folioPetraRoc varchar(150), codigoProveedorGen varchar(150), nombreProveedorGen varchar(150), facturaGen varchar(150), foliosCPGen varchar(150), ConceptoGen varchar(150), ProyectoGen varchar(150), proyectoDecripGen varchar(150), precio decimal(18,2), fechaFactura datetime, fechaRecepcion datetime, fechaVencimiento datetime, [fechaConstrucción] datetime, multiplicador decimal(18,4), anio int, mes int, IDOCGEN int, precioGen decimal(18,2), fechaRecepcionGen datetime, fechaVencimientoGen datetime, fechaConstruccionGen datetime, fechaFacturaGen datetime, multiplicadorGen decimal(18,4), mesGen int, anioGen int, CostoMN decimal(18,2), CostoUSD decimal(18,2))
+IF OBJECT_ID('Presupuesto_Ejercido_Movimientos') IS NULL CREATE TABLE Presupuesto_Ejercido_Movimientos (IDMovimiento int IDENTITY(1,1) PRIMARY KEY, IDPresupuestoEjercido int, ArticuloID varchar(30), ArticuloClave varchar(30), ArticuloNombre varchar(250), PersonaClave varchar(30), Unidad varchar(50), Cantidad decimal(18,4), PrecioUnitario decimal(18,4), SubTotal decimal(18,2), ImporteTotal decimal(18,2), IDProyecto int, CantidadSurtida decimal(18,4), PorcentajeImpuesto decimal(18,4), Impuesto decimal(18,2), Observaciones varchar(max))
+IF OBJECT_ID('proyectosMeses') IS NULL CREATE TABLE proyectosMeses (id int IDENTITY(1,1) PRIMARY KEY, IDPE int, multiplicadorMeses int)
+GO
+IF OBJECT_ID('VISTA_PRODUCTOS_PAQUETES_SERVICIOS') IS NULL EXEC('CREATE VIEW VISTA_PRODUCTOS_PAQUETES_SERVICIOS AS SELECT P.Producto AS ID, P.Producto AS Codigo, P.Nombre, '
+ + '(SELECT MIN(PSU.unidadu) FROM Presupuestos_Catalogo_PreCatProductosServiciosUnidades PSU WHERE PSU.producto = P.Producto) AS IDUnidad, '
+ + '(SELECT MIN(U.Nombre) FROM Presupuestos_Catalogo_PreCatProductosServiciosUnidades PSU INNER JOIN Presupuestos_Catalogo_PreCatUnidadesMedidaPrecio U ON U.UnidadU = PSU.unidadu WHERE PSU.producto = P.Producto) AS Unidad, '
+ + 'CAST('''' AS varchar(250)) AS descripcion, CAST('''' AS varchar(250)) AS observaciones, P.Tipo AS clasificacionTipo FROM Productos P')
+GO
+
 -- ==== fin [presupuesto] ====
 
 -- ==== Administración y configuración [administracion] ====

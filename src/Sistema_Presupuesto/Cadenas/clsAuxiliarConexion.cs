@@ -3,7 +3,7 @@ namespace Sistema_Presupuesto
     // Bases de datos auxiliares (comercial y contabilidad) que consulta FrmPresupuestoEjercido.
     internal static class clsAuxiliarConexion
     {
-        public const string APPCOMM = "Sistema_Presupuesto.dbo.";
-        public const string APPCONT01 = "Sistema_Presupuesto.dbo.";
+        public const string APPCOMM = "dbo.";
+        public const string APPCONT01 = "dbo.";
     }
 }

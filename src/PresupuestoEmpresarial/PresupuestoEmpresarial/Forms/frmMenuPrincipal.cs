@@ -444,7 +444,7 @@ namespace Sistema_Presupuesto
                     myConexionSQLContabilidad = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
                     if (myConexionSQLContabilidad != null && myConexionSQLContabilidad.State == ConnectionState.Open)
                     {
-                        myStringBuilder.AppendLine("SELECT [id]");
+                        myStringBuilder.AppendLine("SELECT [IDPresupuesto_Ejercido] AS [IdPresupuestoE]");
                         myStringBuilder.AppendLine(",[codigoCONCEPTO]");
                         myStringBuilder.AppendLine(",[conceptoDescrip]");
                         myStringBuilder.AppendLine(",[codigoPROYECTO]");
@@ -485,9 +485,9 @@ namespace Sistema_Presupuesto
                         myStringBuilder.AppendLine(",pe.multiplicadorMeses");
                         myStringBuilder.AppendLine(",pMeses.multiplicadorMeses AS multiplicadorMesesMostrar ");
                         myStringBuilder.AppendLine(",[MODIFICADO_POR] ");
-                        myStringBuilder.AppendLine("FROM [dbo].[PresupuestoEjercido] ");
-                        myStringBuilder.AppendLine("LEFT JOIN proyectosMeses AS pe ON pe.IDPE = [PresupuestoEjercido].[id] ");
-                        myStringBuilder.AppendLine("LEFT JOIN proyectosMeses AS pMeses ON pMeses.IDPE = [PresupuestoEjercido].[IDOCGEN]  ");
+                        myStringBuilder.AppendLine("FROM [dbo].[Presupuesto_Ejercido] ");
+                        myStringBuilder.AppendLine("LEFT JOIN proyectosMeses AS pe ON pe.IDPE = [Presupuesto_Ejercido].[IDPresupuesto_Ejercido] ");
+                        myStringBuilder.AppendLine("LEFT JOIN proyectosMeses AS pMeses ON pMeses.IDPE = [Presupuesto_Ejercido].[IDOCGEN]  ");
                         myStringBuilder.AppendLine("WHERE STATUS = 'ACTUAL'");
                         dtbl = objFunciones.SELECT_DataTable(myStringBuilder.ToString(), myConexionSQLContabilidad);
                         if (dtbl != null)
@@ -529,16 +529,16 @@ namespace Sistema_Presupuesto
                     {
                         myStringBuilder.Clear();
                         myStringBuilder.AppendLine("DELETE");
-                        myStringBuilder.AppendLine("FROM [dbo].[PresupuestoEjercido]");
+                        myStringBuilder.AppendLine("FROM [dbo].[Presupuesto_Ejercido]");
                         myStringBuilder.AppendLine("WHERE");
-                        myStringBuilder.AppendLine("id = " + idPresupuesto);
+                        myStringBuilder.AppendLine("IDPresupuesto_Ejercido = " + idPresupuesto);
                         myFunciones.setDeleteQuery(myStringBuilder.ToString(), myConexionSQLContabilidad);
 
                         myStringBuilder.Clear();
                         myStringBuilder.AppendLine("DELETE");
                         myStringBuilder.AppendLine("FROM [dbo].proyectosMeses");
                         myStringBuilder.AppendLine("WHERE");
-                        myStringBuilder.AppendLine("id = " + idPresupuesto);
+                        myStringBuilder.AppendLine("IDPE = " + idPresupuesto);
                         myFunciones.setDeleteQuery(myStringBuilder.ToString(), myConexionSQLContabilidad);
 
                         objFuncionesConexionSQL.doCerrarConexionSQL(myConexionSQLContabilidad);

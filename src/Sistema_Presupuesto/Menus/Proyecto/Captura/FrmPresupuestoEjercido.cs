@@ -22,9 +22,9 @@ namespace Sistema_Presupuesto {
                 if(empresa.Trim().Length > 0) {
                     if (conexionSQL != null && conexionSQL.State == ConnectionState.Open) {
                         querySB.AppendLine("");
-                        querySB.AppendLine("USE " + clsAuxiliarConexion.APPCONT01);
+                        querySB.AppendLine("USE " + empresa);
                         querySB.AppendLine("");
-                        querySB.AppendLine("SELECT ISNULL(SOL.ID, 0) AS [ID] FROM DBO.PA_SOLI_SOLICITUD AS SOL ");
+                        querySB.AppendLine("SELECT ISNULL(MAX(SOL.IDPresupuesto_Ejercido), 0) AS [ID] FROM DBO.Presupuesto_Ejercido AS SOL ");
 
                         IDSolicitud = objFunciones.getSelectQueryString(querySB.ToString(), conexionSQL);
                     }
@@ -47,7 +47,7 @@ namespace Sistema_Presupuesto {
                 
                 foreach (string clmn in clmnsTemporalMov) {
                     DataColumn = new DataColumn();
-                    DataColumn.DataType = Type.GetType("System.Int32");
+                    DataColumn.DataType = Type.GetType("System.String");
                     DataColumn.ColumnName = clmn;
                     dtMovimientosPresupuestoEjercido.Columns.Add(DataColumn);                 
                 }
@@ -150,7 +150,7 @@ namespace Sistema_Presupuesto {
                                         indexMob = 1;
                                     }
 
-                                    IDMob = Convert.ToInt32(cbNombreMovimiento.SelectedValue);
+                                    IDMob = Convert.ToInt32(dr["Codigo"]);
                                     codigoMob = dr["Codigo"].ToString();
                                     nombreMob = dr["Nombre"].ToString();
                                     IDTipoMob = 1;
@@ -207,12 +207,12 @@ namespace Sistema_Presupuesto {
             DataColumn DataColumn;
 
             DataColumn = new DataColumn();
-            DataColumn.DataType = Type.GetType("System.Int32");
+            DataColumn.DataType = Type.GetType("System.String");
             DataColumn.ColumnName = "Código";
             tabladatosExcel.Columns.Add(DataColumn);
 
             DataColumn = new DataColumn();
-            DataColumn.DataType = Type.GetType("System.Int32");
+            DataColumn.DataType = Type.GetType("System.String");
             DataColumn.ColumnName = "Importe";
             tabladatosExcel.Columns.Add(DataColumn);
 
@@ -386,7 +386,7 @@ namespace Sistema_Presupuesto {
                     if (conexionSQL != null && conexionSQL.State == ConnectionState.Open) {
                         querySB.AppendLine("");
                         querySB.AppendLine("");
-                        querySB.AppendLine("USE " + clsAuxiliarConexion.APPCOMM);
+                        querySB.AppendLine("USE " + empresa);
                         querySB.AppendLine("");
                         querySB.AppendLine("SELECT COUNT(*) AS [CamposExtras] FROM " + clsAuxiliarConexion.APPCONT01 + "TAB_HERRAMIENTAS WHERE IDHERRAMIENTA = 134");
 

@@ -89,7 +89,7 @@ namespace Sistema_Presupuesto
                         querySB.AppendLine("	   M.Observaciones");
                         querySB.AppendLine("	   FROM Sistema_Presupuesto.dbo.PresupuestosEjercidos_Movimientos AS M WITH(NOLOCK)");
                         querySB.AppendLine("       INNER JOIN Sistema_Presupuesto.dbo.PresupuestosEjercidos AS PE WITH(NOLOCK) ON M.IDPresupuestoEjercido = PE.ID");
-                        querySB.AppendLine("       LEFT JOIN Sistema_Presupuesto.dbo.Productos AS P WITH(NOLOCK) ON M.Producto = P.Producto AND P.Status <> @clasificacion");
+                        querySB.AppendLine("       LEFT JOIN Productos AS P WITH(NOLOCK) ON M.Producto = P.Producto AND P.Status <> @clasificacion");
                         querySB.AppendLine("       LEFT JOIN Presupuestos_Catalogo_PreCatUnidadesMedidaPrecio AS PUMP WITH(NOLOCK) ON M.UnidadMedida = PUMP.UnidadU");
                         querySB.AppendLine("       LEFT JOIN PreCatCuentasMayor AS CM WITH(NOLOCK) ON M.Categoria = CM.Cuenta");
                         querySB.AppendLine("       LEFT JOIN PreCfgCategoriasMayor AS PC WITH(NOLOCK) ON CM.Categoria = PC.Categoria");
@@ -132,8 +132,8 @@ namespace Sistema_Presupuesto
                         querySB.AppendLine("");
                         querySB.AppendLine("SELECT");
                         querySB.AppendLine("       P.Producto,");
-                        querySB.AppendLine("   (CASE WHEN P.Nombre IS NOT NULL THEN P.Producto + ' - ' + P.Nombre ELSE P.Producto END) AS 'Nombre'");
-                        querySB.AppendLine("	   FROM Sistema_Presupuesto.dbo.Productos AS P WITH(NOLOCK)");
+                        querySB.AppendLine("   (CASE WHEN P.Nombre IS NOT NULL THEN P.Producto + '|' + P.Nombre ELSE P.Producto END) AS 'Nombre'");
+                        querySB.AppendLine("	   FROM Productos AS P WITH(NOLOCK)");
                         querySB.AppendLine("       WHERE P.Tipo = @tipo");
                         querySB.AppendLine("       AND P.Status <> @clasificacion");
                         querySB.AppendLine("       AND P.Producto NOT IN (SELECT producto FROM PreProyectosConceptos WHERE proyecto = '" + IDProyecto + "')");
@@ -144,9 +144,9 @@ namespace Sistema_Presupuesto
                             querySB.AppendLine("       UNION");
                             querySB.AppendLine("       SELECT");
                             querySB.AppendLine("       PC.producto AS 'Producto',");
-                            querySB.AppendLine("	   (CASE WHEN P.Nombre IS NOT NULL THEN PC.producto + ' - ' + P.Nombre ELSE P.Producto END) AS 'Nombre'");
+                            querySB.AppendLine("	   (CASE WHEN P.Nombre IS NOT NULL THEN PC.producto + '|' + P.Nombre ELSE P.Producto END) AS 'Nombre'");
                             querySB.AppendLine("       FROM PreProyectosConceptos AS PC WITH(NOLOCK)");
-                            querySB.AppendLine("       INNER JOIN Sistema_Presupuesto.dbo.Productos AS P WITH(NOLOCK) ON PC.producto = P.producto AND P.Tipo = @tipo");
+                            querySB.AppendLine("       INNER JOIN Productos AS P WITH(NOLOCK) ON PC.producto = P.producto AND P.Tipo = @tipo");
                             querySB.AppendLine("       WHERE PC.proyecto = " + IDProyecto + "");
                         }
                         querySB.AppendLine("ORDER BY");
@@ -197,7 +197,7 @@ namespace Sistema_Presupuesto
                         querySB.AppendLine("       SUM(PC.costo*PC.cantidad) AS Importe,");
                         querySB.AppendLine("       P.tipo AS 'Tipo'");
                         querySB.AppendLine("       FROM PreProyectosConceptos AS PC WITH(NOLOCK)");
-                        querySB.AppendLine("       INNER JOIN Sistema_Presupuesto.dbo.Productos AS P WITH(NOLOCK) ON PC.producto = P.producto");
+                        querySB.AppendLine("       INNER JOIN Productos AS P WITH(NOLOCK) ON PC.producto = P.producto");
                         querySB.AppendLine("       WHERE PC.proyecto = " + IDProyecto + "");
                         querySB.AppendLine("       GROUP BY PC.proyecto,");
                         querySB.AppendLine("       P.tipo");
@@ -295,9 +295,9 @@ namespace Sistema_Presupuesto
                         querySB.AppendLine("SELECT");
                         querySB.AppendLine("       P.Nombre,");
                         querySB.AppendLine("	   PC.Categoria");
-                        querySB.AppendLine("	   FROM Sistema_Presupuesto.dbo.Productos AS P WITH(NOLOCK)");
+                        querySB.AppendLine("	   FROM Productos AS P WITH(NOLOCK)");
                         querySB.AppendLine("       INNER JOIN PreCfgCategoriasMayor AS PC WITH(NOLOCK) ON P.Producto = PC.Categoria AND PC.Categoria <> @clasificacion");
-                        querySB.AppendLine("       WHERE P.Nivel = (SELECT MAX(PP.Nivel) FROM Sistema_Presupuesto.dbo.Productos AS PP WITH(NOLOCK) WHERE PP.Status <> @clasificacion)");
+                        querySB.AppendLine("       WHERE P.Nivel = (SELECT MAX(PP.Nivel) FROM Productos AS PP WITH(NOLOCK) WHERE PP.Status <> @clasificacion)");
                         querySB.AppendLine("       AND P.Producto = @producto");
 
                         dt = getSelectQueryParametros(querySB.ToString(), conexionSQL,
