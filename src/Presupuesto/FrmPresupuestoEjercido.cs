@@ -82,7 +82,7 @@ namespace Sistema_Presupuesto
                                 //ARMAR PP PONIENDO LA SUMA DE AUTORIZADO MAS LO EJERCIDO POR MES
                                 if (IDTipoPresupuesto == 0) //mensual
                                 {
-                                    int month = int.Parse(DateTime.Today.Month.ToString()) - 1;
+                                    int month = int.Parse(DateTime.Today.Month.ToString());
                                     autorizado = double.Parse(dtRows.Rows[0][month].ToString());
                                     clasificacionProducto = "ID_" + DateTime.Today.Month.ToString();
                                     descripcion = "--> " + DateTime.Today.Month.ToString();
@@ -153,9 +153,9 @@ namespace Sistema_Presupuesto
                                                 {
                                                     foreach (DataRow dr in dtMovimientosPresupuestoEjercido.Rows)
                                                     {
-                                                        if (dr["Descripcion"].Equals(filtro))
+                                                        if (dr["Codigo"].Equals(filtro))
                                                         {
-                                                            cargo = System.Convert.ToDouble(dr["Precio"]);
+                                                            cargo = System.Convert.ToDouble(dr["Importe"]);
                                                         }
                                                     }
                                                     flag_pasada = true;

@@ -339,6 +339,33 @@ IF OBJECT_ID('VISTA_PRODUCTOS_PAQUETES_SERVICIOS') IS NULL EXEC('CREATE VIEW VIS
  + 'CAST('''' AS varchar(250)) AS descripcion, CAST('''' AS varchar(250)) AS observaciones, P.Tipo AS clasificacionTipo FROM Productos P')
 GO
 
+-- Revisión del presupuesto mensual del departamento al guardar (MRP_ClasificacionProducto activa la revisión): lo autorizado
+-- por clasificación (presupuesto, clasificacion_producto), lo ejercido en contabilidad (ACDOCA) y los pedidos del mes (EnciPedidos).
+IF OBJECT_ID('presupuesto') IS NULL CREATE TABLE presupuesto (IDPresupuesto int IDENTITY(1,1) PRIMARY KEY)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Año' AND object_id = OBJECT_ID('presupuesto')) ALTER TABLE presupuesto ADD [Año] varchar(4)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'ID_Departamento' AND object_id = OBJECT_ID('presupuesto')) ALTER TABLE presupuesto ADD [ID_Departamento] varchar(20)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Estado' AND object_id = OBJECT_ID('presupuesto')) ALTER TABLE presupuesto ADD [Estado] int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'id_clasificacion_producto' AND object_id = OBJECT_ID('presupuesto')) ALTER TABLE presupuesto ADD [id_clasificacion_producto] int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Mes' AND object_id = OBJECT_ID('presupuesto')) ALTER TABLE presupuesto ADD [Mes] varchar(20)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Enero' AND object_id = OBJECT_ID('presupuesto')) ALTER TABLE presupuesto ADD [Enero] decimal(18,2) DEFAULT 0
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Febrero' AND object_id = OBJECT_ID('presupuesto')) ALTER TABLE presupuesto ADD [Febrero] decimal(18,2) DEFAULT 0
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Marzo' AND object_id = OBJECT_ID('presupuesto')) ALTER TABLE presupuesto ADD [Marzo] decimal(18,2) DEFAULT 0
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Abril' AND object_id = OBJECT_ID('presupuesto')) ALTER TABLE presupuesto ADD [Abril] decimal(18,2) DEFAULT 0
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Mayo' AND object_id = OBJECT_ID('presupuesto')) ALTER TABLE presupuesto ADD [Mayo] decimal(18,2) DEFAULT 0
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Junio' AND object_id = OBJECT_ID('presupuesto')) ALTER TABLE presupuesto ADD [Junio] decimal(18,2) DEFAULT 0
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Julio' AND object_id = OBJECT_ID('presupuesto')) ALTER TABLE presupuesto ADD [Julio] decimal(18,2) DEFAULT 0
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Agosto' AND object_id = OBJECT_ID('presupuesto')) ALTER TABLE presupuesto ADD [Agosto] decimal(18,2) DEFAULT 0
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Septiembre' AND object_id = OBJECT_ID('presupuesto')) ALTER TABLE presupuesto ADD [Septiembre] decimal(18,2) DEFAULT 0
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Octubre' AND object_id = OBJECT_ID('presupuesto')) ALTER TABLE presupuesto ADD [Octubre] decimal(18,2) DEFAULT 0
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Noviembre' AND object_id = OBJECT_ID('presupuesto')) ALTER TABLE presupuesto ADD [Noviembre] decimal(18,2) DEFAULT 0
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Diciembre' AND object_id = OBJECT_ID('presupuesto')) ALTER TABLE presupuesto ADD [Diciembre] decimal(18,2) DEFAULT 0
+IF OBJECT_ID('clasificacion_producto') IS NULL CREATE TABLE clasificacion_producto (id_clasificacion_producto int NOT NULL PRIMARY KEY, descripcion varchar(100), ID_MRP varchar(20))
+IF OBJECT_ID('mrp_clasificacion_producto') IS NULL CREATE TABLE mrp_clasificacion_producto (id int NOT NULL PRIMARY KEY, descripcion varchar(100), departmentid varchar(20), estado int, empresa varchar(100))
+IF OBJECT_ID('EnciPedidos') IS NULL CREATE TABLE EnciPedidos (ID int IDENTITY(1,1) PRIMARY KEY, Cantidad decimal(18,4), IDClasificacion int, Estado int, FecAuto datetime, ordkz varchar(10), cveusuario varchar(30), cveDepartamento varchar(20))
+IF OBJECT_ID('ACDOCA') IS NULL CREATE TABLE ACDOCA (hsl0tc decimal(18,2), fecha datetime, Accou int, rlactnr varchar(30), rlcostctr varchar(30))
+IF OBJECT_ID('proveedores') IS NULL CREATE TABLE proveedores (id_proveedor int IDENTITY(1,1) PRIMARY KEY)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'ProvClave' AND object_id = OBJECT_ID('proveedores')) ALTER TABLE proveedores ADD ProvClave varchar(30)
+
 -- ==== fin [presupuesto] ====
 
 -- ==== Administración y configuración [administracion] ====
