@@ -1149,7 +1149,7 @@ namespace Sistema_Presupuesto
             // cNumeroRenglon
             // 
             this.cNumeroRenglon.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
-            this.cNumeroRenglon.DataPropertyName = CadenasOcultas.Obtener(334910);
+            this.cNumeroRenglon.DataPropertyName = "Index";
             this.cNumeroRenglon.HeaderText = CadenasOcultas.Obtener(216300);
             this.cNumeroRenglon.Name = CadenasOcultas.Obtener(363112);
             this.cNumeroRenglon.ReadOnly = true;
@@ -1168,7 +1168,7 @@ namespace Sistema_Presupuesto
             // cIDPresupuestoEjercido
             // 
             this.cIDPresupuestoEjercido.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
-            this.cIDPresupuestoEjercido.DataPropertyName = CadenasOcultas.Obtener(349610);
+            this.cIDPresupuestoEjercido.DataPropertyName = "IDPresupuestoE";
             this.cIDPresupuestoEjercido.HeaderText = CadenasOcultas.Obtener(349610);
             this.cIDPresupuestoEjercido.Name = CadenasOcultas.Obtener(363144);
             this.cIDPresupuestoEjercido.ReadOnly = true;
@@ -1283,7 +1283,7 @@ namespace Sistema_Presupuesto
             // cCadExistenciaAlmacenes
             // 
             this.cCadExistenciaAlmacenes.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
-            this.cCadExistenciaAlmacenes.DataPropertyName = CadenasOcultas.Obtener(349764);
+            this.cCadExistenciaAlmacenes.DataPropertyName = "CadenaVerExitAlm";
             this.cCadExistenciaAlmacenes.HeaderText = CadenasOcultas.Obtener(363366);
             this.cCadExistenciaAlmacenes.Name = CadenasOcultas.Obtener(363414);
             this.cCadExistenciaAlmacenes.ReadOnly = true;
@@ -1312,7 +1312,7 @@ namespace Sistema_Presupuesto
             // cClasificacion
             // 
             this.cClasificacion.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
-            this.cClasificacion.DataPropertyName = CadenasOcultas.Obtener(151492);
+            this.cClasificacion.DataPropertyName = "ClasificacionPS";
             this.cClasificacion.HeaderText = CadenasOcultas.Obtener(363486);
             this.cClasificacion.Name = CadenasOcultas.Obtener(333812);
             this.cClasificacion.ReadOnly = true;
@@ -1320,7 +1320,7 @@ namespace Sistema_Presupuesto
             // 
             // cIDClasificacion
             // 
-            this.cIDClasificacion.DataPropertyName = CadenasOcultas.Obtener(349832);
+            this.cIDClasificacion.DataPropertyName = "IDClasificacionProducto";
             this.cIDClasificacion.HeaderText = CadenasOcultas.Obtener(349832);
             this.cIDClasificacion.Name = CadenasOcultas.Obtener(333964);
             this.cIDClasificacion.ReadOnly = true;

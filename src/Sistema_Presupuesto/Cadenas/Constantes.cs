@@ -16,7 +16,7 @@ namespace Sistema_Presupuesto
 
         // Textos de controles y valores
         public const string BTNAGREGARTEXTO = "Agregar";
-        public const string txtEditar = "Editar";
+        public const string txtEditar = "Cambiar Movimiento";
         public const string txtCeroPunto0 = "0.0";
         public const string txtINSERT = "INSERT";
         public const string txtEDIT = "EDIT";
@@ -38,8 +38,8 @@ namespace Sistema_Presupuesto
         public const string colDataGridViewMovimientosPE_UMP = "cIDunidad";
         public const string colDataGridViewMovimientosPE_NombreUMP = "cUnidad";
         public const string colDataGridViewMovimientosPE_Observaciones = "cObservaciones";
-        public const string colDataGridViewMovimientosPE_Clasificacion2 = "ClasificacionPS";
-        public const string colDataGridViewMovimientosPE_IDClasificacion = "IDClasificacionProducto";
+        public const string colDataGridViewMovimientosPE_Clasificacion2 = "cClasificacion";
+        public const string colDataGridViewMovimientosPE_IDClasificacion = "cIDClasificacion";
 
         // Columnas de dgProductos (frmProductos) y dgvProyectos (FrmProyectos)
         public const string colDataGridViewDgvProductos_Clasificacion = "Clasificacion";

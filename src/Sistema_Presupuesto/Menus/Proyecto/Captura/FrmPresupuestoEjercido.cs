@@ -343,7 +343,7 @@ namespace Sistema_Presupuesto {
             if (dtMovimientosPresupuestoEjercido != null && dtMovimientosPresupuestoEjercido.Rows.Count > 0) {
                 btnAgregarMovimiento.Text = "Cambiar Movimiento";
                 
-                cbTipo.SelectedValue = dgvMovimientos.CurrentRow.Cells["IDTipo"].Value.ToString();
+                cbTipo.SelectedValue = dgvMovimientos.CurrentRow.Cells["cIDTipo"].Value.ToString();
                 if (Convert.ToInt32(cbTipo.SelectedValue) > 0) {
                     SELECT_Producto_Paquete_Servicio();
                     cbNombreMovimiento.Visible = true;
@@ -362,11 +362,11 @@ namespace Sistema_Presupuesto {
                 cbUMP.Enabled = true;
                 txtImporte.Enabled = true;
                 
-                cbNombreMovimiento.SelectedValue = dgvMovimientos.CurrentRow.Cells["ID"].Value.ToString();
-                rtbObservacionesMovimiento.Text = dgvMovimientos.CurrentRow.Cells["Observaciones"].Value.ToString();
+                cbNombreMovimiento.SelectedValue = dgvMovimientos.CurrentRow.Cells["cID"].Value.ToString();
+                rtbObservacionesMovimiento.Text = dgvMovimientos.CurrentRow.Cells["cObservaciones"].Value.ToString();
                 SELECT_UMP();
-                cbUMP.SelectedValue = dgvMovimientos.CurrentRow.Cells["IDUnidad"].Value.ToString();
-                txtImporte.Text = dgvMovimientos.CurrentRow.Cells["PrecioTotal"].Value.ToString();
+                cbUMP.SelectedValue = dgvMovimientos.CurrentRow.Cells["cIDunidad"].Value.ToString();
+                txtImporte.Text = dgvMovimientos.CurrentRow.Cells["cImporte"].Value.ToString();
 
                 cbTipo.Enabled = true;
             }
