@@ -28,7 +28,7 @@ namespace Sistema_Presupuesto
             {
                 
                 conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
-                if (objFunciones.getSelectQueryString("UsuarioSolicitud.EliminarComp", "CB_Usuario", "Cb_id = " + idUsuario.ToString(), conexion) == "1")
+                if (objFunciones.getSelectQueryString("CB_Usuario", "EliminarComp", "Cb_id = " + idUsuario.ToString(), conexion) == "1")
                 {
                     tsmiEliminarSolicitudes.Visible = true;
                 }
@@ -38,12 +38,12 @@ namespace Sistema_Presupuesto
                 }
                 string[] datosEmp;
                 datosEmp = new string[4];
-                objFunciones.getSelectQueryStringArray("CB_Nombre,CB_IdDepartamento,CB_Correo,VerOCSinImporte", "CB_Usuario", "Cb_id = " + idUsuario.ToString(), conexion, ref datosEmp);
+                objFunciones.getSelectQueryStringArray("CB_Usuario", "CB_Nombre,CB_IdDepartamento,CB_Correo,VerOCSinImporte", "Cb_id = " + idUsuario.ToString(), conexion, ref datosEmp);
                 lblLogin.Text = lblLogin.Text + datosEmp[0];
                 idDepartamentoUsuario = int.Parse(datosEmp[1]);
                 correoUsuario = datosEmp[2];
                 boolVerImp = (datosEmp[3].Equals("0")) ? true : false;
-                idUsuarioPrin = objFunciones.getSelectQueryId("Cb_UsuarioSolicitudPrin", "GralParametros", "Cb_id = 1", conexion);
+                idUsuarioPrin = objFunciones.getSelectQueryId("GralParametros", "Cb_UsuarioSolicitudPrin", "Cb_id = 1", conexion);
                 chkMisSol.Enabled = true;
                 chkMisSolAut.Enabled = true;
                 chkbMisCotizacionesCapturadas.Enabled = true;
@@ -53,7 +53,7 @@ namespace Sistema_Presupuesto
               
                
                 string cRef = "";
-                cRef = objFunciones.getSelectQueryString("Refrescar", "GralParametros", "", conexion);
+                cRef = objFunciones.getSelectQueryString("GralParametros", "Refrescar", "", conexion);
                 if (!cRef.Equals(""))
                 {
                     strArrTemp = cRef.Split('/');
@@ -473,7 +473,7 @@ namespace Sistema_Presupuesto
         {
             string ruta = Path.GetDirectoryName(Application.ExecutablePath);
             Process myProcess = new Process();
-            myProcess.StartInfo.FileName = ruta + "\\ManualUsuarioSistemaPresupuesto.pdf";
+            myProcess.StartInfo.FileName = ruta + "/ManualUsuarioSistemaPresupuesto.pdf";
             myProcess.Start();
             myProcess.Close();
         }
@@ -595,9 +595,9 @@ namespace Sistema_Presupuesto
         {
             for (int i = 0; i < dgvOrdenesCompraPorAutorizar.Rows.Count; i++)
             {
-                if (!Convert.IsDBNull(dgvOrdenesCompraPorAutorizar.Rows[i].Cells[14].Value))
+                if (!Convert.IsDBNull(dgvOrdenesCompraPorAutorizar.Rows[i].Cells["CHK"].Value))
                 {
-                    if (Convert.ToBoolean(Convert.ToInt32(dgvOrdenesCompraPorAutorizar.Rows[i].Cells[14].Value)))
+                    if (Convert.ToBoolean(Convert.ToInt32(dgvOrdenesCompraPorAutorizar.Rows[i].Cells["CHK"].Value)))
                     {
                         return true;
                     }
