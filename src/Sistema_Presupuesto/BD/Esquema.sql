@@ -219,7 +219,7 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Permisos' AND object_id =
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Activo' AND object_id = OBJECT_ID('usuarios')) ALTER TABLE usuarios ADD Activo int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'user_name' AND object_id = OBJECT_ID('usuarios')) ALTER TABLE usuarios ADD user_name int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'NOMBRE' AND object_id = OBJECT_ID('usuarios')) ALTER TABLE usuarios ADD NOMBRE varchar(100)
-IF OBJECT_ID('proveedores') IS NULL CREATE TABLE proveedores (id_proveedor int IDENTITY(1,1) PRIMARY KEY, IDPROVEED varchar(30), NOMBRE varchar(150), PLAZOPAGO int DEFAULT 0)
+IF OBJECT_ID('proveedores') IS NULL CREATE TABLE proveedores (id_proveedor int IDENTITY(1,1) PRIMARY KEY, IDPROVEED varchar(30), NOMBRE varchar(150), PLAZOPAGO int DEFAULT 0, Id int, Codigo varchar(30) NULL, Nit varchar(20) NULL, Direccion varchar(250) NULL, Telefono varchar(30) NULL, Correo varchar(150) NULL, Activo bit NULL DEFAULT 1, Ciudad varchar(100) NULL, Estado varchar(100) NULL, Pais varchar(100) NULL, CodigoPostal varchar(10) NULL, Contacto varchar(150) NULL)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'id_proveedor' AND object_id = OBJECT_ID('proveedores')) ALTER TABLE proveedores ADD id_proveedor int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'nombre' AND object_id = OBJECT_ID('proveedores')) ALTER TABLE proveedores ADD nombre varchar(150)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'activo' AND object_id = OBJECT_ID('proveedores')) ALTER TABLE proveedores ADD activo int
@@ -299,7 +299,7 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CODIGOPROY' AND object_id
 
 IF OBJECT_ID('Cotizaciones') IS NULL CREATE TABLE Cotizaciones (IDCotizacion int PRIMARY KEY, Estatus varchar(30))
 IF OBJECT_ID('Proyecto') IS NULL CREATE TABLE Proyecto (IDProyecto int IDENTITY(1,1) PRIMARY KEY, tNumProy varchar(30), Descripcion varchar(150), tFecAlta datetime DEFAULT GETDATE(), tFecFin datetime, Activo bit DEFAULT 1)
-IF OBJECT_ID('Presupuesto_Ejercido') IS NULL CREATE TABLE Presupuesto_Ejercido (ID int IDENTITY(1,1) PRIMARY KEY, IDProyecto int)
+IF OBJECT_ID('Presupuesto_Ejercido') IS NULL CREATE TABLE Presupuesto_Ejercido (ID int IDENTITY(1,1) PRIMARY KEY, IDProyecto int, IDPresupuesto_Ejercido int, IDDepartamento int, IDMovimiento varchar(50), Movimiento varchar(50), FechaRegistro datetime, IDUsuario int, Prioridad varchar(20), AlmacenClave varchar(10), SegmentoContable varchar(50), Observaciones varchar(max), ArchivoReferencia varchar(250), ArchivoDirectorioTemporal varchar(250), IDDocumentoComercial varchar(50), IDClasificacion1 varchar(50), IDClasificacion2 varchar(50), CampoExtra1 varchar(250), CampoExtra2 varchar(250), CampoExtra3 varchar(250), CampoExtra4 varchar(250), CampoExtra5 varchar(250), CampoExtra6 varchar(250), CampoExtra7 varchar(250), CampoExtra8 varchar(250), factura varchar(100), fecha varchar(30), xml varchar(max), Autorizar_Firmas int DEFAULT 0, Cancelado bit DEFAULT 0, STATUS varchar(20) DEFAULT 'ACTUAL', MODIFICADO_POR varchar(50), codigoCONCEPTO varchar(150), conceptoDescrip varchar(150), codigoPROYECTO varchar(150), proyectoDecrip varchar(150), codigoEMPRESA varchar(150), empresaDecrip varchar(150), folioCP varchar(150), codigoCLIEN_PROV varchar(150), nombreCLIEN_PROV varchar(150), folioPetraRoc varchar(150), codigoProveedorGen varchar(150), nombreProveedorGen varchar(150), facturaGen varchar(150), foliosCPGen varchar(150), ConceptoGen varchar(150), ProyectoGen varchar(150), proyectoDecripGen varchar(150), precio decimal(18,2), fechaFactura datetime, fechaRecepcion datetime, fechaVencimiento datetime, [fechaConstrucción] datetime, multiplicador decimal(18,4), anio int, mes int, IDOCGEN int, precioGen decimal(18,2), fechaRecepcionGen datetime, fechaVencimientoGen datetime, fechaConstruccionGen datetime, fechaFacturaGen datetime, multiplicadorGen decimal(18,4), mesGen int, anioGen int, CostoMN decimal(18,2), CostoUSD decimal(18,2))
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDProyecto' AND object_id = OBJECT_ID('Presupuesto_Ejercido')) ALTER TABLE Presupuesto_Ejercido ADD IDProyecto int
 -- Impresión masiva (frmFiltroDocs, tipoDocumento, impresionMasiva)
 IF OBJECT_ID('qVistaCotizacion') IS NULL CREATE TABLE qVistaCotizacion (idCotizacion int PRIMARY KEY, idGrupo int DEFAULT 1)
@@ -424,7 +424,7 @@ IF OBJECT_ID('DepartamentoProyecto') IS NULL CREATE TABLE DepartamentoProyecto (
 -- Captura del presupuesto ejercido: productos, paquetes y servicios con sus unidades (Tipo 1..3 de APLICACIONTABLAS), conceptos
 -- de proyecto, el encabezado Presupuesto_Ejercido (que lista y borra la pestaña del menú, con proyectosMeses) y sus renglones
 -- Presupuesto_Ejercido_Movimientos; presupuesto del año (Produccion_Presupuestos_Resultados) y por clasificación del departamento.
-IF OBJECT_ID('Productos') IS NULL CREATE TABLE Productos (Producto varchar(30) NOT NULL PRIMARY KEY)
+IF OBJECT_ID('Productos') IS NULL CREATE TABLE Productos (Producto varchar(30) NOT NULL PRIMARY KEY, Id int, Codigo varchar(30) NULL, Nombre varchar(200) NULL, Tipo varchar(30) NULL, PorcentajeIva decimal(9,2) NULL, Activo bit NULL DEFAULT 1)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Producto' AND object_id = OBJECT_ID('Productos')) ALTER TABLE Productos ADD Producto varchar(30)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Nombre' AND object_id = OBJECT_ID('Productos')) ALTER TABLE Productos ADD Nombre varchar(150)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Tipo' AND object_id = OBJECT_ID('Productos')) ALTER TABLE Productos ADD Tipo int
@@ -441,7 +441,6 @@ IF NOT EXISTS (SELECT * FROM PAR_Parametros WHERE IDParametro = '02') INSERT INT
 IF OBJECT_ID('PAR_Departamentos') IS NULL CREATE TABLE PAR_Departamentos (IDDepartamento int, Nombre varchar(100), IDPadre int, TipoDepartamento int, SegmentoContable varchar(50))
 IF OBJECT_ID('Produccion_Presupuestos_Resultados') IS NULL CREATE TABLE Produccion_Presupuestos_Resultados (IDPeriodo int)
 IF OBJECT_ID('MRP_ClasificacionProducto') IS NULL CREATE TABLE MRP_ClasificacionProducto (ID int, Estado int, [AñoEjercicio] varchar(4), Departmentid varchar(20))
-IF OBJECT_ID('Presupuesto_Ejercido') IS NULL CREATE TABLE Presupuesto_Ejercido (IDPresupuesto_Ejercido int IDENTITY(1,1) PRIMARY KEY, IDDepartamento int, IDMovimiento varchar(50), Movimiento varchar(50), FechaRegistro datetime, IDUsuario int, Prioridad varchar(20), AlmacenClave varchar(10), SegmentoContable varchar(50), Observaciones varchar(max), ArchivoReferencia varchar(250), ArchivoDirectorioTemporal varchar(250), IDDocumentoComercial varchar(50), IDProyecto int, IDClasificacion1 varchar(50), IDClasificacion2 varchar(50), CampoExtra1 varchar(250), CampoExtra2 varchar(250), CampoExtra3 varchar(250), CampoExtra4 varchar(250), CampoExtra5 varchar(250), CampoExtra6 varchar(250), CampoExtra7 varchar(250), CampoExtra8 varchar(250), factura varchar(100), fecha varchar(30), xml varchar(max), Autorizar_Firmas int DEFAULT 0, Cancelado bit DEFAULT 0, STATUS varchar(20) DEFAULT 'ACTUAL', MODIFICADO_POR varchar(50), codigoCONCEPTO varchar(150), conceptoDescrip varchar(150), codigoPROYECTO varchar(150), proyectoDecrip varchar(150), codigoEMPRESA varchar(150), empresaDecrip varchar(150), folioCP varchar(150), codigoCLIEN_PROV varchar(150), nombreCLIEN_PROV varchar(150), folioPetraRoc varchar(150), codigoProveedorGen varchar(150), nombreProveedorGen varchar(150), facturaGen varchar(150), foliosCPGen varchar(150), ConceptoGen varchar(150), ProyectoGen varchar(150), proyectoDecripGen varchar(150), precio decimal(18,2), fechaFactura datetime, fechaRecepcion datetime, fechaVencimiento datetime, [fechaConstrucción] datetime, multiplicador decimal(18,4), anio int, mes int, IDOCGEN int, precioGen decimal(18,2), fechaRecepcionGen datetime, fechaVencimientoGen datetime, fechaConstruccionGen datetime, fechaFacturaGen datetime, multiplicadorGen decimal(18,4), mesGen int, anioGen int, CostoMN decimal(18,2), CostoUSD decimal(18,2))
 IF OBJECT_ID('Presupuesto_Ejercido_Movimientos') IS NULL CREATE TABLE Presupuesto_Ejercido_Movimientos (IDMovimiento int IDENTITY(1,1) PRIMARY KEY, IDPresupuestoEjercido int, ArticuloID varchar(30), ArticuloClave varchar(30), ArticuloNombre varchar(250), PersonaClave varchar(30), Unidad varchar(50), Cantidad decimal(18,4), PrecioUnitario decimal(18,4), SubTotal decimal(18,2), ImporteTotal decimal(18,2), IDProyecto int, CantidadSurtida decimal(18,4), PorcentajeImpuesto decimal(18,4), Impuesto decimal(18,2), Observaciones varchar(max))
 IF OBJECT_ID('proyectosMeses') IS NULL CREATE TABLE proyectosMeses (id int IDENTITY(1,1) PRIMARY KEY, IDPE int, multiplicadorMeses int)
 GO
@@ -475,7 +474,6 @@ IF OBJECT_ID('clasificacion_producto') IS NULL CREATE TABLE clasificacion_produc
 IF OBJECT_ID('mrp_clasificacion_producto') IS NULL CREATE TABLE mrp_clasificacion_producto (id int NOT NULL PRIMARY KEY, descripcion varchar(100), departmentid varchar(20), estado int, empresa varchar(100))
 IF OBJECT_ID('EnciPedidos') IS NULL CREATE TABLE EnciPedidos (ID int IDENTITY(1,1) PRIMARY KEY, Cantidad decimal(18,4), IDClasificacion int, Estado int, FecAuto datetime, ordkz varchar(10), cveusuario varchar(30), cveDepartamento varchar(20))
 IF OBJECT_ID('ACDOCA') IS NULL CREATE TABLE ACDOCA (hsl0tc decimal(18,2), fecha datetime, Accou int, rlactnr varchar(30), rlcostctr varchar(30))
-IF OBJECT_ID('proveedores') IS NULL CREATE TABLE proveedores (id_proveedor int IDENTITY(1,1) PRIMARY KEY)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'ProvClave' AND object_id = OBJECT_ID('proveedores')) ALTER TABLE proveedores ADD ProvClave varchar(30)
 
 -- ==== fin [presupuesto] ====
@@ -483,8 +481,6 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'ProvClave' AND object_id 
 -- ==== Administración y configuración [administracion] ====
 
 -- Lo que lee el menú principal al abrirse (título de la ventana): datos de la empresa y licencias registradas
-IF OBJECT_ID('Global') IS NULL CREATE TABLE Global (RFCEmpresa1 varchar(20) NULL)
-IF OBJECT_ID('SPS_Licencia') IS NULL CREATE TABLE SPS_Licencia (ID int NOT NULL PRIMARY KEY, Invoice varchar(max) NULL)
 
 -- Catálogos: departamentos, puestos, unidades, productos, proveedores, roles, tipo de cambio
 IF OBJECT_ID('Presupuesto_Depto') IS NULL CREATE TABLE Presupuesto_Depto (idDepartamento int NOT NULL PRIMARY KEY, Nombre_Departamento varchar(100) NULL, Activo bit NULL DEFAULT 1)
@@ -493,14 +489,12 @@ IF OBJECT_ID('Presupuesto_Puestos') IS NULL CREATE TABLE Presupuesto_Puestos (ID
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'ACTIVO' AND object_id = OBJECT_ID('Presupuesto_Puestos')) ALTER TABLE Presupuesto_Puestos ADD ACTIVO bit NULL DEFAULT 1
 IF OBJECT_ID('UNIDADES') IS NULL CREATE TABLE UNIDADES (IDUNIDAD int NOT NULL PRIMARY KEY, NOMBRE varchar(60) NULL, ABREVIATURA varchar(10) NULL, IDUNIDADPAQ int NULL, Activo bit NULL DEFAULT 1)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Activo' AND object_id = OBJECT_ID('UNIDADES')) ALTER TABLE UNIDADES ADD Activo bit NULL DEFAULT 1
-IF OBJECT_ID('Productos') IS NULL CREATE TABLE Productos (Id int NOT NULL PRIMARY KEY, Codigo varchar(30) NULL, Nombre varchar(200) NULL, Tipo varchar(30) NULL, PorcentajeIva decimal(9,2) NULL, Activo bit NULL DEFAULT 1)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Id' AND object_id = OBJECT_ID('Productos')) ALTER TABLE Productos ADD Id int NULL
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Codigo' AND object_id = OBJECT_ID('Productos')) ALTER TABLE Productos ADD Codigo varchar(30) NULL
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Nombre' AND object_id = OBJECT_ID('Productos')) ALTER TABLE Productos ADD Nombre varchar(200) NULL
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Tipo' AND object_id = OBJECT_ID('Productos')) ALTER TABLE Productos ADD Tipo varchar(30) NULL
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'PorcentajeIva' AND object_id = OBJECT_ID('Productos')) ALTER TABLE Productos ADD PorcentajeIva decimal(9,2) NULL
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Activo' AND object_id = OBJECT_ID('Productos')) ALTER TABLE Productos ADD Activo bit NULL DEFAULT 1
-IF OBJECT_ID('Proveedores') IS NULL CREATE TABLE Proveedores (Id int NOT NULL PRIMARY KEY, Codigo varchar(30) NULL, Nombre varchar(200) NULL, Nit varchar(20) NULL, Direccion varchar(250) NULL, Telefono varchar(30) NULL, Correo varchar(150) NULL, Activo bit NULL DEFAULT 1, Ciudad varchar(100) NULL, Estado varchar(100) NULL, Pais varchar(100) NULL, CodigoPostal varchar(10) NULL, Contacto varchar(150) NULL)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Id' AND object_id = OBJECT_ID('Proveedores')) ALTER TABLE Proveedores ADD Id int NULL
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Codigo' AND object_id = OBJECT_ID('Proveedores')) ALTER TABLE Proveedores ADD Codigo varchar(30) NULL
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Nombre' AND object_id = OBJECT_ID('Proveedores')) ALTER TABLE Proveedores ADD Nombre varchar(200) NULL
@@ -549,11 +543,8 @@ IF OBJECT_ID('UsuariosDeptos') IS NULL CREATE TABLE UsuariosDeptos (Id_Usuario i
 IF OBJECT_ID('UsuariosPermisosPuestos') IS NULL CREATE TABLE UsuariosPermisosPuestos (Id_Usuario int NOT NULL, Id_PermisoPuesto int NOT NULL)
 IF OBJECT_ID('BAJA') IS NULL CREATE TABLE BAJA (ID_USUARIO int NOT NULL, BAJAS varchar(20) NULL)
 IF OBJECT_ID('UsuariosPermisos') IS NULL CREATE TABLE UsuariosPermisos (UsuarioId int NOT NULL PRIMARY KEY, Crear varchar(50) NULL, Modificar varchar(50) NULL, Usuarios varchar(50) NULL, MovimientosPresPermisos varchar(50) NULL, SolicitudesPermisos varchar(50) NULL, Movimientos varchar(50) NULL, ActFirmas varchar(50) NULL, ActSeg varchar(50) NULL, ComprasPermisos varchar(50) NULL, CamBorrSols varchar(50) NULL, GenOC varchar(50) NULL, PresupuestosPermisos varchar(50) NULL, PresProyect varchar(50) NULL, PresProyectClas varchar(50) NULL, Ejercido int NULL, Color bit NULL)
-IF OBJECT_ID('GralPermisos') IS NULL CREATE TABLE GralPermisos (IdPermiso int NOT NULL PRIMARY KEY, Descripcion varchar(100) NULL)
-IF OBJECT_ID('GralPermisoUsuario') IS NULL CREATE TABLE GralPermisoUsuario (IdUsuario int NOT NULL, IdPermiso int NOT NULL, NuevoActivo bit NULL, BorrarActivo bit NULL, CambiosActivo bit NULL, ImprimirActivo bit NULL)
 IF NOT EXISTS (SELECT * FROM GralPermisos WHERE IdPermiso = 1) INSERT INTO GralPermisos (IdPermiso, Descripcion) VALUES (1, 'Usuarios')
 -- Permisos de los usuarios que se cargan desde Excel
-IF OBJECT_ID('Permisos') IS NULL CREATE TABLE Permisos (IDUSUARIO int NULL)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDUSUARIO' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD IDUSUARIO int NULL
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDPERMISO' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD IDPERMISO int NULL
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CATALOGOS' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD CATALOGOS varchar(100) NULL
@@ -597,7 +588,6 @@ IF OBJECT_ID('GrupoSeguridad') IS NULL CREATE TABLE GrupoSeguridad (Grupo varcha
 IF OBJECT_ID('GRUPOSSEGURIDAD') IS NULL CREATE TABLE GRUPOSSEGURIDAD (IdCategoria int NULL, Descripcion varchar(100) NULL)
 
 -- Partes de las otras configuraciones que cada usuario puede cambiar (S/N separados por |)
-IF OBJECT_ID('CON_SP_ConfigAvanzados') IS NULL CREATE TABLE CON_SP_ConfigAvanzados (Con_usuario int NOT NULL, resultado varchar(100) NULL)
 
 -- Dirección fiscal de la empresa: domicilios del sistema contable y la dirección del emisor que se guarda
 IF OBJECT_ID('admDomicilios') IS NULL CREATE TABLE admDomicilios (CIDDIRECCION int NOT NULL PRIMARY KEY, CIDCATALOGO int NULL, CTIPOCATALOGO int NULL, CTIPODIRECCION int NULL, CNOMBRECALLE varchar(60) NULL, CNUMEROEXTERIOR varchar(30) NULL, CNUMEROINTERIOR varchar(30) NULL, CCOLONIA varchar(60) NULL, CCODIGOPOSTAL varchar(6) NULL, CCIUDAD varchar(60) NULL, CESTADO varchar(60) NULL, CPAIS varchar(60) NULL)
