@@ -15,7 +15,7 @@ namespace Sistema_Presupuesto
         private void cargarCompradores(SqlConnection conCC) {
             ///Agregar compradores
             DataTable dtCompradores = objFunciones.getSelectQueryBusquedaGrid(
-            "UPPER(CLAVE)+' '+ UPPER(LEFT(NOMBRE, 15))", "CUENTA, NOMBRE", "VAL_CUENTAS_EGRESOS WHERE NO_SOL_COMP=1", conCC);
+            "VAL_CUENTAS_EGRESOS", "CUENTA, UPPER(CLAVE)+' '+ UPPER(LEFT(NOMBRE, 15)) AS NOMBRE", "NO_SOL_COMP=1", conCC);
             if (dtCompradores != null && dtCompradores.Rows.Count > 0) {
                 dtCompradores.Rows.Add(0, "");
                 cbCompradores.DataSource = dtCompradores;
@@ -62,7 +62,7 @@ namespace Sistema_Presupuesto
                             " OR (0 IN (SELECT LIBERA_OBJ_USUARIOS.IDSUBTIPO FROM LIBERA_OBJ_USUARIOS" +
                             " WHERE IDUSER = {0})))" +
                             " AND OBJETOS_VALORACION.ACTIVO = 1)", iduser);
-            DataTable dtDatosClas =  objFunciones.getSelectQueryBusquedaGrid(columnas, from + where, "", conCC);
+            DataTable dtDatosClas =  objFunciones.getSelectQueryBusquedaGrid(from + where, columnas, "", conCC);
             if (dtDatosClas!=null && dtDatosClas.Rows.Count > 0) {
                 int usa_clas1 = Convert.ToInt32(dtDatosClas.Rows[0]["REQ_CLAS_PROY_IDCLAS1"]);
                 int usa_clas2 = Convert.ToInt32(dtDatosClas.Rows[0]["REQ_CLAS_PROY_IDCLAS2"]);
@@ -154,7 +154,8 @@ namespace Sistema_Presupuesto
         }
         //--> Método que devuelve un objeto de tipo Cursor.
         public Cursor getCursor(String fCursor) {
-            Cursor c = new Cursor(Path.GetDirectoryName(Application.ExecutablePath) + "\\Cursores\\" + fCursor);
+            string archivo = Path.GetDirectoryName(Application.ExecutablePath) + "/Cursores/" + fCursor;
+            Cursor c = File.Exists(archivo) ? new Cursor(archivo) : Cursors.WaitCursor;
             return c;
         }
         
@@ -175,7 +176,7 @@ namespace Sistema_Presupuesto
                 }
             }
 
-            dtTipoProducto = objFunciones.getSelectQueryBusquedaGrid(cmp, tbl, wh, conCC);
+            dtTipoProducto = objFunciones.getSelectQueryBusquedaGrid(tbl, cmp, wh, conCC);
             if (dtTipoProducto != null && dtTipoProducto.Rows.Count > 0) {
                 cbTipo.DataSource = dtTipoProducto;
                 cbTipo.ValueMember = "CLAVE";  
@@ -234,7 +235,7 @@ namespace Sistema_Presupuesto
                 if (tipoPrd.Equals("1")) {
                     if (productos == null || productos.Rows.Count ==0) {
                         Cursor.Current = wCursor;
-                        productos = objFunciones.getSelectQueryBusquedaGrid(cmp, tbl, wh, conCC);
+                        productos = objFunciones.getSelectQueryBusquedaGrid(tbl, cmp, wh, conCC);
                         Cursor.Current = Cursors.Default;
                     } if (productos != null && productos.Rows.Count > 0) {
                         dtProductos =productos.Copy(); 
@@ -242,7 +243,7 @@ namespace Sistema_Presupuesto
                 } else if (tipoPrd.Equals("2")) {
                     if (paquetes == null || paquetes.Rows.Count ==0) {
                         Cursor.Current = wCursor;
-                        paquetes = objFunciones.getSelectQueryBusquedaGrid(cmp, tbl, wh, conCC);
+                        paquetes = objFunciones.getSelectQueryBusquedaGrid(tbl, cmp, wh, conCC);
                         Cursor.Current = Cursors.Default;
                     }
                     if (paquetes !=null && paquetes.Rows.Count > 0) {
@@ -251,7 +252,7 @@ namespace Sistema_Presupuesto
                 } else if (tipoPrd.Equals("B")) {
                     if (servicios == null || servicios.Rows.Count ==0) {
                         Cursor.Current = wCursor;
-                        servicios = objFunciones.getSelectQueryBusquedaGrid(cmp, tbl, wh, conCC);
+                        servicios = objFunciones.getSelectQueryBusquedaGrid(tbl, cmp, wh, conCC);
                         Cursor.Current = Cursors.Default;
                     }
                     if (servicios != null && servicios.Rows.Count > 0) {
@@ -389,12 +390,12 @@ namespace Sistema_Presupuesto
                     tbl = "PRODUCTOS, UNIDAD_MEDIDA";
                     cmp = "UNIDAD_MEDIDA.CLAVE, UNIDAD_MEDIDA.DESCRIPCION AS DESCRIPCION";
                     wh = "PRODUCTOS.CLAVE_UNI_MED = UNIDAD_MEDIDA.CLAVE AND PRODUCTOS.CLAVE='" +comillas(cbProducto.SelectedValue.ToString()) + "'";
-                    dtUmd = objFunciones.getSelectQueryBusquedaGrid(cmp, tbl, wh, conCC);
+                    dtUmd = objFunciones.getSelectQueryBusquedaGrid(tbl, cmp, wh, conCC);
                     if (dtUmd != null && dtUmd.Rows.Count > 0) {
                         tbl = "UNIDADES_MEDIDA_ADIC, UNIDAD_MEDIDA";
                         cmp = "UNIDAD_MEDIDA.CLAVE, UNIDAD_MEDIDA.DESCRIPCION AS DESCRIPCION";
                         wh = "UNIDADES_MEDIDA_ADIC.CLAVE_UNI_ADIC = UNIDAD_MEDIDA.CLAVE AND UNIDADES_MEDIDA_ADIC.CLAVE='" +comillas(cbProducto.SelectedValue.ToString()) + "'";
-                        dtUndPres = objFunciones.getSelectQueryBusquedaGrid(cmp, tbl, wh, conCC);
+                        dtUndPres = objFunciones.getSelectQueryBusquedaGrid(tbl, cmp, wh, conCC);
                         if (dtUndPres != null && dtUndPres.Rows.Count > 0) {
                             dtUmd.Merge(dtUndPres);
                         }

@@ -313,6 +313,7 @@ namespace Sistema_Presupuesto
             this.cmbPrioridad.Size = new System.Drawing.Size(150, 21);
             this.cmbPrioridad.TabIndex = 5;
             this.cmbPrioridad.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbPrioridad.Items.AddRange(new object[] { "Alta", "Media", "Baja" });
             this.cmbPrioridad.SelectedIndexChanged += new System.EventHandler(this.cmbPrioridad_SelectedIndexChanged);
             // 
             // groupBox1

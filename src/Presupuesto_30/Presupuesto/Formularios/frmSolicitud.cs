@@ -450,7 +450,7 @@ namespace Sistema_Presupuesto
 						txtDescripcion.Visible = false;
 					}
 					DataTable dataTable = new DataTable();
-					dataTable = objFunciones.getSelectQueryBusquedaGrid("IDManejaPresupuestoSolicitudProyecto", "Parametros", "", objSQLConnection);
+					dataTable = objFunciones.getSelectQueryBusquedaGrid("Parametros", "IDManejaPresupuestoSolicitudProyecto, PresupuestoActivo, IDCaracteristicaProducto, IDTipoPresupuesto", "", objSQLConnection);
 					if (dataTable != null && dataTable.Rows.Count > 0)
 					{
 						actManejoPresProy = Convert.ToInt32(dataTable.Rows[0][0]);
@@ -468,7 +468,7 @@ namespace Sistema_Presupuesto
 						}
 					}
 					cbTipo.SelectedIndex = -1;
-					tabla = "Departamentos PS inner join Lic_AsignarPermisoUsuario PU on PU.IDVariableFiltro = PS.idDepartamento";
+					tabla = "Departamentos PS inner join Lic_AsignarPermisoUsuario PU on PU.IDVariableFiltro = PS.idDepartamento inner join Usuarios U on U.IDUsuario = PU.IDUsuario";
 					cmdText = "idDepartamento,nomDepartamento,U.IDUsuario";
 					int num = objFunciones.getSelectQueryInt("Usuarios", "IDSupAdmin", "where IDUsuario = " + iduser.ToString(), objSQLConnection);
 					if (num == 2)
@@ -477,7 +477,7 @@ namespace Sistema_Presupuesto
 					}
 					else
 					{
-						where = "where Eliminado = 0";
+						where = "where PS.Eliminado = 0";
 					}
 					dt = objFunciones.getSelectQueryBusquedaGrid(tabla, cmdText, where, objSQLConnection);
 					if (dt != null && dt.Rows.Count > 0)
@@ -489,7 +489,7 @@ namespace Sistema_Presupuesto
 						cbDepartamento.SelectedIndex = -1;
 						tabla = "Departamentos";
 						cmdText = "nomDepartamento";
-						where = "where idDepartamento = (select nomDepartamento from nomDepsXUs where idUsuario = " + iduser;
+						where = "where idDepartamento = (select nomDepartamento from nomDepsXUs where idUsuario = " + iduser + ")";
 						departamento = objFunciones.getSelectQueryString(tabla, cmdText, where, objSQLConnection);
 						cbDepartamento.Text = departamento;
 					}
@@ -500,7 +500,7 @@ namespace Sistema_Presupuesto
 					txtNombre.Text = user;
 					permiso = objFunciones.getSelectQueryPermiso("Usuarios", "Lic_Grupo", "where IDUsuario = " + iduser.ToString(), objSQLConnection);
 					DataTable dataTable2 = new DataTable();
-					dataTable2 = objFunciones.getSelectQueryBusquedaGrid("IDManejaPresupuestoSolicitudProyecto", "Parametros", "", objSQLConnection);
+					dataTable2 = objFunciones.getSelectQueryBusquedaGrid("Parametros", "IDManejaPresupuestoSolicitudProyecto, PresupuestoActivo, IDCaracteristicaProducto, IDTipoPresupuesto", "", objSQLConnection);
 					if (dataTable2 != null && dataTable2.Rows.Count > 0)
 					{
 						captProyObl = Convert.ToInt32(dataTable2.Rows[0][0]);
@@ -527,7 +527,7 @@ namespace Sistema_Presupuesto
 					tsbRevPres.Visible = true;
 					btnCamExt.Enabled = true;
 					DataTable dataTable3 = new DataTable();
-					dataTable3 = objFunciones.getSelectQueryBusquedaGrid("IDManejaPresupuestoSolicitudProyecto", "Parametros", "", objSQLConnection);
+					dataTable3 = objFunciones.getSelectQueryBusquedaGrid("Parametros", "IDManejaPresupuestoSolicitudProyecto, PresupuestoActivo, IDCaracteristicaProducto, IDTipoPresupuesto", "", objSQLConnection);
 					if (dataTable3 != null && dataTable3.Rows.Count > 0)
 					{
 						actManejoPresProy = Convert.ToInt32(dataTable3.Rows[0][0]);
@@ -547,7 +547,7 @@ namespace Sistema_Presupuesto
 					dt = objFunciones.getSelectQueryBusquedaGrid("tipo, codigo, DESCRIPTION AS DESCRIPCION, QTY as CANTIDAD, UNIT as UM, E.IDUnidad, S.observaciones, E.idMov,E.idMovCom", "(Select * From MovimientosCompCom where estatus <> 'CANCELADO') AS E inner join Solicitudes S on S.IDSolicitud = E.IDsolicitud inner join Productos P on P.idCodGen = E.codigo", "where E.IDsolicitud = " + idSolicitudSQL + " AND ((E.Eliminado = 0 and E.estatus <> 'CANCELADO') )", objSQLConnection);
 					int num3 = objFunciones.getSelectQueryInt("Solicitudes", "Usuario", "where IDSolicitud = " + idSolicitudSQL, objSQLConnection);
 					DataTable dataTable4 = new DataTable();
-					dataTable4 = objFunciones.getSelectQueryBusquedaGrid("IDManejaPresupuestoSolicitudProyecto", "Parametros", "", objSQLConnection);
+					dataTable4 = objFunciones.getSelectQueryBusquedaGrid("Parametros", "IDManejaPresupuestoSolicitudProyecto, PresupuestoActivo, IDCaracteristicaProducto, IDTipoPresupuesto", "", objSQLConnection);
 					if (dataTable4 != null && dataTable4.Rows.Count > 0)
 					{
 						captProyObl = Convert.ToInt32(dataTable4.Rows[0][0]);
@@ -645,7 +645,7 @@ namespace Sistema_Presupuesto
 						NOPUEDESEDITAR = false;
 					}
 				}
-				sumCampExt = objFunciones.getSelectQueryInt("COUNT(1)", "fdm_CamposExtras", "", objSQLConnection);
+				sumCampExt = objFunciones.getSelectQueryInt("TBL_CAMPOS_EXTRAS", "COUNT(1)", "", objSQLConnection);
 				if (sumCampExt == 0)
 				{
 					btnCamExt.Enabled = false;

@@ -28,7 +28,7 @@ namespace Sistema_Presupuesto
             {
                 
                 conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
-                if (objFunciones.getSelectQueryString("UsuarioSolicitud.EliminarComp", "CB_Usuario", "Cb_id = " + idUsuario.ToString(), conexion) == "1")
+                if (objFunciones.getSelectQueryString("CB_Usuario", "EliminarComp", "Cb_id = " + idUsuario.ToString(), conexion) == "1")
                 {
                     tsmiEliminarSolicitudes.Visible = true;
                 }
