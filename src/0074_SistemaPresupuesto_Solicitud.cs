@@ -229,7 +229,7 @@ namespace Sistema_Presupuesto
                 }             
                      
             }
-                cmp = "CLAVE, CLAVE+' '+ NOMBRE AS NOMBRE";
+                cmp = "CLAVE, CLAVE+'|'+ NOMBRE AS NOMBRE";
                 tbl = "PRODUCTOS";
                 wh = "CLAVE_TIPO_PROD = '" +comillas(tipoPrd)+ "'" + " AND ACTIVO = 1" + where_proy + " ORDER BY NOMBRE";
                 if (tipoPrd.Equals("1")) {

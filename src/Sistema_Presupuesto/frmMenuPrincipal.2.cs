@@ -296,7 +296,7 @@ namespace Sistema_Presupuesto
             {
                 if (dgvSolicitudes.Rows.Count > 0)
                 {
-                    frmSolicitud frm = new frmSolicitud(idUsuario, formatoFecha, empresa, "ReportViewer", true, true);
+                    frmSolicitud frm = new frmSolicitud(idUsuario, formatoFecha, empresa, "Reporte", true, true);
                     frm.btnAgregar.Visible = true;
                     frm.tsbGuardarSolicitud.Visible = true;
                     frm.btnEliminar.Visible = true;

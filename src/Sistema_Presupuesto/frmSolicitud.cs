@@ -202,7 +202,7 @@ namespace Sistema_Presupuesto {
                     int idUsuarioAutoriza = 0;
                     string tipoDocumento = "SOLICITUD";
                     string prioridad = cmbPrioridad.SelectedItem.ToString();
-                    string totalAutorizadores = objFunciones.getSelectQueryString("COUNT(ID)", "FirmaAutorizacion", "", conCfg);
+                    string totalAutorizadores = objFunciones.getSelectQueryString("FirmaAutorizacion", "COUNT(ID)", "", conCfg);
 
                     if (Convert.ToInt32(totalAutorizadores) > 0) {
                         if (validarAutorizacion()) {
@@ -260,7 +260,7 @@ namespace Sistema_Presupuesto {
 
                                 ventanaEspera(true, false, "");
 
-                                string totalFirmas = objFunciones.getSelectQueryString("COUNT(*)", "FirmaAutorizacion", "IDDocumento = " + idSolicitud.ToString() + " AND Firmado = 1", conCfg);
+                                string totalFirmas = objFunciones.getSelectQueryString("FirmaAutorizacion", "COUNT(*)", "IDDocumento = " + idSolicitud.ToString() + " AND Firmado = 1", conCfg);
                                 if (Convert.ToInt32(totalFirmas) == 0) {
                                     objFunciones.setUpdateQuery("SolicitudNotificacion", "Estatus = 'PENDIENTE'", "ID=" + idSolicitud.ToString(), conCfg);
                                 } else {

@@ -403,7 +403,7 @@ namespace Sistema_Presupuesto
             {
                 string datos = "";
                 SqlConnection conPresConFam = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
-                datos = objFunciones.getSelectQueryString(" ACEwsEmail", " hflujoSolicitud "," ACEwsDoto=" + solicitudConsultar + " and ACEwsEmail = 1", conPresConFam);
+                datos = objFunciones.getSelectQueryString(" hflujoSolicitud ", " ACEwsEmail"," ACEwsDoto=" + solicitudConsultar + " and ACEwsEmail = 1", conPresConFam);
                 if (!datos.Equals(""))
                 {
                     //como son permisos de SP coordinador y solo es consulta ocultamos los botones

@@ -122,7 +122,7 @@ namespace Sistema_Presupuesto
             sWhere = "IDUsuario = " + IDUsuarioAutorizar + "";
             camposQ = "USUARIO, Firma";
             tablaQuery = "tb_USUARIO";
-            objDatos = objFunciones.getSelectQueryBusquedaGrid(camposQ, tablaQuery, sWhere, objConexion);
+            objDatos = objFunciones.getSelectQueryBusquedaGrid(tablaQuery, camposQ, sWhere, objConexion);
             if (objDatos != null)
             {
                 if(txtUsuario.Text.Equals(objDatos.Rows[0][0].ToString()) && objFunciones.Encriptar(txtFirma.Text).Equals(objDatos.Rows[0][1].ToString()))
@@ -173,7 +173,7 @@ namespace Sistema_Presupuesto
             tablaQuery = "(SELECT IDSolicitud, EstatusSolicitud FROM tb_Solicitud WHERE IDSolicitud = " + IDSolicitud + ") S";
             camposQ = @"IDSolicitud AS '#', '' AS 'Usuario', EstatusSolicitud AS 'Estado'";
             sWhere = "S.IDSolicitud IS NOT NULL";
-            objDatos = objFunciones.getSelectQueryBusquedaGrid(camposQ, tablaQuery, sWhere, objConexion);
+            objDatos = objFunciones.getSelectQueryBusquedaGrid(tablaQuery, camposQ, sWhere, objConexion);
             if (objDatos != null)
             {
                 dgvUsuariosFirma.DataSource = objDatos;
@@ -189,7 +189,7 @@ namespace Sistema_Presupuesto
             sWhere = "IDUsuario = " + IDUsuarioAutorizar + "";
             camposQ = @"USUARIO, Firma";
             tablaQuery = "tb_USUARIO";
-            objDatos = objFunciones.getSelectQueryBusquedaGrid(camposQ, tablaQuery, sWhere, objConexion);
+            objDatos = objFunciones.getSelectQueryBusquedaGrid(tablaQuery, camposQ, sWhere, objConexion);
             if (objDatos != null)
             {
                 if(txtUsuario.Text.Equals(objDatos.Rows[0][0].ToString()) && objFunciones.Encriptar(txtFirma.Text).Equals(objDatos.Rows[0][1].ToString()))
@@ -224,7 +224,7 @@ namespace Sistema_Presupuesto
             sWhere = "IDUsuario = " + IDUsuarioAutorizar + "";
             camposQ = @"USUARIO, Firma";
             tablaQuery = "tb_USUARIO";
-            objDatos = objFunciones.getSelectQueryBusquedaGrid(camposQ, tablaQuery, sWhere, objConexion);
+            objDatos = objFunciones.getSelectQueryBusquedaGrid(tablaQuery, camposQ, sWhere, objConexion);
             if (objDatos != null)
             {
                 if (txtUsuario.Text.Equals(objDatos.Rows[0][0].ToString()) && objFunciones.Encriptar(txtFirma.Text).Equals(objDatos.Rows[0][1].ToString()))
@@ -337,8 +337,8 @@ namespace Sistema_Presupuesto
                         + (clasif2E.Equals("") ? "" : "<br>" + clasif2T + ": " + clasif2E);
                         if (camposExtasActiv != 0)
                         {
-                            DataTable myTabla2 = objFunciones.getSelectQueryBusquedaGrid("CampoDefinicion1, CampoActiv1, CampoDefinicion2, CampoActiv2, CampoDefinicion3, CampoActiv3, CampoDefinicion4, CampoActiv4, "
-                                    + "CampoDefinicion5, CampoActiv5, CampoDefinicion6, CampoActiv6, CampoDefinicion7, CampoActiv7, CampoDefinicion8, CampoActiv8", "tb_SolicitudCampoExtra", "", ObjConexion);
+                            DataTable myTabla2 = objFunciones.getSelectQueryBusquedaGrid("tb_SolicitudCampoExtra", "CampoDefinicion1, CampoActiv1, CampoDefinicion2, CampoActiv2, CampoDefinicion3, CampoActiv3, CampoDefinicion4, CampoActiv4, "
+                                    + "CampoDefinicion5, CampoActiv5, CampoDefinicion6, CampoActiv6, CampoDefinicion7, CampoActiv7, CampoDefinicion8, CampoActiv8", "", ObjConexion);
                             if (myTabla2 != null && myTabla2.Rows.Count > 0)
                             {
                                 if ((myTabla2.Rows[0][1].ToString().Equals("1") || myTabla2.Rows[0][3].ToString().Equals("1")
@@ -539,7 +539,7 @@ namespace Sistema_Presupuesto
             tablaQuery = "tb_USUARIO";
             camposQ = "Email";
             sWhere = "IDUsuario = (SELECT IDUsuario FROM tb_USUARIO WHERE IDUsuario = " + IDUsuarioCorreo + ")";
-            correo = objFunciones.getSelectQueryString(camposQ, tablaQuery, sWhere, objConexion);
+            correo = objFunciones.getSelectQueryString(tablaQuery, camposQ, sWhere, objConexion);
             correo = correo.Substring(0, correo.Length - 1);
             return correo;
         }
@@ -556,7 +556,7 @@ namespace Sistema_Presupuesto
 
             camposQ = @"IDUsuario, NOMBRE + ' ' + APELLIDO AS Nombre, USUARIO";
             tablaQuery = "(SELECT * FROM tb_USUARIO WHERE IDUsuario NOT IN(SELECT IDUsuario FROM [tb_OrdenCompraAutorizacion] WHERE [IDOrdenCompra] = " + IDOrdenC + ")) u";
-            objDatos = objFunciones.getSelectQueryBusquedaGrid(camposQ, tablaQuery, sWhere, objConexion);
+            objDatos = objFunciones.getSelectQueryBusquedaGrid(tablaQuery, camposQ, sWhere, objConexion);
 
             if (objDatos != null && objDatos.Rows.Count > 0)
             {
@@ -572,23 +572,23 @@ namespace Sistema_Presupuesto
             int idDeptEncontrar = 0;
             string camposQ = "", tablaQuery = "", camposTypeQ="";
             objConexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
-            idDeptEncontrar = objFunciones.getSelectQueryId("IDDepartamento", "tb_USUARIO", "IDUsuario = " + IDUsuarioFirma, objConexion);
+            idDeptEncontrar = objFunciones.getSelectQueryId("tb_USUARIO", "IDDepartamento", "IDUsuario = " + IDUsuarioFirma, objConexion);
             if (idDeptEncontrar != 0)
             {
                 tablaQuery = "(SELECT * FROM tb_USUARIO WHERE IDUsuario NOT IN(SELECT IDUsuario FROM [tb_SolicitudTemporalEstado] WHERE [IDSolicitudTemporal] = " + IDOrdenC + ")) u";
                 camposQ = @"IDUsuario,NOMBRE + ' ' + APELLIDO AS Nombre,USUARIO";
                 camposTypeQ = "IDDepartamento = " + departamentoUsuario + "";
-                objDatos = objFunciones.getSelectQueryBusquedaGrid(camposQ, tablaQuery, camposTypeQ, objConexion);
+                objDatos = objFunciones.getSelectQueryBusquedaGrid(tablaQuery, camposQ, camposTypeQ, objConexion);
             }
             if (objDatos == null || objDatos.Rows.Count == 0)
             {
                 banderaNF = true;
                 string condicionQ = @"u.IDUsuario IS NOT NULL";
-                int IDUsuarioEncontrado = objFunciones.getSelectQueryInt("IDUsuario", "tb_USUARIO", "IDUsuario = " + IDUsuarioFirma, objConexion);
+                int IDUsuarioEncontrado = objFunciones.getSelectQueryInt("tb_USUARIO", "IDUsuario", "IDUsuario = " + IDUsuarioFirma, objConexion);
                 condicionQ += " AND u.IDDepartamento = " + idDepartamentoDoc + "";
                 condicionQ += " AND u.IDDepartamento <> " + departamentoUsuario + "";
-                objDatos = objFunciones.getSelectQueryBusquedaGrid(@"IDUsuario,NOMBRE + ' ' + APELLIDO AS Nombre,USUARIO",
-                    "(SELECT * FROM tb_USUARIO WHERE IDUsuario NOT IN(SELECT IDUsuario FROM [tb_SolicitudTemporalEstado] WHERE [IDSolicitudTemporal] = " + IDOrdenC + ")) u",
+                objDatos = objFunciones.getSelectQueryBusquedaGrid("(SELECT * FROM tb_USUARIO WHERE IDUsuario NOT IN(SELECT IDUsuario FROM [tb_SolicitudTemporalEstado] WHERE [IDSolicitudTemporal] = " + IDOrdenC + ")) u",
+                    @"IDUsuario,NOMBRE + ' ' + APELLIDO AS Nombre,USUARIO",
                     condicionQ, objConexion);
                 MessageBox.Show("Pase a dirección para notificar o autorizar esta solicitud.", "No hay Usuario en tu Departamento", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
@@ -619,7 +619,7 @@ namespace Sistema_Presupuesto
             tablaQuery = "tb_OrdenCompraAutorizacion";
             camposQ = "*";
             sWhere = "IDUsuario = " + IDUsuarioAutorizar + " AND IDOrdenCompra = " + IDOrdenCompraAutorizar + "";
-            DataTable objDatos = objFunciones.getSelectQueryBusquedaGrid(camposQ, tablaQuery, sWhere, objConexion);
+            DataTable objDatos = objFunciones.getSelectQueryBusquedaGrid(tablaQuery, camposQ, sWhere, objConexion);
             if (objDatos == null)
             {
                 return false;
@@ -640,7 +640,7 @@ namespace Sistema_Presupuesto
             tablaQuery = "tb_SolicitudTemporalEstado";
             camposQ = "*";
             sWhere = "IDUsuario = " + IDUsuarioFirma + " AND IDSolicitudTemporal = " + IDOrdenCompraAutorizar + "";
-            DataTable objDatos = objFunciones.getSelectQueryBusquedaGrid(camposQ, tablaQuery, sWhere, objConexion);
+            DataTable objDatos = objFunciones.getSelectQueryBusquedaGrid(tablaQuery, camposQ, sWhere, objConexion);
             if (objDatos == null)
             {
                 return false;
@@ -666,7 +666,7 @@ namespace Sistema_Presupuesto
             bool envioCorreo = false;
             bool envioFinalCorreo = true;
             SqlConnection objConexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
-            DataTable objDatos = objFunciones.getSelectQueryBusquedaGrid("*", "vw_EmpresaUsuarioTPV", "IDUsuario = " + IDUsuarioFirma, objConexion);
+            DataTable objDatos = objFunciones.getSelectQueryBusquedaGrid("vw_EmpresaUsuarioTPV", "*", "IDUsuario = " + IDUsuarioFirma, objConexion);
             if (objDatos != null && objDatos.Rows.Count > 0 && !objDatos.Rows[0][0].ToString().Equals(""))
             {
                 senderFullName = objDatos.Rows[0][0].ToString() + "  " + objDatos.Rows[0][1].ToString() + " ";
@@ -678,7 +678,7 @@ namespace Sistema_Presupuesto
             sWhere = "";
             queryQ = "vw_EmpresaCorreos";
             camposQ = "*";
-            objDatos = objFunciones.getSelectQueryBusquedaGrid(camposQ, queryQ, sWhere, objConexion);
+            objDatos = objFunciones.getSelectQueryBusquedaGrid(queryQ, camposQ, sWhere, objConexion);
             if (objDatos != null && objDatos.Rows.Count > 0)
             {
                 if (!objDatos.Rows[0][1].ToString().Equals("") && !objDatos.Rows[0][2].ToString().Equals("") &&
@@ -812,7 +812,7 @@ namespace Sistema_Presupuesto
             tablaQuery = "tb_USUARIO";
             camposQ = "IDDepartamento";
             sWhere = "IDUsuario = " + IDUsuarioFirma + "";
-            objDatos = objFunciones.getSelectQueryBusquedaGrid(camposQ, tablaQuery, sWhere, objConexion);
+            objDatos = objFunciones.getSelectQueryBusquedaGrid(tablaQuery, camposQ, sWhere, objConexion);
             departamentoUsuario = objDatos.Rows[0][0].ToString();
         }
 

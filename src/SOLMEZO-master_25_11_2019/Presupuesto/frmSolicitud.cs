@@ -33,7 +33,7 @@ namespace Sistema_Presupuesto
 
                     if (modificar)
                     {
-                        var dt = objFunciones.getSelectQueryBusquedaGrid("[Autorizacion_Departamentos].[IdDepartamento],[Descripcion]", "[Departamentos] WITH(NOLOCK)", "[Autorizacion_Departamentos].[IdUsuario] = " + iduser.ToString() + " ORDER BY [Seq] ASC", conector);
+                        var dt = objFunciones.getSelectQueryBusquedaGrid("[Departamentos] WITH(NOLOCK) inner join [Autorizacion_Departamentos] on [Autorizacion_Departamentos].[IdDepartamento] = [Departamentos].[idDepartamento]", "[Autorizacion_Departamentos].[IdDepartamento], [nomDepartamento] AS [Descripcion]", "[Autorizacion_Departamentos].[IdUsuario] = " + iduser.ToString() + " ORDER BY [Seq] ASC", conector);
                         if (dt != null)
                         {
                             if (dt.Rows.Count > 0)

@@ -39,7 +39,7 @@ IF NOT EXISTS (SELECT * FROM Parametros) INSERT INTO Parametros (IDManejaPresupu
 IF OBJECT_ID('Usuarios') IS NULL CREATE TABLE Usuarios (IDUsuario int IDENTITY(1,1) PRIMARY KEY)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'nombre' AND object_id = OBJECT_ID('Usuarios')) ALTER TABLE Usuarios ADD nombre varchar(100)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDSupAdmin' AND object_id = OBJECT_ID('Usuarios')) ALTER TABLE Usuarios ADD IDSupAdmin int DEFAULT 0
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Lic_Grupo' AND object_id = OBJECT_ID('Usuarios')) ALTER TABLE Usuarios ADD Lic_Grupo int DEFAULT 1
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Lic_Grupo' AND object_id = OBJECT_ID('Usuarios')) ALTER TABLE Usuarios ADD Lic_Grupo bit DEFAULT 1
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Eliminado' AND object_id = OBJECT_ID('Usuarios')) ALTER TABLE Usuarios ADD Eliminado int DEFAULT 0
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Activo' AND object_id = OBJECT_ID('Usuarios')) ALTER TABLE Usuarios ADD Activo int DEFAULT 1
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Correo' AND object_id = OBJECT_ID('Usuarios')) ALTER TABLE Usuarios ADD Correo varchar(100)
@@ -50,6 +50,26 @@ IF OBJECT_ID('Lic_AsignarPermisoUsuario') IS NULL CREATE TABLE Lic_AsignarPermis
 IF OBJECT_ID('Lic_fdm_PermisosUsuario') IS NULL CREATE TABLE Lic_fdm_PermisosUsuario (ID int IDENTITY(1,1) PRIMARY KEY, IDUsuario int, IDVariableFiltro int)
 IF OBJECT_ID('nomDepsXUs') IS NULL CREATE TABLE nomDepsXUs (ID int IDENTITY(1,1) PRIMARY KEY, idUsuario int, nomDepartamento varchar(100))
 IF OBJECT_ID('TBL_CAMPOS_EXTRAS') IS NULL CREATE TABLE TBL_CAMPOS_EXTRAS (id_camposextras int IDENTITY(1,1) PRIMARY KEY, c_te_campo1 varchar(50), t_te_campo1 varchar(20), c_te_campo2 varchar(50), t_te_campo2 varchar(20), c_te_campo3 varchar(50), t_te_campo3 varchar(20), c_ie_campo1 varchar(50), t_ie_campo1 varchar(20), c_ie_campo2 varchar(50), t_ie_campo2 varchar(20), c_ie_campo3 varchar(50), t_ie_campo3 varchar(20), c_ie_campo4 varchar(50), t_ie_campo4 varchar(20), c_fe_campo1 varchar(50), t_fe_campo1 varchar(20))
+IF NOT EXISTS (SELECT * FROM TIPOS_PRODUCTO WHERE CLAVE = 'D') INSERT INTO TIPOS_PRODUCTO (CLAVE, NOMBRE, ESTATUS) VALUES ('D', 'Descripción libre', 'A')
+IF OBJECT_ID('itdepartamentoPvI') IS NULL CREATE TABLE itdepartamentoPvI ([no.] varchar(100), nombre varchar(100), idperfil int, CC varchar(30))
+IF OBJECT_ID('SolM') IS NULL CREATE TABLE SolM (idSolicitud int IDENTITY(1,1) PRIMARY KEY, idDepartamento varchar(100), ITAutorizRequPres varchar(30), FechaSolicitud datetime, idUsuario int, Prioridad varchar(20), ITEstatus varchar(20), CentroCostos varchar(30), ITUsuarioIDAutoriza int, observ1 varchar(max), ITDOC varchar(500), ReqPresupuesto int, idDocCom int, idProyecto int, ClasePresup1 int, ClasePresup2 int, campoi1 varchar(100), campoi2 varchar(100), campoi3 varchar(100), campodatetime datetime, campoext1 float, campoext2 float, campoext3 float, campoext4 float, idCompr int)
+IF OBJECT_ID('Solicitudes') IS NULL CREATE TABLE Solicitudes (idSolicitudDetalle int IDENTITY(1,1) PRIMARY KEY, idSolicitud int, idArticulo varchar(50), Descripcion varchar(500), Item varchar(100), cantidad float, Unidad varchar(30), CentroCostos varchar(30), nota1 varchar(500), idMov varchar(50), codFamilia varchar(50), Estatus int, Usuario int, referencia int, referencia2 int, observaciones varchar(max))
+IF OBJECT_ID('SolicitudNotificacion') IS NULL CREATE TABLE SolicitudNotificacion (ID int PRIMARY KEY, Estatus varchar(20))
+IF OBJECT_ID('MovSolicitud') IS NULL CREATE TABLE MovSolicitud (ID int PRIMARY KEY, Estatus varchar(20), autorizo int, FechaAutorizacion datetime)
+IF OBJECT_ID('FirmaAutorizacion') IS NULL CREATE TABLE FirmaAutorizacion (ID int IDENTITY(1,1) PRIMARY KEY, IDDocumento int, IDUsuario int, Firmado int DEFAULT 0)
+IF OBJECT_ID('tb_USUARIO') IS NULL CREATE TABLE tb_USUARIO (IDUsuario int PRIMARY KEY, NOMBRE varchar(60), APELLIDO varchar(60), USUARIO varchar(30), Firma varchar(100), Email varchar(100), IDDepartamento int)
+IF OBJECT_ID('tb_SolicitudTemporalEstado') IS NULL CREATE TABLE tb_SolicitudTemporalEstado (ID int IDENTITY(1,1) PRIMARY KEY, IDUsuario int, IDSolicitudTemporal int, Estado int)
+IF OBJECT_ID('PRODUCTOS') IS NULL CREATE TABLE PRODUCTOS (CLAVE varchar(30))
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CLAVE' AND object_id = OBJECT_ID('PRODUCTOS')) ALTER TABLE PRODUCTOS ADD CLAVE varchar(30)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'NOMBRE' AND object_id = OBJECT_ID('PRODUCTOS')) ALTER TABLE PRODUCTOS ADD NOMBRE varchar(200)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CLAVE_TIPO_PROD' AND object_id = OBJECT_ID('PRODUCTOS')) ALTER TABLE PRODUCTOS ADD CLAVE_TIPO_PROD varchar(5)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'ACTIVO' AND object_id = OBJECT_ID('PRODUCTOS')) ALTER TABLE PRODUCTOS ADD ACTIVO int DEFAULT 1
+IF OBJECT_ID('Autorizacion_Departamentos') IS NULL CREATE TABLE Autorizacion_Departamentos (ID int IDENTITY(1,1) PRIMARY KEY, IdUsuario int, IdDepartamento int, Seq int)
+IF OBJECT_ID('SolicitudesNotificacion') IS NULL CREATE TABLE SolicitudesNotificacion (IDNotificacion int IDENTITY(1,1) PRIMARY KEY, IDSolicitud int, idUsuario int, CorreoElectronicoUsuario varchar(100), Fecha datetime, CorreoElectronico varchar(100), Eliminado int DEFAULT 0)
+IF OBJECT_ID('hflujoSolicitud') IS NULL CREATE TABLE hflujoSolicitud (ID int IDENTITY(1,1) PRIMARY KEY, ACEwsDoto int, ACEwsEmail int)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CLAVE_UNI_MED' AND object_id = OBJECT_ID('PRODUCTOS')) ALTER TABLE PRODUCTOS ADD CLAVE_UNI_MED varchar(10)
+IF OBJECT_ID('UNIDAD_MEDIDA') IS NULL CREATE TABLE UNIDAD_MEDIDA (CLAVE varchar(10) PRIMARY KEY, DESCRIPCION varchar(60))
+IF OBJECT_ID('UNIDADES_MEDIDA_ADIC') IS NULL CREATE TABLE UNIDADES_MEDIDA_ADIC (ID int IDENTITY(1,1) PRIMARY KEY, CLAVE varchar(30), CLAVE_UNI_ADIC varchar(10))
 -- ==== fin [solicitudes] ====
 
 -- ==== Cotizaciones [cotizaciones] ====

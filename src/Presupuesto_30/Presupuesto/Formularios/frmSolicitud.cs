@@ -544,8 +544,8 @@ namespace Sistema_Presupuesto
 							noIgnorarPresProy = true;
 						}
 					}
-					dt = objFunciones.getSelectQueryBusquedaGrid("tipo, codigo, DESCRIPTION AS DESCRIPCION, QTY as CANTIDAD, UNIT as UM, E.IDUnidad, S.observaciones, E.idMov,E.idMovCom", "(Select * From MovimientosCompCom where estatus <> 'CANCELADO') AS E inner join Solicitudes S on S.IDSolicitud = E.IDsolicitud inner join Productos P on P.idCodGen = E.codigo", "where E.IDsolicitud = " + idSolicitudSQL + " AND ((E.Eliminado = 0 and E.estatus <> 'CANCELADO') )", objSQLConnection);
-					int num3 = objFunciones.getSelectQueryInt("Solicitudes", "Usuario", "where IDSolicitud = " + idSolicitudSQL, objSQLConnection);
+					dt = objFunciones.getSelectQueryBusquedaGrid("SolM SM inner join Solicitudes S on S.idSolicitud = SM.idSolicitud left join Usuarios U on U.IDUsuario = SM.idUsuario left join Departamentos D on D.idDepartamento = SM.idDepartamento", "U.nombre, D.nomDepartamento, SM.FechaSolicitud, SM.ITEstatus, SM.Prioridad, S.Item, S.idArticulo, S.Descripcion, S.cantidad, S.Unidad, S.idSolicitud, SM.observ1, SM.ITDOC, S.nota1, S.idSolicitudDetalle, S.CentroCostos, S.Estatus, SM.idDocCom, SM.idProyecto, '', 0, S.codFamilia, ''", "where SM.idSolicitud = " + idSolicitudSQL + " order by S.idSolicitudDetalle", objSQLConnection);
+					int num3 = objFunciones.getSelectQueryInt("SolM", "idUsuario", "where idSolicitud = " + idSolicitudSQL, objSQLConnection);
 					DataTable dataTable4 = new DataTable();
 					dataTable4 = objFunciones.getSelectQueryBusquedaGrid("Parametros", "IDManejaPresupuestoSolicitudProyecto, PresupuestoActivo, IDCaracteristicaProducto, IDTipoPresupuesto", "", objSQLConnection);
 					if (dataTable4 != null && dataTable4.Rows.Count > 0)
@@ -566,15 +566,15 @@ namespace Sistema_Presupuesto
 					}
 					if (cbClas1Vis && cbClas1.Items.Count > 0)
 					{
-						num2 = objFunciones.getSelectQueryInt("Solicitudes", "referencia", "where IDSolicitud = " + idSolicitudSQL, objSQLConnection);
+						num2 = objFunciones.getSelectQueryInt("SolM", "ClasePresup1", "where idSolicitud = " + idSolicitudSQL, objSQLConnection);
 						cbClas1.SelectedValue = num2;
 					}
 					if (cbClas2Vis && cbClas2.Items.Count > 0)
 					{
-						num2 = objFunciones.getSelectQueryInt("Solicitudes", "referencia2", "where IDSolicitud = " + idSolicitudSQL, objSQLConnection);
+						num2 = objFunciones.getSelectQueryInt("SolM", "ClasePresup2", "where idSolicitud = " + idSolicitudSQL, objSQLConnection);
 						cbClas2.SelectedValue = num2;
 					}
-					DataTable dataTable5 = objFunciones.getSelectQueryBusquedaGrid("Solicitudes", "referencia, '" + formatoFechaPC + "'", "where IDSolicitud = " + idSolicitudSQL, objSQLConnection);
+					DataTable dataTable5 = objFunciones.getSelectQueryBusquedaGrid("SolM", "campoi1, campoi2, campoi3, campoext1, campoext2, campoext3, campoext4, campodatetime", "where idSolicitud = " + idSolicitudSQL, objSQLConnection);
 					if (dataTable5 != null && dataTable5.Rows.Count > 0)
 					{
 						camposExtras[0] = dataTable5.Rows[0][0].ToString();
