@@ -136,16 +136,16 @@ namespace Sistema_Presupuesto
                 DataTable reporte = new DataTable();
 
                 SqlConnection cone = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
-                q = objFunciones.getSelectQueryString("Nombre", "Usuario", "", cone);
+                q = objFunciones.getSelectQueryString("Usuario", "Nombre", "", cone);
                 if (activarImpr)
                 {
-                    tableName = "Solicitud";
-                    campoBuscar = "IDUsuarioDocumento";
-                    valorBuscar = " WHERE IDUsuarioDocumento = " + Convert.ToInt16(solicitudConsultar).ToString();
+                    tableName = "SolM SM inner join Solicitudes S on S.idSolicitud = SM.idSolicitud left join Usuarios U on U.IDUsuario = SM.idUsuario left join Departamentos D on D.idDepartamento = SM.idDepartamento";
+                    campoBuscar = "U.nombre AS Nombre, D.nomDepartamento AS Departamento, SM.FechaSolicitud AS Fecha, SM.idSolicitud AS Numero_Solicitud, SM.Prioridad, U.nombre AS Solicitado_Por, S.cantidad AS Cantidad, S.idArticulo AS Codigo, S.Descripcion, 0 AS Precio, 0 AS Importe, 0 AS Impuestos, '' AS Autorizado_Por, SM.observ1 AS Observaciones, S.Unidad, '' AS Codigo_Proyecto, '' AS Nombre_Proyecto, '' AS Clas1, '' AS Clas2, '' AS Lbl_Clas1, '' AS Lbl_Clas2";
+                    valorBuscar = " WHERE SM.idSolicitud = " + Convert.ToInt16(solicitudConsultar).ToString();
                     reporte = objFunciones.getSelectQueryBusquedaGrid(tableName, campoBuscar, valorBuscar, cone);
 
                     id = (int)objFunciones.getSelectQueryId("DocumentoNum", "IDDocumentoNum", "Clave = " + Convert.ToInt16(solicitudConsultar), cone);
-                    fb = objFunciones.getSelectQueryString("Descripcion", "DocumentoDescripcion", "IDDocumentoDescripcion = " + id, cone);
+                    fb = objFunciones.getSelectQueryString("DocumentoDescripcion", "Descripcion", "IDDocumentoDescripcion = " + id, cone);
                     if (fb == null)
                     {
                         fb = "";

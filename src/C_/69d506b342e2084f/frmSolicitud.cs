@@ -366,21 +366,21 @@ namespace Sistema_Presupuesto
             RegistryKey localKey = Registry.LocalMachine;
             foreach (string subKey in localKey.GetSubKeyNames())
             {
-                if (subKey.Equals("SOFTWARE"))
+                if (subKey.Equals("SOFTWARE", StringComparison.OrdinalIgnoreCase))
                 {
                     RegistryKey key = localKey.OpenSubKey(subKey);
                     if (key != null)
                     {
                         foreach (string subKey2 in key.GetSubKeyNames())
                         {
-                            if (subKey2.Equals("Microsoft"))
+                            if (subKey2.Equals("Microsoft", StringComparison.OrdinalIgnoreCase))
                             {
                                 RegistryKey key1 = key.OpenSubKey(subKey2);
                                 if (key1 != null)
                                 {
                                     foreach (string subKey3 in key1.GetSubKeyNames())
                                     {
-                                        if (subKey3.Equals("Business Objects"))
+                                        if (subKey3.Equals("Business Objects", StringComparison.OrdinalIgnoreCase))
                                         {
                                             enc = true;
                                         }

@@ -70,6 +70,14 @@ IF OBJECT_ID('hflujoSolicitud') IS NULL CREATE TABLE hflujoSolicitud (ID int IDE
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CLAVE_UNI_MED' AND object_id = OBJECT_ID('PRODUCTOS')) ALTER TABLE PRODUCTOS ADD CLAVE_UNI_MED varchar(10)
 IF OBJECT_ID('UNIDAD_MEDIDA') IS NULL CREATE TABLE UNIDAD_MEDIDA (CLAVE varchar(10) PRIMARY KEY, DESCRIPCION varchar(60))
 IF OBJECT_ID('UNIDADES_MEDIDA_ADIC') IS NULL CREATE TABLE UNIDADES_MEDIDA_ADIC (ID int IDENTITY(1,1) PRIMARY KEY, CLAVE varchar(30), CLAVE_UNI_ADIC varchar(10))
+IF OBJECT_ID('ConfiguracionFechaAlmacenes') IS NULL CREATE TABLE ConfiguracionFechaAlmacenes (IdDatosEmpresa int PRIMARY KEY, Campo1 varchar(5))
+IF NOT EXISTS (SELECT * FROM ConfiguracionFechaAlmacenes WHERE IdDatosEmpresa = 1) INSERT INTO ConfiguracionFechaAlmacenes (IdDatosEmpresa, Campo1) VALUES (1, '0')
+IF OBJECT_ID('Usuario') IS NULL CREATE TABLE Usuario (ID int IDENTITY(1,1) PRIMARY KEY, Nombre varchar(200))
+IF OBJECT_ID('DocumentoNum') IS NULL CREATE TABLE DocumentoNum (IDDocumentoNum int IDENTITY(1,1) PRIMARY KEY, Clave int)
+IF OBJECT_ID('DocumentoDescripcion') IS NULL CREATE TABLE DocumentoDescripcion (IDDocumentoDescripcion int IDENTITY(1,1) PRIMARY KEY, Descripcion varchar(500))
+IF OBJECT_ID('tblEmpresas') IS NULL CREATE TABLE tblEmpresas (ID int IDENTITY(1,1) PRIMARY KEY, NombreEmpresa varchar(200))
+IF OBJECT_ID('DatosEmpresas') IS NULL CREATE TABLE DatosEmpresas (ID int IDENTITY(1,1) PRIMARY KEY, RFC varchar(20))
+IF OBJECT_ID('DireccionesEmpresa') IS NULL CREATE TABLE DireccionesEmpresa (ID int IDENTITY(1,1) PRIMARY KEY, Calle varchar(100), NumExterior varchar(20), Colonia varchar(100), Ciudad varchar(100), Estado varchar(100), CP varchar(10))
 -- ==== fin [solicitudes] ====
 
 -- ==== Cotizaciones [cotizaciones] ====
