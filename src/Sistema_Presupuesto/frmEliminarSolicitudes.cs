@@ -365,7 +365,7 @@ namespace Sistema_Presupuesto
                 foreach (DataGridViewRow row in dgv.Rows)
                 {
                     ch1 = (DataGridViewCheckBoxCell)row.Cells[0];
-                    if (ch1.AccessibilityObject.State.HasFlag(AccessibleStates.Checked))
+                    if (Convert.ToBoolean(ch1.Value))
                     {
                         return true;
                     }
@@ -386,7 +386,7 @@ namespace Sistema_Presupuesto
             foreach (DataGridViewRow row in dgv.Rows)
             {
                 ch1 = (DataGridViewCheckBoxCell)row.Cells[0];
-                if (ch1.AccessibilityObject.State.HasFlag(AccessibleStates.Checked))
+                if (Convert.ToBoolean(ch1.Value))
                 {
                     IDSols += row.Cells[1].Value.ToString() + ", ";
                 }
@@ -434,7 +434,7 @@ namespace Sistema_Presupuesto
             foreach (DataGridViewRow row in dgv.Rows)
             {
                 ch1 = (DataGridViewCheckBoxCell)row.Cells[0];
-                if (ch1.AccessibilityObject.State.HasFlag(AccessibleStates.Checked))
+                if (Convert.ToBoolean(ch1.Value))
                 {
                     IDSols += IDSols != "" ? ", " + row.Cells[1].Value.ToString() : "'" + row.Cells[1].Value.ToString();
                     IDSolsDel += IDSolsDel != "" ? ", " + row.Cells[9].Value.ToString().Replace("'", "''") : "'" + row.Cells[9].Value.ToString().Replace("'", "''");

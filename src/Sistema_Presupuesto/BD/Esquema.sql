@@ -78,6 +78,10 @@ IF OBJECT_ID('DocumentoDescripcion') IS NULL CREATE TABLE DocumentoDescripcion (
 IF OBJECT_ID('tblEmpresas') IS NULL CREATE TABLE tblEmpresas (ID int IDENTITY(1,1) PRIMARY KEY, NombreEmpresa varchar(200))
 IF OBJECT_ID('DatosEmpresas') IS NULL CREATE TABLE DatosEmpresas (ID int IDENTITY(1,1) PRIMARY KEY, RFC varchar(20))
 IF OBJECT_ID('DireccionesEmpresa') IS NULL CREATE TABLE DireccionesEmpresa (ID int IDENTITY(1,1) PRIMARY KEY, Calle varchar(100), NumExterior varchar(20), Colonia varchar(100), Ciudad varchar(100), Estado varchar(100), CP varchar(10))
+IF OBJECT_ID('Documento') IS NULL CREATE TABLE Documento (IDDocumento int IDENTITY(1,1) PRIMARY KEY, IDTipoDoc int, IDUsuario int, Fecha datetime, IDBeneficiario int, Comentario varchar(500), Total float)
+IF OBJECT_ID('DocumentoREQ') IS NULL CREATE TABLE DocumentoREQ (ID int IDENTITY(1,1) PRIMARY KEY, IDDocumento int, EsolicitudREF varchar(50))
+IF OBJECT_ID('JournalD') IS NULL CREATE TABLE JournalD (ID int IDENTITY(1,1) PRIMARY KEY, IDDocumento int)
+IF OBJECT_ID('DocumentoOCA') IS NULL CREATE TABLE DocumentoOCA (IDDocumento int IDENTITY(1,1) PRIMARY KEY, IDSolicitudCompraServicio int)
 -- ==== fin [solicitudes] ====
 
 -- ==== Cotizaciones [cotizaciones] ====
