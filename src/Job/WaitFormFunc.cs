@@ -32,7 +32,11 @@ namespace Sistema_Presupuesto
         {
             if (wait != null)
             {
-                wait.BeginInvoke(new ThreadStart(wait.CloseWaitForm));
+                frmEspera w = wait;
+                if (w.IsHandleCreated)
+                    w.BeginInvoke(new ThreadStart(w.CloseWaitForm));
+                else
+                    w.Load += (s, e) => w.BeginInvoke(new ThreadStart(w.CloseWaitForm));
                 wait = null;
                 loadThread = null;
             }

@@ -329,7 +329,7 @@ namespace Sistema_Presupuesto
         {
             string ret = "";
 
-            DataTable ocaExists = objFunciones.getSelectQueryBusquedaGrid("Distinct IDSolicitudCompraServicio", "DocumentoOCA", "Where IDSolicitudCompraServicio in ('" + idDocs.Replace("'", "''") + "')", conEliDoc);
+            DataTable ocaExists = objFunciones.getSelectQueryBusquedaGrid("DocumentoOCA", "Distinct IDSolicitudCompraServicio", "Where IDSolicitudCompraServicio in (" + idDocs.Replace("'", "''") + ")", conEliDoc);
 
             if (ocaExists != null && ocaExists.Rows.Count > 0)
             {
@@ -400,16 +400,16 @@ namespace Sistema_Presupuesto
             {
                 if (ocaEx.Equals("") == false)
                 {
-                    sub = "IDDocumento not in ('" + ocaEx.Replace("'", "''") + "') and";
+                    sub = "IDDocumento not in (" + ocaEx.Replace("'", "''") + ") and";
                 }
 
                 string idsLiteral = IDSols.Replace("'", "''");
 
                 //Borrar el encabezado y detalle de la solicitud y la tabla de DocumentoREQ
 
-                objFunciones.setDeleteQuery("DocumentoREQ", "Where " + sub + " IDDocumento in ('" + idsLiteral + "')", conEliDoc);
-                objFunciones.setDeleteQuery("Documento", "Where " + sub + " IDDocumento in ('" + idsLiteral + "')", conEliDoc);
-                objFunciones.setDeleteQuery("JournalD", "Where " + sub + " IDDocumento in ('" + idsLiteral + "')", conEliDoc);
+                objFunciones.setDeleteQuery("DocumentoREQ", "Where " + sub + " IDDocumento in (" + idsLiteral + ")", conEliDoc);
+                objFunciones.setDeleteQuery("Documento", "Where " + sub + " IDDocumento in (" + idsLiteral + ")", conEliDoc);
+                objFunciones.setDeleteQuery("JournalD", "Where " + sub + " IDDocumento in (" + idsLiteral + ")", conEliDoc);
 
                 ventanaEspera(false);
                 MessageBox.Show("Las Solicitudes se Borraron Correctamente", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Information);
