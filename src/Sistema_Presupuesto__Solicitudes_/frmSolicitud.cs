@@ -282,7 +282,7 @@ namespace Sistema_Presupuesto
             SqlConnection cone = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
             DateTime hoy = DateTime.Today;
             string sqlFormatoFecha = objFunciones.doObtenerFormatoFecha(cone);
-            objFunciones.setUpdateQuery("Solicitud", "FirmaRechazo=" + iduser.ToString() + ",FechaRechazo=" + hoy.ToString(sqlFormatoFecha) + "", "IDUsuarioDocumento=" + solicitudConsultar, cone);
+            objFunciones.setUpdateQuery("SolM", "ITEstatus = 'Rechazado', ITUsuarioIDAutoriza=" + iduser.ToString() + "", "idSolicitud=" + solicitudConsultar, cone);
             objFuncionesConexionSQL.doCerrarConexionSQL(cone);
             ventanaEspera(false, false, "");
             MessageBox.Show("Documento rechazado", "Sistema Presupuesto", MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -82,6 +82,7 @@ IF OBJECT_ID('Documento') IS NULL CREATE TABLE Documento (IDDocumento int IDENTI
 IF OBJECT_ID('DocumentoREQ') IS NULL CREATE TABLE DocumentoREQ (ID int IDENTITY(1,1) PRIMARY KEY, IDDocumento int, EsolicitudREF varchar(50))
 IF OBJECT_ID('JournalD') IS NULL CREATE TABLE JournalD (ID int IDENTITY(1,1) PRIMARY KEY, IDDocumento int)
 IF OBJECT_ID('DocumentoOCA') IS NULL CREATE TABLE DocumentoOCA (IDDocumento int IDENTITY(1,1) PRIMARY KEY, IDSolicitudCompraServicio int)
+IF OBJECT_ID('Historial') IS NULL CREATE TABLE Historial (IdHistorial int IDENTITY(1,1) PRIMARY KEY, Idusuario int, IdTipoDocumento int, IdDocumento int, Motivo varchar(max), IdTipoMovimiento int, FechaSistema datetime)
 -- ==== fin [solicitudes] ====
 
 -- ==== Cotizaciones [cotizaciones] ====
