@@ -228,7 +228,7 @@ namespace Sistema_Presupuesto {
                             }
 
                             if (idSolicitud != 0) {
-                                objFunciones.setUpdateQuery("SolicitudNotificacion", "Estatus = 'EN FIRMA'", "ID=" + idSolicitud.ToString(), conCfg);
+                                objFunciones.setUpdateQuery("SolM", "ITEstatus = 'EN FIRMA'", "idSolicitud=" + idSolicitud.ToString(), conCfg);
 
                                 FrmFirmaAutoriza objFirma = new FrmFirmaAutoriza("", false);
                                 objFirma.tipoDocumentoNotificacion = "SOLICITUD DE COMPRA";
@@ -236,7 +236,7 @@ namespace Sistema_Presupuesto {
                                 objFirma.IDOrdenCompraAutorizar = Convert.ToString(idSolicitud);
                                 objFirma.solicitud = idSolicitud.ToString();
                                 objFirma.IDUsuarioFirma = Convert.ToString(iduser);
-                                objFirma.tipoDocumento = "SOLICITUD";
+                                objFirma.tipoDocumento = "Solicitud";
                                 objFirma.prioridad = prioridadSol;
                                 objFirma.nombreUsuSol = nombreSol;
                                 objFirma.fechaSol = fechaSol;
@@ -260,13 +260,13 @@ namespace Sistema_Presupuesto {
 
                                 ventanaEspera(true, false, "");
 
-                                string totalFirmas = objFunciones.getSelectQueryString("FirmaAutorizacion", "COUNT(*)", "IDDocumento = " + idSolicitud.ToString() + " AND Firmado = 1", conCfg);
+                                string totalFirmas = objFunciones.getSelectQueryString("tb_SolicitudTemporalEstado", "COUNT(*)", "IDSolicitudTemporal = " + idSolicitud.ToString() + " AND Estado = 1", conCfg);
                                 if (Convert.ToInt32(totalFirmas) == 0) {
-                                    objFunciones.setUpdateQuery("SolicitudNotificacion", "Estatus = 'PENDIENTE'", "ID=" + idSolicitud.ToString(), conCfg);
+                                    objFunciones.setUpdateQuery("SolM", "ITEstatus = 'PENDIENTE'", "idSolicitud=" + idSolicitud.ToString(), conCfg);
                                 } else {
                                     DateTime fechaAutorizacion = DateTime.Today;
-                                    objFunciones.setUpdateQuery("MovSolicitud", "Estatus = 'AUTORIZADA', autorizo = " + idUsuarioAutoriza.ToString() + ", FechaAutorizacion = '" + fechaAutorizacion.ToString(formatoFechaSQL) + "'",
-                                        "ID=" + idSolicitud.ToString(), conCfg);
+                                    objFunciones.setUpdateQuery("SolM", "ITEstatus = 'AUTORIZADA', ITUsuarioIDAutoriza = " + idUsuarioAutoriza.ToString() + ", FechaAutorizacion = '" + fechaAutorizacion.ToString(formatoFechaSQL) + "'",
+                                        "idSolicitud=" + idSolicitud.ToString(), conCfg);
                                     objFuncionesConexionSQL.doCerrarConexionSQL(conCfg);
                                     ventanaEspera(false, false, "");
                                     Close();

@@ -151,7 +151,7 @@ namespace Sistema_Presupuesto
             string tablaQuery = "", columnasQ="", datosQ="";
             objConexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);           
 
-            columnasQ = "(IDUsuario, IDSolicitudTemporal, Estado)";
+            columnasQ = "IDUsuario, IDSolicitudTemporal, Estado";
             tablaQuery = "tb_SolicitudTemporalEstado";
             
             if (banderaNF)
@@ -160,7 +160,7 @@ namespace Sistema_Presupuesto
             }else
                 idUsuarioAuto = IDUsuarioFirma;
 
-            datosQ = "" + idUsuarioAuto + "," + IDOrdenCompraAutorizar + ", 1)";
+            datosQ = "" + idUsuarioAuto + "," + IDOrdenCompraAutorizar + ", 1";
             objFunciones.setInsertQuery(tablaQuery, columnasQ, datosQ, objConexion);
         }
 
@@ -170,7 +170,7 @@ namespace Sistema_Presupuesto
             DataTable objDatos = null;
             string camposQ = "", tablaQuery = "", sWhere = "";
             objConexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);           
-            tablaQuery = "(SELECT IDSolicitud, EstatusSolicitud FROM tb_Solicitud WHERE IDSolicitud = " + IDSolicitud + ") S";
+            tablaQuery = "(SELECT idSolicitud AS IDSolicitud, ITEstatus AS EstatusSolicitud FROM SolM WHERE idSolicitud = " + IDSolicitud + ") S";
             camposQ = @"IDSolicitud AS '#', '' AS 'Usuario', EstatusSolicitud AS 'Estado'";
             sWhere = "S.IDSolicitud IS NOT NULL";
             objDatos = objFunciones.getSelectQueryBusquedaGrid(tablaQuery, camposQ, sWhere, objConexion);
