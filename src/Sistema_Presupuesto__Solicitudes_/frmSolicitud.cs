@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using System.Data.OleDb;
+using OfficeOpenXml;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.IO;
@@ -423,30 +423,30 @@ namespace Sistema_Presupuesto
             }
             else
             {
-                if (file.Equals(".xlsx"))
-                {
-                    conn = "provider=Microsoft.ACE.OLEDB.12.0;Data Source='" + ruta + "';Extended Properties=\"Excel 12.0;HDR=Yes;IMEX=1\"";
-                }
-                else
-                {
-                    conn = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source='" + ruta + "';Extended Properties=\"Excel 8.0;HDR=Yes;IMEX=1\"";
-                }
-                OleDbConnection cone = new OleDbConnection(conn);
                 try
                 {
-                    cone.Open();
-                    dtFilas = cone.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, new object[] { null, null, null, "TABLE" });
-                    DataRow fila = dtFilas.Rows[0];
-                    primera_hoja = fila["TABLE_NAME"].ToString();
-                    dtFilas = new DataTable();
-                    OleDbDataAdapter dataAdapter = new OleDbDataAdapter("SELECT * FROM [" + primera_hoja + "]", cone);
-                    dataAdapter.Fill(dtFilas);
+                    using (ExcelPackage paquete = new ExcelPackage(fi))
+                    {
+                        ExcelWorksheet hoja = paquete.Workbook.Worksheets[1];
+                        primera_hoja = hoja.Name;
+                        if (hoja.Dimension != null)
+                        {
+                            for (int c = 1; c <= hoja.Dimension.End.Column; c++)
+                                dtFilas.Columns.Add(hoja.Cells[1, c].Text);
+                            for (int r = 2; r <= hoja.Dimension.End.Row; r++)
+                            {
+                                DataRow fila = dtFilas.NewRow();
+                                for (int c = 1; c <= hoja.Dimension.End.Column; c++)
+                                    fila[c - 1] = hoja.Cells[r, c].Text;
+                                dtFilas.Rows.Add(fila);
+                            }
+                        }
+                    }
                 }
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.Message);
                 }
-                cone.Close();
             }
             return dtFilas;
         }

@@ -278,7 +278,7 @@ namespace Sistema_Presupuesto
                 clsFunciones objFunc = new clsFunciones();
                 SqlConnection cnn = objConexion.doConexionSQLContabilidad(empresa);
                 cad = cad.TrimEnd(',');
-                DataTable dtBusqProd = objFunc.getSelectQueryBusquedaGrid("cod,descripcion, tmum.um, tmum.idCatConstantesG um2, codmastotal ", "ta_mastot ", "codmastotal IN (" + cad + ") order by codmastotal ", cnn);
+                DataTable dtBusqProd = objFunc.getSelectQueryBusquedaGrid("PRODUCTOS P inner join UNIDAD_MEDIDA U on U.CLAVE = P.CLAVE_UNI_MED", "P.CLAVE, P.NOMBRE, U.CLAVE, U.DESCRIPCION, P.CLAVE", "P.CLAVE IN (" + cad + ") order by P.CLAVE", cnn);
                 objConexion.doCerrarConexionSQL(cnn);
                 if (dtBusqProd != null && dtBusqProd.Rows.Count > 0)
                 {
