@@ -329,7 +329,7 @@ namespace Sistema_Presupuesto
         {
             string ret = "";
 
-            DataTable ocaExists = objFunciones.getSelectQueryBusquedaGrid("Distinct IDSolicitudCompraServicio", "DocumentoOCA", "Where IDSolicitudCompraServicio in ('" + idDocs.Replace("'", "''") + "')", conEliDoc);
+            DataTable ocaExists = objFunciones.getSelectQueryBusquedaGrid("DocumentoOCA", "Distinct IDSolicitudCompraServicio", "Where IDSolicitudCompraServicio in (" + idDocs.Replace("'", "''") + ")", conEliDoc);
 
             if (ocaExists != null && ocaExists.Rows.Count > 0)
             {
@@ -365,7 +365,7 @@ namespace Sistema_Presupuesto
                 foreach (DataGridViewRow row in dgv.Rows)
                 {
                     ch1 = (DataGridViewCheckBoxCell)row.Cells[0];
-                    if (ch1.AccessibilityObject.State.HasFlag(AccessibleStates.Checked))
+                    if (Convert.ToBoolean(ch1.Value))
                     {
                         return true;
                     }
@@ -386,7 +386,7 @@ namespace Sistema_Presupuesto
             foreach (DataGridViewRow row in dgv.Rows)
             {
                 ch1 = (DataGridViewCheckBoxCell)row.Cells[0];
-                if (ch1.AccessibilityObject.State.HasFlag(AccessibleStates.Checked))
+                if (Convert.ToBoolean(ch1.Value))
                 {
                     IDSols += row.Cells[1].Value.ToString() + ", ";
                 }
@@ -400,16 +400,16 @@ namespace Sistema_Presupuesto
             {
                 if (ocaEx.Equals("") == false)
                 {
-                    sub = "IDDocumento not in ('" + ocaEx.Replace("'", "''") + "') and";
+                    sub = "IDDocumento not in (" + ocaEx.Replace("'", "''") + ") and";
                 }
 
                 string idsLiteral = IDSols.Replace("'", "''");
 
                 //Borrar el encabezado y detalle de la solicitud y la tabla de DocumentoREQ
 
-                objFunciones.setDeleteQuery("DocumentoREQ", "Where " + sub + " IDDocumento in ('" + idsLiteral + "')", conEliDoc);
-                objFunciones.setDeleteQuery("Documento", "Where " + sub + " IDDocumento in ('" + idsLiteral + "')", conEliDoc);
-                objFunciones.setDeleteQuery("JournalD", "Where " + sub + " IDDocumento in ('" + idsLiteral + "')", conEliDoc);
+                objFunciones.setDeleteQuery("DocumentoREQ", "Where " + sub + " IDDocumento in (" + idsLiteral + ")", conEliDoc);
+                objFunciones.setDeleteQuery("Documento", "Where " + sub + " IDDocumento in (" + idsLiteral + ")", conEliDoc);
+                objFunciones.setDeleteQuery("JournalD", "Where " + sub + " IDDocumento in (" + idsLiteral + ")", conEliDoc);
 
                 ventanaEspera(false);
                 MessageBox.Show("Las Solicitudes se Borraron Correctamente", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -434,7 +434,7 @@ namespace Sistema_Presupuesto
             foreach (DataGridViewRow row in dgv.Rows)
             {
                 ch1 = (DataGridViewCheckBoxCell)row.Cells[0];
-                if (ch1.AccessibilityObject.State.HasFlag(AccessibleStates.Checked))
+                if (Convert.ToBoolean(ch1.Value))
                 {
                     IDSols += IDSols != "" ? ", " + row.Cells[1].Value.ToString() : "'" + row.Cells[1].Value.ToString();
                     IDSolsDel += IDSolsDel != "" ? ", " + row.Cells[9].Value.ToString().Replace("'", "''") : "'" + row.Cells[9].Value.ToString().Replace("'", "''");

@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using System.Data.OleDb;
+using OfficeOpenXml;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.IO;
@@ -136,16 +136,16 @@ namespace Sistema_Presupuesto
                 DataTable reporte = new DataTable();
 
                 SqlConnection cone = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
-                q = objFunciones.getSelectQueryString("Nombre", "Usuario", "", cone);
+                q = objFunciones.getSelectQueryString("Usuario", "Nombre", "", cone);
                 if (activarImpr)
                 {
-                    tableName = "Solicitud";
-                    campoBuscar = "IDUsuarioDocumento";
-                    valorBuscar = " WHERE IDUsuarioDocumento = " + Convert.ToInt16(solicitudConsultar).ToString();
+                    tableName = "SolM SM inner join Solicitudes S on S.idSolicitud = SM.idSolicitud left join Usuarios U on U.IDUsuario = SM.idUsuario left join Departamentos D on D.idDepartamento = SM.idDepartamento";
+                    campoBuscar = "U.nombre AS Nombre, D.nomDepartamento AS Departamento, SM.FechaSolicitud AS Fecha, SM.idSolicitud AS Numero_Solicitud, SM.Prioridad, U.nombre AS Solicitado_Por, S.cantidad AS Cantidad, S.idArticulo AS Codigo, S.Descripcion, 0 AS Precio, 0 AS Importe, 0 AS Impuestos, '' AS Autorizado_Por, SM.observ1 AS Observaciones, S.Unidad, '' AS Codigo_Proyecto, '' AS Nombre_Proyecto, '' AS Clas1, '' AS Clas2, '' AS Lbl_Clas1, '' AS Lbl_Clas2";
+                    valorBuscar = " WHERE SM.idSolicitud = " + Convert.ToInt16(solicitudConsultar).ToString();
                     reporte = objFunciones.getSelectQueryBusquedaGrid(tableName, campoBuscar, valorBuscar, cone);
 
                     id = (int)objFunciones.getSelectQueryId("DocumentoNum", "IDDocumentoNum", "Clave = " + Convert.ToInt16(solicitudConsultar), cone);
-                    fb = objFunciones.getSelectQueryString("Descripcion", "DocumentoDescripcion", "IDDocumentoDescripcion = " + id, cone);
+                    fb = objFunciones.getSelectQueryString("DocumentoDescripcion", "Descripcion", "IDDocumentoDescripcion = " + id, cone);
                     if (fb == null)
                     {
                         fb = "";
@@ -282,7 +282,7 @@ namespace Sistema_Presupuesto
             SqlConnection cone = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
             DateTime hoy = DateTime.Today;
             string sqlFormatoFecha = objFunciones.doObtenerFormatoFecha(cone);
-            objFunciones.setUpdateQuery("Solicitud", "FirmaRechazo=" + iduser.ToString() + ",FechaRechazo=" + hoy.ToString(sqlFormatoFecha) + "", "IDUsuarioDocumento=" + solicitudConsultar, cone);
+            objFunciones.setUpdateQuery("SolM", "ITEstatus = 'Rechazado', ITUsuarioIDAutoriza=" + iduser.ToString() + "", "idSolicitud=" + solicitudConsultar, cone);
             objFuncionesConexionSQL.doCerrarConexionSQL(cone);
             ventanaEspera(false, false, "");
             MessageBox.Show("Documento rechazado", "Sistema Presupuesto", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -423,30 +423,30 @@ namespace Sistema_Presupuesto
             }
             else
             {
-                if (file.Equals(".xlsx"))
-                {
-                    conn = "provider=Microsoft.ACE.OLEDB.12.0;Data Source='" + ruta + "';Extended Properties=\"Excel 12.0;HDR=Yes;IMEX=1\"";
-                }
-                else
-                {
-                    conn = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source='" + ruta + "';Extended Properties=\"Excel 8.0;HDR=Yes;IMEX=1\"";
-                }
-                OleDbConnection cone = new OleDbConnection(conn);
                 try
                 {
-                    cone.Open();
-                    dtFilas = cone.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, new object[] { null, null, null, "TABLE" });
-                    DataRow fila = dtFilas.Rows[0];
-                    primera_hoja = fila["TABLE_NAME"].ToString();
-                    dtFilas = new DataTable();
-                    OleDbDataAdapter dataAdapter = new OleDbDataAdapter("SELECT * FROM [" + primera_hoja + "]", cone);
-                    dataAdapter.Fill(dtFilas);
+                    using (ExcelPackage paquete = new ExcelPackage(fi))
+                    {
+                        ExcelWorksheet hoja = paquete.Workbook.Worksheets[1];
+                        primera_hoja = hoja.Name;
+                        if (hoja.Dimension != null)
+                        {
+                            for (int c = 1; c <= hoja.Dimension.End.Column; c++)
+                                dtFilas.Columns.Add(hoja.Cells[1, c].Text);
+                            for (int r = 2; r <= hoja.Dimension.End.Row; r++)
+                            {
+                                DataRow fila = dtFilas.NewRow();
+                                for (int c = 1; c <= hoja.Dimension.End.Column; c++)
+                                    fila[c - 1] = hoja.Cells[r, c].Text;
+                                dtFilas.Rows.Add(fila);
+                            }
+                        }
+                    }
                 }
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.Message);
                 }
-                cone.Close();
             }
             return dtFilas;
         }

@@ -450,7 +450,7 @@ namespace Sistema_Presupuesto
 						txtDescripcion.Visible = false;
 					}
 					DataTable dataTable = new DataTable();
-					dataTable = objFunciones.getSelectQueryBusquedaGrid("IDManejaPresupuestoSolicitudProyecto", "Parametros", "", objSQLConnection);
+					dataTable = objFunciones.getSelectQueryBusquedaGrid("Parametros", "IDManejaPresupuestoSolicitudProyecto, PresupuestoActivo, IDCaracteristicaProducto, IDTipoPresupuesto", "", objSQLConnection);
 					if (dataTable != null && dataTable.Rows.Count > 0)
 					{
 						actManejoPresProy = Convert.ToInt32(dataTable.Rows[0][0]);
@@ -468,7 +468,7 @@ namespace Sistema_Presupuesto
 						}
 					}
 					cbTipo.SelectedIndex = -1;
-					tabla = "Departamentos PS inner join Lic_AsignarPermisoUsuario PU on PU.IDVariableFiltro = PS.idDepartamento";
+					tabla = "Departamentos PS inner join Lic_AsignarPermisoUsuario PU on PU.IDVariableFiltro = PS.idDepartamento inner join Usuarios U on U.IDUsuario = PU.IDUsuario";
 					cmdText = "idDepartamento,nomDepartamento,U.IDUsuario";
 					int num = objFunciones.getSelectQueryInt("Usuarios", "IDSupAdmin", "where IDUsuario = " + iduser.ToString(), objSQLConnection);
 					if (num == 2)
@@ -477,7 +477,7 @@ namespace Sistema_Presupuesto
 					}
 					else
 					{
-						where = "where Eliminado = 0";
+						where = "where PS.Eliminado = 0";
 					}
 					dt = objFunciones.getSelectQueryBusquedaGrid(tabla, cmdText, where, objSQLConnection);
 					if (dt != null && dt.Rows.Count > 0)
@@ -489,7 +489,7 @@ namespace Sistema_Presupuesto
 						cbDepartamento.SelectedIndex = -1;
 						tabla = "Departamentos";
 						cmdText = "nomDepartamento";
-						where = "where idDepartamento = (select nomDepartamento from nomDepsXUs where idUsuario = " + iduser;
+						where = "where idDepartamento = (select nomDepartamento from nomDepsXUs where idUsuario = " + iduser + ")";
 						departamento = objFunciones.getSelectQueryString(tabla, cmdText, where, objSQLConnection);
 						cbDepartamento.Text = departamento;
 					}
@@ -500,7 +500,7 @@ namespace Sistema_Presupuesto
 					txtNombre.Text = user;
 					permiso = objFunciones.getSelectQueryPermiso("Usuarios", "Lic_Grupo", "where IDUsuario = " + iduser.ToString(), objSQLConnection);
 					DataTable dataTable2 = new DataTable();
-					dataTable2 = objFunciones.getSelectQueryBusquedaGrid("IDManejaPresupuestoSolicitudProyecto", "Parametros", "", objSQLConnection);
+					dataTable2 = objFunciones.getSelectQueryBusquedaGrid("Parametros", "IDManejaPresupuestoSolicitudProyecto, PresupuestoActivo, IDCaracteristicaProducto, IDTipoPresupuesto", "", objSQLConnection);
 					if (dataTable2 != null && dataTable2.Rows.Count > 0)
 					{
 						captProyObl = Convert.ToInt32(dataTable2.Rows[0][0]);
@@ -527,7 +527,7 @@ namespace Sistema_Presupuesto
 					tsbRevPres.Visible = true;
 					btnCamExt.Enabled = true;
 					DataTable dataTable3 = new DataTable();
-					dataTable3 = objFunciones.getSelectQueryBusquedaGrid("IDManejaPresupuestoSolicitudProyecto", "Parametros", "", objSQLConnection);
+					dataTable3 = objFunciones.getSelectQueryBusquedaGrid("Parametros", "IDManejaPresupuestoSolicitudProyecto, PresupuestoActivo, IDCaracteristicaProducto, IDTipoPresupuesto", "", objSQLConnection);
 					if (dataTable3 != null && dataTable3.Rows.Count > 0)
 					{
 						actManejoPresProy = Convert.ToInt32(dataTable3.Rows[0][0]);
@@ -544,10 +544,10 @@ namespace Sistema_Presupuesto
 							noIgnorarPresProy = true;
 						}
 					}
-					dt = objFunciones.getSelectQueryBusquedaGrid("tipo, codigo, DESCRIPTION AS DESCRIPCION, QTY as CANTIDAD, UNIT as UM, E.IDUnidad, S.observaciones, E.idMov,E.idMovCom", "(Select * From MovimientosCompCom where estatus <> 'CANCELADO') AS E inner join Solicitudes S on S.IDSolicitud = E.IDsolicitud inner join Productos P on P.idCodGen = E.codigo", "where E.IDsolicitud = " + idSolicitudSQL + " AND ((E.Eliminado = 0 and E.estatus <> 'CANCELADO') )", objSQLConnection);
-					int num3 = objFunciones.getSelectQueryInt("Solicitudes", "Usuario", "where IDSolicitud = " + idSolicitudSQL, objSQLConnection);
+					dt = objFunciones.getSelectQueryBusquedaGrid("SolM SM inner join Solicitudes S on S.idSolicitud = SM.idSolicitud left join Usuarios U on U.IDUsuario = SM.idUsuario left join Departamentos D on D.idDepartamento = SM.idDepartamento", "U.nombre, D.nomDepartamento, SM.FechaSolicitud, SM.ITEstatus, SM.Prioridad, S.Item, S.idArticulo, S.Descripcion, S.cantidad, S.Unidad, S.idSolicitud, SM.observ1, SM.ITDOC, S.nota1, S.idSolicitudDetalle, S.CentroCostos, S.Estatus, SM.idDocCom, SM.idProyecto, '', 0, S.codFamilia, ''", "where SM.idSolicitud = " + idSolicitudSQL + " order by S.idSolicitudDetalle", objSQLConnection);
+					int num3 = objFunciones.getSelectQueryInt("SolM", "idUsuario", "where idSolicitud = " + idSolicitudSQL, objSQLConnection);
 					DataTable dataTable4 = new DataTable();
-					dataTable4 = objFunciones.getSelectQueryBusquedaGrid("IDManejaPresupuestoSolicitudProyecto", "Parametros", "", objSQLConnection);
+					dataTable4 = objFunciones.getSelectQueryBusquedaGrid("Parametros", "IDManejaPresupuestoSolicitudProyecto, PresupuestoActivo, IDCaracteristicaProducto, IDTipoPresupuesto", "", objSQLConnection);
 					if (dataTable4 != null && dataTable4.Rows.Count > 0)
 					{
 						captProyObl = Convert.ToInt32(dataTable4.Rows[0][0]);
@@ -566,15 +566,15 @@ namespace Sistema_Presupuesto
 					}
 					if (cbClas1Vis && cbClas1.Items.Count > 0)
 					{
-						num2 = objFunciones.getSelectQueryInt("Solicitudes", "referencia", "where IDSolicitud = " + idSolicitudSQL, objSQLConnection);
+						num2 = objFunciones.getSelectQueryInt("SolM", "ClasePresup1", "where idSolicitud = " + idSolicitudSQL, objSQLConnection);
 						cbClas1.SelectedValue = num2;
 					}
 					if (cbClas2Vis && cbClas2.Items.Count > 0)
 					{
-						num2 = objFunciones.getSelectQueryInt("Solicitudes", "referencia2", "where IDSolicitud = " + idSolicitudSQL, objSQLConnection);
+						num2 = objFunciones.getSelectQueryInt("SolM", "ClasePresup2", "where idSolicitud = " + idSolicitudSQL, objSQLConnection);
 						cbClas2.SelectedValue = num2;
 					}
-					DataTable dataTable5 = objFunciones.getSelectQueryBusquedaGrid("Solicitudes", "referencia, '" + formatoFechaPC + "'", "where IDSolicitud = " + idSolicitudSQL, objSQLConnection);
+					DataTable dataTable5 = objFunciones.getSelectQueryBusquedaGrid("SolM", "campoi1, campoi2, campoi3, campoext1, campoext2, campoext3, campoext4, campodatetime", "where idSolicitud = " + idSolicitudSQL, objSQLConnection);
 					if (dataTable5 != null && dataTable5.Rows.Count > 0)
 					{
 						camposExtras[0] = dataTable5.Rows[0][0].ToString();
@@ -645,7 +645,7 @@ namespace Sistema_Presupuesto
 						NOPUEDESEDITAR = false;
 					}
 				}
-				sumCampExt = objFunciones.getSelectQueryInt("COUNT(1)", "fdm_CamposExtras", "", objSQLConnection);
+				sumCampExt = objFunciones.getSelectQueryInt("TBL_CAMPOS_EXTRAS", "COUNT(1)", "", objSQLConnection);
 				if (sumCampExt == 0)
 				{
 					btnCamExt.Enabled = false;
