@@ -540,7 +540,7 @@ namespace Sistema_Presupuesto
         private bool conceptoActivo(SqlConnection conCA)
         {
             bool bActCA = false;
-            bActCA = objFunciones.getSelectQueryBoolean("activo", "tblTableConceptoCompra", "idConcepto = 13", conCA);
+            bActCA = objFunciones.getSelectQueryBoolean("tblTableConceptoCompra", "activo", "idConcepto = 13", conCA);
             return bActCA;
         }
 

@@ -30,27 +30,27 @@ namespace Sistema_Presupuesto {
             empresaSDK = objConexion.getEmpresa();
             conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
 
-            cadenaConsulta = objFunciones.getSelectQueryString("CuentasUsuario.CIDUSUARIO",
-                                                                "CuentasUsuario",
+            cadenaConsulta = objFunciones.getSelectQueryString("CuentasUsuario",
+                                                                "CuentasUsuario.CIDUSUARIO",
                                                                 "CuentasUsuario.CIDUSUARIO = " + idUsuario.ToString(),
                                                                 conexion);
-            permisoSistema = objFunciones.getSelectQueryPermiso("CuentasUsuario.CIDUSUARIO",
+            permisoSistema = objFunciones.getSelectQueryPermiso("CuentasUsuario",
                                                                 "CuentasUsuario.CESTADOUSUARIO",
                                                                 "CuentasUsuario.CIDUSUARIO = " + idUsuario.ToString(),
                                                                 conexion);
 
             if (permisoSistema) {
-                permisosSolicitudes = objFunciones.getSelectQueryPermiso("CuentasUsuario.CIDUSUARIO",
+                permisosSolicitudes = objFunciones.getSelectQueryPermiso("CuentasUsuario",
                                                                 "CuentasUsuario.CCOTIZAR",
                                                                 "CuentasUsuario.CIDUSUARIO = " + idUsuario.ToString(),
                                                                 conexion);
             }
             //Consulta original
-            consulta = "SELECT CFOLIOCOM, CCODIGOCLIENTE, CFECHACREACION, CSERIEDOCUMENTO, CRAZONSOCIAL, " +
+            consulta = "CFOLIOCOM, CCODIGOCLIENTE, CFECHACREACION, CSERIEDOCUMENTO, CRAZONSOCIAL, " +
                                 "CSOLICITAAUTORIZACION , cConceptoCom, cAutoriza, cFechaAutorizacion, cComentarioAdmin, cIdMoneda, " +
-                                "cImporte, cAlmacenClave, cObservaciones, cRefiereSolicitud";
-            camposConsulta = "admPAQ.admDocumentos and CFORMATODOCUMENTO = " + formFecPC + "";
-            condicionConsulta = "ccancelado=0 and idDocumento=cSolicitaAutorizacion and cTipoCom=3 and cconfirmado<>0";
+                                "cImporte, cAlmacenClave, cObservaciones, cRefiereSolicitud, cTipoCom";
+            camposConsulta = "admDocumentos";
+            condicionConsulta = "CFORMATODOCUMENTO = '" + formFecPC + "' and ccancelado=0 and idDocumento=cSolicitaAutorizacion and cTipoCom=3 and cconfirmado<>0";
             if (permisoSistema) {
                 if (permisosSolicitudes) {
                     condicionConsulta = condicionConsulta + " and Usuarios.CIDUSUARIO = " + idUsuario.ToString() + " and cSolicitaAutorizacion = " + idUsuario.ToString() + "";
@@ -60,7 +60,7 @@ namespace Sistema_Presupuesto {
             }
             condicionConsulta = condicionConsulta + validarFecha + "";
 
-            solicitudes = objFunciones.getSelectQueryBusquedaGrid(consulta, camposConsulta, condicionConsulta, conexion);
+            solicitudes = objFunciones.getSelectQueryBusquedaGrid(camposConsulta, consulta, condicionConsulta, conexion);
 
             if (solicitudes == null) {
                 dgvSolicitudes.Rows.Clear();
@@ -241,16 +241,16 @@ namespace Sistema_Presupuesto {
 
             bool permisoSistema = true;
             string cadenaConsulta = "";
-            cadenaConsulta = objFunciones.getSelectQueryString("CuentasUsuario.CIDUSUARIO",
-                                                                "CuentasUsuario",
+            cadenaConsulta = objFunciones.getSelectQueryString("CuentasUsuario",
+                                                                "CuentasUsuario.CIDUSUARIO",
                                                                 "CuentasUsuario.CIDUSUARIO = " + idUsuario.ToString(),
                                                                 conexion);
-            permisoSistema = objFunciones.getSelectQueryPermiso("CuentasUsuario.CIDUSUARIO",
+            permisoSistema = objFunciones.getSelectQueryPermiso("CuentasUsuario",
                                                                 "CuentasUsuario.CESTADOUSUARIO",
                                                                 "CuentasUsuario.CIDUSUARIO = " + idUsuario.ToString(),
                                                                 conexion);
             //Consulta original
-            consulta = "SELECT CFOLIOCOM, CCODIGOCLIENTE, CFECHACREACION, CSERIEDOCUMENTO, CRAZONSOCIAL, " +
+            consulta = "CFOLIOCOM, CCODIGOCLIENTE, CFECHACREACION, CSERIEDOCUMENTO, CRAZONSOCIAL, " +
                                 "CSOLICITAAUTORIZACION , cConceptoCom, cAutoriza, cFechaAutorizacion, cComentarioAdmin, cIdMoneda, " +
                                 "cImporte, cAlmacenClave, cObservaciones, cRefiereSolicitud";
             camposConsulta = "admPAQ.admDocumentos and CFORMATODOCUMENTO = " + formFecPC + " ";
@@ -265,7 +265,7 @@ namespace Sistema_Presupuesto {
             }
             condicionConsulta = condicionConsulta + "" + validarFecha + "";
 
-            solicitudes = objFunciones.getSelectQueryBusquedaGrid(consulta, camposConsulta, condicionConsulta, conexion);
+            solicitudes = objFunciones.getSelectQueryBusquedaGrid(camposConsulta, consulta, condicionConsulta, conexion);
             dgvSolicitudes.Enabled = true;
             dgvSolicitudes.AllowUserToAddRows = false;
             dgvSolicitudes.AllowUserToDeleteRows = false;
