@@ -526,7 +526,7 @@ namespace Sistema_Presupuesto
 
         private bool validarProveedor(int idSol, String codProv, SqlConnection conValProv)
         {
-            if (objFunciones.getSelectQueryId("idCotizacion", "tblTableCotizacion", "idSolicitud = " + idSol.ToString() + " AND idProveedor = '" + codProv.Replace("'", "''") + "'", conValProv) != 0)
+            if (objFunciones.getSelectQueryId("tblTableCotizacion", "idCotizacion", "idSolicitud = " + idSol.ToString() + " AND idProveedor = '" + codProv.Replace("'", "''") + "'", conValProv) != 0)
             {
                 MessageBox.Show("Imposible realizar cambios a la fecha, existe un registro en el módulo de Comparar Cotización, actualmente ya se generó UNA Compra con con el Proveedor " + codProv + ".", "Cotizar", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return false;

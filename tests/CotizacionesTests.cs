@@ -43,6 +43,109 @@ namespace Sistema_Presupuesto.Tests
                 "VALUES ('PRV01', 1, 'PRV01', 'Papelera del Norte', 'PNO010101AAA', 'Ana', 'ventas@papelera.mx', 1, 0, 0, 1), ('PRV02', 1, 'PRV02', 'Oficinas Modernas', 'OMO010101AAA', 'Luis', 'luis@oficinas.mx', 1, 0, 0, 1)");
         }
 
+        static void Partidas(int folio)
+        {
+            Entorno.Ejecutar("DELETE FROM movimientoParcialitardalnenor WHERE iRequisicion = " + folio + "; DELETE FROM frmCotizar WHERE iRequisicion = " + folio + "; DELETE FROM frmCotizarExtra WHERE iID = " + folio);
+            Entorno.Ejecutar("INSERT INTO movimientoParcialitardalnenor (iRequisicion, iArticulo, mDescripcion, iCantidad, sUnidad, iExistencia, sHistorial, sProveedor, iIDUnidad, mObservaciones, iEstatus, iColor, STPDFRUTAARCHIVO) VALUES " +
+                "(" + folio + ", 'P001', 'Hojas carta', 10, 'PZA', 0, '', '', 1, 'Urgente', 0, 0, ''), (" + folio + ", 'P002', 'Plumas azules', 20, 'PZA', 0, '', '', 1, '', 0, 0, '')");
+            Entorno.Ejecutar("DELETE FROM ADAMTables WHERE IDSolicitud = " + folio + "; INSERT INTO ADAMTables VALUES (" + folio + ", 'COMPRAS')");
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM Proveedores WHERE CodProveedor = 'COMPRAS') INSERT INTO Proveedores (CodProveedor, Departamento, CodigoUnimed) VALUES ('COMPRAS', 'COMPRAS', 'COMPRAS')");
+            Entorno.Ejecutar("INSERT INTO frmCotizar VALUES (" + folio + ", 1, 1, 'Reposición', 'Almacén')");
+            string entrega = DateTime.Today.ToString(System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern);
+            Entorno.Ejecutar("INSERT INTO frmCotizarExtra VALUES ('', '', '', '', '', '', '', '" + entrega.Substring(0, 3) + "' + '" + entrega.Substring(3) + "', " + folio + ")");
+        }
+
+        // Abre una forma desde el menú y, ya mostrada, hace lo que pida la prueba (los mensajes se contestan solos) y la cierra.
+        static System.Collections.Generic.List<string> DesdeElMenu<F>(string manejador, Action<F> accion, Action<frmMenuPrincipal> antes = null) where F : Form
+        {
+            bool hecho = false;
+            Exception error = null;
+            var d = new Dialogos(DialogResult.OK, f =>
+            {
+                if (!(f is F) || hecho) return false;
+                hecho = true;
+                f.BeginInvoke(new Action(() =>
+                {
+                    try { accion((F)f); }
+                    catch (Exception ex) { error = ex; }
+                    f.Close();
+                }));
+                return false;
+            });
+            using (d)
+            using (frmMenuPrincipal menu = AbrirMenu())
+            {
+                antes?.Invoke(menu);
+                d.Mensajes.Clear();
+                Llamar(menu, manejador);
+            }
+            if (error != null) throw new Exception(error.Message + " || " + string.Join(" | ", d.Mensajes), error);
+            return d.Mensajes;
+        }
+
+        // Envío de cotizaciones: toma la solicitud y el primer proveedor.
+        static System.Collections.Generic.List<string> EnElEnvio(int folio, Action<frmCotizar> accion)
+        {
+            return DesdeElMenu<frmCotizar>("envíoDeCotizacionesToolStripMenuItem_Click", f =>
+            {
+                var solicitudes = Control<DataGridView>(f, "dgvSolicitudes");
+                solicitudes.CurrentCell = solicitudes.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == folio.ToString()).Cells[1];
+                Llamar(f, "dgvSolicitudes_DoubleClick");
+                Control<TabControl>(f, "tcOpcionesSP").SelectedTab = Control<TabPage>(f, "tpProveedor");
+                var proveedores = Control<DataGridView>(f, "dgvProveedores");
+                proveedores.CurrentCell = proveedores.Rows[0].Cells[1];
+                Llamar(f, "dgvProveedores_CellDoubleClick", null, new DataGridViewCellEventArgs(1, 0));
+                accion(f);
+            });
+        }
+
+        static void Dijo(System.Collections.Generic.List<string> mensajes, string texto)
+        {
+            Assert.True(mensajes.Any(m => m.Contains(texto)), "Mensajes: " + string.Join(" | ", mensajes));
+        }
+
+        static T Campo<T>(object objeto, string nombre)
+        {
+            return (T)objeto.GetType().GetField(nombre, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(objeto);
+        }
+
+        // La carpeta de la empresa en CONTPAQi, si está instalado (el programa la abre por el registro).
+        static string EmpresaContpaqi()
+        {
+            var clave = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Computación en Acción, SA CV\CONTPAQ I CONTABILIDAD EN NETWORK");
+            string ruta = clave?.GetValue("PathEMPWIN") as string;
+            if (ruta == null || !new clsFunciones().validarCONTPAQi(false)) return null;
+            string carpeta = Path.Combine(ruta, new clsFuncionesConexionSQL().getEmpresa());
+            Directory.CreateDirectory(carpeta);
+            return carpeta;
+        }
+
+        // Los proveedores y productos también en CONTPAQi, donde se crean las cotizaciones.
+        static void ProveedoresContpaqi()
+        {
+            string carpeta = EmpresaContpaqi();
+            if (carpeta == null) return;
+            Agregar(Path.Combine(carpeta, "clientes.txt"), "CIDCLIENTEPROVEEDOR\tCCODIGOCLIENTE\tCRAZONSOCIAL\tCRFC\tCTIPOCLIENTE", "PRV01",
+                "901\tPRV01\tPapelera del Norte\tPNO010101AAA\t3\n902\tPRV02\tOficinas Modernas\tOMO010101AAA\t3\n");
+            Agregar(Path.Combine(carpeta, "productos.txt"), "CIDPRODUCTO\tCCODIGOPRODUCTO\tCNOMBREPRODUCTO", "P001",
+                "901\tP001\tHojas carta\n902\tP002\tPlumas azules\n");
+        }
+
+        static void Agregar(string archivo, string encabezado, string clave, string filas)
+        {
+            if (!File.Exists(archivo))
+                File.WriteAllText(archivo, encabezado + "\n");
+            string texto = File.ReadAllText(archivo);
+            if (!texto.Contains("\t" + clave + "\t"))
+                File.AppendAllText(archivo, (texto.EndsWith("\n") ? "" : "\n") + filas);
+        }
+
+        // Folio nuevo en cada corrida: CONTPAQi guarda sus documentos fuera de la base de datos de prueba.
+        static int Folio()
+        {
+            return 100000 + (int)(DateTime.UtcNow.Ticks / TimeSpan.TicksPerSecond % 800000);
+        }
+
         static T Control<T>(Form forma, string nombre) where T : Control
         {
             return (T)forma.Controls.Find(nombre, true).Single();
@@ -51,23 +154,28 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void EnviarCotizaciones()
         {
-            SolicitudAutorizada(101);
-            bool hecho = false;
-            int filas = -1;
-            using (var d = new Dialogos(DialogResult.OK, f =>
+            int folio = Folio();
+            SolicitudAutorizada(folio);
+            Partidas(folio);
+            ProveedoresContpaqi();
+            Entorno.Ejecutar("DELETE FROM Cotizaciones; DELETE FROM Cotizaciones_det; DELETE FROM SolicitudesMat; INSERT INTO SolicitudesMat VALUES (" + folio + ", 'AUTORIZADA')");
+            int lineas = 0;
+            var mensajes = EnElEnvio(folio, f =>
             {
-                if (!(f is frmCotizar) || hecho) return false;
-                hecho = true;
-                filas = Control<DataGridView>(f, "dgvSolicitudes").Rows.Count;
-                return true;
-            }))
-            using (frmMenuPrincipal menu = AbrirMenu())
+                lineas = Control<DataGridView>(f, "dgvDetalleSolicitud").Rows.Count;
+                foreach (DataRow r in Campo<DataTable>(f, "dgvDetalleProv1").Rows) r[0] = true;
+                Llamar(f, "tsbCotizar_Click");
+            });
+            Assert.Equal(2, lineas);
+            if (EmpresaContpaqi() == null) Dijo(mensajes, "no se creará la Cotiación");
+            else using (SqlConnection c = Entorno.Conexion())
             {
-                d.Mensajes.Clear();
-                Llamar(menu, "envíoDeCotizacionesToolStripMenuItem_Click");
-                Assert.Equal("", string.Join(" | ", d.Mensajes));
-                Assert.Equal(1, filas);
+                string proveedor = (string)new SqlCommand("SELECT CodigoProveedor FROM Cotizaciones WHERE IDSolicitudCot = " + folio + " AND IDCotizacion > 0", c).ExecuteScalar();
+                Assert.Equal(2, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM Cotizaciones_det WHERE CodigoProveedor = '" + proveedor + "'", c).ExecuteScalar()));
             }
+            Dijo(mensajes, "Se realizó cotización correctamente");
+            using (SqlConnection c = Entorno.Conexion())
+                Assert.Equal("COTIZADA", new SqlCommand("SELECT Estatus FROM SolicitudesMat WHERE IDSolicitud = " + folio + "", c).ExecuteScalar());
         }
     }
 }

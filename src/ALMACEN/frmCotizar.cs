@@ -71,8 +71,8 @@ namespace Sistema_Presupuesto
             }
 
             tabla = "Cotizaciones";
-            campo = "IDCotizacion,IDSolicitudCot,Departamento,Fecha,CodigoUsuario,Prioridad,Observaciones,Estado,FechaAutorizacion,RutaArchivoSolicitud,RutaArchivoCotizado,CodigoUnimed,Proveedor,CodigoUnimed2,Proveedor2,ObsCotizacion1,ObsCotizacion2,ObsCotizacion3,MantenimientoOfertaHasta,PlazoEntrega,CondicionesPago,IDProyecto";
-            consulta = idcotizacion + ", " + idSolicitud + ",'" + codDepartamento + "','" + fecha + "','" + codProveedor + "','" + IDUsuarioSolicito + "','" + prioridad + "','" + observaciones + "',0,'" + DateTime.ParseExact("01-01-1871", formFecPC, null).ToString(formatoFecha) + "','" + rutaArchivo + "','" + rutaArchivo2 + "','" + codDepartamento + "','" + codProveedor + "','" + depto + "','" + camposExtras[0] + "','" + camposExtras[1] + "','" + camposExtras[2] + "','" + camposExtras[3] + "','" + camposExtras[4] + "','" + camposExtras[5] + "','" + camposExtras[6] + "','" + DateTime.ParseExact(camposExtras[7], formFecPC, null).ToString(formatoFecha) + "'," + idProy;
+            campo = "IDCotizacion,IDSolicitudCot,Departamento,Fecha,CodigoProveedor,CodigoUsuario,Prioridad,Observaciones,Estado,FechaAutorizacion,RutaArchivoSolicitud,RutaArchivoCotizado,CodigoUnimed,Proveedor,CodigoUnimed2,Proveedor2,ObsCotizacion1,ObsCotizacion2,ObsCotizacion3,MantenimientoOfertaHasta,PlazoEntrega,CondicionesPago,FechaEntrega,IDProyecto";
+            consulta = idcotizacion + ", " + idSolicitud + ",'" + codDepartamento + "','" + fecha + "','" + codProveedor + "','" + IDUsuarioSolicito + "','" + prioridad + "','" + observaciones + "',0,'" + DateTime.ParseExact("01-01-1871", "dd-MM-yyyy", null).ToString(formatoFecha) + "','" + rutaArchivo + "','" + rutaArchivo2 + "','" + codDepartamento + "','" + codProveedor + "','" + depto + "','" + camposExtras[0] + "','" + camposExtras[1] + "','" + camposExtras[2] + "','" + camposExtras[3] + "','" + camposExtras[4] + "','" + camposExtras[5] + "','" + camposExtras[6] + "','" + DateTime.ParseExact(camposExtras[7], formFecPC, null).ToString(formatoFecha) + "'," + idProy;
             objFunciones.setInsertQuery(tabla, campo, consulta, conexion);
             id = objFunciones.getSelectQueryIdentity(conexion);
 
@@ -96,7 +96,7 @@ namespace Sistema_Presupuesto
 
                     string tabla = "Cotizaciones_det";
                     string campo = "IDCotizacion,CodigoProveedor,IDDetSolicitudCot,Precio,Descripcion,IDVersion,Unidad,Cantidad,MonedaCotizacion,MonedaCompra,TipoCambio";
-                    string indice = idCotizacion + ",'" + cantidad + "','" + prec + "','" + idDet + "','" + articulo + "','" + desc + "','" + monedaCotizacion + "', '" + cantidad + "', '" + dgvDetalleProv.Rows[i][7].ToString() + "', '" + cantidad + "'";
+                    string indice = idCotizacion + ",'" + codigoProveedor + "','" + cantidad + "','" + prec + "','" + idDet + "','" + articulo + "','" + desc + "','" + monedaCotizacion + "', '" + cantidad + "', '" + dgvDetalleProv.Rows[i][7].ToString() + "', '" + cantidad + "'";
                     objFunciones.setInsertQuery(tabla, campo, indice, conexion);
                 }
             }

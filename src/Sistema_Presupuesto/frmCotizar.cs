@@ -78,7 +78,7 @@ namespace Sistema_Presupuesto
             int validarSurtir = 0;
 
             SqlConnection CONSQL = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
-            DataTable temporalCE = objFunciones.getSelectQueryBusquedaGrid("*", "frmCotizar" + formFecPC + "Extra", "iID=" + id.ToString(), CONSQL);
+            DataTable temporalCE = objFunciones.getSelectQueryBusquedaGrid("frmCotizarExtra", "*", "iID=" + id.ToString(), CONSQL);
 
             if (temporalCE != null && temporalCE.Rows.Count > 0)
             {
@@ -92,19 +92,19 @@ namespace Sistema_Presupuesto
                 camposExtras[7] = temporalCE.Rows[0][7].ToString();
             }
 
-            sumCampExt = objFunciones.getSelectQueryInt("COUNT(STitulo)", "frmCotizarCamposExtra", "", CONSQL);
+            sumCampExt = objFunciones.getSelectQueryInt("frmCotizarCamposExtra", "COUNT(STitulo)", "", CONSQL);
             if (sumCampExt == 0)
             {
                 btnCamExt.Enabled = false;
             }
 
-            string strcampos = "DISTINCT iID,iArticulo,iCantidad,mDescripcion,iEstatus";
+            string strcampos = "DISTINCT iID,iArticulo,mDescripcion,iCantidad,sUnidad,iExistencia,sHistorial,sProveedor,iIDUnidad,mObservaciones,iEstatus,iCantidad";
             string strtablas = "movimientoParcialitardalnenor p";
             string strfiltro = "p.iColor=0 AND p.iRequisicion=" + id.ToString();
 
-            DataTable temporal = objFunciones.getSelectQueryBusquedaGrid(strcampos, strtablas, strfiltro, CONSQL);
+            DataTable temporal = objFunciones.getSelectQueryBusquedaGrid(strtablas, strcampos, strfiltro, CONSQL);
 
-            validarSurtir = objFunciones.getSelectQueryInt("iEstatus", "movimientoParcialitardalnenor", "iRequisicion=" + id.ToString(), CONSQL);
+            validarSurtir = objFunciones.getSelectQueryInt("movimientoParcialitardalnenor", "iEstatus", "iRequisicion=" + id.ToString(), CONSQL);
 
 
             if (validarSurtir == 0)
@@ -190,7 +190,7 @@ namespace Sistema_Presupuesto
                         sb.AppendLine("p.iProveedor, p.iCondicionPago, p.STMOTIVOCOMPRA");
                         sb.AppendLine(",s.mObservaciones, s.STPDFRUTAARCHIVO");
                         sb.AppendLine("FROM");
-                        sb.AppendLine("movimientoParcialitardalnenor s JOIN frmCotizar p ON s.iID=p.iRequisicion");
+                        sb.AppendLine("movimientoParcialitardalnenor s JOIN frmCotizar p ON s.iRequisicion=p.iRequisicion");
                         sb.AppendLine("WHERE");
                         sb.AppendLine("p.iRequisicion='" + txtID.Text.Replace("'", "''") + "'");
 

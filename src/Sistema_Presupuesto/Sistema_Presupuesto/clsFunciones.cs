@@ -1772,13 +1772,13 @@ namespace Sistema_Presupuesto
             if (RegistroSistema != null)
             {
                 var ruta = RegistroSistema.GetValue("DirApp");
-                if (System.IO.File.Exists(ruta + "\\Interfase.exe"))
+                if (System.IO.File.Exists(ruta + "/Interfase.exe"))
                 {
                     RegistroSistema = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Computación en Acción, SA CV\CONTPAQ I COMERCIAL\SDK");
                     if (RegistroSistema != null)
                     {
                         ruta = RegistroSistema.GetValue("DirApp");
-                        if (System.IO.File.Exists(ruta + "\\SDK.dll"))
+                        if (System.IO.File.Exists(ruta + "/SDK.dll"))
                         {
                             return true;
                         }

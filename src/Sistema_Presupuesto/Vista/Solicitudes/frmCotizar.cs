@@ -84,7 +84,7 @@ namespace Sistema_Presupuesto
                                 strQuery = "Estatus";
                                 strTable = "ADAMTables";
                                 strWhere = "IDSolicitud=" + intIdSolicitud.ToString();
-                                strQueryResult =objFunciones.getSelectQueryString(strQuery, strTable, strWhere, conn);
+                                strQueryResult =objFunciones.getSelectQueryString(strTable, strQuery, strWhere, conn);
 
 
                                 dtIntelisisEsModulo = objFunciones.getSelectQueryBusquedaGrid("tblDatosGenerales", "configSdk", "", conn);
@@ -494,10 +494,10 @@ namespace Sistema_Presupuesto
                                         if (intRes == 0)//Si se realiza de forma correcta movimiento entonces se cambia el estatus
                                         {
                                             conn = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
-                                            strQuery = "Estatus";
+                                            strQuery = "Estatus = 'COTIZADA'";
                                             strTable = "SolicitudesMat";
                                             strWhere = "IDSolicitud=" + intIdSolicitud.ToString();
-                                            objFunciones.setUpdateQuery(strQuery, strTable, strWhere, conn);
+                                            objFunciones.setUpdateQuery(strTable, strQuery, strWhere, conn);
                                             MessageBox.Show("Intelisis GERENTES     Se realizó cotización correctamente.", "JallaNo", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                         }
                                         if (intRes != 0)
@@ -510,10 +510,10 @@ namespace Sistema_Presupuesto
                                         if (dtIntelisisEsModulo.Rows[0][0].ToString().Equals("2"))//si el intelisis instalado es un servidor
                                         {
                                             conn = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
-                                            strQuery = "Estatus";
+                                            strQuery = "Estatus = 'COTIZADA'";
                                             strTable = "SolicitudesMat";
                                             strWhere = "IDSolicitud=" + intIdSolicitud.ToString();
-                                            objFunciones.setUpdateQuery(strQuery, strTable, strWhere, conn);
+                                            objFunciones.setUpdateQuery(strTable, strQuery, strWhere, conn);
                                             MessageBox.Show("Intelisis GERENTES     Se realizó cotización correctamente.", "JallaNo", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                         }
                                     }
@@ -581,7 +581,7 @@ namespace Sistema_Presupuesto
                         query2.AppendLine("GETDATE(), ");
                         query2.AppendLine(string.Format("{0})", idSolicitud));
 
-                        if (objFunciones.setInsertQuery(query2.ToString(), conn) == false)
+                        if (objFunciones.setInsertQuery(query2.ToString(), conn) == true)
                         {
                             MessageBox.Show("Error al agregar las observciaciones.", "JallaNo", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
