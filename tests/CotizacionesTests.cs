@@ -56,13 +56,14 @@ namespace Sistema_Presupuesto.Tests
         }
 
         // Abre una forma desde el menú y, ya mostrada, hace lo que pida la prueba (los mensajes se contestan solos) y la cierra.
-        static System.Collections.Generic.List<string> DesdeElMenu<F>(string manejador, Action<F> accion, Action<frmMenuPrincipal> antes = null) where F : Form
+        static System.Collections.Generic.List<string> DesdeElMenu<F>(string manejador, Action<F> accion, Func<Form, bool> otras = null) where F : Form
         {
             bool hecho = false;
             Exception error = null;
             var d = new Dialogos(DialogResult.OK, f =>
             {
-                if (!(f is F) || hecho) return false;
+                if (!(f is F)) return otras != null && otras(f);
+                if (hecho) return false;
                 hecho = true;
                 f.BeginInvoke(new Action(() =>
                 {
@@ -75,7 +76,6 @@ namespace Sistema_Presupuesto.Tests
             using (d)
             using (frmMenuPrincipal menu = AbrirMenu())
             {
-                antes?.Invoke(menu);
                 d.Mensajes.Clear();
                 Llamar(menu, manejador);
             }
@@ -84,7 +84,7 @@ namespace Sistema_Presupuesto.Tests
         }
 
         // Envío de cotizaciones: toma la solicitud y el primer proveedor.
-        static System.Collections.Generic.List<string> EnElEnvio(int folio, Action<frmCotizar> accion)
+        static System.Collections.Generic.List<string> EnElEnvio(int folio, Action<frmCotizar> accion, Func<Form, bool> otras = null)
         {
             return DesdeElMenu<frmCotizar>("envíoDeCotizacionesToolStripMenuItem_Click", f =>
             {
@@ -96,7 +96,7 @@ namespace Sistema_Presupuesto.Tests
                 proveedores.CurrentCell = proveedores.Rows[0].Cells[1];
                 Llamar(f, "dgvProveedores_CellDoubleClick", null, new DataGridViewCellEventArgs(1, 0));
                 accion(f);
-            });
+            }, otras);
         }
 
         static void Dijo(System.Collections.Generic.List<string> mensajes, string texto)
@@ -176,6 +176,31 @@ namespace Sistema_Presupuesto.Tests
             Dijo(mensajes, "Se realizó cotización correctamente");
             using (SqlConnection c = Entorno.Conexion())
                 Assert.Equal("COTIZADA", new SqlCommand("SELECT Estatus FROM SolicitudesMat WHERE IDSolicitud = " + folio + "", c).ExecuteScalar());
+        }
+    
+        [Fact]
+        public void ElegirCorreosYEditarPartidasDeUnProveedor()
+        {
+            int folio = Folio();
+            SolicitudAutorizada(folio);
+            Partidas(folio);
+            Entorno.Ejecutar("DELETE FROM admClientes WHERE CCODIGOCLIENTE = '1'; INSERT INTO admClientes (CCODIGOCLIENTE, CEMAIL1, CEMAIL2) VALUES ('1', 'compras@papelera.mx', 'ventas@papelera.mx')");
+            string para = null;
+            DataTable lineas = null;
+            EnElEnvio(folio, f =>
+            {
+                Control<CheckBox>(f, "cbCorreo1").Checked = true;
+                para = Campo<string>(f, "correoPrv1");
+                Llamar(f, "btnEditar1_Click");
+                lineas = Campo<DataTable>(f, "dgvDetalleProv1");
+            }, f =>
+            {
+                if (f is FrmCorreosEnvio) Llamar(f, "btnAceptar_Click");
+                else if (f is frmEdicionCotizacion) { Llamar(f, "tsbTodos_Click"); Llamar(f, "tsbGuardar_Click"); }
+                return false;
+            });
+            Assert.Equal("compras@papelera.mx;ventas@papelera.mx", para);
+            Assert.All(lineas.Rows.Cast<DataRow>(), r => Assert.True((bool)r[0]));
         }
     }
 }
