@@ -56,19 +56,20 @@ namespace Sistema_Presupuesto.Tests
         }
 
         // Abre una forma desde el menú y, ya mostrada, hace lo que pida la prueba (los mensajes se contestan solos) y la cierra.
-        static System.Collections.Generic.List<string> DesdeElMenu<F>(string manejador, Action<F> accion, Func<Form, bool> otras = null) where F : Form
+        static System.Collections.Generic.List<string> DesdeElMenu<F>(string manejador, Action<F> accion, Func<Form, bool> otras = null, DialogResult respuesta = DialogResult.OK) where F : Form
         {
-            bool hecho = false;
+            bool hecho = false, listo = false;
             Exception error = null;
-            var d = new Dialogos(DialogResult.OK, f =>
+            var d = new Dialogos(respuesta, f =>
             {
                 if (!(f is F)) return otras != null && otras(f);
-                if (hecho) return false;
+                if (hecho) return listo;
                 hecho = true;
                 f.BeginInvoke(new Action(() =>
                 {
                     try { accion((F)f); }
                     catch (Exception ex) { error = ex; }
+                    listo = true;
                     f.Close();
                 }));
                 return false;
@@ -201,6 +202,40 @@ namespace Sistema_Presupuesto.Tests
             });
             Assert.Equal("compras@papelera.mx;ventas@papelera.mx", para);
             Assert.All(lineas.Rows.Cast<DataRow>(), r => Assert.True((bool)r[0]));
+        }
+    
+        [Fact]
+        public void EliminarCotizaciones()
+        {
+            Entorno.Ejecutar("DELETE FROM Documento WHERE IDTipoDoc = 30; DELETE FROM DocumentoCOT; DELETE FROM AsociacionRec; DELETE FROM DocumentoOCA");
+            Entorno.Ejecutar("INSERT INTO Documento (IDTipoDoc, IDUsuario, Fecha, IDBeneficiario, Comentario, Total) VALUES (30, 1, '2026-12-01', 'PRV01', 'Cotización papelería', 1500)");
+            Entorno.Ejecutar("INSERT INTO Documento (IDTipoDoc, IDUsuario, Fecha, IDBeneficiario, Comentario, Total) VALUES (30, 1, '2026-12-02', 'PRV02', 'Cotización con orden', 800)");
+            int borrable, conOrden;
+            using (SqlConnection c = Entorno.Conexion())
+            {
+                borrable = Convert.ToInt32(new SqlCommand("SELECT IDDocumento FROM Documento WHERE Comentario = 'Cotización papelería'", c).ExecuteScalar());
+                conOrden = Convert.ToInt32(new SqlCommand("SELECT IDDocumento FROM Documento WHERE Comentario = 'Cotización con orden'", c).ExecuteScalar());
+            }
+            Entorno.Ejecutar("INSERT INTO DocumentoCOT VALUES (" + borrable + ", 0, 0, 7), (" + conOrden + ", 0, 0, 8)");
+            Entorno.Ejecutar("INSERT INTO AsociacionRec VALUES (" + borrable + ", 0), (" + conOrden + ", 0)");
+            // la solicitud de orden de la primera ya tiene referencia; la de la segunda aún no
+            Entorno.Ejecutar("INSERT INTO DocumentoOCA VALUES (" + borrable + ", " + borrable + ", '1', 'OC-1', '', ''), (" + conOrden + ", " + conOrden + ", '1', NULL, '', '')");
+
+            foreach (int id in new[] { borrable, conOrden })
+            {
+                var mensajes = DesdeElMenu<frmEliminarSolicitudes>("tsmiEliminarCot_Click", f =>
+                {
+                    var grid = Control<DataGridView>(f, "dgvSol");
+                    grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells[1].Value) == id).Cells[0].Value = true;
+                    Llamar(f, "tsbEliminarSolicitud_Click");
+                }, null, DialogResult.Yes);
+                Dijo(mensajes, id == borrable ? "se Borraron Correctamente" : "primero elimine la orden de compra");
+            }
+            using (SqlConnection c = Entorno.Conexion())
+            {
+                Assert.Equal(0, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM Documento WHERE IDDocumento = " + borrable, c).ExecuteScalar()));
+                Assert.Equal(1, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM Documento WHERE IDDocumento = " + conOrden, c).ExecuteScalar()));
+            }
         }
     }
 }

@@ -365,7 +365,7 @@ namespace Sistema_Presupuesto
                 foreach (DataGridViewRow row in dgv.Rows)
                 {
                     ch1 = (DataGridViewCheckBoxCell)row.Cells[0];
-                    if (ch1.AccessibilityObject.State.HasFlag(AccessibleStates.Checked))
+                    if (Convert.ToBoolean(ch1.EditedFormattedValue))
                     {
                         return true;
                     }
@@ -386,7 +386,7 @@ namespace Sistema_Presupuesto
             foreach (DataGridViewRow row in dgv.Rows)
             {
                 ch1 = (DataGridViewCheckBoxCell)row.Cells[0];
-                if (ch1.AccessibilityObject.State.HasFlag(AccessibleStates.Checked))
+                if (Convert.ToBoolean(ch1.EditedFormattedValue))
                 {
                     IDSols += row.Cells[1].Value.ToString() + ", ";
                 }
@@ -434,7 +434,7 @@ namespace Sistema_Presupuesto
             foreach (DataGridViewRow row in dgv.Rows)
             {
                 ch1 = (DataGridViewCheckBoxCell)row.Cells[0];
-                if (ch1.AccessibilityObject.State.HasFlag(AccessibleStates.Checked))
+                if (Convert.ToBoolean(ch1.EditedFormattedValue))
                 {
                     IDSols += IDSols != "" ? ", " + row.Cells[1].Value.ToString() : "'" + row.Cells[1].Value.ToString();
                     IDSolsDel += IDSolsDel != "" ? ", " + row.Cells[9].Value.ToString().Replace("'", "''") : "'" + row.Cells[9].Value.ToString().Replace("'", "''");
@@ -442,12 +442,12 @@ namespace Sistema_Presupuesto
             }
 
             msg = SELECT_IDCotizacionEliminar(IDSolsDel);
+            ventanaEspera(false);
             if (msg.Trim().Length > 0)
             {
                 objFunciones.setDeleteQuery("DocumentoCOT", "Where  IDDocumento in (" + msg + ")", conEliDoc);
                 objFunciones.setDeleteQuery("Documento", "Where  IDDocumento in (" + msg + ")", conEliDoc);
 
-                ventanaEspera(false);
                 MessageBox.Show("Las cotizaciones se Borraron Correctamente", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
 

@@ -63,6 +63,28 @@ IF OBJECT_ID('Sys_GlobalConfigFormatos') IS NULL CREATE TABLE Sys_GlobalConfigFo
 IF OBJECT_ID('ReporteEncabezado') IS NULL CREATE TABLE ReporteEncabezado (IDEncabezado int, CodigoUsuario int, Descripcion varchar(250))
 IF OBJECT_ID('UsuariosArchivosNotifiaciones') IS NULL CREATE TABLE UsuariosArchivosNotifiaciones (CorreoElectronico varchar(100))
 IF OBJECT_ID('Notificaciones') IS NULL CREATE TABLE Notificaciones (Id int IDENTITY(1,1) PRIMARY KEY, TipoDocumento int, Cuerpo varchar(max), IDDocumento int, IDUsuario int, FechaRegistro datetime, CorreoElectronico varchar(100), CorreoElectronicoSalida varchar(100))
+-- Eliminar cotizaciones (frmEliminarSolicitudes)
+IF OBJECT_ID('ConfiguracionFechaAlmacenes') IS NULL CREATE TABLE ConfiguracionFechaAlmacenes (IdDatosEmpresa int PRIMARY KEY, Campo1 varchar(1))
+IF NOT EXISTS (SELECT * FROM ConfiguracionFechaAlmacenes WHERE IdDatosEmpresa = 1) INSERT INTO ConfiguracionFechaAlmacenes (IdDatosEmpresa, Campo1) VALUES (1, '0')
+IF OBJECT_ID('Documento') IS NULL CREATE TABLE Documento (IDDocumento int IDENTITY(1,1) PRIMARY KEY)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDTipoDoc' AND object_id = OBJECT_ID('Documento')) ALTER TABLE Documento ADD IDTipoDoc int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDUsuario' AND object_id = OBJECT_ID('Documento')) ALTER TABLE Documento ADD IDUsuario int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Fecha' AND object_id = OBJECT_ID('Documento')) ALTER TABLE Documento ADD Fecha datetime
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDBeneficiario' AND object_id = OBJECT_ID('Documento')) ALTER TABLE Documento ADD IDBeneficiario varchar(30)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Comentario' AND object_id = OBJECT_ID('Documento')) ALTER TABLE Documento ADD Comentario varchar(250)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Total' AND object_id = OBJECT_ID('Documento')) ALTER TABLE Documento ADD Total float
+IF OBJECT_ID('DocumentoCOT') IS NULL CREATE TABLE DocumentoCOT (IDDocumento int)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EsCotizREF' AND object_id = OBJECT_ID('DocumentoCOT')) ALTER TABLE DocumentoCOT ADD EsCotizREF int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EsEntregado' AND object_id = OBJECT_ID('DocumentoCOT')) ALTER TABLE DocumentoCOT ADD EsEntregado int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDCotizacion' AND object_id = OBJECT_ID('DocumentoCOT')) ALTER TABLE DocumentoCOT ADD IDCotizacion int
+IF OBJECT_ID('AsociacionRec') IS NULL CREATE TABLE AsociacionRec (DocOrigen int)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'DocDestino' AND object_id = OBJECT_ID('AsociacionRec')) ALTER TABLE AsociacionRec ADD DocDestino int
+IF OBJECT_ID('DocumentoOCA') IS NULL CREATE TABLE DocumentoOCA (IDDocumento int)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDSolicitudCompraServicio' AND object_id = OBJECT_ID('DocumentoOCA')) ALTER TABLE DocumentoOCA ADD IDSolicitudCompraServicio int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EsSolicitudOrden' AND object_id = OBJECT_ID('DocumentoOCA')) ALTER TABLE DocumentoOCA ADD EsSolicitudOrden varchar(1)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'ReferenciaOC' AND object_id = OBJECT_ID('DocumentoOCA')) ALTER TABLE DocumentoOCA ADD ReferenciaOC varchar(30)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'RefSolicitud' AND object_id = OBJECT_ID('DocumentoOCA')) ALTER TABLE DocumentoOCA ADD RefSolicitud varchar(30)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'NumRecepcionBien' AND object_id = OBJECT_ID('DocumentoOCA')) ALTER TABLE DocumentoOCA ADD NumRecepcionBien varchar(30)
 
 -- ==== fin [cotizaciones] ====
 

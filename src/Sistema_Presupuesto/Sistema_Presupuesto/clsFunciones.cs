@@ -1032,7 +1032,7 @@ namespace Sistema_Presupuesto
         {
 
             string numeracion = "";
-            string query = "SELECT ConfiguracionFechaAlmacenes";
+            string query = "ConfiguracionFechaAlmacenes";
             string recibeCampos = "Campo1";
             string recibeWhere = "IdDatosEmpresa=1";
             string recibeEmpresa = getSelectQueryString(query, recibeCampos, recibeWhere, conexion);
