@@ -237,5 +237,24 @@ namespace Sistema_Presupuesto.Tests
                 Assert.Equal(1, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM Documento WHERE IDDocumento = " + conOrden, c).ExecuteScalar()));
             }
         }
+    
+        [Fact]
+        public void CancelarLaSolicitudDeCotizacionEnCurso()
+        {
+            int folio = Folio();
+            SolicitudAutorizada(folio + 1);
+            SolicitudAutorizada(folio);
+            Partidas(folio);
+            string proveedor = null;
+            bool listaActiva = false;
+            EnElEnvio(folio, f =>
+            {
+                Llamar(f, "tsbCancelarCotizar_Click");
+                proveedor = Control<Label>(f, "txtCod1").Text;
+                listaActiva = Control<DataGridView>(f, "dgvSolicitudes").Enabled;
+            });
+            Assert.Equal("", proveedor);
+            Assert.True(listaActiva);
+        }
     }
 }
