@@ -331,7 +331,7 @@ namespace Sistema_Presupuesto
             }
             string condSolicitud = "idSolicitud = " + idSolicitud.ToString();
             SqlConnection conRS = objConexion.doConexionSQLContabilidad(empresa);
-            int iSCoti = objFunciones.getSelectQueryInt("idCotizacion", "tblTableCotizacion", condSolicitud, conRS);
+            int iSCoti = objFunciones.getSelectQueryInt("tblTableCotizacion", "idCotizacion", condSolicitud, conRS);
             if (iSCoti == 0)
             {
                 if (MessageBox.Show("¿Está seguro que desea continuar y reactivar la solicitud seleccionada?", "Reactivar Solicitud", MessageBoxButtons.YesNo) == DialogResult.Yes)

@@ -256,5 +256,39 @@ namespace Sistema_Presupuesto.Tests
             Assert.Equal("", proveedor);
             Assert.True(listaActiva);
         }
+    
+        // Reactivar una solicitud: sólo mientras ningún proveedor la haya cotizado.
+        [Fact]
+        public void ReactivarSolicitudSoloSinCotizaciones()
+        {
+            int libre = Folio(), cotizada = libre + 1;
+            foreach (int folio in new[] { libre, cotizada })
+            {
+                SolicitudAutorizada(folio);
+                Partidas(folio);
+                Entorno.Ejecutar("DELETE FROM tblTableSolicitudes WHERE idSolicitud = " + folio + "; INSERT INTO tblTableSolicitudes VALUES (" + folio + ", 0)");
+                Entorno.Ejecutar("INSERT INTO tblTableCompra (idSolicitud) VALUES (" + folio + ")");
+            }
+            Entorno.Ejecutar("INSERT INTO tblTableCotizacion VALUES (7, " + cotizada + ", 'PRV01')");
+
+            var mensajes = new System.Collections.Generic.List<string>();
+            foreach (int folio in new[] { libre, cotizada })
+                mensajes.AddRange(DesdeElMenu<frmCotizar>("envíoDeCotizacionesToolStripMenuItem_Click", f =>
+                {
+                    var solicitudes = Control<DataGridView>(f, "dgvSolicitudes");
+                    solicitudes.CurrentCell = solicitudes.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == folio.ToString()).Cells[1];
+                    Llamar(f, "dgvSolicitudes_DoubleClick");
+                    Llamar(f, "TSBReactivatS_Click");
+                }, null, DialogResult.Yes));
+
+            Dijo(mensajes, "Imposible reactivar la solicitud");
+            using (SqlConnection c = Entorno.Conexion())
+            {
+                Assert.Equal(1, Convert.ToInt32(new SqlCommand("SELECT activo FROM tblTableSolicitudes WHERE idSolicitud = " + libre, c).ExecuteScalar()));
+                Assert.Equal(0, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM tblTableCompra WHERE idSolicitud = " + libre, c).ExecuteScalar()));
+                Assert.Equal(0, Convert.ToInt32(new SqlCommand("SELECT activo FROM tblTableSolicitudes WHERE idSolicitud = " + cotizada, c).ExecuteScalar()));
+                Assert.Equal(1, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM tblTableCompra WHERE idSolicitud = " + cotizada, c).ExecuteScalar()));
+            }
+        }
     }
 }
