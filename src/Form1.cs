@@ -38,7 +38,7 @@ namespace Sistema_Presupuesto
 
                 if (!x.Equals(""))
                 {
-                    x = x.Substring(0, x.Length - 2);
+                    x = x.Substring(0, x.Length - 3);
                 }
 
                 DataTable dt_datos, dt_PapeletasPendiente;
@@ -46,20 +46,20 @@ namespace Sistema_Presupuesto
                 dt_PapeletasPendiente = new DataTable();
                 int OrdRetRegistrado = 0;
 
-                OrdRetRegistrado = objFunciones.getSelectQueryInt("COUNT(*)", "FAC_CotOrdenRetiroAlmacen", "IdCotSolicitudCot = " + idSolicitud, conn);
+                OrdRetRegistrado = objFunciones.getSelectQueryInt("FAC_CotOrdenRetiroAlmacen", "COUNT(*)", "IdCotSolicitudCot = " + idSolicitud, conn);
 
                 if (OrdRetRegistrado == 0)
                 {
                     //saca en un datatable los dados de inventario
-                    dt_datos = objFunciones.getSelectQueryBusquedaGrid("P.Codigo, P.Nombre, IIF(LEN(P.Descripcion)>0, ' '+ P.Descripcion, '') AS Descripcion, " +
-                                                                   "PG.Nombre AS Uso, P.CantidadInicial, (P.CantidadInicial - ISNULL(V.Sumcantidad,0)) - ISNULL(Ka.SumCantidad, 0) AS Existencia, P.Gramaje, P.PesoPergamino", "dbo.FAC_Productos AS P " +
+                    dt_datos = objFunciones.getSelectQueryBusquedaGrid("dbo.FAC_Productos AS P " +
                                                                    "LEFT OUTER JOIN dbo.FAC_ProductosGrupo AS PG ON PG.IdProductoGrupo = P.IdTipo " +
                                                                    "LEFT OUTER JOIN (SELECT CodigoProducto, SUM(Cantidad) AS SumCantidad FROM dbo.FAC_CotProductoKardex WHERE(TipoMovimiento = 2) GROUP BY CodigoProducto) AS Ka ON Ka.CodigoProducto = P.Codigo " +
-                                                                   "LEFT OUTER JOIN (SELECT CodigoProducto, SUM(RealCantidad) AS Sumcantidad FROM dbo.FAC_Ventas",
+                                                                   "LEFT OUTER JOIN (SELECT CodigoProducto, SUM(RealCantidad) AS Sumcantidad FROM dbo.FAC_Ventas", "P.Codigo, P.Nombre, IIF(LEN(P.Descripcion)>0, ' '+ P.Descripcion, '') AS Descripcion, " +
+                                                                   "PG.Nombre AS Uso, P.CantidadInicial, (P.CantidadInicial - ISNULL(V.Sumcantidad,0)) - ISNULL(Ka.SumCantidad, 0) AS Existencia, P.Gramaje, P.PesoPergamino",
                                                                    "CodigoProducto IN ('" + x + "') AND AnioVenta >= (" + y + " - 1) AND Control = 2 GROUP BY CodigoProducto) AS V ON V.CodigoProducto = P.Codigo", conn);
 
                     //saca un datatable de las cantidades que se encuentran en papeletas
-                    dt_PapeletasPendiente = objFunciones.getSelectQueryBusquedaGrid("RetDet.RetDetCodigoInterno, SUM(RetDetCantidadConsumoInterno) AS CantidadConsumoInterno", "dbo.FAC_CotOrdenRetiroAlmaceDetalle AS RetDet left OUTER JOIN dbo.FAC_CotOrdenRetiroAlmacen AS ORet ON ORet.IdCotOrdenRetiroAlmacen = RetDet.IdCotOrdenRetiroAlmacen", "ORet.IdCotSolicitudCot = " + idSolicitud + " GROUP BY RetDet.RetDetCodigoInterno", conn);
+                    dt_PapeletasPendiente = objFunciones.getSelectQueryBusquedaGrid("dbo.FAC_CotOrdenRetiroAlmaceDetalle AS RetDet left OUTER JOIN dbo.FAC_CotOrdenRetiroAlmacen AS ORet ON ORet.IdCotOrdenRetiroAlmacen = RetDet.IdCotOrdenRetiroAlmacen", "RetDet.RetDetCodigoInterno, SUM(RetDetCantidadConsumoInterno) AS CantidadConsumoInterno", "ORet.IdCotSolicitudCot = " + idSolicitud + " GROUP BY RetDet.RetDetCodigoInterno", conn);
 
                     if (dt_datos == null || dt_datos.Rows.Count == 0)
                     {
@@ -69,11 +69,11 @@ namespace Sistema_Presupuesto
                 else
                 {
                     //saca en un datatable los dados de inventario
-                    dt_datos = objFunciones.getSelectQueryBusquedaGrid("P.Codigo, P.Nombre, IIF(LEN(P.Descripcion)>0, ' '+ P.Descripcion, '') AS Descripcion, " +
-                                                                   "PG.Nombre AS Uso, P.CantidadFinal, P.CantidadFinal AS Existencia, P.Gramaje, P.PesoPergamino", "dbo.FAC_CotOrdenRetiroAlmaceDetalle AS P " +
+                    dt_datos = objFunciones.getSelectQueryBusquedaGrid("dbo.FAC_CotOrdenRetiroAlmaceDetalle AS P " +
                                                                    "LEFT OUTER JOIN dbo.FAC_Productos AS PP ON PP.Codigo = P.CodigoProducto " +
                                                                    "LEFT OUTER JOIN dbo.FAC_ProductosGrupo AS PG ON PG.IdProductoGrupo = PP.IdTipo " +
-                                                                   "LEFT OUTER JOIN dbo.FAC_CotOrdenRetiroAlmacen AS O ON O.IdCotOrdenRetiroAlmacen = P.IdCotOrdenRetiroAlmacen", "IdCotSolicitudCot = " + idSolicitud, conn);
+                                                                   "LEFT OUTER JOIN dbo.FAC_CotOrdenRetiroAlmacen AS O ON O.IdCotOrdenRetiroAlmacen = P.IdCotOrdenRetiroAlmacen", "P.Codigo, P.Nombre, IIF(LEN(P.Descripcion)>0, ' '+ P.Descripcion, '') AS Descripcion, " +
+                                                                   "PG.Nombre AS Uso, P.CantidadFinal, P.CantidadFinal AS Existencia, P.Gramaje, P.PesoPergamino", "IdCotSolicitudCot = " + idSolicitud, conn);
 
                     if (dt_datos == null || dt_datos.Rows.Count == 0)
                     {
@@ -84,7 +84,7 @@ namespace Sistema_Presupuesto
                 if (dt_datos != null && dt_datos.Rows.Count > 0)
                 {
                     string CotTipo = "";
-                    CotTipo = objFunciones.getSelectQueryString("CotTipo", "FAC_CotSolicitudCot", "IdCotSolicitudCot = " + idSolicitud, conn);
+                    CotTipo = objFunciones.getSelectQueryString("FAC_CotSolicitudCot", "CotTipo", "IdCotSolicitudCot = " + idSolicitud, conn);
 
                     if (dt_PapeletasPendiente != null && dt_PapeletasPendiente.Rows.Count > 0)
                     {

@@ -26,7 +26,7 @@ namespace Sistema_Presupuesto.Tests
         {
             MethodInfo m = objeto.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
             try { m.Invoke(objeto, args.Length == 0 && m.GetParameters().Length == 2 ? new object[] { null, EventArgs.Empty } : args); }
-            catch (TargetInvocationException ex) { throw ex.InnerException; }
+            catch (TargetInvocationException ex) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw(); }
         }
 
         // Una solicitud autorizada (documento de CONTPAQi), sus partidas y dos proveedores.
@@ -46,8 +46,8 @@ namespace Sistema_Presupuesto.Tests
         static void Partidas(int folio)
         {
             Entorno.Ejecutar("DELETE FROM movimientoParcialitardalnenor WHERE iRequisicion = " + folio + "; DELETE FROM frmCotizar WHERE iRequisicion = " + folio + "; DELETE FROM frmCotizarExtra WHERE iID = " + folio);
-            Entorno.Ejecutar("INSERT INTO movimientoParcialitardalnenor (iRequisicion, iArticulo, mDescripcion, iCantidad, sUnidad, iExistencia, sHistorial, sProveedor, iIDUnidad, mObservaciones, iEstatus, iColor, STPDFRUTAARCHIVO) VALUES " +
-                "(" + folio + ", 'P001', 'Hojas carta', 10, 'PZA', 0, '', '', 1, 'Urgente', 0, 0, ''), (" + folio + ", 'P002', 'Plumas azules', 20, 'PZA', 0, '', '', 1, '', 0, 0, '')");
+            Entorno.Ejecutar("INSERT INTO movimientoParcialitardalnenor (iRequisicion, iArticulo, mDescripcion, iCantidad, sUnidad, iExistencia, sHistorial, sProveedor, iIDUnidad, mObservaciones, iEstatus, iColor, STPDFRUTAARCHIVO, iIDProducto) VALUES " +
+                "(" + folio + ", 'P001', 'Hojas carta', 10, 'PZA', 0, '', '', 1, 'Urgente', 0, 0, '', 1), (" + folio + ", 'P002', 'Plumas azules', 20, 'PZA', 0, '', '', 1, '', 0, 0, '', 2)");
             Entorno.Ejecutar("DELETE FROM ADAMTables WHERE IDSolicitud = " + folio + "; INSERT INTO ADAMTables VALUES (" + folio + ", 'COMPRAS')");
             Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM Proveedores WHERE CodProveedor = 'COMPRAS') INSERT INTO Proveedores (CodProveedor, Departamento, CodigoUnimed) VALUES ('COMPRAS', 'COMPRAS', 'COMPRAS')");
             Entorno.Ejecutar("INSERT INTO frmCotizar VALUES (" + folio + ", 1, 1, 'Reposición', 'Almacén')");
@@ -289,6 +289,50 @@ namespace Sistema_Presupuesto.Tests
                 Assert.Equal(0, Convert.ToInt32(new SqlCommand("SELECT activo FROM tblTableSolicitudes WHERE idSolicitud = " + cotizada, c).ExecuteScalar()));
                 Assert.Equal(1, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM tblTableCompra WHERE idSolicitud = " + cotizada, c).ExecuteScalar()));
             }
+        }
+    
+        // Existencias: lo que queda en almacén es lo inicial menos lo vendido y lo retirado; no se retira más de eso.
+        [Fact]
+        public void ConsultarExistenciasYSurtirDesdeAlmacen()
+        {
+            int folio = Folio();
+            SolicitudAutorizada(folio);
+            Partidas(folio);
+            Entorno.Ejecutar("DELETE FROM FAC_Productos; DELETE FROM FAC_Ventas; DELETE FROM FAC_CotProductoKardex; DELETE FROM FAC_CotOrdenRetiroAlmacen; DELETE FROM FAC_CotOrdenRetiroAlmaceDetalle");
+            Entorno.Ejecutar("INSERT INTO FAC_Productos VALUES ('1', 'Hojas carta', '', 1, 50, 0, 0), ('2', 'Plumas azules', '', 1, 5, 0, 0)");
+            Entorno.Ejecutar("INSERT INTO FAC_Ventas (CodigoProducto, RealCantidad, AnioVenta, Control) VALUES ('1', 12, " + DateTime.Today.Year + ", 2)");
+            Entorno.Ejecutar("INSERT INTO FAC_CotProductoKardex (CodigoProducto, Cantidad, TipoMovimiento) VALUES ('1', 8, 2)");
+            Entorno.Ejecutar("DELETE FROM FAC_CotSolicitudCot WHERE IdCotSolicitudCot = " + folio + "; INSERT INTO FAC_CotSolicitudCot VALUES (" + folio + ", 'Material')");
+
+            double existencia = -1;
+            var mensajes = DesdeElMenu<frmCotizar>("envíoDeCotizacionesToolStripMenuItem_Click", f =>
+            {
+                var solicitudes = Control<DataGridView>(f, "dgvSolicitudes");
+                solicitudes.CurrentCell = solicitudes.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == folio.ToString()).Cells[1];
+                Llamar(f, "dgvSolicitudes_DoubleClick");
+                Llamar(f, "tsbExistencia_Click");
+            }, f =>
+            {
+                if (!(f is FrmExistencias) || existencia >= 0) return false;
+                var datos = Campo<DataTable>(f, "dtDatos");
+                DataRow hojas = datos.Rows.Cast<DataRow>().First(r => r[0].ToString() == "1");
+                existencia = Convert.ToDouble(hojas[5]);
+                f.BeginInvoke(new Action(() =>
+                {
+                    hojas["Retirar"] = existencia + 1;   // más de lo que hay: se rechaza
+                    Llamar(f, "tsbRegistrar_Click");
+                    hojas["Retirar"] = 10;
+                    Llamar(f, "tsbRegistrar_Click");
+                    f.Close();
+                }));
+                return false;
+            }, DialogResult.Yes);
+
+            Assert.Equal(30, existencia);
+            Dijo(mensajes, "no puede ser mayor a la existencia");
+            Dijo(mensajes, "Se registró la orden de retiro");
+            using (SqlConnection c = Entorno.Conexion())
+                Assert.Equal(10.0, Convert.ToDouble(new SqlCommand("SELECT d.RetDetCantidadConsumoInterno FROM FAC_CotOrdenRetiroAlmaceDetalle d JOIN FAC_CotOrdenRetiroAlmacen o ON o.IdCotOrdenRetiroAlmacen = d.IdCotOrdenRetiroAlmacen WHERE o.IdCotSolicitudCot = " + folio + " AND d.Codigo = '1'", c).ExecuteScalar()));
         }
     }
 }

@@ -98,7 +98,7 @@ namespace Sistema_Presupuesto
                 btnCamExt.Enabled = false;
             }
 
-            string strcampos = "DISTINCT iID,iArticulo,mDescripcion,iCantidad,sUnidad,iExistencia,sHistorial,sProveedor,iIDUnidad,mObservaciones,iEstatus,iCantidad";
+            string strcampos = "DISTINCT iID,iArticulo,mDescripcion,iCantidad,sUnidad,iExistencia,sHistorial,sProveedor,iIDUnidad,mObservaciones,iIDProducto,iCantidad";
             string strtablas = "movimientoParcialitardalnenor p";
             string strfiltro = "p.iColor=0 AND p.iRequisicion=" + id.ToString();
 
