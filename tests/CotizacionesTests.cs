@@ -334,5 +334,27 @@ namespace Sistema_Presupuesto.Tests
             using (SqlConnection c = Entorno.Conexion())
                 Assert.Equal(10.0, Convert.ToDouble(new SqlCommand("SELECT d.RetDetCantidadConsumoInterno FROM FAC_CotOrdenRetiroAlmaceDetalle d JOIN FAC_CotOrdenRetiroAlmacen o ON o.IdCotOrdenRetiroAlmacen = d.IdCotOrdenRetiroAlmacen WHERE o.IdCotSolicitudCot = " + folio + " AND d.Codigo = '1'", c).ExecuteScalar()));
         }
+    
+        [Fact]
+        public void RechazarSolicitudDeCotizacion()
+        {
+            int folio = Folio();
+            SolicitudAutorizada(folio);
+            Partidas(folio);
+            Entorno.Ejecutar("INSERT INTO SolicitudCot (IDSolicitudCot, UsuarioAutorizado) VALUES (" + folio + ", 0)");
+            bool listada = true;
+            var mensajes = DesdeElMenu<frmCotizar>("envíoDeCotizacionesToolStripMenuItem_Click", f =>
+            {
+                var solicitudes = Control<DataGridView>(f, "dgvSolicitudes");
+                solicitudes.CurrentCell = solicitudes.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == folio.ToString()).Cells[1];
+                Llamar(f, "dgvSolicitudes_DoubleClick");
+                Llamar(f, "tsbRechazarSolicitudCotizar_Click");
+                listada = Control<DataGridView>(f, "dgvSolicitudes").Enabled;
+            }, f => f is frmRechazarDoc, DialogResult.Yes);
+            Dijo(mensajes, "Se ha rechazado la Solicitud " + folio);
+            Assert.True(listada);
+            using (SqlConnection c = Entorno.Conexion())
+                Assert.Equal(1, Convert.ToInt32(new SqlCommand("SELECT UsuarioAutorizado FROM SolicitudCot WHERE IDSolicitudCot = " + folio, c).ExecuteScalar()));
+        }
     }
 }

@@ -61,7 +61,7 @@ IF OBJECT_ID('Observaciones') IS NULL CREATE TABLE Observaciones (Id int IDENTIT
 IF OBJECT_ID('Articulos') IS NULL CREATE TABLE Articulos (IDArticulo varchar(30), Codigo varchar(30))
 IF OBJECT_ID('Unidades') IS NULL CREATE TABLE Unidades (UnidadCodigo varchar(30), UnidadMedida varchar(60))
 IF OBJECT_ID('UsuariosArchivos') IS NULL CREATE TABLE UsuariosArchivos (CodigoUsuario int, Ruta varchar(250), ConfiguracionCorreo int)
-IF OBJECT_ID('SolicitudCot') IS NULL CREATE TABLE SolicitudCot (IDSolicitudCot int, IDEncabezado int, CorreoUsuario varchar(100))
+IF OBJECT_ID('SolicitudCot') IS NULL CREATE TABLE SolicitudCot (IDSolicitudCot int, IDEncabezado int, CorreoUsuario varchar(100), UsuarioAutorizado int, UsuarioRechazo int, Observaciones varchar(max))
 IF OBJECT_ID('Sys_GlobalConfigFormatos') IS NULL CREATE TABLE Sys_GlobalConfigFormatos (IDEncabezado int, IDFormatoReporte int)
 IF OBJECT_ID('ReporteEncabezado') IS NULL CREATE TABLE ReporteEncabezado (IDEncabezado int, CodigoUsuario int, Descripcion varchar(250))
 IF OBJECT_ID('UsuariosArchivosNotifiaciones') IS NULL CREATE TABLE UsuariosArchivosNotifiaciones (CorreoElectronico varchar(100))
