@@ -356,5 +356,33 @@ namespace Sistema_Presupuesto.Tests
             using (SqlConnection c = Entorno.Conexion())
                 Assert.Equal(1, Convert.ToInt32(new SqlCommand("SELECT UsuarioAutorizado FROM SolicitudCot WHERE IDSolicitudCot = " + folio, c).ExecuteScalar()));
         }
+    
+        [Fact]
+        public void VerElPdfDeLaSolicitud()
+        {
+            int folio = Folio();
+            SolicitudAutorizada(folio);
+            Partidas(folio);
+            string carpeta = Path.Combine(Path.GetTempPath(), "DocumentosSolicitud" + folio);
+            Directory.CreateDirectory(carpeta);
+            File.WriteAllText(Path.Combine(carpeta, "solicitud" + folio + ".pdf"), "%PDF-1.4");
+            Entorno.Ejecutar("UPDATE Parametros3 SET RutaDocSI = '" + carpeta + "'");
+            Entorno.Ejecutar("UPDATE movimientoParcialitardalnenor SET STPDFRUTAARCHIVO = 'solicitud" + folio + ".pdf' WHERE iRequisicion = " + folio);
+            string documento = null, abierto = null;
+            EnElEnvio(folio, f =>
+            {
+                documento = Control<Label>(f, "txtDocSol").Text;
+                Llamar(f, "btnVerPDF_Click");
+            }, f =>
+            {
+                if (f is FrmVerPDF) { abierto = ((FrmVerPDF)f).rutaDocPDF; return true; }
+                return false;
+            });
+            Entorno.Ejecutar("UPDATE Parametros3 SET RutaDocSI = ''");
+            Directory.Delete(carpeta, true);
+            Assert.Equal("solicitud" + folio + ".pdf", documento);
+            Assert.True(File.Exists(abierto));
+            Assert.Equal(Path.Combine(carpeta, "solicitud" + folio + ".pdf"), abierto);
+        }
     }
 }

@@ -200,7 +200,7 @@ namespace Sistema_Presupuesto
                             string obs = temporal.Rows[0]["mObservaciones"].ToString();
                             ArchDirectSolTemp = temporal.Rows[0]["STPDFRUTAARCHIVO"].ToString();
                             txtObservaciones.Text = obs;
-                            txtDocSol.Text = Path.GetFileName(rutaDocSol + @"\" + ArchDirectSolTemp);
+                            txtDocSol.Text = Path.GetFileName(rutaDocSol + "/" + ArchDirectSolTemp);
                         }
                         else
                         {
@@ -305,7 +305,7 @@ namespace Sistema_Presupuesto
             tabla = "STPDFRUTAARCHIVO";
             filtro = "p.iRequisicion='" + txtID.Text.Replace("'", "''") + "'";
             ArchDirectSolTemp = objFunciones.getSelectQueryString(campos, tabla, filtro, CONSQL);
-            txtDocSol.Text = Path.GetFileName(rutaDocSol + @"\" + ArchDirectSolTemp);
+            txtDocSol.Text = Path.GetFileName(rutaDocSol + "/" + ArchDirectSolTemp);
             if (txtDocSol.Text.Trim().Length > 0)
             {
                 btnVerPDF.Enabled = true;

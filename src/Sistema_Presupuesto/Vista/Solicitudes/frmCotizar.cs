@@ -662,10 +662,10 @@ namespace Sistema_Presupuesto
             if (!rutaDocSol.Equals("") && Directory.Exists(rutaDocSol))
             {
 
-                if (System.IO.File.Exists(rutaDocSol + @"\" + ArchDirectSolTemp))
+                if (System.IO.File.Exists(rutaDocSol + "/" + ArchDirectSolTemp))
                 {
                     FrmVerPDF objfrmVerPDF = new FrmVerPDF();
-                    objfrmVerPDF.rutaDocPDF = rutaDocSol + @"\" + ArchDirectSolTemp;
+                    objfrmVerPDF.rutaDocPDF = rutaDocSol + "/" + ArchDirectSolTemp;
                     objfrmVerPDF.ShowDialog();
 
                 }
