@@ -379,10 +379,10 @@ namespace Sistema_Presupuesto.Tests
                 return false;
             });
             Entorno.Ejecutar("UPDATE Parametros3 SET RutaDocSI = ''");
-            Directory.Delete(carpeta, true);
             Assert.Equal("solicitud" + folio + ".pdf", documento);
             Assert.True(File.Exists(abierto));
             Assert.Equal(Path.Combine(carpeta, "solicitud" + folio + ".pdf"), abierto);
+            Directory.Delete(carpeta, true);
         }
     }
 }
