@@ -331,7 +331,7 @@ namespace Sistema_Presupuesto
             }
             string condSolicitud = "idSolicitud = " + idSolicitud.ToString();
             SqlConnection conRS = objConexion.doConexionSQLContabilidad(empresa);
-            int iSCoti = objFunciones.getSelectQueryInt("idCotizacion", "tblTableCotizacion", condSolicitud, conRS);
+            int iSCoti = objFunciones.getSelectQueryInt("tblTableCotizacion", "idCotizacion", condSolicitud, conRS);
             if (iSCoti == 0)
             {
                 if (MessageBox.Show("¿Está seguro que desea continuar y reactivar la solicitud seleccionada?", "Reactivar Solicitud", MessageBoxButtons.YesNo) == DialogResult.Yes)
@@ -526,7 +526,7 @@ namespace Sistema_Presupuesto
 
         private bool validarProveedor(int idSol, String codProv, SqlConnection conValProv)
         {
-            if (objFunciones.getSelectQueryId("idCotizacion", "tblTableCotizacion", "idSolicitud = " + idSol.ToString() + " AND idProveedor = '" + codProv.Replace("'", "''") + "'", conValProv) != 0)
+            if (objFunciones.getSelectQueryId("tblTableCotizacion", "idCotizacion", "idSolicitud = " + idSol.ToString() + " AND idProveedor = '" + codProv.Replace("'", "''") + "'", conValProv) != 0)
             {
                 MessageBox.Show("Imposible realizar cambios a la fecha, existe un registro en el módulo de Comparar Cotización, actualmente ya se generó UNA Compra con con el Proveedor " + codProv + ".", "Cotizar", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return false;
@@ -540,7 +540,7 @@ namespace Sistema_Presupuesto
         private bool conceptoActivo(SqlConnection conCA)
         {
             bool bActCA = false;
-            bActCA = objFunciones.getSelectQueryBoolean("activo", "tblTableConceptoCompra", "idConcepto = 13", conCA);
+            bActCA = objFunciones.getSelectQueryBoolean("tblTableConceptoCompra", "activo", "idConcepto = 13", conCA);
             return bActCA;
         }
 

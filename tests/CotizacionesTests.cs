@@ -1,0 +1,388 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Sistema_Presupuesto.Tests
+{
+    public class CotizacionesTests
+    {
+        const string Fmt = "yyyy/MM/dd";
+
+        static frmMenuPrincipal AbrirMenu()
+        {
+            Entorno.ConfigurarAcceso();
+            var menu = new frmMenuPrincipal(1, Fmt, Entorno.Empresa, "", "Empresa de prueba", false, false);
+            menu.setDatosUsuario("ADMIN", 1);
+            menu.Show();
+            return menu;
+        }
+
+        static void Llamar(object objeto, string metodo, params object[] args)
+        {
+            MethodInfo m = objeto.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+            try { m.Invoke(objeto, args.Length == 0 && m.GetParameters().Length == 2 ? new object[] { null, EventArgs.Empty } : args); }
+            catch (TargetInvocationException ex) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw(); }
+        }
+
+        // Una solicitud autorizada (documento de CONTPAQi), sus partidas y dos proveedores.
+        static void SolicitudAutorizada(int folio)
+        {
+            string formato = System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern;
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM CuentasUsuario WHERE CIDUSUARIO = 1) INSERT INTO CuentasUsuario VALUES (1, 1, 0)");
+            Entorno.Ejecutar("DELETE FROM admDocumentos WHERE CFOLIOCOM = " + folio);
+            Entorno.Ejecutar("INSERT INTO admDocumentos (CIDDOCUMENTO, idDocumento, CFOLIOCOM, CCODIGOCLIENTE, CFECHACREACION, CSERIEDOCUMENTO, CRAZONSOCIAL, CSOLICITAAUTORIZACION, cConceptoCom, cAutoriza, cComentarioAdmin, cIdMoneda, cImporte, cAlmacenClave, cObservaciones, cRefiereSolicitud, cTipoCom, cConfirmado, CCANCELADO, CFORMATODOCUMENTO) " +
+                "VALUES (" + folio + ", 1, " + folio + ", 'OBRA1', '2026-12-01', 'SOL', 'Papelería para obra', 1, '0', 1, '', 1, 1500, 'ALM1', 'False', 0, 3, 1, 0, '" + formato + "')");
+            Entorno.Ejecutar("DELETE FROM admCatalogoProveedores; DELETE FROM admCondicionesPago");
+            Entorno.Ejecutar("INSERT INTO admCondicionesPago VALUES (1, 1, 1)");
+            Entorno.Ejecutar("INSERT INTO admCatalogoProveedores (iCodigoProveedor, iTipoProveedor, STCODIGO01, STRAZONSOCIAL01, STRFC01, STCONTACTO01, STMAIL101, STAFECTARADMINISTRATIVO01, STBAJA, CTEIEPS, CTECONDICIONPAGO) " +
+                "VALUES ('PRV01', 1, 'PRV01', 'Papelera del Norte', 'PNO010101AAA', 'Ana', 'ventas@papelera.mx', 1, 0, 0, 1), ('PRV02', 1, 'PRV02', 'Oficinas Modernas', 'OMO010101AAA', 'Luis', 'luis@oficinas.mx', 1, 0, 0, 1)");
+        }
+
+        static void Partidas(int folio)
+        {
+            Entorno.Ejecutar("DELETE FROM movimientoParcialitardalnenor WHERE iRequisicion = " + folio + "; DELETE FROM frmCotizar WHERE iRequisicion = " + folio + "; DELETE FROM frmCotizarExtra WHERE iID = " + folio);
+            Entorno.Ejecutar("INSERT INTO movimientoParcialitardalnenor (iRequisicion, iArticulo, mDescripcion, iCantidad, sUnidad, iExistencia, sHistorial, sProveedor, iIDUnidad, mObservaciones, iEstatus, iColor, STPDFRUTAARCHIVO, iIDProducto) VALUES " +
+                "(" + folio + ", 'P001', 'Hojas carta', 10, 'PZA', 0, '', '', 1, 'Urgente', 0, 0, '', 1), (" + folio + ", 'P002', 'Plumas azules', 20, 'PZA', 0, '', '', 1, '', 0, 0, '', 2)");
+            Entorno.Ejecutar("DELETE FROM ADAMTables WHERE IDSolicitud = " + folio + "; INSERT INTO ADAMTables VALUES (" + folio + ", 'COMPRAS')");
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM Proveedores WHERE CodProveedor = 'COMPRAS') INSERT INTO Proveedores (CodProveedor, Departamento, CodigoUnimed) VALUES ('COMPRAS', 'COMPRAS', 'COMPRAS')");
+            Entorno.Ejecutar("INSERT INTO frmCotizar VALUES (" + folio + ", 1, 1, 'Reposición', 'Almacén')");
+            string entrega = DateTime.Today.ToString(System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern);
+            Entorno.Ejecutar("INSERT INTO frmCotizarExtra VALUES ('', '', '', '', '', '', '', '" + entrega.Substring(0, 3) + "' + '" + entrega.Substring(3) + "', " + folio + ")");
+        }
+
+        // Abre una forma desde el menú y, ya mostrada, hace lo que pida la prueba (los mensajes se contestan solos) y la cierra.
+        static System.Collections.Generic.List<string> DesdeElMenu<F>(string manejador, Action<F> accion, Func<Form, bool> otras = null, DialogResult respuesta = DialogResult.OK) where F : Form
+        {
+            bool hecho = false, listo = false;
+            Exception error = null;
+            var d = new Dialogos(respuesta, f =>
+            {
+                if (!(f is F)) return otras != null && otras(f);
+                if (hecho) return listo;
+                hecho = true;
+                f.BeginInvoke(new Action(() =>
+                {
+                    try { accion((F)f); }
+                    catch (Exception ex) { error = ex; }
+                    listo = true;
+                    f.Close();
+                }));
+                return false;
+            });
+            using (d)
+            using (frmMenuPrincipal menu = AbrirMenu())
+            {
+                d.Mensajes.Clear();
+                Llamar(menu, manejador);
+            }
+            if (error != null) throw new Exception(error.Message + " || " + string.Join(" | ", d.Mensajes), error);
+            return d.Mensajes;
+        }
+
+        // Envío de cotizaciones: toma la solicitud y el primer proveedor.
+        static System.Collections.Generic.List<string> EnElEnvio(int folio, Action<frmCotizar> accion, Func<Form, bool> otras = null)
+        {
+            return DesdeElMenu<frmCotizar>("envíoDeCotizacionesToolStripMenuItem_Click", f =>
+            {
+                var solicitudes = Control<DataGridView>(f, "dgvSolicitudes");
+                solicitudes.CurrentCell = solicitudes.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == folio.ToString()).Cells[1];
+                Llamar(f, "dgvSolicitudes_DoubleClick");
+                Control<TabControl>(f, "tcOpcionesSP").SelectedTab = Control<TabPage>(f, "tpProveedor");
+                var proveedores = Control<DataGridView>(f, "dgvProveedores");
+                proveedores.CurrentCell = proveedores.Rows[0].Cells[1];
+                Llamar(f, "dgvProveedores_CellDoubleClick", null, new DataGridViewCellEventArgs(1, 0));
+                accion(f);
+            }, otras);
+        }
+
+        static void Dijo(System.Collections.Generic.List<string> mensajes, string texto)
+        {
+            Assert.True(mensajes.Any(m => m.Contains(texto)), "Mensajes: " + string.Join(" | ", mensajes));
+        }
+
+        static T Campo<T>(object objeto, string nombre)
+        {
+            return (T)objeto.GetType().GetField(nombre, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(objeto);
+        }
+
+        // La carpeta de la empresa en CONTPAQi, si está instalado (el programa la abre por el registro).
+        static string EmpresaContpaqi()
+        {
+            var clave = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Computación en Acción, SA CV\CONTPAQ I CONTABILIDAD EN NETWORK");
+            string ruta = clave?.GetValue("PathEMPWIN") as string;
+            if (ruta == null || !new clsFunciones().validarCONTPAQi(false)) return null;
+            string carpeta = Path.Combine(ruta, new clsFuncionesConexionSQL().getEmpresa());
+            Directory.CreateDirectory(carpeta);
+            return carpeta;
+        }
+
+        // Los proveedores y productos también en CONTPAQi, donde se crean las cotizaciones.
+        static void ProveedoresContpaqi()
+        {
+            string carpeta = EmpresaContpaqi();
+            if (carpeta == null) return;
+            Agregar(Path.Combine(carpeta, "clientes.txt"), "CIDCLIENTEPROVEEDOR\tCCODIGOCLIENTE\tCRAZONSOCIAL\tCRFC\tCTIPOCLIENTE", "PRV01",
+                "901\tPRV01\tPapelera del Norte\tPNO010101AAA\t3\n902\tPRV02\tOficinas Modernas\tOMO010101AAA\t3\n");
+            Agregar(Path.Combine(carpeta, "productos.txt"), "CIDPRODUCTO\tCCODIGOPRODUCTO\tCNOMBREPRODUCTO", "P001",
+                "901\tP001\tHojas carta\n902\tP002\tPlumas azules\n");
+        }
+
+        static void Agregar(string archivo, string encabezado, string clave, string filas)
+        {
+            if (!File.Exists(archivo))
+                File.WriteAllText(archivo, encabezado + "\n");
+            string texto = File.ReadAllText(archivo);
+            if (!texto.Contains("\t" + clave + "\t"))
+                File.AppendAllText(archivo, (texto.EndsWith("\n") ? "" : "\n") + filas);
+        }
+
+        // Folio nuevo en cada corrida: CONTPAQi guarda sus documentos fuera de la base de datos de prueba.
+        static int Folio()
+        {
+            return 100000 + (int)(DateTime.UtcNow.Ticks / TimeSpan.TicksPerSecond % 800000);
+        }
+
+        static T Control<T>(Form forma, string nombre) where T : Control
+        {
+            return (T)forma.Controls.Find(nombre, true).Single();
+        }
+
+        [Fact]
+        public void EnviarCotizaciones()
+        {
+            int folio = Folio();
+            SolicitudAutorizada(folio);
+            Partidas(folio);
+            ProveedoresContpaqi();
+            Entorno.Ejecutar("DELETE FROM Cotizaciones; DELETE FROM Cotizaciones_det; DELETE FROM SolicitudesMat; INSERT INTO SolicitudesMat VALUES (" + folio + ", 'AUTORIZADA')");
+            int lineas = 0;
+            var mensajes = EnElEnvio(folio, f =>
+            {
+                lineas = Control<DataGridView>(f, "dgvDetalleSolicitud").Rows.Count;
+                foreach (DataRow r in Campo<DataTable>(f, "dgvDetalleProv1").Rows) r[0] = true;
+                Llamar(f, "tsbCotizar_Click");
+            });
+            Assert.Equal(2, lineas);
+            if (EmpresaContpaqi() == null) Dijo(mensajes, "no se creará la Cotiación");
+            else using (SqlConnection c = Entorno.Conexion())
+            {
+                string proveedor = (string)new SqlCommand("SELECT CodigoProveedor FROM Cotizaciones WHERE IDSolicitudCot = " + folio + " AND IDCotizacion > 0", c).ExecuteScalar();
+                Assert.Equal(2, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM Cotizaciones_det WHERE CodigoProveedor = '" + proveedor + "'", c).ExecuteScalar()));
+            }
+            Dijo(mensajes, "Se realizó cotización correctamente");
+            using (SqlConnection c = Entorno.Conexion())
+                Assert.Equal("COTIZADA", new SqlCommand("SELECT Estatus FROM SolicitudesMat WHERE IDSolicitud = " + folio + "", c).ExecuteScalar());
+        }
+    
+        [Fact]
+        public void ElegirCorreosYEditarPartidasDeUnProveedor()
+        {
+            int folio = Folio();
+            SolicitudAutorizada(folio);
+            Partidas(folio);
+            Entorno.Ejecutar("DELETE FROM admClientes WHERE CCODIGOCLIENTE = '1'; INSERT INTO admClientes (CCODIGOCLIENTE, CEMAIL1, CEMAIL2) VALUES ('1', 'compras@papelera.mx', 'ventas@papelera.mx')");
+            string para = null;
+            DataTable lineas = null;
+            EnElEnvio(folio, f =>
+            {
+                Control<CheckBox>(f, "cbCorreo1").Checked = true;
+                para = Campo<string>(f, "correoPrv1");
+                Llamar(f, "btnEditar1_Click");
+                lineas = Campo<DataTable>(f, "dgvDetalleProv1");
+            }, f =>
+            {
+                if (f is FrmCorreosEnvio) Llamar(f, "btnAceptar_Click");
+                else if (f is frmEdicionCotizacion) { Llamar(f, "tsbTodos_Click"); Llamar(f, "tsbGuardar_Click"); }
+                return false;
+            });
+            Assert.Equal("compras@papelera.mx;ventas@papelera.mx", para);
+            Assert.All(lineas.Rows.Cast<DataRow>(), r => Assert.True((bool)r[0]));
+        }
+    
+        [Fact]
+        public void EliminarCotizaciones()
+        {
+            Entorno.Ejecutar("DELETE FROM Documento WHERE IDTipoDoc = 30; DELETE FROM DocumentoCOT; DELETE FROM AsociacionRec; DELETE FROM DocumentoOCA");
+            Entorno.Ejecutar("INSERT INTO Documento (IDTipoDoc, IDUsuario, Fecha, IDBeneficiario, Comentario, Total) VALUES (30, 1, '2026-12-01', 'PRV01', 'Cotización papelería', 1500)");
+            Entorno.Ejecutar("INSERT INTO Documento (IDTipoDoc, IDUsuario, Fecha, IDBeneficiario, Comentario, Total) VALUES (30, 1, '2026-12-02', 'PRV02', 'Cotización con orden', 800)");
+            int borrable, conOrden;
+            using (SqlConnection c = Entorno.Conexion())
+            {
+                borrable = Convert.ToInt32(new SqlCommand("SELECT IDDocumento FROM Documento WHERE Comentario = 'Cotización papelería'", c).ExecuteScalar());
+                conOrden = Convert.ToInt32(new SqlCommand("SELECT IDDocumento FROM Documento WHERE Comentario = 'Cotización con orden'", c).ExecuteScalar());
+            }
+            Entorno.Ejecutar("INSERT INTO DocumentoCOT VALUES (" + borrable + ", 0, 0, 7), (" + conOrden + ", 0, 0, 8)");
+            Entorno.Ejecutar("INSERT INTO AsociacionRec VALUES (" + borrable + ", 0), (" + conOrden + ", 0)");
+            // la solicitud de orden de la primera ya tiene referencia; la de la segunda aún no
+            Entorno.Ejecutar("INSERT INTO DocumentoOCA VALUES (" + borrable + ", " + borrable + ", '1', 'OC-1', '', ''), (" + conOrden + ", " + conOrden + ", '1', NULL, '', '')");
+
+            foreach (int id in new[] { borrable, conOrden })
+            {
+                var mensajes = DesdeElMenu<frmEliminarSolicitudes>("tsmiEliminarCot_Click", f =>
+                {
+                    var grid = Control<DataGridView>(f, "dgvSol");
+                    grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells[1].Value) == id).Cells[0].Value = true;
+                    Llamar(f, "tsbEliminarSolicitud_Click");
+                }, null, DialogResult.Yes);
+                Dijo(mensajes, id == borrable ? "se Borraron Correctamente" : "primero elimine la orden de compra");
+            }
+            using (SqlConnection c = Entorno.Conexion())
+            {
+                Assert.Equal(0, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM Documento WHERE IDDocumento = " + borrable, c).ExecuteScalar()));
+                Assert.Equal(1, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM Documento WHERE IDDocumento = " + conOrden, c).ExecuteScalar()));
+            }
+        }
+    
+        [Fact]
+        public void CancelarLaSolicitudDeCotizacionEnCurso()
+        {
+            int folio = Folio();
+            SolicitudAutorizada(folio + 1);
+            SolicitudAutorizada(folio);
+            Partidas(folio);
+            string proveedor = null;
+            bool listaActiva = false;
+            EnElEnvio(folio, f =>
+            {
+                Llamar(f, "tsbCancelarCotizar_Click");
+                proveedor = Control<Label>(f, "txtCod1").Text;
+                listaActiva = Control<DataGridView>(f, "dgvSolicitudes").Enabled;
+            });
+            Assert.Equal("", proveedor);
+            Assert.True(listaActiva);
+        }
+    
+        // Reactivar una solicitud: sólo mientras ningún proveedor la haya cotizado.
+        [Fact]
+        public void ReactivarSolicitudSoloSinCotizaciones()
+        {
+            int libre = Folio(), cotizada = libre + 1;
+            foreach (int folio in new[] { libre, cotizada })
+            {
+                SolicitudAutorizada(folio);
+                Partidas(folio);
+                Entorno.Ejecutar("DELETE FROM tblTableSolicitudes WHERE idSolicitud = " + folio + "; INSERT INTO tblTableSolicitudes VALUES (" + folio + ", 0)");
+                Entorno.Ejecutar("INSERT INTO tblTableCompra (idSolicitud) VALUES (" + folio + ")");
+            }
+            Entorno.Ejecutar("INSERT INTO tblTableCotizacion VALUES (7, " + cotizada + ", 'PRV01')");
+
+            var mensajes = new System.Collections.Generic.List<string>();
+            foreach (int folio in new[] { libre, cotizada })
+                mensajes.AddRange(DesdeElMenu<frmCotizar>("envíoDeCotizacionesToolStripMenuItem_Click", f =>
+                {
+                    var solicitudes = Control<DataGridView>(f, "dgvSolicitudes");
+                    solicitudes.CurrentCell = solicitudes.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == folio.ToString()).Cells[1];
+                    Llamar(f, "dgvSolicitudes_DoubleClick");
+                    Llamar(f, "TSBReactivatS_Click");
+                }, null, DialogResult.Yes));
+
+            Dijo(mensajes, "Imposible reactivar la solicitud");
+            using (SqlConnection c = Entorno.Conexion())
+            {
+                Assert.Equal(1, Convert.ToInt32(new SqlCommand("SELECT activo FROM tblTableSolicitudes WHERE idSolicitud = " + libre, c).ExecuteScalar()));
+                Assert.Equal(0, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM tblTableCompra WHERE idSolicitud = " + libre, c).ExecuteScalar()));
+                Assert.Equal(0, Convert.ToInt32(new SqlCommand("SELECT activo FROM tblTableSolicitudes WHERE idSolicitud = " + cotizada, c).ExecuteScalar()));
+                Assert.Equal(1, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM tblTableCompra WHERE idSolicitud = " + cotizada, c).ExecuteScalar()));
+            }
+        }
+    
+        // Existencias: lo que queda en almacén es lo inicial menos lo vendido y lo retirado; no se retira más de eso.
+        [Fact]
+        public void ConsultarExistenciasYSurtirDesdeAlmacen()
+        {
+            int folio = Folio();
+            SolicitudAutorizada(folio);
+            Partidas(folio);
+            Entorno.Ejecutar("DELETE FROM FAC_Productos; DELETE FROM FAC_Ventas; DELETE FROM FAC_CotProductoKardex; DELETE FROM FAC_CotOrdenRetiroAlmacen; DELETE FROM FAC_CotOrdenRetiroAlmaceDetalle");
+            Entorno.Ejecutar("INSERT INTO FAC_Productos VALUES ('1', 'Hojas carta', '', 1, 50, 0, 0), ('2', 'Plumas azules', '', 1, 5, 0, 0)");
+            Entorno.Ejecutar("INSERT INTO FAC_Ventas (CodigoProducto, RealCantidad, AnioVenta, Control) VALUES ('1', 12, " + DateTime.Today.Year + ", 2)");
+            Entorno.Ejecutar("INSERT INTO FAC_CotProductoKardex (CodigoProducto, Cantidad, TipoMovimiento) VALUES ('1', 8, 2)");
+            Entorno.Ejecutar("DELETE FROM FAC_CotSolicitudCot WHERE IdCotSolicitudCot = " + folio + "; INSERT INTO FAC_CotSolicitudCot VALUES (" + folio + ", 'Material')");
+
+            double existencia = -1;
+            var mensajes = DesdeElMenu<frmCotizar>("envíoDeCotizacionesToolStripMenuItem_Click", f =>
+            {
+                var solicitudes = Control<DataGridView>(f, "dgvSolicitudes");
+                solicitudes.CurrentCell = solicitudes.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == folio.ToString()).Cells[1];
+                Llamar(f, "dgvSolicitudes_DoubleClick");
+                Llamar(f, "tsbExistencia_Click");
+            }, f =>
+            {
+                if (!(f is FrmExistencias) || existencia >= 0) return false;
+                var datos = Campo<DataTable>(f, "dtDatos");
+                DataRow hojas = datos.Rows.Cast<DataRow>().First(r => r[0].ToString() == "1");
+                existencia = Convert.ToDouble(hojas[5]);
+                f.BeginInvoke(new Action(() =>
+                {
+                    hojas["Retirar"] = existencia + 1;   // más de lo que hay: se rechaza
+                    Llamar(f, "tsbRegistrar_Click");
+                    hojas["Retirar"] = 10;
+                    Llamar(f, "tsbRegistrar_Click");
+                    f.Close();
+                }));
+                return false;
+            }, DialogResult.Yes);
+
+            Assert.Equal(30, existencia);
+            Dijo(mensajes, "no puede ser mayor a la existencia");
+            Dijo(mensajes, "Se registró la orden de retiro");
+            using (SqlConnection c = Entorno.Conexion())
+                Assert.Equal(10.0, Convert.ToDouble(new SqlCommand("SELECT d.RetDetCantidadConsumoInterno FROM FAC_CotOrdenRetiroAlmaceDetalle d JOIN FAC_CotOrdenRetiroAlmacen o ON o.IdCotOrdenRetiroAlmacen = d.IdCotOrdenRetiroAlmacen WHERE o.IdCotSolicitudCot = " + folio + " AND d.Codigo = '1'", c).ExecuteScalar()));
+        }
+    
+        [Fact]
+        public void RechazarSolicitudDeCotizacion()
+        {
+            int folio = Folio();
+            SolicitudAutorizada(folio);
+            Partidas(folio);
+            Entorno.Ejecutar("INSERT INTO SolicitudCot (IDSolicitudCot, UsuarioAutorizado) VALUES (" + folio + ", 0)");
+            bool listada = true;
+            var mensajes = DesdeElMenu<frmCotizar>("envíoDeCotizacionesToolStripMenuItem_Click", f =>
+            {
+                var solicitudes = Control<DataGridView>(f, "dgvSolicitudes");
+                solicitudes.CurrentCell = solicitudes.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == folio.ToString()).Cells[1];
+                Llamar(f, "dgvSolicitudes_DoubleClick");
+                Llamar(f, "tsbRechazarSolicitudCotizar_Click");
+                listada = Control<DataGridView>(f, "dgvSolicitudes").Enabled;
+            }, f => f is frmRechazarDoc, DialogResult.Yes);
+            Dijo(mensajes, "Se ha rechazado la Solicitud " + folio);
+            Assert.True(listada);
+            using (SqlConnection c = Entorno.Conexion())
+                Assert.Equal(1, Convert.ToInt32(new SqlCommand("SELECT UsuarioAutorizado FROM SolicitudCot WHERE IDSolicitudCot = " + folio, c).ExecuteScalar()));
+        }
+    
+        [Fact]
+        public void VerElPdfDeLaSolicitud()
+        {
+            int folio = Folio();
+            SolicitudAutorizada(folio);
+            Partidas(folio);
+            string carpeta = Path.Combine(Path.GetTempPath(), "DocumentosSolicitud" + folio);
+            Directory.CreateDirectory(carpeta);
+            File.WriteAllText(Path.Combine(carpeta, "solicitud" + folio + ".pdf"), "%PDF-1.4");
+            Entorno.Ejecutar("UPDATE Parametros3 SET RutaDocSI = '" + carpeta + "'");
+            Entorno.Ejecutar("UPDATE movimientoParcialitardalnenor SET STPDFRUTAARCHIVO = 'solicitud" + folio + ".pdf' WHERE iRequisicion = " + folio);
+            string documento = null, abierto = null;
+            EnElEnvio(folio, f =>
+            {
+                documento = Control<Label>(f, "txtDocSol").Text;
+                Llamar(f, "btnVerPDF_Click");
+            }, f =>
+            {
+                if (f is FrmVerPDF) { abierto = ((FrmVerPDF)f).rutaDocPDF; return true; }
+                return false;
+            });
+            Entorno.Ejecutar("UPDATE Parametros3 SET RutaDocSI = ''");
+            Assert.Equal("solicitud" + folio + ".pdf", documento);
+            Assert.True(File.Exists(abierto));
+            Assert.Equal(Path.Combine(carpeta, "solicitud" + folio + ".pdf"), abierto);
+            Directory.Delete(carpeta, true);
+        }
+    }
+}
