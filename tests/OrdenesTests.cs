@@ -178,6 +178,8 @@ namespace Sistema_Presupuesto.Tests
         {
             Entorno.Ejecutar("INSERT INTO cXcmontoAut (cpclsidcla, ccmtomin, ccmtomax, ccact) VALUES (2, 0, 5000, 1)");
             Entorno.Ejecutar("INSERT INTO COTIZAR (cpclsidcla, cpclssol) VALUES (2, '1|1|1|true')");
+            Entorno.Ejecutar("INSERT INTO formulario26 (cUsuario, Departamento, cMenu, cveMenu, cveSubMenu) VALUES (2, '5', 0, '', 0)");
+            int oc1 = OrdenCapturada(), oc2 = OrdenCapturada();
             var abiertas = new List<int>();
             using (var d = new Dialogos(DialogResult.OK, f =>
             {
@@ -189,8 +191,8 @@ namespace Sistema_Presupuesto.Tests
                 var dt = new DataTable();
                 foreach (string c in new[] { "OC", "Total", "Conimptos", "factor", "IdCotizacion", "idProveedor", "EmpresaGASFECOM", "DigitoVerificador" })
                     dt.Columns.Add(c);
-                dt.Rows.Add("41", "4000", "1", "1.16", "3", "900", "", "");   // 4,640 con impuestos: dentro del límite
-                dt.Rows.Add("42", "4500", "1", "1.16", "3", "900", "", "");   // 5,220 con impuestos: fuera del límite
+                dt.Rows.Add(oc1.ToString(), "4000", "1", "1.16", "3", "900", "", "");   // 4,640 con impuestos: dentro del límite
+                dt.Rows.Add(oc2.ToString(), "4500", "1", "1.16", "3", "900", "", "");   // 5,220 con impuestos: fuera del límite
                 var grid = Campo<DataGridView>(menu, "dgvOrdenesCompraPorAutorizar");
                 grid.DataSource = dt;
                 foreach (int renglon in new[] { 0, 1 })
@@ -199,14 +201,69 @@ namespace Sistema_Presupuesto.Tests
                     Llamar(menu, "dgvOrdenesCompraPorAutorizar_CellDoubleClick", grid, new DataGridViewCellEventArgs(0, renglon));
                 }
             }
-            Assert.Equal(new[] { 41 }, abiertas);
+            Assert.Equal(new[] { oc1 }, abiertas);
+        }
+
+        // Una orden de compra capturada: su solicitud, departamento, solicitante y proveedor.
+        static int OrdenCapturada(string estatus = "CREADA")
+        {
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM Departamentos WHERE IDDepartamento = 5) INSERT INTO Departamentos (IDDepartamento, Descripcion, Activo) VALUES (5, 'Compras', 1)");
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM formulario26 WHERE cUsuario = 1) INSERT INTO formulario26 (cUsuario, Departamento, cMenu, cveMenu, cveSubMenu) VALUES (1, '5', 0, '', 0)");
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM proveedores WHERE CodProveedor = 'P001') INSERT INTO proveedores (Nombre, CodProveedor, Activo) VALUES ('Tornillería del Norte', 'P001', 1)");
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM usuarios WHERE IDUsuario = 1) INSERT INTO usuarios (IDUsuario, NombreCompleto, Activo) VALUES (1, 'Administrador', 1)");
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM ENCOCNA) INSERT INTO ENCOCNA (IdOCNA, HabilitarOCNA, ConceptoActivo) VALUES (0, 1, 1)");
+            Entorno.Ejecutar("INSERT INTO Solicitudes (IDSolicitud, Activa, IDDepartamento, Prioridad, IDUsuario) VALUES ((SELECT ISNULL(MAX(IDSolicitud), 0) + 1 FROM Solicitudes), 1, 5, 'ALTA', 1)");
+            Entorno.Ejecutar("INSERT INTO OrdenesCompra (IDSolicitud, CodProveedor, FechaGeneracion, Estatus) VALUES ((SELECT MAX(IDSolicitud) FROM Solicitudes), 'P001', GETDATE(), '" + estatus + "')");
+            using (SqlConnection con = Entorno.Conexion())
+                return Convert.ToInt32(new SqlCommand("SELECT MAX(IDOrdenCompra) FROM OrdenesCompra", con).ExecuteScalar());
+        }
+
+        // Doble clic en la pestaña de órdenes por autorizar sobre la orden dada; atiende la ventana de la orden ya cargada.
+        static List<string> AbrirOrden(int oc, Action<frmOrdenCompra> enVentana, DialogResult respuesta = DialogResult.OK)
+        {
+            bool atendida = false;
+            using (var d = new Dialogos(respuesta, f =>
+            {
+                if (!(f is frmOrdenCompra)) return true;
+                if (!atendida) { atendida = true; enVentana((frmOrdenCompra)f); }
+                return true;
+            }))
+            using (var menu = AbrirMenu())
+            {
+                var dt = new DataTable();
+                foreach (string c in new[] { "OC", "Total", "Conimptos", "factor", "IdCotizacion", "idProveedor", "EmpresaGASFECOM", "DigitoVerificador" })
+                    dt.Columns.Add(c);
+                dt.Rows.Add(oc.ToString(), "100", "0", "1", "0", "1", "", "");
+                Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM COTIZAR WHERE cpclsidcla = 1) INSERT INTO COTIZAR (cpclsidcla, cpclssol) VALUES (1, '1|1|1|true')");
+                var grid = Campo<DataGridView>(menu, "dgvOrdenesCompraPorAutorizar");
+                grid.DataSource = dt;
+                grid.CurrentCell = grid.Rows[0].Cells["OC"];
+                d.Mensajes.Clear();
+                Llamar(menu, "dgvOrdenesCompraPorAutorizar_CellDoubleClick", grid, new DataGridViewCellEventArgs(0, 0));
+                Assert.True(atendida);
+                return d.Mensajes;
+            }
+        }
+
+        static string Texto(Form f, string control) => f.Controls.Find(control, true).Single().Text;
+
+        [Fact]
+        public void J36_LaVentanaDeLaOrdenCargaLaOrdenElegida()
+        {
+            int oc = OrdenCapturada();
+            string datos = null;
+            var mensajes = AbrirOrden(oc, f => datos = Texto(f, "txtIDOrdenCompra") + "|" + Texto(f, "txtProveedor") + "|" + Texto(f, "txtEstatus"));
+            Assert.Equal(new string[0], mensajes);
+            Assert.Equal(oc + "|Tornillería del Norte|CREADA", datos);
         }
 
         [Fact]
         public void J42_CancelarLineaDeOrden_ListaLasOrdenesVigentes()
         {
-            Entorno.Ejecutar("INSERT INTO usuarios (IDUsuario, NombreCompleto, Activo, NivelUsuario, IDDepartamento, DeptoGlobal, ConsultaTodos, VistoBuenoCompras) VALUES (1, 'Administrador', 1, 1, 5, 0, 0, 0)");
-            Entorno.Ejecutar("INSERT INTO Departamentos (IDDepartamento, Descripcion, Activo) VALUES (5, 'Compras', 1)");
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM usuarios WHERE IDUsuario = 1) INSERT INTO usuarios (IDUsuario, NombreCompleto, Activo) VALUES (1, 'Administrador', 1)");
+            Entorno.Ejecutar("UPDATE usuarios SET NivelUsuario = 1, IDDepartamento = 5, DeptoGlobal = 0, ConsultaTodos = 0, VistoBuenoCompras = 0 WHERE IDUsuario = 1");
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM Departamentos WHERE IDDepartamento = 5) INSERT INTO Departamentos (IDDepartamento, Descripcion, Activo) VALUES (5, 'Compras', 1)");
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM ENCOCNA) INSERT INTO ENCOCNA (IdOCNA, HabilitarOCNA, ConceptoActivo) VALUES (0, 1, 1)");
             Entorno.Ejecutar("INSERT INTO Solicitudes (IDSolicitud, Activa, IDDepartamento, Prioridad, IDUsuario) VALUES (70, 1, 5, 'ALTA', 1)");
             Entorno.Ejecutar("INSERT INTO OrdenesCompra (IDSolicitud, CodProveedor, FechaGeneracion, Estatus, IDDocumentoComercial, CodigoConcepto) VALUES (70, 'P001', GETDATE(), 'AUTORIZADA', 1, '17')");
             Entorno.Ejecutar("INSERT INTO OrdenesCompra (IDSolicitud, CodProveedor, FechaGeneracion, Estatus, Cancelada) VALUES (70, 'P001', GETDATE(), 'AUTORIZADA', 1)");

@@ -476,7 +476,7 @@ namespace Sistema_Presupuesto
                                     string digitoVerificador = dgvOrdenesCompraPorAutorizar.Rows[currentRow].Cells["DigitoVerificador"].Value.ToString();
 
                                     frmOrdenCompra frm = new frmOrdenCompra(Convert.ToInt32(dgvOrdenesCompraPorAutorizar.Rows[currentRow].Cells["OC"].Value), empresa, formatoFecha, periodoPresupuesto, idUsuario);
-                                    frm.modoInicio = "Ver";
+                                    frm.modoInicio = "Solo Uno";
                                     frm.montoOk = montoOK;
                                     frm.tsbCotizar.Visible = false;
                                     frm.ShowDialog();

@@ -253,7 +253,7 @@ namespace Sistema_Presupuesto
             strCondicion = " WHERE ESTADO = 1 AND IDTIPODOC = 1 " +
                     " AND IDDEPARTAMENTO = " + idDepart + " AND MONTO_MAX >=  " + Double.Parse(monto).ToString() + " ORDER BY MONTO_MAX DESC";
 
-            dtUsuAutorizacion = objFunciones.getSelectQueryBusquedaGrid(strCampos, strTablas, strCondicion, conUsuAutorizacion);
+            dtUsuAutorizacion = objFunciones.getSelectQueryBusquedaGrid(strTablas, strCampos, strCondicion, conUsuAutorizacion);
 
             objFuncionesConexionSQL.doCerrarConexionSQL(conUsuAutorizacion);
 

@@ -469,10 +469,10 @@ namespace Sistema_Presupuesto
             bool conceptoActivo = false;
             string conceptoTit = "";
 
-            conceptoActivo = objFunciones.getSelectQueryBoolean(DcProdCom.Campos.ConceptoActivo, DcProdCom.Tablas.ENCOCNA, "HabilitarOCNA = 1", conCA);
+            conceptoActivo = objFunciones.getSelectQueryBoolean(DcProdCom.Tablas.ENCOCNA, DcProdCom.Campos.ConceptoActivo, "HabilitarOCNA = 1", conCA);
             if (conceptoActivo)
             {
-                conceptoActivo = objFunciones.getSelectQueryBoolean(DcProdCom.Campos.ConceptoActivo, DcProdCom.Tablas.ENCOCNA, DcProdCom.Campos.IdOCNADoc + " <> " + idOC + " AND HabilitarOCNA = 1" , conCA);
+                conceptoActivo = objFunciones.getSelectQueryBoolean(DcProdCom.Tablas.ENCOCNA, DcProdCom.Campos.ConceptoActivo, DcProdCom.Campos.IdOCNADoc + " <> " + idOC + " AND HabilitarOCNA = 1" , conCA);
                 if (!conceptoActivo)
                 {
                     if (estatus == clsStrings.emitida)

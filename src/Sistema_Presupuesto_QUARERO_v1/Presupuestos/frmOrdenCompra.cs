@@ -111,9 +111,9 @@ namespace Sistema_Presupuesto
             }
 
             DataTable ordCom;
-            string select = "ORDEN_COMPRA_ID, FOLIO, FECHAS, ESTADO_DOCUMENTO, IMPORTE_TOTAL_MN, IMPORTE_TOTAL_DLLS, DOCTO_PC_ID, ID_DEPTO, ESTATUS, TIPO_CAMBIO, FECHAX, AUTORIZADAXLIC, DOCUMENTO, TIPO_COTIZACION";
+            string select = "ORDEN_COMPRA_ID, IDSolicitud, Departamento, FECHAS, Prioridad, CodProveedor, Solicitante, Estatus, Observaciones, CodProveedor, IDComercial, DocumentoSolicitud, DocumentoCotizacion, CodigoConcepto, IDProyecto, CodigoProyecto, NombreProyecto, TIPO_COTIZACION";
 
-            string from = "(SELECT F.ORDEN_COMPRA_ID, F.FOLIO, CONVERT(VARCHAR(10), F.FECHA, " + sysFormat + ") AS FECHAS, F.ESTADO_DOCUMENTO, CONVERT(VARCHAR(15),F.IMPORTE_TOTAL_MN)IMPORTE_TOTAL_MN, " + "CONVERT(VARCHAR(15),F.IMPORTE_TOTAL_DLLS)IMPORTE_TOTAL_DLLS, F.DOCTO_PC_ID, F.ID_DEPTO, F.ESTATUS, F.TIPO_CAMBIO, " + "F.FECHA, F.FECHA AS FECHAX, F.AUTORIZADAXLIC, F.DOCUMENTO, F.TIPO_COTIZACION ";
+            string from = "(SELECT F.IDOrdenCompra AS ORDEN_COMPRA_ID, F.IDSolicitud, ISNULL(D.Descripcion, '') AS Departamento, FORMAT(F.FechaGeneracion, N'" + sysFormat + "') AS FECHAS, ISNULL(S.Prioridad, '') AS Prioridad, ISNULL(F.CodProveedor, '') AS CodProveedor, " + "ISNULL((SELECT TOP 1 U.NombreCompleto FROM Usuarios U WHERE U.IDUsuario = S.IDUsuario), '') AS Solicitante, F.Estatus, '' AS Observaciones, ISNULL(F.IDComercial, 0) AS IDComercial, ISNULL(S.DocumentoSolicitud, '') AS DocumentoSolicitud, ISNULL(F.DocumentoCotizacion, '') AS DocumentoCotizacion, ISNULL(F.CodigoConcepto, '') AS CodigoConcepto, " + "'' AS IDProyecto, '' AS CodigoProyecto, '' AS NombreProyecto, S.IDDepartamento AS ID_DEPTO, F.FechaGeneracion AS FECHA, F.FechaGeneracion AS FECHAX, '' AS TIPO_COTIZACION ";
             if (autorizadaExt)
             {
                 from += "FROM SISPRESUPUESTOS_DOCUMENTOS_ORDENES_COMPRAS F, (SELECT DOCUMENTO, FECHA, ROW_NUMBER() OVER (PARTITION BY DOCUMENTO ORDER BY ID_AUTORIZACION DESC) AS RowNum "
@@ -121,14 +121,14 @@ namespace Sistema_Presupuesto
             }
             else
             {
-                from += "FROM SISPRESUPUESTOS_DOCUMENTOS_ORDENES_COMPRAS F ";
+                from += "FROM OrdenesCompra F INNER JOIN Solicitudes S ON F.IDSolicitud = S.IDSolicitud LEFT JOIN Departamentos D ON S.IDDepartamento = D.IDDepartamento ";
             }
-            from += "WHERE F.TIPO_DOCUMENTO = 'COMP' ";
+            from += "WHERE ISNULL(F.Cancelada, 0) = 0 ";
             if (autorizadaExt)
             {
                 from += "AND F.AUTORIZADAXLIC = -1 AND Y.RowNum = 1 AND F.FOLIO = Y.DOCUMENTO "; // SE AGREGO ESTA LINEA QUE CONSIDERA AUTORIZADAXLIC = -1
             }
-            from += "AND F.ORDENCOMPRA LIKE 'PCP%') X";
+            from += ") X";
 
             string where = "(1=1" + validarFecha;
             if (idOrdenCompra != 0)
@@ -151,7 +151,7 @@ namespace Sistema_Presupuesto
             where += ") ORDER BY FECHAX DESC";
 
             SqlConnection connectionString = objConexionSQL.doConexionSQLContabilidad(empresa);
-            ordCom = objFunciones.getSelectQueryBusquedaGrid(select, from, where, connectionString);
+            ordCom = objFunciones.getSelectQueryBusquedaGrid(from, select, where, connectionString);
 
             string proveedor;
             string autorizacion;
@@ -160,15 +160,14 @@ namespace Sistema_Presupuesto
             {
                 foreach (DataRow dr in ordCom.Rows)
                 {
-                    proveedor = objFunciones.getSelectQueryString("NOMBRE", "TABLAS_INTERFAZ_PROVEEDOR", "CLAVE=" + dr[1].ToString(), connectionString);
-                    autorizacion = objFunciones.getSelectQueryString("ESTATUS", "SISPRESUPUESTOS_DOCUMENTOS_SOLICITUD_DE_COMPRAS", "DOCUMENTO=" + dr[1].ToString(), connectionString);
+                    proveedor = objFunciones.getSelectQueryString("Proveedores", "Nombre", "CodProveedor = '" + dr[5].ToString() + "'", connectionString);
 
-                    dgvOrdenCompra.Rows.Add(dr[0].ToString(), int.Parse(dr[1].ToString()), dr[2].ToString(), dr[3].ToString(), proveedor, dr[4].ToString(), autorizacion, dr[5].ToString(), "", dr[6].ToString(), dr[7].ToString(), dr[8].ToString(), dr[9].ToString(), dr[10].ToString(), dr[11].ToString(), dr[12].ToString(), dr["TIPO_COTIZACION"].ToString());
+                    dgvOrdenCompra.Rows.Add(dr[0].ToString(), int.Parse(dr[1].ToString()), dr[2].ToString(), dr[3].ToString(), dr[4].ToString(), proveedor, dr[6].ToString(), dr[7].ToString(), dr[8].ToString(), dr[9].ToString(), dr[10].ToString(), dr[11].ToString(), dr[12].ToString(), dr[13].ToString(), dr[14].ToString(), dr[15].ToString(), dr[16].ToString());
 
                     // Para el proceso de licitación
                     if (autorizadaExt)
                     {
-                        if (!dr[13].ToString().Equals(""))
+                        if (!dr["TIPO_COTIZACION"].ToString().Equals(""))
                         {
                             string var = objFunciones.getSelectQueryString("SISPRESUPUESTOS_DOCUMENTOS_ORDENES_COMPRAS", "PCP0023", "ORDEN_COMPRA_ID=" + idOrdenCompra.ToString(), connectionString);
                             var = objFunciones.getSelectQueryString("CODIGO_PROVEEDOR", "PCP0018", "DOCTO_PC_ID=" + var, connectionString);
