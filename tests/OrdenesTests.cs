@@ -213,20 +213,35 @@ namespace Sistema_Presupuesto.Tests
             Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM usuarios WHERE IDUsuario = 1) INSERT INTO usuarios (IDUsuario, NombreCompleto, Activo) VALUES (1, 'Administrador', 1)");
             Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM ENCOCNA) INSERT INTO ENCOCNA (IdOCNA, HabilitarOCNA, ConceptoActivo) VALUES (0, 1, 1)");
             Entorno.Ejecutar("INSERT INTO Solicitudes (IDSolicitud, Activa, IDDepartamento, Prioridad, IDUsuario) VALUES ((SELECT ISNULL(MAX(IDSolicitud), 0) + 1 FROM Solicitudes), 1, 5, 'ALTA', 1)");
-            Entorno.Ejecutar("INSERT INTO OrdenesCompra (IDSolicitud, CodProveedor, FechaGeneracion, Estatus) VALUES ((SELECT MAX(IDSolicitud) FROM Solicitudes), 'P001', GETDATE(), '" + estatus + "')");
+            Entorno.Ejecutar("INSERT INTO OrdenesCompra (IDSolicitud, CodProveedor, FechaGeneracion, Estatus, CodigoConcepto) VALUES ((SELECT MAX(IDSolicitud) FROM Solicitudes), 'P001', GETDATE(), '" + estatus + "', '17')");
+            int oc;
             using (SqlConnection con = Entorno.Conexion())
-                return Convert.ToInt32(new SqlCommand("SELECT MAX(IDOrdenCompra) FROM OrdenesCompra", con).ExecuteScalar());
+                oc = Convert.ToInt32(new SqlCommand("SELECT MAX(IDOrdenCompra) FROM OrdenesCompra", con).ExecuteScalar());
+            // Un renglón: 2 piezas a 100 con IVA de 16 %
+            Entorno.Ejecutar("INSERT INTO OT_CONCEPTO_ORIGEN (cantidad, codProdServ, fechaCreacion) VALUES (2, 'PROD1', GETDATE())");
+            Entorno.Ejecutar("INSERT INTO OT_CONCEPTO_MOV (idDocumento, idOrigen, codigoProveedor, impPrecioUnitario, impTipoCambio, impMoneda, impTasaIVA) VALUES (" + oc + ", (SELECT MAX(idOrigen) FROM OT_CONCEPTO_ORIGEN), 'P001', 100, 1, 1, 16)");
+            return oc;
         }
 
         // Doble clic en la pestaña de órdenes por autorizar sobre la orden dada; atiende la ventana de la orden ya cargada.
-        static List<string> AbrirOrden(int oc, Action<frmOrdenCompra> enVentana, DialogResult respuesta = DialogResult.OK)
+        static List<string> AbrirOrden(int oc, Action<frmOrdenCompra> enVentana, DialogResult respuesta = DialogResult.OK, Func<Form, bool> otras = null)
         {
             bool atendida = false;
+            Exception falla = null;
             using (var d = new Dialogos(respuesta, f =>
             {
-                if (!(f is frmOrdenCompra)) return true;
-                if (!atendida) { atendida = true; enVentana((frmOrdenCompra)f); }
-                return true;
+                if (!(f is frmOrdenCompra)) return otras == null || otras(f);
+                // La ventana se atiende fuera del reloj de los diálogos, que así sigue contestando sus mensajes.
+                if (!atendida && f.IsHandleCreated)
+                {
+                    atendida = true;
+                    f.BeginInvoke((Action)(() =>
+                    {
+                        try { enVentana((frmOrdenCompra)f); } catch (Exception ex) { falla = ex; }
+                        f.Close();
+                    }));
+                }
+                return false;
             }))
             using (var menu = AbrirMenu())
             {
@@ -241,6 +256,7 @@ namespace Sistema_Presupuesto.Tests
                 d.Mensajes.Clear();
                 Llamar(menu, "dgvOrdenesCompraPorAutorizar_CellDoubleClick", grid, new DataGridViewCellEventArgs(0, 0));
                 Assert.True(atendida);
+                if (falla != null) throw falla;
                 return d.Mensajes;
             }
         }
@@ -252,9 +268,53 @@ namespace Sistema_Presupuesto.Tests
         {
             int oc = OrdenCapturada();
             string datos = null;
-            var mensajes = AbrirOrden(oc, f => datos = Texto(f, "txtIDOrdenCompra") + "|" + Texto(f, "txtProveedor") + "|" + Texto(f, "txtEstatus"));
+            var mensajes = AbrirOrden(oc, f => datos = Texto(f, "txtIDOrdenCompra") + "|" + Texto(f, "txtProveedor") + "|" + Texto(f, "txtEstatus") + "|" + Texto(f, "txtImporteMXN"));
             Assert.Equal(new string[0], mensajes);
-            Assert.Equal(oc + "|Tornillería del Norte|CREADA", datos);
+            Assert.Equal(oc + "|Tornillería del Norte|CREADA|232.00", datos);
+        }
+
+        // Rechaza la orden desde su ventana, con el motivo dado.
+        static List<string> RechazarEnVentana(int oc)
+        {
+            bool escrito = false;
+            return AbrirOrden(oc, f => Clic(f, "tsbRechazarordenCompra_Click"), DialogResult.Yes, f =>
+            {
+                if (!(f is frmRechazarDoc)) return true;
+                if (!escrito && f.IsHandleCreated)
+                {
+                    escrito = true;
+                    f.Controls.Find("rtbObservacion", true).Single().Text = "Precio fuera de mercado";
+                    f.BeginInvoke((Action)(() => Clic(f, "tsbAceptar_Click")));
+                }
+                return false;
+            });
+        }
+
+        static string Estatus(int oc)
+        {
+            using (SqlConnection con = Entorno.Conexion())
+                return new SqlCommand("SELECT Estatus FROM OrdenesCompra WHERE IDOrdenCompra = " + oc, con).ExecuteScalar().ToString();
+        }
+
+        [Fact]
+        public void J36_RechazarEnLaVentana_GuardaElMotivoYLaOrdenQuedaRechazada()
+        {
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM OCR_Autorizacion) INSERT INTO OCR_Autorizacion (OCR_IDOrdenCompra, OCR_Monto, OCR_NoAutorizadores, OCR_IDEstatus) VALUES (0, 100000, 0, '')");
+            int oc = OrdenCapturada();
+            RechazarEnVentana(oc);
+            Assert.Equal("RECHAZADA", Estatus(oc));
+            using (SqlConnection con = Entorno.Conexion())
+                Assert.Equal("Precio fuera de mercado", new SqlCommand("SELECT Motivo FROM Historial WHERE IdTipoDocumento = 3 AND IdTipoMovimiento = 4 AND IdDocumento = " + oc, con).ExecuteScalar());
+        }
+
+        [Fact]
+        public void ReglaFirmas_SinSistemaDeFirmasNoSeRechaza()
+        {
+            Entorno.Ejecutar("DELETE FROM OCR_Autorizacion");
+            int oc = OrdenCapturada();
+            var mensajes = RechazarEnVentana(oc);
+            Assert.Contains("La Orden de Compra no esta autorizada dentro del Sistema de Firma ", mensajes);
+            Assert.Equal("CREADA", Estatus(oc));
         }
 
         [Fact]

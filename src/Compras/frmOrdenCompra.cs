@@ -191,7 +191,7 @@ namespace Sistema_Presupuesto
             string querySQL = "";
             SqlConnection conBDE = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
             DataTable dtTemp = new DataTable();
-            query = "SELECT configuracionString";
+            query = "configuracionString";
             dtTemp = objFunciones.getSelectQueryBusquedaGrid("CONFIG_CONCEPTOS", query, "idConcepto =" + codigoConcepto + " AND activo = 1", conBDE);
             if (dtTemp != null && dtTemp.Rows.Count > 0)
             {

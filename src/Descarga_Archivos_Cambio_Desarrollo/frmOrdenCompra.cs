@@ -18,7 +18,7 @@ namespace Sistema_Presupuesto
             {
                 SqlConnection objConexionSQLcontabilidad = objConexionSQL.doConexionSQLContabilidad(empresa);
                 string codigoResultado = "";
-                codigoResultado = objFunciones.getSelectQueryString("COUNT(*)", "34", "", objConexionSQLcontabilidad);
+                codigoResultado = objFunciones.getSelectQueryString("OCR_Autorizacion", "COUNT(*)", "", objConexionSQLcontabilidad);
                 if (Convert.ToInt32(codigoResultado) == 0)
                 {
                     MessageBox.Show("La Orden de Compra no esta autorizada dentro del Sistema de Firma ", "Advertencia", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -30,7 +30,7 @@ namespace Sistema_Presupuesto
                     {
                         modDoc = true;
                         string Validacion = "";
-                        Validacion = objFunciones.getSelectQueryString("OCR_IDEstatus", "45", "WHERE OCR_IDOrdenCompra = " + idOrdenCompra.ToString() + "", objConexionSQLcontabilidad);
+                        Validacion = objFunciones.getSelectQueryString("OCR_Autorizacion", "OCR_IDEstatus", "WHERE OCR_IDOrdenCompra = " + idOrdenCompra.ToString() + "", objConexionSQLcontabilidad);
                         double montoOC = Convert.ToDouble(txtImporteMXN.Text);
                         int cantfirmaer = getCantidadFirmas(montoOC);
                         bool estOK = false;
@@ -51,7 +51,7 @@ namespace Sistema_Presupuesto
                                 objRechazarDoc = new frmRechazarDoc(empresa, formatoFecha, idUsuario, 3, idOrdenCompra, 2, false);
                                 objRechazarDoc.ShowDialog();
                                 mensajeEspera(true, "");
-                                doActualizarEstatusOrdenesCompra(idOrdenCompra, "7");
+                                doActualizarEstatusOrdenesCompra(idOrdenCompra, "RECHAZADA");
                                 mensajeEspera(false, "");
                                 tsbCancelarOrdenCompra.PerformClick();
                             }
@@ -64,7 +64,7 @@ namespace Sistema_Presupuesto
                                         objRechazarDoc = new frmRechazarDoc(empresa, formatoFecha, idUsuario, 3, idOrdenCompra, 2, false);
                                         objRechazarDoc.ShowDialog();
                                         mensajeEspera(true, "");
-                                        doActualizarEstatusOrdenesCompra(idOrdenCompra, "7");
+                                        doActualizarEstatusOrdenesCompra(idOrdenCompra, "RECHAZADA");
                                         mensajeEspera(false, "");
                                         tsbCancelarOrdenCompra.PerformClick();
                                     }
@@ -101,13 +101,13 @@ namespace Sistema_Presupuesto
                                         cotiza.ShowDialog();
                                         if (cotiza.banderaCerroV == true)
                                         {
-                                            Validacion = objFunciones.getSelectQueryString("OCR_IDEstatus", "45", "WHERE OCR_IDOrdenCompra = " + idOrdenCompra.ToString() + "", objConexionSQLcontabilidad);
+                                            Validacion = objFunciones.getSelectQueryString("OCR_Autorizacion", "OCR_IDEstatus", "WHERE OCR_IDOrdenCompra = " + idOrdenCompra.ToString() + "", objConexionSQLcontabilidad);
                                             if (Validacion.Equals("13"))
                                             {
                                                 objRechazarDoc = new frmRechazarDoc(empresa, formatoFecha, idUsuario, 3, idOrdenCompra, 2, false);
                                                 objRechazarDoc.ShowDialog();
                                                 mensajeEspera(true, "");
-                                                doActualizarEstatusOrdenesCompra(idOrdenCompra, "7");
+                                                doActualizarEstatusOrdenesCompra(idOrdenCompra, "RECHAZADA");
                                                 mensajeEspera(false, "");
                                                 tsbCancelarOrdenCompra.PerformClick();
                                             }
@@ -126,7 +126,7 @@ namespace Sistema_Presupuesto
                             objRechazarDoc = new frmRechazarDoc(empresa, formatoFecha, idUsuario, 3, idOrdenCompra, 2, false);
                             objRechazarDoc.ShowDialog();
                             mensajeEspera(true, "");
-                            doActualizarEstatusOrdenesCompra(idOrdenCompra, "7");
+                            doActualizarEstatusOrdenesCompra(idOrdenCompra, "RECHAZADA");
                             mensajeEspera(false, "");
                             tsbCancelarOrdenCompra.PerformClick();
                         }
@@ -147,7 +147,7 @@ namespace Sistema_Presupuesto
             int masmeno = 0;
             bool todook = false;
             SqlConnection objConexionSQLcontabilidad = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
-            masmeno = objFunciones.getSelectQueryInt("COUNT(*)", "34", "WHERE (OCR_Monto >= 0 AND OCR_Monto <=" + monto.ToString() + ")", objConexionSQLcontabilidad);
+            masmeno = objFunciones.getSelectQueryInt("OCR_Autorizacion", "COUNT(*)", "WHERE (OCR_Monto >= 0 AND OCR_Monto <=" + monto.ToString() + ")", objConexionSQLcontabilidad);
             objFuncionesConexionSQL.doCerrarConexionSQL(objConexionSQLcontabilidad);
             if (masmeno == 0) { todook = true; }
             return todook;
@@ -210,8 +210,8 @@ namespace Sistema_Presupuesto
                         if (flag)
                         {
                             string codigoResultado = ""; string codigoResultado2 = "";
-                            codigoResultado = objFunciones.getSelectQueryString("COUNT(*)", "34", "", objConexionSQLcom);
-                            codigoResultado2 = objFunciones.getSelectQueryString("OCR_NoAutorizadores", "34", " WHERE OCR_IDOrdenCompra= " + Convert.ToInt32(dgvOrdenCompra.Rows[dgvOrdenCompra.SelectedCells[0].RowIndex].Cells[0].Value.ToString()) + "", objConexionSQLcom);
+                            codigoResultado = objFunciones.getSelectQueryString("OCR_Autorizacion", "COUNT(*)", "", objConexionSQLcom);
+                            codigoResultado2 = objFunciones.getSelectQueryString("OCR_Autorizacion", "OCR_NoAutorizadores", " WHERE OCR_IDOrdenCompra= " + Convert.ToInt32(dgvOrdenCompra.Rows[dgvOrdenCompra.SelectedCells[0].RowIndex].Cells[0].Value.ToString()) + "", objConexionSQLcom);
 
                             double montoOC = Convert.ToDouble(txtImporteMXN.Text);
                             int cantfirmaer = getCantidadFirmas(montoOC);
@@ -284,8 +284,8 @@ namespace Sistema_Presupuesto
                                                 cotiza.ShowDialog();
                                                 if (cotiza.banderaCerroV == true)
                                                 {
-                                                    codigoResultado = objFunciones.getSelectQueryString("COUNT(*)", "39", "", objConexionSQLcom);
-                                                    codigoResultado2 = objFunciones.getSelectQueryString("CXF_NoAutorizadores", "39", " WHERE OCR_IDOrdenCompra= " + Convert.ToInt32(dgvOrdenCompra.Rows[dgvOrdenCompra.SelectedCells[0].RowIndex].Cells[0].Value.ToString()) + "", objConexionSQLcom);
+                                                    codigoResultado = objFunciones.getSelectQueryString("OCR_Autorizacion", "COUNT(*)", "", objConexionSQLcom);
+                                                    codigoResultado2 = objFunciones.getSelectQueryString("OCR_Autorizacion", "OCR_NoAutorizadores", " WHERE OCR_IDOrdenCompra= " + Convert.ToInt32(dgvOrdenCompra.Rows[dgvOrdenCompra.SelectedCells[0].RowIndex].Cells[0].Value.ToString()) + "", objConexionSQLcom);
 
                                                     if (int.Parse(codigoResultado2) >= cantfirmaer) // codigoResultado2 es el total de los firmantes que hay en SQL
                                                     {

@@ -16,23 +16,25 @@ namespace Sistema_Presupuesto
         {
             this.conMens = conMens;
             this.mensaje = mensaje;
-            loadThread = new Thread(new ThreadStart(LoadingProcess));
-            loadThread.Start();
+            wait = new frmEspera(conMens, mensaje);
+            wait.Show();
+            wait.Refresh();
         }
 
         public void Show(Form parent, bool conMens = false, String mensaje = "")
         {
             this.conMens = conMens;
             this.mensaje = mensaje;
-            loadThread = new Thread(new ParameterizedThreadStart(LoadingProcess));
-            loadThread.Start(parent);
+            wait = new frmEspera(parent, conMens, mensaje);
+            wait.Show();
+            wait.Refresh();
         }
 
         public void Close()
         {
             if (wait != null)
             {
-                wait.BeginInvoke(new ThreadStart(wait.CloseWaitForm));
+                wait.CloseWaitForm();
                 wait = null;
                 loadThread = null;
             }

@@ -128,13 +128,13 @@ namespace Sistema_Presupuesto
                     {
                         objFunciones.setInsertQuery(
                             "Historial",
-                            "(Idusuario,IdTipoDocumento,IdDocumento,Motivo,IdTipoMovimiento,FechaSistema) ",
-                            "VALUES (" + idUsuario.ToString() + "," +
+                            "Idusuario,IdTipoDocumento,IdDocumento,Motivo,IdTipoMovimiento,FechaSistema",
+                            idUsuario.ToString() + "," +
                             idTipoDoc.ToString() + "," +
                             idDoc.ToString() + "," +
                             "'" + rtbObservacion.Text.Replace("'", "''") + "', " +
                             "4, " +
-                            "'" + DateTime.Today.ToString(formatoSQL) + "')",
+                            "'" + DateTime.Today.ToString(formatoSQL) + "'",
                             conFRD
                         );
                     }

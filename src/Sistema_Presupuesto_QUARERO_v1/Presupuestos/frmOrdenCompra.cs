@@ -295,7 +295,7 @@ namespace Sistema_Presupuesto
         {
             int cantidadMinima = 0;
             SqlConnection connectionString = objConexionSQL.doConexionSQLContabilidad(empresa);
-            cantidadMinima = objFunciones.getSelectQueryInt("FIRMAS", "SISPRESUPUESTOS_FIRMAS", "TIPO_DOCUMENTO='OC' AND " + monto.ToString(CultureInfo.InvariantCulture) + " BETWEEN MONTO_INICIAL AND MONTO_FINAL", connectionString);
+            cantidadMinima = objFunciones.getSelectQueryInt("SISPRESUPUESTOS_FIRMAS", "FIRMAS", "TIPO_DOCUMENTO='OC' AND " + monto.ToString(CultureInfo.InvariantCulture) + " BETWEEN MONTO_INICIAL AND MONTO_FINAL", connectionString);
             objConexionSQL.doCerrarConexionSQL(connectionString);
             return cantidadMinima;
         }
@@ -303,7 +303,7 @@ namespace Sistema_Presupuesto
         private void doActualizarEstatusOrdenesCompra(int idCompra, string estadoDoc)
         {
             SqlConnection connectionString = objConexionSQL.doConexionSQLContabilidad(empresa);
-            objFunciones.setUpdateQuery("SISPRESUPUESTOS_DOCUMENTOS_ORDENES_COMPRAS", "ESTADO_DOCUMENTO='" + estadoDoc + "'", "ORDEN_COMPRA_ID=" + idCompra.ToString(), connectionString);
+            objFunciones.setUpdateQuery("OrdenesCompra", "Estatus='" + estadoDoc + "'", "IDOrdenCompra=" + idCompra.ToString(), connectionString);
             objConexionSQL.doCerrarConexionSQL(connectionString);
         }
 
@@ -311,14 +311,14 @@ namespace Sistema_Presupuesto
         {
             SqlConnection connectionString = objConexionSQL.doConexionSQLContabilidad(empresa);
 
-            objFunciones.setUpdateQuery("SISPRESUPUESTOS_DOCUMENTOS_ORDENES_COMPRAS", "DOCUMENTO='" + documento.ToString() + "'", "ID_ORDEN_COMPRA=" + idCompra.ToString(), connectionString);
+            objFunciones.setUpdateQuery("OrdenesCompra", "IDDocumentoComercial=" + documento.ToString(), "IDOrdenCompra=" + idCompra.ToString(), connectionString);
             objConexionSQL.doCerrarConexionSQL(connectionString);
         }
 
         private void agregarFechaAutorizacion(int idOrdenCompra)
         {
             SqlConnection connectionString = objConexionSQL.doConexionSQLContabilidad(empresa);
-            objFunciones.setUpdateQuery("SISPRESUPUESTOS_DOCUMENTOS_ORDENES_COMPRAS", "FECHA_AUTORIZACION='" + System.DateTime.Now.ToString(formatoFecha) + "'", "ORDEN_COMPRA_ID=" + idOrdenCompra.ToString(), connectionString);
+            objFunciones.setUpdateQuery("OrdenesCompra", "FechaAutorizacion='" + System.DateTime.Now.ToString(formatoFecha) + "'", "IDOrdenCompra=" + idOrdenCompra.ToString(), connectionString);
             objConexionSQL.doCerrarConexionSQL(connectionString);
         }
     }
