@@ -268,9 +268,9 @@ namespace Sistema_Presupuesto.Tests
         {
             int oc = OrdenCapturada();
             string datos = null;
-            var mensajes = AbrirOrden(oc, f => datos = Texto(f, "txtIDOrdenCompra") + "|" + Texto(f, "txtProveedor") + "|" + Texto(f, "txtEstatus") + "|" + Texto(f, "txtImporteMXN"));
+            var mensajes = AbrirOrden(oc, f => datos = Texto(f, "txtIDOrdenCompra") + "|" + Texto(f, "txtProveedor") + "|" + Texto(f, "txtEstatus") + "|" + Texto(f, "lblCantST") + "|" + Texto(f, "lblCantIVA") + "|" + Texto(f, "txtImporteMXN"));
             Assert.Equal(new string[0], mensajes);
-            Assert.Equal(oc + "|Tornillería del Norte|CREADA|232.00", datos);
+            Assert.Equal(oc + "|Tornillería del Norte|CREADA|$200.00|$32.00|232.00", datos);
         }
 
         // Rechaza la orden desde su ventana, con el motivo dado.
