@@ -178,6 +178,8 @@ namespace Sistema_Presupuesto.Tests
         {
             Entorno.Ejecutar("INSERT INTO cXcmontoAut (cpclsidcla, ccmtomin, ccmtomax, ccact) VALUES (2, 0, 5000, 1)");
             Entorno.Ejecutar("INSERT INTO COTIZAR (cpclsidcla, cpclssol) VALUES (2, '1|1|1|true')");
+            Entorno.Ejecutar("INSERT INTO formulario26 (cUsuario, Departamento, cMenu, cveMenu, cveSubMenu) VALUES (2, '5', 0, '', 0)");
+            int oc1 = OrdenCapturada(), oc2 = OrdenCapturada();
             var abiertas = new List<int>();
             using (var d = new Dialogos(DialogResult.OK, f =>
             {
@@ -189,8 +191,8 @@ namespace Sistema_Presupuesto.Tests
                 var dt = new DataTable();
                 foreach (string c in new[] { "OC", "Total", "Conimptos", "factor", "IdCotizacion", "idProveedor", "EmpresaGASFECOM", "DigitoVerificador" })
                     dt.Columns.Add(c);
-                dt.Rows.Add("41", "4000", "1", "1.16", "3", "900", "", "");   // 4,640 con impuestos: dentro del límite
-                dt.Rows.Add("42", "4500", "1", "1.16", "3", "900", "", "");   // 5,220 con impuestos: fuera del límite
+                dt.Rows.Add(oc1.ToString(), "4000", "1", "1.16", "3", "900", "", "");   // 4,640 con impuestos: dentro del límite
+                dt.Rows.Add(oc2.ToString(), "4500", "1", "1.16", "3", "900", "", "");   // 5,220 con impuestos: fuera del límite
                 var grid = Campo<DataGridView>(menu, "dgvOrdenesCompraPorAutorizar");
                 grid.DataSource = dt;
                 foreach (int renglon in new[] { 0, 1 })
@@ -199,14 +201,129 @@ namespace Sistema_Presupuesto.Tests
                     Llamar(menu, "dgvOrdenesCompraPorAutorizar_CellDoubleClick", grid, new DataGridViewCellEventArgs(0, renglon));
                 }
             }
-            Assert.Equal(new[] { 41 }, abiertas);
+            Assert.Equal(new[] { oc1 }, abiertas);
+        }
+
+        // Una orden de compra capturada: su solicitud, departamento, solicitante y proveedor.
+        static int OrdenCapturada(string estatus = "CREADA")
+        {
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM Departamentos WHERE IDDepartamento = 5) INSERT INTO Departamentos (IDDepartamento, Descripcion, Activo) VALUES (5, 'Compras', 1)");
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM formulario26 WHERE cUsuario = 1) INSERT INTO formulario26 (cUsuario, Departamento, cMenu, cveMenu, cveSubMenu) VALUES (1, '5', 0, '', 0)");
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM proveedores WHERE CodProveedor = 'P001') INSERT INTO proveedores (Nombre, CodProveedor, Activo) VALUES ('Tornillería del Norte', 'P001', 1)");
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM usuarios WHERE IDUsuario = 1) INSERT INTO usuarios (IDUsuario, NombreCompleto, Activo) VALUES (1, 'Administrador', 1)");
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM ENCOCNA) INSERT INTO ENCOCNA (IdOCNA, HabilitarOCNA, ConceptoActivo) VALUES (0, 1, 1)");
+            Entorno.Ejecutar("INSERT INTO Solicitudes (IDSolicitud, Activa, IDDepartamento, Prioridad, IDUsuario) VALUES ((SELECT ISNULL(MAX(IDSolicitud), 0) + 1 FROM Solicitudes), 1, 5, 'ALTA', 1)");
+            Entorno.Ejecutar("INSERT INTO OrdenesCompra (IDSolicitud, CodProveedor, FechaGeneracion, Estatus, CodigoConcepto) VALUES ((SELECT MAX(IDSolicitud) FROM Solicitudes), 'P001', GETDATE(), '" + estatus + "', '17')");
+            int oc;
+            using (SqlConnection con = Entorno.Conexion())
+                oc = Convert.ToInt32(new SqlCommand("SELECT MAX(IDOrdenCompra) FROM OrdenesCompra", con).ExecuteScalar());
+            // Un renglón: 2 piezas a 100 con IVA de 16 %
+            Entorno.Ejecutar("INSERT INTO OT_CONCEPTO_ORIGEN (cantidad, codProdServ, fechaCreacion) VALUES (2, 'PROD1', GETDATE())");
+            Entorno.Ejecutar("INSERT INTO OT_CONCEPTO_MOV (idDocumento, idOrigen, codigoProveedor, impPrecioUnitario, impTipoCambio, impMoneda, impTasaIVA) VALUES (" + oc + ", (SELECT MAX(idOrigen) FROM OT_CONCEPTO_ORIGEN), 'P001', 100, 1, 1, 16)");
+            return oc;
+        }
+
+        // Doble clic en la pestaña de órdenes por autorizar sobre la orden dada; atiende la ventana de la orden ya cargada.
+        static List<string> AbrirOrden(int oc, Action<frmOrdenCompra> enVentana, DialogResult respuesta = DialogResult.OK, Func<Form, bool> otras = null)
+        {
+            bool atendida = false;
+            Exception falla = null;
+            using (var d = new Dialogos(respuesta, f =>
+            {
+                if (!(f is frmOrdenCompra)) return otras == null || otras(f);
+                // La ventana se atiende fuera del reloj de los diálogos, que así sigue contestando sus mensajes.
+                if (!atendida && f.IsHandleCreated)
+                {
+                    atendida = true;
+                    f.BeginInvoke((Action)(() =>
+                    {
+                        try { enVentana((frmOrdenCompra)f); } catch (Exception ex) { falla = ex; }
+                        f.Close();
+                    }));
+                }
+                return false;
+            }))
+            using (var menu = AbrirMenu())
+            {
+                var dt = new DataTable();
+                foreach (string c in new[] { "OC", "Total", "Conimptos", "factor", "IdCotizacion", "idProveedor", "EmpresaGASFECOM", "DigitoVerificador" })
+                    dt.Columns.Add(c);
+                dt.Rows.Add(oc.ToString(), "100", "0", "1", "0", "1", "", "");
+                Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM COTIZAR WHERE cpclsidcla = 1) INSERT INTO COTIZAR (cpclsidcla, cpclssol) VALUES (1, '1|1|1|true')");
+                var grid = Campo<DataGridView>(menu, "dgvOrdenesCompraPorAutorizar");
+                grid.DataSource = dt;
+                grid.CurrentCell = grid.Rows[0].Cells["OC"];
+                d.Mensajes.Clear();
+                Llamar(menu, "dgvOrdenesCompraPorAutorizar_CellDoubleClick", grid, new DataGridViewCellEventArgs(0, 0));
+                Assert.True(atendida);
+                if (falla != null) throw falla;
+                return d.Mensajes;
+            }
+        }
+
+        static string Texto(Form f, string control) => f.Controls.Find(control, true).Single().Text;
+
+        [Fact]
+        public void J36_LaVentanaDeLaOrdenCargaLaOrdenElegida()
+        {
+            int oc = OrdenCapturada();
+            string datos = null;
+            var mensajes = AbrirOrden(oc, f => datos = Texto(f, "txtIDOrdenCompra") + "|" + Texto(f, "txtProveedor") + "|" + Texto(f, "txtEstatus") + "|" + Texto(f, "lblCantST") + "|" + Texto(f, "lblCantIVA") + "|" + Texto(f, "txtImporteMXN"));
+            Assert.Equal(new string[0], mensajes);
+            Assert.Equal(oc + "|Tornillería del Norte|CREADA|$200.00|$32.00|232.00", datos);
+        }
+
+        // Rechaza la orden desde su ventana, con el motivo dado.
+        static List<string> RechazarEnVentana(int oc)
+        {
+            bool escrito = false;
+            return AbrirOrden(oc, f => Clic(f, "tsbRechazarordenCompra_Click"), DialogResult.Yes, f =>
+            {
+                if (!(f is frmRechazarDoc)) return true;
+                if (!escrito && f.IsHandleCreated)
+                {
+                    escrito = true;
+                    f.Controls.Find("rtbObservacion", true).Single().Text = "Precio fuera de mercado";
+                    f.BeginInvoke((Action)(() => Clic(f, "tsbAceptar_Click")));
+                }
+                return false;
+            });
+        }
+
+        static string Estatus(int oc)
+        {
+            using (SqlConnection con = Entorno.Conexion())
+                return new SqlCommand("SELECT Estatus FROM OrdenesCompra WHERE IDOrdenCompra = " + oc, con).ExecuteScalar().ToString();
+        }
+
+        [Fact]
+        public void J36_RechazarEnLaVentana_GuardaElMotivoYLaOrdenQuedaRechazada()
+        {
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM OCR_Autorizacion) INSERT INTO OCR_Autorizacion (OCR_IDOrdenCompra, OCR_Monto, OCR_NoAutorizadores, OCR_IDEstatus) VALUES (0, 100000, 0, '')");
+            int oc = OrdenCapturada();
+            RechazarEnVentana(oc);
+            Assert.Equal("RECHAZADA", Estatus(oc));
+            using (SqlConnection con = Entorno.Conexion())
+                Assert.Equal("Precio fuera de mercado", new SqlCommand("SELECT Motivo FROM Historial WHERE IdTipoDocumento = 3 AND IdTipoMovimiento = 4 AND IdDocumento = " + oc, con).ExecuteScalar());
+        }
+
+        [Fact]
+        public void ReglaFirmas_SinSistemaDeFirmasNoSeRechaza()
+        {
+            Entorno.Ejecutar("DELETE FROM OCR_Autorizacion");
+            int oc = OrdenCapturada();
+            var mensajes = RechazarEnVentana(oc);
+            Assert.Contains("La Orden de Compra no esta autorizada dentro del Sistema de Firma ", mensajes);
+            Assert.Equal("CREADA", Estatus(oc));
         }
 
         [Fact]
         public void J42_CancelarLineaDeOrden_ListaLasOrdenesVigentes()
         {
-            Entorno.Ejecutar("INSERT INTO usuarios (IDUsuario, NombreCompleto, Activo, NivelUsuario, IDDepartamento, DeptoGlobal, ConsultaTodos, VistoBuenoCompras) VALUES (1, 'Administrador', 1, 1, 5, 0, 0, 0)");
-            Entorno.Ejecutar("INSERT INTO Departamentos (IDDepartamento, Descripcion, Activo) VALUES (5, 'Compras', 1)");
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM usuarios WHERE IDUsuario = 1) INSERT INTO usuarios (IDUsuario, NombreCompleto, Activo) VALUES (1, 'Administrador', 1)");
+            Entorno.Ejecutar("UPDATE usuarios SET NivelUsuario = 1, IDDepartamento = 5, DeptoGlobal = 0, ConsultaTodos = 0, VistoBuenoCompras = 0 WHERE IDUsuario = 1");
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM Departamentos WHERE IDDepartamento = 5) INSERT INTO Departamentos (IDDepartamento, Descripcion, Activo) VALUES (5, 'Compras', 1)");
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM ENCOCNA) INSERT INTO ENCOCNA (IdOCNA, HabilitarOCNA, ConceptoActivo) VALUES (0, 1, 1)");
             Entorno.Ejecutar("INSERT INTO Solicitudes (IDSolicitud, Activa, IDDepartamento, Prioridad, IDUsuario) VALUES (70, 1, 5, 'ALTA', 1)");
             Entorno.Ejecutar("INSERT INTO OrdenesCompra (IDSolicitud, CodProveedor, FechaGeneracion, Estatus, IDDocumentoComercial, CodigoConcepto) VALUES (70, 'P001', GETDATE(), 'AUTORIZADA', 1, '17')");
             Entorno.Ejecutar("INSERT INTO OrdenesCompra (IDSolicitud, CodProveedor, FechaGeneracion, Estatus, Cancelada) VALUES (70, 'P001', GETDATE(), 'AUTORIZADA', 1)");
