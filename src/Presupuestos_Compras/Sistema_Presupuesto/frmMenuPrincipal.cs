@@ -348,7 +348,7 @@ namespace Sistema_Presupuesto
                 metodos = new ClsMetodos();
                 SqlConnection conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
 
-                string periodoBase = objFunciones.getSelectQueryString(Lang.periodoBase, Lang.catalogoEmpresas, "",conexion);
+                string periodoBase = objFunciones.getSelectQueryString(Lang.catalogoEmpresas, Lang.periodoBase, "",conexion);
                 string textTitle = Lang.defEmpresaTituloVenEnt + periodoBase.ToUpper().Trim() + Lang.antes12 + metodos.SELECTFechaVenceLicencia();
                 this.Text = textTitle;
 

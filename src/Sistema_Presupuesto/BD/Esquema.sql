@@ -178,6 +178,8 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Total' AND object_id = OB
 -- Opciones del menú: permisos de las ventanas y configuraciones avanzadas
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IdPermiso' AND object_id = OBJECT_ID('GralPermisoUsuario')) ALTER TABLE GralPermisoUsuario ADD IdPermiso int
 IF OBJECT_ID('CON_SP_ConfigAvanzados') IS NULL CREATE TABLE CON_SP_ConfigAvanzados (Con_usuario int PRIMARY KEY, resultado varchar(100) DEFAULT 'S|S|S|S|S|S|S|S|S')
+IF OBJECT_ID('CatalogoEmpresas') IS NULL CREATE TABLE CatalogoEmpresas (PeriodoBase varchar(4))
+IF NOT EXISTS (SELECT * FROM CatalogoEmpresas) INSERT INTO CatalogoEmpresas (PeriodoBase) VALUES (CONVERT(VARCHAR(4), YEAR(GETDATE())))
 -- ==== fin [menu] ====
 
 -- ==== Solicitudes [solicitudes] ====
