@@ -272,6 +272,8 @@ public static class Traductor
     // T-SQL expressions and clauses → SQLite.
     public static void Traducir(List<Tok> t)
     {
+        Orden(t);
+        AgregadosExternos(t);
         for (int i = 0; i < t.Count; i++)
         {
             var x = t[i];
@@ -366,6 +368,90 @@ public static class Traductor
             if (p == "SELECT") Alias(t, i);
         }
         Sumas(t);
+    }
+
+    // ORDER BY name: SQL Server takes an unqualified name for the select list's output column first
+    // (SELECT a.Id, b.Id … ORDER BY Id is not ambiguous there), so it becomes the column's position.
+    static void Orden(List<Tok> t)
+    {
+        for (int i = 0; i < t.Count; i++)
+        {
+            if (!t[i].Es("SELECT") || i > 0 && (t[i - 1].Es("UNION") || t[i - 1].Es("ALL") || t[i - 1].Es("EXCEPT") || t[i - 1].Es("INTERSECT"))) continue;
+            var items = new List<(int, int)>();
+            int k = i + 1, d = 0, ini = -1, orden = -1;
+            if (k < t.Count && (t[k].Es("DISTINCT") || t[k].Es("ALL"))) k++;
+            if (k + 1 < t.Count && t[k].Es("TOP")) { k = t[k + 1].Sim("(") ? Cierre(t, k + 1) + 1 : k + 2; if (k < t.Count && t[k].Es("PERCENT")) k++; if (k + 1 < t.Count && t[k].Es("WITH") && t[k + 1].Es("TIES")) k += 2; }
+            ini = k;
+            bool enLista = true;
+            for (; k < t.Count; k++)
+            {
+                var x = t[k];
+                if (x.Sim("(") || x.Es("CASE")) { d++; continue; }
+                if (x.Sim(")") || x.Es("END")) { if (--d < 0) break; continue; }
+                if (d > 0) continue;
+                if (x.Sim(";")) break;
+                if (enLista && (x.Sim(",") || x.Es("FROM") || x.Es("WHERE") || x.Es("GROUP") || x.Es("ORDER") || x.Es("UNION") || x.Es("INTO")))
+                {
+                    items.Add((ini, k)); ini = k + 1;
+                    if (!x.Sim(",")) enLista = false;
+                }
+                if (x.Es("ORDER") && k + 1 < t.Count && t[k + 1].Es("BY")) { orden = k + 2; break; }
+            }
+            if (enLista && k > ini) items.Add((ini, k));
+            if (orden < 0) continue;
+            var nombres = items.Select(p =>
+            {
+                var (a, b) = p;
+                if (b - a >= 3 && t[b - 2].Es("AS") && t[b - 1].EsNombre) return (t[b - 1].T, false);
+                if (b - a >= 3 && t[a].EsNombre && t[a + 1].Sim("=")) return (t[a].T, false);
+                if (b - a >= 3 && t[b - 2].Sim(".") && t[b - 1].EsNombre) return (t[b - 1].T, true);
+                return (null, false);
+            }).ToList();
+            d = 0;
+            for (int j = orden, ini2 = orden; j <= t.Count; j++)
+            {
+                bool fin = j == t.Count || t[j].Sim(";") || t[j].Es("LIMIT") || t[j].Es("OFFSET") || t[j].Es("FOR") || t[j].Es("OPTION");
+                if (!fin && (t[j].Sim("(") || t[j].Es("CASE"))) { d++; continue; }
+                if (!fin && (t[j].Sim(")") || t[j].Es("END"))) { if (--d < 0) fin = true; else continue; }
+                if (!fin && (d > 0 || !t[j].Sim(","))) continue;
+                int f = j;
+                if (f - 1 > ini2 && (t[f - 1].Es("ASC") || t[f - 1].Es("DESC"))) f--;
+                if (f - ini2 == 1 && t[ini2].EsNombre)
+                {
+                    int n = nombres.FindIndex(x => x.Item2 && string.Equals(x.Item1, t[ini2].T, StringComparison.OrdinalIgnoreCase));
+                    if (n >= 0 && !nombres.Any(x => !x.Item2 && string.Equals(x.Item1, t[ini2].T, StringComparison.OrdinalIgnoreCase)))
+                        t[ini2] = new Tok(Clase.Numero, (n + 1).ToString(CultureInfo.InvariantCulture));
+                }
+                if (fin) break;
+                ini2 = j + 1;
+            }
+        }
+    }
+
+    static readonly HashSet<string> Agregados = new(StringComparer.OrdinalIgnoreCase) { "MAX", "MIN", "SUM", "COUNT", "AVG", "COUNT_BIG" };
+
+    // An aggregate in a WHERE clause can only be an outer reference (SQL Server evaluates it in the outer, grouped
+    // query): (SELECT agg(…)) makes SQLite do the same.
+    static void AgregadosExternos(List<Tok> t)
+    {
+        var clausula = new Stack<string>();
+        string actual = "";
+        for (int i = 0; i < t.Count; i++)
+        {
+            var x = t[i];
+            if (x.Sim("(")) { clausula.Push(actual); continue; }
+            if (x.Sim(")")) { if (clausula.Count > 0) actual = clausula.Pop(); continue; }
+            if (x.K != Clase.Palabra) continue;
+            if (x.Es("SELECT") || x.Es("FROM") || x.Es("WHERE") || x.Es("GROUP") || x.Es("HAVING") || x.Es("ORDER") || x.Es("SET") || x.Es("ON")) { actual = x.U; continue; }
+            if (actual == "WHERE" && Agregados.Contains(x.T) && i + 1 < t.Count && t[i + 1].Sim("(") && !(i > 0 && t[i - 1].Es("SELECT")))
+            {
+                int c = Cierre(t, i + 1);
+                t.Insert(c + 1, new Tok(Clase.Simbolo, ")"));
+                t.Insert(i, new Tok(Clase.Palabra, "SELECT"));
+                t.Insert(i, new Tok(Clase.Simbolo, "("));
+                i--;
+            }
+        }
     }
 
     // SELECT [alias] = expr → SELECT expr AS [alias]
