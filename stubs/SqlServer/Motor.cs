@@ -47,6 +47,25 @@ public class Motor : Traductor.IContexto, IDisposable
 
     public IEnumerable<string> Bases() => conf.Bases();
 
+    public bool EsBase(string nombre) => adjuntas.Contains(nombre) || conf.RutaBd(nombre, false) != null;
+
+    // Schemas other than dbo: tables of the database named "schema.table".
+    public HashSet<string> Esquemas() => new(Ejecutar("SELECT DISTINCT substr(name, 1, instr(name, '.') - 1) FROM sqlite_master WHERE type IN ('table','view') AND instr(name, '.') > 1", null)
+        .Filas.Select(f => (string)f[0]), StringComparer.OrdinalIgnoreCase);
+
+    // Last identity value generated on the connection (@@IDENTITY, SCOPE_IDENTITY()).
+    public object Identidad { get; private set; }
+
+    void AnotarIdentidad(List<Tok> t)
+    {
+        int i = t.Count > 1 && t[1].Es("INTO") ? 2 : 1;
+        if (i >= t.Count) return;
+        string esquema = t[i].T.StartsWith("#") ? "temp" : "main", tabla = t[i].T;
+        if (i + 2 < t.Count && t[i + 1].Sim(".")) { esquema = tabla; tabla = t[i + 2].T; }
+        var r = Ejecutar($"SELECT 1 FROM \"{esquema.Replace("\"", "\"\"")}\".sqlite_master WHERE type = 'table' AND name = @t COLLATE NOCASE AND sql LIKE '%AUTOINCREMENT%'", new() { ["@t"] = (tabla, null) });
+        if (r.Filas.Count > 0) Identidad = raw.sqlite3_last_insert_rowid(cn.Handle);
+    }
+
     public bool Adjuntar(string bd)
     {
         if (adjuntas.Contains(bd)) return true;
@@ -170,6 +189,7 @@ public class Motor : Traductor.IContexto, IDisposable
         var pistas = k0 == "SELECT" ? new Tipos(this, vars).Pistas(t) : null;
         Traductor.Traducir(t);
         var r = Ejecutar(Traductor.Texto(t), vars, out long cambios);
+        if (k0 == "INSERT" && cambios > 0) AnotarIdentidad(t);
         if (r != null && k0 != "INSERT" && k0 != "UPDATE" && k0 != "DELETE") salida.Tabla(Tipos.Tipar(r, pistas));
         else salida.Hecho(k0 is "INSERT" or "UPDATE" or "DELETE" ? cambios : 0, k0 is "INSERT" or "UPDATE" or "DELETE");
     }

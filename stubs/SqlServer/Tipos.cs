@@ -387,7 +387,12 @@ static class Funciones
             throw new InvalidOperationException($"Conversion failed when converting the varchar value '{s}' to data type int.");
         });
         F(cn, "like", a => a[0] == null || a[1] == null ? null : Como(Txt(a[0]), a.Length > 2 ? Txt(a[2]) : null).IsMatch(Txt(a[1])) ? 1L : 0L);
-        F(cn, "nombreobjeto", a => Txt(a[0])?.Split('.')[^1].Trim('[', ']', '"', ' '));
+        F(cn, "identidad", a => m.Identidad);
+        F(cn, "nombreobjeto", a =>
+        {
+            var p = Txt(a[0])?.Split('.').Select(x => x.Trim('[', ']', '"', ' ')).ToArray();
+            return p == null ? null : p.Length >= 2 && p[^2] != "" && !p[^2].Equals("dbo", StringComparison.OrdinalIgnoreCase) ? p[^2] + "." + p[^1] : p[^1];
+        });
         F(cn, "tipobase", a => Txt(a[0])?.Split('(')[0].Trim().ToLowerInvariant() is string b && b == "integer" ? "int" : Txt(a[0])?.Split('(')[0].Trim().ToLowerInvariant());
         F(cn, "longitud", a =>
         {

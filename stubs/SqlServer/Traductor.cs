@@ -196,7 +196,12 @@ public static class Traductor
         string BdActual { get; }
         IEnumerable<string> Bases();
         bool Adjuntar(string bd);
+        bool EsBase(string nombre);
+        HashSet<string> Esquemas();
     }
+
+    static readonly HashSet<string> NoEsquemas = new(StringComparer.OrdinalIgnoreCase) { "dbo", "sys", "INFORMATION_SCHEMA", "main", "temp" };
+    static readonly HashSet<string> AntesDeTabla = new(StringComparer.OrdinalIgnoreCase) { "FROM", "JOIN", "INTO", "UPDATE", "TABLE" };
 
     static readonly HashSet<string> Sugerencias = new(StringComparer.OrdinalIgnoreCase) {
         "NOLOCK", "INDEX", "READUNCOMMITTED", "ROWLOCK", "UPDLOCK", "HOLDLOCK", "NOWAIT", "READPAST", "TABLOCK", "TABLOCKX",
@@ -206,6 +211,7 @@ public static class Traductor
     // Names, hints, catalogs: the parts every statement needs, before typing and translation.
     public static void Nombres(List<Tok> t, IContexto ctx)
     {
+        HashSet<string> esquemas = null;
         for (int i = 0; i < t.Count; i++)
         {
             var x = t[i];
@@ -233,6 +239,14 @@ public static class Traductor
             }
             if (x.EsNombre && string.Equals(x.T, "dbo", StringComparison.OrdinalIgnoreCase) && i + 1 < t.Count && t[i + 1].Sim(".") && (i == 0 || !t[i - 1].Sim(".")))
             { t.RemoveRange(i, 2); i--; continue; }
+            // schema.table of the same database (not dbo, not a database): one table named "schema.table"
+            if (x.EsNombre && !NoEsquemas.Contains(x.T) && (i == 0 || !t[i - 1].Sim(".")) && i + 2 < t.Count && t[i + 1].Sim(".") && t[i + 2].EsNombre
+                && ((esquemas ??= ctx.Esquemas()).Contains(x.T) || i > 0 && t[i - 1].K == Clase.Palabra && AntesDeTabla.Contains(t[i - 1].T) && !(i + 3 < t.Count && t[i + 3].Sim(".")) && !ctx.EsBase(x.T)))
+            {
+                t[i] = new Tok(Clase.Nombre, x.T + "." + t[i + 2].T, x.Inicio, t[i + 2].Fin);
+                t.RemoveRange(i + 1, 2);
+                continue;
+            }
             // catalogs
             string cat = null; int largo = 1;
             if (i + 2 < t.Count && t[i + 1].Sim(".") && x.EsNombre && t[i + 2].EsNombre)
@@ -281,7 +295,7 @@ public static class Traductor
             if (x.K == Clase.Variable)
             {
                 string u = x.U;
-                if (u == "@@IDENTITY") t[i] = new Tok(Clase.Crudo, "nullif(last_insert_rowid(), 0)");
+                if (u == "@@IDENTITY") t[i] = new Tok(Clase.Crudo, "identidad()");
                 else if (u == "@@ROWCOUNT") t[i] = new Tok(Clase.Crudo, "changes()");
                 else if (u == "@@VERSION") t[i] = new Tok(Clase.Cadena, "Microsoft SQL Server 2019 (stand-in on SQLite)");
                 else if (u == "@@SPID") t[i] = new Tok(Clase.Numero, "51");
@@ -299,7 +313,7 @@ public static class Traductor
                     case "LEFT": t[i] = new Tok(Clase.Palabra, "sqlleft"); break;
                     case "RIGHT": t[i] = new Tok(Clase.Palabra, "sqlright"); break;
                     case "SUBSTRING": t[i] = new Tok(Clase.Palabra, "substr"); break;
-                    case "SCOPE_IDENTITY": t[i] = new Tok(Clase.Palabra, "last_insert_rowid"); break;
+                    case "SCOPE_IDENTITY": t[i] = new Tok(Clase.Palabra, "identidad"); break;
                     case "DATEDIFF": case "DATEADD": case "DATEPART": case "DATENAME":
                         if (i + 2 < t.Count && t[i + 2].EsNombre) t[i + 2] = new Tok(Clase.Cadena, t[i + 2].T.ToLowerInvariant());
                         break;
