@@ -40,9 +40,12 @@ public class Ddl
             if (e[i].Es("NOT") && i + 2 < e.Count && e[i + 1].Es("FOR") && e[i + 2].Es("REPLICATION")) { i += 2; continue; }
             resto.Add(e[i]);
         }
+        tipo = tt.Count > 0 ? Traductor.Texto(tt) : "";
+        if (Tipos.Tipo(tipo)?.Tipo == TipoSql.DateTime)
+            for (int k = 0; k < resto.Count; k++)
+                if (resto[k].K == Clase.Cadena && Traductor.FechaIso(resto[k].T) is string iso) resto[k] = new Tok(Clase.Cadena, iso);
         Traductor.Traducir(resto);
         resto = Defaults(resto);
-        tipo = tt.Count > 0 ? Traductor.Texto(tt) : "";
         if (identidad)
         {
             for (int k = 0; k < resto.Count - 1; k++)

@@ -153,8 +153,8 @@ public class Motor : Traductor.IContexto, IDisposable
             case "SET":
                 if (t.Count > 2 && t[1].K == Clase.Variable && t[2].Sim("="))
                 {
-                    var v = Evaluar(t.GetRange(3, t.Count - 3));
-                    vars[t[1].T] = (v, vars.TryGetValue(t[1].T, out var a) ? a.Item2 : null);
+                    var tipo = vars.TryGetValue(t[1].T, out var a) ? a.Item2 : null;
+                    vars[t[1].T] = (Valor(Evaluar(t.GetRange(3, t.Count - 3)), tipo), tipo);
                 }
                 return;
             case "EXEC": case "EXECUTE": Exec(t); return;
@@ -173,7 +173,7 @@ public class Motor : Traductor.IContexto, IDisposable
         if (k0 == "CREATE" && (k1 == "TABLE" || k1 == "VIEW" || k1 == "INDEX" || k1 == "UNIQUE"))
         {
             if (k1 == "TABLE") t = Ddl.CrearTabla(t);
-            else Traductor.Traducir(t);
+            else { if (k1 == "VIEW") new Tipos(this, vars).Comparar(t); Traductor.Traducir(t); }
             Ejecutar(Traductor.Texto(t), vars);
             salida.Hecho(0, false);
             return;
@@ -187,6 +187,7 @@ public class Motor : Traductor.IContexto, IDisposable
             if (j + 1 < t.Count && t[j].K == Clase.Variable && t[j + 1].Sim("=")) { Asignar(t, j); return; }
         }
         var pistas = k0 == "SELECT" ? new Tipos(this, vars).Pistas(t) : null;
+        new Tipos(this, vars).Comparar(t);
         Traductor.Traducir(t);
         var r = Ejecutar(Traductor.Texto(t), vars, out long cambios);
         if (k0 == "INSERT" && cambios > 0) AnotarIdentidad(t);
@@ -205,9 +206,13 @@ public class Motor : Traductor.IContexto, IDisposable
             int finTipo = igual < 0 ? b : igual;
             string tipo = Traductor.Texto(t.GetRange(a + 1, finTipo - a - 1)).Replace("AS ", "", StringComparison.OrdinalIgnoreCase);
             object v = igual < 0 ? null : Evaluar(t.GetRange(igual + 1, b - igual - 1));
-            vars[nombre] = (v, tipo);
+            vars[nombre] = (Valor(v, tipo), tipo);
         }
     }
+
+    // A value kept in a variable of a date type: date strings as stored (ISO).
+    static object Valor(object v, string tipo) =>
+        v is string s && Tipos.Tipo(tipo)?.Tipo == TipoSql.DateTime && Funciones.Fecha(s) is DateTime f ? TextoFecha(f) : v;
 
     void Asignar(List<Tok> t, int inicio)
     {
@@ -222,12 +227,16 @@ public class Motor : Traductor.IContexto, IDisposable
             q.AddRange(t.GetRange(a + 2, b - a - 2));
         }
         q.AddRange(t.GetRange(finLista, t.Count - finLista));
+        new Tipos(this, vars).Comparar(q);
         Traductor.Traducir(q);
         var r = Ejecutar(Traductor.Texto(q), vars);
         if (r == null || r.Filas.Count == 0) return;
         var ultima = r.Filas[^1];
         for (int i = 0; i < nombres.Count; i++)
-            vars[nombres[i]] = (ultima[i], vars.TryGetValue(nombres[i], out var x) ? x.Item2 : null);
+        {
+            var tipo = vars.TryGetValue(nombres[i], out var x) ? x.Item2 : null;
+            vars[nombres[i]] = (Valor(ultima[i], tipo), tipo);
+        }
     }
 
     // Comma-separated parts at depth 0, from a to b (a select list stops at FROM and the like).
@@ -254,6 +263,7 @@ public class Motor : Traductor.IContexto, IDisposable
         var t = new List<Tok> { new Tok(Clase.Palabra, "SELECT") };
         t.AddRange(expr);
         Traductor.Nombres(t, this);
+        new Tipos(this, vars).Comparar(t);
         Traductor.Traducir(t);
         var r = Ejecutar(Traductor.Texto(t), vars);
         return r == null || r.Filas.Count == 0 ? null : r.Filas[0][0];
@@ -339,7 +349,7 @@ public class Motor : Traductor.IContexto, IDisposable
                     int fin = b; if (t[fin - 1].Es("OUTPUT") || t[fin - 1].Es("OUT")) fin--;
                     v = Evaluar(t.GetRange(igual + 1, fin - igual - 1));
                 }
-                p2[pn] = (v, tipo);
+                p2[pn] = (Valor(v, tipo), tipo);
                 k++;
             }
             EjecutarLote(texto[t[cuerpo].Fin..], p2);

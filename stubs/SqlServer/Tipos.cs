@@ -12,6 +12,7 @@ public class Tipos
     readonly Motor motor;
     readonly Dictionary<string, (object, string)> vars;
     readonly Dictionary<string, string> columnas = new(StringComparer.OrdinalIgnoreCase);
+    readonly Dictionary<string, Dictionary<string, string>> porAlias = new(StringComparer.OrdinalIgnoreCase);
 
     public Tipos(Motor m, Dictionary<string, (object, string)> v) { motor = m; vars = v; }
 
@@ -76,22 +77,31 @@ public class Tipos
             if (x.Sim("(")) { d++; espera = false; continue; }
             if (x.Sim(")")) { if (--d < 0) return; continue; }
             if (d > 0) continue;
-            if (x.Es("WHERE") || x.Es("GROUP") || x.Es("ORDER") || x.Es("UNION") || x.Es("HAVING")) return;
+            if (x.Es("WHERE") || x.Es("GROUP") || x.Es("ORDER") || x.Es("UNION") || x.Es("HAVING") || x.Es("SET") || x.Es("VALUES") || x.Es("SELECT")) return;
             if (x.Sim(",") || x.Es("JOIN")) { espera = true; continue; }
             if (espera && x.EsNombre)
             {
                 string esquema = "main", tabla = x.T;
                 if (i + 2 < t.Count && t[i + 1].Sim(".") && t[i + 2].EsNombre) { esquema = x.T; tabla = t[i + 2].T; i += 2; }
+                if (tabla.StartsWith("#")) esquema = "temp";
+                var propias = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
                 try
                 {
                     var r = motor.Ejecutar("SELECT name, type FROM pragma_table_info(@t, @s)", new() { ["@t"] = (tabla, null), ["@s"] = (esquema, null) });
-                    foreach (var f in r.Filas) columnas.TryAdd((string)f[0], (string)f[1]);
+                    foreach (var f in r.Filas) { columnas.TryAdd((string)f[0], (string)f[1]); propias.TryAdd((string)f[0], (string)f[1]); }
                 }
                 catch (ErrorSql) { }
+                porAlias[tabla] = propias;
+                int k = i + 1;
+                if (k < t.Count && t[k].Es("AS")) k++;
+                if (k < t.Count && (t[k].K == Clase.Nombre || t[k].K == Clase.Palabra && !NoAlias.Contains(t[k].T))) porAlias[t[k].T] = propias;
             }
             espera = false;
         }
     }
+
+    static readonly HashSet<string> NoAlias = new(StringComparer.OrdinalIgnoreCase) {
+        "WHERE", "GROUP", "ORDER", "UNION", "HAVING", "SET", "VALUES", "SELECT", "JOIN", "INNER", "LEFT", "RIGHT", "FULL", "OUTER", "CROSS", "ON", "WITH", "EXCEPT", "INTERSECT", "DEFAULT", "OUTPUT", "LIMIT", "OPTION" };
 
     static readonly HashSet<string> Primero = new(StringComparer.OrdinalIgnoreCase) { "SUM", "MAX", "MIN", "AVG", "ABS", "ROUND", "ISNULL", "COALESCE", "IFNULL", "FLOOR", "CEILING" };
     static readonly HashSet<string> Enteros = new(StringComparer.OrdinalIgnoreCase) { "COUNT", "DATEDIFF", "DATEPART", "YEAR", "MONTH", "DAY", "LEN", "CHARINDEX", "DATALENGTH" };
@@ -124,7 +134,8 @@ public class Tipos
             return null;
         }
         if (Punteado(e))
-            return columnas.TryGetValue(e[^1].T, out var tc) ? tc : null;
+            return e.Count == 3 && porAlias.TryGetValue(e[0].T, out var propias) ? (propias.TryGetValue(e[2].T, out var tp) ? tp : null)
+                : columnas.TryGetValue(e[^1].T, out var tc) ? tc : null;
         if (e[0].Sim("-")) return Inferir(e.GetRange(1, e.Count - 1));
         var ops = Operandos(e);
         if (ops.Count > 1)
@@ -175,6 +186,181 @@ public class Tipos
             }
         }
         return null;
+    }
+
+    // ---- comparisons: SQL Server converts the operand of lower type precedence (a string) to the other's type ----
+
+    static readonly HashSet<string> Limites = new(StringComparer.OrdinalIgnoreCase) { "WHERE", "AND", "OR", "NOT", "ON", "WHEN", "HAVING" };
+    static readonly HashSet<string> Fines = new(StringComparer.OrdinalIgnoreCase) {
+        "AND", "OR", "THEN", "WHEN", "ELSE", "END", "ORDER", "GROUP", "HAVING", "UNION", "WHERE", "FROM", "JOIN", "INNER", "CROSS", "FULL", "OUTER",
+        "EXCEPT", "INTERSECT", "IS", "LIKE", "NOT", "IN", "BETWEEN", "AS", "SELECT", "INSERT", "UPDATE", "DELETE", "SET", "DECLARE", "IF", "EXEC", "EXECUTE", "OPTION", "ESCAPE" };
+    static readonly string[] Operadores = { "=", "<>", "!=", "<", ">", "<=", ">=", "!<", "!>" };
+
+    static bool EsNumerico(string tipo) => Tipo(tipo)?.Tipo is TipoSql.Int or TipoSql.BigInt or TipoSql.SmallInt or TipoSql.TinyInt or TipoSql.Bit or TipoSql.Decimal or TipoSql.Float;
+    static bool EsTexto(string tipo) => Tipo(tipo)?.Tipo == TipoSql.NVarChar;
+    static bool EsFecha(string tipo) => Tipo(tipo)?.Tipo == TipoSql.DateTime;
+
+    // Where the operand ending at j begins (-1 when the operator is not a comparison of a condition).
+    static int Izquierdo(List<Tok> t, int j)
+    {
+        int d = 0, k = j;
+        for (; k >= 0; k--)
+        {
+            var x = t[k];
+            if (x.Sim(")") || x.Es("END")) { d++; continue; }
+            if (x.Sim("(") || x.Es("CASE")) { if (--d < 0) break; continue; }
+            if (d > 0) continue;
+            if (x.K == Clase.Crudo || x.K == Clase.Palabra && Limites.Contains(x.T)) break;
+            if (x.Sim(",") || x.K == Clase.Palabra && Fines.Contains(x.T) || Operadores.Any(x.Sim)) return -1;
+        }
+        return k < 0 || k == j ? -1 : k + 1;
+    }
+
+    // Where the operand beginning at j ends (exclusive).
+    static int Derecho(List<Tok> t, int j)
+    {
+        int d = 0, k = j;
+        for (; k < t.Count; k++)
+        {
+            var x = t[k];
+            if (x.Sim("(")) { d++; continue; }
+            if (x.Es("CASE")) { d++; continue; }
+            if (x.Sim(")") || x.Es("END")) { if (--d < 0) break; continue; }
+            if (d > 0) continue;
+            if (x.Sim(",") || x.Sim(";") || x.K == Clase.Crudo || Operadores.Any(x.Sim) || x.K == Clase.Palabra && Fines.Contains(x.T)) break;
+            if ((x.Es("LEFT") || x.Es("RIGHT")) && !(k + 1 < t.Count && t[k + 1].Sim("("))) break;
+        }
+        return k;
+    }
+
+    // Makes the operand t[a..b) compare as SQL Server does with an operand of type otro; returns the change in length.
+    int Ajustar(List<Tok> t, int a, int b, string otro)
+    {
+        if (b <= a) return 0;
+        bool literal = b - a == 1 && t[a].K == Clase.Cadena;
+        if (literal && !EsTexto(otro) && Traductor.FechaIso(t[a].T) is string iso) { t[a] = new Tok(Clase.Cadena, iso); return 0; }
+        if (otro == null) return 0;
+        var propio = Inferir(t.GetRange(a, b - a));
+        if (EsNumerico(otro) && EsTexto(propio))
+        {
+            if (literal && decimal.TryParse(t[a].T.Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out _)) { t[a] = new Tok(Clase.Numero, t[a].T.Trim()); return 0; }
+            t.Insert(b, new Tok(Clase.Simbolo, ")"));
+            t.InsertRange(a, new[] { new Tok(Clase.Palabra, "numero"), new Tok(Clase.Simbolo, "(") });
+            return 3;
+        }
+        if (EsFecha(otro) && EsTexto(propio) && !literal)
+        {
+            t.Insert(b, new Tok(Clase.Simbolo, ")"));
+            t.InsertRange(a, new[] { new Tok(Clase.Palabra, "fecha"), new Tok(Clase.Simbolo, "(") });
+            return 3;
+        }
+        return 0;
+    }
+
+    // Comparisons (= <> < > <= >= IN BETWEEN) of a number with a string compare as numbers, of a date with a string as
+    // dates; date strings become ISO where they go into a date column. Other string literals stay as written.
+    public void Comparar(List<Tok> t)
+    {
+        for (int k = 0; k < t.Count; k++)
+            if (t[k].Es("FROM") || t[k].Es("JOIN") || t[k].Es("UPDATE") || t[k].Es("INTO")) Tablas(t, k + 1);
+        for (int o = t.Count - 1; o > 0; o--)
+        {
+            var x = t[o];
+            bool en = x.Es("IN") && o + 1 < t.Count && t[o + 1].Sim("(") && !(o + 2 < t.Count && t[o + 2].Es("SELECT"));
+            bool entre = x.Es("BETWEEN");
+            if (!(en || entre || Operadores.Any(x.Sim))) continue;
+            int fi = (en || entre) && t[o - 1].Es("NOT") ? o - 1 : o;
+            int ini = Izquierdo(t, fi - 1);
+            if (ini < 0) continue;
+            var izq = t.GetRange(ini, fi - ini);
+            var ti = Inferir(izq);
+            if (en)
+            {
+                int c = Traductor.Cierre(t, o + 1);
+                var partes = Motor.Partes(t, o + 2, c);
+                string td = null;
+                for (int p = partes.Count - 1; p >= 0; p--)
+                {
+                    var (a, b) = partes[p];
+                    td ??= Inferir(t.GetRange(a, b - a));
+                    Ajustar(t, a, b, ti);
+                }
+                if (td != null) Ajustar(t, ini, fi, td);
+                continue;
+            }
+            if (entre)
+            {
+                int y = Derecho(t, o + 1);
+                if (y >= t.Count || !t[y].Es("AND")) continue;
+                int f = Derecho(t, y + 1);
+                var tb = Inferir(t.GetRange(o + 1, y - o - 1));
+                Ajustar(t, y + 1, f, ti);
+                Ajustar(t, o + 1, y, ti);
+                Ajustar(t, ini, fi, tb);
+                continue;
+            }
+            int fin = Derecho(t, o + 1);
+            var der = t.GetRange(o + 1, fin - o - 1);
+            var td2 = Inferir(der);
+            Ajustar(t, o + 1, fin, ti);
+            Ajustar(t, ini, fi, td2);
+        }
+        Destinos(t);
+    }
+
+    // Date strings going into date columns: INSERT … VALUES / SELECT, UPDATE … SET.
+    void Destinos(List<Tok> t)
+    {
+        if (t.Count < 3) return;
+        void Poner(int a, int b, string tipo)
+        {
+            if (b - a == 1 && t[a].K == Clase.Cadena && !EsTexto(tipo) && Traductor.FechaIso(t[a].T) is string iso) t[a] = new Tok(Clase.Cadena, iso);
+        }
+        if (t[0].Es("INSERT"))
+        {
+            int i = t[1].Es("INTO") ? 2 : 1;
+            if (i >= t.Count || !porAlias.TryGetValue(t[i].T, out var propias)) return;
+            int j = i + 1;
+            List<string> cols;
+            if (j < t.Count && t[j].Sim("("))
+            {
+                int c = Traductor.Cierre(t, j);
+                cols = Motor.Partes(t, j + 1, c).Select(p => t[p.Item2 - 1].T).ToList();
+                j = c + 1;
+            }
+            else cols = propias.Keys.ToList();
+            string TipoDe(int n) => n < cols.Count && propias.TryGetValue(cols[n], out var tc) ? tc : null;
+            if (j < t.Count && t[j].Es("VALUES"))
+            {
+                for (int k = j + 1; k < t.Count && t[k].Sim("("); )
+                {
+                    int c = Traductor.Cierre(t, k);
+                    var partes = Motor.Partes(t, k + 1, c);
+                    for (int n = 0; n < partes.Count; n++) Poner(partes[n].Item1, partes[n].Item2, TipoDe(n));
+                    k = c + 1;
+                    if (k < t.Count && t[k].Sim(",")) k++;
+                }
+            }
+            else if (j < t.Count && t[j].Es("SELECT"))
+            {
+                int k = j + 1;
+                if (k < t.Count && (t[k].Es("DISTINCT") || t[k].Es("ALL"))) k++;
+                var partes = Motor.Partes(t, k, t.Count, true, out _);
+                for (int n = 0; n < partes.Count; n++) Poner(partes[n].Item1, partes[n].Item2, TipoDe(n));
+            }
+        }
+        else if (t[0].Es("UPDATE"))
+        {
+            int s = t.FindIndex(x => x.Es("SET"));
+            if (s < 0) return;
+            var partes = Motor.Partes(t, s + 1, t.Count, true, out _);
+            foreach (var (a, b) in partes)
+            {
+                int igual = a + 1 < b && t[a + 1].Sim("=") ? a + 1 : a + 3 < b && t[a + 1].Sim(".") && t[a + 3].Sim("=") ? a + 3 : -1;
+                if (igual < 0) continue;
+                Poner(igual + 1, b, Inferir(t.GetRange(a, igual - a)));
+            }
+        }
     }
 
     // ---- SQL Server type of a declared type name ----
@@ -388,6 +574,8 @@ static class Funciones
         });
         F(cn, "like", a => a[0] == null || a[1] == null ? null : Como(Txt(a[0]), a.Length > 2 ? Txt(a[2]) : null).IsMatch(Txt(a[1])) ? 1L : 0L);
         F(cn, "identidad", a => m.Identidad);
+        F(cn, "numero", a => a[0] is string s ? Numero(s) : a[0]);
+        F(cn, "fecha", a => a[0] is string s ? (Fecha(s) is DateTime f ? Motor.TextoFecha(f) : throw new InvalidOperationException("Conversion failed when converting date and/or time from character string.")) : a[0]);
         F(cn, "nombreobjeto", a =>
         {
             var p = Txt(a[0])?.Split('.').Select(x => x.Trim('[', ']', '"', ' ')).ToArray();
@@ -401,6 +589,18 @@ static class Funciones
             var n = s[(p + 1)..].TrimEnd(')').Split(',')[0].Trim();
             return n.Equals("max", StringComparison.OrdinalIgnoreCase) ? -1L : long.TryParse(n, out var l) ? l : null;
         });
+    }
+
+    // A string compared with a number, converted as SQL Server does ('' is 0).
+    static object Numero(string s)
+    {
+        s = s.Trim();
+        if (s == "") return 0L;
+        if (long.TryParse(s, NumberStyles.Integer, Inv, out var l)) return l;
+        if (double.TryParse(s, NumberStyles.Float, Inv, out var d)) return d;
+        if (s.Equals("true", StringComparison.OrdinalIgnoreCase)) return 1L;
+        if (s.Equals("false", StringComparison.OrdinalIgnoreCase)) return 0L;
+        throw new InvalidOperationException($"Conversion failed when converting the varchar value '{s}' to data type int.");
     }
 
     static long Trunc(DateTime f, long tics) => f.Ticks / tics;

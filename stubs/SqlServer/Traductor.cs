@@ -302,7 +302,6 @@ public static class Traductor
                 else if (u == "@@ERROR") t[i] = new Tok(Clase.Numero, "0");
                 continue;
             }
-            if (x.K == Clase.Cadena) { t[i] = new Tok(Clase.Cadena, FechaIso(x.T) ?? x.T); continue; }
             if (x.K != Clase.Palabra) continue;
             string p = x.U;
             if (llamada)
@@ -625,5 +624,5 @@ public static class Traductor
         return f;
     }
 
-    static string FechaIso(string s) => s.Length >= 8 && s.Length <= 30 && char.IsDigit(s[0]) && LeerFecha(s) is DateTime f ? Motor.TextoFecha(f) : null;
+    public static string FechaIso(string s) => s.Length >= 8 && s.Length <= 30 && char.IsDigit(s[0]) && LeerFecha(s) is DateTime f ? Motor.TextoFecha(f) : null;
 }
