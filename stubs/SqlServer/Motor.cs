@@ -163,6 +163,16 @@ public class Motor : Traductor.IContexto, IDisposable
             case "ROLLBACK": Ejecutar("ROLLBACK", null); return;
         }
         if ((k0 == "CREATE" || k0 == "ALTER") && (k1 == "PROCEDURE" || k1 == "PROC")) { GuardarProcedimiento(s.Texto, t, k0 == "ALTER"); return; }
+        if (k0 == "DROP" && k1 == "TRIGGER")
+        {
+            int i = t.Count > 3 && t[2].Es("IF") ? 4 : 2;
+            var viejos = Disparadores(t[^1].T);
+            if (viejos.Count == 0 && i == 2) throw new ErrorSql($"Cannot drop the trigger '{t[^1].T}', because it does not exist or you do not have permission.", 3701);
+            foreach (var v in viejos) Ejecutar($"DROP TRIGGER \"{v.Replace("\"", "\"\"")}\"", null);
+            salida.Hecho(0, false);
+            return;
+        }
+        if ((k0 == "CREATE" || k0 == "ALTER") && k1 == "TRIGGER") { CrearDisparador(s.Texto, t, k0 == "ALTER"); salida.Hecho(0, false); return; }
         if (k0 == "CREATE" && k1 == "DATABASE")
         {
             if (conf.RutaBd(t[2].T, false) != null) throw new ErrorSql($"Database '{t[2].T}' already exists. Choose a different database name.", 1801);
@@ -268,6 +278,64 @@ public class Motor : Traductor.IContexto, IDisposable
         var r = Ejecutar(Traductor.Texto(t), vars);
         return r == null || r.Filas.Count == 0 ? null : r.Filas[0][0];
     }
+
+    // ---- triggers: CREATE TRIGGER name ON table AFTER|FOR INSERT, UPDATE, DELETE AS <INSERT/UPDATE/DELETE statements>
+    // becomes one SQLite trigger FOR EACH ROW per event, inserted and deleted being the row (NEW, OLD) ----
+
+    void CrearDisparador(string texto, List<Tok> t, bool alterar)
+    {
+        int como = t.FindIndex(x => x.Es("AS"));
+        if (como < 0) throw new ErrorSql("Incorrect syntax near 'TRIGGER'.", 102);
+        var cab = t.GetRange(0, como);
+        Traductor.Nombres(cab, this);
+        int on = cab.FindIndex(x => x.Es("ON"));
+        if (on < 3 || on + 1 >= cab.Count) throw new ErrorSql("Incorrect syntax near 'TRIGGER'.", 102);
+        string nombre = cab[on - 1].T, tabla = cab[on + 1].T;
+        if (cab.Any(x => x.Es("INSTEAD"))) throw new ErrorSql("INSTEAD OF triggers are not supported by this SQL Server stand-in.", 50000);
+        var eventos = cab.Skip(on + 2).Where(x => x.Es("INSERT") || x.Es("UPDATE") || x.Es("DELETE")).Select(x => x.U).ToList();
+        var cols = Ejecutar("SELECT name FROM pragma_table_info(@t)", new() { ["@t"] = (tabla, null) }).Filas.Select(f => (string)f[0]).ToList();
+        if (cols.Count == 0) throw new ErrorSql($"Cannot find the object \"{tabla}\" because it does not exist or you do not have permissions.", 1088);
+        var cuerpo = new List<List<Tok>>();
+        void Juntar(Sentencia x)
+        {
+            if (x is Bloque b) { foreach (var y in b.Lista) Juntar(y); return; }
+            if (x is Simple si && si.T[0].Es("SET")) return;
+            if (x is Simple s2 && (s2.T[0].Es("INSERT") || s2.T[0].Es("UPDATE") || s2.T[0].Es("DELETE"))) { cuerpo.Add(s2.T); return; }
+            throw new ErrorSql("Only INSERT, UPDATE and DELETE statements are supported in triggers by this SQL Server stand-in.", 50000);
+        }
+        foreach (var x in Traductor.Lote(texto[(t[como].Fin - t[0].Inicio)..])) Juntar(x);
+        var viejos = Disparadores(nombre);
+        if (viejos.Count > 0 && !alterar) throw new ErrorSql($"There is already an object named '{nombre}' in the database.", 2714);
+        foreach (var v in viejos) Ejecutar($"DROP TRIGGER \"{v.Replace("\"", "\"\"")}\"", null);
+        foreach (var ev in eventos)
+        {
+            var sentencias = cuerpo.Select(c =>
+            {
+                var q = new List<Tok>(c);
+                for (int i = 0; i < q.Count; i++)
+                {
+                    if (!q[i].EsNombre || !(q[i].T.Equals("inserted", StringComparison.OrdinalIgnoreCase) || q[i].T.Equals("deleted", StringComparison.OrdinalIgnoreCase))) continue;
+                    if (i > 0 && q[i - 1].Sim(".") || i + 1 < q.Count && q[i + 1].Sim(".")) continue;
+                    bool nuevo = q[i].T.Equals("inserted", StringComparison.OrdinalIgnoreCase);
+                    bool hay = nuevo ? ev != "DELETE" : ev != "INSERT";
+                    var sub = "(SELECT " + string.Join(", ", cols.Select(c => $"{(hay ? (nuevo ? "NEW." : "OLD.") : "NULL AS ")}\"{c}\"" + (hay ? $" AS \"{c}\"" : ""))) + (hay ? "" : " WHERE 0") + ")";
+                    bool alias = i + 1 < q.Count && (q[i + 1].Es("AS") || q[i + 1].K == Clase.Nombre || q[i + 1].K == Clase.Palabra && !Tipos.NoAlias.Contains(q[i + 1].T));
+                    q[i] = new Tok(Clase.Crudo, alias ? sub : sub + " AS " + q[i].T.ToLowerInvariant());
+                }
+                Traductor.Nombres(q, this);
+                new Tipos(this, vars).Comparar(q);
+                Traductor.Traducir(q);
+                return Traductor.Texto(q);
+            });
+            var n = eventos.Count == 1 ? nombre : nombre + "__" + ev.ToLowerInvariant();
+            Ejecutar($"CREATE TRIGGER \"{n.Replace("\"", "\"\"")}\" AFTER {ev} ON \"{tabla.Replace("\"", "\"\"")}\" FOR EACH ROW BEGIN {string.Join("; ", sentencias)}; END", null);
+        }
+    }
+
+    // SQLite triggers of a T-SQL trigger (one per event when it has several: name__insert, …).
+    List<string> Disparadores(string nombre) =>
+        Ejecutar("SELECT name FROM sqlite_master WHERE type = 'trigger' AND (name = @n OR name LIKE @n || '\\_\\_%' ESCAPE '\\')", new() { ["@n"] = (nombre, null) })
+            .Filas.Select(f => (string)f[0]).ToList();
 
     // ---- procedures (kept in a table of the database) ----
 

@@ -100,7 +100,7 @@ public class Tipos
         }
     }
 
-    static readonly HashSet<string> NoAlias = new(StringComparer.OrdinalIgnoreCase) {
+    public static readonly HashSet<string> NoAlias = new(StringComparer.OrdinalIgnoreCase) {
         "WHERE", "GROUP", "ORDER", "UNION", "HAVING", "SET", "VALUES", "SELECT", "JOIN", "INNER", "LEFT", "RIGHT", "FULL", "OUTER", "CROSS", "ON", "WITH", "EXCEPT", "INTERSECT", "DEFAULT", "OUTPUT", "LIMIT", "OPTION" };
 
     static readonly HashSet<string> Primero = new(StringComparer.OrdinalIgnoreCase) { "SUM", "MAX", "MIN", "AVG", "ABS", "ROUND", "ISNULL", "COALESCE", "IFNULL", "FLOOR", "CEILING" };
@@ -193,7 +193,7 @@ public class Tipos
     static readonly HashSet<string> Limites = new(StringComparer.OrdinalIgnoreCase) { "WHERE", "AND", "OR", "NOT", "ON", "WHEN", "HAVING" };
     static readonly HashSet<string> Fines = new(StringComparer.OrdinalIgnoreCase) {
         "AND", "OR", "THEN", "WHEN", "ELSE", "END", "ORDER", "GROUP", "HAVING", "UNION", "WHERE", "FROM", "JOIN", "INNER", "CROSS", "FULL", "OUTER",
-        "EXCEPT", "INTERSECT", "IS", "LIKE", "NOT", "IN", "BETWEEN", "AS", "SELECT", "INSERT", "UPDATE", "DELETE", "SET", "DECLARE", "IF", "EXEC", "EXECUTE", "OPTION", "ESCAPE" };
+        "EXCEPT", "INTERSECT", "IS", "LIKE", "NOT", "IN", "BETWEEN", "AS", "OFFSET", "FOR", "SELECT", "INSERT", "UPDATE", "DELETE", "SET", "DECLARE", "IF", "EXEC", "EXECUTE", "OPTION", "ESCAPE" };
     static readonly string[] Operadores = { "=", "<>", "!=", "<", ">", "<=", ">=", "!<", "!>" };
 
     static bool EsNumerico(string tipo) => Tipo(tipo)?.Tipo is TipoSql.Int or TipoSql.BigInt or TipoSql.SmallInt or TipoSql.TinyInt or TipoSql.Bit or TipoSql.Decimal or TipoSql.Float;

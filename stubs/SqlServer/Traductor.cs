@@ -184,6 +184,7 @@ public static class Traductor
             if ((u == "DELETE" || u == "UPDATE") && ant == "ON") continue;
             if (u == "SET" && j >= 2 && t[j - 2].Es("ON")) continue;
             if ((u == "EXEC" || u == "EXECUTE") && primero == "INSERT") continue;
+            if (u == "IF" && primero == "DROP" && j == i + 2 && j + 1 < t.Count && t[j + 1].Es("EXISTS")) continue;
             return j;
         }
         return t.Count;
