@@ -47,6 +47,25 @@ public class Motor : Traductor.IContexto, IDisposable
 
     public IEnumerable<string> Bases() => conf.Bases();
 
+    public bool EsBase(string nombre) => adjuntas.Contains(nombre) || conf.RutaBd(nombre, false) != null;
+
+    // Schemas other than dbo: tables of the database named "schema.table".
+    public HashSet<string> Esquemas() => new(Ejecutar("SELECT DISTINCT substr(name, 1, instr(name, '.') - 1) FROM sqlite_master WHERE type IN ('table','view') AND instr(name, '.') > 1", null)
+        .Filas.Select(f => (string)f[0]), StringComparer.OrdinalIgnoreCase);
+
+    // Last identity value generated on the connection (@@IDENTITY, SCOPE_IDENTITY()).
+    public object Identidad { get; private set; }
+
+    void AnotarIdentidad(List<Tok> t)
+    {
+        int i = t.Count > 1 && t[1].Es("INTO") ? 2 : 1;
+        if (i >= t.Count) return;
+        string esquema = t[i].T.StartsWith("#") ? "temp" : "main", tabla = t[i].T;
+        if (i + 2 < t.Count && t[i + 1].Sim(".")) { esquema = tabla; tabla = t[i + 2].T; }
+        var r = Ejecutar($"SELECT 1 FROM \"{esquema.Replace("\"", "\"\"")}\".sqlite_master WHERE type = 'table' AND name = @t COLLATE NOCASE AND sql LIKE '%AUTOINCREMENT%'", new() { ["@t"] = (tabla, null) });
+        if (r.Filas.Count > 0) Identidad = raw.sqlite3_last_insert_rowid(cn.Handle);
+    }
+
     public bool Adjuntar(string bd)
     {
         if (adjuntas.Contains(bd)) return true;
@@ -134,8 +153,8 @@ public class Motor : Traductor.IContexto, IDisposable
             case "SET":
                 if (t.Count > 2 && t[1].K == Clase.Variable && t[2].Sim("="))
                 {
-                    var v = Evaluar(t.GetRange(3, t.Count - 3));
-                    vars[t[1].T] = (v, vars.TryGetValue(t[1].T, out var a) ? a.Item2 : null);
+                    var tipo = vars.TryGetValue(t[1].T, out var a) ? a.Item2 : null;
+                    vars[t[1].T] = (Valor(Evaluar(t.GetRange(3, t.Count - 3)), tipo), tipo);
                 }
                 return;
             case "EXEC": case "EXECUTE": Exec(t); return;
@@ -144,6 +163,16 @@ public class Motor : Traductor.IContexto, IDisposable
             case "ROLLBACK": Ejecutar("ROLLBACK", null); return;
         }
         if ((k0 == "CREATE" || k0 == "ALTER") && (k1 == "PROCEDURE" || k1 == "PROC")) { GuardarProcedimiento(s.Texto, t, k0 == "ALTER"); return; }
+        if (k0 == "DROP" && k1 == "TRIGGER")
+        {
+            int i = t.Count > 3 && t[2].Es("IF") ? 4 : 2;
+            var viejos = Disparadores(t[^1].T);
+            if (viejos.Count == 0 && i == 2) throw new ErrorSql($"Cannot drop the trigger '{t[^1].T}', because it does not exist or you do not have permission.", 3701);
+            foreach (var v in viejos) Ejecutar($"DROP TRIGGER \"{v.Replace("\"", "\"\"")}\"", null);
+            salida.Hecho(0, false);
+            return;
+        }
+        if ((k0 == "CREATE" || k0 == "ALTER") && k1 == "TRIGGER") { CrearDisparador(s.Texto, t, k0 == "ALTER"); salida.Hecho(0, false); return; }
         if (k0 == "CREATE" && k1 == "DATABASE")
         {
             if (conf.RutaBd(t[2].T, false) != null) throw new ErrorSql($"Database '{t[2].T}' already exists. Choose a different database name.", 1801);
@@ -154,7 +183,7 @@ public class Motor : Traductor.IContexto, IDisposable
         if (k0 == "CREATE" && (k1 == "TABLE" || k1 == "VIEW" || k1 == "INDEX" || k1 == "UNIQUE"))
         {
             if (k1 == "TABLE") t = Ddl.CrearTabla(t);
-            else Traductor.Traducir(t);
+            else { if (k1 == "VIEW") new Tipos(this, vars).Comparar(t); Traductor.Traducir(t); }
             Ejecutar(Traductor.Texto(t), vars);
             salida.Hecho(0, false);
             return;
@@ -168,8 +197,10 @@ public class Motor : Traductor.IContexto, IDisposable
             if (j + 1 < t.Count && t[j].K == Clase.Variable && t[j + 1].Sim("=")) { Asignar(t, j); return; }
         }
         var pistas = k0 == "SELECT" ? new Tipos(this, vars).Pistas(t) : null;
+        new Tipos(this, vars).Comparar(t);
         Traductor.Traducir(t);
         var r = Ejecutar(Traductor.Texto(t), vars, out long cambios);
+        if (k0 == "INSERT" && cambios > 0) AnotarIdentidad(t);
         if (r != null && k0 != "INSERT" && k0 != "UPDATE" && k0 != "DELETE") salida.Tabla(Tipos.Tipar(r, pistas));
         else salida.Hecho(k0 is "INSERT" or "UPDATE" or "DELETE" ? cambios : 0, k0 is "INSERT" or "UPDATE" or "DELETE");
     }
@@ -185,9 +216,13 @@ public class Motor : Traductor.IContexto, IDisposable
             int finTipo = igual < 0 ? b : igual;
             string tipo = Traductor.Texto(t.GetRange(a + 1, finTipo - a - 1)).Replace("AS ", "", StringComparison.OrdinalIgnoreCase);
             object v = igual < 0 ? null : Evaluar(t.GetRange(igual + 1, b - igual - 1));
-            vars[nombre] = (v, tipo);
+            vars[nombre] = (Valor(v, tipo), tipo);
         }
     }
+
+    // A value kept in a variable of a date type: date strings as stored (ISO).
+    static object Valor(object v, string tipo) =>
+        v is string s && Tipos.Tipo(tipo)?.Tipo == TipoSql.DateTime && Funciones.Fecha(s) is DateTime f ? TextoFecha(f) : v;
 
     void Asignar(List<Tok> t, int inicio)
     {
@@ -202,12 +237,16 @@ public class Motor : Traductor.IContexto, IDisposable
             q.AddRange(t.GetRange(a + 2, b - a - 2));
         }
         q.AddRange(t.GetRange(finLista, t.Count - finLista));
+        new Tipos(this, vars).Comparar(q);
         Traductor.Traducir(q);
         var r = Ejecutar(Traductor.Texto(q), vars);
         if (r == null || r.Filas.Count == 0) return;
         var ultima = r.Filas[^1];
         for (int i = 0; i < nombres.Count; i++)
-            vars[nombres[i]] = (ultima[i], vars.TryGetValue(nombres[i], out var x) ? x.Item2 : null);
+        {
+            var tipo = vars.TryGetValue(nombres[i], out var x) ? x.Item2 : null;
+            vars[nombres[i]] = (Valor(ultima[i], tipo), tipo);
+        }
     }
 
     // Comma-separated parts at depth 0, from a to b (a select list stops at FROM and the like).
@@ -234,10 +273,69 @@ public class Motor : Traductor.IContexto, IDisposable
         var t = new List<Tok> { new Tok(Clase.Palabra, "SELECT") };
         t.AddRange(expr);
         Traductor.Nombres(t, this);
+        new Tipos(this, vars).Comparar(t);
         Traductor.Traducir(t);
         var r = Ejecutar(Traductor.Texto(t), vars);
         return r == null || r.Filas.Count == 0 ? null : r.Filas[0][0];
     }
+
+    // ---- triggers: CREATE TRIGGER name ON table AFTER|FOR INSERT, UPDATE, DELETE AS <INSERT/UPDATE/DELETE statements>
+    // becomes one SQLite trigger FOR EACH ROW per event, inserted and deleted being the row (NEW, OLD) ----
+
+    void CrearDisparador(string texto, List<Tok> t, bool alterar)
+    {
+        int como = t.FindIndex(x => x.Es("AS"));
+        if (como < 0) throw new ErrorSql("Incorrect syntax near 'TRIGGER'.", 102);
+        var cab = t.GetRange(0, como);
+        Traductor.Nombres(cab, this);
+        int on = cab.FindIndex(x => x.Es("ON"));
+        if (on < 3 || on + 1 >= cab.Count) throw new ErrorSql("Incorrect syntax near 'TRIGGER'.", 102);
+        string nombre = cab[on - 1].T, tabla = cab[on + 1].T;
+        if (cab.Any(x => x.Es("INSTEAD"))) throw new ErrorSql("INSTEAD OF triggers are not supported by this SQL Server stand-in.", 50000);
+        var eventos = cab.Skip(on + 2).Where(x => x.Es("INSERT") || x.Es("UPDATE") || x.Es("DELETE")).Select(x => x.U).ToList();
+        var cols = Ejecutar("SELECT name FROM pragma_table_info(@t)", new() { ["@t"] = (tabla, null) }).Filas.Select(f => (string)f[0]).ToList();
+        if (cols.Count == 0) throw new ErrorSql($"Cannot find the object \"{tabla}\" because it does not exist or you do not have permissions.", 1088);
+        var cuerpo = new List<List<Tok>>();
+        void Juntar(Sentencia x)
+        {
+            if (x is Bloque b) { foreach (var y in b.Lista) Juntar(y); return; }
+            if (x is Simple si && si.T[0].Es("SET")) return;
+            if (x is Simple s2 && (s2.T[0].Es("INSERT") || s2.T[0].Es("UPDATE") || s2.T[0].Es("DELETE"))) { cuerpo.Add(s2.T); return; }
+            throw new ErrorSql("Only INSERT, UPDATE and DELETE statements are supported in triggers by this SQL Server stand-in.", 50000);
+        }
+        foreach (var x in Traductor.Lote(texto[(t[como].Fin - t[0].Inicio)..])) Juntar(x);
+        var viejos = Disparadores(nombre);
+        if (viejos.Count > 0 && !alterar) throw new ErrorSql($"There is already an object named '{nombre}' in the database.", 2714);
+        foreach (var v in viejos) Ejecutar($"DROP TRIGGER \"{v.Replace("\"", "\"\"")}\"", null);
+        foreach (var ev in eventos)
+        {
+            var sentencias = cuerpo.Select(c =>
+            {
+                var q = new List<Tok>(c);
+                for (int i = 0; i < q.Count; i++)
+                {
+                    if (!q[i].EsNombre || !(q[i].T.Equals("inserted", StringComparison.OrdinalIgnoreCase) || q[i].T.Equals("deleted", StringComparison.OrdinalIgnoreCase))) continue;
+                    if (i > 0 && q[i - 1].Sim(".") || i + 1 < q.Count && q[i + 1].Sim(".")) continue;
+                    bool nuevo = q[i].T.Equals("inserted", StringComparison.OrdinalIgnoreCase);
+                    bool hay = nuevo ? ev != "DELETE" : ev != "INSERT";
+                    var sub = "(SELECT " + string.Join(", ", cols.Select(c => $"{(hay ? (nuevo ? "NEW." : "OLD.") : "NULL AS ")}\"{c}\"" + (hay ? $" AS \"{c}\"" : ""))) + (hay ? "" : " WHERE 0") + ")";
+                    bool alias = i + 1 < q.Count && (q[i + 1].Es("AS") || q[i + 1].K == Clase.Nombre || q[i + 1].K == Clase.Palabra && !Tipos.NoAlias.Contains(q[i + 1].T));
+                    q[i] = new Tok(Clase.Crudo, alias ? sub : sub + " AS " + q[i].T.ToLowerInvariant());
+                }
+                Traductor.Nombres(q, this);
+                new Tipos(this, vars).Comparar(q);
+                Traductor.Traducir(q);
+                return Traductor.Texto(q);
+            });
+            var n = eventos.Count == 1 ? nombre : nombre + "__" + ev.ToLowerInvariant();
+            Ejecutar($"CREATE TRIGGER \"{n.Replace("\"", "\"\"")}\" AFTER {ev} ON \"{tabla.Replace("\"", "\"\"")}\" FOR EACH ROW BEGIN {string.Join("; ", sentencias)}; END", null);
+        }
+    }
+
+    // SQLite triggers of a T-SQL trigger (one per event when it has several: name__insert, …).
+    List<string> Disparadores(string nombre) =>
+        Ejecutar("SELECT name FROM sqlite_master WHERE type = 'trigger' AND (name = @n OR name LIKE @n || '\\_\\_%' ESCAPE '\\')", new() { ["@n"] = (nombre, null) })
+            .Filas.Select(f => (string)f[0]).ToList();
 
     // ---- procedures (kept in a table of the database) ----
 
@@ -319,7 +417,7 @@ public class Motor : Traductor.IContexto, IDisposable
                     int fin = b; if (t[fin - 1].Es("OUTPUT") || t[fin - 1].Es("OUT")) fin--;
                     v = Evaluar(t.GetRange(igual + 1, fin - igual - 1));
                 }
-                p2[pn] = (v, tipo);
+                p2[pn] = (Valor(v, tipo), tipo);
                 k++;
             }
             EjecutarLote(texto[t[cuerpo].Fin..], p2);

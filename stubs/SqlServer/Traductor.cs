@@ -184,6 +184,7 @@ public static class Traductor
             if ((u == "DELETE" || u == "UPDATE") && ant == "ON") continue;
             if (u == "SET" && j >= 2 && t[j - 2].Es("ON")) continue;
             if ((u == "EXEC" || u == "EXECUTE") && primero == "INSERT") continue;
+            if (u == "IF" && primero == "DROP" && j == i + 2 && j + 1 < t.Count && t[j + 1].Es("EXISTS")) continue;
             return j;
         }
         return t.Count;
@@ -196,7 +197,12 @@ public static class Traductor
         string BdActual { get; }
         IEnumerable<string> Bases();
         bool Adjuntar(string bd);
+        bool EsBase(string nombre);
+        HashSet<string> Esquemas();
     }
+
+    static readonly HashSet<string> NoEsquemas = new(StringComparer.OrdinalIgnoreCase) { "dbo", "sys", "INFORMATION_SCHEMA", "main", "temp" };
+    static readonly HashSet<string> AntesDeTabla = new(StringComparer.OrdinalIgnoreCase) { "FROM", "JOIN", "INTO", "UPDATE", "TABLE" };
 
     static readonly HashSet<string> Sugerencias = new(StringComparer.OrdinalIgnoreCase) {
         "NOLOCK", "INDEX", "READUNCOMMITTED", "ROWLOCK", "UPDLOCK", "HOLDLOCK", "NOWAIT", "READPAST", "TABLOCK", "TABLOCKX",
@@ -206,6 +212,7 @@ public static class Traductor
     // Names, hints, catalogs: the parts every statement needs, before typing and translation.
     public static void Nombres(List<Tok> t, IContexto ctx)
     {
+        HashSet<string> esquemas = null;
         for (int i = 0; i < t.Count; i++)
         {
             var x = t[i];
@@ -233,6 +240,14 @@ public static class Traductor
             }
             if (x.EsNombre && string.Equals(x.T, "dbo", StringComparison.OrdinalIgnoreCase) && i + 1 < t.Count && t[i + 1].Sim(".") && (i == 0 || !t[i - 1].Sim(".")))
             { t.RemoveRange(i, 2); i--; continue; }
+            // schema.table of the same database (not dbo, not a database): one table named "schema.table"
+            if (x.EsNombre && !NoEsquemas.Contains(x.T) && (i == 0 || !t[i - 1].Sim(".")) && i + 2 < t.Count && t[i + 1].Sim(".") && t[i + 2].EsNombre
+                && ((esquemas ??= ctx.Esquemas()).Contains(x.T) || i > 0 && t[i - 1].K == Clase.Palabra && AntesDeTabla.Contains(t[i - 1].T) && !(i + 3 < t.Count && t[i + 3].Sim(".")) && !ctx.EsBase(x.T)))
+            {
+                t[i] = new Tok(Clase.Nombre, x.T + "." + t[i + 2].T, x.Inicio, t[i + 2].Fin);
+                t.RemoveRange(i + 1, 2);
+                continue;
+            }
             // catalogs
             string cat = null; int largo = 1;
             if (i + 2 < t.Count && t[i + 1].Sim(".") && x.EsNombre && t[i + 2].EsNombre)
@@ -272,6 +287,8 @@ public static class Traductor
     // T-SQL expressions and clauses → SQLite.
     public static void Traducir(List<Tok> t)
     {
+        Orden(t);
+        AgregadosExternos(t);
         for (int i = 0; i < t.Count; i++)
         {
             var x = t[i];
@@ -279,14 +296,13 @@ public static class Traductor
             if (x.K == Clase.Variable)
             {
                 string u = x.U;
-                if (u == "@@IDENTITY") t[i] = new Tok(Clase.Crudo, "nullif(last_insert_rowid(), 0)");
+                if (u == "@@IDENTITY") t[i] = new Tok(Clase.Crudo, "identidad()");
                 else if (u == "@@ROWCOUNT") t[i] = new Tok(Clase.Crudo, "changes()");
                 else if (u == "@@VERSION") t[i] = new Tok(Clase.Cadena, "Microsoft SQL Server 2019 (stand-in on SQLite)");
                 else if (u == "@@SPID") t[i] = new Tok(Clase.Numero, "51");
                 else if (u == "@@ERROR") t[i] = new Tok(Clase.Numero, "0");
                 continue;
             }
-            if (x.K == Clase.Cadena) { t[i] = new Tok(Clase.Cadena, FechaIso(x.T) ?? x.T); continue; }
             if (x.K != Clase.Palabra) continue;
             string p = x.U;
             if (llamada)
@@ -297,7 +313,7 @@ public static class Traductor
                     case "LEFT": t[i] = new Tok(Clase.Palabra, "sqlleft"); break;
                     case "RIGHT": t[i] = new Tok(Clase.Palabra, "sqlright"); break;
                     case "SUBSTRING": t[i] = new Tok(Clase.Palabra, "substr"); break;
-                    case "SCOPE_IDENTITY": t[i] = new Tok(Clase.Palabra, "last_insert_rowid"); break;
+                    case "SCOPE_IDENTITY": t[i] = new Tok(Clase.Palabra, "identidad"); break;
                     case "DATEDIFF": case "DATEADD": case "DATEPART": case "DATENAME":
                         if (i + 2 < t.Count && t[i + 2].EsNombre) t[i + 2] = new Tok(Clase.Cadena, t[i + 2].T.ToLowerInvariant());
                         break;
@@ -366,6 +382,90 @@ public static class Traductor
             if (p == "SELECT") Alias(t, i);
         }
         Sumas(t);
+    }
+
+    // ORDER BY name: SQL Server takes an unqualified name for the select list's output column first
+    // (SELECT a.Id, b.Id … ORDER BY Id is not ambiguous there), so it becomes the column's position.
+    static void Orden(List<Tok> t)
+    {
+        for (int i = 0; i < t.Count; i++)
+        {
+            if (!t[i].Es("SELECT") || i > 0 && (t[i - 1].Es("UNION") || t[i - 1].Es("ALL") || t[i - 1].Es("EXCEPT") || t[i - 1].Es("INTERSECT"))) continue;
+            var items = new List<(int, int)>();
+            int k = i + 1, d = 0, ini = -1, orden = -1;
+            if (k < t.Count && (t[k].Es("DISTINCT") || t[k].Es("ALL"))) k++;
+            if (k + 1 < t.Count && t[k].Es("TOP")) { k = t[k + 1].Sim("(") ? Cierre(t, k + 1) + 1 : k + 2; if (k < t.Count && t[k].Es("PERCENT")) k++; if (k + 1 < t.Count && t[k].Es("WITH") && t[k + 1].Es("TIES")) k += 2; }
+            ini = k;
+            bool enLista = true;
+            for (; k < t.Count; k++)
+            {
+                var x = t[k];
+                if (x.Sim("(") || x.Es("CASE")) { d++; continue; }
+                if (x.Sim(")") || x.Es("END")) { if (--d < 0) break; continue; }
+                if (d > 0) continue;
+                if (x.Sim(";")) break;
+                if (enLista && (x.Sim(",") || x.Es("FROM") || x.Es("WHERE") || x.Es("GROUP") || x.Es("ORDER") || x.Es("UNION") || x.Es("INTO")))
+                {
+                    items.Add((ini, k)); ini = k + 1;
+                    if (!x.Sim(",")) enLista = false;
+                }
+                if (x.Es("ORDER") && k + 1 < t.Count && t[k + 1].Es("BY")) { orden = k + 2; break; }
+            }
+            if (enLista && k > ini) items.Add((ini, k));
+            if (orden < 0) continue;
+            var nombres = items.Select(p =>
+            {
+                var (a, b) = p;
+                if (b - a >= 3 && t[b - 2].Es("AS") && t[b - 1].EsNombre) return (t[b - 1].T, false);
+                if (b - a >= 3 && t[a].EsNombre && t[a + 1].Sim("=")) return (t[a].T, false);
+                if (b - a >= 3 && t[b - 2].Sim(".") && t[b - 1].EsNombre) return (t[b - 1].T, true);
+                return (null, false);
+            }).ToList();
+            d = 0;
+            for (int j = orden, ini2 = orden; j <= t.Count; j++)
+            {
+                bool fin = j == t.Count || t[j].Sim(";") || t[j].Es("LIMIT") || t[j].Es("OFFSET") || t[j].Es("FOR") || t[j].Es("OPTION");
+                if (!fin && (t[j].Sim("(") || t[j].Es("CASE"))) { d++; continue; }
+                if (!fin && (t[j].Sim(")") || t[j].Es("END"))) { if (--d < 0) fin = true; else continue; }
+                if (!fin && (d > 0 || !t[j].Sim(","))) continue;
+                int f = j;
+                if (f - 1 > ini2 && (t[f - 1].Es("ASC") || t[f - 1].Es("DESC"))) f--;
+                if (f - ini2 == 1 && t[ini2].EsNombre)
+                {
+                    int n = nombres.FindIndex(x => x.Item2 && string.Equals(x.Item1, t[ini2].T, StringComparison.OrdinalIgnoreCase));
+                    if (n >= 0 && !nombres.Any(x => !x.Item2 && string.Equals(x.Item1, t[ini2].T, StringComparison.OrdinalIgnoreCase)))
+                        t[ini2] = new Tok(Clase.Numero, (n + 1).ToString(CultureInfo.InvariantCulture));
+                }
+                if (fin) break;
+                ini2 = j + 1;
+            }
+        }
+    }
+
+    static readonly HashSet<string> Agregados = new(StringComparer.OrdinalIgnoreCase) { "MAX", "MIN", "SUM", "COUNT", "AVG", "COUNT_BIG" };
+
+    // An aggregate in a WHERE clause can only be an outer reference (SQL Server evaluates it in the outer, grouped
+    // query): (SELECT agg(…)) makes SQLite do the same.
+    static void AgregadosExternos(List<Tok> t)
+    {
+        var clausula = new Stack<string>();
+        string actual = "";
+        for (int i = 0; i < t.Count; i++)
+        {
+            var x = t[i];
+            if (x.Sim("(")) { clausula.Push(actual); continue; }
+            if (x.Sim(")")) { if (clausula.Count > 0) actual = clausula.Pop(); continue; }
+            if (x.K != Clase.Palabra) continue;
+            if (x.Es("SELECT") || x.Es("FROM") || x.Es("WHERE") || x.Es("GROUP") || x.Es("HAVING") || x.Es("ORDER") || x.Es("SET") || x.Es("ON")) { actual = x.U; continue; }
+            if (actual == "WHERE" && Agregados.Contains(x.T) && i + 1 < t.Count && t[i + 1].Sim("(") && !(i > 0 && t[i - 1].Es("SELECT")))
+            {
+                int c = Cierre(t, i + 1);
+                t.Insert(c + 1, new Tok(Clase.Simbolo, ")"));
+                t.Insert(i, new Tok(Clase.Palabra, "SELECT"));
+                t.Insert(i, new Tok(Clase.Simbolo, "("));
+                i--;
+            }
+        }
     }
 
     // SELECT [alias] = expr → SELECT expr AS [alias]
@@ -525,5 +625,5 @@ public static class Traductor
         return f;
     }
 
-    static string FechaIso(string s) => s.Length >= 8 && s.Length <= 30 && char.IsDigit(s[0]) && LeerFecha(s) is DateTime f ? Motor.TextoFecha(f) : null;
+    public static string FechaIso(string s) => s.Length >= 8 && s.Length <= 30 && char.IsDigit(s[0]) && LeerFecha(s) is DateTime f ? Motor.TextoFecha(f) : null;
 }
