@@ -573,7 +573,7 @@ INSERT INTO MSP_PRESUPUESTO_EJERCIDO (usr_id, pry_id, mst_id, Departamento, EMPR
 INSERT INTO MSP_PRESUPUESTO_EJERCIDO (usr_id, pry_id, mst_id, Departamento, EMPRESA, PresupuestoPeriodo, Ppto_Disponible, FechaEmision, estatus) VALUES (2, 2, 10, 'Compras', 'E1', '2026', 2000, '" + dia(1) + @"', 'AUTORIZADO');
 INSERT INTO MSP_PRESUPUESTO_EJERCIDO (usr_id, pry_id, mst_id, Departamento, EMPRESA, PresupuestoPeriodo, Ppto_Disponible, FechaEmision, estatus) VALUES (1, 2, 10, 'Compras', 'E1', '2026', 3000, '" + hoy + @"', 'PENDIENTE');
 INSERT INTO MSP_PRESUPUESTO_EJERCIDO (usr_id, pry_id, mst_id, Departamento, EMPRESA, PresupuestoPeriodo, Ppto_Disponible, FechaEmision, estatus) VALUES (2, 1, 20, 'Ventas', 'E1', '2026', 4000, '" + hoy + @"', 'AUTORIZADO');
-INSERT INTO cpclssol (cpclsidcla, COTIZAR) VALUES (1, 'SOL|OC|true|true|VER|true');
+INSERT INTO COTIZAR (cpclsidcla, cpclssol) VALUES (1, 'SOL|OC|true|true|VER|true');
 INSERT INTO cpprov (ccidprov, ccnomprov) VALUES (1, 'Papelería del Centro');
 INSERT INTO cpprov (ccidprov, ccnomprov) VALUES (2, 'Aceros del Norte');
 INSERT INTO cpusua (idup, nOMup) VALUES (1, 'Ana Compras');

@@ -56,18 +56,26 @@ namespace Sistema_Presupuesto.Tests
         // Los renglones de la pestaña de órdenes por autorizar, tal como los leen sus opciones del menú.
         static void MarcarOrdenes(frmMenuPrincipal menu, params int[] ordenes)
         {
+            // la consulta de la pestaña da la orden en No_OC; la casilla "Sel." y la solicitud son columnas de la pestaña
             var dt = new DataTable();
-            dt.Columns.Add("CHK", typeof(bool));
-            dt.Columns.Add("OC", typeof(int));
-            dt.Columns.Add("Solicitud", typeof(int));
+            dt.Columns.Add("No_OC", typeof(int));
+            var solicitudes = new List<int>();
             using (SqlConnection con = Entorno.Conexion())
             {
                 var lector = new SqlCommand("SELECT IDPSPROADMMATOPERACIONEncabezado, ID_SOLICITUD FROM PS_ProAdmMatOperacionEncabezado ORDER BY 1", con).ExecuteReader();
                 while (lector.Read())
-                    dt.Rows.Add(ordenes.Contains(lector.GetInt32(0)), lector.GetInt32(0), lector.GetInt32(1));
+                {
+                    dt.Rows.Add(lector.GetInt32(0));
+                    solicitudes.Add(lector.GetInt32(1));
+                }
             }
             var grid = Campo<DataGridView>(menu, "dgvOrdenesCompraPorAutorizar");
             grid.DataSource = dt;
+            for (int i = 0; i < grid.Rows.Count; i++)
+            {
+                grid.Rows[i].Cells["cSeleccionarOCPA"].Value = ordenes.Contains((int)dt.Rows[i]["No_OC"]);
+                grid.Rows[i].Cells["cSolicitudOCPA"].Value = solicitudes[i];
+            }
         }
 
         static int NuevaOrden(string proveedor = "P001", string producto = "PROD1")
@@ -187,7 +195,7 @@ namespace Sistema_Presupuesto.Tests
             using (var menu = AbrirMenu(2))
             {
                 var dt = new DataTable();
-                foreach (string c in new[] { "OC", "Total", "Conimptos", "factor", "IdCotizacion", "idProveedor", "EmpresaGASFECOM", "DigitoVerificador" })
+                foreach (string c in new[] { "No_OC", "Total", "Conimptos", "factor", "IdCotizacion", "idProveedor", "EmpresaGASFECOM", "DigitoVerificador" })
                     dt.Columns.Add(c);
                 dt.Rows.Add("41", "4000", "1", "1.16", "3", "900", "", "");   // 4,640 con impuestos: dentro del límite
                 dt.Rows.Add("42", "4500", "1", "1.16", "3", "900", "", "");   // 5,220 con impuestos: fuera del límite
@@ -195,7 +203,7 @@ namespace Sistema_Presupuesto.Tests
                 grid.DataSource = dt;
                 foreach (int renglon in new[] { 0, 1 })
                 {
-                    grid.CurrentCell = grid.Rows[renglon].Cells["OC"];
+                    grid.CurrentCell = grid.Rows[renglon].Cells["No_OC"];
                     Llamar(menu, "dgvOrdenesCompraPorAutorizar_CellDoubleClick", grid, new DataGridViewCellEventArgs(0, renglon));
                 }
             }

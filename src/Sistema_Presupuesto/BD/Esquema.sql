@@ -128,8 +128,6 @@ IF OBJECT_ID('MSP_DEPARTMENT') IS NULL CREATE TABLE MSP_DEPARTMENT (depart_id in
 IF OBJECT_ID('MSP_PROYECTO') IS NULL CREATE TABLE MSP_PROYECTO (pry_id int PRIMARY KEY, Descripcion varchar(150))
 IF OBJECT_ID('MSP_USUARIO') IS NULL CREATE TABLE MSP_USUARIO (usr_id int PRIMARY KEY, Nombre_Usuario varchar(150), MasterId int, C_EMAIL varchar(150) DEFAULT '', ID_USUARIO int)
 IF OBJECT_ID('MSP_PRESUPUESTO_EJERCIDO') IS NULL CREATE TABLE MSP_PRESUPUESTO_EJERCIDO (con_consecuti int IDENTITY(1,1) PRIMARY KEY, usr_id int, pry_id int, mst_id int, Departamento varchar(100) DEFAULT '', EMPRESA varchar(50) DEFAULT '', PresupuestoPeriodo varchar(20) DEFAULT '', Ppto_Disponible money DEFAULT 0, Monto_XAutorizar money, FechaEmision datetime DEFAULT GETDATE(), ppto_comentario varchar(300) DEFAULT '', estatus varchar(20) DEFAULT 'PENDIENTE', Cadena varchar(50) DEFAULT '')
-IF OBJECT_ID('cpclssol') IS NULL CREATE TABLE cpclssol (cpclsidcla int PRIMARY KEY, COTIZAR varchar(100))
-IF OBJECT_ID('usVisto') IS NULL CREATE TABLE usVisto (Id int IDENTITY(1,1) PRIMARY KEY, usuario int, idPantalla int, Permisos1 bit DEFAULT 0)
 -- Cotizaciones capturadas (pestaña Órdenes de compra)
 IF OBJECT_ID('PVTAAcomodoPerfilesRelCampos') IS NULL CREATE TABLE PVTAAcomodoPerfilesRelCampos (CPPVIdPerf int PRIMARY KEY, ACPFe_Con001 varchar(10) DEFAULT '0', ACPFv_Con001 varchar(100) DEFAULT '')
 IF NOT EXISTS (SELECT * FROM PVTAAcomodoPerfilesRelCampos WHERE CPPVIdPerf = 113) INSERT INTO PVTAAcomodoPerfilesRelCampos (CPPVIdPerf, ACPFe_Con001, ACPFv_Con001) VALUES (113, '0', '')
@@ -219,7 +217,7 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Permisos' AND object_id =
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Activo' AND object_id = OBJECT_ID('usuarios')) ALTER TABLE usuarios ADD Activo int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'user_name' AND object_id = OBJECT_ID('usuarios')) ALTER TABLE usuarios ADD user_name int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'NOMBRE' AND object_id = OBJECT_ID('usuarios')) ALTER TABLE usuarios ADD NOMBRE varchar(100)
-IF OBJECT_ID('proveedores') IS NULL CREATE TABLE proveedores (id_proveedor int IDENTITY(1,1) PRIMARY KEY, IDPROVEED varchar(30), NOMBRE varchar(150), PLAZOPAGO int DEFAULT 0, Id int, Codigo varchar(30) NULL, Nit varchar(20) NULL, Direccion varchar(250) NULL, Telefono varchar(30) NULL, Correo varchar(150) NULL, Activo bit NULL DEFAULT 1, Ciudad varchar(100) NULL, Estado varchar(100) NULL, Pais varchar(100) NULL, CodigoPostal varchar(10) NULL, Contacto varchar(150) NULL)
+IF OBJECT_ID('proveedores') IS NULL CREATE TABLE proveedores (Id int NULL, Codigo varchar(30) NULL, Nombre varchar(200) NULL, Nit varchar(20) NULL, Direccion varchar(250) NULL, Telefono varchar(30) NULL, Correo varchar(150) NULL, Activo bit NULL DEFAULT 1, Ciudad varchar(100) NULL, Estado varchar(100) NULL, Pais varchar(100) NULL, CodigoPostal varchar(10) NULL, Contacto varchar(150) NULL, id_proveedor int IDENTITY(1,1) PRIMARY KEY, IDPROVEED varchar(30), PLAZOPAGO int DEFAULT 0)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'id_proveedor' AND object_id = OBJECT_ID('proveedores')) ALTER TABLE proveedores ADD id_proveedor int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'nombre' AND object_id = OBJECT_ID('proveedores')) ALTER TABLE proveedores ADD nombre varchar(150)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'activo' AND object_id = OBJECT_ID('proveedores')) ALTER TABLE proveedores ADD activo int
@@ -424,7 +422,7 @@ IF OBJECT_ID('DepartamentoProyecto') IS NULL CREATE TABLE DepartamentoProyecto (
 -- Captura del presupuesto ejercido: productos, paquetes y servicios con sus unidades (Tipo 1..3 de APLICACIONTABLAS), conceptos
 -- de proyecto, el encabezado Presupuesto_Ejercido (que lista y borra la pestaña del menú, con proyectosMeses) y sus renglones
 -- Presupuesto_Ejercido_Movimientos; presupuesto del año (Produccion_Presupuestos_Resultados) y por clasificación del departamento.
-IF OBJECT_ID('Productos') IS NULL CREATE TABLE Productos (Producto varchar(30) NOT NULL PRIMARY KEY, Id int, Codigo varchar(30) NULL, Nombre varchar(200) NULL, Tipo varchar(30) NULL, PorcentajeIva decimal(9,2) NULL, Activo bit NULL DEFAULT 1)
+IF OBJECT_ID('Productos') IS NULL CREATE TABLE Productos (Producto varchar(30) NULL, Id int NULL, Codigo varchar(30) NULL, Nombre varchar(200) NULL, Tipo varchar(30) NULL, PorcentajeIva decimal(9,2) NULL, Activo bit NULL DEFAULT 1)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Producto' AND object_id = OBJECT_ID('Productos')) ALTER TABLE Productos ADD Producto varchar(30)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Nombre' AND object_id = OBJECT_ID('Productos')) ALTER TABLE Productos ADD Nombre varchar(150)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Tipo' AND object_id = OBJECT_ID('Productos')) ALTER TABLE Productos ADD Tipo int

@@ -122,9 +122,9 @@ namespace Sistema_Presupuesto
                 //Checar que los productos seleccionados tengan tipo de cambio distinto de 0
                 foreach (DataGridViewRow row in dgvOrdenesCompraPorAutorizar.Rows)
                 {
-                    if (Convert.ToBoolean(row.Cells["CHK"].Value.ToString()))
+                    if (Convert.ToBoolean(row.Cells["cSeleccionarOCPA"].Value))
                     {
-                        estatusOC += row.Cells["OC"].Value.ToString() + ", ";
+                        estatusOC += row.Cells["No_OC"].Value.ToString() + ", ";
                     }
                 }
                 estatusOC = estatusOC.Substring(0, estatusOC.Length - 2);
@@ -136,16 +136,16 @@ namespace Sistema_Presupuesto
 
                     foreach (DataGridViewRow row in dgvOrdenesCompraPorAutorizar.Rows)
                     {
-                        if (Convert.ToBoolean(row.Cells["CHK"].Value.ToString()))
+                        if (Convert.ToBoolean(row.Cells["cSeleccionarOCPA"].Value))
                         {
-                            idDocComercial = objCrearOCComercial.crearOCComercial(Convert.ToInt32(row.Cells["OC"].Value), ref MsgError);
+                            idDocComercial = objCrearOCComercial.crearOCComercial(Convert.ToInt32(row.Cells["No_OC"].Value), ref MsgError);
                             
                             if (idDocComercial != 0)
                             {
-                                modificarEstatusOC(row.Cells["Solicitud"].Value.ToString(), row.Cells["OC"].Value.ToString(), idDocComercial, conexionEmpresa);
-                                if (CompAutRepOC(idUsuario.ToString(), row.Cells["OC"].Value.ToString(), conexionEmpresa))
+                                modificarEstatusOC(Convert.ToString(row.Cells["cSolicitudOCPA"].Value), row.Cells["No_OC"].Value.ToString(), idDocComercial, conexionEmpresa);
+                                if (CompAutRepOC(idUsuario.ToString(), row.Cells["No_OC"].Value.ToString(), conexionEmpresa))
                                 {
-                                    InsertarAutorizacionOC(idUsuario.ToString(), row.Cells["OC"].Value.ToString(), conexionEmpresa);
+                                    InsertarAutorizacionOC(idUsuario.ToString(), row.Cells["No_OC"].Value.ToString(), conexionEmpresa);
                                 }
                             }
                             else
@@ -174,13 +174,13 @@ namespace Sistema_Presupuesto
                 SqlConnection conOCsA = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
                 foreach (DataGridViewRow row in dgvOrdenesCompraPorAutorizar.Rows)
                 {
-                    if (!Convert.IsDBNull(row.Cells["CHK"].Value))
+                    if (!Convert.IsDBNull(row.Cells["cSeleccionarOCPA"].Value))
                     {
-                        if (Convert.ToBoolean(Convert.ToInt32(row.Cells["CHK"].Value)))
+                        if (Convert.ToBoolean(Convert.ToInt32(row.Cells["cSeleccionarOCPA"].Value)))
                         {
-                            if (CompAutRepOC(idUsuario.ToString(), row.Cells["OC"].Value.ToString(), conOCsA))
+                            if (CompAutRepOC(idUsuario.ToString(), row.Cells["No_OC"].Value.ToString(), conOCsA))
                             {
-                                InsertarAutorizacionOC(idUsuario.ToString(), row.Cells["OC"].Value.ToString(), conOCsA);                                
+                                InsertarAutorizacionOC(idUsuario.ToString(), row.Cells["No_OC"].Value.ToString(), conOCsA);                                
                             }
                         }
                     }

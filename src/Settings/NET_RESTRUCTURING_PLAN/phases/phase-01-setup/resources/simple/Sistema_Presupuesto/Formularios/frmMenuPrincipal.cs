@@ -595,9 +595,9 @@ namespace Sistema_Presupuesto
         {
             for (int i = 0; i < dgvOrdenesCompraPorAutorizar.Rows.Count; i++)
             {
-                if (!Convert.IsDBNull(dgvOrdenesCompraPorAutorizar.Rows[i].Cells["CHK"].Value))
+                if (!Convert.IsDBNull(dgvOrdenesCompraPorAutorizar.Rows[i].Cells["cSeleccionarOCPA"].Value))
                 {
-                    if (Convert.ToBoolean(Convert.ToInt32(dgvOrdenesCompraPorAutorizar.Rows[i].Cells["CHK"].Value)))
+                    if (Convert.ToBoolean(Convert.ToInt32(dgvOrdenesCompraPorAutorizar.Rows[i].Cells["cSeleccionarOCPA"].Value)))
                     {
                         return true;
                     }
