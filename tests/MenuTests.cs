@@ -520,7 +520,7 @@ namespace Sistema_Presupuesto.Tests
             })))
             using (var conexion = Entorno.Conexion())
             {
-                int id = new clsFunciones().getSelectQueryBusqueda("PROYECTOS", columnas, "IDPROYECTO > 0 ORDER BY IDPROYECTO", conexion);
+                int id = new clsFunciones().getSelectQueryBusqueda("PROYECTOS", columnas, "IDPROYECTO < 100 ORDER BY IDPROYECTO", conexion);
                 Assert.Equal(new[] { esperado.ToString() }, visibles);
                 Assert.Equal(esperado, id);
                 SinMensajes(dialogos);
@@ -543,8 +543,8 @@ namespace Sistema_Presupuesto.Tests
             Entorno.Ejecutar(@"
 INSERT INTO CB_Usuario (CB_Nombre, CB_IdDepartamento, CB_Correo, VerOCSinImporte, EliminarComp) VALUES ('Ana Compras', 10, 'ana@empresa.mx', 1, 1);
 INSERT INTO CB_Usuario (CB_Nombre, CB_IdDepartamento, CB_Correo, VerOCSinImporte, EliminarComp) VALUES ('Beto Almacén', 10, 'beto@empresa.mx', 1, 0);
-INSERT INTO PROYECTOS (CODIGO, NOMBRE) VALUES ('P-01', 'Nave industrial');
-INSERT INTO PROYECTOS (CODIGO, NOMBRE) VALUES ('P-02', 'Oficinas');
+INSERT INTO PROYECTOS (IDPROYECTO, CODIGO, NOMBRE) VALUES (1, 'P-01', 'Nave industrial');
+INSERT INTO PROYECTOS (IDPROYECTO, CODIGO, NOMBRE) VALUES (2, 'P-02', 'Oficinas');
 INSERT INTO tblAlta_usuario (Con_usuario, Con_nombreCompleto, Con_departamento, Cod_departamento, Cod_AdmConstPerfiles, Con_usuarios) VALUES (1, 'Ana Compras', 10, 10, 'NO', '1,2');
 INSERT INTO tblAlta_usuario (Con_usuario, Con_nombreCompleto, Con_departamento, Cod_departamento, Cod_AdmConstPerfiles, Con_usuarios) VALUES (2, 'Beto Almacén', 10, 10, 'NO', '2');
 INSERT INTO M_CON_PreRequisitosCapSol_Detalle (Con_descripcion, Con_estatus) VALUES ('Cotización anexa', 'A');
