@@ -340,6 +340,8 @@ namespace Sistema_Presupuesto.Tests
             {
                 if (!Mostrada(f) || Application.OpenForms.Cast<Form>().Last() != f) return false;
                 abiertas.Add(f.GetType().Name);
+                // frmPresupuestos asks the year first: the year the menu's rows have, so that it opens
+                if (f is frmSelectAnio) { Llamar(f, "btnAceptar_Click", null, EventArgs.Empty); return false; }
                 return true;
             })))
             {
@@ -610,6 +612,8 @@ INSERT INTO Documento (IDTipoDoc, IDUsuario, Comentario, Total) VALUES (3, 2, 'A
 INSERT INTO GralPermisos (Descripcion) VALUES ('Usuarios');
 INSERT INTO GralPermisoUsuario (IdUsuario, IdPermiso, NuevoActivo, BorrarActivo, CambiosActivo, ImprimirActivo) VALUES (1, 1, 1, 1, 1, 1);
 INSERT INTO GralPermisoUsuarioSolicitud (IdUsuario) VALUES (1);
+INSERT INTO tt_budget (tt_id, Cost, Budget, yr) VALUES (9039, 'M1', 'Menú', 2039);
+IF NOT EXISTS (SELECT * FROM Jefe) BEGIN INSERT INTO Jefe (CodJefe, Nombre, Grupo) VALUES (1, 'Ana Pérez', 'G1'); INSERT INTO FirmasMonto (CodigoFirma) VALUES (1); INSERT INTO GrupoSeguridad (Grupo, CodJefe, GrupoFirma, IdCategoria) VALUES ('G1', 1, 1, 1) END;
 INSERT INTO CON_SP_ConfigAvanzados (Con_usuario, resultado) VALUES (1, 'S|S|S|S|S|S|S|S|S');
 IF EXISTS (SELECT * FROM Usuarios WHERE IDUsuario = 1) UPDATE Usuarios SET Acceso_Departamentos = 1, Acceso_RequisicionSolicituds = 0, Acceso_CodRequisicionSolicitud_Permiso = 1 WHERE IDUsuario = 1
 ELSE INSERT INTO Usuarios (IDUsuario, Acceso_Departamentos, Acceso_RequisicionSolicituds, Acceso_CodRequisicionSolicitud_Permiso) VALUES (1, 1, 0, 1);
