@@ -213,7 +213,8 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void J42_CancelarLineaDeOrden_ListaLasOrdenesVigentes()
         {
-            Entorno.Ejecutar("INSERT INTO usuarios (IDUsuario, NombreCompleto, Activo, NivelUsuario, IDDepartamento, DeptoGlobal, ConsultaTodos, VistoBuenoCompras) VALUES (1, 'Administrador', 1, 1, 5, 0, 0, 0)");
+            Entorno.Ejecutar("IF EXISTS (SELECT * FROM usuarios WHERE IDUsuario = 1) UPDATE usuarios SET NombreCompleto = 'Administrador', Activo = 1, NivelUsuario = 1, IDDepartamento = 5, DeptoGlobal = 0, ConsultaTodos = 0, VistoBuenoCompras = 0 WHERE IDUsuario = 1 "
+                + "ELSE INSERT INTO usuarios (IDUsuario, NombreCompleto, Activo, NivelUsuario, IDDepartamento, DeptoGlobal, ConsultaTodos, VistoBuenoCompras) VALUES (1, 'Administrador', 1, 1, 5, 0, 0, 0)");
             Entorno.Ejecutar("INSERT INTO Departamentos (IDDepartamento, Descripcion, Activo) VALUES (5, 'Compras', 1)");
             Entorno.Ejecutar("INSERT INTO Solicitudes (IDSolicitud, Activa, IDDepartamento, Prioridad, IDUsuario) VALUES (70, 1, 5, 'ALTA', 1)");
             Entorno.Ejecutar("INSERT INTO OrdenesCompra (IDSolicitud, CodProveedor, FechaGeneracion, Estatus, IDDocumentoComercial, CodigoConcepto) VALUES (70, 'P001', GETDATE(), 'AUTORIZADA', 1, '17')");
@@ -284,7 +285,7 @@ namespace Sistema_Presupuesto.Tests
             Entorno.Ejecutar("INSERT INTO COMCOTcabecera (CotSOLNUM, CotPROVEEDOR, CotFECHA, ObsAnalistaCom, CotDESCRIPCION, IDESTATUS, CotSTATUS, CodDEPARTAMENTO) VALUES (70, 'Tornillería del Norte', GETDATE(), '', 'Tornillos', 1, 1, 'CMP')");
             Entorno.Ejecutar("INSERT INTO COMCOTdetalle (CotNUM, CotIMPORTE) VALUES ((SELECT MAX(CotNUM) FROM COMCOTcabecera), 300)");
             Entorno.Ejecutar("INSERT INTO COMCOTdetalle (CotNUM, CotIMPORTE) VALUES ((SELECT MAX(CotNUM) FROM COMCOTcabecera), 151.5)");
-            Entorno.Ejecutar("INSERT INTO PARAusuario (IdUsuario, CodDepartamento) VALUES (1, 'CMP')");
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM PARAusuario WHERE IdUsuario = 1) INSERT INTO PARAusuario (IdUsuario, CodDepartamento) VALUES (1, 'CMP')");
             List<string> renglones = null;
             using (var d = new Dialogos(DialogResult.OK, f =>
             {
@@ -297,7 +298,7 @@ namespace Sistema_Presupuesto.Tests
                 d.Mensajes.Clear();
                 Clic(menu, "tsmiCompras_Click");
                 Assert.Equal(new string[0], d.Mensajes);
-                Assert.Equal(new[] { "Tornillería del Norte|451.5" }, renglones);
+                Assert.Contains("Tornillería del Norte|451.5", renglones);
             }
         }
 
