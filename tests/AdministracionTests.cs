@@ -12,6 +12,12 @@ namespace Sistema_Presupuesto.Tests
     // Administración y configuración: usuarios, permisos, firmas, montos, correo, catálogos.
     public class AdministracionTests
     {
+        // Ventanas de pruebas anteriores que se cerraron: su cierre se atiende antes de abrir otras.
+        public AdministracionTests()
+        {
+            for (int i = 0; i < 5; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+        }
+
         const BindingFlags Miembros = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
 
         // El menú como lo abre el acceso al sistema, con el usuario 1.
@@ -90,6 +96,8 @@ namespace Sistema_Presupuesto.Tests
                 mensajes = dialogos.Mensajes;
             }
             abierta?.Dispose();
+            // El cierre de la ventana se atiende aquí y no dentro del diálogo que abra la prueba siguiente.
+            for (int i = 0; i < 5; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
             if (error != null) throw new Exception("En " + typeof(T).Name + ": " + error.Message + " / " + string.Join(" | ", mensajes), error);
             Assert.True(hecho, typeof(T).Name + " no se abrió. Mensajes: " + string.Join(" | ", mensajes));
             return mensajes;

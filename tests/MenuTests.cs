@@ -17,6 +17,8 @@ namespace Sistema_Presupuesto.Tests
 
         public MenuTests()
         {
+            // forms closed by earlier tests: their closing is handled before this test opens others
+            for (int i = 0; i < 5; i++) { Application.DoEvents(); Thread.Sleep(10); }
             Datos.Sembrar();
         }
 
@@ -25,6 +27,8 @@ namespace Sistema_Presupuesto.Tests
             foreach (Form forma in Application.OpenForms.Cast<Form>().Concat(vistas).ToArray())
                 if (!forma.IsDisposed)
                     forma.Dispose();
+            // their closing is handled here, not inside the next test's dialog
+            for (int i = 0; i < 5; i++) { Application.DoEvents(); Thread.Sleep(10); }
         }
 
         // Forms that the handlers show as dialogs and never dispose: disposed here, while the display is still there.

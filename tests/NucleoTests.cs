@@ -12,6 +12,12 @@ namespace Sistema_Presupuesto.Tests
     // licencia, contraseñas de seguridad, salida y ayuda.
     public class NucleoTests
     {
+        // Ventanas de pruebas anteriores que se cerraron: su cierre se atiende antes de abrir otras.
+        public NucleoTests()
+        {
+            for (int i = 0; i < 5; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+        }
+
         static object Llamar(object objeto, string metodo, params object[] argumentos)
         {
             return objeto.GetType().GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)

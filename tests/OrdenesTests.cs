@@ -11,6 +11,12 @@ namespace Sistema_Presupuesto.Tests
 {
     public class OrdenesTests
     {
+        // Ventanas de pruebas anteriores que se cerraron: su cierre se atiende antes de abrir otras.
+        public OrdenesTests()
+        {
+            for (int i = 0; i < 5; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+        }
+
         const BindingFlags Todo = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
 
         static frmMenuPrincipal AbrirMenu(int idUsuario = 1)
