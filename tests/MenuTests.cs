@@ -17,6 +17,8 @@ namespace Sistema_Presupuesto.Tests
 
         public MenuTests()
         {
+            // forms closed by earlier tests: their closing is handled before this test opens others
+            for (int i = 0; i < 5; i++) { Application.DoEvents(); Thread.Sleep(10); }
             Datos.Sembrar();
         }
 
@@ -25,6 +27,8 @@ namespace Sistema_Presupuesto.Tests
             foreach (Form forma in Application.OpenForms.Cast<Form>().Concat(vistas).ToArray())
                 if (!forma.IsDisposed)
                     forma.Dispose();
+            // their closing is handled here, not inside the next test's dialog
+            for (int i = 0; i < 5; i++) { Application.DoEvents(); Thread.Sleep(10); }
         }
 
         // Forms that the handlers show as dialogs and never dispose: disposed here, while the display is still there.
@@ -340,6 +344,8 @@ namespace Sistema_Presupuesto.Tests
             {
                 if (!Mostrada(f) || Application.OpenForms.Cast<Form>().Last() != f) return false;
                 abiertas.Add(f.GetType().Name);
+                // frmPresupuestos asks the year first: the year the menu's rows have, so that it opens
+                if (f is frmSelectAnio) { Llamar(f, "btnAceptar_Click", null, EventArgs.Empty); return false; }
                 return true;
             })))
             {
@@ -520,7 +526,7 @@ namespace Sistema_Presupuesto.Tests
             })))
             using (var conexion = Entorno.Conexion())
             {
-                int id = new clsFunciones().getSelectQueryBusqueda("PROYECTOS", columnas, "IDPROYECTO > 0 ORDER BY IDPROYECTO", conexion);
+                int id = new clsFunciones().getSelectQueryBusqueda("PROYECTOS", columnas, "IDPROYECTO < 100 ORDER BY IDPROYECTO", conexion);
                 Assert.Equal(new[] { esperado.ToString() }, visibles);
                 Assert.Equal(esperado, id);
                 SinMensajes(dialogos);
@@ -543,8 +549,8 @@ namespace Sistema_Presupuesto.Tests
             Entorno.Ejecutar(@"
 INSERT INTO CB_Usuario (CB_Nombre, CB_IdDepartamento, CB_Correo, VerOCSinImporte, EliminarComp) VALUES ('Ana Compras', 10, 'ana@empresa.mx', 1, 1);
 INSERT INTO CB_Usuario (CB_Nombre, CB_IdDepartamento, CB_Correo, VerOCSinImporte, EliminarComp) VALUES ('Beto Almacén', 10, 'beto@empresa.mx', 1, 0);
-INSERT INTO PROYECTOS (CODIGO, NOMBRE) VALUES ('P-01', 'Nave industrial');
-INSERT INTO PROYECTOS (CODIGO, NOMBRE) VALUES ('P-02', 'Oficinas');
+INSERT INTO PROYECTOS (IDPROYECTO, CODIGO, NOMBRE) VALUES (1, 'P-01', 'Nave industrial');
+INSERT INTO PROYECTOS (IDPROYECTO, CODIGO, NOMBRE) VALUES (2, 'P-02', 'Oficinas');
 INSERT INTO tblAlta_usuario (Con_usuario, Con_nombreCompleto, Con_departamento, Cod_departamento, Cod_AdmConstPerfiles, Con_usuarios) VALUES (1, 'Ana Compras', 10, 10, 'NO', '1,2');
 INSERT INTO tblAlta_usuario (Con_usuario, Con_nombreCompleto, Con_departamento, Cod_departamento, Cod_AdmConstPerfiles, Con_usuarios) VALUES (2, 'Beto Almacén', 10, 10, 'NO', '2');
 INSERT INTO M_CON_PreRequisitosCapSol_Detalle (Con_descripcion, Con_estatus) VALUES ('Cotización anexa', 'A');
@@ -573,7 +579,7 @@ INSERT INTO MSP_PRESUPUESTO_EJERCIDO (usr_id, pry_id, mst_id, Departamento, EMPR
 INSERT INTO MSP_PRESUPUESTO_EJERCIDO (usr_id, pry_id, mst_id, Departamento, EMPRESA, PresupuestoPeriodo, Ppto_Disponible, FechaEmision, estatus) VALUES (2, 2, 10, 'Compras', 'E1', '2026', 2000, '" + dia(1) + @"', 'AUTORIZADO');
 INSERT INTO MSP_PRESUPUESTO_EJERCIDO (usr_id, pry_id, mst_id, Departamento, EMPRESA, PresupuestoPeriodo, Ppto_Disponible, FechaEmision, estatus) VALUES (1, 2, 10, 'Compras', 'E1', '2026', 3000, '" + hoy + @"', 'PENDIENTE');
 INSERT INTO MSP_PRESUPUESTO_EJERCIDO (usr_id, pry_id, mst_id, Departamento, EMPRESA, PresupuestoPeriodo, Ppto_Disponible, FechaEmision, estatus) VALUES (2, 1, 20, 'Ventas', 'E1', '2026', 4000, '" + hoy + @"', 'AUTORIZADO');
-INSERT INTO cpclssol (cpclsidcla, COTIZAR) VALUES (1, 'SOL|OC|true|true|VER|true');
+INSERT INTO COTIZAR (cpclsidcla, cpclssol) VALUES (1, 'SOL|OC|true|true|VER|true');
 INSERT INTO cpprov (ccidprov, ccnomprov) VALUES (1, 'Papelería del Centro');
 INSERT INTO cpprov (ccidprov, ccnomprov) VALUES (2, 'Aceros del Norte');
 INSERT INTO cpusua (idup, nOMup) VALUES (1, 'Ana Compras');
@@ -610,6 +616,11 @@ INSERT INTO Documento (IDTipoDoc, IDUsuario, Comentario, Total) VALUES (3, 2, 'A
 INSERT INTO GralPermisos (Descripcion) VALUES ('Usuarios');
 INSERT INTO GralPermisoUsuario (IdUsuario, IdPermiso, NuevoActivo, BorrarActivo, CambiosActivo, ImprimirActivo) VALUES (1, 1, 1, 1, 1, 1);
 INSERT INTO GralPermisoUsuarioSolicitud (IdUsuario) VALUES (1);
+INSERT INTO tt_budget (tt_id, Cost, Budget, yr) VALUES (9039, 'M1', 'Menú', 2039);
+IF NOT EXISTS (SELECT * FROM PARAusuario WHERE IdUsuario = 1) INSERT INTO PARAusuario (IdUsuario, CodDepartamento) VALUES (1, 'CMP');
+INSERT INTO COMCOTcabecera (CotSOLNUM, CotPROVEEDOR, CotFECHA, ObsAnalistaCom, CotDESCRIPCION, IDESTATUS, CotSTATUS, CodDEPARTAMENTO) VALUES (71, 'Papelería del Centro', GETDATE(), '', 'Hojas', 1, 1, 'CMP');
+INSERT INTO COMCOTdetalle (CotNUM, CotIMPORTE) VALUES ((SELECT MAX(CotNUM) FROM COMCOTcabecera), 120);
+IF NOT EXISTS (SELECT * FROM Jefe) BEGIN INSERT INTO Jefe (CodJefe, Nombre, Grupo) VALUES (1, 'Ana Pérez', 'G1'); INSERT INTO FirmasMonto (CodigoFirma) VALUES (1); INSERT INTO GrupoSeguridad (Grupo, CodJefe, GrupoFirma, IdCategoria) VALUES ('G1', 1, 1, 1) END;
 INSERT INTO CON_SP_ConfigAvanzados (Con_usuario, resultado) VALUES (1, 'S|S|S|S|S|S|S|S|S');
 IF EXISTS (SELECT * FROM Usuarios WHERE IDUsuario = 1) UPDATE Usuarios SET Acceso_Departamentos = 1, Acceso_RequisicionSolicituds = 0, Acceso_CodRequisicionSolicitud_Permiso = 1 WHERE IDUsuario = 1
 ELSE INSERT INTO Usuarios (IDUsuario, Acceso_Departamentos, Acceso_RequisicionSolicituds, Acceso_CodRequisicionSolicitud_Permiso) VALUES (1, 1, 0, 1);

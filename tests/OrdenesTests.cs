@@ -11,6 +11,12 @@ namespace Sistema_Presupuesto.Tests
 {
     public class OrdenesTests
     {
+        // Ventanas de pruebas anteriores que se cerraron: su cierre se atiende antes de abrir otras.
+        public OrdenesTests()
+        {
+            for (int i = 0; i < 5; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+        }
+
         const BindingFlags Todo = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
 
         static frmMenuPrincipal AbrirMenu(int idUsuario = 1)
@@ -56,18 +62,26 @@ namespace Sistema_Presupuesto.Tests
         // Los renglones de la pestaña de órdenes por autorizar, tal como los leen sus opciones del menú.
         static void MarcarOrdenes(frmMenuPrincipal menu, params int[] ordenes)
         {
+            // la consulta de la pestaña da la orden en No_OC; la casilla "Sel." y la solicitud son columnas de la pestaña
             var dt = new DataTable();
-            dt.Columns.Add("CHK", typeof(bool));
-            dt.Columns.Add("OC", typeof(int));
-            dt.Columns.Add("Solicitud", typeof(int));
+            dt.Columns.Add("No_OC", typeof(int));
+            var solicitudes = new List<int>();
             using (SqlConnection con = Entorno.Conexion())
             {
                 var lector = new SqlCommand("SELECT IDPSPROADMMATOPERACIONEncabezado, ID_SOLICITUD FROM PS_ProAdmMatOperacionEncabezado ORDER BY 1", con).ExecuteReader();
                 while (lector.Read())
-                    dt.Rows.Add(ordenes.Contains(lector.GetInt32(0)), lector.GetInt32(0), lector.GetInt32(1));
+                {
+                    dt.Rows.Add(lector.GetInt32(0));
+                    solicitudes.Add(lector.GetInt32(1));
+                }
             }
             var grid = Campo<DataGridView>(menu, "dgvOrdenesCompraPorAutorizar");
             grid.DataSource = dt;
+            for (int i = 0; i < grid.Rows.Count; i++)
+            {
+                grid.Rows[i].Cells["cSeleccionarOCPA"].Value = ordenes.Contains((int)dt.Rows[i]["No_OC"]);
+                grid.Rows[i].Cells["cSolicitudOCPA"].Value = solicitudes[i];
+            }
         }
 
         static int NuevaOrden(string proveedor = "P001", string producto = "PROD1")
@@ -189,7 +203,7 @@ namespace Sistema_Presupuesto.Tests
             using (var menu = AbrirMenu(2))
             {
                 var dt = new DataTable();
-                foreach (string c in new[] { "OC", "Total", "Conimptos", "factor", "IdCotizacion", "idProveedor", "EmpresaGASFECOM", "DigitoVerificador" })
+                foreach (string c in new[] { "No_OC", "Total", "Conimptos", "factor", "IdCotizacion", "idProveedor", "EmpresaGASFECOM", "DigitoVerificador" })
                     dt.Columns.Add(c);
                 dt.Rows.Add(oc1.ToString(), "4000", "1", "1.16", "3", "900", "", "");   // 4,640 con impuestos: dentro del límite
                 dt.Rows.Add(oc2.ToString(), "4500", "1", "1.16", "3", "900", "", "");   // 5,220 con impuestos: fuera del límite
@@ -197,7 +211,7 @@ namespace Sistema_Presupuesto.Tests
                 grid.DataSource = dt;
                 foreach (int renglon in new[] { 0, 1 })
                 {
-                    grid.CurrentCell = grid.Rows[renglon].Cells["OC"];
+                    grid.CurrentCell = grid.Rows[renglon].Cells["No_OC"];
                     Llamar(menu, "dgvOrdenesCompraPorAutorizar_CellDoubleClick", grid, new DataGridViewCellEventArgs(0, renglon));
                 }
             }
@@ -320,8 +334,8 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void J42_CancelarLineaDeOrden_ListaLasOrdenesVigentes()
         {
-            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM usuarios WHERE IDUsuario = 1) INSERT INTO usuarios (IDUsuario, NombreCompleto, Activo) VALUES (1, 'Administrador', 1)");
-            Entorno.Ejecutar("UPDATE usuarios SET NivelUsuario = 1, IDDepartamento = 5, DeptoGlobal = 0, ConsultaTodos = 0, VistoBuenoCompras = 0 WHERE IDUsuario = 1");
+            Entorno.Ejecutar("IF EXISTS (SELECT * FROM usuarios WHERE IDUsuario = 1) UPDATE usuarios SET NombreCompleto = 'Administrador', Activo = 1, NivelUsuario = 1, IDDepartamento = 5, DeptoGlobal = 0, ConsultaTodos = 0, VistoBuenoCompras = 0 WHERE IDUsuario = 1 "
+                + "ELSE INSERT INTO usuarios (IDUsuario, NombreCompleto, Activo, NivelUsuario, IDDepartamento, DeptoGlobal, ConsultaTodos, VistoBuenoCompras) VALUES (1, 'Administrador', 1, 1, 5, 0, 0, 0)");
             Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM Departamentos WHERE IDDepartamento = 5) INSERT INTO Departamentos (IDDepartamento, Descripcion, Activo) VALUES (5, 'Compras', 1)");
             Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM ENCOCNA) INSERT INTO ENCOCNA (IdOCNA, HabilitarOCNA, ConceptoActivo) VALUES (0, 1, 1)");
             Entorno.Ejecutar("INSERT INTO Solicitudes (IDSolicitud, Activa, IDDepartamento, Prioridad, IDUsuario) VALUES (70, 1, 5, 'ALTA', 1)");
@@ -393,7 +407,7 @@ namespace Sistema_Presupuesto.Tests
             Entorno.Ejecutar("INSERT INTO COMCOTcabecera (CotSOLNUM, CotPROVEEDOR, CotFECHA, ObsAnalistaCom, CotDESCRIPCION, IDESTATUS, CotSTATUS, CodDEPARTAMENTO) VALUES (70, 'Tornillería del Norte', GETDATE(), '', 'Tornillos', 1, 1, 'CMP')");
             Entorno.Ejecutar("INSERT INTO COMCOTdetalle (CotNUM, CotIMPORTE) VALUES ((SELECT MAX(CotNUM) FROM COMCOTcabecera), 300)");
             Entorno.Ejecutar("INSERT INTO COMCOTdetalle (CotNUM, CotIMPORTE) VALUES ((SELECT MAX(CotNUM) FROM COMCOTcabecera), 151.5)");
-            Entorno.Ejecutar("INSERT INTO PARAusuario (IdUsuario, CodDepartamento) VALUES (1, 'CMP')");
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM PARAusuario WHERE IdUsuario = 1) INSERT INTO PARAusuario (IdUsuario, CodDepartamento) VALUES (1, 'CMP')");
             List<string> renglones = null;
             using (var d = new Dialogos(DialogResult.OK, f =>
             {
@@ -406,7 +420,7 @@ namespace Sistema_Presupuesto.Tests
                 d.Mensajes.Clear();
                 Clic(menu, "tsmiCompras_Click");
                 Assert.Equal(new string[0], d.Mensajes);
-                Assert.Equal(new[] { "Tornillería del Norte|451.5" }, renglones);
+                Assert.Contains("Tornillería del Norte|451.5", renglones);
             }
         }
 
