@@ -14,10 +14,10 @@ IF OBJECT_ID('Empresas') IS NULL CREATE TABLE Empresas (nombre nvarchar(150) NUL
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'nombre' AND object_id = OBJECT_ID('Empresas')) ALTER TABLE Empresas ADD nombre nvarchar(150) NULL
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Empresa' AND object_id = OBJECT_ID('Empresas')) ALTER TABLE Empresas ADD Empresa nvarchar(150) NULL
 IF NOT EXISTS (SELECT * FROM Empresas) INSERT INTO Empresas (nombre, Empresa) VALUES ('EMPRESA DEMO', 'Empresa Demo')
-IF OBJECT_ID('Global') IS NULL CREATE TABLE Global (RFCEmpresa1 nvarchar(20) NULL)
+IF OBJECT_ID('Global') IS NULL CREATE TABLE Global (RFCEmpresa1 nvarchar(20) NULL, ID int IDENTITY(1,1) PRIMARY KEY)
 IF NOT EXISTS (SELECT * FROM Global) INSERT INTO Global (RFCEmpresa1) VALUES ('XAXX010101000')
 IF OBJECT_ID('Licencias') IS NULL CREATE TABLE Licencias (id int IDENTITY(1,1) PRIMARY KEY, nombre nvarchar(150) NULL, licencia nvarchar(max) NULL)
-IF OBJECT_ID('SPS_Licencia') IS NULL CREATE TABLE SPS_Licencia (ID int IDENTITY(1,1) PRIMARY KEY, Invoice varchar(max) NULL)
+IF OBJECT_ID('SPS_Licencia') IS NULL CREATE TABLE SPS_Licencia (ID int IDENTITY(1,1) PRIMARY KEY, Invoice varchar(max) NULL, NumeroRegistros int)
 IF OBJECT_ID('ModuleVersionHistory') IS NULL CREATE TABLE ModuleVersionHistory (Id int IDENTITY(1,1) PRIMARY KEY, Version nvarchar(20) NULL)
 IF OBJECT_ID('ConfiguracionFechaAlmacenes') IS NULL CREATE TABLE ConfiguracionFechaAlmacenes (IdDatosEmpresa int, Campo1 nvarchar(10) NULL)
 IF NOT EXISTS (SELECT * FROM ConfiguracionFechaAlmacenes WHERE IdDatosEmpresa = 1) INSERT INTO ConfiguracionFechaAlmacenes (IdDatosEmpresa, Campo1) VALUES (1, '2')
@@ -96,10 +96,10 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Empresa' AND object_id = 
 IF NOT EXISTS (SELECT * FROM Empresas) INSERT INTO Empresas (Empresa) VALUES ('Empresa')
 IF OBJECT_ID('GralPermisos') IS NULL CREATE TABLE GralPermisos (IdPermiso int IDENTITY(1,1) PRIMARY KEY, Descripcion varchar(100))
 IF OBJECT_ID('GralPermisoUsuario') IS NULL CREATE TABLE GralPermisoUsuario (IdPermisoUsuario int IDENTITY(1,1) PRIMARY KEY, IdUsuario int, IdPermiso int, NuevoActivo bit DEFAULT 1, BorrarActivo bit DEFAULT 1, CambiosActivo bit DEFAULT 1, ImprimirActivo bit DEFAULT 1)
-IF OBJECT_ID('GralPermisoUsuarioSolicitud') IS NULL CREATE TABLE GralPermisoUsuarioSolicitud (IdUsuario int PRIMARY KEY, PermisoLun bit DEFAULT 1, PermisoMar bit DEFAULT 1, PermisoMie bit DEFAULT 1, PermisoJue bit DEFAULT 1, PermisoVie bit DEFAULT 1, PermisoSab bit DEFAULT 1, PermisoDom bit DEFAULT 1)
+IF OBJECT_ID('GralPermisoUsuarioSolicitud') IS NULL CREATE TABLE GralPermisoUsuarioSolicitud (IdUsuario int, PermisoLun bit DEFAULT 1, PermisoMar bit DEFAULT 1, PermisoMie bit DEFAULT 1, PermisoJue bit DEFAULT 1, PermisoVie bit DEFAULT 1, PermisoSab bit DEFAULT 1, PermisoDom bit DEFAULT 1, ID int IDENTITY(1,1) PRIMARY KEY)
 -- Solicitudes en autorización (pestaña Solicitudes)
 IF OBJECT_ID('tblAlta_usuario') IS NULL CREATE TABLE tblAlta_usuario (Con_usuario int PRIMARY KEY, Con_nombreCompleto varchar(150), Con_departamento int, Cod_departamento int, Cod_AdmConstPerfiles varchar(10) DEFAULT 'NO', Con_usuarios varchar(500) DEFAULT '', Con_activo bit DEFAULT 1, Con_estatus varchar(5) DEFAULT 'A')
-IF OBJECT_ID('M_CON_PreRequisitosCapSol_Detalle') IS NULL CREATE TABLE M_CON_PreRequisitosCapSol_Detalle (Id int IDENTITY(1,1) PRIMARY KEY, Con_descripcion varchar(200), Con_estatus varchar(5) DEFAULT 'A')
+IF OBJECT_ID('M_CON_PreRequisitosCapSol_Detalle') IS NULL CREATE TABLE M_CON_PreRequisitosCapSol_Detalle (Id int IDENTITY(1,1) PRIMARY KEY, Con_descripcion varchar(200), Con_estatus varchar(5) DEFAULT 'A', Con_departamento int, Con_usuario int, Con_activo bit)
 IF OBJECT_ID('tblAdministracion_Sistemas') IS NULL CREATE TABLE tblAdministracion_Sistemas (Id int IDENTITY(1,1) PRIMARY KEY, Con_estadoPrivilegiosSolPers bit DEFAULT 0)
 IF NOT EXISTS (SELECT * FROM tblAdministracion_Sistemas) INSERT INTO tblAdministracion_Sistemas (Con_estadoPrivilegiosSolPers) VALUES (0)
 IF OBJECT_ID('tblCompras_solicitudesPrioridadPersonalizadas') IS NULL CREATE TABLE tblCompras_solicitudesPrioridadPersonalizadas (Id int IDENTITY(1,1) PRIMARY KEY, Con_departamento int, Con_activo bit DEFAULT 1)
@@ -169,7 +169,7 @@ IF OBJECT_ID('PROYECTOS') IS NULL CREATE TABLE PROYECTOS (IDPROYECTO int IDENTIT
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'VALIDAR' AND object_id = OBJECT_ID('PROYECTOS')) ALTER TABLE PROYECTOS ADD VALIDAR bit DEFAULT 0
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'tienePresupuesto' AND object_id = OBJECT_ID('PROYECTOS')) ALTER TABLE PROYECTOS ADD tienePresupuesto bit DEFAULT 0
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CERRADO' AND object_id = OBJECT_ID('PROYECTOS')) ALTER TABLE PROYECTOS ADD CERRADO bit DEFAULT 0
-IF OBJECT_ID('Documento') IS NULL CREATE TABLE Documento (IDDocumento int IDENTITY(1,1) PRIMARY KEY, IDTipoDoc int, Fecha datetime DEFAULT GETDATE(), IDUsuario int, Comentario varchar(300) DEFAULT '', Total money DEFAULT 0)
+IF OBJECT_ID('Documento') IS NULL CREATE TABLE Documento (IDDocumento int IDENTITY(1,1) PRIMARY KEY, IDTipoDoc int, Fecha datetime DEFAULT GETDATE(), IDUsuario int, Comentario varchar(300) DEFAULT '', Total money DEFAULT 0, IDBeneficiario int)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDTipoDoc' AND object_id = OBJECT_ID('Documento')) ALTER TABLE Documento ADD IDTipoDoc int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Comentario' AND object_id = OBJECT_ID('Documento')) ALTER TABLE Documento ADD Comentario varchar(300) DEFAULT ''
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Total' AND object_id = OBJECT_ID('Documento')) ALTER TABLE Documento ADD Total money DEFAULT 0
@@ -181,12 +181,8 @@ IF NOT EXISTS (SELECT * FROM CatalogoEmpresas) INSERT INTO CatalogoEmpresas (Per
 -- ==== fin [menu] ====
 
 -- ==== Solicitudes [solicitudes] ====
-IF OBJECT_ID('Global') IS NULL CREATE TABLE Global (ID int IDENTITY(1,1) PRIMARY KEY, RFCEmpresa1 varchar(20))
 IF NOT EXISTS (SELECT * FROM Global) INSERT INTO Global (RFCEmpresa1) VALUES ('EPR010101AAA')
-IF OBJECT_ID('SPS_Licencia') IS NULL CREATE TABLE SPS_Licencia (ID int IDENTITY(1,1) PRIMARY KEY, Invoice varchar(500), NumeroRegistros int)
-IF OBJECT_ID('GralPermisoUsuarioSolicitud') IS NULL CREATE TABLE GralPermisoUsuarioSolicitud (ID int IDENTITY(1,1) PRIMARY KEY, IdUsuario int, PermisoLun int, PermisoMar int, PermisoMie int, PermisoJue int, PermisoVie int, PermisoSab int, PermisoDom int)
 IF NOT EXISTS (SELECT * FROM GralPermisoUsuarioSolicitud WHERE IdUsuario = 1) INSERT INTO GralPermisoUsuarioSolicitud (IdUsuario, PermisoLun, PermisoMar, PermisoMie, PermisoJue, PermisoVie, PermisoSab, PermisoDom) VALUES (1, 1, 1, 1, 1, 1, 1, 1)
-IF OBJECT_ID('CB_Usuario') IS NULL CREATE TABLE CB_Usuario (Cb_id int IDENTITY(1,1) PRIMARY KEY, CB_Nombre varchar(100), CB_IdDepartamento int, CB_Correo varchar(100), VerOCSinImporte int DEFAULT 0)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EliminarComp' AND object_id = OBJECT_ID('CB_Usuario')) ALTER TABLE CB_Usuario ADD EliminarComp int DEFAULT 0
 IF OBJECT_ID('RutaDocumentoSolicitud') IS NULL CREATE TABLE RutaDocumentoSolicitud (ID int IDENTITY(1,1) PRIMARY KEY, SolicitudCompraC varchar(500), CodigoGenerado int, EditadoFechaSol int)
 IF NOT EXISTS (SELECT * FROM RutaDocumentoSolicitud) INSERT INTO RutaDocumentoSolicitud (SolicitudCompraC, CodigoGenerado, EditadoFechaSol) VALUES ('', 0, 1)
@@ -206,7 +202,6 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'PresupuestoActivo' AND ob
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDCaracteristicaProducto' AND object_id = OBJECT_ID('Parametros')) ALTER TABLE Parametros ADD IDCaracteristicaProducto int DEFAULT 1
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDTipoPresupuesto' AND object_id = OBJECT_ID('Parametros')) ALTER TABLE Parametros ADD IDTipoPresupuesto int DEFAULT 1
 IF NOT EXISTS (SELECT * FROM Parametros) INSERT INTO Parametros (IDManejaPresupuestoSolicitudProyecto) VALUES (0)
-IF OBJECT_ID('Usuarios') IS NULL CREATE TABLE Usuarios (IDUsuario int IDENTITY(1,1) PRIMARY KEY)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'nombre' AND object_id = OBJECT_ID('Usuarios')) ALTER TABLE Usuarios ADD nombre varchar(100)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDSupAdmin' AND object_id = OBJECT_ID('Usuarios')) ALTER TABLE Usuarios ADD IDSupAdmin int DEFAULT 0
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Lic_Grupo' AND object_id = OBJECT_ID('Usuarios')) ALTER TABLE Usuarios ADD Lic_Grupo bit DEFAULT 1
@@ -223,11 +218,11 @@ IF OBJECT_ID('TBL_CAMPOS_EXTRAS') IS NULL CREATE TABLE TBL_CAMPOS_EXTRAS (id_cam
 IF NOT EXISTS (SELECT * FROM TIPOS_PRODUCTO WHERE CLAVE = 'D') INSERT INTO TIPOS_PRODUCTO (CLAVE, NOMBRE, ESTATUS) VALUES ('D', 'Descripción libre', 'A')
 IF OBJECT_ID('itdepartamentoPvI') IS NULL CREATE TABLE itdepartamentoPvI ([no.] varchar(100), nombre varchar(100), idperfil int, CC varchar(30))
 IF OBJECT_ID('SolM') IS NULL CREATE TABLE SolM (idSolicitud int IDENTITY(1,1) PRIMARY KEY, idDepartamento varchar(100), ITAutorizRequPres varchar(30), FechaSolicitud datetime, idUsuario int, Prioridad varchar(20), ITEstatus varchar(20), CentroCostos varchar(30), ITUsuarioIDAutoriza int, observ1 varchar(max), ITDOC varchar(500), ReqPresupuesto int, idDocCom int, idProyecto int, ClasePresup1 int, ClasePresup2 int, campoi1 varchar(100), campoi2 varchar(100), campoi3 varchar(100), campodatetime datetime, campoext1 float, campoext2 float, campoext3 float, campoext4 float, idCompr int, FechaAutorizacion datetime)
-IF OBJECT_ID('Solicitudes') IS NULL CREATE TABLE Solicitudes (idSolicitudDetalle int IDENTITY(1,1) PRIMARY KEY, idSolicitud int, idArticulo varchar(50), Descripcion varchar(500), Item varchar(100), cantidad float, Unidad varchar(30), CentroCostos varchar(30), nota1 varchar(500), idMov varchar(50), codFamilia varchar(50), Estatus int, Usuario int, referencia int, referencia2 int, observaciones varchar(max))
+IF OBJECT_ID('Solicitudes') IS NULL CREATE TABLE Solicitudes (idSolicitudDetalle int IDENTITY(1,1) PRIMARY KEY, IDSolicitud int, idArticulo varchar(50), Descripcion varchar(500), Item varchar(100), cantidad float, Unidad varchar(30), CentroCostos varchar(30), nota1 varchar(500), idMov varchar(50), codFamilia varchar(50), Estatus int, Usuario int, referencia int, referencia2 int, observaciones varchar(max), ID_SOLICITUD int, TIPODOCUMENTO varchar(30) DEFAULT 'SOLICITUD DP', ACTIVO bit DEFAULT 1, FECHA datetime DEFAULT GETDATE(), AUTORIZADA bit DEFAULT 0)
 IF OBJECT_ID('FirmaAutorizacion') IS NULL CREATE TABLE FirmaAutorizacion (ID int IDENTITY(1,1) PRIMARY KEY, IDDocumento int, IDUsuario int, Firmado int DEFAULT 0)
 IF OBJECT_ID('tb_USUARIO') IS NULL CREATE TABLE tb_USUARIO (IDUsuario int PRIMARY KEY, NOMBRE varchar(60), APELLIDO varchar(60), USUARIO varchar(30), Firma varchar(100), Email varchar(100), IDDepartamento int)
 IF OBJECT_ID('tb_SolicitudTemporalEstado') IS NULL CREATE TABLE tb_SolicitudTemporalEstado (ID int IDENTITY(1,1) PRIMARY KEY, IDUsuario int, IDSolicitudTemporal int, Estado int)
-IF OBJECT_ID('PRODUCTOS') IS NULL CREATE TABLE PRODUCTOS (CLAVE varchar(30))
+IF OBJECT_ID('PRODUCTOS') IS NULL CREATE TABLE PRODUCTOS (CLAVE varchar(30), Producto varchar(30) NULL, Id int NULL, Codigo varchar(30) NULL, Nombre varchar(200) NULL, Tipo varchar(30) NULL, PorcentajeIva decimal(9,2) NULL, Activo bit NULL DEFAULT 1)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CLAVE' AND object_id = OBJECT_ID('PRODUCTOS')) ALTER TABLE PRODUCTOS ADD CLAVE varchar(30)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'NOMBRE' AND object_id = OBJECT_ID('PRODUCTOS')) ALTER TABLE PRODUCTOS ADD NOMBRE varchar(200)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CLAVE_TIPO_PROD' AND object_id = OBJECT_ID('PRODUCTOS')) ALTER TABLE PRODUCTOS ADD CLAVE_TIPO_PROD varchar(5)
@@ -238,15 +233,13 @@ IF OBJECT_ID('hflujoSolicitud') IS NULL CREATE TABLE hflujoSolicitud (ID int IDE
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CLAVE_UNI_MED' AND object_id = OBJECT_ID('PRODUCTOS')) ALTER TABLE PRODUCTOS ADD CLAVE_UNI_MED varchar(10)
 IF OBJECT_ID('UNIDAD_MEDIDA') IS NULL CREATE TABLE UNIDAD_MEDIDA (CLAVE varchar(10) PRIMARY KEY, DESCRIPCION varchar(60))
 IF OBJECT_ID('UNIDADES_MEDIDA_ADIC') IS NULL CREATE TABLE UNIDADES_MEDIDA_ADIC (ID int IDENTITY(1,1) PRIMARY KEY, CLAVE varchar(30), CLAVE_UNI_ADIC varchar(10))
-IF OBJECT_ID('ConfiguracionFechaAlmacenes') IS NULL CREATE TABLE ConfiguracionFechaAlmacenes (IdDatosEmpresa int PRIMARY KEY, Campo1 varchar(5))
 IF NOT EXISTS (SELECT * FROM ConfiguracionFechaAlmacenes WHERE IdDatosEmpresa = 1) INSERT INTO ConfiguracionFechaAlmacenes (IdDatosEmpresa, Campo1) VALUES (1, '0')
-IF OBJECT_ID('Usuario') IS NULL CREATE TABLE Usuario (ID int IDENTITY(1,1) PRIMARY KEY, Nombre varchar(200))
+IF OBJECT_ID('Usuario') IS NULL CREATE TABLE Usuario (ID int IDENTITY(1,1) PRIMARY KEY, Nombre varchar(200), IdUsuario int)
 IF OBJECT_ID('DocumentoNum') IS NULL CREATE TABLE DocumentoNum (IDDocumentoNum int IDENTITY(1,1) PRIMARY KEY, Clave int)
 IF OBJECT_ID('DocumentoDescripcion') IS NULL CREATE TABLE DocumentoDescripcion (IDDocumentoDescripcion int IDENTITY(1,1) PRIMARY KEY, Descripcion varchar(500))
 IF OBJECT_ID('tblEmpresas') IS NULL CREATE TABLE tblEmpresas (ID int IDENTITY(1,1) PRIMARY KEY, NombreEmpresa varchar(200))
-IF OBJECT_ID('DatosEmpresas') IS NULL CREATE TABLE DatosEmpresas (ID int IDENTITY(1,1) PRIMARY KEY, RFC varchar(20))
+IF OBJECT_ID('DatosEmpresas') IS NULL CREATE TABLE DatosEmpresas (ID int IDENTITY(1,1) PRIMARY KEY, RFC varchar(20), NombreImpuesto1 varchar(30), NombreImpuesto2 varchar(30), NombreImpuesto3 varchar(30), NombreRetencion1 varchar(30), NombreRetencion2 varchar(30), NombreDescuento1 varchar(30), NombreDescuento2 varchar(30), NombreDescuento3 varchar(30), NombreDescuento4 varchar(30), NombreDescuento5 varchar(30))
 IF OBJECT_ID('DireccionesEmpresa') IS NULL CREATE TABLE DireccionesEmpresa (ID int IDENTITY(1,1) PRIMARY KEY, Calle varchar(100), NumExterior varchar(20), Colonia varchar(100), Ciudad varchar(100), Estado varchar(100), CP varchar(10))
-IF OBJECT_ID('Documento') IS NULL CREATE TABLE Documento (IDDocumento int IDENTITY(1,1) PRIMARY KEY, IDTipoDoc int, IDUsuario int, Fecha datetime, IDBeneficiario int, Comentario varchar(500), Total float)
 IF OBJECT_ID('DocumentoREQ') IS NULL CREATE TABLE DocumentoREQ (ID int IDENTITY(1,1) PRIMARY KEY, IDDocumento int, EsolicitudREF varchar(50))
 IF OBJECT_ID('JournalD') IS NULL CREATE TABLE JournalD (ID int IDENTITY(1,1) PRIMARY KEY, IDDocumento int)
 IF OBJECT_ID('DocumentoOCA') IS NULL CREATE TABLE DocumentoOCA (IDDocumento int IDENTITY(1,1) PRIMARY KEY, IDSolicitudCompraServicio int)
@@ -255,12 +248,6 @@ IF OBJECT_ID('Historial') IS NULL CREATE TABLE Historial (IdHistorial int IDENTI
 
 -- ==== Cotizaciones [cotizaciones] ====
 -- Tablas que el menú principal lee al abrirse
-IF OBJECT_ID('Global') IS NULL CREATE TABLE Global (RFCEmpresa1 varchar(20))
-IF OBJECT_ID('SPS_Licencia') IS NULL CREATE TABLE SPS_Licencia (ID int IDENTITY(1,1) PRIMARY KEY, Invoice varchar(max))
-IF OBJECT_ID('M_CON_PreRequisitosCapSol_Detalle') IS NULL CREATE TABLE M_CON_PreRequisitosCapSol_Detalle (Id int IDENTITY(1,1) PRIMARY KEY, Con_departamento int, Con_usuario int, Con_activo bit, Con_estatus varchar(1))
-IF OBJECT_ID('tblAdministracion_Sistemas') IS NULL CREATE TABLE tblAdministracion_Sistemas (Con_estadoPrivilegiosSolPers bit)
-IF OBJECT_ID('tblCompras_solicitudesPrioridadPersonalizadas') IS NULL CREATE TABLE tblCompras_solicitudesPrioridadPersonalizadas (Id int IDENTITY(1,1) PRIMARY KEY, Con_departamento int, Con_activo bit)
-IF OBJECT_ID('tblAlta_usuario') IS NULL CREATE TABLE tblAlta_usuario (Con_usuario int, Con_departamento int, Con_nombreCompleto varchar(100), Cod_AdmConstPerfiles int)
 
 -- Envío de cotizaciones (frmCotizar)
 IF OBJECT_ID('Parametros3') IS NULL CREATE TABLE Parametros3 (IdParametros3 int IDENTITY(1,1) PRIMARY KEY)
@@ -270,11 +257,9 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'RutaDocSICotizar' AND obj
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'NumeroProv' AND object_id = OBJECT_ID('Parametros3')) ALTER TABLE Parametros3 ADD NumeroProv int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CotizarConProv' AND object_id = OBJECT_ID('Parametros3')) ALTER TABLE Parametros3 ADD CotizarConProv bit
 IF NOT EXISTS (SELECT * FROM Parametros3) INSERT INTO Parametros3 (actManejoPresProy, RutaDocSI, RutaDocSICotizar, NumeroProv, CotizarConProv) VALUES (0, '', '', 5, 0)
-IF OBJECT_ID('Usuario') IS NULL CREATE TABLE Usuario (IdUsuario int PRIMARY KEY)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Destino' AND object_id = OBJECT_ID('Usuario')) ALTER TABLE Usuario ADD Destino varchar(10)
-IF OBJECT_ID('proyecto') IS NULL CREATE TABLE proyecto (Id int IDENTITY(1,1) PRIMARY KEY)
+IF OBJECT_ID('proyecto') IS NULL CREATE TABLE proyecto (Id int IDENTITY(1,1) PRIMARY KEY, IDProyecto int, tNumProy varchar(30), Descripcion varchar(150), tFecAlta datetime DEFAULT GETDATE(), tFecFin datetime, Activo bit DEFAULT 1)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Activo' AND object_id = OBJECT_ID('proyecto')) ALTER TABLE proyecto ADD Activo int
-IF OBJECT_ID('Parametros') IS NULL CREATE TABLE Parametros (Id int IDENTITY(1,1) PRIMARY KEY)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'NumeroDecimales' AND object_id = OBJECT_ID('Parametros')) ALTER TABLE Parametros ADD NumeroDecimales int
 IF OBJECT_ID('CuentasUsuario') IS NULL CREATE TABLE CuentasUsuario (CIDUSUARIO int PRIMARY KEY, CESTADOUSUARIO bit, CCOTIZAR bit)
 IF OBJECT_ID('tblTableConceptoCompra') IS NULL CREATE TABLE tblTableConceptoCompra (idConcepto int PRIMARY KEY, activo bit)
@@ -291,20 +276,20 @@ IF OBJECT_ID('tblTableCotizacion') IS NULL CREATE TABLE tblTableCotizacion (idCo
 IF OBJECT_ID('tblTableSolicitudes') IS NULL CREATE TABLE tblTableSolicitudes (idSolicitud int PRIMARY KEY, activo int)
 IF OBJECT_ID('tblTableCompra') IS NULL CREATE TABLE tblTableCompra (idCompra int IDENTITY(1,1) PRIMARY KEY, idSolicitud int)
 IF OBJECT_ID('tblTableSolicitudComentarios') IS NULL CREATE TABLE tblTableSolicitudComentarios (id int IDENTITY(1,1) PRIMARY KEY, idSolicitud int, comentario varchar(max))
-IF OBJECT_ID('Cotizaciones') IS NULL CREATE TABLE Cotizaciones (IDCotizacion int, IDSolicitudCot int, Departamento varchar(30), Fecha datetime, CodigoProveedor varchar(30), CodigoUsuario varchar(30), Prioridad varchar(100), Observaciones varchar(max), Estado int, FechaAutorizacion datetime, RutaArchivoSolicitud varchar(250), RutaArchivoCotizado varchar(250), CodigoUnimed varchar(30), Proveedor varchar(100), CodigoUnimed2 varchar(30), Proveedor2 varchar(100), ObsCotizacion1 varchar(250), ObsCotizacion2 varchar(250), ObsCotizacion3 varchar(250), MantenimientoOfertaHasta varchar(100), PlazoEntrega varchar(100), CondicionesPago varchar(100), FechaEntrega datetime, IDProyecto int)
+IF OBJECT_ID('Cotizaciones') IS NULL CREATE TABLE Cotizaciones (IDCotizacion int, IDSolicitudCot int, Departamento varchar(30), Fecha datetime, CodigoProveedor varchar(30), CodigoUsuario varchar(30), Prioridad varchar(100), Observaciones varchar(max), Estado int, FechaAutorizacion datetime, RutaArchivoSolicitud varchar(250), RutaArchivoCotizado varchar(250), CodigoUnimed varchar(30), Proveedor varchar(100), CodigoUnimed2 varchar(30), Proveedor2 varchar(100), ObsCotizacion1 varchar(250), ObsCotizacion2 varchar(250), ObsCotizacion3 varchar(250), MantenimientoOfertaHasta varchar(100), PlazoEntrega varchar(100), CondicionesPago varchar(100), FechaEntrega datetime, IDProyecto int, Estatus varchar(30))
 IF OBJECT_ID('Cotizaciones_det') IS NULL CREATE TABLE Cotizaciones_det (IDCotizacion int, CodigoProveedor varchar(30), IDDetSolicitudCot varchar(30), Precio varchar(30), Descripcion varchar(250), IDVersion varchar(30), Unidad varchar(30), Cantidad varchar(30), MonedaCotizacion varchar(30), MonedaCompra varchar(30), TipoCambio varchar(30))
-IF OBJECT_ID('Proveedores') IS NULL CREATE TABLE Proveedores (CodProveedor varchar(30))
+IF OBJECT_ID('Proveedores') IS NULL CREATE TABLE Proveedores (CodProveedor varchar(30), Id int NULL, Codigo varchar(30) NULL, Nombre varchar(200) NULL, Nit varchar(20) NULL, Direccion varchar(250) NULL, Telefono varchar(30) NULL, Correo varchar(150) NULL, Activo bit NULL DEFAULT 1, Ciudad varchar(100) NULL, Estado varchar(100) NULL, Pais varchar(100) NULL, CodigoPostal varchar(10) NULL, Contacto varchar(150) NULL, id_proveedor int IDENTITY(1,1) PRIMARY KEY, IDPROVEED varchar(30), PLAZOPAGO int DEFAULT 0)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Departamento' AND object_id = OBJECT_ID('Proveedores')) ALTER TABLE Proveedores ADD Departamento varchar(30)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CodigoUnimed' AND object_id = OBJECT_ID('Proveedores')) ALTER TABLE Proveedores ADD CodigoUnimed varchar(30)
 IF OBJECT_ID('Observaciones') IS NULL CREATE TABLE Observaciones (Id int IDENTITY(1,1) PRIMARY KEY, Tabla varchar(30), Observaciones varchar(max), FechaLocal datetime, IDDoc int)
 IF OBJECT_ID('Articulos') IS NULL CREATE TABLE Articulos (IDArticulo varchar(30), Codigo varchar(30))
-IF OBJECT_ID('Unidades') IS NULL CREATE TABLE Unidades (UnidadCodigo varchar(30), UnidadMedida varchar(60))
+IF OBJECT_ID('Unidades') IS NULL CREATE TABLE Unidades (UnidadCodigo varchar(30), UnidadMedida varchar(60), IDUNIDAD int NOT NULL PRIMARY KEY, NOMBRE varchar(60) NULL, ABREVIATURA varchar(10) NULL, IDUNIDADPAQ int NULL, Activo bit NULL DEFAULT 1)
 IF OBJECT_ID('UsuariosArchivos') IS NULL CREATE TABLE UsuariosArchivos (CodigoUsuario int, Ruta varchar(250), ConfiguracionCorreo int)
 IF OBJECT_ID('SolicitudCot') IS NULL CREATE TABLE SolicitudCot (IDSolicitudCot int, IDEncabezado int, CorreoUsuario varchar(100), UsuarioAutorizado int, UsuarioRechazo int, Observaciones varchar(max))
 IF OBJECT_ID('Sys_GlobalConfigFormatos') IS NULL CREATE TABLE Sys_GlobalConfigFormatos (IDEncabezado int, IDFormatoReporte int)
 IF OBJECT_ID('ReporteEncabezado') IS NULL CREATE TABLE ReporteEncabezado (IDEncabezado int, CodigoUsuario int, Descripcion varchar(250))
 IF OBJECT_ID('UsuariosArchivosNotifiaciones') IS NULL CREATE TABLE UsuariosArchivosNotifiaciones (CorreoElectronico varchar(100))
-IF OBJECT_ID('Notificaciones') IS NULL CREATE TABLE Notificaciones (Id int IDENTITY(1,1) PRIMARY KEY, TipoDocumento int, Cuerpo varchar(max), IDDocumento int, IDUsuario int, FechaRegistro datetime, CorreoElectronico varchar(100), CorreoElectronicoSalida varchar(100))
+IF OBJECT_ID('Notificaciones') IS NULL CREATE TABLE Notificaciones (Id int IDENTITY(1,1) PRIMARY KEY, TipoDocumento int, Cuerpo varchar(max), IDDocumento int, IDUsuario int, FechaRegistro datetime, CorreoElectronico varchar(100), CorreoElectronicoSalida varchar(100), IDNotificacion int, titulo varchar(100), descripcion varchar(500), IDTipoDocumentoNotificacion int, statusEnviado varchar(5), statusRecibido varchar(5), statusLeido varchar(5), estatusProceso varchar(5), IDSolicitudNotificacion varchar(20), IDUsuarioNotificacion varchar(20), FechaAlta datetime, emailDestino varchar(200), copiaCorreo varchar(200))
 -- Existencias y surtido desde almacén (FrmExistencias)
 IF OBJECT_ID('FAC_Productos') IS NULL CREATE TABLE FAC_Productos (Codigo varchar(30) PRIMARY KEY, Nombre varchar(100), Descripcion varchar(250), IdTipo int, CantidadInicial float, Gramaje float, PesoPergamino float)
 IF OBJECT_ID('FAC_ProductosGrupo') IS NULL CREATE TABLE FAC_ProductosGrupo (IdProductoGrupo int PRIMARY KEY, Nombre varchar(100))
@@ -314,9 +299,7 @@ IF OBJECT_ID('FAC_CotSolicitudCot') IS NULL CREATE TABLE FAC_CotSolicitudCot (Id
 IF OBJECT_ID('FAC_CotOrdenRetiroAlmacen') IS NULL CREATE TABLE FAC_CotOrdenRetiroAlmacen (IdCotOrdenRetiroAlmacen int IDENTITY(1,1) PRIMARY KEY, IdCotSolicitudCot int)
 IF OBJECT_ID('FAC_CotOrdenRetiroAlmaceDetalle') IS NULL CREATE TABLE FAC_CotOrdenRetiroAlmaceDetalle (Id int IDENTITY(1,1) PRIMARY KEY, IdCotOrdenRetiroAlmacen int, Codigo varchar(30), CodigoProducto varchar(30), RetDetCodigoInterno varchar(30), Nombre varchar(100), Descripcion varchar(250), CantidadFinal float, RetDetCantidadConsumoInterno float, Gramaje float, PesoPergamino float)
 -- Eliminar cotizaciones (frmEliminarSolicitudes)
-IF OBJECT_ID('ConfiguracionFechaAlmacenes') IS NULL CREATE TABLE ConfiguracionFechaAlmacenes (IdDatosEmpresa int PRIMARY KEY, Campo1 varchar(1))
 IF NOT EXISTS (SELECT * FROM ConfiguracionFechaAlmacenes WHERE IdDatosEmpresa = 1) INSERT INTO ConfiguracionFechaAlmacenes (IdDatosEmpresa, Campo1) VALUES (1, '0')
-IF OBJECT_ID('Documento') IS NULL CREATE TABLE Documento (IDDocumento int IDENTITY(1,1) PRIMARY KEY)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDTipoDoc' AND object_id = OBJECT_ID('Documento')) ALTER TABLE Documento ADD IDTipoDoc int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDUsuario' AND object_id = OBJECT_ID('Documento')) ALTER TABLE Documento ADD IDUsuario int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Fecha' AND object_id = OBJECT_ID('Documento')) ALTER TABLE Documento ADD Fecha datetime
@@ -329,7 +312,6 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EsEntregado' AND object_i
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDCotizacion' AND object_id = OBJECT_ID('DocumentoCOT')) ALTER TABLE DocumentoCOT ADD IDCotizacion int
 IF OBJECT_ID('AsociacionRec') IS NULL CREATE TABLE AsociacionRec (DocOrigen int)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'DocDestino' AND object_id = OBJECT_ID('AsociacionRec')) ALTER TABLE AsociacionRec ADD DocDestino int
-IF OBJECT_ID('DocumentoOCA') IS NULL CREATE TABLE DocumentoOCA (IDDocumento int)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDSolicitudCompraServicio' AND object_id = OBJECT_ID('DocumentoOCA')) ALTER TABLE DocumentoOCA ADD IDSolicitudCompraServicio int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EsSolicitudOrden' AND object_id = OBJECT_ID('DocumentoOCA')) ALTER TABLE DocumentoOCA ADD EsSolicitudOrden varchar(1)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'ReferenciaOC' AND object_id = OBJECT_ID('DocumentoOCA')) ALTER TABLE DocumentoOCA ADD ReferenciaOC varchar(30)
@@ -369,7 +351,6 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Permisos' AND object_id =
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Activo' AND object_id = OBJECT_ID('usuarios')) ALTER TABLE usuarios ADD Activo int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'user_name' AND object_id = OBJECT_ID('usuarios')) ALTER TABLE usuarios ADD user_name int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'NOMBRE' AND object_id = OBJECT_ID('usuarios')) ALTER TABLE usuarios ADD NOMBRE varchar(100)
-IF OBJECT_ID('proveedores') IS NULL CREATE TABLE proveedores (Id int NULL, Codigo varchar(30) NULL, Nombre varchar(200) NULL, Nit varchar(20) NULL, Direccion varchar(250) NULL, Telefono varchar(30) NULL, Correo varchar(150) NULL, Activo bit NULL DEFAULT 1, Ciudad varchar(100) NULL, Estado varchar(100) NULL, Pais varchar(100) NULL, CodigoPostal varchar(10) NULL, Contacto varchar(150) NULL, id_proveedor int IDENTITY(1,1) PRIMARY KEY, IDPROVEED varchar(30), PLAZOPAGO int DEFAULT 0)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'id_proveedor' AND object_id = OBJECT_ID('proveedores')) ALTER TABLE proveedores ADD id_proveedor int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'nombre' AND object_id = OBJECT_ID('proveedores')) ALTER TABLE proveedores ADD nombre varchar(150)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'activo' AND object_id = OBJECT_ID('proveedores')) ALTER TABLE proveedores ADD activo int
@@ -383,7 +364,6 @@ IF OBJECT_ID('COTIZAR') IS NULL CREATE TABLE COTIZAR (cpclsidcla int, cpclssol v
 -- Cancelación de líneas de órdenes de compra: órdenes, solicitudes, usuarios, departamentos y parámetros que consulta
 IF OBJECT_ID('ParametrosCompras') IS NULL CREATE TABLE ParametrosCompras (RutaDocSolicitud varchar(500), RutaDocCotizacion varchar(500))
 IF OBJECT_ID('CamposExtras') IS NULL CREATE TABLE CamposExtras (IDCampoExtra int IDENTITY(1,1) PRIMARY KEY, Nombre varchar(100))
-IF OBJECT_ID('DatosEmpresas') IS NULL CREATE TABLE DatosEmpresas (NombreImpuesto1 varchar(30), NombreImpuesto2 varchar(30), NombreImpuesto3 varchar(30), NombreRetencion1 varchar(30), NombreRetencion2 varchar(30), NombreDescuento1 varchar(30), NombreDescuento2 varchar(30), NombreDescuento3 varchar(30), NombreDescuento4 varchar(30), NombreDescuento5 varchar(30))
 IF NOT EXISTS (SELECT * FROM DatosEmpresas) INSERT INTO DatosEmpresas (NombreImpuesto1, NombreImpuesto2, NombreImpuesto3, NombreRetencion1, NombreRetencion2, NombreDescuento1) VALUES ('IVA', 'IEPS', 'Impuesto 3', 'Ret. ISR', 'Ret. IVA', 'Descuento')
 IF OBJECT_ID('Configuracion') IS NULL CREATE TABLE Configuracion (PresupuestoActivo int)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'PresupuestoActivo' AND object_id = OBJECT_ID('Configuracion')) ALTER TABLE Configuracion ADD PresupuestoActivo int
@@ -406,12 +386,10 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Nombre' AND object_id = O
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Activo' AND object_id = OBJECT_ID('proveedores')) ALTER TABLE proveedores ADD Activo int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Eliminado' AND object_id = OBJECT_ID('proveedores')) ALTER TABLE proveedores ADD Eliminado int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CodProveedor' AND object_id = OBJECT_ID('proveedores')) ALTER TABLE proveedores ADD CodProveedor varchar(30)
-IF OBJECT_ID('Departamentos') IS NULL CREATE TABLE Departamentos (IDDepartamento int IDENTITY(1,1) PRIMARY KEY)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDDepartamento' AND object_id = OBJECT_ID('Departamentos')) ALTER TABLE Departamentos ADD IDDepartamento int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Descripcion' AND object_id = OBJECT_ID('Departamentos')) ALTER TABLE Departamentos ADD Descripcion varchar(100)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Encargado' AND object_id = OBJECT_ID('Departamentos')) ALTER TABLE Departamentos ADD Encargado varchar(100)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Activo' AND object_id = OBJECT_ID('Departamentos')) ALTER TABLE Departamentos ADD Activo int
-IF OBJECT_ID('Solicitudes') IS NULL CREATE TABLE Solicitudes (IDSolicitud int IDENTITY(1,1) PRIMARY KEY, ID_SOLICITUD int, TIPODOCUMENTO varchar(30) DEFAULT 'SOLICITUD DP', ACTIVO bit DEFAULT 1, FECHA datetime DEFAULT GETDATE(), ESTATUS int DEFAULT 0, AUTORIZADA bit DEFAULT 0)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDSolicitud' AND object_id = OBJECT_ID('Solicitudes')) ALTER TABLE Solicitudes ADD IDSolicitud int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Activa' AND object_id = OBJECT_ID('Solicitudes')) ALTER TABLE Solicitudes ADD Activa int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDDepartamento' AND object_id = OBJECT_ID('Solicitudes')) ALTER TABLE Solicitudes ADD IDDepartamento int
@@ -426,7 +404,6 @@ UPDATE DatosEmpresas SET IdDatosEmpresa = 1, ConfiguracionFechaAlmacenes = '0' W
 IF OBJECT_ID('OrdenCompra_Ctrl') IS NULL CREATE TABLE OrdenCompra_Ctrl (Id01 int, IdOrdenCompra int, IdTipoDocumento int, IdUsuario int, FechaHora datetime)
 IF OBJECT_ID('tipoDocumentoNotificacion') IS NULL CREATE TABLE tipoDocumentoNotificacion (IDTipoDocumentoNotificacion int IDENTITY(1,1) PRIMARY KEY, tipoDocumentoNotificacion varchar(50))
 IF NOT EXISTS (SELECT * FROM tipoDocumentoNotificacion WHERE tipoDocumentoNotificacion = 'ORDEN COMPRA') INSERT INTO tipoDocumentoNotificacion (tipoDocumentoNotificacion) VALUES ('ORDEN COMPRA')
-IF OBJECT_ID('notificaciones') IS NULL CREATE TABLE notificaciones (IDNotificacion int IDENTITY(1,1) PRIMARY KEY, titulo varchar(100), descripcion varchar(500), IDTipoDocumentoNotificacion int, statusEnviado varchar(5), statusRecibido varchar(5), statusLeido varchar(5), estatusProceso varchar(5), IDSolicitudNotificacion varchar(20), IDUsuarioNotificacion varchar(20), FechaAlta datetime, emailDestino varchar(200), copiaCorreo varchar(200))
 GO
 IF OBJECT_ID('SELECT_Notificaciones') IS NULL EXEC('CREATE PROCEDURE SELECT_Notificaciones @p1 varchar(50) = '''', @p2 varchar(50) = '''', @p3 varchar(50) = '''', @p4 varchar(50) = '''', @p5 varchar(50) = '''', @p6 varchar(50) = '''', @p7 varchar(50) = '''', @p8 varchar(50) = '''', @p9 varchar(50) = '''', @p10 varchar(50) = '''', @IDDocumento varchar(50) = '''' AS SELECT IDNotificacion, IDSolicitudNotificacion, IDUsuarioNotificacion, emailDestino, FechaAlta, copiaCorreo FROM notificaciones WHERE IDSolicitudNotificacion = @IDDocumento')
 GO
@@ -441,7 +418,6 @@ IF OBJECT_ID('ENCOCNA') IS NULL CREATE TABLE ENCOCNA (IdOCNA int, IdProy int, Id
 -- Firmas de la orden de compra: firmas requeridas por rango de monto, autorizaciones registradas por orden, historial de rechazos
 IF OBJECT_ID('SISPRESUPUESTOS_FIRMAS') IS NULL CREATE TABLE SISPRESUPUESTOS_FIRMAS (ID int IDENTITY(1,1) PRIMARY KEY, TIPO_DOCUMENTO varchar(10), MONTO_INICIAL float, MONTO_FINAL float, FIRMAS int)
 IF OBJECT_ID('OCR_Autorizacion') IS NULL CREATE TABLE OCR_Autorizacion (OCR_ID int IDENTITY(1,1) PRIMARY KEY, OCR_IDOrdenCompra int, OCR_Monto float, OCR_NoAutorizadores int, OCR_IDEstatus varchar(10))
-IF OBJECT_ID('Historial') IS NULL CREATE TABLE Historial (IdHistorial int IDENTITY(1,1) PRIMARY KEY, Idusuario int, IdTipoDocumento int, IdDocumento int, Motivo varchar(500), IdTipoMovimiento int, FechaSistema datetime)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'FechaAutorizacion' AND object_id = OBJECT_ID('OrdenesCompra')) ALTER TABLE OrdenesCompra ADD FechaAutorizacion datetime
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Idusuario' AND object_id = OBJECT_ID('Historial')) ALTER TABLE Historial ADD Idusuario int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IdTipoDocumento' AND object_id = OBJECT_ID('Historial')) ALTER TABLE Historial ADD IdTipoDocumento int
@@ -475,8 +451,6 @@ IF NOT EXISTS (SELECT * FROM mone WHERE IDTIPOMON = 1) INSERT INTO mone (IDTIPOM
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CODIGOINTERNO' AND object_id = OBJECT_ID('PROYECTOS')) ALTER TABLE PROYECTOS ADD CODIGOINTERNO varchar(30)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CODIGOPROY' AND object_id = OBJECT_ID('PROYECTOS')) ALTER TABLE PROYECTOS ADD CODIGOPROY varchar(30)
 
-IF OBJECT_ID('Cotizaciones') IS NULL CREATE TABLE Cotizaciones (IDCotizacion int PRIMARY KEY, Estatus varchar(30))
-IF OBJECT_ID('Proyecto') IS NULL CREATE TABLE Proyecto (IDProyecto int IDENTITY(1,1) PRIMARY KEY, tNumProy varchar(30), Descripcion varchar(150), tFecAlta datetime DEFAULT GETDATE(), tFecFin datetime, Activo bit DEFAULT 1)
 IF OBJECT_ID('Presupuesto_Ejercido') IS NULL CREATE TABLE Presupuesto_Ejercido (IDPresupuesto_Ejercido int IDENTITY(1,1) PRIMARY KEY, IDProyecto int, IDDepartamento int, IDMovimiento varchar(50), Movimiento varchar(50), FechaRegistro datetime, IDUsuario int, Prioridad varchar(20), AlmacenClave varchar(10), SegmentoContable varchar(50), Observaciones varchar(max), ArchivoReferencia varchar(250), ArchivoDirectorioTemporal varchar(250), IDDocumentoComercial varchar(50), IDClasificacion1 varchar(50), IDClasificacion2 varchar(50), CampoExtra1 varchar(250), CampoExtra2 varchar(250), CampoExtra3 varchar(250), CampoExtra4 varchar(250), CampoExtra5 varchar(250), CampoExtra6 varchar(250), CampoExtra7 varchar(250), CampoExtra8 varchar(250), factura varchar(100), fecha varchar(30), xml varchar(max), Autorizar_Firmas int DEFAULT 0, Cancelado bit DEFAULT 0, STATUS varchar(20) DEFAULT 'ACTUAL', MODIFICADO_POR varchar(50), codigoCONCEPTO varchar(150), conceptoDescrip varchar(150), codigoPROYECTO varchar(150), proyectoDecrip varchar(150), codigoEMPRESA varchar(150), empresaDecrip varchar(150), folioCP varchar(150), codigoCLIEN_PROV varchar(150), nombreCLIEN_PROV varchar(150), folioPetraRoc varchar(150), codigoProveedorGen varchar(150), nombreProveedorGen varchar(150), facturaGen varchar(150), foliosCPGen varchar(150), ConceptoGen varchar(150), ProyectoGen varchar(150), proyectoDecripGen varchar(150), precio decimal(18,2), fechaFactura datetime, fechaRecepcion datetime, fechaVencimiento datetime, [fechaConstrucción] datetime, multiplicador decimal(18,4), anio int, mes int, IDOCGEN int, precioGen decimal(18,2), fechaRecepcionGen datetime, fechaVencimientoGen datetime, fechaConstruccionGen datetime, fechaFacturaGen datetime, multiplicadorGen decimal(18,4), mesGen int, anioGen int, CostoMN decimal(18,2), CostoUSD decimal(18,2))
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDProyecto' AND object_id = OBJECT_ID('Presupuesto_Ejercido')) ALTER TABLE Presupuesto_Ejercido ADD IDProyecto int
 -- Impresión masiva (frmFiltroDocs, tipoDocumento, impresionMasiva)
@@ -579,7 +553,6 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Nombre' AND object_id = O
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Descripcion' AND object_id = OBJECT_ID('Departamento')) ALTER TABLE Departamento ADD Descripcion varchar(150)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EstadoDepartamento' AND object_id = OBJECT_ID('Departamento')) ALTER TABLE Departamento ADD EstadoDepartamento varchar(20) DEFAULT 'ACTIVO'
 IF OBJECT_ID('UsuariosTipo') IS NULL CREATE TABLE UsuariosTipo (IDTipo int NOT NULL PRIMARY KEY, Nombre varchar(50))
-IF OBJECT_ID('Usuario') IS NULL CREATE TABLE Usuario (IDUsuario int NOT NULL PRIMARY KEY)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Nombre' AND object_id = OBJECT_ID('Usuario')) ALTER TABLE Usuario ADD Nombre varchar(100)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Apellidos' AND object_id = OBJECT_ID('Usuario')) ALTER TABLE Usuario ADD Apellidos varchar(100)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDDepartamento' AND object_id = OBJECT_ID('Usuario')) ALTER TABLE Usuario ADD IDDepartamento int
@@ -602,7 +575,6 @@ IF OBJECT_ID('DepartamentoProyecto') IS NULL CREATE TABLE DepartamentoProyecto (
 -- Captura del presupuesto ejercido: productos, paquetes y servicios con sus unidades (Tipo 1..3 de APLICACIONTABLAS), conceptos
 -- de proyecto, el encabezado Presupuesto_Ejercido (que lista y borra la pestaña del menú, con proyectosMeses) y sus renglones
 -- Presupuesto_Ejercido_Movimientos; presupuesto del año (Produccion_Presupuestos_Resultados) y por clasificación del departamento.
-IF OBJECT_ID('Productos') IS NULL CREATE TABLE Productos (Producto varchar(30) NULL, Id int NULL, Codigo varchar(30) NULL, Nombre varchar(200) NULL, Tipo varchar(30) NULL, PorcentajeIva decimal(9,2) NULL, Activo bit NULL DEFAULT 1)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Producto' AND object_id = OBJECT_ID('Productos')) ALTER TABLE Productos ADD Producto varchar(30)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Nombre' AND object_id = OBJECT_ID('Productos')) ALTER TABLE Productos ADD Nombre varchar(150)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Tipo' AND object_id = OBJECT_ID('Productos')) ALTER TABLE Productos ADD Tipo int
@@ -665,7 +637,6 @@ IF OBJECT_ID('Presupuesto_Depto') IS NULL CREATE TABLE Presupuesto_Depto (idDepa
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Activo' AND object_id = OBJECT_ID('Presupuesto_Depto')) ALTER TABLE Presupuesto_Depto ADD Activo bit NULL DEFAULT 1
 IF OBJECT_ID('Presupuesto_Puestos') IS NULL CREATE TABLE Presupuesto_Puestos (ID_PUESTO int NOT NULL PRIMARY KEY, NOMBRE_PUESTO varchar(100) NULL, ACTIVO bit NULL DEFAULT 1)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'ACTIVO' AND object_id = OBJECT_ID('Presupuesto_Puestos')) ALTER TABLE Presupuesto_Puestos ADD ACTIVO bit NULL DEFAULT 1
-IF OBJECT_ID('UNIDADES') IS NULL CREATE TABLE UNIDADES (IDUNIDAD int NOT NULL PRIMARY KEY, NOMBRE varchar(60) NULL, ABREVIATURA varchar(10) NULL, IDUNIDADPAQ int NULL, Activo bit NULL DEFAULT 1)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Activo' AND object_id = OBJECT_ID('UNIDADES')) ALTER TABLE UNIDADES ADD Activo bit NULL DEFAULT 1
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Id' AND object_id = OBJECT_ID('Productos')) ALTER TABLE Productos ADD Id int NULL
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Codigo' AND object_id = OBJECT_ID('Productos')) ALTER TABLE Productos ADD Codigo varchar(30) NULL
