@@ -259,14 +259,24 @@ namespace Sistema_Presupuesto.Tests
             }))
             using (var menu = AbrirMenu())
             {
-                var dt = new DataTable();
-                foreach (string c in new[] { "OC", "Total", "Conimptos", "factor", "IdCotizacion", "idProveedor", "EmpresaGASFECOM", "DigitoVerificador" })
-                    dt.Columns.Add(c);
-                dt.Rows.Add(oc.ToString(), "100", "0", "1", "0", "1", "", "");
-                Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM COTIZAR WHERE cpclsidcla = 1) INSERT INTO COTIZAR (cpclsidcla, cpclssol) VALUES (1, '1|1|1|true')");
+                // the tab's own columns (the menu reloads the tab after a rejection and keeps the column widths by position)
                 var grid = Campo<DataGridView>(menu, "dgvOrdenesCompraPorAutorizar");
+                var dt = new DataTable();
+                if (grid.DataSource is DataTable pestana)
+                    foreach (DataColumn c in pestana.Columns)
+                        dt.Columns.Add(c.ColumnName);
+                string[] columnas = { "No_OC", "Total", "Conimptos", "factor", "IdCotizacion", "idProveedor", "EmpresaGASFECOM", "DigitoVerificador" };
+                string[] valores = { oc.ToString(), "100", "0", "1", "0", "1", "", "" };
+                DataRow fila = dt.NewRow();
+                for (int i = 0; i < columnas.Length; i++)
+                {
+                    if (!dt.Columns.Contains(columnas[i])) dt.Columns.Add(columnas[i]);
+                    fila[columnas[i]] = valores[i];
+                }
+                dt.Rows.Add(fila);
+                Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM COTIZAR WHERE cpclsidcla = 1) INSERT INTO COTIZAR (cpclsidcla, cpclssol) VALUES (1, '1|1|1|true')");
                 grid.DataSource = dt;
-                grid.CurrentCell = grid.Rows[0].Cells["OC"];
+                grid.CurrentCell = grid.Rows[0].Cells["No_OC"];
                 d.Mensajes.Clear();
                 Llamar(menu, "dgvOrdenesCompraPorAutorizar_CellDoubleClick", grid, new DataGridViewCellEventArgs(0, 0));
                 Assert.True(atendida);
