@@ -90,7 +90,7 @@ namespace Sistema_Presupuesto.Tests
             return DesdeElMenu<frmCotizar>("envíoDeCotizacionesToolStripMenuItem_Click", f =>
             {
                 var solicitudes = Control<DataGridView>(f, "dgvSolicitudes");
-                solicitudes.CurrentCell = solicitudes.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == folio.ToString()).Cells[1];
+                solicitudes.CurrentCell = Renglon(solicitudes, folio).Cells[1];
                 Llamar(f, "dgvSolicitudes_DoubleClick");
                 Control<TabControl>(f, "tcOpcionesSP").SelectedTab = Control<TabPage>(f, "tpProveedor");
                 var proveedores = Control<DataGridView>(f, "dgvProveedores");
@@ -98,6 +98,15 @@ namespace Sistema_Presupuesto.Tests
                 Llamar(f, "dgvProveedores_CellDoubleClick", null, new DataGridViewCellEventArgs(1, 0));
                 accion(f);
             }, otras);
+        }
+
+        // El renglón de la solicitud en la lista del envío (la lista se nombra si no está).
+        static DataGridViewRow Renglon(DataGridView solicitudes, int folio)
+        {
+            var renglon = solicitudes.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => r.Cells[0].Value?.ToString() == folio.ToString());
+            if (renglon == null)
+                throw new Exception("La solicitud " + folio + " no está en la lista: " + string.Join(",", solicitudes.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value)));
+            return renglon;
         }
 
         static void Dijo(System.Collections.Generic.List<string> mensajes, string texto)
@@ -276,7 +285,7 @@ namespace Sistema_Presupuesto.Tests
                 mensajes.AddRange(DesdeElMenu<frmCotizar>("envíoDeCotizacionesToolStripMenuItem_Click", f =>
                 {
                     var solicitudes = Control<DataGridView>(f, "dgvSolicitudes");
-                    solicitudes.CurrentCell = solicitudes.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == folio.ToString()).Cells[1];
+                    solicitudes.CurrentCell = Renglon(solicitudes, folio).Cells[1];
                     Llamar(f, "dgvSolicitudes_DoubleClick");
                     Llamar(f, "TSBReactivatS_Click");
                 }, null, DialogResult.Yes));
@@ -308,7 +317,7 @@ namespace Sistema_Presupuesto.Tests
             var mensajes = DesdeElMenu<frmCotizar>("envíoDeCotizacionesToolStripMenuItem_Click", f =>
             {
                 var solicitudes = Control<DataGridView>(f, "dgvSolicitudes");
-                solicitudes.CurrentCell = solicitudes.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == folio.ToString()).Cells[1];
+                solicitudes.CurrentCell = Renglon(solicitudes, folio).Cells[1];
                 Llamar(f, "dgvSolicitudes_DoubleClick");
                 Llamar(f, "tsbExistencia_Click");
             }, f =>
@@ -346,7 +355,7 @@ namespace Sistema_Presupuesto.Tests
             var mensajes = DesdeElMenu<frmCotizar>("envíoDeCotizacionesToolStripMenuItem_Click", f =>
             {
                 var solicitudes = Control<DataGridView>(f, "dgvSolicitudes");
-                solicitudes.CurrentCell = solicitudes.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == folio.ToString()).Cells[1];
+                solicitudes.CurrentCell = Renglon(solicitudes, folio).Cells[1];
                 Llamar(f, "dgvSolicitudes_DoubleClick");
                 Llamar(f, "tsbRechazarSolicitudCotizar_Click");
                 listada = Control<DataGridView>(f, "dgvSolicitudes").Enabled;

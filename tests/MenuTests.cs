@@ -98,7 +98,7 @@ namespace Sistema_Presupuesto.Tests
         static bool Mostrada(Form forma) =>
             (bool?)typeof(Form).GetField("shown_raised", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(forma) ?? forma.Visible;
 
-        [Fact(Skip = "SQL Server stand-in: ORDER BY Id_solicitud (the select list's LC.Id_solicitud, a column also in the joined detail table) is ambiguous on SQLite")]
+        [Fact]
         public void Job09_SolicitudesEnAutorizacionMisSolicitudesYAbrirUna()
         {
             using (var dialogos = new Dialogos())
@@ -175,12 +175,12 @@ namespace Sistema_Presupuesto.Tests
                 Assert.Equal(new[] { "2" }, Visibles(dgv, "No_OC"));
                 Marcar(menu, "chkMisOCPorAut", false);
                 var orden = DobleClic<frmOrdenCompra>(menu, "dgvOrdenesCompraPorAutorizar", "dgvOrdenesCompraPorAutorizar_CellDoubleClick", 1, out _);
-                Assert.Equal("Ver", orden.modoInicio);
+                Assert.Equal("Solo Uno", orden.modoInicio);   // the window loads the chosen order in this mode
                 Assert.Equal(1, Campo<int>(orden, "idOrdenCompra"));
             }
         }
 
-        [Fact(Skip = "SQL Server stand-in: format(OC_S_Status, '#') = 8 compares text with a number without converting it, so no authorized OC is listed")]
+        [Fact]
         public void Job13_OrdenesAutorizadasSusFiltrosMasDocumentosYAbrirUna()
         {
             Entorno.Ejecutar("UPDATE GralParametros SET Refrescar = '300000/1/5' WHERE Cb_id = 1");
@@ -236,6 +236,8 @@ namespace Sistema_Presupuesto.Tests
                     var solAut = Campo<DataGridView>(menu, "dgvSolicitudesAutorizadas");
                     var cotizaciones = Campo<DataGridView>(menu, "dgvCotizacionesCapturadas");
                     var porAutorizar = Campo<DataGridView>(menu, "dgvOrdenesCompraPorAutorizar");
+                    var solicitudes = Campo<DataGridView>(menu, "dgvSolicitudes");
+                    var autorizadas = Campo<DataGridView>(menu, "dgvOrdenesAutorizadas");
                     Assert.Equal(2, solAut.Rows.Count);
                     Entorno.Ejecutar("INSERT INTO MSP_PRESUPUESTO_EJERCIDO (usr_id, pry_id, mst_id, Departamento, EMPRESA, PresupuestoPeriodo, Ppto_Disponible, estatus) VALUES (2, 1, 10, 'Compras', 'E1', '2026', 700, 'AUTORIZADO');"
                         + "INSERT INTO cpcoti (ccidprov, idsolicitud, Cpcreaop, Ccote1reng, Cpcopotliber, CPCOVigPres) VALUES (2, 1, 2, 'C5', 1, GETDATE());");
@@ -259,10 +261,10 @@ namespace Sistema_Presupuesto.Tests
                     Assert.Equal(DockStyle.Fill, menu.lblCantidadSA.Dock);
                     // every tab filtered by the project chosen in frmConsultaPaginado (the user on a row of that project:
                     // Mono cannot hide the row at the binding position)
-                    foreach (var dgv in new[] { solAut, cotizaciones, porAutorizar })
+                    foreach (var dgv in new[] { solicitudes, solAut, cotizaciones, porAutorizar, autorizadas })
                         dgv.CurrentCell = dgv.Rows.Cast<DataGridViewRow>().Last(r => Proyecto(r) == "1").Cells.Cast<DataGridViewCell>().First(c => c.Visible);
                     Llamar(menu, "tsmiFilProyectos_Click", null, EventArgs.Empty);
-                    foreach (var dgv in new[] { solAut, cotizaciones, porAutorizar })
+                    foreach (var dgv in new[] { solicitudes, solAut, cotizaciones, porAutorizar, autorizadas })
                     {
                         var visibles = dgv.Rows.Cast<DataGridViewRow>().Where(r => r.Visible).ToList();
                         Assert.NotEmpty(visibles);
@@ -272,7 +274,10 @@ namespace Sistema_Presupuesto.Tests
                     Assert.False(Campo<CheckBox>(menu, "chkMisSolAut").Enabled);
                     // F6 looks a request up by its text
                     Llamar(menu, "ProcessCmdKey", new Message(), Keys.F6);
-                    Assert.Equal(new[] { "2" }, encontradas);
+                    string acero;   // the folio of the menu's own request (other tests' documents share the table)
+                    using (var conexion = Entorno.Conexion())
+                        acero = new System.Data.SqlClient.SqlCommand("SELECT MAX(IDDocumento) FROM Documento WHERE IDTipoDoc = 3 AND Comentario = 'Acero estructural'", conexion).ExecuteScalar().ToString();
+                    Assert.Equal(new[] { acero }, encontradas);
                     SinMensajes(dialogos);
                 }
             }
@@ -284,7 +289,7 @@ namespace Sistema_Presupuesto.Tests
 
         static string Proyecto(DataGridViewRow r)
         {
-            foreach (var columna in new[] { "cIDProyectoSA", "cIDProyectoCotizacion", "cantidadProyID" })
+            foreach (var columna in new[] { "cIDProyectoSA", "cIDProyectoCotizacion", "cantidadProyID", "cIDProyectoSolicitud", "solicitudProyectoID" })
                 if (r.DataGridView.Columns.Contains(columna))
                     return r.Cells[columna].Value.ToString();
             return null;
@@ -357,6 +362,7 @@ namespace Sistema_Presupuesto.Tests
                     foreach (var opcion in esperadas)
                     {
                         abiertas.Clear();
+                        int mensajesAntes = dialogos.Mensajes.Count;
                         var item = Campo<ToolStripMenuItem>(menu, opcion.Key);
                         var antes = Application.OpenForms.Cast<Form>().ToList();
                         try { Llamar(item, "OnClick", EventArgs.Empty); }
@@ -366,6 +372,9 @@ namespace Sistema_Presupuesto.Tests
                             abiertas.Add(nueva.GetType().Name);
                             nueva.Close();
                         }
+                        // without a licence frmSolicitud gives its licence notice in its Load and closes before it is shown
+                        if (opcion.Value == "frmSolicitud" && dialogos.Mensajes.Skip(mensajesAntes).Any(m => m.StartsWith("No tiene una licencia válida")))
+                            abiertas.Add(opcion.Value);
                         if (!abiertas.Contains(opcion.Value))
                             fallas.Add(opcion.Key + " abrió [" + string.Join(", ", abiertas) + "] en vez de " + opcion.Value);
                     }
@@ -448,10 +457,8 @@ namespace Sistema_Presupuesto.Tests
                 try { Llamar(menu, "consultaDeDocumentosToolStripMenuItem_Click", null, EventArgs.Empty); }
                 finally { Application.ThreadException -= error; }
                 string todo = string.Join("\n", resultado.Select(r => r.Key + ": " + r.Value)) + "\n" + string.Join("\n", abiertos) + "\n----\n" + string.Join("\n", dialogos.Mensajes);
-                // the requests' list stays empty on the SQL Server stand-in: its query compares users.IDUSUARIO with
-                // max(solicitudd.USUARIO), an aggregate of the outer query, which SQLite refuses
-                Assert.True(resultado.TryGetValue("listas", out var listas) && listas == " | C-002,C-001 | 2,1", todo);
-                Assert.True(resultado["texto"] == " | C-002 | 2", todo);
+                Assert.True(resultado.TryGetValue("listas", out var listas) && listas == "S-003,S-002,S-001 | C-002,C-001 | 2,1", todo);
+                Assert.True(resultado["texto"] == "S-001 | C-002 | 2", todo);
                 Assert.True(resultado["proyecto"] == "P-01 - Nave industrial | C-001", todo);
                 Assert.True(abiertos.SequenceEqual(new[] { "cotizar 2", "orden 2 consulta" }), todo);
             }
@@ -579,7 +586,7 @@ INSERT INTO MSP_PRESUPUESTO_EJERCIDO (usr_id, pry_id, mst_id, Departamento, EMPR
 INSERT INTO MSP_PRESUPUESTO_EJERCIDO (usr_id, pry_id, mst_id, Departamento, EMPRESA, PresupuestoPeriodo, Ppto_Disponible, FechaEmision, estatus) VALUES (2, 2, 10, 'Compras', 'E1', '2026', 2000, '" + dia(1) + @"', 'AUTORIZADO');
 INSERT INTO MSP_PRESUPUESTO_EJERCIDO (usr_id, pry_id, mst_id, Departamento, EMPRESA, PresupuestoPeriodo, Ppto_Disponible, FechaEmision, estatus) VALUES (1, 2, 10, 'Compras', 'E1', '2026', 3000, '" + hoy + @"', 'PENDIENTE');
 INSERT INTO MSP_PRESUPUESTO_EJERCIDO (usr_id, pry_id, mst_id, Departamento, EMPRESA, PresupuestoPeriodo, Ppto_Disponible, FechaEmision, estatus) VALUES (2, 1, 20, 'Ventas', 'E1', '2026', 4000, '" + hoy + @"', 'AUTORIZADO');
-INSERT INTO COTIZAR (cpclsidcla, cpclssol) VALUES (1, 'SOL|OC|true|true|VER|true');
+DELETE FROM COTIZAR WHERE cpclsidcla = 1; INSERT INTO COTIZAR (cpclsidcla, cpclssol) VALUES (1, 'SOL|OC|true|true|VER|true');
 INSERT INTO cpprov (ccidprov, ccnomprov) VALUES (1, 'Papelería del Centro');
 INSERT INTO cpprov (ccidprov, ccnomprov) VALUES (2, 'Aceros del Norte');
 INSERT INTO cpusua (idup, nOMup) VALUES (1, 'Ana Compras');

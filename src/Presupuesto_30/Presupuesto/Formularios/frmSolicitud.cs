@@ -469,11 +469,11 @@ namespace Sistema_Presupuesto
 					}
 					cbTipo.SelectedIndex = -1;
 					tabla = "Departamentos PS inner join Lic_AsignarPermisoUsuario PU on PU.IDVariableFiltro = PS.idDepartamento inner join Usuarios U on U.IDUsuario = PU.IDUsuario";
-					cmdText = "idDepartamento,nomDepartamento,U.IDUsuario";
+					cmdText = "PS.idDepartamento,nomDepartamento,U.IDUsuario";
 					int num = objFunciones.getSelectQueryInt("Usuarios", "IDSupAdmin", "where IDUsuario = " + iduser.ToString(), objSQLConnection);
 					if (num == 2)
 					{
-						where = "where PU.IDVariableFiltro = 8 and PS.Eliminado = 0 OR PU.IDUsuario = " + iduser.ToString() + " and PS.Eliminado = 0 UNION Select idDepartamento,nomDepartamento,U.IDUsuario From Lic_fdm_PermisosUsuario PU inner join Usuarios U on U.IDUsuario = PU.IDUsuario inner join nomDepsXUs DX on DX.idUsuario = PU.IDUsuario inner join Departamentos PS on PS.nomDepartamento = DX.nomDepartamento where U.Eliminado = 0 and U.Activo = 1 and PU.IDVariableFiltro = 8 and PU.IDUsuario = " + iduser.ToString() + " and PS.Eliminado = 0";
+						where = "where PU.IDVariableFiltro = 8 and PS.Eliminado = 0 OR PU.IDUsuario = " + iduser.ToString() + " and PS.Eliminado = 0 UNION Select PS.idDepartamento,nomDepartamento,U.IDUsuario From Lic_fdm_PermisosUsuario PU inner join Usuarios U on U.IDUsuario = PU.IDUsuario inner join nomDepsXUs DX on DX.idUsuario = PU.IDUsuario inner join Departamentos PS on PS.nomDepartamento = DX.nomDepartamento where U.Eliminado = 0 and U.Activo = 1 and PU.IDVariableFiltro = 8 and PU.IDUsuario = " + iduser.ToString() + " and PS.Eliminado = 0";
 					}
 					else
 					{
