@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: TestCollectionOrderer("Sistema_Presupuesto.Tests.OrdenDeClases", "Sistema_Presupuesto.Tests")]
 
 namespace Sistema_Presupuesto.Tests
 {
@@ -70,6 +71,21 @@ namespace Sistema_Presupuesto.Tests
         public void Dispose()
         {
             reloj.Dispose();
+        }
+    }
+}
+
+namespace Sistema_Presupuesto.Tests
+{
+    // The test classes share one company database in a run: they run in this fixed order, so that a run is
+    // repeatable.
+    public class OrdenDeClases : Xunit.ITestCollectionOrderer
+    {
+        static readonly string[] Orden = { "Conexion", "Encriptado", "Cadenas", "Nucleo", "Solicitudes", "Cotizaciones", "Ordenes", "Presupuesto", "Administracion", "Menu" };
+
+        public IEnumerable<Xunit.Abstractions.ITestCollection> OrderTestCollections(IEnumerable<Xunit.Abstractions.ITestCollection> colecciones)
+        {
+            return colecciones.OrderBy(c => Array.FindIndex(Orden, n => c.DisplayName.Contains("." + n + "Tests"))).ThenBy(c => c.DisplayName);
         }
     }
 }
