@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static Sistema_Presupuesto.Tests.Reflexion;
 
 namespace Sistema_Presupuesto.Tests
 {
@@ -61,10 +62,6 @@ namespace Sistema_Presupuesto.Tests
             catch (TargetInvocationException ex) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw(); throw; }
         }
 
-        static T Campo<T>(object o, string nombre)
-        {
-            return (T)o.GetType().GetField(nombre, Miembros).GetValue(o);
-        }
 
         // Corre la acción del menú; cuando se abre como diálogo la forma T, hace en ella `accion` y la cierra.
         // Devuelve los mensajes que el programa mostró mientras tanto.

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static Sistema_Presupuesto.Tests.Reflexion;
 
 namespace Sistema_Presupuesto.Tests
 {
@@ -63,9 +64,5 @@ namespace Sistema_Presupuesto.Tests
             }
         }
 
-        private static T Campo<T>(Form forma, string nombre) where T : class
-        {
-            return (T)forma.GetType().GetField(nombre, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(forma);
-        }
     }
 }

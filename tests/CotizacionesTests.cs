@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static Sistema_Presupuesto.Tests.Reflexion;
 
 namespace Sistema_Presupuesto.Tests
 {
@@ -114,10 +115,6 @@ namespace Sistema_Presupuesto.Tests
             Assert.True(mensajes.Any(m => m.Contains(texto)), "Mensajes: " + string.Join(" | ", mensajes));
         }
 
-        static T Campo<T>(object objeto, string nombre)
-        {
-            return (T)objeto.GetType().GetField(nombre, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(objeto);
-        }
 
         // La carpeta de la empresa en CONTPAQi, si está instalado (el programa la abre por el registro).
         static string EmpresaContpaqi()

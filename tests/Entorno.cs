@@ -43,6 +43,15 @@ namespace Sistema_Presupuesto.Tests
         }
     }
 
+    // Reads a form's private field (a control, a grid column …) as the program's own code sees it.
+    static class Reflexion
+    {
+        public static T Campo<T>(object objeto, string nombre)
+        {
+            return (T)objeto.GetType().GetField(nombre, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(objeto);
+        }
+    }
+
     // Answers the message boxes and dialogs that the program shows while a test runs, and keeps their texts.
     sealed class Dialogos : IDisposable
     {

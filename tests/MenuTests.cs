@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static Sistema_Presupuesto.Tests.Reflexion;
 
 namespace Sistema_Presupuesto.Tests
 {
@@ -58,8 +59,6 @@ namespace Sistema_Presupuesto.Tests
 
         static void SinMensajes(Dialogos dialogos) => Assert.True(dialogos.Mensajes.Count == 0, string.Join("\n----\n", dialogos.Mensajes));
 
-        static T Campo<T>(object o, string nombre) =>
-            (T)o.GetType().GetField(nombre, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
 
         static object Llamar(object o, string metodo, params object[] args) =>
             o.GetType().GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args);

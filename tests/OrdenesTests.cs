@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static Sistema_Presupuesto.Tests.Reflexion;
 
 namespace Sistema_Presupuesto.Tests
 {
@@ -36,7 +37,6 @@ namespace Sistema_Presupuesto.Tests
 
         static void Clic(object forma, string manejador) => Llamar(forma, manejador, null, EventArgs.Empty);
 
-        static T Campo<T>(object forma, string nombre) => (T)forma.GetType().GetField(nombre, Todo).GetValue(forma);
 
         [Fact]
         public void J35_OrdenCompraParaUnProveedorAbreConSusCatalogos()
