@@ -22,6 +22,7 @@ namespace Sistema_Presupuesto
             this.tsbImprimir = new ToolStripButton();
             this.tsbImportar = new ToolStripDropDownButton();
             this.tsmiImportarExcel = new ToolStripMenuItem();
+            this.tsmiImportarCONTPAQiComercial = new ToolStripMenuItem();
             this.tsbRevisarPresupuesto = new ToolStripButton();
             this.tsbAutorizar = new ToolStripButton();
             this.tsbConsolidar = new ToolStripButton();
@@ -225,7 +226,8 @@ namespace Sistema_Presupuesto
             // 
             this.tsbImportar.Alignment = ToolStripItemAlignment.Right;
             this.tsbImportar.DropDownItems.AddRange(new ToolStripItem[] {
-                this.tsmiImportarExcel});
+                this.tsmiImportarExcel,
+                this.tsmiImportarCONTPAQiComercial});
             this.tsbImportar.Image = Resources.importar;
             this.tsbImportar.ImageTransparentColor = Color.Magenta;
             this.tsbImportar.Name = CadenasOcultas.Obtener(230238);
@@ -242,6 +244,8 @@ namespace Sistema_Presupuesto
             this.tsmiImportarExcel.Size = new Size(203, 26);
             this.tsmiImportarExcel.Text = CadenasOcultas.Obtener(360536);
             this.tsmiImportarExcel.Click += new EventHandler(this.tsmiImportarExcel_Click);
+            this.tsmiImportarCONTPAQiComercial.Text = "CONTPAQi Comercial";
+            this.tsmiImportarCONTPAQiComercial.Click += new EventHandler(this.tsmiImportarCONTPAQiComercial_Click);
             // 
             // tsbRevisarPresupuesto
             // 

@@ -124,6 +124,7 @@ namespace Sistema_Presupuesto
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.ToolStripDropDownButton tsbImportar;
         private System.Windows.Forms.ToolStripMenuItem tsmiImportarExcel;
+        private System.Windows.Forms.ToolStripMenuItem tsmiImportarCONTPAQiComercial;
         private System.Windows.Forms.OpenFileDialog ofdDocumento;
         public System.Windows.Forms.Label lblNombreUsuarioSolicitante;
         public System.Windows.Forms.ComboBox cbDepartamento;
