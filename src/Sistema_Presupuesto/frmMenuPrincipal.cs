@@ -36,39 +36,35 @@ namespace Sistema_Presupuesto
         private void dgvPresupuestoEjercido_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             FrmPresupuestoEjercido formulario = new FrmPresupuestoEjercido();
-            formulario.estatusOpcion = "MODIFICAR";
+            formulario.estatusOpcion = Constantes.txtEDIT;
 
             string idPres = dgvPresupuestoEjercido.CurrentRow.Cells["IdPresupuestoE"].Value.ToString(),
-                   idUs = dgvPresupuestoEjercido.CurrentRow.Cells["IdUsuario"].Value.ToString(),
-                   nomUs = dgvPresupuestoEjercido.CurrentRow.Cells["Nombre"].Value.ToString(),
-                   empre = dgvPresupuestoEjercido.CurrentRow.Cells["IdEmpresa"].Value.ToString(),
-                   con = dgvPresupuestoEjercido.CurrentRow.Cells["Contador"].Value.ToString(),
-                   periodo = dgvPresupuestoEjercido.CurrentRow.Cells["Periodo"].Value.ToString(),
-                   monto = dgvPresupuestoEjercido.CurrentRow.Cells["Monto"].Value.ToString(),
-                   fec = dgvPresupuestoEjercido.CurrentRow.Cells["FechaEmision"].Value.ToString(),
-                   dep = dgvPresupuestoEjercido.CurrentRow.Cells["IdDepartamento"].Value.ToString(),
-                   desp = dgvPresupuestoEjercido.CurrentRow.Cells["Departamento"].Value.ToString(),
-                   tipProyVal = dgvPresupuestoEjercido.CurrentRow.Cells["TipoProyectoVal"].Value.ToString(),
-                   tipCod = dgvPresupuestoEjercido.CurrentRow.Cells["TipoCodigo"].Value.ToString(),
-                   proj = dgvPresupuestoEjercido.CurrentRow.Cells["IdProyecto"].Value.ToString(),
-                   proyNom = dgvPresupuestoEjercido.CurrentRow.Cells["Proyecto"].Value.ToString(),
-                   com = dgvPresupuestoEjercido.CurrentRow.Cells["Comentario"].Value.ToString(),
-                   motRe = dgvPresupuestoEjercido.CurrentRow.Cells["MotivoReActivacion"].Value.ToString(),
-                   clvP = dgvPresupuestoEjercido.CurrentRow.Cells["tbClaveProveedor"].Value.ToString(),
-                   clvA = dgvPresupuestoEjercido.CurrentRow.Cells["tbClaveAlterna"].Value.ToString(),
-                   tipC = dgvPresupuestoEjercido.CurrentRow.Cells["tbTipoCodigoDos"].Value.ToString(),
-                   tipCU = dgvPresupuestoEjercido.CurrentRow.Cells["tbTipoCodificada"].Value.ToString(),
-                   adic1 = dgvPresupuestoEjercido.CurrentRow.Cells["tbCampoAdicional1"].Value.ToString(),
-                   adic2 = dgvPresupuestoEjercido.CurrentRow.Cells["tbCampoAdicional2"].Value.ToString(),
-                   adic3 = dgvPresupuestoEjercido.CurrentRow.Cells["tbCampoAdicional3"].Value.ToString(),
-                   adic4 = dgvPresupuestoEjercido.CurrentRow.Cells["tbCampoAdicional4"].Value.ToString(),
-                   adic5 = dgvPresupuestoEjercido.CurrentRow.Cells["tbCampoAdicional5"].Value.ToString();
+                   idUs = dgvPresupuestoEjercido.CurrentRow.Cells["IDUsuario"].Value.ToString(),
+                   nomUs = dgvPresupuestoEjercido.CurrentRow.Cells["NombreUsuario"].Value.ToString(),
+                   dep = dgvPresupuestoEjercido.CurrentRow.Cells["IDDepartamento"].Value.ToString(),
+                   fec = dgvPresupuestoEjercido.CurrentRow.Cells["FechaRegistro"].Value.ToString(),
+                   prio = dgvPresupuestoEjercido.CurrentRow.Cells["Prioridad"].Value.ToString(),
+                   pdf = dgvPresupuestoEjercido.CurrentRow.Cells["ArchivoDirectorioTemporal"].Value.ToString(),
+                   com = dgvPresupuestoEjercido.CurrentRow.Cells["Observaciones"].Value.ToString(),
+                   proj = dgvPresupuestoEjercido.CurrentRow.Cells["IDProyecto"].Value.ToString(),
+                   proyCod = dgvPresupuestoEjercido.CurrentRow.Cells["CodigoProyecto"].Value.ToString(),
+                   proyNom = dgvPresupuestoEjercido.CurrentRow.Cells["NombreProyecto"].Value.ToString(),
+                   clas1 = dgvPresupuestoEjercido.CurrentRow.Cells["IDClasificacion1"].Value.ToString(),
+                   clas2 = dgvPresupuestoEjercido.CurrentRow.Cells["IDClasificacion2"].Value.ToString(),
+                   adic1 = dgvPresupuestoEjercido.CurrentRow.Cells["CampoExtra1"].Value.ToString(),
+                   adic2 = dgvPresupuestoEjercido.CurrentRow.Cells["CampoExtra2"].Value.ToString(),
+                   adic3 = dgvPresupuestoEjercido.CurrentRow.Cells["CampoExtra3"].Value.ToString(),
+                   adic4 = dgvPresupuestoEjercido.CurrentRow.Cells["CampoExtra4"].Value.ToString(),
+                   adic5 = dgvPresupuestoEjercido.CurrentRow.Cells["CampoExtra5"].Value.ToString(),
+                   adic6 = dgvPresupuestoEjercido.CurrentRow.Cells["CampoExtra6"].Value.ToString(),
+                   adic7 = dgvPresupuestoEjercido.CurrentRow.Cells["CampoExtra7"].Value.ToString(),
+                   adic8 = dgvPresupuestoEjercido.CurrentRow.Cells["CampoExtra8"].Value.ToString();
 
             string[] info = new string[26]
             {
-                idUs, nomUs, empre, con, periodo, monto, fec, dep, desp, tipProyVal, 
-                tipCod, proj, proyNom, com, motRe, clvP, idPres, idUsuario.ToString(), clvA, tipC, 
-                tipCU, adic2, adic3, adic4, adic5, adic1 };
+                idUs, nomUs, dep, "", "", fec, prio, pdf, com, proj, 
+                proyCod, proyNom, clas1, clas2, "", "", idPres, idUsuario.ToString(), adic1, adic2, 
+                adic3, adic4, adic5, adic6, adic7, adic8 };
 
             formulario.informacionPresupuesto = info;
             formulario.IDUsuario = idUs;

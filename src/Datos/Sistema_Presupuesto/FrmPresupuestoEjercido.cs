@@ -241,7 +241,7 @@ namespace Sistema_Presupuesto
             SELECT_Clasificaciones();
             VALIDATE_CamposExtras();
 
-            if (estatusOpcion.Equals("Autorizar") == true)
+            if (estatusOpcion.Equals(Constantes.txtEDIT) == true)
             {
                 IDUsuarioSolicitantePE = informacionPresupuesto[0];
                 lblNombreUsuarioSolicitante.Text = informacionPresupuesto[1];

@@ -626,6 +626,9 @@ IF OBJECT_ID('EnciPedidos') IS NULL CREATE TABLE EnciPedidos (ID int IDENTITY(1,
 IF OBJECT_ID('ACDOCA') IS NULL CREATE TABLE ACDOCA (hsl0tc decimal(18,2), fecha datetime, Accou int, rlactnr varchar(30), rlcostctr varchar(30))
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'ProvClave' AND object_id = OBJECT_ID('proveedores')) ALTER TABLE proveedores ADD ProvClave varchar(30)
 
+-- Proyectos que elige el presupuesto ejercido (FrmProyectos) y cuyo código y nombre lista la pestaña del menú.
+IF OBJECT_ID('Proyecto') IS NULL CREATE TABLE Proyecto (IDProyecto int NOT NULL PRIMARY KEY, tNumProy varchar(30), Descripcion varchar(150), tFecAlta datetime, tFecFin datetime, Activo bit DEFAULT 1)
+
 -- ==== fin [presupuesto] ====
 
 -- ==== Administración y configuración [administracion] ====

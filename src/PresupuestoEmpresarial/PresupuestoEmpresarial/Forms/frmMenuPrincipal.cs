@@ -485,6 +485,7 @@ namespace Sistema_Presupuesto
                         myStringBuilder.AppendLine(",pe.multiplicadorMeses");
                         myStringBuilder.AppendLine(",pMeses.multiplicadorMeses AS multiplicadorMesesMostrar ");
                         myStringBuilder.AppendLine(",[MODIFICADO_POR] ");
+                        myStringBuilder.AppendLine(",[Presupuesto_Ejercido].[IDUsuario],(SELECT RTRIM(u.Nombre) + ' ' + RTRIM(u.Apellidos) FROM Usuario u WHERE u.IDUsuario = [Presupuesto_Ejercido].[IDUsuario]) AS NombreUsuario,[IDDepartamento],[FechaRegistro],[Prioridad],[ArchivoDirectorioTemporal],[Observaciones],[Presupuesto_Ejercido].[IDProyecto],(SELECT P.tNumProy FROM Proyecto P WHERE P.IDProyecto = [Presupuesto_Ejercido].[IDProyecto]) AS CodigoProyecto,(SELECT P.Descripcion FROM Proyecto P WHERE P.IDProyecto = [Presupuesto_Ejercido].[IDProyecto]) AS NombreProyecto,[IDClasificacion1],[IDClasificacion2],[CampoExtra1],[CampoExtra2],[CampoExtra3],[CampoExtra4],[CampoExtra5],[CampoExtra6],[CampoExtra7],[CampoExtra8]");
                         myStringBuilder.AppendLine("FROM [dbo].[Presupuesto_Ejercido] ");
                         myStringBuilder.AppendLine("LEFT JOIN proyectosMeses AS pe ON pe.IDPE = [Presupuesto_Ejercido].[IDPresupuesto_Ejercido] ");
                         myStringBuilder.AppendLine("LEFT JOIN proyectosMeses AS pMeses ON pMeses.IDPE = [Presupuesto_Ejercido].[IDOCGEN]  ");

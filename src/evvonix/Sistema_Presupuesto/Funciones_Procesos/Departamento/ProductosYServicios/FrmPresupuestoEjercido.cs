@@ -79,20 +79,24 @@ namespace Sistema_Presupuesto
                     if (conexionSQL != null && conexionSQL.State == ConnectionState.Open)
                     {
                         querySB.AppendLine("SELECT");
-                        querySB.AppendLine("       P.Tipo,");
-                        querySB.AppendLine("       P.Nombre,");
-                        querySB.AppendLine("	   PUMP.Nombre AS UnidadMedida,");
-                        querySB.AppendLine("       M.Cantidad,");
-                        querySB.AppendLine("	   M.PrecioUnitario,");
-                        querySB.AppendLine("	   M.Importe,");
-                        querySB.AppendLine("	   PC.Nombre AS Categoria,");
-                        querySB.AppendLine("	   M.Observaciones");
-                        querySB.AppendLine("	   FROM Sistema_Presupuesto.dbo.PresupuestosEjercidos_Movimientos AS M WITH(NOLOCK)");
-                        querySB.AppendLine("       INNER JOIN Sistema_Presupuesto.dbo.PresupuestosEjercidos AS PE WITH(NOLOCK) ON M.IDPresupuestoEjercido = PE.ID");
-                        querySB.AppendLine("       LEFT JOIN Productos AS P WITH(NOLOCK) ON M.Producto = P.Producto AND P.Status <> @clasificacion");
-                        querySB.AppendLine("       LEFT JOIN Presupuestos_Catalogo_PreCatUnidadesMedidaPrecio AS PUMP WITH(NOLOCK) ON M.UnidadMedida = PUMP.UnidadU");
-                        querySB.AppendLine("       LEFT JOIN PreCatCuentasMayor AS CM WITH(NOLOCK) ON M.Categoria = CM.Cuenta");
-                        querySB.AppendLine("       LEFT JOIN PreCfgCategoriasMayor AS PC WITH(NOLOCK) ON CM.Categoria = PC.Categoria");
+                        querySB.AppendLine("       ROW_NUMBER() OVER (ORDER BY M.IDMovimiento) AS [Index],");
+                        querySB.AppendLine("       M.IDMovimiento,");
+                        querySB.AppendLine("       M.IDPresupuestoEjercido AS IDPresupuestoE,");
+                        querySB.AppendLine("       M.ArticuloID AS ID,");
+                        querySB.AppendLine("       M.ArticuloClave AS Codigo,");
+                        querySB.AppendLine("       M.ArticuloNombre AS Nombre,");
+                        querySB.AppendLine("       P.Tipo AS IDTipo,");
+                        querySB.AppendLine("       '' AS Tipo,");
+                        querySB.AppendLine("	   M.ImporteTotal AS Importe,");
+                        querySB.AppendLine("	   PUMP.UnidadU AS IDUnidad,");
+                        querySB.AppendLine("	   M.Unidad,");
+                        querySB.AppendLine("	   M.PrecioUnitario AS PrecioUnidad,");
+                        querySB.AppendLine("	   M.SubTotal AS PrecioTotal,");
+                        querySB.AppendLine("	   0 AS ExistenciaAlmacen, '' AS CadenaVerExitAlm,");
+                        querySB.AppendLine("	   M.Observaciones, 0 AS IDMovCom, '' AS ClasificacionPS, '' AS IDClasificacionProducto");
+                        querySB.AppendLine("	   FROM Presupuesto_Ejercido_Movimientos AS M WITH(NOLOCK)");
+                        querySB.AppendLine("       LEFT JOIN Productos AS P WITH(NOLOCK) ON M.ArticuloClave = P.Producto AND P.Status <> @clasificacion");
+                        querySB.AppendLine("       LEFT JOIN Presupuestos_Catalogo_PreCatUnidadesMedidaPrecio AS PUMP WITH(NOLOCK) ON M.Unidad = PUMP.Nombre");
                         querySB.AppendLine("       WHERE M.IDPresupuestoEjercido = " + IDPresupuestoEjercido + "");
 
                         dtMovimientosPresupuestoEjercido = getSelectQueryParametros(querySB.ToString(), conexionSQL,
