@@ -679,6 +679,45 @@ namespace Sistema_Presupuesto.Tests
         // (la forma se crea como la crea el menú; su carga lee tablas en esquemas RecursosMateriales, Administracion y Datos_Varios)
 
         [Fact]
+        public void OtrasConfiguracionesSeGuardanYSeVuelvenALeer()
+        {
+            using var menu = AbrirMenu();
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM CON_SP_ConfigAvanzados WHERE Con_usuario = 1) INSERT INTO CON_SP_ConfigAvanzados (Con_usuario, resultado) VALUES (1, 'S|S|S|S|S|S|S|S|S')");
+            try
+            {
+                string almacen = null;
+                var mensajes = EnForma<frmOtrasConfiguraciones>(() => Invocar(menu, "tsmiOtrasConfiguraciones_Click"), forma =>
+                {
+                    almacen = Campo<ComboBox>(forma, "cbAlmacen").Text;
+                    Campo<CheckBox>(forma, "chkActPresupuesto").Checked = true;
+                    Campo<RadioButton>(forma, "rbPresAnual").Checked = true;
+                    Campo<ComboBox>(forma, "cbCantProv").Text = "4";
+                    Campo<TextBox>(forma, "txtRutaDocumentos").Text = "/datos/documentos";
+                    Campo<TextBox>(forma, "txtDireccionA").Text = "Calle Norte 5";
+                    Campo<TextBox>(forma, "txtCPA").Text = "64000";
+                    Campo<TextBox>(forma, "txtRFCA").Text = "EMP020202BBB";
+                    Invocar(forma, "tsbGuardarOtrasConfig_Click");
+                });
+                Assert.True(mensajes.SequenceEqual(new[] { "Configuración Guardada" }), string.Join(" || ", mensajes));
+                Assert.Equal("Almacén general", almacen);
+
+                // Al volver a abrirla muestra lo guardado
+                var leido = new List<object>();
+                EnForma<frmOtrasConfiguraciones>(() => Invocar(menu, "tsmiOtrasConfiguraciones_Click"), forma =>
+                {
+                    leido.Add(Campo<RadioButton>(forma, "rbPresAnual").Checked);
+                    leido.Add(Campo<CheckBox>(forma, "chkActPresupuesto").Checked);
+                    leido.Add(Campo<ComboBox>(forma, "cbCantProv").Text);
+                    leido.Add(Campo<TextBox>(forma, "txtRutaDocumentos").Text);
+                    leido.Add(Campo<TextBox>(forma, "txtDireccionA").Text);
+                    leido.Add(Campo<TextBox>(forma, "txtRFCA").Text);
+                });
+                Assert.Equal(new object[] { true, true, "4", "/datos/documentos", "Calle Norte 5", "EMP020202BBB" }, leido);
+            }
+            finally { Entorno.Ejecutar("DELETE FROM CON_SP_ConfigAvanzados WHERE Con_usuario = 1"); }
+        }
+
+        [Fact]
         public void DireccionFiscalDeLaEmpresa()
         {
             Entorno.Ejecutar("INSERT INTO admDomicilios (CIDDIRECCION, CIDCATALOGO, CTIPOCATALOGO, CTIPODIRECCION, CNOMBRECALLE, CNUMEROEXTERIOR, CNUMEROINTERIOR, CCOLONIA, CCODIGOPOSTAL, CCIUDAD, CESTADO, CPAIS) " +

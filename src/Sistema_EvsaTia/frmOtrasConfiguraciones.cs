@@ -17,8 +17,8 @@ namespace Sistema_Presupuesto
                 SqlConnection conn = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
                 String idEcXmp = "1";
                 String cantidadPro = cbCantProv.Text;
-                String rutaDoc = comillas(txtRutaDocumentos.Text);
-                String rutaDocCot = comillas(txtRutaDocCot.Text); 
+                String rutaDoc = "'" + comillas(txtRutaDocumentos.Text) + "'";
+                String rutaDocCot = "'" + comillas(txtRutaDocCot.Text) + "'"; 
                 int periodoPresMedida = 0;
                 int activarPresProy = 0;
                 int ignorarPresProy = 0;
@@ -175,14 +175,14 @@ namespace Sistema_Presupuesto
 
                 objFunciones.setUpdateQuery(
                           "CONFIGURACION",
-                          "CAMPO1_TAB_ENT = " + comillas(txtCampoTE1.Text) + "," +
-                          "CAMPO2_TAB_ENT = " + comillas(txtCampoTE2.Text) + "," +
-                          "CAMPO3_TAB_ENT = " + comillas(txtCampoTE3.Text) + "," +
-                          "CAMPO1_INFORM = " + comillas(txtCampoIE1.Text) + "," +
-                          "CAMPO2_INFORM = " + comillas(txtCampoIE2.Text) + "," +
-                          "CAMPO3_INFORM = " + comillas(txtCampoIE3.Text) + "," +
-                          "CAMPO4_INFORM = " + comillas(txtCampoIE4.Text) + "," +
-                          "CAMPO_FO = " + comillas(txtCampoFE.Text) + "," +
+                          "CAMPO1_TAB_ENT = '" + comillas(txtCampoTE1.Text) + "'," +
+                          "CAMPO2_TAB_ENT = '" + comillas(txtCampoTE2.Text) + "'," +
+                          "CAMPO3_TAB_ENT = '" + comillas(txtCampoTE3.Text) + "'," +
+                          "CAMPO1_INFORM = '" + comillas(txtCampoIE1.Text) + "'," +
+                          "CAMPO2_INFORM = '" + comillas(txtCampoIE2.Text) + "'," +
+                          "CAMPO3_INFORM = '" + comillas(txtCampoIE3.Text) + "'," +
+                          "CAMPO4_INFORM = '" + comillas(txtCampoIE4.Text) + "'," +
+                          "CAMPO_FO = '" + comillas(txtCampoFE.Text) + "'," +
                           "ACT_CAMPO1_TAB_ENT = " + Convert.ToInt32(chkActTE1.Checked) + "," +
                           "ACT_CAMPO2_TAB_ENT = " + Convert.ToInt32(chkActTE2.Checked) + "," +
                           "ACT_CAMPO3_TAB_ENT = " + Convert.ToInt32(chkActTE3.Checked) + "," +

@@ -273,7 +273,7 @@ namespace Sistema_Presupuesto
                 cbAlmacen.SelectedValue = dt0.Rows[0][0].ToString();
             }
 
-            DataTable dt1 = objFunciones.getSelectQueryBusquedaGrid("Administracion.Familias", "Id", "", conexion);
+            DataTable dt1 = objFunciones.getSelectQueryBusquedaGrid("Administracion.Familias", "Id,idFamilia", "", conexion);
             if (dt1 != null && dt1.Rows.Count > 0)
             {
                 cbFamilia.DataSource = dt1;
@@ -482,7 +482,7 @@ namespace Sistema_Presupuesto
         private void ConsultarDireccionGuardada()
         {
             SqlConnection conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
-            DataTable dt = objFunciones.getSelectQueryBusquedaGrid("Datos_Varios.Datos_Empresa as pa", "pa.Direccion,pa.CodigoPostal,pa.Ciudad,pa.Estado,pa.Pais", "", conexion);
+            DataTable dt = objFunciones.getSelectQueryBusquedaGrid("DIRECCION_EMISOR as pa", "pa.CALLE,pa.CODIGO_POSTAL,pa.MUNICIPIO,pa.ESTADO,pa.PAIS", "", conexion);
             if (dt != null)
             {
                 if (dt.Rows.Count > 0)
@@ -503,7 +503,7 @@ namespace Sistema_Presupuesto
         {
             SqlConnection conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
             txtRFCA.Text = "";
-            txtRFCA.Text = objFunciones.getSelectQueryString("Datos_Varios.Datos_Empresa", "RFC", "", conexion);
+            txtRFCA.Text = objFunciones.getSelectQueryString("DIRECCION_EMISOR", "RFC", "", conexion);
             objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
         }
 
