@@ -840,4 +840,7 @@ IF OBJECT_ID('CONFIGPROPIEDADES') IS NULL CREATE TABLE CONFIGPROPIEDADES (NOMBRE
 IF OBJECT_ID('ORDENCOMPRADETALLE') IS NULL CREATE TABLE ORDENCOMPRADETALLE (IDDETALLE int IDENTITY(1,1) PRIMARY KEY, IDORDENC int, IDGAMAIL int, IDGASTO int, IDMOV int, ID_CLASIFICACION int, SEGMENTO varchar(60), CUENTA varchar(60), CLASIFICACION_MOSTRAR varchar(100), CANTIDAD float, COSTO float, TOTAL float, IDSEGMENTO int, COTIZAICON varchar(30), ESTATUS varchar(30), FECHAASIGGASTO datetime)
 -- Número legal que se pasa al programa de sincronización con el sistema contable
 IF OBJECT_ID('USUNUMEROLEGAL') IS NULL CREATE TABLE USUNUMEROLEGAL (UsuNumeroLegal varchar(60))
+-- Conceptos de documentos de CONTPAQi Comercial que se pueden importar al presupuesto ejercido, con el uso de cada columna
+-- de impuestos, retenciones y descuentos ($, %, 1, 2 o NA)
+IF OBJECT_ID('CO_ConCom') IS NULL CREATE TABLE CO_ConCom (codigoConcepto varchar(30) NOT NULL, cveDoc varchar(10) NULL, aportacion varchar(10) NULL, razon varchar(10) NULL, pension varchar(10) NULL, neto varchar(10) NULL, descuento varchar(10) NULL, descuentoA varchar(10) NULL, descuentoB varchar(10) NULL, descuentoC varchar(10) NULL, descuentoD varchar(10) NULL, noAplica varchar(10) NULL)
 -- ==== fin [contpaqi] ====
