@@ -117,7 +117,7 @@ namespace Sistema_Presupuesto
 
                 if (estatus == 1)
                 {
-                    actualizarComprometidoCuenta(idDetalle, cuenta, monto, conexion);
+                    actualizarComprometidoCuenta(idSolicitud, cuenta, monto, conexion);
                 }
                 else
                 {
