@@ -336,11 +336,11 @@ namespace Sistema_Presupuesto
                         int estatus = Convert.ToInt32(txtTipoProveedor.ToString());
 
                         if (idProveedor != 0)
-                            doUpdateProveedor(idProveedor, txtNombreProveedor.ToString(), calle.ToString(), numExt.ToString(), numInt.ToString(), colonia.ToString(), cp.ToString(), txtEmail.ToString(),
-                                                ciudad.ToString(), pais.ToString(), nombreControl.ToString(), estatus);
+                            doUpdateProveedor(idProveedor, txtNombreProveedor.ToString(), calle.ToString(), numExt.ToString(), numInt.ToString(), colonia.ToString(), cp.ToString(), rfc,
+                                                ciudad.ToString(), pais.ToString(), txtEmail.ToString(), estatus);
                         else
-                            doInsertProveedor(txtCodigoProveedor.ToString(), txtNombreProveedor.ToString(), calle.ToString(), numExt.ToString(), numInt.ToString(), colonia.ToString(), cp.ToString(), txtEmail.ToString(),
-                                                ciudad.ToString(), pais.ToString(), nombreControl.ToString(), estatus);
+                            doInsertProveedor(txtCodigoProveedor.ToString(), txtNombreProveedor.ToString(), calle.ToString(), numExt.ToString(), numInt.ToString(), colonia.ToString(), cp.ToString(), rfc,
+                                                ciudad.ToString(), pais.ToString(), txtEmail.ToString(), estatus);
                     }  
                     
                     lError = SDK.fPosSiguienteCteProv();
@@ -976,6 +976,7 @@ namespace Sistema_Presupuesto
             this.tsmiSincronizar.Size = new System.Drawing.Size(93, 20);
             this.tsmiSincronizar.Text = "Sincronizar";
             this.tsmiSincronizar.Click += new System.EventHandler(this.tsmiSincronizar_Click);
+            this.tsmiSincronizar.Click += new System.EventHandler(this.toolStripButton2_Click);
             // 
             // btnIndexar
             // 

@@ -847,6 +847,9 @@ IF OBJECT_ID('CF_ORDENCOMPRA') IS NULL CREATE TABLE CF_ORDENCOMPRA (ID int IDENT
 IF OBJECT_ID('ORDENCOMPRADETALLE') IS NULL CREATE TABLE ORDENCOMPRADETALLE (IDDETALLE int IDENTITY(1,1) PRIMARY KEY, IDORDENC int, IDGAMAIL int, IDGASTO int, IDMOV int, ID_CLASIFICACION varchar(60), SEGMENTO varchar(60), CUENTA varchar(60), CLASIFICACION_MOSTRAR varchar(100), CANTIDAD float, COSTO float, TOTAL float, IDSEGMENTO int, COTIZAICON varchar(30), ESTATUS varchar(30), FECHAASIGGASTO datetime)
 -- Número legal que se pasa al programa de sincronización con el sistema contable
 IF OBJECT_ID('USUNUMEROLEGAL') IS NULL CREATE TABLE USUNUMEROLEGAL (UsuNumeroLegal varchar(60))
+-- Carpeta de la empresa en el sistema contable (la abre el SDK) y los proveedores que la sincronización trae de ahí
+IF OBJECT_ID('tEmpComercial') IS NULL CREATE TABLE tEmpComercial (directorioCompleto varchar(250))
+IF OBJECT_ID('proveedor') IS NULL CREATE TABLE proveedor (IdPro int NOT NULL PRIMARY KEY, Codigo varchar(30), Nombre varchar(150), Calle varchar(60), NoExterior varchar(30), NoInterior varchar(30), Colonia varchar(60), CP varchar(10), RFC varchar(20), Ciudad varchar(60), Pais varchar(60), Email varchar(100), Estatus int)
 -- Conceptos de documentos de CONTPAQi Comercial que se pueden importar al presupuesto ejercido, con el uso de cada columna
 -- de impuestos, retenciones y descuentos ($, %, 1, 2 o NA)
 IF OBJECT_ID('CO_ConCom') IS NULL CREATE TABLE CO_ConCom (codigoConcepto varchar(30) NOT NULL, cveDoc varchar(10) NULL, aportacion varchar(10) NULL, razon varchar(10) NULL, pension varchar(10) NULL, neto varchar(10) NULL, descuento varchar(10) NULL, descuentoA varchar(10) NULL, descuentoB varchar(10) NULL, descuentoC varchar(10) NULL, descuentoD varchar(10) NULL, noAplica varchar(10) NULL)
