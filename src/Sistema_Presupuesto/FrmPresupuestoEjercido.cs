@@ -244,6 +244,7 @@ namespace Sistema_Presupuesto
             this.tsmiImportarExcel.Size = new Size(203, 26);
             this.tsmiImportarExcel.Text = CadenasOcultas.Obtener(360536);
             this.tsmiImportarExcel.Click += new EventHandler(this.tsmiImportarExcel_Click);
+            this.tsmiImportarCONTPAQiComercial.Name = "tsmiImportarCONTPAQiComercial";
             this.tsmiImportarCONTPAQiComercial.Text = "CONTPAQi Comercial";
             this.tsmiImportarCONTPAQiComercial.Click += new EventHandler(this.tsmiImportarCONTPAQiComercial_Click);
             // 
