@@ -678,29 +678,28 @@ namespace Sistema_Presupuesto.Tests
             // ---- 61. Otras configuraciones: la dirección fiscal elegida de los domicilios de la empresa ----
         // (la forma se crea como la crea el menú; su carga lee tablas en esquemas RecursosMateriales, Administracion y Datos_Varios)
 
-        // ---- 68. Sincronizar catálogos desde el sistema contable: los proveedores de la empresa abierta por el SDK ----
+        // ---- 68. Sincronizar catálogos desde el sistema contable: los almacenes de la empresa que abre el SDK ----
 
         [Fact]
-        public void SincronizacionTraeLosProveedoresDelSistemaContable()
+        public void SincronizacionTraeLosAlmacenesDelSistemaContable()
         {
             string carpeta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "sinc_" + Guid.NewGuid().ToString("N"));
             System.IO.Directory.CreateDirectory(carpeta);
-            System.IO.File.WriteAllText(System.IO.Path.Combine(carpeta, "clientes.txt"), "CIDCLIENTEPROVEEDOR\tCCODIGOCLIENTE\tCRAZONSOCIAL\tCRFC\tCTIPOCLIENTE\tCTIPOCATALOGO\n"
-                + "501\tPRV50\tFerretería Central\tFCE010101AA\t3\tN\n502\tCLI51\tCliente de mostrador\tXAXX010101000\t1\tC\n");
+            System.IO.File.WriteAllText(System.IO.Path.Combine(carpeta, "almacenes.txt"), "CIDALMACEN\tCCODIGOALMACEN\tCNOMBREALMACEN\n31\tALM31\tBodega norte\n32\tALM32\tBodega sur\n");
             using var menu = AbrirMenu();
             Entorno.Ejecutar("DELETE FROM tEmpComercial; INSERT INTO tEmpComercial (directorioCompleto) VALUES ('" + carpeta + "')");
             try
             {
                 var mensajes = EnForma<frmSincronizar>(() => Invocar(menu, "tsmiSincronizar_Click"), forma =>
                 {
-                    Campo<CheckBox>(forma, "chkProveedores").Checked = true;
+                    Campo<CheckBox>(forma, "chkAlmacenes").Checked = true;
                     Campo<ToolStripMenuItem>(forma, "tsmiSincronizar").PerformClick();
                 });
                 Assert.Equal(new[] { "gsProcesoTerminadoExistosamente" }, mensajes);
             }
             finally { Entorno.Ejecutar("DELETE FROM tEmpComercial"); System.IO.Directory.Delete(carpeta, true); }
-            DataTable dt = Consulta("SELECT Codigo, Nombre, RFC, Estatus FROM proveedor ORDER BY Codigo");
-            Assert.Equal(new[] { "PRV50/Ferretería Central/FCE010101AA/3" }, dt.Rows.Cast<DataRow>().Select(r => r[0] + "/" + r[1] + "/" + r[2] + "/" + r[3]));
+            DataTable dt = Consulta("SELECT IdAlmacenPaq, Codigo, Nombre FROM Almacen WHERE IdAlmacenPaq IN (31, 32) ORDER BY IdAlmacenPaq");
+            Assert.Equal(new[] { "31/ALM31/Bodega norte", "32/ALM32/Bodega sur" }, dt.Rows.Cast<DataRow>().Select(r => r[0] + "/" + r[1] + "/" + r[2]));
         }
 
         [Fact]

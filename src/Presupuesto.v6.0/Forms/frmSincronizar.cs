@@ -336,11 +336,11 @@ namespace Sistema_Presupuesto
                         int estatus = Convert.ToInt32(txtTipoProveedor.ToString());
 
                         if (idProveedor != 0)
-                            doUpdateProveedor(idProveedor, txtNombreProveedor.ToString(), calle.ToString(), numExt.ToString(), numInt.ToString(), colonia.ToString(), cp.ToString(), rfc,
-                                                ciudad.ToString(), pais.ToString(), txtEmail.ToString(), estatus);
+                            doUpdateProveedor(idProveedor, txtNombreProveedor.ToString(), calle.ToString(), numExt.ToString(), numInt.ToString(), colonia.ToString(), cp.ToString(), txtEmail.ToString(),
+                                                ciudad.ToString(), pais.ToString(), nombreControl.ToString(), estatus);
                         else
-                            doInsertProveedor(txtCodigoProveedor.ToString(), txtNombreProveedor.ToString(), calle.ToString(), numExt.ToString(), numInt.ToString(), colonia.ToString(), cp.ToString(), rfc,
-                                                ciudad.ToString(), pais.ToString(), txtEmail.ToString(), estatus);
+                            doInsertProveedor(txtCodigoProveedor.ToString(), txtNombreProveedor.ToString(), calle.ToString(), numExt.ToString(), numInt.ToString(), colonia.ToString(), cp.ToString(), txtEmail.ToString(),
+                                                ciudad.ToString(), pais.ToString(), nombreControl.ToString(), estatus);
                     }  
                     
                     lError = SDK.fPosSiguienteCteProv();

@@ -505,7 +505,7 @@ IF OBJECT_ID('DATOSEMPRESA') IS NULL CREATE TABLE DATOSEMPRESA (DECIMALCANTIDAD 
 IF NOT EXISTS (SELECT * FROM DATOSEMPRESA) INSERT INTO DATOSEMPRESA (DECIMALCANTIDAD) VALUES (2)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDUsuario' AND object_id = OBJECT_ID('USUARIOS')) ALTER TABLE USUARIOS ADD IDUsuario int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'PERMISOS' AND object_id = OBJECT_ID('USUARIOS')) ALTER TABLE USUARIOS ADD PERMISOS varchar(100)
-IF OBJECT_ID('ALMACEN') IS NULL CREATE TABLE ALMACEN (IDALMACEN int NOT NULL PRIMARY KEY, INFORMACION varchar(100))
+IF OBJECT_ID('ALMACEN') IS NULL CREATE TABLE ALMACEN (IDALMACEN int IDENTITY(1,1) NOT NULL PRIMARY KEY, INFORMACION varchar(100))
 IF OBJECT_ID('UNIDAD') IS NULL CREATE TABLE UNIDAD (IDUNIDAD int NOT NULL PRIMARY KEY, CODIGO varchar(20), INFORMACION varchar(100))
 IF OBJECT_ID('PRODUCTOS_MATERIALES') IS NULL CREATE TABLE PRODUCTOS_MATERIALES (IDPRODUCTOMATERIAL int NOT NULL PRIMARY KEY, CODIGO varchar(30), NOMBRE varchar(150))
 IF OBJECT_ID('CARACTERISTICASPROD') IS NULL CREATE TABLE CARACTERISTICASPROD (IDCARPROD int NOT NULL PRIMARY KEY, INFORMACION varchar(100))
@@ -847,10 +847,13 @@ IF OBJECT_ID('CF_ORDENCOMPRA') IS NULL CREATE TABLE CF_ORDENCOMPRA (ID int IDENT
 IF OBJECT_ID('ORDENCOMPRADETALLE') IS NULL CREATE TABLE ORDENCOMPRADETALLE (IDDETALLE int IDENTITY(1,1) PRIMARY KEY, IDORDENC int, IDGAMAIL int, IDGASTO int, IDMOV int, ID_CLASIFICACION varchar(60), SEGMENTO varchar(60), CUENTA varchar(60), CLASIFICACION_MOSTRAR varchar(100), CANTIDAD float, COSTO float, TOTAL float, IDSEGMENTO int, COTIZAICON varchar(30), ESTATUS varchar(30), FECHAASIGGASTO datetime)
 -- Número legal que se pasa al programa de sincronización con el sistema contable
 IF OBJECT_ID('USUNUMEROLEGAL') IS NULL CREATE TABLE USUNUMEROLEGAL (UsuNumeroLegal varchar(60))
--- Carpeta de la empresa en el sistema contable (la abre el SDK) y los proveedores que la sincronización trae de ahí
+-- Carpeta de la empresa en el sistema contable (la abre el SDK para sincronizar los catálogos)
 IF OBJECT_ID('tEmpComercial') IS NULL CREATE TABLE tEmpComercial (directorioCompleto varchar(250))
-IF OBJECT_ID('proveedor') IS NULL CREATE TABLE proveedor (IdPro int NOT NULL PRIMARY KEY, Codigo varchar(30), Nombre varchar(150), Calle varchar(60), NoExterior varchar(30), NoInterior varchar(30), Colonia varchar(60), CP varchar(10), RFC varchar(20), Ciudad varchar(60), Pais varchar(60), Email varchar(100), Estatus int)
 -- Conceptos de documentos de CONTPAQi Comercial que se pueden importar al presupuesto ejercido, con el uso de cada columna
 -- de impuestos, retenciones y descuentos ($, %, 1, 2 o NA)
 IF OBJECT_ID('CO_ConCom') IS NULL CREATE TABLE CO_ConCom (codigoConcepto varchar(30) NOT NULL, cveDoc varchar(10) NULL, aportacion varchar(10) NULL, razon varchar(10) NULL, pension varchar(10) NULL, neto varchar(10) NULL, descuento varchar(10) NULL, descuentoA varchar(10) NULL, descuentoB varchar(10) NULL, descuentoC varchar(10) NULL, descuentoD varchar(10) NULL, noAplica varchar(10) NULL)
+-- Almacenes que la sincronización trae del sistema contable (la misma tabla ALMACEN de los presupuestos de proyecto)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IdAlmacenPaq' AND object_id = OBJECT_ID('Almacen')) ALTER TABLE Almacen ADD IdAlmacenPaq int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Codigo' AND object_id = OBJECT_ID('Almacen')) ALTER TABLE Almacen ADD Codigo varchar(30)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Nombre' AND object_id = OBJECT_ID('Almacen')) ALTER TABLE Almacen ADD Nombre varchar(100)
 -- ==== fin [contpaqi] ====
