@@ -15,9 +15,9 @@ namespace Sistema_Presupuesto {
             try {
                 SqlConnection conCFG = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
 
-                int IDOrdenCompra = objFunciones.doObtenerMaximo("IDOrdenCompra", "MovOrdenCompra", conCFG) + 1;
+                int IDOrdenCompra = objFunciones.doObtenerMaximo("MovOrdenCompra", "ID", conCFG) + 1;
                 string Proveedor = objGenerar.codigoProveedor;
-                string ProveedorNombre = objFunciones.getSelectQueryString("Nombre", "Prov", "ID = " + idSolicitud.ToString(), conCFG);
+                string ProveedorNombre = objFunciones.getSelectQueryString("Prov", "Nombre", "ID = '" + escaparTextoSQL(Proveedor) + "'", conCFG);
 
                 decimal TipoCambio = objGenerar.tipoCambio;
                 int idTipoMoneda = objGenerar.tipoMoneda;
@@ -47,7 +47,7 @@ namespace Sistema_Presupuesto {
 
                 //OC - Movimientos
                 for (int i = 0; i < objGenerar.detalle.Rows.Count; i = i + 1) {
-                    int idDetalle = objFunciones.doObtenerMaximo("ID", "MovOrdenCompraD", conCFG) + 1;
+                    int idDetalle = objFunciones.doObtenerMaximo("MovOrdenCompraD", "ID", conCFG) + 1;
                     decimal PrecioNetoDolares;
                     decimal PrecioNetoPesos;
                     decimal PrecioUnitario;
@@ -76,8 +76,8 @@ namespace Sistema_Presupuesto {
                     fletes = Convert.ToDecimal(objGenerar.detalle.Rows[i][13].ToString());
                     precioNeto = Convert.ToDecimal(objGenerar.detalle.Rows[i][14].ToString());
                     decimal cantidad = Convert.ToDecimal(objGenerar.detalle.Rows[i][3].ToString());
-                    string idUnidad = objFunciones.getSelectQueryString("Unidad",
-                        "sisArtUni", "IDArticulo IN ('" + escaparTextoSQL(objGenerar.detalle.Rows[i][1].ToString()) + "')", conCFG);
+                    string idUnidad = objFunciones.getSelectQueryString("sisArtUni",
+                        "Unidad", "IDArticulo IN ('" + escaparTextoSQL(objGenerar.detalle.Rows[i][1].ToString()) + "')", conCFG);
 
                     objFunciones.setInsertQuery("MovOrdenCompraD",
                         "[ID], [IDProducto], [IDUniMed], [Cantidad], [CostoDolares], [Iva], [PrecioUnitario], [IvaRetPor], [Imp3DBD], [Imp3Por], [IvaRet], [FleteIUnitario], [PrecioNeto], [CostoPesos], [Cancelado], [IDOrdenCompra], [Producto], [IDAlmacen], [Fecha]",

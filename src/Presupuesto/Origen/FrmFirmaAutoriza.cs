@@ -540,7 +540,7 @@ namespace Sistema_Presupuesto
             camposQ = "Email";
             sWhere = "IDUsuario = (SELECT IDUsuario FROM tb_USUARIO WHERE IDUsuario = " + IDUsuarioCorreo + ")";
             correo = objFunciones.getSelectQueryString(tablaQuery, camposQ, sWhere, objConexion);
-            correo = correo.Substring(0, correo.Length - 1);
+            correo = correo.TrimEnd(';');
             return correo;
         }
 
@@ -576,7 +576,7 @@ namespace Sistema_Presupuesto
             if (idDeptEncontrar != 0)
             {
                 tablaQuery = "(SELECT * FROM tb_USUARIO WHERE IDUsuario NOT IN(SELECT IDUsuario FROM [tb_SolicitudTemporalEstado] WHERE [IDSolicitudTemporal] = " + IDOrdenC + ")) u";
-                camposQ = @"IDUsuario,NOMBRE + ' ' + APELLIDO AS Nombre,USUARIO";
+                camposQ = @"IDUsuario,NOMBRE + ' ' + APELLIDO AS Nombre,USUARIO,'PENDIENTE' AS ESTADO";
                 camposTypeQ = "IDDepartamento = " + departamentoUsuario + "";
                 objDatos = objFunciones.getSelectQueryBusquedaGrid(tablaQuery, camposQ, camposTypeQ, objConexion);
             }
