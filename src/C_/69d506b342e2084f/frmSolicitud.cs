@@ -37,12 +37,12 @@ namespace Sistema_Presupuesto
                 queryCatPres += queryCatPres != "" ? ",'" + Convert.ToString(row.Cells[10].Value).Replace("'", "''") + "'" : "'" + Convert.ToString(row.Cells[10].Value).Replace("'", "''") + "'";
             }
             //buscar las familias de los articulos
-            dtFamilias = objFunciones.getSelectQueryBusquedaGrid("*", "harticulo" + clasificacion + " a inner join hfamilia" + clasificacion + " f on a.class = f.cfam", "articulo in (" + articulos + ") and bloqueado = 0", conPresConFam);
+            dtFamilias = objFunciones.getSelectQueryBusquedaGrid("harticulo" + clasificacion + " a inner join hfamilia" + clasificacion + " f on a.class = f.cfam", "*", "articulo in (" + articulos + ") and bloqueado = 0", conPresConFam);
             //buscar saldos de las familias
-            dtPresConFamArt = objFunciones.getSelectQueryBusquedaGrid("saldospresxfam", "htratamientopresup", "bloqueado = 0 and familiaarticulo in (" + articulos + ")", conPresConFam);
+            dtPresConFamArt = objFunciones.getSelectQueryBusquedaGrid("htratamientopresup", "saldospresxfam", "bloqueado = 0 and familiaarticulo in (" + articulos + ")", conPresConFam);
             if (dtPresConFamArt == null || dtPresConFamArt.Rows.Count == 0)
             {
-                dtPresConFamArt = objFunciones.getSelectQueryBusquedaGrid("*", "harticulo",
+                dtPresConFamArt = objFunciones.getSelectQueryBusquedaGrid("harticulo", "*",
                                 "articulo in (" + articulos + ")", conPresConFam);
             }
             //verificar articulos sin familia asignada
@@ -87,9 +87,9 @@ namespace Sistema_Presupuesto
                 MessageBox.Show( mens1 + articulos + " " + mens2 + ", solicitar a compras.", "Atención", MessageBoxButtons.OK,MessageBoxIcon.Information);
             }else {
                 //obtener el presupuesto de las familias del departamento
-                dtDepaDetallePresupuesto = objFunciones.getSelectQueryBusquedaGrid("id, necesaria1, actual1, necesaria2, actual2, " +
+                dtDepaDetallePresupuesto = objFunciones.getSelectQueryBusquedaGrid("getPresupuestoUsado", "id, necesaria1, actual1, necesaria2, actual2, " +
                                 "necesaria3, actual3, necesaria4, actual4, necesaria5, actual5, necesaria6, actual6, cfam, SUM(necAnu) as necAnu, '' as aprobado",
-                                "getPresupuestoUsado", "anio = " + anio + " and codEstatus not in ('CA','RA') and " +
+                                "anio = " + anio + " and codEstatus not in ('CA','RA') and " +
                                 "idFamilia in (" + articulos + ") and idDepartamento = " + idDepto + " GROUP BY id, necesaria1, actual1, necesaria2, actual2," +
                                 "necesaria3, actual3, necesaria4, actual4, necesaria5, actual5, necesaria6, actual6, cfam", conPresConFam);
                 if (dtDepaDetallePresupuesto != null && dtDepaDetallePresupuesto.Rows.Count > 0)
@@ -153,8 +153,8 @@ namespace Sistema_Presupuesto
                             idTipoPresTexto = "D";
                         }
 
-                        DataTable dtPresActGral = objFunciones.getSelectQueryBusquedaGrid("*",
-                            "getAprobacion" + clasificacion + "Solicitudes", "cdgempleado left (idEstatus) not in (3,4) and idDepartamento = " + idDepto + " and anio = " + anio + clasiPresAnual + " and clasificacion = '" + clasificacion + "' and tipo = '" + clasificacion + "' and idFamilia in (" + queryCatPres + ") ORDER BY Presupuesto" + clasificacion, conPresConFam);
+                        DataTable dtPresActGral = objFunciones.getSelectQueryBusquedaGrid("getAprobacion" + clasificacion + "Solicitudes",
+                            "*", "idEstatus not in (3,4) and idDepartamento = " + idDepto + " and anio = " + anio + clasiPresAnual + " and clasificacion = '" + clasificacion + "' and tipo = '" + clasificacion + "' and idFamilia in (" + queryCatPres + ") ORDER BY Presupuesto" + clasificacion, conPresConFam);
                         foreach(DataRow rows in dtDepaDetallePresupuesto.Rows)
                         {
                             if (idTipoPres == 0)
@@ -207,8 +207,8 @@ namespace Sistema_Presupuesto
                         }
                     }
 
-                    presPendGral = objFunciones.getSelectQueryDouble("ABS(SUM(faltante)) as faltante",
-                        "PresupuestoDepFalPen", "cfg_departamentos_id = " +
+                    presPendGral = objFunciones.getSelectQueryDouble("PresupuestoDepFalPen",
+                        "ABS(SUM(faltante)) as faltante", "cfg_departamentos_id = " +
                         idDepto + " and anio = " + anio + " and periodo = '" + clasiPresAnual + "'", conPresConFam);
 
                     StringBuilder queryPARA = new StringBuilder();

@@ -497,7 +497,7 @@ namespace Sistema_Presupuesto
         private bool existePresupuesto(string anio)
         {
             SqlConnection cnn = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
-            if (objFunciones.getSelectQueryInt("presupuesto_id", "tr_bancos_presupuesto", "presupuesto_anio = " + anio, cnn) == 0)
+            if (objFunciones.getSelectQueryInt("tr_bancos_presupuesto", "presupuesto_id", "presupuesto_anio = " + anio, cnn) == 0)
             {
                 objFuncionesConexionSQL.doCerrarConexionSQL(cnn);
                 MessageBox.Show("No existe presupuesto para el año " + anio + ". Verificar con su administrador.", "Administracion de Proyectos", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
