@@ -116,18 +116,18 @@ namespace Sistema_Presupuesto
         {
 
             #region ValoreControles
-            DataTable dt = objFunciones.getSelectQueryBusquedaGrid(@"descripcionConcepto", @"admCatalogoConceptosDocumentos", @"cveDoc = 'COCLI' and docSistema = 0 AND noDocumentos = 0" +
+            DataTable dt = objFunciones.getSelectQueryBusquedaGrid(@"admCatalogoConceptosDocumentos", @"descripcionConcepto", @"cveDoc = 'COCLI' and docSistema = 0 AND noDocumentos = 0" +
                                             @" AND idConceptoDocto <> 1004;", conCC);
             if (dt != null && dt.Rows.Count > 0)
             {
                 cmbConcepto.ValueMember = @"descripcionConcepto";
                 cmbConcepto.DisplayMember = @"descripcionConcepto";
                 cmbConcepto.DataSource = dt.DefaultView;
-                tamanoDropComboBox(dt, 1, cmbConcepto, 30);
+                tamanoDropComboBox(dt, 0, cmbConcepto, 30);
                 cmbConcepto.SelectedIndex = -1;
             }
 
-            dt = objFunciones.getSelectQueryBusquedaGrid(@"idCliente", @"admClientes", @"estatus = 1;", conCC);
+            dt = objFunciones.getSelectQueryBusquedaGrid(@"admClientes", @"idCliente, nombreCorto", @"estatus = 'ACTIVO';", conCC);
             if (dt != null && dt.Rows.Count > 0)
             {
                 cmbClientes.ValueMember = @"idCliente";
@@ -137,7 +137,7 @@ namespace Sistema_Presupuesto
                 cmbClientes.SelectedIndex = -1;
             }
 
-            dt = objFunciones.getSelectQueryBusquedaGrid(@"nombreUM1, nombreUM2, nombreUM3, nombreUM4, nombreUM5, nombreUM6, nombreUM7, nombreUM8, nombreUM9", @"admUnidadesMedidaPeso", @"", conCC);
+            dt = objFunciones.getSelectQueryBusquedaGrid(@"admUnidadesMedidaPeso", @"nombreUM1, nombreUM2, nombreUM3, nombreUM4, nombreUM5, nombreUM6, nombreUM7, nombreUM8, nombreUM9, nombreUM10", @"", conCC);
             if (dt != null && dt.Rows.Count > 0)
             {
                 dgvDetalle.Columns[14].HeaderText = dt.Rows[0][0].ToString().Trim()+@" (Contablizable)";
@@ -163,7 +163,7 @@ namespace Sistema_Presupuesto
             }
 
 
-            string retISR_IVA = objFunciones.getSelectQueryString(@"retISR_IVA", @"admParametrosGenerales", @"", conCC);
+            string retISR_IVA = objFunciones.getSelectQueryString(@"admParametrosGenerales", @"retISR_IVA", @"", conCC);
             if (retISR_IVA != null && !retISR_IVA.Equals(@""))
             {
                 string[] retISR_IVAVec = retISR_IVA.Split('|');
@@ -216,11 +216,11 @@ namespace Sistema_Presupuesto
 
             DataTable dt;
 
-            string columns = @"(idDocumento, fechaRecordatorio, noFolio, serie, nombreCliente, montoNeto, montoDescuento, montoImpuesto1 + montoImpuesto2 + montoImpuesto3, total, 
-                            referenciaForma3, CO_ConCom.cveDoc) AS TDato";
+            string columns = @"idDocumento, fechaRecordatorio, noFolio, serie, nombreCliente, montoNeto, montoDescuento, montoImpuesto1 + montoImpuesto2 + montoImpuesto3, total, 
+                            referenciaForma3, CO_ConCom.cveDoc, CO_ConCom.codigoConcepto";
             string table = @"admDocumentos INNER JOIN admClientes ON admDocumentos.idCliente = admClientes.idCliente LEFT OUTER JOIN admConceptos 
                             ON admDocumentos.concepto = admConceptos.concepto INNER JOIN CO_ConCom WITH(NOLOCK) ON admDocumentos.concepto = CO_ConCom.codigoConcepto";
-            string condicion = @"WHERE admDocumentos.idEmpresa = @idEmpresa AND admDocumentos.IDCATCONTROLENCABEZADODOCUMENTO = 0 AND estatus = 'ACTIVO' 
+            string condicion = @"WHERE admDocumentos.IDCATCONTROLENCABEZADODOCUMENTO = 0 AND estatus = 'ACTIVO' 
                             ";
 
             #region Busqueda
@@ -258,7 +258,7 @@ namespace Sistema_Presupuesto
             }
 
             condicion += @"GROUP BY idDocumento, fechaRecordatorio, noFolio, serie, nombreCliente, admDocumentos.total, montoImpuesto1, montoImpuesto2, montoImpuesto3, montoNeto, montoDescuento, 
-                         referenciaForma3, CO_ConCom.cveDoc";
+                         referenciaForma3, CO_ConCom.cveDoc, CO_ConCom.codigoConcepto";
             #endregion
 
             dt = objFunciones.getSelectQueryBusquedaGrid(table, columns, condicion, conLCC);
@@ -341,11 +341,12 @@ namespace Sistema_Presupuesto
                 ventanaEspera(true);
 
                 DataTable dt;
-                string columnsD = @"idReferencia + ' ' + codigoConceptoClasificacionAlterno + ' ' + codigoConceptoClasificacion + ' ' + codigoConceptoClasificacionAdicional1 + ' ' + codigoConceptoClasificacionAdicional2, nombreProducto, cantidad, admUnidadesMedidaPeso.nombreUM1, 
-                                estatus, admMovimientos.almacenDestino, precio, montoTotal, montoIVA, impuesto2p,impuesto2, impuesto3p, impuesto3, retencion1p, montoRetencion1, retencion2p, montoRetencion2, montoDescuento, admMovimientos.descuentoMovimiento1p, 
+                string columnsD = @"admMovimientos.idMovimiento, admMovimientos.idTipoProducto, admMovimientos.idProducto, admTiposProducto.idTipoProducto, 
+                                idReferencia + ' ' + codigoConceptoClasificacionAlterno + ' ' + codigoConceptoClasificacion + ' ' + codigoConceptoClasificacionAdicional1 + ' ' + codigoConceptoClasificacionAdicional2, nombreProducto, cantidad, admUnidadesMedidaPeso.idUnidad, admUnidadesMedidaPeso.nombreUM1, 
+                                estatus, admMovimientos.almacenDestino, precio, montoTotal, CASE WHEN montoTotal = 0 THEN 0 ELSE montoIVA * 100 / montoTotal END, montoIVA, impuesto2p,impuesto2, impuesto3p, impuesto3, retencion1p, montoRetencion1, retencion2p, montoRetencion2, admMovimientos.descuentoMovimiento1p, 
                                 admMovimientos.montoDescuentoMovimiento1, admMovimientos.descuentoMovimiento2p, admMovimientos.montoDescuentoMovimiento2, admMovimientos.descuentoMovimiento3p, admMovimientos.montoDescuentoMovimiento3, 
                                 admMovimientos.descuentoMovimiento4p, admMovimientos.montoDescuentoMovimiento4, admMovimientos.descuentoMovimiento5p, admMovimientos.montoDescuentoMovimiento5
-                                ,total, observaciones,admMovimientos.idMovimiento, idTipoProducto, idProducto, numerodecimalesUM1, orden, admMovimientos.retencion3p, admMovimientos.montoRetencion3, admMovimientos.retencion4p, admMovimientos.montoRetencion4";
+                                ,total, observaciones, montoDescuento, numerodecimalesUM1, orden, admMovimientos.retencion3p, admMovimientos.montoRetencion3, admMovimientos.retencion4p, admMovimientos.montoRetencion4";
                 string tableD = @"admMovimientos INNER JOIN admProductos ON admMovimientos.idProducto = admProductos.idProducto INNER JOIN admTiposProducto ON admMovimientos.idTipoProducto = admTiposProducto.idTipoProducto 
                                     INNER JOIN admUnidadesMedidaPeso ON admMovimientos.unidadMovimiento = admUnidadesMedidaPeso.idUnidad";
                 string condicionD = @"WHERE idDocumento = " + literalSQL(idDoc) + @" ORDER BY admMovimientos.idMovimiento DESC";
@@ -450,7 +451,7 @@ namespace Sistema_Presupuesto
             columns = @" aportacion + '|' + razon + '|' + pension + '|' + neto + '|' + descuento + '|' + descuentoA + '|' + descuentoB + '|' + descuentoC + '|' + descuentoD 
                                 + '|' + noAplica as TDato";
 
-            dt = objFunciones.getSelectQueryBusquedaGrid(@"TDato", columns, condicion2, conCPC);
+            dt = objFunciones.getSelectQueryBusquedaGrid(@"CO_ConCom", columns, condicion2, conCPC);
             if (dt != null && dt.Rows.Count > 0)
             {
                 int m = columnaInicio;
@@ -495,7 +496,7 @@ namespace Sistema_Presupuesto
                     m++;
                 }
 
-                retISR_IVA = objFunciones.getSelectQueryString(@"retISR_IVA", @"admParametrosGenerales", @"", conCPC);
+                retISR_IVA = objFunciones.getSelectQueryString(@"admParametrosGenerales", @"retISR_IVA", @"", conCPC);
                 if (retISR_IVA != null && !retISR_IVA.Equals(@""))
                 {
                     

@@ -272,6 +272,10 @@ IF OBJECT_ID('getPresupuestoUsado') IS NULL CREATE TABLE getPresupuestoUsado (ID
 IF OBJECT_ID('getAprobacionartSolicitudes') IS NULL CREATE TABLE getAprobacionartSolicitudes (aprobado float DEFAULT 0, id varchar(30), idEstatus int, idDepartamento int, anio int, clasificacion varchar(10), tipo varchar(10), idFamilia varchar(30), Presupuestoart float DEFAULT 0)
 IF OBJECT_ID('PresupuestoDepFalPen') IS NULL CREATE TABLE PresupuestoDepFalPen (ID int IDENTITY(1,1) PRIMARY KEY, faltante float, cfg_departamentos_id int, anio int, periodo varchar(10))
 IF OBJECT_ID('getPresupuestoDepPARAFaltante') IS NULL CREATE TABLE getPresupuestoDepPARAFaltante (ID int IDENTITY(1,1) PRIMARY KEY, faltante float, codEstatus varchar(5), idFamilia varchar(30), clasificacion varchar(10), presupuesto float, idDepartamento int, anio varchar(4), periodo varchar(10))
+-- Partidas importadas de un documento de CONTPAQi Comercial: conceptos de documento con sus columnas de importes
+IF OBJECT_ID('CO_ConCom') IS NULL CREATE TABLE CO_ConCom (codigoConcepto varchar(30) PRIMARY KEY, cveDoc varchar(10), aportacion varchar(10) DEFAULT 'NA', razon varchar(10) DEFAULT 'NA', pension varchar(10) DEFAULT 'NA', neto varchar(10) DEFAULT 'NA', descuento varchar(10) DEFAULT 'NA', descuentoA varchar(10) DEFAULT 'NA', descuentoB varchar(10) DEFAULT 'NA', descuentoC varchar(10) DEFAULT 'NA', descuentoD varchar(10) DEFAULT 'NA', noAplica varchar(10) DEFAULT 'NA')
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'nombreCorto' AND object_id = OBJECT_ID('admClientes')) ALTER TABLE admClientes ADD nombreCorto varchar(60)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'nombreUM10' AND object_id = OBJECT_ID('admUnidadesMedidaPeso')) ALTER TABLE admUnidadesMedidaPeso ADD nombreUM10 varchar(60)
 -- ==== fin [solicitudes] ====
 
 -- ==== Cotizaciones [cotizaciones] ====

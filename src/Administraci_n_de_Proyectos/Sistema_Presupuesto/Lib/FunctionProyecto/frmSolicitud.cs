@@ -478,7 +478,7 @@ namespace Sistema_Presupuesto
                                           dr[4].ToString(), //um
                                           dr[5].ToString(), //idum
                                           dr[6].ToString(), //observaciones
-                                          0,
+                                          "", 0,
                                           dr[7].ToString()); //idConc
                 }
 
