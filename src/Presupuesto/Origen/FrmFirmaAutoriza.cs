@@ -588,7 +588,7 @@ namespace Sistema_Presupuesto
                 condicionQ += " AND u.IDDepartamento = " + idDepartamentoDoc + "";
                 condicionQ += " AND u.IDDepartamento <> " + departamentoUsuario + "";
                 objDatos = objFunciones.getSelectQueryBusquedaGrid("(SELECT * FROM tb_USUARIO WHERE IDUsuario NOT IN(SELECT IDUsuario FROM [tb_SolicitudTemporalEstado] WHERE [IDSolicitudTemporal] = " + IDOrdenC + ")) u",
-                    @"IDUsuario,NOMBRE + ' ' + APELLIDO AS Nombre,USUARIO",
+                    @"IDUsuario,NOMBRE + ' ' + APELLIDO AS Nombre,USUARIO,'PENDIENTE' AS ESTADO",
                     condicionQ, objConexion);
                 MessageBox.Show("Pase a dirección para notificar o autorizar esta solicitud.", "No hay Usuario en tu Departamento", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
