@@ -397,7 +397,7 @@ IF OBJECT_ID('COTIZAR') IS NULL CREATE TABLE COTIZAR (cpclsidcla int, cpclssol v
 IF OBJECT_ID('ParametrosCompras') IS NULL CREATE TABLE ParametrosCompras (RutaDocSolicitud varchar(500), RutaDocCotizacion varchar(500))
 IF OBJECT_ID('CamposExtras') IS NULL CREATE TABLE CamposExtras (IDCampoExtra int IDENTITY(1,1) PRIMARY KEY, Nombre varchar(100))
 IF NOT EXISTS (SELECT * FROM DatosEmpresas) INSERT INTO DatosEmpresas (NombreImpuesto1, NombreImpuesto2, NombreImpuesto3, NombreRetencion1, NombreRetencion2, NombreDescuento1) VALUES ('IVA', 'IEPS', 'Impuesto 3', 'Ret. ISR', 'Ret. IVA', 'Descuento')
-IF OBJECT_ID('Configuracion') IS NULL CREATE TABLE Configuracion (PresupuestoActivo int)
+IF OBJECT_ID('Configuracion') IS NULL CREATE TABLE Configuracion (PresupuestoActivo int, CAMPO1_TAB_ENT varchar(50) NULL)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'PresupuestoActivo' AND object_id = OBJECT_ID('Configuracion')) ALTER TABLE Configuracion ADD PresupuestoActivo int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDCaractProd' AND object_id = OBJECT_ID('Configuracion')) ALTER TABLE Configuracion ADD IDCaractProd int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDTipoPresupuesto' AND object_id = OBJECT_ID('Configuracion')) ALTER TABLE Configuracion ADD IDTipoPresupuesto int
@@ -575,7 +575,7 @@ IF OBJECT_ID('CodigosPresupuestoUsuario') IS NULL CREATE TABLE CodigosPresupuest
 -- Presupuesto ejercido (FrmPresupuestoEjercido): lo que lee al abrirse (empresa y logo, usuario solicitante y su departamento,
 -- tipos de movimiento, configuración de la unidad de negocio, clasificaciones de proyecto).
 IF OBJECT_ID('Logo') IS NULL CREATE TABLE Logo (IDLogo int NOT NULL PRIMARY KEY, RutaArchivo varchar(250))
-IF OBJECT_ID('Empresa') IS NULL CREATE TABLE Empresa (IDEmpresa int IDENTITY(1,1) PRIMARY KEY)
+IF OBJECT_ID('Empresa') IS NULL CREATE TABLE Empresa (IDEmpresa int IDENTITY(1,1) PRIMARY KEY, ID int NULL)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDLogo' AND object_id = OBJECT_ID('Empresa')) ALTER TABLE Empresa ADD IDLogo int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'RFC' AND object_id = OBJECT_ID('Empresa')) ALTER TABLE Empresa ADD RFC varchar(20)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'NombreComercial' AND object_id = OBJECT_ID('Empresa')) ALTER TABLE Empresa ADD NombreComercial varchar(150)
@@ -659,7 +659,6 @@ IF OBJECT_ID('ACDOCA') IS NULL CREATE TABLE ACDOCA (hsl0tc decimal(18,2), fecha 
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'ProvClave' AND object_id = OBJECT_ID('proveedores')) ALTER TABLE proveedores ADD ProvClave varchar(30)
 
 -- Proyectos que elige el presupuesto ejercido (FrmProyectos) y cuyo código y nombre lista la pestaña del menú.
-IF OBJECT_ID('Proyecto') IS NULL CREATE TABLE Proyecto (IDProyecto int NOT NULL PRIMARY KEY, tNumProy varchar(30), Descripcion varchar(150), tFecAlta datetime, tFecFin datetime, Activo bit DEFAULT 1)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'tNumProy' AND object_id = OBJECT_ID('Proyecto')) ALTER TABLE Proyecto ADD tNumProy varchar(30)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Descripcion' AND object_id = OBJECT_ID('Proyecto')) ALTER TABLE Proyecto ADD Descripcion varchar(150)
 
@@ -693,7 +692,6 @@ IF OBJECT_ID('Presupuesto_Roles') IS NULL CREATE TABLE Presupuesto_Roles (idRol 
 IF OBJECT_ID('tipo_cambioDORRIMEX') IS NULL CREATE TABLE tipo_cambioDORRIMEX (id_tipo_cambio int NOT NULL PRIMARY KEY, fecha datetime NULL, tipo_cambio decimal(18,4) NULL)
 
 -- Correo: servidor de envío y textos de las notificaciones
-IF OBJECT_ID('tConfiguracionCorreos') IS NULL CREATE TABLE tConfiguracionCorreos (SMTPHost varchar(100) NULL, SMTPPort int NULL, userGmail varchar(150) NULL, passGmail varchar(100) NULL, mailEnvio varchar(150) NULL, passEnvio varchar(100) NULL, imgCorreo varchar(260) NULL)
 IF OBJECT_ID('tb_ConfiguracionNotificacion') IS NULL CREATE TABLE tb_ConfiguracionNotificacion (Asunto1 varchar(200) NULL, Texto1 varchar(1000) NULL, Asunto2 varchar(200) NULL, Texto2 varchar(1000) NULL, Asunto3 varchar(200) NULL, Texto3 varchar(1000) NULL, ColorHeader varchar(20) NULL, LogoTitulo varchar(260) NULL)
 
 -- Firmas por categoría (1 solicitudes, 2 incrementos, 3 traspasos, 4 disminuciones): personal administrativo y quién firma
@@ -786,7 +784,6 @@ IF NOT EXISTS (SELECT * FROM RecursosMateriales.Almacen) INSERT INTO RecursosMat
 IF OBJECT_ID('Administracion.Familias') IS NULL CREATE TABLE Administracion.Familias (Id int NOT NULL PRIMARY KEY, idFamilia varchar(100) NULL)
 IF NOT EXISTS (SELECT * FROM Administracion.Familias) INSERT INTO Administracion.Familias (Id, idFamilia) VALUES (1, 'General')
 IF OBJECT_ID('Administracion.HE_Descripciones') IS NULL CREATE TABLE Administracion.HE_Descripciones (Label varchar(20) NOT NULL, DVal varchar(100) NULL)
-IF OBJECT_ID('EMPRESA') IS NULL CREATE TABLE EMPRESA (ID int NULL)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'ID' AND object_id = OBJECT_ID('EMPRESA')) ALTER TABLE EMPRESA ADD ID int NULL
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'FECHA_CREACION' AND object_id = OBJECT_ID('EMPRESA')) ALTER TABLE EMPRESA ADD FECHA_CREACION datetime NULL
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'ID_EMPRESA_CXCP' AND object_id = OBJECT_ID('EMPRESA')) ALTER TABLE EMPRESA ADD ID_EMPRESA_CXCP int NULL
@@ -818,7 +815,6 @@ IF OBJECT_ID('TIEMPO_CAJA') IS NULL CREATE TABLE TIEMPO_CAJA (TIEMPO decimal(18,
 IF NOT EXISTS (SELECT * FROM TIEMPO_CAJA) INSERT INTO TIEMPO_CAJA (TIEMPO) VALUES (300000)
 IF OBJECT_ID('CONTPAQ') IS NULL CREATE TABLE CONTPAQ (RUTA_Contpaq varchar(250) NULL, RUTA_DOCUMENTOS varchar(250) NULL, RUTA_Compac varchar(250) NULL, EMPRESA varchar(250) NULL)
 IF NOT EXISTS (SELECT * FROM CONTPAQ) INSERT INTO CONTPAQ (RUTA_Contpaq, RUTA_DOCUMENTOS, RUTA_Compac, EMPRESA) VALUES ('', '', '', '')
-IF OBJECT_ID('CONFIGURACION') IS NULL CREATE TABLE CONFIGURACION (CAMPO1_TAB_ENT varchar(50) NULL)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CAMPO1_TAB_ENT' AND object_id = OBJECT_ID('CONFIGURACION')) ALTER TABLE CONFIGURACION ADD CAMPO1_TAB_ENT varchar(50) NULL
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CAMPO2_TAB_ENT' AND object_id = OBJECT_ID('CONFIGURACION')) ALTER TABLE CONFIGURACION ADD CAMPO2_TAB_ENT varchar(50) NULL
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CAMPO3_TAB_ENT' AND object_id = OBJECT_ID('CONFIGURACION')) ALTER TABLE CONFIGURACION ADD CAMPO3_TAB_ENT varchar(50) NULL
@@ -883,7 +879,6 @@ IF OBJECT_ID('USUNUMEROLEGAL') IS NULL CREATE TABLE USUNUMEROLEGAL (UsuNumeroLeg
 IF OBJECT_ID('tEmpComercial') IS NULL CREATE TABLE tEmpComercial (directorioCompleto varchar(250))
 -- Conceptos de documentos de CONTPAQi Comercial que se pueden importar al presupuesto ejercido, con el uso de cada columna
 -- de impuestos, retenciones y descuentos ($, %, 1, 2 o NA)
-IF OBJECT_ID('CO_ConCom') IS NULL CREATE TABLE CO_ConCom (codigoConcepto varchar(30) NOT NULL, cveDoc varchar(10) NULL, aportacion varchar(10) NULL, razon varchar(10) NULL, pension varchar(10) NULL, neto varchar(10) NULL, descuento varchar(10) NULL, descuentoA varchar(10) NULL, descuentoB varchar(10) NULL, descuentoC varchar(10) NULL, descuentoD varchar(10) NULL, noAplica varchar(10) NULL)
 -- Almacenes que la sincronización trae del sistema contable (la misma tabla ALMACEN de los presupuestos de proyecto)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IdAlmacenPaq' AND object_id = OBJECT_ID('Almacen')) ALTER TABLE Almacen ADD IdAlmacenPaq int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Codigo' AND object_id = OBJECT_ID('Almacen')) ALTER TABLE Almacen ADD Codigo varchar(30)
