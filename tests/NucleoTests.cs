@@ -119,6 +119,9 @@ namespace Sistema_Presupuesto.Tests
                 var funciones = new clsFunciones();
                 foreach (string tabla in new[] { "DORRIMEXAutorizaOC", "CotizacionesDORRIMEX", "ordenCompraDORRIMEX", "solicitudes_dorrimex", "DORRIMEXClasificacionesSP", "PresupuestoEjercido" })
                     Assert.True(funciones.existeTabla(tabla, conexion), tabla);
+                // y siembra sus catálogos básicos en esas mismas tablas
+                Assert.Equal(new[] { "11", "16", "1" }, new[] { "DepartamentosDORRIMEX", "PuestosDORRIMEX", "usuarios_sp_dorrimex" }
+                    .Select(tabla => funciones.getSelectQueryStringA("SELECT COUNT(*) FROM " + tabla, conexion)));
             }
         }
 

@@ -278,37 +278,37 @@ namespace Sistema_Presupuesto
             StringBuilder sql = new StringBuilder();
 
             sql.AppendLine("-- Inserta los departamentos básicos en la tabla de departamentos de DORRIMEX");
-			sql.AppendLine("INSERT INTO [dbo].[tblDepartamentosDORRIMEX]( [strDescripcionDepto] )");
+			sql.AppendLine("INSERT INTO [dbo].[DepartamentosDORRIMEX]( [departmentName] )");
             sql.AppendLine("		VALUES( 'Presupuesto')");
 
-			sql.AppendLine("INSERT INTO [dbo].[tblDepartamentosDORRIMEX]( [strDescripcionDepto] )");
+			sql.AppendLine("INSERT INTO [dbo].[DepartamentosDORRIMEX]( [departmentName] )");
             sql.AppendLine("		VALUES( 'Contabilidad' )");
 
-			sql.AppendLine("INSERT INTO [dbo].[tblDepartamentosDORRIMEX]( [strDescripcionDepto] )");
+			sql.AppendLine("INSERT INTO [dbo].[DepartamentosDORRIMEX]( [departmentName] )");
             sql.AppendLine("		VALUES( 'Informática' )");
 
-			sql.AppendLine("INSERT INTO [dbo].[tblDepartamentosDORRIMEX]( [strDescripcionDepto] )");
+			sql.AppendLine("INSERT INTO [dbo].[DepartamentosDORRIMEX]( [departmentName] )");
             sql.AppendLine("		VALUES( 'Tesorería' )");
 
-			sql.AppendLine("INSERT INTO [dbo].[tblDepartamentosDORRIMEX]( [strDescripcionDepto] )");
+			sql.AppendLine("INSERT INTO [dbo].[DepartamentosDORRIMEX]( [departmentName] )");
             sql.AppendLine("		VALUES( 'Presidencia' )");
 
-			sql.AppendLine("INSERT INTO [dbo].[tblDepartamentosDORRIMEX]( [strDescripcionDepto] )");
+			sql.AppendLine("INSERT INTO [dbo].[DepartamentosDORRIMEX]( [departmentName] )");
             sql.AppendLine("		VALUES( 'Gerencia' )");
 
-			sql.AppendLine("INSERT INTO [dbo].[tblDepartamentosDORRIMEX]( [strDescripcionDepto] )");
+			sql.AppendLine("INSERT INTO [dbo].[DepartamentosDORRIMEX]( [departmentName] )");
             sql.AppendLine("		VALUES( 'Recursos Humanos' )");
 
-			sql.AppendLine("INSERT INTO [dbo].[tblDepartamentosDORRIMEX]( [strDescripcionDepto] )");
+			sql.AppendLine("INSERT INTO [dbo].[DepartamentosDORRIMEX]( [departmentName] )");
             sql.AppendLine("		VALUES( 'Servicio al Cliente' )");
 
-			sql.AppendLine("INSERT INTO [dbo].[tblDepartamentosDORRIMEX]( [strDescripcionDepto] )");
+			sql.AppendLine("INSERT INTO [dbo].[DepartamentosDORRIMEX]( [departmentName] )");
             sql.AppendLine("		VALUES( 'Auditoría Interna' )");
 
-			sql.AppendLine("INSERT INTO [dbo].[tblDepartamentosDORRIMEX]( [strDescripcionDepto] )");
+			sql.AppendLine("INSERT INTO [dbo].[DepartamentosDORRIMEX]( [departmentName] )");
             sql.AppendLine("		VALUES( 'Control de Calidad' )");
 
-			sql.AppendLine("INSERT INTO [dbo].[tblDepartamentosDORRIMEX]( [strDescripcionDepto] )");
+			sql.AppendLine("INSERT INTO [dbo].[DepartamentosDORRIMEX]( [departmentName] )");
 			sql.AppendLine("		VALUES( 'Servicios Generales' )");
             sql.AppendLine("");
 
@@ -320,52 +320,52 @@ namespace Sistema_Presupuesto
             StringBuilder sql = new StringBuilder();
 
             sql.AppendLine("-- Inserta los permisos básicos en la tabla de permisos de DORRIMEX");
-			sql.AppendLine("INSERT INTO [dbo].[tblPermisosDORRIMEX]( [strPermiso] )");
+			sql.AppendLine("INSERT INTO [dbo].[PermisosDORRIMEX]( [Concepto] )");
             sql.AppendLine("		VALUES( 'Lectura' )");
 
-			sql.AppendLine("INSERT INTO [dbo].[tblPermisosDORRIMEX]( [strPermiso] )");
+			sql.AppendLine("INSERT INTO [dbo].[PermisosDORRIMEX]( [Concepto] )");
 			sql.AppendLine("		VALUES( 'Edición' )");
 
-			sql.AppendLine("INSERT INTO [dbo].[tblPermisosDORRIMEX]( [strPermiso] )");
+			sql.AppendLine("INSERT INTO [dbo].[PermisosDORRIMEX]( [Concepto] )");
 			sql.AppendLine("		VALUES( 'Eliminación' )");
 
-			sql.AppendLine("INSERT INTO [dbo].[tblPermisosDORRIMEX]( [strPermiso] )");
+			sql.AppendLine("INSERT INTO [dbo].[PermisosDORRIMEX]( [Concepto] )");
 			sql.AppendLine("		VALUES( 'Listado' )");
 
-			sql.AppendLine("INSERT INTO [dbo].[tblPermisosDORRIMEX]( [strPermiso] )");
+			sql.AppendLine("INSERT INTO [dbo].[PermisosDORRIMEX]( [Concepto] )");
 			sql.AppendLine("		VALUES( 'Reporte Gerencial' )");
 
-			sql.AppendLine("INSERT INTO [dbo].[tblPermisosDORRIMEX]( [strPermiso] )");
+			sql.AppendLine("INSERT INTO [dbo].[PermisosDORRIMEX]( [Concepto] )");
 			sql.AppendLine("		VALUES( 'Presupuesto' )");
 
-			sql.AppendLine("INSERT INTO [dbo].[tblPermisosDORRIMEX]( [strPermiso] )");
+			sql.AppendLine("INSERT INTO [dbo].[PermisosDORRIMEX]( [Concepto] )");
 			sql.AppendLine("		VALUES( 'Factura Compra' )");
 
-			sql.AppendLine("INSERT INTO [dbo].[tblPermisosDORRIMEX]( [strPermiso] )");
+			sql.AppendLine("INSERT INTO [dbo].[PermisosDORRIMEX]( [Concepto] )");
 			sql.AppendLine("		VALUES( 'Pedido Compra' )");
 
-			sql.AppendLine("INSERT INTO [dbo].[tblPermisosDORRIMEX]( [strPermiso] )");
+			sql.AppendLine("INSERT INTO [dbo].[PermisosDORRIMEX]( [Concepto] )");
 			sql.AppendLine("		VALUES( 'Solicitud Compra' )");
 
-			sql.AppendLine("INSERT INTO [dbo].[tblPermisosDORRIMEX]( [strPermiso] )");
+			sql.AppendLine("INSERT INTO [dbo].[PermisosDORRIMEX]( [Concepto] )");
 			sql.AppendLine("		VALUES( 'Recibo de Cobro' )");
 
-			sql.AppendLine("INSERT INTO [dbo].[tblPermisosDORRIMEX]( [strPermiso] )");
+			sql.AppendLine("INSERT INTO [dbo].[PermisosDORRIMEX]( [Concepto] )");
 			sql.AppendLine("		VALUES( 'Factura de Venta' )");
 
-			sql.AppendLine("INSERT INTO [dbo].[tblPermisosDORRIMEX]( [strPermiso] )");
+			sql.AppendLine("INSERT INTO [dbo].[PermisosDORRIMEX]( [Concepto] )");
 			sql.AppendLine("		VALUES( 'Pedido de Venta' )");
 
-			sql.AppendLine("INSERT INTO [dbo].[tblPermisosDORRIMEX]( [strPermiso] )");
+			sql.AppendLine("INSERT INTO [dbo].[PermisosDORRIMEX]( [Concepto] )");
 			sql.AppendLine("		VALUES( 'Cluster-JEFE' )");
 
-			sql.AppendLine("INSERT INTO [dbo].[tblPermisosDORRIMEX]( [strPermiso] )");
+			sql.AppendLine("INSERT INTO [dbo].[PermisosDORRIMEX]( [Concepto] )");
 			sql.AppendLine("		VALUES( 'Cluster-PERSONAL' )");
 
-			sql.AppendLine("INSERT INTO [dbo].[tblPermisosDORRIMEX]( [strPermiso] )");
+			sql.AppendLine("INSERT INTO [dbo].[PermisosDORRIMEX]( [Concepto] )");
 			sql.AppendLine("		VALUES( 'Login-Bloqueo' )");
 
-			sql.AppendLine("INSERT INTO [dbo].[tblPermisosDORRIMEX]( [strPermiso] )");
+			sql.AppendLine("INSERT INTO [dbo].[PermisosDORRIMEX]( [Concepto] )");
 			sql.AppendLine("		VALUES( 'Login-Cambio Contraseña' )");
 			sql.AppendLine("");
 
@@ -376,52 +376,52 @@ namespace Sistema_Presupuesto
         {
             StringBuilder sql = new StringBuilder();
             sql.AppendLine("-- Inserta los puestos básicos en la tabla de puestos de DORRIMEX");
-			sql.AppendLine("INSERT INTO [dbo].[tblPuestosDORRIMEX]( [strDescripcionPuesto] )");
+			sql.AppendLine("INSERT INTO [dbo].[PuestosDORRIMEX]( [Puesto] )");
             sql.AppendLine("		VALUES( 'JEFE' )");
 
-			sql.AppendLine("INSERT INTO [dbo].[tblPuestosDORRIMEX]( [strDescripcionPuesto] )");
+			sql.AppendLine("INSERT INTO [dbo].[PuestosDORRIMEX]( [Puesto] )");
 			sql.AppendLine("		VALUES( 'GERENTE' )");
 
-			sql.AppendLine("INSERT INTO [dbo].[tblPuestosDORRIMEX]( [strDescripcionPuesto] )");
+			sql.AppendLine("INSERT INTO [dbo].[PuestosDORRIMEX]( [Puesto] )");
 			sql.AppendLine("		VALUES( 'ASISTENTE' )");
 
-			sql.AppendLine("INSERT INTO [dbo].[tblPuestosDORRIMEX]( [strDescripcionPuesto] )");
+			sql.AppendLine("INSERT INTO [dbo].[PuestosDORRIMEX]( [Puesto] )");
 			sql.AppendLine("		VALUES( 'LABORATORISTA' )");
 
-			sql.AppendLine("INSERT INTO [dbo].[tblPuestosDORRIMEX]( [strDescripcionPuesto] )");
+			sql.AppendLine("INSERT INTO [dbo].[PuestosDORRIMEX]( [Puesto] )");
 			sql.AppendLine("		VALUES( 'INGENIERO' )");
 
-			sql.AppendLine("INSERT INTO [dbo].[tblPuestosDORRIMEX]( [strDescripcionPuesto] )");
+			sql.AppendLine("INSERT INTO [dbo].[PuestosDORRIMEX]( [Puesto] )");
 			sql.AppendLine("		VALUES( 'RECEPCIONISTA' )");
 
-			sql.AppendLine("INSERT INTO [dbo].[tblPuestosDORRIMEX]( [strDescripcionPuesto] )");
+			sql.AppendLine("INSERT INTO [dbo].[PuestosDORRIMEX]( [Puesto] )");
 			sql.AppendLine("		VALUES( 'ANALISTA' )");
 
-			sql.AppendLine("INSERT INTO [dbo].[tblPuestosDORRIMEX]( [strDescripcionPuesto] )");
+			sql.AppendLine("INSERT INTO [dbo].[PuestosDORRIMEX]( [Puesto] )");
 			sql.AppendLine("		VALUES( 'TECNICO' )");
 
-			sql.AppendLine("INSERT INTO [dbo].[tblPuestosDORRIMEX]( [strDescripcionPuesto] )");
+			sql.AppendLine("INSERT INTO [dbo].[PuestosDORRIMEX]( [Puesto] )");
 			sql.AppendLine("		VALUES( 'FISCAL' )");
 
-			sql.AppendLine("INSERT INTO [dbo].[tblPuestosDORRIMEX]( [strDescripcionPuesto] )");
+			sql.AppendLine("INSERT INTO [dbo].[PuestosDORRIMEX]( [Puesto] )");
 			sql.AppendLine("		VALUES( 'PAGADOR' )");
 
-			sql.AppendLine("INSERT INTO [dbo].[tblPuestosDORRIMEX]( [strDescripcionPuesto] )");
+			sql.AppendLine("INSERT INTO [dbo].[PuestosDORRIMEX]( [Puesto] )");
 			sql.AppendLine("		VALUES( 'PERITO' )");
 
-			sql.AppendLine("INSERT INTO [dbo].[tblPuestosDORRIMEX]( [strDescripcionPuesto] )");
+			sql.AppendLine("INSERT INTO [dbo].[PuestosDORRIMEX]( [Puesto] )");
 			sql.AppendLine("		VALUES( 'MENSAJERO' )");
 
-			sql.AppendLine("INSERT INTO [dbo].[tblPuestosDORRIMEX]( [strDescripcionPuesto] )");
+			sql.AppendLine("INSERT INTO [dbo].[PuestosDORRIMEX]( [Puesto] )");
 			sql.AppendLine("		VALUES( 'AUXILIAR' )");
 
-			sql.AppendLine("INSERT INTO [dbo].[tblPuestosDORRIMEX]( [strDescripcionPuesto] )");
+			sql.AppendLine("INSERT INTO [dbo].[PuestosDORRIMEX]( [Puesto] )");
 			sql.AppendLine("		VALUES( 'SUPERVISOR' )");
 
-			sql.AppendLine("INSERT INTO [dbo].[tblPuestosDORRIMEX]( [strDescripcionPuesto] )");
+			sql.AppendLine("INSERT INTO [dbo].[PuestosDORRIMEX]( [Puesto] )");
 			sql.AppendLine("		VALUES( 'ARCHIVISTA' )");
 
-			sql.AppendLine("INSERT INTO [dbo].[tblPuestosDORRIMEX]( [strDescripcionPuesto] )");
+			sql.AppendLine("INSERT INTO [dbo].[PuestosDORRIMEX]( [Puesto] )");
 			sql.AppendLine("		VALUES( 'URBANISTA' )");
             sql.AppendLine("");
 
@@ -433,8 +433,8 @@ namespace Sistema_Presupuesto
             StringBuilder sql = new StringBuilder();
 
             sql.AppendLine("-- Inserta el usuario predeterminado en la tabla de usuarios de DORRIMEX");
-			sql.AppendLine("INSERT INTO [dbo].[tblUsuariosSP_DORRIMEX]( [strUsuario], [strNombre], [strClave], [strDepto], [strPuesto], [strCorreoElectronico], [intIdPuesto], [intIdDepto], [intSesiones], [intConexiones], [bolActivo], [intIdUsuarioAsignado], [strCorreoInterno] )");
-            sql.AppendLine("		VALUES('', '', '', '', '', '', 1, 1, 1, 1, 1, 1, '' )");
+			sql.AppendLine("INSERT INTO [dbo].[usuarios_sp_dorrimex]( [usuario_codigo], [nombre], [password], [usuario_crea], [fecha_creacion], [activo] )");
+            sql.AppendLine("		VALUES('', '', '', '', GETDATE(), 1 )");
 
 			return sql.ToString();
         }
