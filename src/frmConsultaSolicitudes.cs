@@ -256,13 +256,13 @@ namespace Sistema_Presupuesto
                 }
 
                 if (rbPendientesSolicitud.Checked) {
-                    query += (query != "" ? " AND Autorizado = 0 AND Rechazado = 0 AND IDSOLICND NOT IN (Select REFSOLICITUD FROM COMPRAS)" : "Autorizado = 0 AND Rechazado = 0 AND IDSOLICND NOT IN (Select REFSOLICITUD FROM COMPRAS)");
+                    query += (query != "" ? " AND Autorizado = 0 AND Rechazado = 0 AND OrdenCompra = 0" : "Autorizado = 0 AND Rechazado = 0 AND OrdenCompra = 0");
                 }
                 if (rbRechazadasSolicitud.Checked) {
                     query += (query != "" ? " AND Rechazado = 1" : "Rechazado = 1");
                 }
                 if (rbAutorizadasSolicitud.Checked) {
-                    query += (query != "" ? " AND Autorizado = 1 AND Autorizado = 1 AND Rechazado = 0 AND IDSOLICND NOT IN (Select REFSOLICITUD FROM COMPRAS)" : "Autorizado = 1 AND Autorizado = 1 AND Rechazado = 0 AND IDSOLICND NOT IN (Select REFSOLICITUD FROM COMPRAS)");
+                    query += (query != "" ? " AND Autorizado = 1 AND Autorizado = 1 AND Rechazado = 0 AND OrdenCompra = 0" : "Autorizado = 1 AND Autorizado = 1 AND Rechazado = 0 AND OrdenCompra = 0");
                 }
                 if (rbSurtirAlmacenSolicitud.Checked) {
                     query += (query != "" ? " AND SurtidoAlmacen = 1" : "SurtidoAlmacen = 1");

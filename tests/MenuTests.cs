@@ -416,6 +416,14 @@ namespace Sistema_Presupuesto.Tests
                     Campo<TextBox>(consulta, "txtBusquedaCotizacion").Text = "";
                     Campo<TextBox>(consulta, "txtBusquedaOrdenCompra").Text = "";
                 });
+                paso("estatus", () =>
+                {
+                    Campo<RadioButton>(consulta, "rbPendientesSolicitud").Checked = true;
+                    string pendientes = visibles("dgvSolicitud", "Column1");
+                    Campo<RadioButton>(consulta, "rbAutorizadasSolicitud").Checked = true;
+                    resultado["estatus"] = pendientes + " | " + visibles("dgvSolicitud", "Column1");
+                    Campo<RadioButton>(consulta, "rbTodasSolicitud").Checked = true;
+                });
                 paso("proyecto", () =>
                 {
                     Campo<CheckBox>(consulta, "chkbProyectoCotizaciones").Checked = true;
@@ -425,7 +433,7 @@ namespace Sistema_Presupuesto.Tests
                     Campo<CheckBox>(consulta, "chkbProyectoCotizaciones").Checked = false;
                     Llamar(consulta, "chkbProyectoCotizaciones_Click", null, EventArgs.Empty);
                 });
-                paso("abrir", () => { dobleClic("dgvCotizacion"); dobleClic("dgvOrdenCompra"); });
+                paso("abrir", () => { dobleClic("dgvSolicitud"); dobleClic("dgvCotizacion"); dobleClic("dgvOrdenCompra"); });
                 consulta.Close();
             };
             using (var dialogos = new Dialogos(DialogResult.OK, Anotar(f =>
@@ -456,8 +464,12 @@ namespace Sistema_Presupuesto.Tests
                 try { Llamar(menu, "consultaDeDocumentosToolStripMenuItem_Click", null, EventArgs.Empty); }
                 finally { Application.ThreadException -= error; }
                 string todo = string.Join("\n", resultado.Select(r => r.Key + ": " + r.Value)) + "\n" + string.Join("\n", abiertos) + "\n----\n" + string.Join("\n", dialogos.Mensajes);
-                Assert.True(resultado.TryGetValue("listas", out var listas) && listas == "S-003,S-002,S-001 | C-002,C-001 | 2,1", todo);
+                Assert.True(resultado.TryGetValue("listas", out var listas) && listas == "S-003,S-002,S-001,S-004 | C-002,C-001 | 2,1", todo);
                 Assert.True(resultado["texto"] == "S-001 | C-002 | 2", todo);
+                // pending: neither authorized nor rejected; authorized: not rejected; both without an OC yet
+                Assert.True(resultado["estatus"] == "S-003 | S-004", todo);
+                // the request's window opens on it and stops at its licence check
+                Assert.True(dialogos.Mensajes.Any(m => m.StartsWith("No tiene una licencia válida")), todo);
                 Assert.True(resultado["proyecto"] == "P-01 - Nave industrial | C-001", todo);
                 Assert.True(abiertos.SequenceEqual(new[] { "cotizar 2", "orden 2 consulta" }), todo);
             }
@@ -643,6 +655,7 @@ INSERT INTO Proyecto (tNumProy, Descripcion) VALUES ('P-02', 'Oficinas');
 INSERT INTO Solicitud (IDSOLICND, SOLICITUD, USUARIO, IDPROVEED, CODFAM_P1, CC, NOMBRE, STATUS_AUT, FEC_COM) VALUES (1, 'S-001', 'U1', 'P01', 'F1', 'CC1', 'P-01 Nave industrial', 1, '" + dia(3) + @"');
 INSERT INTO Solicitud (IDSOLICND, SOLICITUD, USUARIO, IDPROVEED, CODFAM_P1, CC, NOMBRE, STATUS_REC, FEC_COM) VALUES (2, 'S-002', 'U2', 'P02', 'F2', 'CC2', 'P-02 Oficinas', 1, '" + dia(2) + @"');
 INSERT INTO Solicitud (IDSOLICND, SOLICITUD, USUARIO, IDPROVEED, CODFAM_P1, CC, NOMBRE, FEC_COM) VALUES (3, 'S-003', 'U1', 'P02', 'F2', 'CC1', 'P-01 Nave industrial', '" + dia(1) + @"');
+INSERT INTO Solicitud (IDSOLICND, SOLICITUD, USUARIO, IDPROVEED, CODFAM_P1, CC, NOMBRE, STATUS_AUT, FEC_COM) VALUES (4, 'S-004', 'U2', 'P02', 'F2', 'CC2', 'P-02 Oficinas', 1, '" + dia(4) + @"');
 INSERT INTO cotizacion (DOCUMENTO, IDPROVEED, IDSOLIC, REFCOMPRA, IDPROYECTO, CODFAM_G2, NOMBRE, FEC_COT) VALUES ('C-001', 'P01', 1, 1, '1', 'F1', 'Hojas', '" + dia(2) + @"');
 INSERT INTO cotizacion (DOCUMENTO, IDPROVEED, IDSOLIC, REFCOMPRA, IDPROYECTO, CODFAM_G2, NOMBRE, FEC_COT) VALUES ('C-002', 'P02', 3, 0, '2', 'F2', 'Vigas', '" + dia(1) + @"');
 INSERT INTO Cotizaciones (IDCotizacion, Estatus) VALUES (1, 'CAPTURADA');
