@@ -397,11 +397,11 @@ namespace Sistema_Presupuesto.Tests
             };
             Func<string, string, string> visibles = (grid, columna) =>
                 string.Join(",", Campo<DataGridView>(consulta, grid).Rows.Cast<DataGridViewRow>().Where(r => r.Visible).Select(r => r.Cells[columna].Value.ToString()));
-            Action<string> dobleClic = grid =>
+            Action<string, int> dobleClic = (grid, fila) =>
             {
                 var dgv = Campo<DataGridView>(consulta, grid);
-                dgv.CurrentCell = dgv.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
-                Llamar(consulta, grid == "dgvOrdenCompra" ? "dgvCompra_CellDoubleClick" : grid + "_CellDoubleClick", dgv, new DataGridViewCellEventArgs(dgv.CurrentCell.ColumnIndex, 0));
+                dgv.CurrentCell = dgv.Rows[fila].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                Llamar(consulta, grid == "dgvOrdenCompra" ? "dgvCompra_CellDoubleClick" : grid + "_CellDoubleClick", dgv, new DataGridViewCellEventArgs(dgv.CurrentCell.ColumnIndex, fila));
             };
             Action escenario = () =>
             {
@@ -433,7 +433,7 @@ namespace Sistema_Presupuesto.Tests
                     Campo<CheckBox>(consulta, "chkbProyectoCotizaciones").Checked = false;
                     Llamar(consulta, "chkbProyectoCotizaciones_Click", null, EventArgs.Empty);
                 });
-                paso("abrir", () => { dobleClic("dgvSolicitud"); dobleClic("dgvCotizacion"); dobleClic("dgvOrdenCompra"); });
+                paso("abrir", () => { dobleClic("dgvSolicitud", 0); dobleClic("dgvCotizacion", 0); dobleClic("dgvCotizacion", 1); dobleClic("dgvOrdenCompra", 0); });
                 consulta.Close();
             };
             using (var dialogos = new Dialogos(DialogResult.OK, Anotar(f =>
@@ -471,7 +471,7 @@ namespace Sistema_Presupuesto.Tests
                 // the request's window opens on it and stops at its licence check
                 Assert.True(dialogos.Mensajes.Any(m => m.StartsWith("No tiene una licencia válida")), todo);
                 Assert.True(resultado["proyecto"] == "P-01 - Nave industrial | C-001", todo);
-                Assert.True(abiertos.SequenceEqual(new[] { "cotizar 2", "orden 2 consulta" }), todo);
+                Assert.True(abiertos.SequenceEqual(new[] { "cotizar 2", "captura 1", "orden 2 consulta" }), todo);
             }
         }
 
