@@ -267,10 +267,10 @@ namespace Sistema_Presupuesto {
             string observacionesMov = "";
             if (tmpMov != null && tmpMov.Rows.Count > 0) {
                 foreach (DataRow tmpMovDTR in tmpMov.Rows) {
-                    IDMov = Convert.ToInt32(tmpMovDTR[9]);
+                    IDMov = Convert.ToInt32(tmpMovDTR[8]);
                     codigoMov = tmpMovDTR[0].ToString();//CODIGO
                     nombreMov = tmpMovDTR[1].ToString();//NOMBRE
-                    IDTipoMov = Convert.ToInt32(tmpMovDTR[8]);//TIPO CLASIFICACION ID
+                    IDTipoMov = Convert.ToInt32(tmpMovDTR[9]);//TIPO CLASIFICACION ID
                     tipoMov = tmpMovDTR[2].ToString();//TIPO CLASIFICACION 
                     costoUMov = Convert.ToDouble(tmpMovDTR[10]);//COSTO
                     IDUnidadMov = Convert.ToInt32(tmpMovDTR[5]);//UNIDAD ID
