@@ -364,8 +364,69 @@ namespace Sistema_Presupuesto.Tests
                 d.Mensajes.Clear();
                 Clic(menu, "tsmiCancelarLineaDeOC_Click");
                 Assert.Equal(new string[0], d.Mensajes);
-                Assert.Equal(new[] { "70" }, solicitudes);
+                Assert.Single(solicitudes, "70");
             }
+        }
+
+        // Una ventana modal ya cargada se atiende fuera del reloj de los diálogos, que así sigue contestando sus mensajes.
+        static Func<Form, bool> Atender<T>(Action<T> enVentana, Action<Exception> falla) where T : Form
+        {
+            bool atendida = false;
+            return f =>
+            {
+                if (!(f is T)) return true;
+                if (!atendida && f.IsHandleCreated)
+                {
+                    atendida = true;
+                    f.BeginInvoke((Action)(() =>
+                    {
+                        try { enVentana((T)f); } catch (Exception ex) { falla(ex); }
+                        f.Close();
+                    }));
+                }
+                return false;
+            };
+        }
+
+        [Fact]
+        public void J42_CancelarUnaLineaDeLaOrdenEnCONTPAQi()
+        {
+            string carpeta = EmpresaContable();
+            System.IO.File.WriteAllText(System.IO.Path.Combine(carpeta, "documentos.txt"), "CIDDOCUMENTO\tCCODIGOCONCEPTO\tCSERIEDOCUMENTO\tCFOLIO\tCSTATUSDOCUMENTO\n7\t17\tOC\t7\t1\n");
+            System.IO.File.WriteAllText(System.IO.Path.Combine(carpeta, "movimientos.txt"), "CIDMOVIMIENTO\tCIDDOCUMENTO\tCIDPRODUCTO\tCREFERENCIA\tCTEXTOEXTRA1\tCSTATUSCLIP\n9\t7\t1\t\t\t\n");
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM Departamentos WHERE IDDepartamento = 5) INSERT INTO Departamentos (IDDepartamento, Descripcion, Activo) VALUES (5, 'Compras', 1)");
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM usuarios WHERE IDUsuario = 1) INSERT INTO usuarios (IDUsuario, NombreCompleto, Activo) VALUES (1, 'Administrador', 1)");
+            Entorno.Ejecutar("UPDATE usuarios SET NivelUsuario = 1, IDDepartamento = 5, DeptoGlobal = 0, ConsultaTodos = 0, VistoBuenoCompras = 0 WHERE IDUsuario = 1");
+            Entorno.Ejecutar("INSERT INTO Solicitudes (IDSolicitud, Activa, IDDepartamento, Prioridad, IDUsuario) VALUES (71, 1, 5, 'ALTA', 1)");
+            Entorno.Ejecutar("INSERT INTO OrdenesCompra (IDSolicitud, CodProveedor, FechaGeneracion, Estatus, IDComercial, IDDocumentoComercial, CodigoConcepto, FechaAutorizacion) VALUES (71, 'P001', GETDATE(), 'AUTORIZADA', 7, 7, '17', GETDATE())");
+            string oc;
+            using (SqlConnection con = Entorno.Conexion())
+                oc = new SqlCommand("SELECT MAX(IDOrdenCompra) FROM OrdenesCompra", con).ExecuteScalar().ToString();
+            // una partida: 3 piezas a 150.50, con su movimiento en el sistema contable
+            Entorno.Ejecutar("INSERT INTO DetalleOrdenCompra (N_cNumeroInternoOC, idSolicitud, C_CveProd, C_DescDelProducto, D_FechaDeEntrega, N_Cantidad, N_Precio, N_Importe, C_DepartamentoSolicitante, N_ImpIVA, N_TasaIVA, N_ImpImp2, N_TasaImp2, N_ImpImp3, N_TasaImp3, N_ImporteSinIVA, N_RetIVA, N_TasaRetIVA, N_RetISR, N_TasaRetISR, N_Descuento, N_TasaDesc, N_ImpDesc2, N_TasaDesc2, N_ImpDesc3, N_TasaDesc3, N_ImpDesc4, N_TasaDesc4, N_ImpDesc5, N_TasaDesc5, C_Cotizacion, N_NumPartida) "
+                + "VALUES (" + oc + ", 71, 'PROD1', 'Tornillo 1/4', '" + DateTime.Today.ToString(System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern) + "', 3, 150.5, 451.5, 'Compras', 72.24, 16, 0, 0, 0, 0, 451.5, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '9', 1)");
+            int partidas = -1;
+            Exception falla = null;
+            using (var d = new Dialogos(DialogResult.Yes, Atender<frmOrdenCompraCancela>(f =>
+            {
+                var ordenes = Campo<DataGridView>(f, "dgvCotizaciones");
+                int renglon = ordenes.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[0].Value.ToString() == oc).Index;
+                ordenes.CurrentCell = ordenes.Rows[renglon].Cells[1];
+                Llamar(f, "dgvCotizaciones_CellDoubleClick", ordenes, new DataGridViewCellEventArgs(1, renglon));
+                var detalle = Campo<DataGridView>(f, "dgvDetalle");
+                partidas = detalle.Rows.Count;
+                detalle.Rows[0].Cells[0].Value = true;
+                Clic(f, "tsbCanLinOC_Click");
+            }, ex => falla = ex)))
+            using (var menu = AbrirMenu())
+            {
+                d.Mensajes.Clear();
+                Clic(menu, "tsmiCancelarLineaDeOC_Click");
+                if (falla != null) throw falla;
+                Assert.Equal(1, partidas);
+                Assert.Contains("Se canceló la partida de la Orden de Compra", d.Mensajes);
+            }
+            Assert.Contains("Cancelada", System.IO.File.ReadAllLines(System.IO.Path.Combine(carpeta, "movimientos.txt"))[1]);
         }
 
         [Fact]

@@ -139,7 +139,7 @@ namespace Sistema_Presupuesto
 
             ventanaEspera(true);
 
-            tabla = objFunciones.getSelectQueryString("6_PARAMETROS_ORDEN_COMPRA", "I", "WHERE NPOC = " + idOC, conCPC);
+            tabla = objFunciones.getSelectQueryString("OrdenesCompra", "CodigoConcepto", "WHERE IDOrdenCompra = " + idOC, conCPC);
             cabTablaIzq = dgvCotizaciones[9, dgvCotizaciones.CurrentCell.RowIndex].Value.ToString();
 
             if(!cabTablaIzq.Trim().Equals(""))
@@ -171,7 +171,7 @@ namespace Sistema_Presupuesto
                 if (respuestaDoc == true)
                 {
                     //Leer PDF creado
-                    rutaEmpresa += "\\DOCUMENTOS_2\\COMERCIAL FINAL\\" + titulo1 + titulo2 + ".pdf";
+                    rutaEmpresa += "/DOCUMENTOS_2/COMERCIAL FINAL/" + titulo1 + titulo2 + ".pdf";
 
                     if (System.IO.File.Exists(rutaEmpresa))
                     {
@@ -219,7 +219,7 @@ namespace Sistema_Presupuesto
                 DataTable detalleOC = new DataTable();
                 float totalRows = 0;                               
 
-                totalRows = objFunciones.getSelectQueryFloat("6_PARAMETROS_ORDEN_COMPRA", "COUNT(*)", "WHERE NPOC = " + idOC, conPCR);
+                totalRows = objFunciones.getSelectQueryFloat("DetalleOrdenCompra", "COUNT(*)", "WHERE N_cNumeroInternoOC = " + idOC, conPCR);
                 if (totalRows != 0)
                 {
                     archivoReporte = "\\Ordenes_de_Compra\\Reporte_Orden_Compra_MultiPag.rpt";
@@ -299,7 +299,7 @@ namespace Sistema_Presupuesto
         /// </summary>
         private void leerMarVis(SqlConnection conLMV)
         {
-            int cantIdReg = objFunciones.getSelectQueryId("FECHA_COMPROBADO", "N_DOCUM_COMPROBADO", "WHERE IDDOCUM = " + idOC + " AND CODUSR = " + idUsuario, conLMV);
+            int cantIdReg = objFunciones.getSelectQueryId("OrdenCompra_Ctrl", "Id01", "WHERE IdTipoDocumento = 3 AND IdOrdenCompra = " + idOC + " AND IdUsuario = " + idUsuario, conLMV);
 
             if(cantIdReg > 0)
             {
@@ -345,7 +345,7 @@ namespace Sistema_Presupuesto
             DataTable masterConceptos = new DataTable();
 
             consulta = "NPOCTE, NPOCTEC8, NPOCTEC7, NPOCTEC6, NPOCTEC5, NPOCTEC4, NPOCTEC3, NPOCTEC2, NPOCTEC1, NPOCSI, NPOCNU, IDPOC, IDPOCDOC, NPOCDOC, NPOCCON, NPOCIMP, NPOCREF, NPOCMDS, NPOCCAN, NPOCU1, NPOCU2, NPOCU3, NPOCUM, NPOCPCU";
-            masterConceptos = objFunciones.getSelectQueryBusquedaGrid("2_CONCEPTO_DETALLE_FORMATO", consulta, "WHERE CODCPT = '" + (codigoConcepto ?? "").Replace("'", "''") + "'", conCPC);
+            masterConceptos = objFunciones.getSelectQueryBusquedaGrid("[2_CONCEPTO_DETALLE_FORMATO]", consulta, "WHERE CODCPT = '" + (codigoConcepto ?? "").Replace("'", "''") + "'", conCPC);
 
             if (masterConceptos != null && masterConceptos.Rows.Count > 0)
             {
@@ -482,7 +482,7 @@ namespace Sistema_Presupuesto
                 leerMarVis(conLCD);                
 
                 //Obtener la fecha de autorizacion en SQL
-                string fechaAutorizacion = objFunciones.getSelectQueryString("6_PARAMETROS_ORDEN_COMPRA", "FORMAT(FECHAUTH, '" + sysFormat + "')", "WHERE IDDOCUM = " + idOC, conLCD);
+                string fechaAutorizacion = objFunciones.getSelectQueryString("OrdenesCompra", "FORMAT(FechaAutorizacion, '" + sysFormat + "')", "WHERE IDOrdenCompra = " + idOC, conLCD);
                 DateTime fecAutorizacion;
 
                 if (!string.IsNullOrEmpty(fechaAutorizacion))
@@ -499,7 +499,7 @@ namespace Sistema_Presupuesto
                 txtObservaciones.ReadOnly = true;
                 txtRef.ReadOnly = true;
 
-                string moneda = objFunciones.getSelectQueryString("6_PARAMETROS_ORDEN_COMPRA", "TipoCambioPOC", "WHERE NPOC = " + idOC, conLCD);
+                string moneda = objFunciones.getSelectQueryString("OrdenesCompra", "TipoCambioPOC", "WHERE IDOrdenCompra = " + idOC, conLCD);
 
                 if (moneda != null && moneda.Length > 0)
                 {

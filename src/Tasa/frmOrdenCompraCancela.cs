@@ -21,9 +21,9 @@ namespace Sistema_Presupuesto
                                     + "N_ImpDesc2, N_TasaDesc2, N_ImpDesc3, N_TasaDesc3, N_ImpDesc4, N_TasaDesc4, N_ImpDesc5, N_TasaDesc5, C_DescDelProveedor, "
                                     + "C_CodProveedor, C_Ref, C_Cotizacion, C_CodCotizador, C_DescUnidad, N_Unidad, N_ImporteParaCom, C_Estatus, N_NumPartida, "
                                     + "C_NoParte, C_Marca, C_Modelo, C_Serie, C_Descuento1, C_Descuento2, C_NumeroConcepto";
-                    string sqlFrom = "FROM " + dDetalleOrdenCompra + sysFormat + dDetalleOrdenCompra;
+                    string sqlFrom = "FROM " + dDetalleOrdenCompra;
                     string sqlWhere = "WHERE N_cNumeroInternoOC = " + idOC + " ORDER BY N_NumPartida ASC ";
-                    dtDetOrdenes = objFunciones.getSelectQueryBusquedaGrid(sqlSelect, sqlFrom, sqlWhere, conLD);
+                    dtDetOrdenes = objFunciones.getSelectQueryBusquedaGrid(sqlSelect + " " + sqlFrom + " " + sqlWhere, conLD);
                     if (dtDetOrdenes != null && dtDetOrdenes.Rows.Count > 0)
                     {
                         configPorConcepto(dgvDetalle, 10, codConcepto, conLD);
@@ -121,7 +121,7 @@ namespace Sistema_Presupuesto
                                         SDKC.lError = SDKC.fSetDatoDocumento("CSTATUSDOCUMENTO", "Cancelada");
                                         if (SDKC.lError == 0)
                                         {
-                                            SDKC.lError = SDKC.fBuscarIdMovimiento(Convert.ToInt32(row.Cells[21].Value.ToString()));
+                                            SDKC.lError = SDKC.fBuscarIdMovimiento(Convert.ToInt32(row.Cells[33].Value.ToString()));
                                             if (SDKC.lError == 0)
                                             {
                                                 SDKC.lError = SDKC.fEditarMovimiento();
@@ -346,9 +346,9 @@ namespace Sistema_Presupuesto
             DataTable dtOrdenCompra = new DataTable();
             DataTable dtDetalle = new DataTable();
             SqlConnection conAut = objConexionSQL.doConexionSQLContabilidad(empresa);
-            dtOrdenCompra = objFunciones.getSelectQueryBusquedaGrid("FechaAutorizo, Autorizo", sOCFuente + sysFormat + dDetalleOrdenCompra, "WHERE CREFERENCIA = '"
-                + dgvCotizaciones.CurrentRow.Cells[1].Value.ToString(), conAut);
-            dtDetalle = objFunciones.getSelectQueryBusquedaGrid("TextoExtra2, CTEXTOEXTRA2", sOCFuente + sysFormat + dDetalleOrdenCompra, "WHERE N_CNUMEROINTERNOOC = "
+            dtOrdenCompra = objFunciones.getSelectQueryBusquedaGrid(sOCFuente, "FechaAutorizo, Autorizo", "WHERE CREFERENCIA = '"
+                + dgvCotizaciones.CurrentRow.Cells[1].Value.ToString() + "'", conAut);
+            dtDetalle = objFunciones.getSelectQueryBusquedaGrid(dDetalleOrdenCompra, "TextoExtra2, CTEXTOEXTRA2", "WHERE N_CNUMEROINTERNOOC = "
                 + dgvCotizaciones.CurrentRow.Cells[0].Value.ToString(), conAut);
             objConexionSQL.doCerrarConexionSQL(conAut);
             frmAutorizo frmAutorizanOC = new frmAutorizo(dtOrdenCompra, dtDetalle);
