@@ -226,14 +226,17 @@ namespace Sistema_Presupuesto.Tests
             Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM proveedores WHERE CodProveedor = 'P001') INSERT INTO proveedores (Nombre, CodProveedor, Activo) VALUES ('Tornillería del Norte', 'P001', 1)");
             Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM usuarios WHERE IDUsuario = 1) INSERT INTO usuarios (IDUsuario, NombreCompleto, Activo) VALUES (1, 'Administrador', 1)");
             Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM ENCOCNA) INSERT INTO ENCOCNA (IdOCNA, HabilitarOCNA, ConceptoActivo) VALUES (0, 1, 1)");
-            Entorno.Ejecutar("INSERT INTO Solicitudes (IDSolicitud, Activa, IDDepartamento, Prioridad, IDUsuario) VALUES ((SELECT ISNULL(MAX(IDSolicitud), 0) + 1 FROM Solicitudes), 1, 5, 'ALTA', 1)");
-            Entorno.Ejecutar("INSERT INTO OrdenesCompra (IDSolicitud, CodProveedor, FechaGeneracion, Estatus, CodigoConcepto) VALUES ((SELECT MAX(IDSolicitud) FROM Solicitudes), 'P001', GETDATE(), '" + estatus + "', '17')");
-            int oc;
+            int oc, solicitud;
+            using (SqlConnection con = Entorno.Conexion())
+                solicitud = 1 + Convert.ToInt32(new SqlCommand("SELECT MAX(n) FROM (SELECT ISNULL(MAX(IDSolicitud), 0) AS n FROM Solicitudes UNION ALL SELECT ISNULL(MAX(idOrigen), 0) FROM OT_CONCEPTO_ORIGEN) X", con).ExecuteScalar());
+            Entorno.Ejecutar("INSERT INTO Solicitudes (IDSolicitud, Activa, IDDepartamento, Prioridad, IDUsuario) VALUES (" + solicitud + ", 1, 5, 'ALTA', 1)");
+            Entorno.Ejecutar("INSERT INTO OrdenesCompra (IDSolicitud, CodProveedor, FechaGeneracion, Estatus, CodigoConcepto) VALUES (" + solicitud + ", 'P001', GETDATE(), '" + estatus + "', '17')");
             using (SqlConnection con = Entorno.Conexion())
                 oc = Convert.ToInt32(new SqlCommand("SELECT MAX(IDOrdenCompra) FROM OrdenesCompra", con).ExecuteScalar());
-            // Un renglón: 2 piezas a 100 con IVA de 16 %
-            Entorno.Ejecutar("INSERT INTO OT_CONCEPTO_ORIGEN (cantidad, codProdServ, fechaCreacion) VALUES (2, 'PROD1', GETDATE())");
-            Entorno.Ejecutar("INSERT INTO OT_CONCEPTO_MOV (idDocumento, idOrigen, codigoProveedor, impPrecioUnitario, impTipoCambio, impMoneda, impTasaIVA) VALUES (" + oc + ", (SELECT MAX(idOrigen) FROM OT_CONCEPTO_ORIGEN), 'P001', 100, 1, 1, 16)");
+            // Un renglón de la solicitud: 2 piezas a 100 con IVA de 16 %; el último campo extra es una fecha
+            string hoy = DateTime.Today.ToString(System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern);
+            Entorno.Ejecutar("SET IDENTITY_INSERT OT_CONCEPTO_ORIGEN ON; INSERT INTO OT_CONCEPTO_ORIGEN (idOrigen, cantidad, codProdServ, referencia, observaciones, campoExtra8, fechaCreacion) VALUES (" + solicitud + ", 2, 'PROD1', 'Ref " + solicitud + "', 'Tornillos', '" + hoy + "', GETDATE()); SET IDENTITY_INSERT OT_CONCEPTO_ORIGEN OFF");
+            Entorno.Ejecutar("INSERT INTO OT_CONCEPTO_MOV (idDocumento, idOrigen, codigoProveedor, impPrecioUnitario, impTipoCambio, impMoneda, impTasaIVA, fechaCreacion) VALUES (" + oc + ", " + solicitud + ", 'P001', 100, 1, 1, 16, GETDATE())");
             return oc;
         }
 
@@ -329,6 +332,21 @@ namespace Sistema_Presupuesto.Tests
             Assert.Equal("RECHAZADA", Estatus(oc));
             using (SqlConnection con = Entorno.Conexion())
                 Assert.Equal("Precio fuera de mercado", new SqlCommand("SELECT Motivo FROM Historial WHERE IdTipoDocumento = 3 AND IdTipoMovimiento = 4 AND IdDocumento = " + oc, con).ExecuteScalar());
+        }
+
+        [Fact]
+        public void J36_AutorizarEnLaVentana_CreaLaOrdenEnCONTPAQiYQuedaAutorizada()
+        {
+            string carpeta = EmpresaContable();
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM OCR_Autorizacion) INSERT INTO OCR_Autorizacion (OCR_IDOrdenCompra, OCR_Monto, OCR_NoAutorizadores, OCR_IDEstatus) VALUES (0, 100000, 0, '')");
+            int oc = OrdenCapturada();
+            // la ficha de la orden lleva el concepto con que se da de alta en el sistema contable
+            Entorno.Ejecutar("INSERT INTO SG_Ficha_Ord_Com (cIdFicha, mObserva) VALUES (" + oc + ", '17')");
+            var mensajes = AbrirOrden(oc, f => Clic(f, "tsbAutorizarOC_Click"), DialogResult.Yes);
+            Assert.Contains("La OC se generó exitosamente", mensajes);
+            Assert.Equal("Autorizada", Estatus(oc));
+            Assert.Contains("Ref ", System.IO.File.ReadAllText(System.IO.Path.Combine(carpeta, "documentos.txt")));
+            Assert.Contains("PROD1", System.IO.File.ReadAllText(System.IO.Path.Combine(carpeta, "movimientos.txt")));
         }
 
         [Fact]

@@ -157,7 +157,7 @@ namespace Sistema_Presupuesto
             int codUs = 0;
             bool res = false;
             SqlConnection objConexionSQLcontabilidad = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
-            codUs = objFunciones.getSelectQueryId("IDUsuario", "178", "WHERE (DPC_Prioridad =1 OR DPC_Prioridad =9) ", objConexionSQLcontabilidad);
+            codUs = objFunciones.getSelectQueryId("tb_FlujoUsuario", "IDUsuario", "WHERE (DPC_Prioridad =1 OR DPC_Prioridad =9) ", objConexionSQLcontabilidad);
             if (codUs == iduser) { res = true; }
             objFuncionesConexionSQL.doCerrarConexionSQL(objConexionSQLcontabilidad);
             return res;

@@ -187,7 +187,7 @@ namespace Sistema_Presupuesto
             
             SqlConnection objAdapter = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
             int lastRegistro = objFunciones.doObtenerMaximo("tbFolioOrdenCompra", "IDFolio", objAdapter) + 1;
-            objFunciones.setInsertQuery("tbFolioOrdenCompra", "IDFolio", lastRegistro + "," + idOrdenCompra + "," + idUsuario, objAdapter);
+            objFunciones.setInsertQuery("tbFolioOrdenCompra", "IDFolio, IDOrdenCompra, IDUsuario", lastRegistro + "," + idOrdenCompra + "," + idUsuario, objAdapter);
 
 
             objFuncionesConexionSQL.doCerrarConexionSQL(objAdapter);

@@ -35,7 +35,7 @@ namespace Sistema_Presupuesto
             conValProdInac = objFunSQL.doConexionSQLContabilidad(empProdInac);
 
             //busca productos inactivos
-            dtTemp = objFun.getSelectQueryBusquedaGrid("ProCod", "Productos", " Where ProCod In (" + codProd + ") and Estado = '9' ", conValProdInac);
+            dtTemp = objFun.getSelectQueryBusquedaGrid("Productos", "ProCod", " Where ProCod In (" + codProd + ") and Estado = '9' ", conValProdInac);
 
             codProd = "";
             if (dtTemp != null && dtTemp.Rows.Count > 0)
@@ -63,7 +63,7 @@ namespace Sistema_Presupuesto
             if (validarOk)
             {
                 //busca productos de servicios                
-                dtTemp = objFun.getSelectQueryBusquedaGrid("ProCod", "Productos", " Where ProCod In (" + codProdAux + ") and Left(ProCod,3) Like '56%' ", conValProdInac);
+                dtTemp = objFun.getSelectQueryBusquedaGrid("Productos", "ProCod", " Where ProCod In (" + codProdAux + ") and Left(ProCod,3) Like '56%' ", conValProdInac);
 
                 codProd = "";
                 if (dtTemp != null && dtTemp.Rows.Count > 0)

@@ -437,6 +437,18 @@ IF OBJECT_ID('ESPPROV') IS NULL CREATE TABLE ESPPROV (NUMEMP int, NUMPROV varcha
 IF OBJECT_ID('2_CONCEPTO_DETALLE_FORMATO') IS NULL CREATE TABLE [2_CONCEPTO_DETALLE_FORMATO] (CODCPT varchar(30), NPOCTE varchar(20), NPOCTEC8 varchar(20), NPOCTEC7 varchar(20), NPOCTEC6 varchar(20), NPOCTEC5 varchar(20), NPOCTEC4 varchar(20), NPOCTEC3 varchar(20), NPOCTEC2 varchar(20), NPOCTEC1 varchar(20), NPOCSI varchar(20), NPOCNU varchar(20), IDPOC varchar(20), IDPOCDOC varchar(20), NPOCDOC varchar(20), NPOCCON varchar(20), NPOCIMP varchar(20), NPOCREF varchar(20), NPOCMDS varchar(20), NPOCCAN varchar(20), NPOCU1 varchar(20), NPOCU2 varchar(20), NPOCU3 varchar(20), NPOCUM varchar(20), NPOCPCU varchar(20))
 IF OBJECT_ID('N_DOCUM_COLOCULT') IS NULL CREATE TABLE N_DOCUM_COLOCULT (COLOCUL varchar(100))
 IF OBJECT_ID('Tbl_Compras_RutasPDF') IS NULL CREATE TABLE Tbl_Compras_RutasPDF (IDRuta int IDENTITY(1,1) PRIMARY KEY, Descripcion varchar(60), Ruta varchar(500), Principal int)
+-- Autorización de una orden de compra en su ventana: productos inactivos, usuario autorizador por prioridad, ficha y documento de la orden en el sistema contable, folios de autorización
+IF OBJECT_ID('Productos') IS NULL CREATE TABLE Productos (ProCod varchar(30), Estado varchar(5))
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'ProCod' AND object_id = OBJECT_ID('Productos')) ALTER TABLE Productos ADD ProCod varchar(30)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Estado' AND object_id = OBJECT_ID('Productos')) ALTER TABLE Productos ADD Estado varchar(5)
+IF OBJECT_ID('tb_FlujoUsuario') IS NULL CREATE TABLE tb_FlujoUsuario (IDUsuario int, IDDepartamento int, Monto varchar(30), DPC_Prioridad int)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'DPC_Prioridad' AND object_id = OBJECT_ID('tb_FlujoUsuario')) ALTER TABLE tb_FlujoUsuario ADD DPC_Prioridad int
+IF OBJECT_ID('D06_Solicitudes') IS NULL CREATE TABLE D06_Solicitudes (IDSolicitud int, cIdFicha varchar(30), cCodigoConcepto_9 int, CAS int)
+IF OBJECT_ID('f_ficha_ord_com') IS NULL CREATE TABLE f_ficha_ord_com (cIdFicha int, cCodigoConcepto_9 int)
+IF OBJECT_ID('f_docto_ordencompra') IS NULL CREATE TABLE f_docto_ordencompra (cIdDocumento int, cMotivoCancela varchar(200))
+IF OBJECT_ID('SG_Ficha_Ord_Com') IS NULL CREATE TABLE SG_Ficha_Ord_Com (cIdFicha int, mObserva varchar(500))
+IF OBJECT_ID('f_movtos_ord_com') IS NULL CREATE TABLE f_movtos_ord_com (cNumeroMovimiento int)
+IF OBJECT_ID('tbFolioOrdenCompra') IS NULL CREATE TABLE tbFolioOrdenCompra (IDFolio int, IDOrdenCompra int, IDUsuario int, fecha datetime DEFAULT GETDATE())
 -- ==== fin [ordenes] ====
 
 -- ==== Consultas e impresión masiva [consultas] ====
