@@ -370,8 +370,10 @@ namespace Sistema_Presupuesto.Tests
             Entorno.Ejecutar("INSERT INTO OrdenesCompra (IDSolicitud, CodProveedor, FechaGeneracion, Estatus, IDDocumentoComercial, CodigoConcepto) VALUES (70, 'P001', GETDATE(), 'AUTORIZADA', 1, '17')");
             Entorno.Ejecutar("INSERT INTO OrdenesCompra (IDSolicitud, CodProveedor, FechaGeneracion, Estatus, Cancelada) VALUES (70, 'P001', GETDATE(), 'AUTORIZADA', 1)");
             List<string> solicitudes = null;
+            Form ventana = null;
             using (var d = new Dialogos(DialogResult.OK, f =>
             {
+                if (f is frmOrdenCompraCancela) ventana = f;
                 if (f is frmOrdenCompraCancela)
                     solicitudes = ((DataGridView)f.Controls.Find("dgvCotizaciones", true).Single()).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()).ToList();
                 return true;
@@ -384,6 +386,7 @@ namespace Sistema_Presupuesto.Tests
                 Assert.Equal(new string[0], d.Mensajes);
                 Assert.Single(solicitudes, "70");
             }
+            ventana.Dispose();
         }
 
         // Una ventana modal ya cargada se atiende fuera del reloj de los diálogos, que así sigue contestando sus mensajes.
@@ -425,8 +428,10 @@ namespace Sistema_Presupuesto.Tests
                 + "VALUES (" + oc + ", 71, 'PROD1', 'Tornillo 1/4', '" + DateTime.Today.ToString(System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern) + "', 3, 150.5, 451.5, 'Compras', 72.24, 16, 0, 0, 0, 0, 451.5, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '9', 1)");
             int partidas = -1;
             Exception falla = null;
+            Form ventana = null;
             using (var d = new Dialogos(DialogResult.Yes, Atender<frmOrdenCompraCancela>(f =>
             {
+                ventana = f;
                 var ordenes = Campo<DataGridView>(f, "dgvCotizaciones");
                 int renglon = ordenes.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[0].Value.ToString() == oc).Index;
                 ordenes.CurrentCell = ordenes.Rows[renglon].Cells[1];
@@ -444,6 +449,7 @@ namespace Sistema_Presupuesto.Tests
                 Assert.Equal(1, partidas);
                 Assert.Contains("Se canceló la partida de la Orden de Compra", d.Mensajes);
             }
+            ventana.Dispose();
             Assert.Contains("Cancelada", System.IO.File.ReadAllLines(System.IO.Path.Combine(carpeta, "movimientos.txt"))[1]);
         }
 

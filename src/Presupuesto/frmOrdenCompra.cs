@@ -402,7 +402,7 @@ namespace Sistema_Presupuesto
                         string rpt = "CrystalReportOrdenCompra.rpt";
                         conexSQLCotProv = objConexionSQL.doConexionSQLContabilidad(empresa);
 
-                        float idOCor = objFunciones.getSelectQueryFloat("P.IdOrdenCompraProveedor", "BposOrdenCompraProveedor P, BposRelacionCotizacionProveedorOrdenCompra R",
+                        float idOCor = objFunciones.getSelectQueryFloat("BposOrdenCompraProveedor P, BposRelacionCotizacionProveedorOrdenCompra R", "P.IdOrdenCompraProveedor",
                                                                             "P.BPROVEEDOR_ID = " + Convert.ToInt32(txtIDOrdenCompra.Text), conexSQLCotProv);
 
                         if (idOCor != 0)
@@ -436,13 +436,13 @@ namespace Sistema_Presupuesto
                             campoRelacion = "BposOrdenCompraProveedor.BPROVEEDOR_ID = " + Convert.ToInt32(txtIDOrdenCompra.Text);
                         }
 
-                        reporte = objFunciones.getSelectQueryBusquedaGrid(camposReport, tablaReport, campoRelacion, conexSQLCotProv);
+                        reporte = objFunciones.getSelectQueryBusquedaGrid(tablaReport, camposReport, campoRelacion, conexSQLCotProv);
 
                         frmReporte frmReporte;                        
-                        rutaPDF = objFunciones.getSelectQueryString("FNRUTAARCHIVO", "TORGANIZACIONES", "", conexSQLCotProv);
+                        rutaPDF = objFunciones.getSelectQueryString("TORGANIZACIONES", "FNRUTAARCHIVO", "", conexSQLCotProv);
 
-                        firmaElaboro = objFunciones.getSelectQueryStringFirma("FirmaElaboro", "COCOrdenCompra", "IdOrdenCompraProveedor = " + Convert.ToInt32(txtIDOrdenCompra.Text), conexSQLCotProv);
-                        firmaAutorizo = objFunciones.getSelectQueryStringFirma("FirmaAutorizo", "COCOrdenCompra", "IdOrdenCompraProveedor = " + Convert.ToInt32(txtIDOrdenCompra.Text), conexSQLCotProv);
+                        firmaElaboro = objFunciones.getSelectQueryStringFirma("COCOrdenCompra", "FirmaElaboro", "IdOrdenCompraProveedor = " + Convert.ToInt32(txtIDOrdenCompra.Text), conexSQLCotProv);
+                        firmaAutorizo = objFunciones.getSelectQueryStringFirma("COCOrdenCompra", "FirmaAutorizo", "IdOrdenCompraProveedor = " + Convert.ToInt32(txtIDOrdenCompra.Text), conexSQLCotProv);
 
                         objConexionSQL.doCerrarConexionSQL(conexSQLCotProv);
 

@@ -449,6 +449,13 @@ IF OBJECT_ID('f_docto_ordencompra') IS NULL CREATE TABLE f_docto_ordencompra (cI
 IF OBJECT_ID('SG_Ficha_Ord_Com') IS NULL CREATE TABLE SG_Ficha_Ord_Com (cIdFicha int, mObserva varchar(500))
 IF OBJECT_ID('f_movtos_ord_com') IS NULL CREATE TABLE f_movtos_ord_com (cNumeroMovimiento int)
 IF OBJECT_ID('tbFolioOrdenCompra') IS NULL CREATE TABLE tbFolioOrdenCompra (IDFolio int, IDOrdenCompra int, IDUsuario int, fecha datetime DEFAULT GETDATE())
+-- Impresión de la orden de compra: orden por proveedor, partidas cotizadas, materiales, reparto por proyecto, orden comercial con sus firmas, ruta de archivos de la organización
+IF OBJECT_ID('BposOrdenCompraProveedor') IS NULL CREATE TABLE BposOrdenCompraProveedor (BPROVEEDOR_ID int, IdOrdenCompraProveedor int, BPROVEEDOR_CANTIDAD_VAL varchar(30))
+IF OBJECT_ID('BposRelacionCotizacionProveedorOrdenCompra') IS NULL CREATE TABLE BposRelacionCotizacionProveedorOrdenCompra (RELCOT_ID int IDENTITY(1,1) PRIMARY KEY, BPROVEEDOR_ID int, BPROD_ID int DEFAULT 0, CIDPRODUCTO int, IdAlmacen int, RELCOT_CANTIDAD float, RELCOT_PRECIO float, RELCOT_DESCRIPCION varchar(200), RELCOT_FECHA_ENTREGA datetime, RELCOT_ITEM int, RELCOT_NOCOTIZO int DEFAULT 0, RELCOT_FACTOR float DEFAULT 1, RELCOT_PARTIDA varchar(30), RELCOT_PARTIDA_ID int, cord_descripcionmaterial varchar(500))
+IF OBJECT_ID('BposCatalogoMateriales') IS NULL CREATE TABLE BposCatalogoMateriales (BPROD_ID int, BPRODUCTO_MARCA_ID int)
+IF OBJECT_ID('BposProyectoRepartoCotizacion') IS NULL CREATE TABLE BposProyectoRepartoCotizacion (BPROD_ID int, BPROD_MATERIAL_ID int, MATERIAL varchar(60), ID_TORRE varchar(30), DESCRIPCION varchar(200), UMEDIDA varchar(30))
+IF OBJECT_ID('COCOrdenCompra') IS NULL CREATE TABLE COCOrdenCompra (IdOrdenCompraProveedor int, BPROVEEDOR_ID int, IdProveedor int, CRAZONSOCIAL varchar(150), CONOMBRE varchar(100), ContactoOC varchar(100), FirmaElaboro varchar(500), FirmaAutorizo varchar(500))
+IF OBJECT_ID('TORGANIZACIONES') IS NULL CREATE TABLE TORGANIZACIONES (FNRUTAARCHIVO varchar(500))
 -- ==== fin [ordenes] ====
 
 -- ==== Consultas e impresión masiva [consultas] ====
