@@ -350,6 +350,24 @@ namespace Sistema_Presupuesto.Tests
         }
 
         [Fact]
+        public void J43_AutorizacionesDeLaOrden()
+        {
+            int oc = OrdenCapturada("AUTORIZADA");
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM tbUsuario WHERE IdUsuario = 1) INSERT INTO tbUsuario (IdUsuario, nombre) VALUES (1, 'compras@tornillos.mx')");
+            Entorno.Ejecutar("INSERT INTO tbFolioOrdenCompra (IDFolio, IDOrdenCompra, IDUsuario, fecha) VALUES (" + oc + ", " + oc + ", 1, GETDATE())");
+            Entorno.Ejecutar("INSERT INTO tbAutorizaOrdenCompra (IDOrdenCompra) VALUES (" + oc + ")");
+            DataTable elaboro = null, autorizo = null;
+            var mensajes = AbrirOrden(oc, f => Clic(f, "btnAutorizaciones_Click"), DialogResult.OK, f =>
+            {
+                if (f is frmAutorizo) { elaboro = Campo<DataTable>(f, "dtOrdenCompra"); autorizo = Campo<DataTable>(f, "dtAutorizaciones"); }
+                return true;
+            });
+            Assert.Equal(new string[0], mensajes);
+            Assert.Equal("compras", elaboro.Rows[0]["nombre"]);
+            Assert.Equal("compras", autorizo.Rows[0]["nombre"]);
+        }
+
+        [Fact]
         public void ReglaFirmas_SinSistemaDeFirmasNoSeRechaza()
         {
             Entorno.Ejecutar("DELETE FROM OCR_Autorizacion");

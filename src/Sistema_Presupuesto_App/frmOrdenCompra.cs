@@ -606,12 +606,12 @@ namespace Sistema_Presupuesto
 
             SqlConnection objCon = objConexionSQL.doConexionSQLContabilidad(empresa);
 
-            objDataTable = objFunciones.getSelectQueryBusquedaGrid("tbFolioOrdenCompra",
-                                                                            "(SUBSTRING(tbUsuario.nombre, 1, CHARINDEX('@',tbUsuario.nombre + '@') -1)) as nombre, convert(varchar," + sysFormat + ",tbFolioOrdenCompra.fecha, 113) as fecha",
-                                                                            "IDOrdenCompra = " + dgvOrdenCompra.CurrentRow.Cells[1].Value.ToString(), objCon);
+            objDataTable = objFunciones.getSelectQueryBusquedaGrid("tbFolioOrdenCompra INNER JOIN tbUsuario ON tbUsuario.IDUsuario = tbFolioOrdenCompra.IDUsuario",
+                                                                            "(SUBSTRING(tbUsuario.nombre, 1, CHARINDEX('@',tbUsuario.nombre + '@') -1)) as nombre, convert(varchar, tbFolioOrdenCompra.fecha, 113) as fecha",
+                                                                            "IDOrdenCompra = " + dgvOrdenCompra.CurrentRow.Cells[0].Value.ToString(), objCon);
 
-            objDataTable1 = objFunciones.getSelectQueryBusquedaGrid("tbAutorizaOrdenCompra",
-                                                                    "(SUBSTRING(tbUsuario.nombre, 1, CHARINDEX('@',tbUsuario.nombre + '@') -1)) as nombre, convert(varchar," + sysFormat + ",tbFolioOrdenCompra.fecha, 113) as fecha",
+            objDataTable1 = objFunciones.getSelectQueryBusquedaGrid("tbAutorizaOrdenCompra INNER JOIN tbFolioOrdenCompra ON tbFolioOrdenCompra.IDOrdenCompra = tbAutorizaOrdenCompra.IDOrdenCompra INNER JOIN tbUsuario ON tbUsuario.IDUsuario = tbFolioOrdenCompra.IDUsuario",
+                                                                    "(SUBSTRING(tbUsuario.nombre, 1, CHARINDEX('@',tbUsuario.nombre + '@') -1)) as nombre, convert(varchar, tbFolioOrdenCompra.fecha, 113) as fecha",
                                                                     "tbAutorizaOrdenCompra.IDOrdenCompra = " + dgvOrdenCompra.CurrentRow.Cells[0].Value.ToString(), objCon);
 
             objConexionSQL.doCerrarConexionSQL(objCon);

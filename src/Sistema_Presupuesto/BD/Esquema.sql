@@ -456,6 +456,8 @@ IF OBJECT_ID('BposCatalogoMateriales') IS NULL CREATE TABLE BposCatalogoMaterial
 IF OBJECT_ID('BposProyectoRepartoCotizacion') IS NULL CREATE TABLE BposProyectoRepartoCotizacion (BPROD_ID int, BPROD_MATERIAL_ID int, MATERIAL varchar(60), ID_TORRE varchar(30), DESCRIPCION varchar(200), UMEDIDA varchar(30))
 IF OBJECT_ID('COCOrdenCompra') IS NULL CREATE TABLE COCOrdenCompra (IdOrdenCompraProveedor int, BPROVEEDOR_ID int, IdProveedor int, CRAZONSOCIAL varchar(150), CONOMBRE varchar(100), ContactoOC varchar(100), FirmaElaboro varchar(500), FirmaAutorizo varchar(500))
 IF OBJECT_ID('TORGANIZACIONES') IS NULL CREATE TABLE TORGANIZACIONES (FNRUTAARCHIVO varchar(500))
+-- Autorizaciones de la orden de compra (quién la autorizó y cuándo)
+IF OBJECT_ID('tbAutorizaOrdenCompra') IS NULL CREATE TABLE tbAutorizaOrdenCompra (IDAutoriza int IDENTITY(1,1) PRIMARY KEY, IDOrdenCompra int)
 -- ==== fin [ordenes] ====
 
 -- ==== Consultas e impresión masiva [consultas] ====
