@@ -368,6 +368,31 @@ namespace Sistema_Presupuesto.Tests
         }
 
         [Fact]
+        public void J43_VerElPDFDeLaSolicitudDeLaOrden()
+        {
+            string carpeta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "evidencias_" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(carpeta);
+            System.IO.File.WriteAllText(System.IO.Path.Combine(carpeta, "solicitud.pdf"), "%PDF-1.4\n%%EOF\n");
+            int oc = OrdenCapturada("AUTORIZADA");
+            Entorno.Ejecutar("UPDATE Solicitudes SET DocumentoSolicitud = 'solicitud.pdf' WHERE IDSolicitud = (SELECT IDSolicitud FROM OrdenesCompra WHERE IDOrdenCompra = " + oc + ")");
+            Entorno.Ejecutar("UPDATE consultas SET valorParametro = '" + carpeta + "' WHERE nombreParametro = 'pathEvidenciasCompras'");
+            string documento = null, visto = null;
+            try
+            {
+                var mensajes = AbrirOrden(oc, f => { documento = Texto(f, "txtDocSolicitud"); Clic(f, "btnVerPDFSoli_Click"); }, DialogResult.OK, f =>
+                {
+                    if (f is FrmVerPDF) visto = ((FrmVerPDF)f).rutaDocPDF;
+                    return true;
+                });
+                // sólo el visor de PDF del equipo puede faltar
+                Assert.All(mensajes, m => Assert.StartsWith("No se pudo abrir el documento.", m));
+            }
+            finally { Entorno.Ejecutar("UPDATE consultas SET valorParametro = '' WHERE nombreParametro = 'pathEvidenciasCompras'"); }
+            Assert.Equal("solicitud.pdf", documento);
+            Assert.Equal(carpeta + "/solicitud.pdf", visto);
+        }
+
+        [Fact]
         public void ReglaFirmas_SinSistemaDeFirmasNoSeRechaza()
         {
             Entorno.Ejecutar("DELETE FROM OCR_Autorizacion");

@@ -455,7 +455,7 @@ namespace Sistema_Presupuesto
                 codProv = dgvCotizaciones.CurrentRow.Cells[7].Value.ToString();
 
                 ArchDirectSolTemp = dgvCotizaciones.CurrentRow.Cells[10].Value.ToString();
-                txtDocSolicitud.Text = Path.GetFileName(rutaDocSol + "\\" + ArchDirectSolTemp);
+                txtDocSolicitud.Text = Path.GetFileName(rutaDocSol + "/" + ArchDirectSolTemp);
                 if (txtDocSolicitud.Text.Trim().Equals(""))
                 {
                     btnVerPDFSoli.Enabled = false;
@@ -466,7 +466,7 @@ namespace Sistema_Presupuesto
                 }
 
                 ArchDirectCotTemp = dgvCotizaciones.CurrentRow.Cells[11].Value.ToString();
-                txtDocCoti.Text = Path.GetFileName(rutaDocCot + "\\" + ArchDirectCotTemp);
+                txtDocCoti.Text = Path.GetFileName(rutaDocCot + "/" + ArchDirectCotTemp);
                 if (txtDocCoti.Text.Trim().Equals(""))
                 {
                     btnVerPDFCoti.Enabled = false;

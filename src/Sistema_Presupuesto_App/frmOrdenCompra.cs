@@ -366,10 +366,10 @@ namespace Sistema_Presupuesto
         {
             if (!rutaDocSol.Equals("") && Directory.Exists(rutaDocSol))
             {
-                if (File.Exists(rutaDocSol + "\\" + ArchDirectSolTemp))
+                if (File.Exists(rutaDocSol + "/" + ArchDirectSolTemp))
                 {
                     FrmVerPDF verPDF = new FrmVerPDF();
-                    verPDF.rutaDocPDF = rutaDocSol + "\\" + ArchDirectSolTemp;
+                    verPDF.rutaDocPDF = rutaDocSol + "/" + ArchDirectSolTemp;
                     verPDF.ShowDialog();
                 }
                 else
@@ -387,10 +387,10 @@ namespace Sistema_Presupuesto
         {
             if (!rutaDocCot.Equals("") && Directory.Exists(rutaDocCot))
             {
-                if (File.Exists(rutaDocCot + "\\" + ArchDirectCotTemp))
+                if (File.Exists(rutaDocCot + "/" + ArchDirectCotTemp))
                 {
                     FrmVerPDF verPDF = new FrmVerPDF();
-                    verPDF.rutaDocPDF = rutaDocCot + "\\" + ArchDirectCotTemp;
+                    verPDF.rutaDocPDF = rutaDocCot + "/" + ArchDirectCotTemp;
                     verPDF.ShowDialog();
                 }
                 else

@@ -293,10 +293,10 @@ namespace Sistema_Presupuesto
         {
             if (!rutaDocSol.Equals("") && Directory.Exists(rutaDocSol))
             {
-                if (File.Exists(rutaDocSol + "\\" + ArchDirectSolTemp))
+                if (File.Exists(rutaDocSol + "/" + ArchDirectSolTemp))
                 {
                     FrmVerPDF frmVer = new FrmVerPDF();
-                    frmVer.rutaDocPDF = rutaDocSol + "\\" + ArchDirectSolTemp;
+                    frmVer.rutaDocPDF = rutaDocSol + "/" + ArchDirectSolTemp;
                     frmVer.ShowDialog();
                 }
                 else
@@ -315,10 +315,10 @@ namespace Sistema_Presupuesto
         {
             if (!rutaDocCot.Equals("") && Directory.Exists(rutaDocCot))
             {
-                if (File.Exists(rutaDocCot + "\\" + ArchDirectCotTemp))
+                if (File.Exists(rutaDocCot + "/" + ArchDirectCotTemp))
                 {
                     FrmVerPDF frmVer = new FrmVerPDF();
-                    frmVer.rutaDocPDF = rutaDocCot + "\\" + ArchDirectCotTemp;
+                    frmVer.rutaDocPDF = rutaDocCot + "/" + ArchDirectCotTemp;
                     frmVer.ShowDialog();
                 }
                 else

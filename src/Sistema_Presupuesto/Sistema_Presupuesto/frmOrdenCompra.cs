@@ -34,13 +34,13 @@ namespace Sistema_Presupuesto
                 this.leerMarVis(3);
                 this.dtpConsulta.Value = Convert.ToDateTime(fechaOC);
                 this.ArchDirectSolTemp = this.dgvOrdenCompra.CurrentRow.Cells[11].Value.ToString();
-                this.txtDocSolicitud.Text = Path.GetFileName(this.rutaDocSol + "\\" + this.ArchDirectSolTemp);
+                this.txtDocSolicitud.Text = Path.GetFileName(this.rutaDocSol + "/" + this.ArchDirectSolTemp);
                 if (this.txtDocSolicitud.Text.Trim().Equals(""))
                     this.btnVerPDFSoli.Enabled = false;
                 else
                     this.btnVerPDFSoli.Enabled = true;
                 this.ArchDirectCotTemp = this.dgvOrdenCompra.CurrentRow.Cells[12].Value.ToString();
-                this.txtDocCoti.Text = Path.GetFileName(this.rutaDocCot + "\\" + this.ArchDirectCotTemp);
+                this.txtDocCoti.Text = Path.GetFileName(this.rutaDocCot + "/" + this.ArchDirectCotTemp);
                 if (this.txtDocCoti.Text.Trim().Equals(""))
                     this.btnVerPDFCoti.Enabled = false;
                 else
