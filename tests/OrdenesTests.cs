@@ -392,6 +392,26 @@ namespace Sistema_Presupuesto.Tests
             Assert.Equal(carpeta + "/solicitud.pdf", visto);
         }
 
+        // Revisión del presupuesto en la ventana de la orden (presupuesto activo, mensual): 2 piezas a 100 contra lo que queda del mes.
+        static List<string> RevisarPresupuesto(double presupuestoDelMes, double ejercido)
+        {
+            int oc = OrdenCapturada("AUTORIZADA");
+            int tipo = 100 + oc;
+            Entorno.Ejecutar("INSERT INTO TipoCompraOC (IdOrdenCompraP, IdTipoCompraOC) VALUES (" + oc + ", " + tipo + ")");
+            Entorno.Ejecutar("INSERT INTO Presupuesto (AnioPre, IdTipoComOC, Mes" + DateTime.Today.Month + ") VALUES (" + DateTime.Today.Year + ", " + tipo + ", " + presupuestoDelMes + ")");
+            Entorno.Ejecutar("INSERT INTO PresupuestoMovimiento (IdTipoComOC, TOTAL, Estado, Fecha) VALUES (" + tipo + ", " + ejercido + ", 'Activo', GETDATE())");
+            Entorno.Ejecutar("UPDATE mae_parametros SET valParametro = 1 WHERE idParametro = '1'");
+            try { return AbrirOrden(oc, f => Clic(f, "tsbRevisarPresupuesto_Click")); }
+            finally { Entorno.Ejecutar("UPDATE mae_parametros SET valParametro = 0 WHERE idParametro = '1'"); }
+        }
+
+        [Fact]
+        public void J44_RevisarPresupuesto_DisponibleOExcedido()
+        {
+            Assert.Equal(new[] { "Presupuesto disponible:  Total de presupuesto de Enero es: 1,000.00 Lo utilizado es: 300.00 El monto de reservar es: 200.00 Restante: Presupuesto500.00" }, RevisarPresupuesto(1000, 300));
+            Assert.Equal(new[] { "El monto a reservar excede lo disponible:  Total de presupuesto de Enero es: 450.00 Lo utilizado es: 300.00 El monto de reservar es: 200.00 Restante:  (negativo)-50.00" }, RevisarPresupuesto(450, 300));
+        }
+
         [Fact]
         public void ReglaFirmas_SinSistemaDeFirmasNoSeRechaza()
         {

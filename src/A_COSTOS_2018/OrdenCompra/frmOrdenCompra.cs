@@ -412,7 +412,7 @@ namespace Sistema_Presupuesto
 
                     doUtilizado = objFunciones.getSelectQueryDouble("PresupuestoMovimiento", "TOTAL",
                                                                       "Where IdTipoComOC = " + intTCpOC.ToString() +
-                                                                      " AND Estado = 'Activo' AND DATEPART(YEAR,Fecha) = " + anio + strCampoMes + "", conrevPres);
+                                                                      " AND Estado = 'Activo' AND DATEPART(YEAR,Fecha) = " + anio + "", conrevPres);
 
 
                     double doRes = doPresupuesto - doUtilizado - doMonto;
