@@ -353,8 +353,8 @@ namespace Sistema_Presupuesto.Tests
         public void J43_AutorizacionesDeLaOrden()
         {
             int oc = OrdenCapturada("AUTORIZADA");
-            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM tbUsuario WHERE IdUsuario = 1) INSERT INTO tbUsuario (IdUsuario, nombre) VALUES (1, 'compras@tornillos.mx')");
-            Entorno.Ejecutar("INSERT INTO tbFolioOrdenCompra (IDFolio, IDOrdenCompra, IDUsuario, fecha) VALUES (" + oc + ", " + oc + ", 1, GETDATE())");
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM tbUsuario WHERE IdUsuario = 901) INSERT INTO tbUsuario (IdUsuario, nombre) VALUES (901, 'compras@tornillos.mx')");
+            Entorno.Ejecutar("INSERT INTO tbFolioOrdenCompra (IDFolio, IDOrdenCompra, IDUsuario, fecha) VALUES (" + oc + ", " + oc + ", 901, GETDATE())");
             Entorno.Ejecutar("INSERT INTO tbAutorizaOrdenCompra (IDOrdenCompra) VALUES (" + oc + ")");
             DataTable elaboro = null, autorizo = null;
             var mensajes = AbrirOrden(oc, f => Clic(f, "btnAutorizaciones_Click"), DialogResult.OK, f =>
@@ -377,6 +377,9 @@ namespace Sistema_Presupuesto.Tests
             Entorno.Ejecutar("UPDATE Solicitudes SET DocumentoSolicitud = 'solicitud.pdf' WHERE IDSolicitud = (SELECT IDSolicitud FROM OrdenesCompra WHERE IDOrdenCompra = " + oc + ")");
             Entorno.Ejecutar("UPDATE consultas SET valorParametro = '" + carpeta + "' WHERE nombreParametro = 'pathEvidenciasCompras'");
             string documento = null, visto = null;
+            // sin visor de PDF en el equipo de pruebas
+            string ruta = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", "");
             try
             {
                 var mensajes = AbrirOrden(oc, f => { documento = Texto(f, "txtDocSolicitud"); Clic(f, "btnVerPDFSoli_Click"); }, DialogResult.OK, f =>
@@ -387,7 +390,11 @@ namespace Sistema_Presupuesto.Tests
                 // sólo el visor de PDF del equipo puede faltar
                 Assert.All(mensajes, m => Assert.StartsWith("No se pudo abrir el documento.", m));
             }
-            finally { Entorno.Ejecutar("UPDATE consultas SET valorParametro = '' WHERE nombreParametro = 'pathEvidenciasCompras'"); }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", ruta);
+                Entorno.Ejecutar("UPDATE consultas SET valorParametro = '' WHERE nombreParametro = 'pathEvidenciasCompras'");
+            }
             Assert.Equal("solicitud.pdf", documento);
             Assert.Equal(carpeta + "/solicitud.pdf", visto);
         }
@@ -514,6 +521,57 @@ namespace Sistema_Presupuesto.Tests
             }
             ventana.Dispose();
             Assert.Contains("Cancelada", System.IO.File.ReadAllLines(System.IO.Path.Combine(carpeta, "movimientos.txt"))[1]);
+        }
+
+        [Fact]
+        public void J45_VolverACotizarDesdeUnaOrdenAutorizada()
+        {
+            int oc = OrdenCapturada("AUTORIZADA");
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM proveedores WHERE CodigoProveedor = 'P002') INSERT INTO proveedores (Nombre, CodProveedor, CodigoProveedor, ProveedorLK, Tipo, Status, Activo) VALUES ('Ferretera del Bajío', 'P002', 'P002', 2, 'Proveedor', 'Alta', 1)");
+            string permiso;
+            using (SqlConnection con = Entorno.Conexion())
+                permiso = new SqlCommand("SELECT Numero_Solicitante FROM To_Verificar_Permiso WHERE Usuario = 1", con).ExecuteScalar() as string;
+            Entorno.Ejecutar(permiso == null ? "INSERT INTO To_Verificar_Permiso (Usuario, Numero_Solicitante) VALUES (1, '1|1|1|COTIZACION')" : "UPDATE To_Verificar_Permiso SET Numero_Solicitante = '1|1|1|COTIZACION' WHERE Usuario = 1");
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM SIS_USUARIO_PERMISOS_SUB_MODULOS WHERE IDUsuario = 1) INSERT INTO SIS_USUARIO_PERMISOS_SUB_MODULOS (IDUsuario, Permisos) VALUES (1, '1|1|1|1|1|1')");
+            var vistos = new List<string>();
+            string ordenACotizar = null;
+            List<string> proveedores = null;
+            Exception falla = null;
+            var atenderOrden = Atender<frmOrdenCompra>(o => { vistos.Add(o.modoInicio); Clic(o, "tsbCotizar_Click"); }, ex => falla = ex);
+            try
+            {
+                using (var d = new Dialogos(DialogResult.Cancel, f =>
+                {
+                    if (f is FrmSolicitudCotizacion s)
+                    {
+                        ordenACotizar = s.IDOrdenCompraCotizar;
+                        proveedores = ((DataGridView)f.Controls.Find("dgvProveedores", true).Single()).Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>().Select(c => "" + c.Value)).ToList();
+                        return true;
+                    }
+                    return atenderOrden(f);
+                }))
+                using (var menu = AbrirMenu())
+                {
+                    var dt = new DataTable();
+                    foreach (string c in new[] { "No_OC", "Estatus", "Orden_Compra_Exenta", "Tipo_OC" })
+                        dt.Columns.Add(c);
+                    dt.Rows.Add(oc.ToString(), "AUTORIZADA", oc.ToString(), "OC");
+                    var grid = Campo<DataGridView>(menu, "dgvOrdenesAutorizadas");
+                    grid.DataSource = dt;
+                    grid.CurrentCell = grid.Rows[0].Cells["No_OC"];
+                    d.Mensajes.Clear();
+                    Llamar(menu, "dgvOrdenesAutorizadas_CellDoubleClick", grid, new DataGridViewCellEventArgs(0, 0));
+                    if (falla != null) throw falla;
+                    Assert.Equal(new string[0], d.Mensajes);
+                }
+            }
+            finally
+            {
+                Entorno.Ejecutar(permiso == null ? "DELETE FROM To_Verificar_Permiso WHERE Usuario = 1" : "UPDATE To_Verificar_Permiso SET Numero_Solicitante = '" + permiso.Replace("'", "''") + "' WHERE Usuario = 1");
+            }
+            Assert.Equal(new[] { "INICIO-CAPTURA-COTIZACION" }, vistos);
+            Assert.Equal(oc.ToString(), ordenACotizar);
+            Assert.Contains("Ferretera del Bajío", proveedores);
         }
 
         [Fact]

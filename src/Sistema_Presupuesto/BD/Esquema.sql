@@ -462,6 +462,16 @@ IF OBJECT_ID('tbAutorizaOrdenCompra') IS NULL CREATE TABLE tbAutorizaOrdenCompra
 IF OBJECT_ID('Presupuesto') IS NULL CREATE TABLE Presupuesto (Mes1 float DEFAULT 0, Mes2 float DEFAULT 0, Mes3 float DEFAULT 0, Mes4 float DEFAULT 0, Mes5 float DEFAULT 0, Mes6 float DEFAULT 0, Mes7 float DEFAULT 0, Mes8 float DEFAULT 0, Mes9 float DEFAULT 0, Mes10 float DEFAULT 0, Mes11 float DEFAULT 0, Mes12 float DEFAULT 0, IdMovPre int IDENTITY(1,1) PRIMARY KEY, AnioPre int, IdTipoComOC int)
 IF OBJECT_ID('TipoCompraOC') IS NULL CREATE TABLE TipoCompraOC (IdOrdenCompraP int, IdTipoCompraOC int)
 IF OBJECT_ID('PresupuestoMovimiento') IS NULL CREATE TABLE PresupuestoMovimiento (IdPresupuestoMovimiento int IDENTITY(1,1) PRIMARY KEY, IdTipoComOC int, TOTAL float, Estado varchar(20), Fecha datetime)
+-- Volver a cotizar desde una orden autorizada: proveedores que se eligen para la nueva cotización
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'ProveedorLK' AND object_id = OBJECT_ID('proveedores')) ALTER TABLE proveedores ADD ProveedorLK int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CodigoProveedor' AND object_id = OBJECT_ID('proveedores')) ALTER TABLE proveedores ADD CodigoProveedor varchar(30)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Tipo' AND object_id = OBJECT_ID('proveedores')) ALTER TABLE proveedores ADD Tipo varchar(30)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Status' AND object_id = OBJECT_ID('proveedores')) ALTER TABLE proveedores ADD Status varchar(30)
+-- Permisos de submódulos por usuario (el sexto: volver a cotizar desde la orden de compra)
+IF OBJECT_ID('SIS_USUARIO_PERMISOS_SUB_MODULOS') IS NULL CREATE TABLE SIS_USUARIO_PERMISOS_SUB_MODULOS (IDUsuario int, Permisos varchar(200))
+GO
+IF OBJECT_ID('SELECT_PermisosUsuario') IS NULL EXEC('CREATE PROCEDURE SELECT_PermisosUsuario @p1 varchar(50) = '''', @p2 varchar(50) = '''', @p3 varchar(50) = '''', @Opcion varchar(100) = '''', @IDUsuario varchar(50) = '''' AS SELECT Permisos FROM SIS_USUARIO_PERMISOS_SUB_MODULOS WHERE IDUsuario = @IDUsuario')
+GO
 -- ==== fin [ordenes] ====
 
 -- ==== Consultas e impresión masiva [consultas] ====
