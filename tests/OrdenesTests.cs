@@ -420,6 +420,30 @@ namespace Sistema_Presupuesto.Tests
         }
 
         [Fact]
+        public void ReglaFirmas_ElAutorizadorPorPrioridadAutorizaSinFirmarDeNuevo()
+        {
+            EmpresaContable();
+            int oc = OrdenCapturada();
+            Entorno.Ejecutar("INSERT INTO SG_Ficha_Ord_Com (cIdFicha, mObserva) VALUES (" + oc + ", '17')");
+            // el monto de la orden (232) pasa del mínimo con firmas, y pide una firma; el usuario 1 es el autorizador de prioridad 1
+            Entorno.Ejecutar("INSERT INTO OCR_Autorizacion (OCR_IDOrdenCompra, OCR_Monto, OCR_NoAutorizadores, OCR_IDEstatus) VALUES (" + oc + ", 100, 0, '')");
+            Entorno.Ejecutar("INSERT INTO SISPRESUPUESTOS_FIRMAS (TIPO_DOCUMENTO, MONTO_INICIAL, MONTO_FINAL, FIRMAS) VALUES ('OC', 0, 1000000, 1)");
+            Entorno.Ejecutar("INSERT INTO tb_FlujoUsuario (IDUsuario, IDDepartamento, Monto, DPC_Prioridad) VALUES (1, 5, '0', 1)");
+            List<string> mensajes;
+            try { mensajes = AbrirOrden(oc, f => Clic(f, "tsbAutorizarOC_Click"), DialogResult.Yes, f => !(f is FrmFirmaAutoriza)); }
+            finally
+            {
+                Entorno.Ejecutar("DELETE FROM OCR_Autorizacion WHERE OCR_IDOrdenCompra = " + oc);
+                Entorno.Ejecutar("DELETE FROM SISPRESUPUESTOS_FIRMAS WHERE TIPO_DOCUMENTO = 'OC' AND MONTO_FINAL = 1000000");
+                Entorno.Ejecutar("DELETE FROM tb_FlujoUsuario WHERE IDUsuario = 1 AND DPC_Prioridad = 1");
+            }
+            Assert.Contains("La OC se generó exitosamente", mensajes);
+            Assert.Equal("Autorizada", Estatus(oc));
+            using (SqlConnection con = Entorno.Conexion())
+                Assert.Equal(1, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM tbFolioOrdenCompra WHERE IDUsuario = 1 AND IDOrdenCompra = " + oc, con).ExecuteScalar()));
+        }
+
+        [Fact]
         public void ReglaFirmas_SinSistemaDeFirmasNoSeRechaza()
         {
             Entorno.Ejecutar("DELETE FROM OCR_Autorizacion");
