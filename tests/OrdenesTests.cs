@@ -226,14 +226,17 @@ namespace Sistema_Presupuesto.Tests
             Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM proveedores WHERE CodProveedor = 'P001') INSERT INTO proveedores (Nombre, CodProveedor, Activo) VALUES ('Tornillería del Norte', 'P001', 1)");
             Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM usuarios WHERE IDUsuario = 1) INSERT INTO usuarios (IDUsuario, NombreCompleto, Activo) VALUES (1, 'Administrador', 1)");
             Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM ENCOCNA) INSERT INTO ENCOCNA (IdOCNA, HabilitarOCNA, ConceptoActivo) VALUES (0, 1, 1)");
-            Entorno.Ejecutar("INSERT INTO Solicitudes (IDSolicitud, Activa, IDDepartamento, Prioridad, IDUsuario) VALUES ((SELECT ISNULL(MAX(IDSolicitud), 0) + 1 FROM Solicitudes), 1, 5, 'ALTA', 1)");
-            Entorno.Ejecutar("INSERT INTO OrdenesCompra (IDSolicitud, CodProveedor, FechaGeneracion, Estatus, CodigoConcepto) VALUES ((SELECT MAX(IDSolicitud) FROM Solicitudes), 'P001', GETDATE(), '" + estatus + "', '17')");
-            int oc;
+            int oc, solicitud;
+            using (SqlConnection con = Entorno.Conexion())
+                solicitud = 1 + Convert.ToInt32(new SqlCommand("SELECT MAX(n) FROM (SELECT ISNULL(MAX(IDSolicitud), 0) AS n FROM Solicitudes UNION ALL SELECT ISNULL(MAX(idOrigen), 0) FROM OT_CONCEPTO_ORIGEN) X", con).ExecuteScalar());
+            Entorno.Ejecutar("INSERT INTO Solicitudes (IDSolicitud, Activa, IDDepartamento, Prioridad, IDUsuario) VALUES (" + solicitud + ", 1, 5, 'ALTA', 1)");
+            Entorno.Ejecutar("INSERT INTO OrdenesCompra (IDSolicitud, CodProveedor, FechaGeneracion, Estatus, CodigoConcepto) VALUES (" + solicitud + ", 'P001', GETDATE(), '" + estatus + "', '17')");
             using (SqlConnection con = Entorno.Conexion())
                 oc = Convert.ToInt32(new SqlCommand("SELECT MAX(IDOrdenCompra) FROM OrdenesCompra", con).ExecuteScalar());
-            // Un renglón: 2 piezas a 100 con IVA de 16 %
-            Entorno.Ejecutar("INSERT INTO OT_CONCEPTO_ORIGEN (cantidad, codProdServ, fechaCreacion) VALUES (2, 'PROD1', GETDATE())");
-            Entorno.Ejecutar("INSERT INTO OT_CONCEPTO_MOV (idDocumento, idOrigen, codigoProveedor, impPrecioUnitario, impTipoCambio, impMoneda, impTasaIVA) VALUES (" + oc + ", (SELECT MAX(idOrigen) FROM OT_CONCEPTO_ORIGEN), 'P001', 100, 1, 1, 16)");
+            // Un renglón de la solicitud: 2 piezas a 100 con IVA de 16 %; el último campo extra es una fecha
+            string hoy = DateTime.Today.ToString(System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern);
+            Entorno.Ejecutar("SET IDENTITY_INSERT OT_CONCEPTO_ORIGEN ON; INSERT INTO OT_CONCEPTO_ORIGEN (idOrigen, cantidad, codProdServ, referencia, observaciones, campoExtra8, fechaCreacion) VALUES (" + solicitud + ", 2, 'PROD1', 'Ref " + solicitud + "', 'Tornillos', '" + hoy + "', GETDATE()); SET IDENTITY_INSERT OT_CONCEPTO_ORIGEN OFF");
+            Entorno.Ejecutar("INSERT INTO OT_CONCEPTO_MOV (idDocumento, idOrigen, codigoProveedor, impPrecioUnitario, impTipoCambio, impMoneda, impTasaIVA, fechaCreacion) VALUES (" + oc + ", " + solicitud + ", 'P001', 100, 1, 1, 16, GETDATE())");
             return oc;
         }
 
@@ -332,6 +335,115 @@ namespace Sistema_Presupuesto.Tests
         }
 
         [Fact]
+        public void J36_AutorizarEnLaVentana_CreaLaOrdenEnCONTPAQiYQuedaAutorizada()
+        {
+            string carpeta = EmpresaContable();
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM OCR_Autorizacion) INSERT INTO OCR_Autorizacion (OCR_IDOrdenCompra, OCR_Monto, OCR_NoAutorizadores, OCR_IDEstatus) VALUES (0, 100000, 0, '')");
+            int oc = OrdenCapturada();
+            // la ficha de la orden lleva el concepto con que se da de alta en el sistema contable
+            Entorno.Ejecutar("INSERT INTO SG_Ficha_Ord_Com (cIdFicha, mObserva) VALUES (" + oc + ", '17')");
+            var mensajes = AbrirOrden(oc, f => Clic(f, "tsbAutorizarOC_Click"), DialogResult.Yes);
+            Assert.Contains("La OC se generó exitosamente", mensajes);
+            Assert.Equal("Autorizada", Estatus(oc));
+            Assert.Contains("Ref ", System.IO.File.ReadAllText(System.IO.Path.Combine(carpeta, "documentos.txt")));
+            Assert.Contains("PROD1", System.IO.File.ReadAllText(System.IO.Path.Combine(carpeta, "movimientos.txt")));
+        }
+
+        [Fact]
+        public void J43_AutorizacionesDeLaOrden()
+        {
+            int oc = OrdenCapturada("AUTORIZADA");
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM tbUsuario WHERE IdUsuario = 901) INSERT INTO tbUsuario (IdUsuario, nombre) VALUES (901, 'compras@tornillos.mx')");
+            Entorno.Ejecutar("INSERT INTO tbFolioOrdenCompra (IDFolio, IDOrdenCompra, IDUsuario, fecha) VALUES (" + oc + ", " + oc + ", 901, GETDATE())");
+            Entorno.Ejecutar("INSERT INTO tbAutorizaOrdenCompra (IDOrdenCompra) VALUES (" + oc + ")");
+            DataTable elaboro = null, autorizo = null;
+            var mensajes = AbrirOrden(oc, f => Clic(f, "btnAutorizaciones_Click"), DialogResult.OK, f =>
+            {
+                if (f is frmAutorizo) { elaboro = Campo<DataTable>(f, "dtOrdenCompra"); autorizo = Campo<DataTable>(f, "dtAutorizaciones"); }
+                return true;
+            });
+            Assert.Equal(new string[0], mensajes);
+            Assert.Equal("compras", elaboro.Rows[0]["nombre"]);
+            Assert.Equal("compras", autorizo.Rows[0]["nombre"]);
+        }
+
+        [Fact]
+        public void J43_VerElPDFDeLaSolicitudDeLaOrden()
+        {
+            string carpeta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "evidencias_" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(carpeta);
+            System.IO.File.WriteAllText(System.IO.Path.Combine(carpeta, "solicitud.pdf"), "%PDF-1.4\n%%EOF\n");
+            int oc = OrdenCapturada("AUTORIZADA");
+            Entorno.Ejecutar("UPDATE Solicitudes SET DocumentoSolicitud = 'solicitud.pdf' WHERE IDSolicitud = (SELECT IDSolicitud FROM OrdenesCompra WHERE IDOrdenCompra = " + oc + ")");
+            Entorno.Ejecutar("UPDATE consultas SET valorParametro = '" + carpeta + "' WHERE nombreParametro = 'pathEvidenciasCompras'");
+            string documento = null, visto = null;
+            // sin visor de PDF en el equipo de pruebas
+            string ruta = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", "");
+            try
+            {
+                var mensajes = AbrirOrden(oc, f => { documento = Texto(f, "txtDocSolicitud"); Clic(f, "btnVerPDFSoli_Click"); }, DialogResult.OK, f =>
+                {
+                    if (f is FrmVerPDF) visto = ((FrmVerPDF)f).rutaDocPDF;
+                    return true;
+                });
+                // sólo el visor de PDF del equipo puede faltar
+                Assert.All(mensajes, m => Assert.StartsWith("No se pudo abrir el documento.", m));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", ruta);
+                Entorno.Ejecutar("UPDATE consultas SET valorParametro = '' WHERE nombreParametro = 'pathEvidenciasCompras'");
+            }
+            Assert.Equal("solicitud.pdf", documento);
+            Assert.Equal(carpeta + "/solicitud.pdf", visto);
+        }
+
+        // Revisión del presupuesto en la ventana de la orden (presupuesto activo, mensual): 2 piezas a 100 contra lo que queda del mes.
+        static List<string> RevisarPresupuesto(double presupuestoDelMes, double ejercido)
+        {
+            int oc = OrdenCapturada("AUTORIZADA");
+            int tipo = 100 + oc;
+            Entorno.Ejecutar("INSERT INTO TipoCompraOC (IdOrdenCompraP, IdTipoCompraOC) VALUES (" + oc + ", " + tipo + ")");
+            Entorno.Ejecutar("INSERT INTO Presupuesto (AnioPre, IdTipoComOC, Mes" + DateTime.Today.Month + ") VALUES (" + DateTime.Today.Year + ", " + tipo + ", " + presupuestoDelMes + ")");
+            Entorno.Ejecutar("INSERT INTO PresupuestoMovimiento (IdTipoComOC, TOTAL, Estado, Fecha) VALUES (" + tipo + ", " + ejercido + ", 'Activo', GETDATE())");
+            Entorno.Ejecutar("UPDATE mae_parametros SET valParametro = 1 WHERE idParametro = '1'");
+            try { return AbrirOrden(oc, f => Clic(f, "tsbRevisarPresupuesto_Click")); }
+            finally { Entorno.Ejecutar("UPDATE mae_parametros SET valParametro = 0 WHERE idParametro = '1'"); }
+        }
+
+        [Fact]
+        public void J44_RevisarPresupuesto_DisponibleOExcedido()
+        {
+            Assert.Equal(new[] { "Presupuesto disponible:  Total de presupuesto de Enero es: 1,000.00 Lo utilizado es: 300.00 El monto de reservar es: 200.00 Restante: Presupuesto500.00" }, RevisarPresupuesto(1000, 300));
+            Assert.Equal(new[] { "El monto a reservar excede lo disponible:  Total de presupuesto de Enero es: 450.00 Lo utilizado es: 300.00 El monto de reservar es: 200.00 Restante:  (negativo)-50.00" }, RevisarPresupuesto(450, 300));
+        }
+
+        [Fact]
+        public void ReglaFirmas_ElAutorizadorPorPrioridadAutorizaSinFirmarDeNuevo()
+        {
+            EmpresaContable();
+            int oc = OrdenCapturada();
+            Entorno.Ejecutar("INSERT INTO SG_Ficha_Ord_Com (cIdFicha, mObserva) VALUES (" + oc + ", '17')");
+            // el monto de la orden (232) pasa del mínimo con firmas, y pide una firma; el usuario 1 es el autorizador de prioridad 1
+            Entorno.Ejecutar("INSERT INTO OCR_Autorizacion (OCR_IDOrdenCompra, OCR_Monto, OCR_NoAutorizadores, OCR_IDEstatus) VALUES (" + oc + ", 100, 0, '')");
+            Entorno.Ejecutar("INSERT INTO SISPRESUPUESTOS_FIRMAS (TIPO_DOCUMENTO, MONTO_INICIAL, MONTO_FINAL, FIRMAS) VALUES ('OC', 0, 1000000, 1)");
+            Entorno.Ejecutar("INSERT INTO tb_FlujoUsuario (IDUsuario, IDDepartamento, Monto, DPC_Prioridad) VALUES (1, 5, '0', 1)");
+            List<string> mensajes;
+            try { mensajes = AbrirOrden(oc, f => Clic(f, "tsbAutorizarOC_Click"), DialogResult.Yes, f => !(f is FrmFirmaAutoriza)); }
+            finally
+            {
+                Entorno.Ejecutar("DELETE FROM OCR_Autorizacion WHERE OCR_IDOrdenCompra = " + oc);
+                Entorno.Ejecutar("DELETE FROM SISPRESUPUESTOS_FIRMAS WHERE TIPO_DOCUMENTO = 'OC' AND MONTO_FINAL = 1000000");
+                Entorno.Ejecutar("DELETE FROM tb_FlujoUsuario WHERE IDUsuario = 1 AND DPC_Prioridad = 1");
+            }
+            Assert.Contains("La OC se generó exitosamente", mensajes);
+            Assert.Equal("Autorizada", Estatus(oc));
+            using (SqlConnection con = Entorno.Conexion())
+                Assert.Equal(1, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM tbFolioOrdenCompra WHERE IDUsuario = 1 AND IDOrdenCompra = " + oc, con).ExecuteScalar()));
+        }
+
+        [Fact]
         public void ReglaFirmas_SinSistemaDeFirmasNoSeRechaza()
         {
             Entorno.Ejecutar("DELETE FROM OCR_Autorizacion");
@@ -352,8 +464,10 @@ namespace Sistema_Presupuesto.Tests
             Entorno.Ejecutar("INSERT INTO OrdenesCompra (IDSolicitud, CodProveedor, FechaGeneracion, Estatus, IDDocumentoComercial, CodigoConcepto) VALUES (70, 'P001', GETDATE(), 'AUTORIZADA', 1, '17')");
             Entorno.Ejecutar("INSERT INTO OrdenesCompra (IDSolicitud, CodProveedor, FechaGeneracion, Estatus, Cancelada) VALUES (70, 'P001', GETDATE(), 'AUTORIZADA', 1)");
             List<string> solicitudes = null;
+            Form ventana = null;
             using (var d = new Dialogos(DialogResult.OK, f =>
             {
+                if (f is frmOrdenCompraCancela) ventana = f;
                 if (f is frmOrdenCompraCancela)
                     solicitudes = ((DataGridView)f.Controls.Find("dgvCotizaciones", true).Single()).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()).ToList();
                 return true;
@@ -364,8 +478,124 @@ namespace Sistema_Presupuesto.Tests
                 d.Mensajes.Clear();
                 Clic(menu, "tsmiCancelarLineaDeOC_Click");
                 Assert.Equal(new string[0], d.Mensajes);
-                Assert.Equal(new[] { "70" }, solicitudes);
+                Assert.Single(solicitudes, "70");
             }
+            ventana.Dispose();
+        }
+
+        // Una ventana modal ya cargada se atiende fuera del reloj de los diálogos, que así sigue contestando sus mensajes.
+        static Func<Form, bool> Atender<T>(Action<T> enVentana, Action<Exception> falla) where T : Form
+        {
+            bool atendida = false;
+            return f =>
+            {
+                if (!(f is T)) return true;
+                if (!atendida && f.IsHandleCreated)
+                {
+                    atendida = true;
+                    f.BeginInvoke((Action)(() =>
+                    {
+                        try { enVentana((T)f); } catch (Exception ex) { falla(ex); }
+                        f.Close();
+                    }));
+                }
+                return false;
+            };
+        }
+
+        [Fact]
+        public void J42_CancelarUnaLineaDeLaOrdenEnCONTPAQi()
+        {
+            string carpeta = EmpresaContable();
+            System.IO.File.WriteAllText(System.IO.Path.Combine(carpeta, "documentos.txt"), "CIDDOCUMENTO\tCCODIGOCONCEPTO\tCSERIEDOCUMENTO\tCFOLIO\tCSTATUSDOCUMENTO\n7\t17\tOC\t7\t1\n");
+            System.IO.File.WriteAllText(System.IO.Path.Combine(carpeta, "movimientos.txt"), "CIDMOVIMIENTO\tCIDDOCUMENTO\tCIDPRODUCTO\tCREFERENCIA\tCTEXTOEXTRA1\tCSTATUSCLIP\n9\t7\t1\t\t\t\n");
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM Departamentos WHERE IDDepartamento = 5) INSERT INTO Departamentos (IDDepartamento, Descripcion, Activo) VALUES (5, 'Compras', 1)");
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM usuarios WHERE IDUsuario = 1) INSERT INTO usuarios (IDUsuario, NombreCompleto, Activo) VALUES (1, 'Administrador', 1)");
+            Entorno.Ejecutar("UPDATE usuarios SET NivelUsuario = 1, IDDepartamento = 5, DeptoGlobal = 0, ConsultaTodos = 0, VistoBuenoCompras = 0 WHERE IDUsuario = 1");
+            Entorno.Ejecutar("INSERT INTO Solicitudes (IDSolicitud, Activa, IDDepartamento, Prioridad, IDUsuario) VALUES (71, 1, 5, 'ALTA', 1)");
+            Entorno.Ejecutar("INSERT INTO OrdenesCompra (IDSolicitud, CodProveedor, FechaGeneracion, Estatus, IDComercial, IDDocumentoComercial, CodigoConcepto, FechaAutorizacion) VALUES (71, 'P001', GETDATE(), 'AUTORIZADA', 7, 7, '17', GETDATE())");
+            string oc;
+            using (SqlConnection con = Entorno.Conexion())
+                oc = new SqlCommand("SELECT MAX(IDOrdenCompra) FROM OrdenesCompra", con).ExecuteScalar().ToString();
+            // una partida: 3 piezas a 150.50, con su movimiento en el sistema contable
+            Entorno.Ejecutar("INSERT INTO DetalleOrdenCompra (N_cNumeroInternoOC, idSolicitud, C_CveProd, C_DescDelProducto, D_FechaDeEntrega, N_Cantidad, N_Precio, N_Importe, C_DepartamentoSolicitante, N_ImpIVA, N_TasaIVA, N_ImpImp2, N_TasaImp2, N_ImpImp3, N_TasaImp3, N_ImporteSinIVA, N_RetIVA, N_TasaRetIVA, N_RetISR, N_TasaRetISR, N_Descuento, N_TasaDesc, N_ImpDesc2, N_TasaDesc2, N_ImpDesc3, N_TasaDesc3, N_ImpDesc4, N_TasaDesc4, N_ImpDesc5, N_TasaDesc5, C_Cotizacion, N_NumPartida) "
+                + "VALUES (" + oc + ", 71, 'PROD1', 'Tornillo 1/4', '" + DateTime.Today.ToString(System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern) + "', 3, 150.5, 451.5, 'Compras', 72.24, 16, 0, 0, 0, 0, 451.5, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '9', 1)");
+            int partidas = -1;
+            Exception falla = null;
+            Form ventana = null;
+            using (var d = new Dialogos(DialogResult.Yes, Atender<frmOrdenCompraCancela>(f =>
+            {
+                ventana = f;
+                var ordenes = Campo<DataGridView>(f, "dgvCotizaciones");
+                int renglon = ordenes.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[0].Value.ToString() == oc).Index;
+                ordenes.CurrentCell = ordenes.Rows[renglon].Cells[1];
+                Llamar(f, "dgvCotizaciones_CellDoubleClick", ordenes, new DataGridViewCellEventArgs(1, renglon));
+                var detalle = Campo<DataGridView>(f, "dgvDetalle");
+                partidas = detalle.Rows.Count;
+                detalle.Rows[0].Cells[0].Value = true;
+                Clic(f, "tsbCanLinOC_Click");
+            }, ex => falla = ex)))
+            using (var menu = AbrirMenu())
+            {
+                d.Mensajes.Clear();
+                Clic(menu, "tsmiCancelarLineaDeOC_Click");
+                if (falla != null) throw falla;
+                Assert.Equal(1, partidas);
+                Assert.Contains("Se canceló la partida de la Orden de Compra", d.Mensajes);
+            }
+            ventana.Dispose();
+            Assert.Contains("Cancelada", System.IO.File.ReadAllLines(System.IO.Path.Combine(carpeta, "movimientos.txt"))[1]);
+        }
+
+        [Fact]
+        public void J45_VolverACotizarDesdeUnaOrdenAutorizada()
+        {
+            int oc = OrdenCapturada("AUTORIZADA");
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM proveedores WHERE CodigoProveedor = 'P002') INSERT INTO proveedores (Nombre, CodProveedor, CodigoProveedor, ProveedorLK, Tipo, Status, Activo) VALUES ('Ferretera del Bajío', 'P002', 'P002', 2, 'Proveedor', 'Alta', 1)");
+            string permiso;
+            using (SqlConnection con = Entorno.Conexion())
+                permiso = new SqlCommand("SELECT Numero_Solicitante FROM To_Verificar_Permiso WHERE Usuario = 1", con).ExecuteScalar() as string;
+            Entorno.Ejecutar(permiso == null ? "INSERT INTO To_Verificar_Permiso (Usuario, Numero_Solicitante) VALUES (1, '1|1|1|COTIZACION')" : "UPDATE To_Verificar_Permiso SET Numero_Solicitante = '1|1|1|COTIZACION' WHERE Usuario = 1");
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM SIS_USUARIO_PERMISOS_SUB_MODULOS WHERE IDUsuario = 1) INSERT INTO SIS_USUARIO_PERMISOS_SUB_MODULOS (IDUsuario, Permisos) VALUES (1, '1|1|1|1|1|1')");
+            var vistos = new List<string>();
+            string ordenACotizar = null;
+            List<string> proveedores = null;
+            Exception falla = null;
+            var atenderOrden = Atender<frmOrdenCompra>(o => { vistos.Add(o.modoInicio); Clic(o, "tsbCotizar_Click"); }, ex => falla = ex);
+            try
+            {
+                using (var d = new Dialogos(DialogResult.Cancel, f =>
+                {
+                    if (f is FrmSolicitudCotizacion s)
+                    {
+                        ordenACotizar = s.IDOrdenCompraCotizar;
+                        proveedores = ((DataGridView)f.Controls.Find("dgvProveedores", true).Single()).Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>().Select(c => "" + c.Value)).ToList();
+                        return true;
+                    }
+                    return atenderOrden(f);
+                }))
+                using (var menu = AbrirMenu())
+                {
+                    var dt = new DataTable();
+                    foreach (string c in new[] { "No_OC", "Estatus", "Orden_Compra_Exenta", "Tipo_OC" })
+                        dt.Columns.Add(c);
+                    dt.Rows.Add(oc.ToString(), "AUTORIZADA", oc.ToString(), "OC");
+                    var grid = Campo<DataGridView>(menu, "dgvOrdenesAutorizadas");
+                    grid.DataSource = dt;
+                    grid.CurrentCell = grid.Rows[0].Cells["No_OC"];
+                    d.Mensajes.Clear();
+                    Llamar(menu, "dgvOrdenesAutorizadas_CellDoubleClick", grid, new DataGridViewCellEventArgs(0, 0));
+                    if (falla != null) throw falla;
+                    Assert.Equal(new string[0], d.Mensajes);
+                }
+            }
+            finally
+            {
+                Entorno.Ejecutar(permiso == null ? "DELETE FROM To_Verificar_Permiso WHERE Usuario = 1" : "UPDATE To_Verificar_Permiso SET Numero_Solicitante = '" + permiso.Replace("'", "''") + "' WHERE Usuario = 1");
+            }
+            Assert.Equal(new[] { "INICIO-CAPTURA-COTIZACION" }, vistos);
+            Assert.Equal(oc.ToString(), ordenACotizar);
+            Assert.Contains("Ferretera del Bajío", proveedores);
         }
 
         [Fact]

@@ -187,7 +187,7 @@ namespace Sistema_Presupuesto
             
             SqlConnection objAdapter = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
             int lastRegistro = objFunciones.doObtenerMaximo("tbFolioOrdenCompra", "IDFolio", objAdapter) + 1;
-            objFunciones.setInsertQuery("tbFolioOrdenCompra", "IDFolio", lastRegistro + "," + idOrdenCompra + "," + idUsuario, objAdapter);
+            objFunciones.setInsertQuery("tbFolioOrdenCompra", "IDFolio, IDOrdenCompra, IDUsuario", lastRegistro + "," + idOrdenCompra + "," + idUsuario, objAdapter);
 
 
             objFuncionesConexionSQL.doCerrarConexionSQL(objAdapter);
@@ -366,10 +366,10 @@ namespace Sistema_Presupuesto
         {
             if (!rutaDocSol.Equals("") && Directory.Exists(rutaDocSol))
             {
-                if (File.Exists(rutaDocSol + "\\" + ArchDirectSolTemp))
+                if (File.Exists(rutaDocSol + "/" + ArchDirectSolTemp))
                 {
                     FrmVerPDF verPDF = new FrmVerPDF();
-                    verPDF.rutaDocPDF = rutaDocSol + "\\" + ArchDirectSolTemp;
+                    verPDF.rutaDocPDF = rutaDocSol + "/" + ArchDirectSolTemp;
                     verPDF.ShowDialog();
                 }
                 else
@@ -387,10 +387,10 @@ namespace Sistema_Presupuesto
         {
             if (!rutaDocCot.Equals("") && Directory.Exists(rutaDocCot))
             {
-                if (File.Exists(rutaDocCot + "\\" + ArchDirectCotTemp))
+                if (File.Exists(rutaDocCot + "/" + ArchDirectCotTemp))
                 {
                     FrmVerPDF verPDF = new FrmVerPDF();
-                    verPDF.rutaDocPDF = rutaDocCot + "\\" + ArchDirectCotTemp;
+                    verPDF.rutaDocPDF = rutaDocCot + "/" + ArchDirectCotTemp;
                     verPDF.ShowDialog();
                 }
                 else
@@ -606,12 +606,12 @@ namespace Sistema_Presupuesto
 
             SqlConnection objCon = objConexionSQL.doConexionSQLContabilidad(empresa);
 
-            objDataTable = objFunciones.getSelectQueryBusquedaGrid("tbFolioOrdenCompra",
-                                                                            "(SUBSTRING(tbUsuario.nombre, 1, CHARINDEX('@',tbUsuario.nombre + '@') -1)) as nombre, convert(varchar," + sysFormat + ",tbFolioOrdenCompra.fecha, 113) as fecha",
-                                                                            "IDOrdenCompra = " + dgvOrdenCompra.CurrentRow.Cells[1].Value.ToString(), objCon);
+            objDataTable = objFunciones.getSelectQueryBusquedaGrid("tbFolioOrdenCompra INNER JOIN tbUsuario ON tbUsuario.IDUsuario = tbFolioOrdenCompra.IDUsuario",
+                                                                            "(SUBSTRING(tbUsuario.nombre, 1, CHARINDEX('@',tbUsuario.nombre + '@') -1)) as nombre, convert(varchar, tbFolioOrdenCompra.fecha, 113) as fecha",
+                                                                            "IDOrdenCompra = " + dgvOrdenCompra.CurrentRow.Cells[0].Value.ToString(), objCon);
 
-            objDataTable1 = objFunciones.getSelectQueryBusquedaGrid("tbAutorizaOrdenCompra",
-                                                                    "(SUBSTRING(tbUsuario.nombre, 1, CHARINDEX('@',tbUsuario.nombre + '@') -1)) as nombre, convert(varchar," + sysFormat + ",tbFolioOrdenCompra.fecha, 113) as fecha",
+            objDataTable1 = objFunciones.getSelectQueryBusquedaGrid("tbAutorizaOrdenCompra INNER JOIN tbFolioOrdenCompra ON tbFolioOrdenCompra.IDOrdenCompra = tbAutorizaOrdenCompra.IDOrdenCompra INNER JOIN tbUsuario ON tbUsuario.IDUsuario = tbFolioOrdenCompra.IDUsuario",
+                                                                    "(SUBSTRING(tbUsuario.nombre, 1, CHARINDEX('@',tbUsuario.nombre + '@') -1)) as nombre, convert(varchar, tbFolioOrdenCompra.fecha, 113) as fecha",
                                                                     "tbAutorizaOrdenCompra.IDOrdenCompra = " + dgvOrdenCompra.CurrentRow.Cells[0].Value.ToString(), objCon);
 
             objConexionSQL.doCerrarConexionSQL(objCon);

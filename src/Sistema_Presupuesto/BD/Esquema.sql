@@ -458,6 +458,52 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Motivo' AND object_id = O
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IdTipoMovimiento' AND object_id = OBJECT_ID('Historial')) ALTER TABLE Historial ADD IdTipoMovimiento int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'FechaSistema' AND object_id = OBJECT_ID('Historial')) ALTER TABLE Historial ADD FechaSistema datetime
 IF OBJECT_ID('CONFIG_CONCEPTOS') IS NULL CREATE TABLE CONFIG_CONCEPTOS (idConcepto int, configuracionString varchar(500), activo int)
+-- Cancelación de líneas y autorizaciones de la orden de compra: partidas de la orden, moneda y quién autorizó, campos extras por solicitud y proveedor, formato de columnas por concepto, rutas de los PDF del sistema contable
+IF OBJECT_ID('DetalleOrdenCompra') IS NULL CREATE TABLE DetalleOrdenCompra (IDDetalleOrdenCompra int IDENTITY(1,1) PRIMARY KEY, idSolicitud int, C_CveProd varchar(30), C_DescDelProducto varchar(200), D_FechaDeEntrega varchar(20), N_Cantidad float, N_Precio float, N_Importe float, C_DepartamentoSolicitante varchar(100), N_ImpIVA float, N_TasaIVA float, N_ImpImp2 float, N_TasaImp2 float, N_ImpImp3 float, N_TasaImp3 float, N_ImporteSinIVA float, N_RetIVA float, N_TasaRetIVA float, N_RetISR float, N_TasaRetISR float, N_Descuento float, N_TasaDesc float, N_ImpDesc2 float, N_TasaDesc2 float, N_ImpDesc3 float, N_TasaDesc3 float, N_ImpDesc4 float, N_TasaDesc4 float, N_ImpDesc5 float, N_TasaDesc5 float, C_DescDelProveedor varchar(150), C_CodProveedor varchar(30), C_Ref varchar(100), C_Cotizacion varchar(30), C_CodCotizador varchar(30), C_DescUnidad varchar(30), N_Unidad float, N_ImporteParaCom float, C_Estatus varchar(30), N_NumPartida int, C_NoParte varchar(60), C_Marca varchar(60), C_Modelo varchar(60), C_Serie varchar(60), C_Descuento1 varchar(30), C_Descuento2 varchar(30), C_NumeroConcepto varchar(30), N_cNumeroInternoOC int, TextoExtra2 varchar(200), CTEXTOEXTRA2 varchar(200))
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'TipoCambioPOC' AND object_id = OBJECT_ID('OrdenesCompra')) ALTER TABLE OrdenesCompra ADD TipoCambioPOC varchar(60)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'FechaAutorizo' AND object_id = OBJECT_ID('OrdenesCompra')) ALTER TABLE OrdenesCompra ADD FechaAutorizo datetime
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Autorizo' AND object_id = OBJECT_ID('OrdenesCompra')) ALTER TABLE OrdenesCompra ADD Autorizo varchar(100)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CREFERENCIA' AND object_id = OBJECT_ID('OrdenesCompra')) ALTER TABLE OrdenesCompra ADD CREFERENCIA varchar(100)
+IF OBJECT_ID('COMPECUNMV_ESP') IS NULL CREATE TABLE COMPECUNMV_ESP (NUMEMP int, NSOLAD int, OBSDOCCVD varchar(500), COMEN1 varchar(200), COMEN2 varchar(200), COMEN3 varchar(200), COMEN4 varchar(200), COMEN5 varchar(200), COMEN6 varchar(200), COMEN7 varchar(200), COMEN8 varchar(200), FECDOC datetime, FECENT datetime)
+IF OBJECT_ID('ESPPROV') IS NULL CREATE TABLE ESPPROV (NUMEMP int, NUMPROV varchar(30))
+IF OBJECT_ID('2_CONCEPTO_DETALLE_FORMATO') IS NULL CREATE TABLE [2_CONCEPTO_DETALLE_FORMATO] (CODCPT varchar(30), NPOCTE varchar(20), NPOCTEC8 varchar(20), NPOCTEC7 varchar(20), NPOCTEC6 varchar(20), NPOCTEC5 varchar(20), NPOCTEC4 varchar(20), NPOCTEC3 varchar(20), NPOCTEC2 varchar(20), NPOCTEC1 varchar(20), NPOCSI varchar(20), NPOCNU varchar(20), IDPOC varchar(20), IDPOCDOC varchar(20), NPOCDOC varchar(20), NPOCCON varchar(20), NPOCIMP varchar(20), NPOCREF varchar(20), NPOCMDS varchar(20), NPOCCAN varchar(20), NPOCU1 varchar(20), NPOCU2 varchar(20), NPOCU3 varchar(20), NPOCUM varchar(20), NPOCPCU varchar(20))
+IF OBJECT_ID('N_DOCUM_COLOCULT') IS NULL CREATE TABLE N_DOCUM_COLOCULT (COLOCUL varchar(100))
+IF OBJECT_ID('Tbl_Compras_RutasPDF') IS NULL CREATE TABLE Tbl_Compras_RutasPDF (IDRuta int IDENTITY(1,1) PRIMARY KEY, Descripcion varchar(60), Ruta varchar(500), Principal int)
+-- Autorización de una orden de compra en su ventana: productos inactivos, usuario autorizador por prioridad, ficha y documento de la orden en el sistema contable, folios de autorización
+IF OBJECT_ID('Productos') IS NULL CREATE TABLE Productos (ProCod varchar(30), Estado varchar(5))
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'ProCod' AND object_id = OBJECT_ID('Productos')) ALTER TABLE Productos ADD ProCod varchar(30)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Estado' AND object_id = OBJECT_ID('Productos')) ALTER TABLE Productos ADD Estado varchar(5)
+IF OBJECT_ID('tb_FlujoUsuario') IS NULL CREATE TABLE tb_FlujoUsuario (IDUsuario int, IDDepartamento int, Monto varchar(30), DPC_Prioridad int)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'DPC_Prioridad' AND object_id = OBJECT_ID('tb_FlujoUsuario')) ALTER TABLE tb_FlujoUsuario ADD DPC_Prioridad int
+IF OBJECT_ID('D06_Solicitudes') IS NULL CREATE TABLE D06_Solicitudes (IDSolicitud int, cIdFicha varchar(30), cCodigoConcepto_9 int, CAS int)
+IF OBJECT_ID('f_ficha_ord_com') IS NULL CREATE TABLE f_ficha_ord_com (cIdFicha int, cCodigoConcepto_9 int)
+IF OBJECT_ID('f_docto_ordencompra') IS NULL CREATE TABLE f_docto_ordencompra (cIdDocumento int, cMotivoCancela varchar(200))
+IF OBJECT_ID('SG_Ficha_Ord_Com') IS NULL CREATE TABLE SG_Ficha_Ord_Com (cIdFicha int, mObserva varchar(500))
+IF OBJECT_ID('f_movtos_ord_com') IS NULL CREATE TABLE f_movtos_ord_com (cNumeroMovimiento int)
+IF OBJECT_ID('tbFolioOrdenCompra') IS NULL CREATE TABLE tbFolioOrdenCompra (IDFolio int, IDOrdenCompra int, IDUsuario int, fecha datetime DEFAULT GETDATE())
+-- Impresión de la orden de compra: orden por proveedor, partidas cotizadas, materiales, reparto por proyecto, orden comercial con sus firmas, ruta de archivos de la organización
+IF OBJECT_ID('BposOrdenCompraProveedor') IS NULL CREATE TABLE BposOrdenCompraProveedor (BPROVEEDOR_ID int, IdOrdenCompraProveedor int, BPROVEEDOR_CANTIDAD_VAL varchar(30))
+IF OBJECT_ID('BposRelacionCotizacionProveedorOrdenCompra') IS NULL CREATE TABLE BposRelacionCotizacionProveedorOrdenCompra (RELCOT_ID int IDENTITY(1,1) PRIMARY KEY, BPROVEEDOR_ID int, BPROD_ID int DEFAULT 0, CIDPRODUCTO int, IdAlmacen int, RELCOT_CANTIDAD float, RELCOT_PRECIO float, RELCOT_DESCRIPCION varchar(200), RELCOT_FECHA_ENTREGA datetime, RELCOT_ITEM int, RELCOT_NOCOTIZO int DEFAULT 0, RELCOT_FACTOR float DEFAULT 1, RELCOT_PARTIDA varchar(30), RELCOT_PARTIDA_ID int, cord_descripcionmaterial varchar(500))
+IF OBJECT_ID('BposCatalogoMateriales') IS NULL CREATE TABLE BposCatalogoMateriales (BPROD_ID int, BPRODUCTO_MARCA_ID int)
+IF OBJECT_ID('BposProyectoRepartoCotizacion') IS NULL CREATE TABLE BposProyectoRepartoCotizacion (BPROD_ID int, BPROD_MATERIAL_ID int, MATERIAL varchar(60), ID_TORRE varchar(30), DESCRIPCION varchar(200), UMEDIDA varchar(30))
+IF OBJECT_ID('COCOrdenCompra') IS NULL CREATE TABLE COCOrdenCompra (IdOrdenCompraProveedor int, BPROVEEDOR_ID int, IdProveedor int, CRAZONSOCIAL varchar(150), CONOMBRE varchar(100), ContactoOC varchar(100), FirmaElaboro varchar(500), FirmaAutorizo varchar(500))
+IF OBJECT_ID('TORGANIZACIONES') IS NULL CREATE TABLE TORGANIZACIONES (FNRUTAARCHIVO varchar(500))
+-- Autorizaciones de la orden de compra (quién la autorizó y cuándo)
+IF OBJECT_ID('tbAutorizaOrdenCompra') IS NULL CREATE TABLE tbAutorizaOrdenCompra (IDAutoriza int IDENTITY(1,1) PRIMARY KEY, IDOrdenCompra int)
+-- Revisión de la orden de compra contra el presupuesto: presupuesto por año y tipo de compra (los doce meses primero), tipo de compra de cada orden, montos ya ejercidos
+IF OBJECT_ID('Presupuesto') IS NULL CREATE TABLE Presupuesto (Mes1 float DEFAULT 0, Mes2 float DEFAULT 0, Mes3 float DEFAULT 0, Mes4 float DEFAULT 0, Mes5 float DEFAULT 0, Mes6 float DEFAULT 0, Mes7 float DEFAULT 0, Mes8 float DEFAULT 0, Mes9 float DEFAULT 0, Mes10 float DEFAULT 0, Mes11 float DEFAULT 0, Mes12 float DEFAULT 0, IdMovPre int IDENTITY(1,1) PRIMARY KEY, AnioPre int, IdTipoComOC int)
+IF OBJECT_ID('TipoCompraOC') IS NULL CREATE TABLE TipoCompraOC (IdOrdenCompraP int, IdTipoCompraOC int)
+IF OBJECT_ID('PresupuestoMovimiento') IS NULL CREATE TABLE PresupuestoMovimiento (IdPresupuestoMovimiento int IDENTITY(1,1) PRIMARY KEY, IdTipoComOC int, TOTAL float, Estado varchar(20), Fecha datetime)
+-- Volver a cotizar desde una orden autorizada: proveedores que se eligen para la nueva cotización
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'ProveedorLK' AND object_id = OBJECT_ID('proveedores')) ALTER TABLE proveedores ADD ProveedorLK int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CodigoProveedor' AND object_id = OBJECT_ID('proveedores')) ALTER TABLE proveedores ADD CodigoProveedor varchar(30)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Tipo' AND object_id = OBJECT_ID('proveedores')) ALTER TABLE proveedores ADD Tipo varchar(30)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Status' AND object_id = OBJECT_ID('proveedores')) ALTER TABLE proveedores ADD Status varchar(30)
+-- Permisos de submódulos por usuario (el sexto: volver a cotizar desde la orden de compra)
+IF OBJECT_ID('SIS_USUARIO_PERMISOS_SUB_MODULOS') IS NULL CREATE TABLE SIS_USUARIO_PERMISOS_SUB_MODULOS (IDUsuario int, Permisos varchar(200))
+GO
+IF OBJECT_ID('SELECT_PermisosUsuario') IS NULL EXEC('CREATE PROCEDURE SELECT_PermisosUsuario @p1 varchar(50) = '''', @p2 varchar(50) = '''', @p3 varchar(50) = '''', @Opcion varchar(100) = '''', @IDUsuario varchar(50) = '''' AS SELECT Permisos FROM SIS_USUARIO_PERMISOS_SUB_MODULOS WHERE IDUsuario = @IDUsuario')
+GO
 -- ==== fin [ordenes] ====
 
 -- ==== Consultas e impresión masiva [consultas] ====
