@@ -470,7 +470,6 @@ IF OBJECT_ID('2_CONCEPTO_DETALLE_FORMATO') IS NULL CREATE TABLE [2_CONCEPTO_DETA
 IF OBJECT_ID('N_DOCUM_COLOCULT') IS NULL CREATE TABLE N_DOCUM_COLOCULT (COLOCUL varchar(100))
 IF OBJECT_ID('Tbl_Compras_RutasPDF') IS NULL CREATE TABLE Tbl_Compras_RutasPDF (IDRuta int IDENTITY(1,1) PRIMARY KEY, Descripcion varchar(60), Ruta varchar(500), Principal int)
 -- Autorización de una orden de compra en su ventana: productos inactivos, usuario autorizador por prioridad, ficha y documento de la orden en el sistema contable, folios de autorización
-IF OBJECT_ID('Productos') IS NULL CREATE TABLE Productos (ProCod varchar(30), Estado varchar(5))
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'ProCod' AND object_id = OBJECT_ID('Productos')) ALTER TABLE Productos ADD ProCod varchar(30)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Estado' AND object_id = OBJECT_ID('Productos')) ALTER TABLE Productos ADD Estado varchar(5)
 IF OBJECT_ID('tb_FlujoUsuario') IS NULL CREATE TABLE tb_FlujoUsuario (IDUsuario int, IDDepartamento int, Monto varchar(30), DPC_Prioridad int)
@@ -680,7 +679,6 @@ GO
 
 -- Revisión del presupuesto mensual del departamento al guardar (MRP_ClasificacionProducto activa la revisión): lo autorizado
 -- por clasificación (presupuesto, clasificacion_producto), lo ejercido en contabilidad (ACDOCA) y los pedidos del mes (EnciPedidos).
-IF OBJECT_ID('presupuesto') IS NULL CREATE TABLE presupuesto (IDPresupuesto int IDENTITY(1,1) PRIMARY KEY)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Año' AND object_id = OBJECT_ID('presupuesto')) ALTER TABLE presupuesto ADD [Año] varchar(4)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'ID_Departamento' AND object_id = OBJECT_ID('presupuesto')) ALTER TABLE presupuesto ADD [ID_Departamento] varchar(20)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Estado' AND object_id = OBJECT_ID('presupuesto')) ALTER TABLE presupuesto ADD [Estado] int
