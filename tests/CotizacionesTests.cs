@@ -57,7 +57,7 @@ namespace Sistema_Presupuesto.Tests
         }
 
         // Abre una forma desde el menú y, ya mostrada, hace lo que pida la prueba (los mensajes se contestan solos) y la cierra.
-        static System.Collections.Generic.List<string> DesdeElMenu<F>(string manejador, Action<F> accion, Func<Form, bool> otras = null, DialogResult respuesta = DialogResult.OK) where F : Form
+        static System.Collections.Generic.List<string> DesdeElMenu<F>(string manejador, Action<F> accion, Func<Form, bool> otras = null, DialogResult respuesta = DialogResult.OK, Func<F, bool> cargada = null) where F : Form
         {
             bool hecho = false, listo = false;
             Exception error = null;
@@ -65,6 +65,7 @@ namespace Sistema_Presupuesto.Tests
             {
                 if (!(f is F)) return otras != null && otras(f);
                 if (hecho) return listo;
+                if (cargada != null && !cargada((F)f)) return false;
                 hecho = true;
                 f.BeginInvoke(new Action(() =>
                 {
@@ -275,7 +276,7 @@ namespace Sistema_Presupuesto.Tests
                 Entorno.Ejecutar("DELETE FROM tblTableSolicitudes WHERE idSolicitud = " + folio + "; INSERT INTO tblTableSolicitudes VALUES (" + folio + ", 0)");
                 Entorno.Ejecutar("INSERT INTO tblTableCompra (idSolicitud) VALUES (" + folio + ")");
             }
-            Entorno.Ejecutar("INSERT INTO tblTableCotizacion VALUES (7, " + cotizada + ", 'PRV01')");
+            Entorno.Ejecutar("INSERT INTO tblTableCotizacion (idCotizacion, idSolicitud, idProveedor) VALUES (7, " + cotizada + ", 'PRV01')");
 
             var mensajes = new System.Collections.Generic.List<string>();
             foreach (int folio in new[] { libre, cotizada })
@@ -389,6 +390,43 @@ namespace Sistema_Presupuesto.Tests
             Assert.True(File.Exists(abierto));
             Assert.Equal(Path.Combine(carpeta, "solicitud" + folio + ".pdf"), abierto);
             Directory.Delete(carpeta, true);
+        }
+            // Una cotización de proveedor por capturar (la lista de la captura y su detalle), con dos partidas.
+        static void CotizacionPorCapturar(int folio)
+        {
+            Entorno.Ejecutar("DELETE FROM ORDENCOMPRA_Cliente WHERE IDORDEN = " + folio + "; DELETE FROM Departamento WHERE IDDepartamento = " + folio + "; DELETE FROM PROVEEDOR WHERE idProveedor = " + folio +
+                "; DELETE FROM COTIZACION_C WHERE ID_COT_C = " + folio + "; DELETE FROM COTIZACION_C_DET WHERE ID_COT_C = " + folio + "; DELETE FROM COTIZACION WHERE COT_ID = " + folio + "; DELETE FROM tblTableCotizacion WHERE idCotizacion = " + folio);
+            Entorno.Ejecutar("INSERT INTO ORDENCOMPRA_Cliente (IDORDEN, NUMERO, IDCLIENTE, FECHA, REFERENCIA, CONCEPTOORDEN, FECHASOLICITUD, IMPORTE, MONEDA, DOCSOLICITUD, DOCCOTIZACION, IDPROYECTO, CODPROYECTO, MENSAJE, NOMPROYECTO, PRESCANCELADO, IDORDENCOMPRA, TIPOORDENCOMPRA, IDTIPOORDEN, IDDEPARTAMENTO, IDPROVEEDOR, solicitante, Estatus) " +
+                "VALUES (" + folio + ", " + folio + ", 1, '2026-12-01', 'REF-" + folio + "', 'Papelería', '2026-11-30', 0, 'pesos', '', '', 0, '', '', '', 0, " + folio + ", 1, 1, " + folio + ", " + folio + ", 1, 'OC')");
+            Entorno.Ejecutar("INSERT INTO Departamento (IDDepartamento, Nombre, IDCLIENTE, IDORDENCOMPRA, TIPOORDENCOMPRA, IDTIPOORDEN, ESTATUS, idUsuario) VALUES (" + folio + ", 'COMPRAS', 1, " + folio + ", 1, 1, 'OC', 1)");
+            Entorno.Ejecutar("INSERT INTO PROVEEDOR (idProveedor, Nombre, IDCLIENTE, IDORDENCOMPRA, TIPOORDENCOMPRA, IDTIPOORDEN) VALUES (" + folio + ", 'Papelera del Norte', 1, " + folio + ", 1, 1)");
+            Entorno.Ejecutar("INSERT INTO ORDENCOMPRA_Requisicion VALUES (1, " + folio + ", 1, 1, " + folio + "); INSERT INTO REQUISICION_Cliente VALUES (1, " + folio + ")");
+            Entorno.Ejecutar("INSERT INTO COTIZACION_C (ID_COT_C, ID_DEPARTAMENTO, REFERENCIA, FECHA_ENTREGA, ID_MONEDA, TIPO_CAMBIO) VALUES (" + folio + ", " + folio + ", 'REF-" + folio + "', '2026-12-15', 0, 0)");
+            Entorno.Ejecutar("INSERT INTO COTIZACION_C_DET (ID_COT_C, SOL_COMP_NO, ID_PRODUCTO, CANTIDAD_SOLICITADA, FECHA_ENTREGA_SOLICITADA, CANTIDAD_OFERTADA, CONDICION, CLAVE_SAT, COSTO_UNITARIO, ID_IVA, IVA, ID_ALMACEN, OBSERVACIONES) VALUES " +
+                "(" + folio + ", '1', 'P001', 10, '2026-12-15', 10, '', '', 5, 16, 8, 'ALM1', ''), (" + folio + ", '2', 'P002', 20, '2026-12-15', 20, '', '', 2, 16, 6.4, 'ALM1', '')");
+            Entorno.Ejecutar("INSERT INTO COTIZACION (COT_ID) VALUES (" + folio + "); INSERT INTO tblTableCotizacion (idCotizacion, idSolicitud, idProveedor, idConcepto) VALUES (" + folio + ", " + folio + ", 'PRV01', 13)");
+        }
+
+        [Fact]
+        public void CapturarPreciosDeUnaCotizacion()
+        {
+            int folio = Folio();
+            CotizacionPorCapturar(folio);
+            int lineas = 0;
+            var mensajes = DesdeElMenu<frmCapturaCotizacion>("capturaDeCotizacionesToolStripMenuItem_Click", f =>
+            {
+                var cotizaciones = Control<DataGridView>(f, "dgvCotizaciones");
+                cotizaciones.CurrentCell = cotizaciones.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == folio.ToString()).Cells[1];
+                Llamar(f, "dgvCotizaciones_DoubleClick");
+                var detalle = Control<DataGridView>(f, "dgvDetalle");
+                lineas = detalle.Rows.Count;
+                detalle.Rows[0].Cells[8].Value = "7.5";
+                Control<RadioButton>(f, "rbtnDolares").Checked = true;
+                Control<TextBox>(f, "txtTC").Text = "20";
+                Llamar(f, "tsbModificarCotizacionC_Click");
+            }, null, DialogResult.OK, f => Campo<bool>(f, "inicio"));
+            Assert.Equal(2, lineas);
+            Dijo(mensajes, "Cambios Guardados con Exito");
         }
     }
 }

@@ -17,7 +17,7 @@ namespace Sistema_Presupuesto
             System.Data.SqlClient.SqlConnection conexionSQL = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
             DataTable dt = new DataTable();
             consulta = "empresa";
-            dt = objFunciones.getSelectQueryBusquedaGrid("IdCLIENTE", consulta, "cotizacion_configuracion where idTipoRequisicion = " + TSCBConceptosOC.SelectedValue.ToString() + "", conexionSQL);
+            dt = objFunciones.getSelectQueryBusquedaGrid("cotizacion_configuracion", consulta, "idTipoRequisicion = " + TSCBConceptosOC.SelectedValue.ToString() + "", conexionSQL);
             if (dt != null && dt.Rows.Count > 0)
             {
                 int columna = 10;
@@ -87,7 +87,7 @@ namespace Sistema_Presupuesto
                     columna++;
                 }
 
-                resultado = objFunciones.getSelectQueryString("mostrarCIVA", "usuario", "", conexionSQL);
+                resultado = objFunciones.getSelectQueryString("usuario", "mostrarCIVA", "", conexionSQL);
                 if (resultado != null && !resultado.Equals(""))
                 {
                     columna = 10;
@@ -160,7 +160,7 @@ namespace Sistema_Presupuesto
             columnaT = "configuracion";
             condicionT = "valorInt = 1";
             condicionAT = "";
-            this.generarCotizacion = objFunciones.getSelectQueryBoolean(columnaT, condicionT, condicionAT, conexionSQL);
+            this.generarCotizacion = objFunciones.getSelectQueryBoolean(columnaT, "valorInt", condicionT, conexionSQL);
             objFuncionesConexionSQL.doCerrarConexionSQL(conexionSQL);
         }
 
@@ -236,15 +236,14 @@ namespace Sistema_Presupuesto
             }
             columnaT = "DISTINCT OC.IDORDEN, OC.NUMERO, OC.IDCLIENTE, OC.FECHA, DEP.NOMBRE AS DEPTO, " +
                 "OC.REFERENCIA, PROV.NOMBRE AS PROVEEDOR, OC.CONCEPTOORDEN, USUARIO.NOMBRE AS SOLICITA, OC.FECHASOLICITUD, " +
-                "OC.IMPORTE, ');";
-            tablaT = "ORDENCOMPRA_Cliente AS OC WITH (INDEX(idx1ORDENCOMPRA_Cliente)) " + formFecPC +
+                "OC.IMPORTE, OC.MONEDA, OC.DOCSOLICITUD, OC.DOCCOTIZACION, OC.IDPROYECTO, OC.CODPROYECTO, OC.MENSAJE, OC.NOMPROYECTO, OC.PRESCANCELADO";
+            tablaT = "ORDENCOMPRA_Cliente AS OC WITH (INDEX(idx1ORDENCOMPRA_Cliente)) " +
                "INNER JOIN DEPARTAMENTO AS DEP ON OC.IDCLIENTE = DEP.IDCLIENTE AND OC.IDORDENCOMPRA = DEP.IDORDENCOMPRA AND OC.TIPOORDENCOMPRA = DEP.TIPOORDENCOMPRA AND OC.IDTIPOORDEN = DEP.IDTIPOORDEN AND OC.IDDEPARTAMENTO = DEP.IDDEPARTAMENTO " +
                "INNER JOIN PROVEEDOR AS PROV ON OC.IDCLIENTE = PROV.IDCLIENTE AND OC.IDORDENCOMPRA = PROV.IDORDENCOMPRA AND OC.TIPOORDENCOMPRA = PROV.TIPOORDENCOMPRA AND OC.IDTIPOORDEN = PROV.IDTIPOORDEN AND OC.IDPROVEEDOR = PROV.IDPROVEEDOR " +
                "LEFT JOIN USUARIO WITH (INDEX(idx1USUARIO)) ON OC.IDCLIENTE = USUARIO.IDCLIENTE AND OC.solicitante = USUARIO.idUsuario " +
                "LEFT JOIN ORDENCOMPRA_Requisicion AS OR_R WITH (INDEX(idx1ORDENCOMPRA_Requisicion)) ON OC.IDCLIENTE = OR_R.IDCLIENTE AND OC.IDORDENCOMPRA = OR_R.IDORDENCOMPRA AND OC.TIPOORDENCOMPRA = OR_R.TIPOORDENCOMPRA " +
                "AND OC.IDTIPOORDEN = OR_R.IDTIPOORDEN LEFT JOIN REQUISICION_Cliente AS R_C WITH (INDEX(idx1REQUISICION_Cliente)) ON OC.IDCLIENTE = R_C.IDCLIENTE AND OR_R.IDREQUISICION = R_C.IDREQUISICION";
-            condicionT = "OC.idCliente = " +
-                " AND OC.Estatus = " + "'OC' AND DEP.ESTATUS = " + "'OC'";
+            condicionT = "OC.Estatus = " + "'OC' AND DEP.ESTATUS = " + "'OC'";
             if (deptoGlobal)
             {
                 if (consultarTodos)
@@ -255,7 +254,7 @@ namespace Sistema_Presupuesto
             }
             else
             {
-                condicionT += " AND (DEP.IDRESPONSABLE = " + iddepartamentoUsr;
+                condicionT += " AND (DEP.IDRESPONSABLE = " + iddepartamentoUsr + ")";
             }
 
             if (idCotizacion != 0)
@@ -270,7 +269,7 @@ namespace Sistema_Presupuesto
 
             condicionT += condicionAlmacen + " ORDER BY OC.IDORDEN";
 
-            dt = objFunciones.getSelectQueryBusquedaGrid(columnaT, tablaT, condicionT, conexion);
+            dt = objFunciones.getSelectQueryBusquedaGrid(tablaT, columnaT, condicionT, conexion);
 
             return dt;
         }
@@ -292,7 +291,7 @@ namespace Sistema_Presupuesto
                 band = false;
                 if (!numero.Equals(""))
                 {
-                    if (objFunciones.getSelectQueryId("count(*)", "ORDENCOMPRA_Cliente",
+                    if (objFunciones.getSelectQueryId("ORDENCOMPRA_Cliente", "count(*)",
                     " WHERE Numero = " + numero, conexionSQL) > 0)
                     {
                         band = true;
@@ -378,7 +377,7 @@ namespace Sistema_Presupuesto
             string condicionUsr = "";
             System.Data.SqlClient.SqlConnection conexionSQL = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
 
-            int idTipoUsuario = objFunciones.getSelectQueryInt("idTipoUsuario", "Usuario", "WHERE idUsuario = " + idUsuario.ToString(), conexionSQL);
+            int idTipoUsuario = objFunciones.getSelectQueryInt("Usuario", "idTipoUsuario", "WHERE idUsuario = " + idUsuario.ToString(), conexionSQL);
 
             if (idTipoUsuario == 2)
             {
@@ -386,13 +385,13 @@ namespace Sistema_Presupuesto
             }
             else
             {
-                condicionUsr = "WHERE idUsuario = ";
+                condicionUsr = "WHERE idUsuario = " + idUsuario.ToString();
             }
 
             cmbDepartamentos.DropDownWidth = 283;
 
-            dt = objFunciones.getSelectQueryBusquedaGrid("idDepartamento, nombre",
-                "Departamento", condicionUsr, conexionSQL);
+            dt = objFunciones.getSelectQueryBusquedaGrid("Departamento",
+                "idDepartamento, nombre", condicionUsr, conexionSQL);
 
             if (dt != null && dt.Rows.Count > 0)
             {
@@ -411,7 +410,7 @@ namespace Sistema_Presupuesto
             string condicionUsr = "";
             System.Data.SqlClient.SqlConnection conexionSQL = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
 
-            int idTipoUsuario = objFunciones.getSelectQueryInt("idTipoUsuario", "Usuario", "WHERE idUsuario = " + idUsuario.ToString(), conexionSQL);
+            int idTipoUsuario = objFunciones.getSelectQueryInt("Usuario", "idTipoUsuario", "WHERE idUsuario = " + idUsuario.ToString(), conexionSQL);
 
             condicionUsr = "";
             if (idTipoUsuario == 2)
@@ -420,7 +419,7 @@ namespace Sistema_Presupuesto
             }
             condicionUsr += " ORDER BY U.nombre";
             cmbSolicitante.DropDownWidth = 283;
-            dt = objFunciones.getSelectQueryBusquedaGrid("U.idUsuario, U.nombre as nombre", "Usuario U WITH (INDEX (idx1Usuario))", condicionUsr, conexionSQL);
+            dt = objFunciones.getSelectQueryBusquedaGrid("Usuario U WITH (INDEX (idx1Usuario))", "U.idUsuario, U.nombre as nombre", condicionUsr, conexionSQL);
 
             if (dt != null && dt.Rows.Count > 0)
             {
@@ -440,9 +439,9 @@ namespace Sistema_Presupuesto
             System.Data.SqlClient.SqlConnection conexionSQL = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
             columna = "idProveedor, nombre";
             tabla = "Proveedor WITH (INDEX (idx1PROVEEDOR))";
-            condicion = "IdCliente = ";
+            condicion = "";
             cmbProveedores.DropDownWidth = 283;
-            dt = objFunciones.getSelectQueryBusquedaGrid(columna, tabla, condicion, conexionSQL);
+            dt = objFunciones.getSelectQueryBusquedaGrid(tabla, columna, condicion, conexionSQL);
             if (dt != null && dt.Rows.Count > 0)
             {
                 cmbProveedores.ValueMember = "idProveedor";
@@ -492,7 +491,7 @@ namespace Sistema_Presupuesto
             cbAlmacen1.Enabled = true;
             string columnaT = "idAlmacen, Nombre as nombrealmacen";
             string tablaT = "Almacen where Status = 1";
-            dt = objFunciones.getSelectQueryBusquedaGrid(columnaT, tablaT, " ORDER BY idAlmacen", conexionSQL);
+            dt = objFunciones.getSelectQueryBusquedaGrid(tablaT, columnaT, " ORDER BY idAlmacen", conexionSQL);
             if (dt != null && dt.Rows.Count > 0)
             {
                 cbAlmacen1.DataSource = dt;
@@ -508,12 +507,12 @@ namespace Sistema_Presupuesto
             float llenarTipoCambio = 0;
 
             System.Data.SqlClient.SqlConnection conexionSQL = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
-            string TipoCambio = objFunciones.getSelectQueryString("tc", "tc", "WHERE Fecha = " +
-              System.DateTime.Today.ToString(formato) + "", conexionSQL);
+            string TipoCambio = objFunciones.getSelectQueryString("tc", "tc", "WHERE Fecha = '" +
+              System.DateTime.Today.ToString(formato) + "'", conexionSQL);
             if (TipoCambio.Equals(""))
             {
-                TipoCambio = objFunciones.getSelectQueryString("TOP 1 TC", "TC", "WHERE Fecha <= " +
-                System.DateTime.Today.ToString(formato) + "", conexionSQL);
+                TipoCambio = objFunciones.getSelectQueryString("TC", "TOP 1 TC", "WHERE Fecha <= '" +
+                System.DateTime.Today.ToString(formato) + "'", conexionSQL);
                 if (TipoCambio.Equals(""))
                 {
                     TipoCambio = "0.00";
@@ -557,12 +556,12 @@ namespace Sistema_Presupuesto
                 {
                     System.Data.SqlClient.SqlConnection conexionSQL = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
 
-                    string tabla = objFunciones.getSelectQueryString("idLista", "ORDENCOMPRA_Cliente", "WHERE IdOrden = " + txtIdCotizacion.Text, conexionSQL);
+                    string tabla = objFunciones.getSelectQueryString("ORDENCOMPRA_Cliente", "idLista", "WHERE IdOrden = " + txtIdCotizacion.Text, conexionSQL);
 
                     decimal price;
                     for (int i = 0; i < dgvDetalle.Rows.Count; i++)
                     {
-                        price = objFunciones.getSelectQueryDecimal("precio", "listaprecios", "where idlista = " + tabla + " and idProducto = " + dgvDetalle.Rows[i].Cells[2].Value.ToString() + " and idmoneda = " + tipoMoneda.ToString(), conexionSQL);
+                        price = objFunciones.getSelectQueryDecimal("listaprecios", "precio", "where idlista = " + tabla + " and idProducto = " + dgvDetalle.Rows[i].Cells[2].Value.ToString() + " and idmoneda = " + tipoMoneda.ToString(), conexionSQL);
 
                         dgvDetalle.Rows[i].Cells[7].Value = price.ToString("0.00", CultureInfo.InvariantCulture);
 

@@ -87,7 +87,7 @@ namespace Sistema_Presupuesto
 
           SqlConnection conn1 = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
 
-          ocCreada = objFunciones.getSelectQueryInt("ID_OC_CREADA", "COTIZACION_C", "ID_COT_C = " + dgvCotizaciones.CurrentRow.Cells[1].Value.ToString(), conn1);
+          ocCreada = objFunciones.getSelectQueryInt("COTIZACION_C", "ID_OC_CREADA", "ID_COT_C = " + dgvCotizaciones.CurrentRow.Cells[1].Value.ToString(), conn1);
           if (ocCreada == 0)
           {
             tsbReaCot.Enabled = true;
@@ -97,7 +97,7 @@ namespace Sistema_Presupuesto
             tsbReaCot.Enabled = false;
           }
 
-          actManejoPresProy = objFunciones.getSelectQueryInt("MANEJO_PRES_PROY", "PARAM_CONTAB", "", conn1);
+          actManejoPresProy = objFunciones.getSelectQueryInt("PARAM_CONTAB", "MANEJO_PRES_PROY", "", conn1);
 
           bool presCancelado = Convert.ToBoolean(dgvCotizaciones.CurrentRow.Cells[19].Value);
           if (presCancelado)
@@ -122,20 +122,20 @@ namespace Sistema_Presupuesto
 
             if (idProy > 0 && actManejoPresProy == 1)
             {
-              proyTieneMov = objFunciones.getSelectQueryInt("count(id_pres_reporte)", "PRESUPUESTO_REPORTE", "ID_PROYECTO = " + idProy.ToString() + " and ULTIMO_REG = 1", conn1);
+              proyTieneMov = objFunciones.getSelectQueryInt("PRESUPUESTO_REPORTE", "count(id_pres_reporte)", "ID_PROYECTO = " + idProy.ToString() + " and ULTIMO_REG = 1", conn1);
               if (proyTieneMov > 0)
               {
-                tipoProy = objFunciones.getSelectQueryInt("TIPO_PROYECTO", "PROYECTO", "ID_PROYECTO =" + idProy.ToString(), conn1);
+                tipoProy = objFunciones.getSelectQueryInt("PROYECTO", "TIPO_PROYECTO", "ID_PROYECTO =" + idProy.ToString(), conn1);
                 if (tipoProy == 1)
                 {
                   cargarProductoPredProy(conn1);
                 }
                 else if (tipoProy == 2)
                 {
-                  idClasSelec = objFunciones.getSelectQueryInt("ID_CLASIFICACION_PRES", "COTIZACION_C", "ID_COT_C = " + dgvCotizaciones.CurrentRow.Cells[1].Value.ToString(), conn1);
+                  idClasSelec = objFunciones.getSelectQueryInt("COTIZACION_C", "ID_CLASIFICACION_PRES", "ID_COT_C = " + dgvCotizaciones.CurrentRow.Cells[1].Value.ToString(), conn1);
                   if (idClasSelec > 0)
                   {
-                    nomClas = objFunciones.getSelectQueryString("Nombre_Clasificacion", "CLASIFICACION_PRES", "ID_CLASIFICACION = " + idClasSelec.ToString(), conn1);
+                    nomClas = objFunciones.getSelectQueryString("CLASIFICACION_PRES", "Nombre_Clasificacion", "ID_CLASIFICACION = " + idClasSelec.ToString(), conn1);
                   }
                 }
                 presAct = 0;
@@ -163,14 +163,14 @@ namespace Sistema_Presupuesto
           almacenPred = "";
           if (actManejoPresProy == 1 && proyTieneMov > 0)
           {
-            almacenPred = objFunciones.getSelectQueryString("NVL(CREDITO_CXP,'')", "CC_REL_OC", "ESTATUS = 1 AND ID_CC = " + idProy.ToString(), conn1);
+            almacenPred = objFunciones.getSelectQueryString("CC_REL_OC", "ISNULL(CREDITO_CXP,'')", "ESTATUS = 1 AND ID_CC = " + idProy.ToString(), conn1);
           }
           else
           {
-            almacenPred = objFunciones.getSelectQueryString("NVL(cr.CREDITO_CXP,'')", "PROVEEDOR p left join CREDITOS cr on p.CREDITO = cr.DESCRIPCION", "p.ID_PROVEEDOR = " + dgvCotizaciones.CurrentRow.Cells[0].Value.ToString(), conn1);
+            almacenPred = objFunciones.getSelectQueryString("PROVEEDOR p left join CREDITOS cr on p.CREDITO = cr.DESCRIPCION", "ISNULL(cr.CREDITO_CXP,'')", "p.ID_PROVEEDOR = " + dgvCotizaciones.CurrentRow.Cells[0].Value.ToString(), conn1);
             if (almacenPred.Trim().Equals("''"))
             {
-              almacenPred = objFunciones.getSelectQueryString("TEXTO_DE_PARAMETRO", "PARAM_GRAL", "", conn1);
+              almacenPred = objFunciones.getSelectQueryString("PARAM_GRAL", "TEXTO_DE_PARAMETRO", "", conn1);
             }
           }
           cbAlmacen1.SelectedValue = almacenPred;
@@ -202,9 +202,9 @@ namespace Sistema_Presupuesto
             string solicitud = dgvCotizaciones.CurrentRow.Cells[1].Value.ToString();
             string proveedor = dgvCotizaciones.CurrentRow.Cells[5].Value.ToString();
             string observaciones = dgvCotizaciones.CurrentRow.Cells[7].Value.ToString();
-            idDepartDoc = objFunciones.getSelectQueryString("ID_DEPARTAMENTO", "COTIZACION_C", "ID_COT_C = " + idTemp, conn1);
+            idDepartDoc = objFunciones.getSelectQueryString("COTIZACION_C", "ID_DEPARTAMENTO", "ID_COT_C = " + idTemp, conn1);
             int numCotizaciones = 0;
-            numCotizaciones = objFunciones.getSelectQueryInt("count(*)", "COTIZACION_C", "ID_COT_C = " + solicitud, conn1);
+            numCotizaciones = objFunciones.getSelectQueryInt("COTIZACION_C", "count(*)", "ID_COT_C = " + solicitud, conn1);
             if (!(numCotizaciones > 1))
             {
               tsbCompCot.Visible = false;
@@ -220,8 +220,8 @@ namespace Sistema_Presupuesto
             txtObservaciones.Text = observaciones;
             dtpConsulta.Text = fechaCot.ToString();
             DataTable dtDatosCot = objFunciones.getSelectQueryBusquedaGrid("COTIZACION_C",
-                "REFERENCIA, CAMPO_EXT_1, CAMPO_EXT_2, CAMPO_EXT_3, CAMPO_EXT_4, CAMPO_EXT_5, CAMPO_EXT_6, to_char(CAMPO_EXT_7, '" + formFecPC
-                + "'), CAMPO_EXT_8, to_char(FECHA_ENTREGA, '" + formFecPC + "')",
+                "REFERENCIA, CAMPO_EXT_1, CAMPO_EXT_2, CAMPO_EXT_3, CAMPO_EXT_4, CAMPO_EXT_5, CAMPO_EXT_6, FORMAT(CAMPO_EXT_7, '" + formFecPC
+                + "'), CAMPO_EXT_8, FORMAT(FECHA_ENTREGA, '" + formFecPC + "')",
                 " where ID_COT_C = " + idTemp, conn1);
             if (dtDatosCot != null && dtDatosCot.Rows.Count > 0)
             {
@@ -250,12 +250,12 @@ namespace Sistema_Presupuesto
           }
           moneda = "";
           TSCBConceptosOC.SelectedValue = asignarConceptoOC(idTemp, conn1);
-          tempPer = objFunciones.getSelectQueryPermiso("ID_MONEDA", "COTIZACION_C", "ID_COT_C=" + idTemp, conn1);
+          tempPer = objFunciones.getSelectQueryPermiso("COTIZACION_C", "ID_MONEDA", "ID_COT_C=" + idTemp, conn1);
           if (tempPer)
           {
             moneda = "USD";
             rbtnDolares.Checked = true;
-            string tipoCamPr = objFunciones.getSelectQueryString("TIPO_CAMBIO", "COTIZACION_C", "ID_COT_C=" + idTemp, conn1);
+            string tipoCamPr = objFunciones.getSelectQueryString("COTIZACION_C", "TIPO_CAMBIO", "ID_COT_C=" + idTemp, conn1);
             if (Convert.ToDecimal(tipoCamPr) > 0)
             {
               txtTC.Text = double.Parse(tipoCamPr).ToString("N" + decimalesTC);
@@ -277,14 +277,14 @@ namespace Sistema_Presupuesto
           ConfiguracionTablaDGVCotizacionDetalle();
 
           sqlTemp = "COTIZACION_C_DET";
-          sqlTempDet = "COTIZACION_C_DET.ID_COT_C_DET, COTIZACION_C_DET.SOL_COMP_NO, COTIZACION_C_DET.ID_PRODUCTO, COTIZACION_C_DET.CANTIDAD_SOLICITADA, to_char(COTIZACION_C_DET.FECHA_ENTREGA_SOLICITADA, '" + formFecPC + "'), ";
+          sqlTempDet = "COTIZACION_C_DET.ID_COT_C_DET, COTIZACION_C_DET.SOL_COMP_NO, COTIZACION_C_DET.ID_PRODUCTO, COTIZACION_C_DET.CANTIDAD_SOLICITADA, FORMAT(COTIZACION_C_DET.FECHA_ENTREGA_SOLICITADA, '" + formFecPC + "'), ";
           sqlTempDet = sqlTempDet + "COTIZACION_C_DET.CANTIDAD_OFERTADA, COTIZACION_C_DET.CONDICION, COTIZACION_C_DET.CLAVE_SAT, COTIZACION_C_DET.COSTO_UNITARIO, COTIZACION_C_DET.ID_IVA, COTIZACION_C_DET.IVA, "
-                          + camposImpRetDesc(1, 1, "COTIZACION_C_DET", "ID_COT_C_DET") + ", "
-                          + camposImpRetDesc(1, 2, "COTIZACION_C_DET", "ID_COT_C_DET") + ", "
-                          + camposImpRetDesc(1, 3, "COTIZACION_C_DET", "ID_COT_C_DET") + ", "
-                          + camposImpRetDesc(2, 1, "COTIZACION_C_DET", "ID_COT_C_DET") + ", "
-                          + camposImpRetDesc(2, 2, "COTIZACION_C_DET", "ID_COT_C_DET") + ", ";
-          sqlTempDet = sqlTempDet + "COTIZACION_C_DET.ID_ALMACEN, COTIZACION_C_DET.OBSERVACIONES " + seleccionClasificacion();
+                          + camposImpRetDesc(1, 1, "COTIZACION_C_DET", "ID_COT_C_DET") + ", 0, "
+                          + camposImpRetDesc(1, 2, "COTIZACION_C_DET", "ID_COT_C_DET") + ", 0, "
+                          + camposImpRetDesc(1, 3, "COTIZACION_C_DET", "ID_COT_C_DET") + ", 0, "
+                          + camposImpRetDesc(2, 1, "COTIZACION_C_DET", "ID_COT_C_DET") + ", 0, "
+                          + camposImpRetDesc(2, 2, "COTIZACION_C_DET", "ID_COT_C_DET") + ", 0, 0, 0, 0, 0, 0, 0, 0, 0, ";
+          sqlTempDet = sqlTempDet + "COTIZACION_C_DET.ID_ALMACEN, COTIZACION_C_DET.OBSERVACIONES, 0, 0 " + seleccionClasificacion();
           s = " where ID_COT_C= " + idTemp + " order by ID_COT_C_DET";
           dtTemp = objFunciones.getSelectQueryBusquedaGrid(sqlTemp, sqlTempDet, s, conn1);
 
@@ -302,7 +302,7 @@ namespace Sistema_Presupuesto
             {
               conn1 = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
               int colMon = 0;
-              string tc = objFunciones.getSelectQueryString("TIPO_CAMBIO", "COTIZACION_C", "ID_COT_C = " + idTemp, conn1);
+              string tc = objFunciones.getSelectQueryString("COTIZACION_C", "TIPO_CAMBIO", "ID_COT_C = " + idTemp, conn1);
 
               if (rbtnPesos.Checked)
               {
@@ -357,7 +357,7 @@ namespace Sistema_Presupuesto
 
                   if (estatusTemp == "Cancelado")
                   {
-                    costoUnit = objFunciones.getSelectQueryDecimal("PRECIO_PRODUCTO", "PRODUCTO", "ID_LISTA_PRECIO = " + tc + " AND CLAVE = '" + dr[2].ToString().Replace("'", "''") + "' AND ID_MONEDA = " + colMon, conn1);
+                    costoUnit = objFunciones.getSelectQueryDecimal("PRODUCTO", "PRECIO_PRODUCTO", "ID_LISTA_PRECIO = " + tc + " AND CLAVE = '" + dr[2].ToString().Replace("'", "''") + "' AND ID_MONEDA = " + colMon, conn1);
                     dgvDetalle.Rows[cu].Cells[7].Value = costoUnit.ToString("N6", System.Globalization.CultureInfo.InvariantCulture);
                   }
 

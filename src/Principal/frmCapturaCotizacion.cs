@@ -291,12 +291,12 @@ namespace Sistema_Presupuesto
                 this.formato = objFunciones.doObtenerFormatoFecha(sqlConexion);
                 llenarCBConceptosOC();
 
-                presAct = objFunciones.getSelectQueryInt("ISNULL(Activo,0)", "PRES_CONFIGURACION", "", sqlConexion);
+                presAct = objFunciones.getSelectQueryInt("PRES_CONFIGURACION", "ISNULL(Activo,0)", "", sqlConexion);
                 presActTemp = presAct;
-                decimalesTC = objFunciones.getSelectQueryInt("isnull(DecimalesTC,2)", "SISTEMA_CONFIGURACION_GENERAL", "", sqlConexion);
-                actManejoPresProy = objFunciones.getSelectQueryInt("ISNULL(ManejaPresupProy,0)", "PRES_CONFIGURACION", "", sqlConexion);
-                idCarProd = objFunciones.getSelectQueryInt("ISNULL(CaracProdInt,1)", "PRES_CONFIGURACION", "", sqlConexion);
-                if (objFunciones.getSelectQueryInt("ISNULL(PermitirIgnorarPresProy,0)", "PRES_CONFIGURACION", "", sqlConexion) == 0)
+                decimalesTC = objFunciones.getSelectQueryInt("SISTEMA_CONFIGURACION_GENERAL", "isnull(DecimalesTC,2)", "", sqlConexion);
+                actManejoPresProy = objFunciones.getSelectQueryInt("PRES_CONFIGURACION", "ISNULL(ManejaPresupProy,0)", "", sqlConexion);
+                idCarProd = objFunciones.getSelectQueryInt("PRES_CONFIGURACION", "ISNULL(CaracProdInt,1)", "", sqlConexion);
+                if (objFunciones.getSelectQueryInt("PRES_CONFIGURACION", "ISNULL(PermitirIgnorarPresProy,0)", "", sqlConexion) == 0)
                 {
                     this.noIgnorarPresProy = true;
                 }
@@ -307,20 +307,20 @@ namespace Sistema_Presupuesto
 
                 if (presAct == 1)
                 {
-                    idTipoPres = int.Parse(objFunciones.getSelectQueryString("PTipoPres", "PRES_CONFIGURACION", "", sqlConexion));
+                    idTipoPres = int.Parse(objFunciones.getSelectQueryString("PRES_CONFIGURACION", "PTipoPres", "", sqlConexion));
                 }
                 else
                 {
                     tsbRevPres.Visible = false;
                 }
-                sumCampExt = objFunciones.getSelectQueryInt("Count(*)", "PRES_CAMPOSCONSULTAS", "(column_property(Object_Id(CUR_ObjID), CS_Nombre, 'ColumnId') between 4 and 5 Or Column_Property(Object_Id(CUR_ObjID), CS_Nombre, 'ColumnId') between 7 and 13) and IDModulo = 6", sqlConexion);
+                sumCampExt = objFunciones.getSelectQueryInt("PRES_CAMPOSCONSULTAS", "Count(*)", "(column_property(Object_Id(CUR_ObjID), CS_Nombre, 'ColumnId') between 4 and 5 Or Column_Property(Object_Id(CUR_ObjID), CS_Nombre, 'ColumnId') between 7 and 13) and IDModulo = 6", sqlConexion);
                 if (sumCampExt == 0)
                 {
                     btnCamExt.Enabled = false;
                 }
-                nomImpRetDesc = objFunciones.getSelectQueryBusquedaGrid("NombreIR_D", "RETENCIONES_DESCUENTOS", "", sqlConexion);
+                nomImpRetDesc = objFunciones.getSelectQueryBusquedaGrid("RETENCIONES_DESCUENTOS", "NombreIR_D", "", sqlConexion);
 
-                string Mstring = objFunciones.getSelectQueryString("*", "SISTEMA_CONFIGURACION_GENERAL", "", sqlConexion);
+                string Mstring = objFunciones.getSelectQueryString("SISTEMA_CONFIGURACION_GENERAL", "*", "", sqlConexion);
 
                 if (Mstring != null && !Mstring.Equals(""))
                 {
@@ -333,21 +333,21 @@ namespace Sistema_Presupuesto
                 #region Departamentos y permisos
                 if (this.ruta != "notificaciones")
                 {
-                    string permisos = objFunciones.getSelectQueryString("Permisos", "PERMISOS", "IDApartado = 46 And Modulo = 2 And IDUsuario = " + this.idUsuario.ToString(), sqlConexion);
+                    string permisos = objFunciones.getSelectQueryString("PERMISOS", "Permisos", "IDApartado = 46 And Modulo = 2 And IDUsuario = " + this.idUsuario.ToString(), sqlConexion);
                     if (permisos != null && !permisos.Equals(""))
                     {
                         this.captCot = short.Parse(permisos.Substring(10, 1));
                         this.envCot = short.Parse(permisos.Substring(4, 1));
                     }
-                    this.departamentoUsr = objFunciones.getSelectQueryString("IDDepartamento", "USUARIOS_DEPTOS", "Principal = 1 And Active = 1 And IDUsuario = " + this.idUsuario.ToString(), sqlConexion);
-                    this.iddepartamentoUsr = objFunciones.getSelectQueryString("leer", "Departamentos", "IDApartado = 46 And IDUsuario = " + this.idUsuario.ToString(), sqlConexion);
+                    this.departamentoUsr = objFunciones.getSelectQueryString("USUARIOS_DEPTOS", "IDDepartamento", "Principal = 1 And Active = 1 And IDUsuario = " + this.idUsuario.ToString(), sqlConexion);
+                    this.iddepartamentoUsr = objFunciones.getSelectQueryString("Departamentos", "leer", "IDApartado = 46 And IDUsuario = " + this.idUsuario.ToString(), sqlConexion);
 
-                    this.deptoGlobal = objFunciones.getSelectQueryPermiso("leer", "Departamentos", "IDApartado = 46 And IDUsuario = " + this.idUsuario.ToString(), sqlConexion);
+                    this.deptoGlobal = objFunciones.getSelectQueryPermiso("Departamentos", "leer", "IDApartado = 46 And IDUsuario = " + this.idUsuario.ToString(), sqlConexion);
                     if (this.deptoGlobal)
                     {
-                        this.consultarTodos = objFunciones.getSelectQueryPermiso("consultar", "Departamentos", "IDApartado = 46 And IDUsuario = " + this.idUsuario.ToString(), sqlConexion);
+                        this.consultarTodos = objFunciones.getSelectQueryPermiso("Departamentos", "consultar", "IDApartado = 46 And IDUsuario = " + this.idUsuario.ToString(), sqlConexion);
                     }
-                    this.boolVisto = objFunciones.getSelectQueryPermiso("permitirVisto", "Cat_Notificaciones", "IDApartado = 46 And IDUsuario = " + this.idUsuario.ToString(), sqlConexion);
+                    this.boolVisto = objFunciones.getSelectQueryPermiso("Cat_Notificaciones", "permitirVisto", "IDApartado = 46 And IDUsuario = " + this.idUsuario.ToString(), sqlConexion);
                     chkVisto.Visible = this.boolVisto;
 
                     getConfiguracion();
@@ -385,7 +385,7 @@ namespace Sistema_Presupuesto
                 #endregion
                 inicio = true;
                 #region Permiso visto
-                boolVisto = objFunciones.getSelectQueryPermiso("permitirVisto", "Cat_Notificaciones", "IDApartado = 46 And IDUsuario = " + this.idUsuario.ToString(), sqlConexion);
+                boolVisto = objFunciones.getSelectQueryPermiso("Cat_Notificaciones", "permitirVisto", "IDApartado = 46 And IDUsuario = " + this.idUsuario.ToString(), sqlConexion);
                 if (this.boolVisto)
                 {
                     btnBuscarDoc.Enabled = false;
@@ -453,7 +453,7 @@ namespace Sistema_Presupuesto
         private void llenarCBConceptosOC()
         {
             SqlConnection sqlConexion = objFuncionesConexionSQL.doConexionSQLContabilidad(this.empresa);
-            DataTable dt = objFunciones.getSelectQueryBusquedaGrid("Co.CIDCONCEPTO,Co.CCODIGOCONCEPTO + ' '+ Co.CNOMBRECONCEPTO AS CCODIGOCONCEPTO", "CONCEPTOS Co INNER JOIN PRES_CONFCONCEPTOS_COTIZACIONES Pc On Co.CIDCONCEPTODOCUMENTO = Pc.CONCEPTO", "ID In (1,2,3,4,5,6,7,8) ", sqlConexion);
+            DataTable dt = objFunciones.getSelectQueryBusquedaGrid("CONCEPTOS Co INNER JOIN PRES_CONFCONCEPTOS_COTIZACIONES Pc On Co.CIDCONCEPTODOCUMENTO = Pc.CONCEPTO", "Co.CIDCONCEPTO,Co.CCODIGOCONCEPTO + ' '+ Co.CNOMBRECONCEPTO AS CCODIGOCONCEPTO", "ID In (1,2,3,4,5,6,7,8) ", sqlConexion);
             foreach (DataRow r in dt.Rows)
             {    r["CCODIGOCONCEPTO"] = r["CCODIGOCONCEPTO"].ToString().Trim();
                  r["CIDCONCEPTO"] = r["CIDCONCEPTO"].ToString().Trim();  }

@@ -317,6 +317,94 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EsSolicitudOrden' AND obj
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'ReferenciaOC' AND object_id = OBJECT_ID('DocumentoOCA')) ALTER TABLE DocumentoOCA ADD ReferenciaOC varchar(30)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'RefSolicitud' AND object_id = OBJECT_ID('DocumentoOCA')) ALTER TABLE DocumentoOCA ADD RefSolicitud varchar(30)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'NumRecepcionBien' AND object_id = OBJECT_ID('DocumentoOCA')) ALTER TABLE DocumentoOCA ADD NumRecepcionBien varchar(30)
+-- Captura de cotizaciones (frmCapturaCotizacion)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'idConcepto' AND object_id = OBJECT_ID('tblTableCotizacion')) ALTER TABLE tblTableCotizacion ADD idConcepto int
+IF OBJECT_ID('CONCEPTOS') IS NULL CREATE TABLE CONCEPTOS (CIDCONCEPTO int PRIMARY KEY, CCODIGOCONCEPTO varchar(30), CNOMBRECONCEPTO varchar(100), CIDCONCEPTODOCUMENTO int)
+IF NOT EXISTS (SELECT * FROM CONCEPTOS WHERE CIDCONCEPTO = 13) INSERT INTO CONCEPTOS VALUES (13, '13', 'Orden de compra', 13)
+IF OBJECT_ID('PRES_CONFCONCEPTOS_COTIZACIONES') IS NULL CREATE TABLE PRES_CONFCONCEPTOS_COTIZACIONES (ID int PRIMARY KEY, CONCEPTO int)
+IF NOT EXISTS (SELECT * FROM PRES_CONFCONCEPTOS_COTIZACIONES) INSERT INTO PRES_CONFCONCEPTOS_COTIZACIONES VALUES (1, 13)
+IF OBJECT_ID('PRES_CONFIGURACION') IS NULL CREATE TABLE PRES_CONFIGURACION (Activo int, ManejaPresupProy int, CaracProdInt int, PermitirIgnorarPresProy int, PTipoPres varchar(10))
+IF NOT EXISTS (SELECT * FROM PRES_CONFIGURACION) INSERT INTO PRES_CONFIGURACION VALUES (0, 0, 1, 1, '1')
+IF OBJECT_ID('SISTEMA_CONFIGURACION_GENERAL') IS NULL CREATE TABLE SISTEMA_CONFIGURACION_GENERAL (DecimalesTC int)
+IF NOT EXISTS (SELECT * FROM SISTEMA_CONFIGURACION_GENERAL) INSERT INTO SISTEMA_CONFIGURACION_GENERAL VALUES (2)
+IF OBJECT_ID('PRES_CAMPOSCONSULTAS') IS NULL CREATE TABLE PRES_CAMPOSCONSULTAS (CUR_ObjID varchar(100), CS_Nombre varchar(100), IDModulo int)
+IF OBJECT_ID('RETENCIONES_DESCUENTOS') IS NULL CREATE TABLE RETENCIONES_DESCUENTOS (ID int PRIMARY KEY, NombreIR_D varchar(30))
+IF NOT EXISTS (SELECT * FROM RETENCIONES_DESCUENTOS) INSERT INTO RETENCIONES_DESCUENTOS VALUES (1, 'IVA'), (2, 'IEPS'), (3, 'Impuesto 3'), (4, 'Ret. ISR'), (5, 'Ret. IVA'), (6, 'Descuento 1'), (7, 'Descuento 2'), (8, 'Descuento 3'), (9, 'Descuento 4'), (10, 'Descuento 5')
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDApartado' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD IDApartado int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Modulo' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD Modulo int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Permisos' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD Permisos varchar(100)
+IF NOT EXISTS (SELECT * FROM Permisos WHERE IDApartado = 46 AND Modulo = 2 AND IDUsuario = 1) INSERT INTO Permisos (IDUsuario, IDApartado, Modulo, Permisos) VALUES (1, 46, 2, '11111111111')
+IF OBJECT_ID('USUARIOS_DEPTOS') IS NULL CREATE TABLE USUARIOS_DEPTOS (IDUsuario int, IDDepartamento int, Principal int, Active int)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'leer' AND object_id = OBJECT_ID('Departamentos')) ALTER TABLE Departamentos ADD leer bit
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'consultar' AND object_id = OBJECT_ID('Departamentos')) ALTER TABLE Departamentos ADD consultar bit
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDApartado' AND object_id = OBJECT_ID('Departamentos')) ALTER TABLE Departamentos ADD IDApartado int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDUsuario' AND object_id = OBJECT_ID('Departamentos')) ALTER TABLE Departamentos ADD IDUsuario int
+IF NOT EXISTS (SELECT * FROM Departamentos WHERE IDApartado = 46 AND IDUsuario = 1) INSERT INTO Departamentos (IDApartado, IDUsuario, leer, consultar) VALUES (46, 1, 1, 0)
+IF OBJECT_ID('Cat_Notificaciones') IS NULL CREATE TABLE Cat_Notificaciones (IDApartado int, IDUsuario int, permitirVisto bit)
+IF OBJECT_ID('cotizacion_configuracion') IS NULL CREATE TABLE cotizacion_configuracion (rutaDocSolicitud varchar(250), rutaDocCotizacion varchar(250), idTipoRequisicion int, empresa varchar(100))
+IF NOT EXISTS (SELECT * FROM cotizacion_configuracion) INSERT INTO cotizacion_configuracion (rutaDocSolicitud, rutaDocCotizacion) VALUES ('', '')
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'idUsuario' AND object_id = OBJECT_ID('Usuario')) ALTER TABLE Usuario ADD idUsuario int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'idTipoUsuario' AND object_id = OBJECT_ID('Usuario')) ALTER TABLE Usuario ADD idTipoUsuario int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CaptCompras' AND object_id = OBJECT_ID('Usuario')) ALTER TABLE Usuario ADD CaptCompras int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'usuarioPadre' AND object_id = OBJECT_ID('Usuario')) ALTER TABLE Usuario ADD usuarioPadre int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDCLIENTE' AND object_id = OBJECT_ID('Usuario')) ALTER TABLE Usuario ADD IDCLIENTE int
+IF OBJECT_ID('Departamento') IS NULL CREATE TABLE Departamento (IDDepartamento int NOT NULL PRIMARY KEY)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Nombre' AND object_id = OBJECT_ID('Departamento')) ALTER TABLE Departamento ADD Nombre varchar(100)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'idUsuario' AND object_id = OBJECT_ID('Departamento')) ALTER TABLE Departamento ADD idUsuario int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDCLIENTE' AND object_id = OBJECT_ID('Departamento')) ALTER TABLE Departamento ADD IDCLIENTE int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDORDENCOMPRA' AND object_id = OBJECT_ID('Departamento')) ALTER TABLE Departamento ADD IDORDENCOMPRA int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'TIPOORDENCOMPRA' AND object_id = OBJECT_ID('Departamento')) ALTER TABLE Departamento ADD TIPOORDENCOMPRA int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDTIPOORDEN' AND object_id = OBJECT_ID('Departamento')) ALTER TABLE Departamento ADD IDTIPOORDEN int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'ESTATUS' AND object_id = OBJECT_ID('Departamento')) ALTER TABLE Departamento ADD ESTATUS varchar(10)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDRESPONSABLE' AND object_id = OBJECT_ID('Departamento')) ALTER TABLE Departamento ADD IDRESPONSABLE int
+IF OBJECT_ID('PROVEEDOR') IS NULL CREATE TABLE PROVEEDOR (ID_PROVEEDOR int IDENTITY(1,1) PRIMARY KEY, idProveedor int, Nombre varchar(150), IDCLIENTE int, IDORDENCOMPRA int, TIPOORDENCOMPRA int, IDTIPOORDEN int, CREDITO varchar(100))
+IF OBJECT_ID('CREDITOS') IS NULL CREATE TABLE CREDITOS (DESCRIPCION varchar(100), CREDITO_CXP varchar(30))
+IF OBJECT_ID('PARAM_GRAL') IS NULL CREATE TABLE PARAM_GRAL (TEXTO_DE_PARAMETRO varchar(100))
+IF OBJECT_ID('PARAM_CONTAB') IS NULL CREATE TABLE PARAM_CONTAB (MANEJO_PRES_PROY int)
+IF OBJECT_ID('ORDENCOMPRA_Cliente') IS NULL CREATE TABLE ORDENCOMPRA_Cliente (IDORDEN int PRIMARY KEY, NUMERO int, IDCLIENTE int, FECHA datetime, REFERENCIA varchar(100), CONCEPTOORDEN varchar(250), FECHASOLICITUD datetime, IMPORTE float, MONEDA varchar(10), DOCSOLICITUD varchar(250), DOCCOTIZACION varchar(250), IDPROYECTO int, CODPROYECTO varchar(30), MENSAJE varchar(250), NOMPROYECTO varchar(150), PRESCANCELADO bit, IDORDENCOMPRA int, TIPOORDENCOMPRA int, IDTIPOORDEN int, IDDEPARTAMENTO int, IDPROVEEDOR int, solicitante int, Estatus varchar(10), idPresupuesto int, idLista int)
+IF OBJECT_ID('ORDENCOMPRA_Requisicion') IS NULL CREATE TABLE ORDENCOMPRA_Requisicion (IDCLIENTE int, IDORDENCOMPRA int, TIPOORDENCOMPRA int, IDTIPOORDEN int, IDREQUISICION int)
+IF OBJECT_ID('REQUISICION_Cliente') IS NULL CREATE TABLE REQUISICION_Cliente (IDCLIENTE int, IDREQUISICION int)
+IF OBJECT_ID('ALMACEN') IS NULL CREATE TABLE ALMACEN (IDALMACEN int NOT NULL PRIMARY KEY, INFORMACION varchar(100))
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CLAVE' AND object_id = OBJECT_ID('ALMACEN')) ALTER TABLE ALMACEN ADD CLAVE varchar(30)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'NOMBRE' AND object_id = OBJECT_ID('ALMACEN')) ALTER TABLE ALMACEN ADD NOMBRE varchar(100)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'ESTATUS' AND object_id = OBJECT_ID('ALMACEN')) ALTER TABLE ALMACEN ADD ESTATUS int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Status' AND object_id = OBJECT_ID('ALMACEN')) ALTER TABLE ALMACEN ADD Status int
+IF NOT EXISTS (SELECT * FROM ALMACEN WHERE CLAVE = 'ALM1') INSERT INTO ALMACEN (IDALMACEN, INFORMACION, CLAVE, NOMBRE, ESTATUS, Status) VALUES (901, 'Almacén general', 'ALM1', 'Almacén general', 1, 1)
+IF OBJECT_ID('Configuracion') IS NULL CREATE TABLE Configuracion (PresupuestoActivo int)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'valorInt' AND object_id = OBJECT_ID('Configuracion')) ALTER TABLE Configuracion ADD valorInt bit
+IF OBJECT_ID('Documento_Compra') IS NULL CREATE TABLE Documento_Compra (Cdocumento_Compra varchar(30), Estatus varchar(5), TipoDocumento int)
+IF OBJECT_ID('TC') IS NULL CREATE TABLE TC (Fecha datetime, TC float)
+IF OBJECT_ID('COTIZACION_C') IS NULL CREATE TABLE COTIZACION_C (ID_COT_C int PRIMARY KEY, ID_OC_CREADA int DEFAULT 0, ID_CLASIFICACION_PRES int DEFAULT 0, ID_DEPARTAMENTO int, REFERENCIA varchar(100), CAMPO_EXT_1 varchar(100), CAMPO_EXT_2 varchar(100), CAMPO_EXT_3 varchar(100), CAMPO_EXT_4 varchar(100), CAMPO_EXT_5 varchar(100), CAMPO_EXT_6 varchar(100), CAMPO_EXT_7 datetime, CAMPO_EXT_8 varchar(100), FECHA_ENTREGA datetime, ID_MONEDA bit DEFAULT 0, TIPO_CAMBIO float DEFAULT 0)
+IF OBJECT_ID('COTIZACION_C_DET') IS NULL CREATE TABLE COTIZACION_C_DET (ID_COT_C_DET int IDENTITY(1,1) PRIMARY KEY, ID_COT_C int, SOL_COMP_NO varchar(30), ID_PRODUCTO varchar(30), CANTIDAD_SOLICITADA float, FECHA_ENTREGA_SOLICITADA datetime, CANTIDAD_OFERTADA float, CONDICION varchar(100), CLAVE_SAT varchar(30), COSTO_UNITARIO float, ID_IVA float, IVA float, ID_ALMACEN varchar(30), OBSERVACIONES varchar(250), VISTO int DEFAULT 0)
+IF OBJECT_ID('SO_MarcadoCotizaciones') IS NULL CREATE TABLE SO_MarcadoCotizaciones (IDMarCot int PRIMARY KEY, IDDocumento int, IDEmpleado int, Visto int, Fecha datetime)
+IF OBJECT_ID('clsCotizacion') IS NULL CREATE TABLE clsCotizacion (NCotizacionID int, NTipoPartidaID int, IdCliente int, IdOperacion int, Fecha datetime, UsuarioID int, FechaAlta datetime, Hora varchar(10))
+IF OBJECT_ID('mtoTipoPartida') IS NULL CREATE TABLE mtoTipoPartida (NTipoPartidaID int, Descripcion varchar(100))
+IF OBJECT_ID('mtoClientes') IS NULL CREATE TABLE mtoClientes (IdCliente int, NombreClienteID varchar(100))
+IF OBJECT_ID('clsCotizacionRemisionOrden') IS NULL CREATE TABLE clsCotizacionRemisionOrden (IdOperacion int, TipoFolio varchar(5), clave varchar(30), secuencia varchar(30))
+IF OBJECT_ID('cotizacion') IS NULL CREATE TABLE cotizacion (IDCOTIZA int IDENTITY(1,1) PRIMARY KEY, DOCUMENTO varchar(30), SERIE varchar(10) DEFAULT '', FEC_COT datetime DEFAULT GETDATE(), IDPROVEED varchar(30) DEFAULT '', REFCOMPRA int DEFAULT 0, IDSOLIC int, CODFAM_G2 varchar(30) DEFAULT '', CODFAM_O varchar(30) DEFAULT '', NOMBRE varchar(150) DEFAULT '', CANTIDAD float DEFAULT 0, UNIDAD varchar(10) DEFAULT '', TOTAL money DEFAULT 0, PRECUNIT money DEFAULT 0, IDPROYECTO varchar(30) DEFAULT '', CANTREC float DEFAULT 0)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'COT_ID' AND object_id = OBJECT_ID('COTIZACION')) ALTER TABLE COTIZACION ADD COT_ID int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IMPORTE' AND object_id = OBJECT_ID('COTIZACION')) ALTER TABLE COTIZACION ADD IMPORTE float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'MON' AND object_id = OBJECT_ID('COTIZACION')) ALTER TABLE COTIZACION ADD MON int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IM_MO' AND object_id = OBJECT_ID('COTIZACION')) ALTER TABLE COTIZACION ADD IM_MO float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'TC' AND object_id = OBJECT_ID('COTIZACION')) ALTER TABLE COTIZACION ADD TC float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CONCEPTO' AND object_id = OBJECT_ID('COTIZACION')) ALTER TABLE COTIZACION ADD CONCEPTO varchar(30)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'FECHA' AND object_id = OBJECT_ID('COTIZACION')) ALTER TABLE COTIZACION ADD FECHA datetime
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'ARCH_DIRECT' AND object_id = OBJECT_ID('COTIZACION')) ALTER TABLE COTIZACION ADD ARCH_DIRECT varchar(250)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'REFFACTOR' AND object_id = OBJECT_ID('COTIZACION')) ALTER TABLE COTIZACION ADD REFFACTOR varchar(100)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'NOTAS' AND object_id = OBJECT_ID('COTIZACION')) ALTER TABLE COTIZACION ADD NOTAS varchar(max)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'STATUS' AND object_id = OBJECT_ID('COTIZACION')) ALTER TABLE COTIZACION ADD STATUS varchar(5)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'BITACOR' AND object_id = OBJECT_ID('COTIZACION')) ALTER TABLE COTIZACION ADD BITACOR int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EXTRA1' AND object_id = OBJECT_ID('COTIZACION')) ALTER TABLE COTIZACION ADD EXTRA1 varchar(100)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EXTRA2' AND object_id = OBJECT_ID('COTIZACION')) ALTER TABLE COTIZACION ADD EXTRA2 varchar(100)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EXTRA3' AND object_id = OBJECT_ID('COTIZACION')) ALTER TABLE COTIZACION ADD EXTRA3 varchar(100)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EXTRA4' AND object_id = OBJECT_ID('COTIZACION')) ALTER TABLE COTIZACION ADD EXTRA4 varchar(100)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EXTRA5' AND object_id = OBJECT_ID('COTIZACION')) ALTER TABLE COTIZACION ADD EXTRA5 varchar(100)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EXTRA6' AND object_id = OBJECT_ID('COTIZACION')) ALTER TABLE COTIZACION ADD EXTRA6 varchar(100)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EXTRA7' AND object_id = OBJECT_ID('COTIZACION')) ALTER TABLE COTIZACION ADD EXTRA7 varchar(100)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EXTRA8' AND object_id = OBJECT_ID('COTIZACION')) ALTER TABLE COTIZACION ADD EXTRA8 datetime
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'FEC_ENT' AND object_id = OBJECT_ID('COTIZACION')) ALTER TABLE COTIZACION ADD FEC_ENT datetime
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'AFE_CONTA' AND object_id = OBJECT_ID('COTIZACION')) ALTER TABLE COTIZACION ADD AFE_CONTA int
+IF OBJECT_ID('MOVTO_COTIZ') IS NULL CREATE TABLE MOVTO_COTIZ (PAR_ID int IDENTITY(1,1) PRIMARY KEY, COT_ID int, PAR_NUM varchar(30), CANT float, COSTO float, IMPORTE float, FEC_ENT datetime, CVE varchar(30), NOTAS varchar(max), IVA float, IEPS float, IVARET float, IVARET_M float, IVA_M float, IEPS_M float, RETEN float, RETEN_M float, ISR float, ISR_M float, IVA_FLETE float, IVA_FLETE_M float, DF float, DF_M float, FL float, FL_M float, OT float, OT_M float, X float, X_M float)
 
 -- ==== fin [cotizaciones] ====
 

@@ -264,7 +264,7 @@ namespace Sistema_Presupuesto
             clsFunciones objFunciones = new clsFunciones();
             clsFuncionesConexionSQL objFunConexSQL = new clsFuncionesConexionSQL();
             myConnSOLCO = objFunConexSQL.doConexionSQLContabilidad(empresa);
-            dtOrdenesCompra = objFunciones.getSelectQueryBusquedaGrid("Cdocumento_Compra", "Documento_Compra", "Estatus = 'A' AND TipoDocumento = 9", myConnSOLCO);
+            dtOrdenesCompra = objFunciones.getSelectQueryBusquedaGrid("Documento_Compra", "Cdocumento_Compra", "Estatus = 'A' AND TipoDocumento = 9", myConnSOLCO);
             int totalRegOrCompra = 0;
             if (dtOrdenesCompra != null)
             {
@@ -526,7 +526,7 @@ namespace Sistema_Presupuesto
             SqlConnection myConn;
             myConn = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
 
-            int valor = objFunciones.getSelectQueryId("IDMarCot", "SO_MarcadoCotizaciones", "IDDocumento = " + idCotizacion.ToString() + " AND IDEmpleado = " + idUsuario.ToString(), myConn);
+            int valor = objFunciones.getSelectQueryId("SO_MarcadoCotizaciones", "IDMarCot", "IDDocumento = " + idCotizacion.ToString() + " AND IDEmpleado = " + idUsuario.ToString(), myConn);
             if (valor > 0)
             {
                 chkVisto.Enabled = false;
