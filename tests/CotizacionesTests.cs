@@ -395,15 +395,16 @@ namespace Sistema_Presupuesto.Tests
         static void CotizacionPorCapturar(int folio)
         {
             Entorno.Ejecutar("DELETE FROM ORDENCOMPRA_Cliente WHERE IDORDEN = " + folio + "; DELETE FROM Departamento WHERE IDDepartamento = " + folio + "; DELETE FROM PROVEEDOR WHERE idProveedor = " + folio +
-                "; DELETE FROM COTIZACION_C WHERE ID_COT_C = " + folio + "; DELETE FROM COTIZACION_C_DET WHERE ID_COT_C = " + folio + "; DELETE FROM COTIZACION WHERE COT_ID = " + folio + "; DELETE FROM tblTableCotizacion WHERE idCotizacion = " + folio);
+                "; DELETE FROM COTIZACION_C WHERE ID_COT_C = " + folio + "; DELETE FROM COTIZACION_C_DET WHERE ID_COT_C = " + folio + "; DELETE FROM COTIZACION WHERE COT_ID = " + folio + "; DELETE FROM MOVTO_COTIZ WHERE COT_ID = " + folio + "; DELETE FROM tblTableCotizacion WHERE idCotizacion = " + folio);
             Entorno.Ejecutar("INSERT INTO ORDENCOMPRA_Cliente (IDORDEN, NUMERO, IDCLIENTE, FECHA, REFERENCIA, CONCEPTOORDEN, FECHASOLICITUD, IMPORTE, MONEDA, DOCSOLICITUD, DOCCOTIZACION, IDPROYECTO, CODPROYECTO, MENSAJE, NOMPROYECTO, PRESCANCELADO, IDORDENCOMPRA, TIPOORDENCOMPRA, IDTIPOORDEN, IDDEPARTAMENTO, IDPROVEEDOR, solicitante, Estatus) " +
                 "VALUES (" + folio + ", " + folio + ", 1, '2026-12-01', 'REF-" + folio + "', 'Papelería', '2026-11-30', 0, 'pesos', '', '', 0, '', '', '', 0, " + folio + ", 1, 1, " + folio + ", " + folio + ", 1, 'OC')");
             Entorno.Ejecutar("INSERT INTO Departamento (IDDepartamento, Nombre, IDCLIENTE, IDORDENCOMPRA, TIPOORDENCOMPRA, IDTIPOORDEN, ESTATUS, idUsuario) VALUES (" + folio + ", 'COMPRAS', 1, " + folio + ", 1, 1, 'OC', 1)");
             Entorno.Ejecutar("INSERT INTO PROVEEDOR (idProveedor, Nombre, IDCLIENTE, IDORDENCOMPRA, TIPOORDENCOMPRA, IDTIPOORDEN) VALUES (" + folio + ", 'Papelera del Norte', 1, " + folio + ", 1, 1)");
             Entorno.Ejecutar("INSERT INTO ORDENCOMPRA_Requisicion VALUES (1, " + folio + ", 1, 1, " + folio + "); INSERT INTO REQUISICION_Cliente VALUES (1, " + folio + ")");
-            Entorno.Ejecutar("INSERT INTO COTIZACION_C (ID_COT_C, ID_DEPARTAMENTO, REFERENCIA, FECHA_ENTREGA, ID_MONEDA, TIPO_CAMBIO) VALUES (" + folio + ", " + folio + ", 'REF-" + folio + "', '2026-12-15', 0, 0)");
+            Entorno.Ejecutar("INSERT INTO COTIZACION_C (ID_COT_C, ID_DEPARTAMENTO, REFERENCIA, CAMPO_EXT_8, FECHA_ENTREGA, ID_MONEDA, TIPO_CAMBIO) VALUES (" + folio + ", " + folio + ", 'REF-" + folio + "', '" + new DateTime(2026, 12, 15).ToString(System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern) + "', '2026-12-15', 0, 0)");
             Entorno.Ejecutar("INSERT INTO COTIZACION_C_DET (ID_COT_C, SOL_COMP_NO, ID_PRODUCTO, CANTIDAD_SOLICITADA, FECHA_ENTREGA_SOLICITADA, CANTIDAD_OFERTADA, CONDICION, CLAVE_SAT, COSTO_UNITARIO, ID_IVA, IVA, ID_ALMACEN, OBSERVACIONES) VALUES " +
                 "(" + folio + ", '1', 'P001', 10, '2026-12-15', 10, '', '', 5, 16, 8, 'ALM1', ''), (" + folio + ", '2', 'P002', 20, '2026-12-15', 20, '', '', 2, 16, 6.4, 'ALM1', '')");
+            Entorno.Ejecutar("INSERT INTO MOVTO_COTIZ (PAR_ID, COT_ID) SELECT ID_COT_C_DET, ID_COT_C FROM COTIZACION_C_DET WHERE ID_COT_C = " + folio);
             Entorno.Ejecutar("INSERT INTO COTIZACION (COT_ID) VALUES (" + folio + "); INSERT INTO tblTableCotizacion (idCotizacion, idSolicitud, idProveedor, idConcepto) VALUES (" + folio + ", " + folio + ", 'PRV01', 13)");
         }
 
@@ -427,6 +428,12 @@ namespace Sistema_Presupuesto.Tests
             }, null, DialogResult.OK, f => Campo<bool>(f, "inicio"));
             Assert.Equal(2, lineas);
             Dijo(mensajes, "Cambios Guardados con Exito");
+            using (SqlConnection c = Entorno.Conexion())
+            {
+                // en dólares: moneda 2, el tipo de cambio y el concepto de la cotización; el costo de la partida en pesos
+                Assert.Equal("2|20|13", new SqlCommand("SELECT CAST(MON AS varchar) + '|' + CAST(CAST(TC AS int) AS varchar) + '|' + CONCEPTO FROM COTIZACION WHERE COT_ID = " + folio, c).ExecuteScalar());
+                Assert.Equal(150.0, Convert.ToDouble(new SqlCommand("SELECT COSTO FROM MOVTO_COTIZ WHERE COT_ID = " + folio + " ORDER BY PAR_ID", c).ExecuteScalar()));
+            }
         }
     }
 }

@@ -218,7 +218,7 @@ namespace Sistema_Presupuesto
             txtCotizacion.Text = solicitud;
             txtProveedor.Text = proveedor;
             txtObservaciones.Text = observaciones;
-            dtpConsulta.Text = fechaCot.ToString();
+            dtpConsulta.Value = fechaCot;
             DataTable dtDatosCot = objFunciones.getSelectQueryBusquedaGrid("COTIZACION_C",
                 "REFERENCIA, CAMPO_EXT_1, CAMPO_EXT_2, CAMPO_EXT_3, CAMPO_EXT_4, CAMPO_EXT_5, CAMPO_EXT_6, FORMAT(CAMPO_EXT_7, '" + formFecPC
                 + "'), CAMPO_EXT_8, FORMAT(FECHA_ENTREGA, '" + formFecPC + "')",

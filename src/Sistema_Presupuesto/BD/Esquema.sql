@@ -319,8 +319,8 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'RefSolicitud' AND object_
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'NumRecepcionBien' AND object_id = OBJECT_ID('DocumentoOCA')) ALTER TABLE DocumentoOCA ADD NumRecepcionBien varchar(30)
 -- Captura de cotizaciones (frmCapturaCotizacion)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'idConcepto' AND object_id = OBJECT_ID('tblTableCotizacion')) ALTER TABLE tblTableCotizacion ADD idConcepto int
-IF OBJECT_ID('CONCEPTOS') IS NULL CREATE TABLE CONCEPTOS (CIDCONCEPTO int PRIMARY KEY, CCODIGOCONCEPTO varchar(30), CNOMBRECONCEPTO varchar(100), CIDCONCEPTODOCUMENTO int)
-IF NOT EXISTS (SELECT * FROM CONCEPTOS WHERE CIDCONCEPTO = 13) INSERT INTO CONCEPTOS VALUES (13, '13', 'Orden de compra', 13)
+IF OBJECT_ID('CONCEPTOS') IS NULL CREATE TABLE CONCEPTOS (CIDCONCEPTO varchar(10) PRIMARY KEY, CCODIGOCONCEPTO varchar(30), CNOMBRECONCEPTO varchar(100), CIDCONCEPTODOCUMENTO int)
+IF NOT EXISTS (SELECT * FROM CONCEPTOS WHERE CIDCONCEPTO = '13') INSERT INTO CONCEPTOS VALUES ('13', '13', 'Orden de compra', 13)
 IF OBJECT_ID('PRES_CONFCONCEPTOS_COTIZACIONES') IS NULL CREATE TABLE PRES_CONFCONCEPTOS_COTIZACIONES (ID int PRIMARY KEY, CONCEPTO int)
 IF NOT EXISTS (SELECT * FROM PRES_CONFCONCEPTOS_COTIZACIONES) INSERT INTO PRES_CONFCONCEPTOS_COTIZACIONES VALUES (1, 13)
 IF OBJECT_ID('PRES_CONFIGURACION') IS NULL CREATE TABLE PRES_CONFIGURACION (Activo int, ManejaPresupProy int, CaracProdInt int, PermitirIgnorarPresProy int, PTipoPres varchar(10))
@@ -404,7 +404,7 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EXTRA7' AND object_id = O
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EXTRA8' AND object_id = OBJECT_ID('COTIZACION')) ALTER TABLE COTIZACION ADD EXTRA8 datetime
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'FEC_ENT' AND object_id = OBJECT_ID('COTIZACION')) ALTER TABLE COTIZACION ADD FEC_ENT datetime
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'AFE_CONTA' AND object_id = OBJECT_ID('COTIZACION')) ALTER TABLE COTIZACION ADD AFE_CONTA int
-IF OBJECT_ID('MOVTO_COTIZ') IS NULL CREATE TABLE MOVTO_COTIZ (PAR_ID int IDENTITY(1,1) PRIMARY KEY, COT_ID int, PAR_NUM varchar(30), CANT float, COSTO float, IMPORTE float, FEC_ENT datetime, CVE varchar(30), NOTAS varchar(max), IVA float, IEPS float, IVARET float, IVARET_M float, IVA_M float, IEPS_M float, RETEN float, RETEN_M float, ISR float, ISR_M float, IVA_FLETE float, IVA_FLETE_M float, DF float, DF_M float, FL float, FL_M float, OT float, OT_M float, X float, X_M float)
+IF OBJECT_ID('MOVTO_COTIZ') IS NULL CREATE TABLE MOVTO_COTIZ (PAR_ID int PRIMARY KEY, COT_ID int, PAR_NUM varchar(30), CANT float, COSTO float, IMPORTE float, FEC_ENT datetime, CVE varchar(30), NOTAS varchar(max), IVA float, IEPS float, IVARET float, IVARET_M float, IVA_M float, IEPS_M float, RETEN float, RETEN_M float, ISR float, ISR_M float, IVA_FLETE float, IVA_FLETE_M float, DF float, DF_M float, FL float, FL_M float, OT float, OT_M float, X float, X_M float)
 
 -- ==== fin [cotizaciones] ====
 
