@@ -408,24 +408,33 @@ namespace Sistema_Presupuesto.Tests
             Entorno.Ejecutar("SET IDENTITY_INSERT COTIZACION ON; INSERT INTO COTIZACION (IDCOTIZA, COT_ID) VALUES (-" + folio + ", " + folio + "); SET IDENTITY_INSERT COTIZACION OFF; INSERT INTO tblTableCotizacion (idCotizacion, idSolicitud, idProveedor, idConcepto) VALUES (" + folio + ", " + folio + ", 'PRV01', 13)");
         }
 
+        // Captura de cotizaciones desde el menú: abre la cotización de la prueba (doble clic en la lista) y hace lo que pida la prueba.
+        static System.Collections.Generic.List<string> EnLaCaptura(int folio, Action<frmCapturaCotizacion> accion, Func<Form, bool> otras = null, DialogResult respuesta = DialogResult.OK)
+        {
+            return DesdeElMenu<frmCapturaCotizacion>("capturaDeCotizacionesToolStripMenuItem_Click", f =>
+            {
+                var cotizaciones = Control<DataGridView>(f, "dgvCotizaciones");
+                cotizaciones.CurrentCell = cotizaciones.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == folio.ToString()).Cells[1];
+                Llamar(f, "dgvCotizaciones_DoubleClick");
+                accion(f);
+            }, otras, respuesta, f => Campo<bool>(f, "inicio"));
+        }
+
         [Fact]
         public void CapturarPreciosDeUnaCotizacion()
         {
             int folio = Folio();
             CotizacionPorCapturar(folio);
             int lineas = 0;
-            var mensajes = DesdeElMenu<frmCapturaCotizacion>("capturaDeCotizacionesToolStripMenuItem_Click", f =>
+            var mensajes = EnLaCaptura(folio, f =>
             {
-                var cotizaciones = Control<DataGridView>(f, "dgvCotizaciones");
-                cotizaciones.CurrentCell = cotizaciones.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == folio.ToString()).Cells[1];
-                Llamar(f, "dgvCotizaciones_DoubleClick");
                 var detalle = Control<DataGridView>(f, "dgvDetalle");
                 lineas = detalle.Rows.Count;
                 detalle.Rows[0].Cells[8].Value = "7.5";
                 Control<RadioButton>(f, "rbtnDolares").Checked = true;
                 Control<TextBox>(f, "txtTC").Text = "20";
                 Llamar(f, "tsbModificarCotizacionC_Click");
-            }, null, DialogResult.OK, f => Campo<bool>(f, "inicio"));
+            });
             Assert.Equal(2, lineas);
             Dijo(mensajes, "Cambios Guardados con Exito");
             using (SqlConnection c = Entorno.Conexion())
@@ -434,6 +443,39 @@ namespace Sistema_Presupuesto.Tests
                 Assert.Equal("2|20|13", new SqlCommand("SELECT CAST(MON AS varchar) + '|' + CAST(CAST(TC AS int) AS varchar) + '|' + CONCEPTO FROM COTIZACION WHERE COT_ID = " + folio, c).ExecuteScalar());
                 Assert.Equal(150.0, Convert.ToDouble(new SqlCommand("SELECT COSTO FROM MOVTO_COTIZ WHERE COT_ID = " + folio + " ORDER BY PAR_ID", c).ExecuteScalar()));
             }
+        }
+
+        // Marcar como vista la cotización y traer los precios con que ya se le compró al proveedor.
+        [Fact]
+        public void MarcarVistaYTraerHistorialDePrecios()
+        {
+            int folio = Folio();
+            CotizacionPorCapturar(folio);
+            Entorno.Ejecutar("DELETE FROM ordencomprapartidas; INSERT INTO ordencomprapartidas VALUES ('P002', 2.75, '', 'P'), ('P002', 3.10, '', 'D')");
+            string precio = null;
+            EnLaCaptura(folio, f =>
+            {
+                Control<CheckBox>(f, "chkVisto").Checked = true;
+                Llamar(f, "btnHistPrecios_Click");
+                precio = Control<DataGridView>(f, "dgvDetalle").Rows[1].Cells[8].Value.ToString();
+            });
+            Assert.Equal("2.75", precio);
+            using (SqlConnection c = Entorno.Conexion())
+                Assert.Equal(1, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM SO_MarcadoCotizaciones WHERE Visto = 1 AND IDEmpleado = 1 AND IDDocumento = " + folio, c).ExecuteScalar()));
+        }
+
+        // De cotización a orden de compra: no con artículos inactivos, y sin licencia vigente tampoco.
+        [Fact]
+        public void GenerarOrdenDeCompraDesdeLaCotizacion()
+        {
+            int folio = Folio();
+            CotizacionPorCapturar(folio);
+            Entorno.Ejecutar("DELETE FROM PRODUCTOS_INACTIVOS; INSERT INTO PRODUCTOS_INACTIVOS VALUES ('P002')");
+            var inactivo = EnLaCaptura(folio, f => Llamar(f, "tsbGenerarOCCotizacionC_Click"));
+            Entorno.Ejecutar("DELETE FROM PRODUCTOS_INACTIVOS");
+            var sinLicencia = EnLaCaptura(folio, f => Llamar(f, "tsbGenerarOCCotizacionC_Click"));
+            Dijo(inactivo, "El artículo: P002 seleccionado está inactivo");
+            Dijo(sinLicencia, "Se encontraron errores al momento de afectar la Compra-Venta");
         }
     }
 }

@@ -373,6 +373,8 @@ IF NOT EXISTS (SELECT * FROM ALMACEN WHERE CLAVE = 'ALM1') INSERT INTO ALMACEN (
 IF OBJECT_ID('Configuracion') IS NULL CREATE TABLE Configuracion (PresupuestoActivo int)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'valorInt' AND object_id = OBJECT_ID('Configuracion')) ALTER TABLE Configuracion ADD valorInt bit
 IF OBJECT_ID('Documento_Compra') IS NULL CREATE TABLE Documento_Compra (Cdocumento_Compra varchar(30), Estatus varchar(5), TipoDocumento int)
+IF OBJECT_ID('PRODUCTOS_INACTIVOS') IS NULL CREATE TABLE PRODUCTOS_INACTIVOS (CCODIGOPRODUCTO varchar(30))
+IF OBJECT_ID('ordencomprapartidas') IS NULL CREATE TABLE ordencomprapartidas (codigoProducto varchar(30), ValorUnitario float, cveProv varchar(100), TipoMoneda varchar(1))
 IF OBJECT_ID('TC') IS NULL CREATE TABLE TC (Fecha datetime, TC float)
 IF OBJECT_ID('COTIZACION_C') IS NULL CREATE TABLE COTIZACION_C (ID_COT_C int PRIMARY KEY, ID_OC_CREADA int DEFAULT 0, ID_CLASIFICACION_PRES int DEFAULT 0, ID_DEPARTAMENTO int, REFERENCIA varchar(100), CAMPO_EXT_1 varchar(100), CAMPO_EXT_2 varchar(100), CAMPO_EXT_3 varchar(100), CAMPO_EXT_4 varchar(100), CAMPO_EXT_5 varchar(100), CAMPO_EXT_6 varchar(100), CAMPO_EXT_7 datetime, CAMPO_EXT_8 varchar(100), FECHA_ENTREGA datetime, ID_MONEDA bit DEFAULT 0, TIPO_CAMBIO float DEFAULT 0)
 IF OBJECT_ID('COTIZACION_C_DET') IS NULL CREATE TABLE COTIZACION_C_DET (ID_COT_C_DET int IDENTITY(1,1) PRIMARY KEY, ID_COT_C int, SOL_COMP_NO varchar(30), ID_PRODUCTO varchar(30), CANTIDAD_SOLICITADA float, FECHA_ENTREGA_SOLICITADA datetime, CANTIDAD_OFERTADA float, CONDICION varchar(100), CLAVE_SAT varchar(30), COSTO_UNITARIO float, ID_IVA float, IVA float, ID_ALMACEN varchar(30), OBSERVACIONES varchar(250), VISTO int DEFAULT 0)

@@ -312,7 +312,7 @@ namespace Sistema_Presupuesto
             consProdInactivos = noProductosInactivos;
 
             myConnContProd = objFunConexSQL.doConexionSQLContabilidad(empProdInac);
-            dTableProductosInactivos = objFunciones.getSelectQueryBusquedaGrid("DISTINCT(CCODIGOPRODUCTO)", "PRODUCTOS_INACTIVOS", "CCODIGOPRODUCTO IN (" + noProductosInactivos + ")", myConnContProd);
+            dTableProductosInactivos = objFunciones.getSelectQueryBusquedaGrid("PRODUCTOS_INACTIVOS", "DISTINCT(CCODIGOPRODUCTO)", "CCODIGOPRODUCTO IN (" + noProductosInactivos + ")", myConnContProd);
 
             noProductosInactivos = "";
 
@@ -342,7 +342,7 @@ namespace Sistema_Presupuesto
 
             if (productosActivos)
             {
-                dTableProductosInactivos = objFunciones.getSelectQueryBusquedaGrid("DISTINCT(CCODIGOPRODUCTO)", "PRODUCTOS_INACTIVOS", "CCODIGOPRODUCTO IN (" + consProdInactivos + ")", myConnContProd);
+                dTableProductosInactivos = objFunciones.getSelectQueryBusquedaGrid("PRODUCTOS_INACTIVOS", "DISTINCT(CCODIGOPRODUCTO)", "CCODIGOPRODUCTO IN (" + consProdInactivos + ")", myConnContProd);
 
                 noProductosInactivos = "";
 
