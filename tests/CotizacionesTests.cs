@@ -477,5 +477,35 @@ namespace Sistema_Presupuesto.Tests
             Dijo(inactivo, "El artículo: P002 seleccionado está inactivo");
             Dijo(sinLicencia, "Se encontraron errores al momento de afectar la Compra-Venta");
         }
+            // Cancelar la captura en curso deja la lista como al abrir; imprimir con plantilla abre el reporte de la cotización grabada.
+        [Fact]
+        public void CancelarEImprimirLaCotizacion()
+        {
+            int folio = Folio();
+            CotizacionPorCapturar(folio);
+            Entorno.Ejecutar("DELETE FROM CotizacionGrabada WHERE IdCotizacion = " + folio + "; INSERT INTO CotizacionGrabada VALUES (" + folio + ", 0, 1)");
+            Entorno.Ejecutar("DELETE FROM PartidasBase WHERE idPartida = " + folio + "; INSERT INTO PartidasBase (IdPartidaBase, idTabla, BD_stringtext, idPartida) VALUES (1, 81, 'cotizacionGrabadaPartidas', " + folio + ")");
+            // Crystal Reports instalado, como lo busca la ventana
+            Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Business Objects\Suite XI 3.1").Dispose();
+            int lineas = -1;
+            bool lista = false;
+            string reporte = null;
+            var mensajes = EnLaCaptura(folio, f =>
+            {
+                Llamar(f, "tsbCancelarCotizacionC_Click");
+                lineas = Control<DataGridView>(f, "dgvDetalle").Rows.Count;
+                var cotizaciones = Control<DataGridView>(f, "dgvCotizaciones");
+                lista = cotizaciones.Enabled && cotizaciones.Rows.Cast<DataGridViewRow>().Any(r => r.Cells[0].Value.ToString() == folio.ToString());
+                cotizaciones.CurrentCell = cotizaciones.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == folio.ToString()).Cells[1];
+                Llamar(f, "dgvCotizaciones_DoubleClick");
+                Llamar(f, "tsbImprimirCotizacionC_Click");
+                var abierto = Application.OpenForms.OfType<frmReporte>().FirstOrDefault();
+                reporte = abierto == null ? null : Campo<string>(abierto, "reporte");
+                abierto?.Close();
+            }, f => f is frmBotImp);
+            Assert.Equal(0, lineas);
+            Assert.True(lista);
+            Assert.True(reporte == "r63_modCotizacion.rpt", reporte + " | " + string.Join(" | ", mensajes));
+        }
     }
 }

@@ -406,6 +406,12 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EXTRA7' AND object_id = O
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EXTRA8' AND object_id = OBJECT_ID('COTIZACION')) ALTER TABLE COTIZACION ADD EXTRA8 datetime
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'FEC_ENT' AND object_id = OBJECT_ID('COTIZACION')) ALTER TABLE COTIZACION ADD FEC_ENT datetime
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'AFE_CONTA' AND object_id = OBJECT_ID('COTIZACION')) ALTER TABLE COTIZACION ADD AFE_CONTA int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IdCotizacion' AND object_id = OBJECT_ID('cotizacion')) ALTER TABLE cotizacion ADD IdCotizacion int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'PCProveedoresIdPCProveedor' AND object_id = OBJECT_ID('cotizacion')) ALTER TABLE cotizacion ADD PCProveedoresIdPCProveedor int
+IF OBJECT_ID('CotizacionGrabada') IS NULL CREATE TABLE CotizacionGrabada (IdCotizacion int, FirmaParticular int, EstatusCotizacion int)
+IF OBJECT_ID('CotizacionPartidasView') IS NULL CREATE TABLE CotizacionPartidasView (Logo varchar(250))
+IF OBJECT_ID('PartidasBase') IS NULL CREATE TABLE PartidasBase (IdB int IDENTITY(1,1) PRIMARY KEY, IdPartidaBase int, idTabla int, BD_stringtext varchar(50), idPartida int)
+IF OBJECT_ID('pcproveedores') IS NULL CREATE TABLE pcproveedores (IdProveedor int, cveProv varchar(30))
 IF OBJECT_ID('MOVTO_COTIZ') IS NULL CREATE TABLE MOVTO_COTIZ (PAR_ID int PRIMARY KEY, COT_ID int, PAR_NUM varchar(30), CANT float, COSTO float, IMPORTE float, FEC_ENT datetime, CVE varchar(30), NOTAS varchar(max), IVA float, IEPS float, IVARET float, IVARET_M float, IVA_M float, IEPS_M float, RETEN float, RETEN_M float, ISR float, ISR_M float, IVA_FLETE float, IVA_FLETE_M float, DF float, DF_M float, FL float, FL_M float, OT float, OT_M float, X float, X_M float)
 
 -- ==== fin [cotizaciones] ====

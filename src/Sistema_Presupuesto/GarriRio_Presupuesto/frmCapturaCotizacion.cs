@@ -452,7 +452,7 @@ namespace Sistema_Presupuesto
             RegistryKey registro = Registry.LocalMachine;
             foreach (string subkeyName in registro.GetSubKeyNames())
             {
-                if (subkeyName.Equals("SOFTWARE"))  //nivel 1
+                if (subkeyName.Equals("SOFTWARE", StringComparison.OrdinalIgnoreCase))  //nivel 1
                 {
                     RegistryKey keyNivel1 = registro.OpenSubKey(subkeyName);
 
@@ -460,14 +460,14 @@ namespace Sistema_Presupuesto
                     {
                         foreach (string subkeyNivel1 in keyNivel1.GetSubKeyNames())
                         {
-                            if (subkeyNivel1.Equals("Business Objects")) //nivel 2
+                            if (subkeyNivel1.Equals("Business Objects", StringComparison.OrdinalIgnoreCase)) //nivel 2
                             {
                                 RegistryKey keyNivel2 = keyNivel1.OpenSubKey(subkeyNivel1);
                                 if (keyNivel2 != null)
                                 {
                                     foreach (string subkeyNivel2 in keyNivel2.GetSubKeyNames())
                                     {
-                                        if (subkeyNivel2.Equals("Suite XI 3.1"))  //nivel 3
+                                        if (subkeyNivel2.Equals("Suite XI 3.1", StringComparison.OrdinalIgnoreCase))  //nivel 3
                                         {
                                             existe = true;
                                         }
