@@ -57,7 +57,7 @@ namespace Sistema_Presupuesto.Tests
         }
 
         // Abre una forma desde el menú y, ya mostrada, hace lo que pida la prueba (los mensajes se contestan solos) y la cierra.
-        static System.Collections.Generic.List<string> DesdeElMenu<F>(string manejador, Action<F> accion, Func<Form, bool> otras = null, DialogResult respuesta = DialogResult.OK) where F : Form
+        static System.Collections.Generic.List<string> DesdeElMenu<F>(string manejador, Action<F> accion, Func<Form, bool> otras = null, DialogResult respuesta = DialogResult.OK, Func<F, bool> cargada = null) where F : Form
         {
             bool hecho = false, listo = false;
             Exception error = null;
@@ -65,6 +65,7 @@ namespace Sistema_Presupuesto.Tests
             {
                 if (!(f is F)) return otras != null && otras(f);
                 if (hecho) return listo;
+                if (cargada != null && !cargada((F)f)) return false;
                 hecho = true;
                 f.BeginInvoke(new Action(() =>
                 {
@@ -275,7 +276,7 @@ namespace Sistema_Presupuesto.Tests
                 Entorno.Ejecutar("DELETE FROM tblTableSolicitudes WHERE idSolicitud = " + folio + "; INSERT INTO tblTableSolicitudes VALUES (" + folio + ", 0)");
                 Entorno.Ejecutar("INSERT INTO tblTableCompra (idSolicitud) VALUES (" + folio + ")");
             }
-            Entorno.Ejecutar("INSERT INTO tblTableCotizacion VALUES (7, " + cotizada + ", 'PRV01')");
+            Entorno.Ejecutar("INSERT INTO tblTableCotizacion (idCotizacion, idSolicitud, idProveedor) VALUES (7, " + cotizada + ", 'PRV01')");
 
             var mensajes = new System.Collections.Generic.List<string>();
             foreach (int folio in new[] { libre, cotizada })
@@ -389,6 +390,122 @@ namespace Sistema_Presupuesto.Tests
             Assert.True(File.Exists(abierto));
             Assert.Equal(Path.Combine(carpeta, "solicitud" + folio + ".pdf"), abierto);
             Directory.Delete(carpeta, true);
+        }
+            // Una cotización de proveedor por capturar (la lista de la captura y su detalle), con dos partidas.
+        static void CotizacionPorCapturar(int folio)
+        {
+            Entorno.Ejecutar("DELETE FROM ORDENCOMPRA_Cliente WHERE IDORDEN = " + folio + "; DELETE FROM Departamento WHERE IDDepartamento = " + folio + "; DELETE FROM PROVEEDOR WHERE idProveedor = " + folio +
+                "; DELETE FROM COTIZACION_C WHERE ID_COT_C = " + folio + "; DELETE FROM COTIZACION_C_DET WHERE ID_COT_C = " + folio + "; DELETE FROM COTIZACION WHERE COT_ID = " + folio + "; DELETE FROM MOVTO_COTIZ WHERE COT_ID = " + folio + "; DELETE FROM tblTableCotizacion WHERE idCotizacion = " + folio);
+            Entorno.Ejecutar("INSERT INTO ORDENCOMPRA_Cliente (IDORDEN, NUMERO, IDCLIENTE, FECHA, REFERENCIA, CONCEPTOORDEN, FECHASOLICITUD, IMPORTE, MONEDA, DOCSOLICITUD, DOCCOTIZACION, IDPROYECTO, CODPROYECTO, MENSAJE, NOMPROYECTO, PRESCANCELADO, IDORDENCOMPRA, TIPOORDENCOMPRA, IDTIPOORDEN, IDDEPARTAMENTO, IDPROVEEDOR, solicitante, Estatus) " +
+                "VALUES (" + folio + ", " + folio + ", 1, '2026-12-01', 'REF-" + folio + "', 'Papelería', '2026-11-30', 0, 'pesos', '', '', 0, '', '', '', 0, " + folio + ", 1, 1, " + folio + ", " + folio + ", 1, 'OC')");
+            Entorno.Ejecutar("INSERT INTO Departamento (IDDepartamento, Nombre, IDCLIENTE, IDORDENCOMPRA, TIPOORDENCOMPRA, IDTIPOORDEN, ESTATUS, idUsuario, EstadoDepartamento) VALUES (" + folio + ", 'COMPRAS', 1, " + folio + ", 1, 1, 'OC', 1, 'BAJA')");
+            Entorno.Ejecutar("INSERT INTO PROVEEDOR (idProveedor, Nombre, IDCLIENTE, IDORDENCOMPRA, TIPOORDENCOMPRA, IDTIPOORDEN) VALUES (" + folio + ", 'Papelera del Norte', 1, " + folio + ", 1, 1)");
+            Entorno.Ejecutar("INSERT INTO ORDENCOMPRA_Requisicion VALUES (1, " + folio + ", 1, 1, " + folio + "); INSERT INTO REQUISICION_Cliente VALUES (1, " + folio + ")");
+            Entorno.Ejecutar("INSERT INTO COTIZACION_C (ID_COT_C, ID_DEPARTAMENTO, REFERENCIA, CAMPO_EXT_8, FECHA_ENTREGA, ID_MONEDA, TIPO_CAMBIO) VALUES (" + folio + ", " + folio + ", 'REF-" + folio + "', '" + new DateTime(2026, 12, 15).ToString(System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern) + "', '2026-12-15', 0, 0)");
+            Entorno.Ejecutar("INSERT INTO COTIZACION_C_DET (ID_COT_C, SOL_COMP_NO, ID_PRODUCTO, CANTIDAD_SOLICITADA, FECHA_ENTREGA_SOLICITADA, CANTIDAD_OFERTADA, CONDICION, CLAVE_SAT, COSTO_UNITARIO, ID_IVA, IVA, ID_ALMACEN, OBSERVACIONES) VALUES " +
+                "(" + folio + ", '1', 'P001', 10, '2026-12-15', 10, '', '', 5, 16, 8, 'ALM1', ''), (" + folio + ", '2', 'P002', 20, '2026-12-15', 20, '', '', 2, 16, 6.4, 'ALM1', '')");
+            Entorno.Ejecutar("INSERT INTO MOVTO_COTIZ (PAR_ID, COT_ID) SELECT ID_COT_C_DET, ID_COT_C FROM COTIZACION_C_DET WHERE ID_COT_C = " + folio);
+            Entorno.Ejecutar("SET IDENTITY_INSERT COTIZACION ON; INSERT INTO COTIZACION (IDCOTIZA, COT_ID) VALUES (-" + folio + ", " + folio + "); SET IDENTITY_INSERT COTIZACION OFF; INSERT INTO tblTableCotizacion (idCotizacion, idSolicitud, idProveedor, idConcepto) VALUES (" + folio + ", " + folio + ", 'PRV01', 13)");
+        }
+
+        // Captura de cotizaciones desde el menú: abre la cotización de la prueba (doble clic en la lista) y hace lo que pida la prueba.
+        static System.Collections.Generic.List<string> EnLaCaptura(int folio, Action<frmCapturaCotizacion> accion, Func<Form, bool> otras = null, DialogResult respuesta = DialogResult.OK)
+        {
+            return DesdeElMenu<frmCapturaCotizacion>("capturaDeCotizacionesToolStripMenuItem_Click", f =>
+            {
+                var cotizaciones = Control<DataGridView>(f, "dgvCotizaciones");
+                cotizaciones.CurrentCell = cotizaciones.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == folio.ToString()).Cells[1];
+                Llamar(f, "dgvCotizaciones_DoubleClick");
+                accion(f);
+            }, otras, respuesta, f => Campo<bool>(f, "inicio"));
+        }
+
+        [Fact]
+        public void CapturarPreciosDeUnaCotizacion()
+        {
+            int folio = Folio();
+            CotizacionPorCapturar(folio);
+            int lineas = 0;
+            var mensajes = EnLaCaptura(folio, f =>
+            {
+                var detalle = Control<DataGridView>(f, "dgvDetalle");
+                lineas = detalle.Rows.Count;
+                detalle.Rows[0].Cells[8].Value = "7.5";
+                Control<RadioButton>(f, "rbtnDolares").Checked = true;
+                Control<TextBox>(f, "txtTC").Text = "20";
+                Llamar(f, "tsbModificarCotizacionC_Click");
+            });
+            Assert.Equal(2, lineas);
+            Dijo(mensajes, "Cambios Guardados con Exito");
+            using (SqlConnection c = Entorno.Conexion())
+            {
+                // en dólares: moneda 2, el tipo de cambio y el concepto de la cotización; el costo de la partida en pesos
+                Assert.Equal("2|20|13", new SqlCommand("SELECT CAST(MON AS varchar) + '|' + CAST(CAST(TC AS int) AS varchar) + '|' + CONCEPTO FROM COTIZACION WHERE COT_ID = " + folio, c).ExecuteScalar());
+                Assert.Equal(150.0, Convert.ToDouble(new SqlCommand("SELECT COSTO FROM MOVTO_COTIZ WHERE COT_ID = " + folio + " ORDER BY PAR_ID", c).ExecuteScalar()));
+            }
+        }
+
+        // Marcar como vista la cotización y traer los precios con que ya se le compró al proveedor.
+        [Fact]
+        public void MarcarVistaYTraerHistorialDePrecios()
+        {
+            int folio = Folio();
+            CotizacionPorCapturar(folio);
+            Entorno.Ejecutar("DELETE FROM ordencomprapartidas; INSERT INTO ordencomprapartidas VALUES ('P002', 2.75, '', 'P'), ('P002', 3.10, '', 'D')");
+            string precio = null;
+            EnLaCaptura(folio, f =>
+            {
+                Control<CheckBox>(f, "chkVisto").Checked = true;
+                Llamar(f, "btnHistPrecios_Click");
+                precio = Control<DataGridView>(f, "dgvDetalle").Rows[1].Cells[8].Value.ToString();
+            });
+            Assert.Equal("2.75", precio);
+            using (SqlConnection c = Entorno.Conexion())
+                Assert.Equal(1, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM SO_MarcadoCotizaciones WHERE Visto = 1 AND IDEmpleado = 1 AND IDDocumento = " + folio, c).ExecuteScalar()));
+        }
+
+        // De cotización a orden de compra: no con artículos inactivos, y sin licencia vigente tampoco.
+        [Fact]
+        public void GenerarOrdenDeCompraDesdeLaCotizacion()
+        {
+            int folio = Folio();
+            CotizacionPorCapturar(folio);
+            Entorno.Ejecutar("DELETE FROM PRODUCTOS_INACTIVOS; INSERT INTO PRODUCTOS_INACTIVOS VALUES ('P002')");
+            var inactivo = EnLaCaptura(folio, f => Llamar(f, "tsbGenerarOCCotizacionC_Click"));
+            Entorno.Ejecutar("DELETE FROM PRODUCTOS_INACTIVOS");
+            var sinLicencia = EnLaCaptura(folio, f => Llamar(f, "tsbGenerarOCCotizacionC_Click"));
+            Dijo(inactivo, "El artículo: P002 seleccionado está inactivo");
+            Dijo(sinLicencia, "Se encontraron errores al momento de afectar la Compra-Venta");
+        }
+            // Cancelar la captura en curso deja la lista como al abrir; imprimir con plantilla abre el reporte de la cotización grabada.
+        [Fact]
+        public void CancelarEImprimirLaCotizacion()
+        {
+            int folio = Folio();
+            CotizacionPorCapturar(folio);
+            Entorno.Ejecutar("DELETE FROM CotizacionGrabada WHERE IdCotizacion = " + folio + "; INSERT INTO CotizacionGrabada VALUES (" + folio + ", 0, 1)");
+            Entorno.Ejecutar("DELETE FROM PartidasBase WHERE idPartida = " + folio + "; INSERT INTO PartidasBase (IdPartidaBase, idTabla, BD_stringtext, idPartida) VALUES (1, 81, 'cotizacionGrabadaPartidas', " + folio + ")");
+            // Crystal Reports instalado, como lo busca la ventana
+            Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Business Objects\Suite XI 3.1").Dispose();
+            int lineas = -1;
+            bool lista = false;
+            string reporte = null;
+            var mensajes = EnLaCaptura(folio, f =>
+            {
+                Llamar(f, "tsbCancelarCotizacionC_Click");
+                lineas = Control<DataGridView>(f, "dgvDetalle").Rows.Count;
+                var cotizaciones = Control<DataGridView>(f, "dgvCotizaciones");
+                lista = cotizaciones.Enabled && cotizaciones.Rows.Cast<DataGridViewRow>().Any(r => r.Cells[0].Value.ToString() == folio.ToString());
+                cotizaciones.CurrentCell = cotizaciones.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == folio.ToString()).Cells[1];
+                Llamar(f, "dgvCotizaciones_DoubleClick");
+                Llamar(f, "tsbImprimirCotizacionC_Click");
+                var abierto = Application.OpenForms.OfType<frmReporte>().FirstOrDefault();
+                reporte = abierto == null ? null : Campo<string>(abierto, "reporte");
+                abierto?.Close();
+            }, f => f is frmBotImp);
+            Assert.Equal(0, lineas);
+            Assert.True(lista);
+            Assert.True(reporte == "r63_modCotizacion.rpt", reporte + " | " + string.Join(" | ", mensajes));
         }
     }
 }

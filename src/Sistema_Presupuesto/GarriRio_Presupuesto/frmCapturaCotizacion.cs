@@ -264,7 +264,7 @@ namespace Sistema_Presupuesto
             clsFunciones objFunciones = new clsFunciones();
             clsFuncionesConexionSQL objFunConexSQL = new clsFuncionesConexionSQL();
             myConnSOLCO = objFunConexSQL.doConexionSQLContabilidad(empresa);
-            dtOrdenesCompra = objFunciones.getSelectQueryBusquedaGrid("Cdocumento_Compra", "Documento_Compra", "Estatus = 'A' AND TipoDocumento = 9", myConnSOLCO);
+            dtOrdenesCompra = objFunciones.getSelectQueryBusquedaGrid("Documento_Compra", "Cdocumento_Compra", "Estatus = 'A' AND TipoDocumento = 9", myConnSOLCO);
             int totalRegOrCompra = 0;
             if (dtOrdenesCompra != null)
             {
@@ -312,7 +312,7 @@ namespace Sistema_Presupuesto
             consProdInactivos = noProductosInactivos;
 
             myConnContProd = objFunConexSQL.doConexionSQLContabilidad(empProdInac);
-            dTableProductosInactivos = objFunciones.getSelectQueryBusquedaGrid("DISTINCT(CCODIGOPRODUCTO)", "PRODUCTOS_INACTIVOS", "CCODIGOPRODUCTO IN (" + noProductosInactivos + ")", myConnContProd);
+            dTableProductosInactivos = objFunciones.getSelectQueryBusquedaGrid("PRODUCTOS_INACTIVOS", "DISTINCT(CCODIGOPRODUCTO)", "CCODIGOPRODUCTO IN (" + noProductosInactivos + ")", myConnContProd);
 
             noProductosInactivos = "";
 
@@ -342,7 +342,7 @@ namespace Sistema_Presupuesto
 
             if (productosActivos)
             {
-                dTableProductosInactivos = objFunciones.getSelectQueryBusquedaGrid("DISTINCT(CCODIGOPRODUCTO)", "PRODUCTOS_INACTIVOS", "CCODIGOPRODUCTO IN (" + consProdInactivos + ")", myConnContProd);
+                dTableProductosInactivos = objFunciones.getSelectQueryBusquedaGrid("PRODUCTOS_INACTIVOS", "DISTINCT(CCODIGOPRODUCTO)", "CCODIGOPRODUCTO IN (" + consProdInactivos + ")", myConnContProd);
 
                 noProductosInactivos = "";
 
@@ -452,7 +452,7 @@ namespace Sistema_Presupuesto
             RegistryKey registro = Registry.LocalMachine;
             foreach (string subkeyName in registro.GetSubKeyNames())
             {
-                if (subkeyName.Equals("SOFTWARE"))  //nivel 1
+                if (subkeyName.Equals("SOFTWARE", StringComparison.OrdinalIgnoreCase))  //nivel 1
                 {
                     RegistryKey keyNivel1 = registro.OpenSubKey(subkeyName);
 
@@ -460,14 +460,14 @@ namespace Sistema_Presupuesto
                     {
                         foreach (string subkeyNivel1 in keyNivel1.GetSubKeyNames())
                         {
-                            if (subkeyNivel1.Equals("Business Objects")) //nivel 2
+                            if (subkeyNivel1.Equals("Business Objects", StringComparison.OrdinalIgnoreCase)) //nivel 2
                             {
                                 RegistryKey keyNivel2 = keyNivel1.OpenSubKey(subkeyNivel1);
                                 if (keyNivel2 != null)
                                 {
                                     foreach (string subkeyNivel2 in keyNivel2.GetSubKeyNames())
                                     {
-                                        if (subkeyNivel2.Equals("Suite XI 3.1"))  //nivel 3
+                                        if (subkeyNivel2.Equals("Suite XI 3.1", StringComparison.OrdinalIgnoreCase))  //nivel 3
                                         {
                                             existe = true;
                                         }
@@ -526,7 +526,7 @@ namespace Sistema_Presupuesto
             SqlConnection myConn;
             myConn = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
 
-            int valor = objFunciones.getSelectQueryId("IDMarCot", "SO_MarcadoCotizaciones", "IDDocumento = " + idCotizacion.ToString() + " AND IDEmpleado = " + idUsuario.ToString(), myConn);
+            int valor = objFunciones.getSelectQueryId("SO_MarcadoCotizaciones", "IDMarCot", "IDDocumento = " + idCotizacion.ToString() + " AND IDEmpleado = " + idUsuario.ToString(), myConn);
             if (valor > 0)
             {
                 chkVisto.Enabled = false;
