@@ -396,13 +396,13 @@ IF OBJECT_ID('PARAM_CONTAB') IS NULL CREATE TABLE PARAM_CONTAB (MANEJO_PRES_PROY
 IF OBJECT_ID('ORDENCOMPRA_Cliente') IS NULL CREATE TABLE ORDENCOMPRA_Cliente (IDORDEN int PRIMARY KEY, NUMERO int, IDCLIENTE int, FECHA datetime, REFERENCIA varchar(100), CONCEPTOORDEN varchar(250), FECHASOLICITUD datetime, IMPORTE float, MONEDA varchar(10), DOCSOLICITUD varchar(250), DOCCOTIZACION varchar(250), IDPROYECTO int, CODPROYECTO varchar(30), MENSAJE varchar(250), NOMPROYECTO varchar(150), PRESCANCELADO bit, IDORDENCOMPRA int, TIPOORDENCOMPRA int, IDTIPOORDEN int, IDDEPARTAMENTO int, IDPROVEEDOR int, solicitante int, Estatus varchar(10), idPresupuesto int, idLista int)
 IF OBJECT_ID('ORDENCOMPRA_Requisicion') IS NULL CREATE TABLE ORDENCOMPRA_Requisicion (IDCLIENTE int, IDORDENCOMPRA int, TIPOORDENCOMPRA int, IDTIPOORDEN int, IDREQUISICION int)
 IF OBJECT_ID('REQUISICION_Cliente') IS NULL CREATE TABLE REQUISICION_Cliente (IDCLIENTE int, IDREQUISICION int)
-IF OBJECT_ID('ALMACEN') IS NULL CREATE TABLE ALMACEN (IDALMACEN int NOT NULL PRIMARY KEY, INFORMACION varchar(100))
+IF OBJECT_ID('ALMACEN') IS NULL CREATE TABLE ALMACEN (IDALMACEN int IDENTITY(1,1) NOT NULL PRIMARY KEY, INFORMACION varchar(100))
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CLAVE' AND object_id = OBJECT_ID('ALMACEN')) ALTER TABLE ALMACEN ADD CLAVE varchar(30)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'NOMBRE' AND object_id = OBJECT_ID('ALMACEN')) ALTER TABLE ALMACEN ADD NOMBRE varchar(100)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'ESTATUS' AND object_id = OBJECT_ID('ALMACEN')) ALTER TABLE ALMACEN ADD ESTATUS int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Status' AND object_id = OBJECT_ID('ALMACEN')) ALTER TABLE ALMACEN ADD Status int
 IF NOT EXISTS (SELECT * FROM ALMACEN WHERE CLAVE = 'ALM1') INSERT INTO ALMACEN (IDALMACEN, INFORMACION, CLAVE, NOMBRE, ESTATUS, Status) VALUES (901, 'Almacén general', 'ALM1', 'Almacén general', 1, 1)
-IF OBJECT_ID('Configuracion') IS NULL CREATE TABLE Configuracion (PresupuestoActivo int)
+IF OBJECT_ID('Configuracion') IS NULL CREATE TABLE Configuracion (PresupuestoActivo int, CAMPO1_TAB_ENT varchar(50) NULL)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'valorInt' AND object_id = OBJECT_ID('Configuracion')) ALTER TABLE Configuracion ADD valorInt bit
 IF OBJECT_ID('Documento_Compra') IS NULL CREATE TABLE Documento_Compra (Cdocumento_Compra varchar(30), Estatus varchar(5), TipoDocumento int)
 IF OBJECT_ID('PRODUCTOS_INACTIVOS') IS NULL CREATE TABLE PRODUCTOS_INACTIVOS (CCODIGOPRODUCTO varchar(30))
@@ -493,7 +493,6 @@ IF OBJECT_ID('COTIZAR') IS NULL CREATE TABLE COTIZAR (cpclsidcla int, cpclssol v
 IF OBJECT_ID('ParametrosCompras') IS NULL CREATE TABLE ParametrosCompras (RutaDocSolicitud varchar(500), RutaDocCotizacion varchar(500))
 IF OBJECT_ID('CamposExtras') IS NULL CREATE TABLE CamposExtras (IDCampoExtra int IDENTITY(1,1) PRIMARY KEY, Nombre varchar(100))
 IF NOT EXISTS (SELECT * FROM DatosEmpresas) INSERT INTO DatosEmpresas (NombreImpuesto1, NombreImpuesto2, NombreImpuesto3, NombreRetencion1, NombreRetencion2, NombreDescuento1) VALUES ('IVA', 'IEPS', 'Impuesto 3', 'Ret. ISR', 'Ret. IVA', 'Descuento')
-IF OBJECT_ID('Configuracion') IS NULL CREATE TABLE Configuracion (PresupuestoActivo int, CAMPO1_TAB_ENT varchar(50) NULL)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'PresupuestoActivo' AND object_id = OBJECT_ID('Configuracion')) ALTER TABLE Configuracion ADD PresupuestoActivo int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDCaractProd' AND object_id = OBJECT_ID('Configuracion')) ALTER TABLE Configuracion ADD IDCaractProd int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDTipoPresupuesto' AND object_id = OBJECT_ID('Configuracion')) ALTER TABLE Configuracion ADD IDTipoPresupuesto int
@@ -612,7 +611,6 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Acceso_IdDepartamento' AN
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Acceso_CodRequisicionSolicitud_Permiso' AND object_id = OBJECT_ID('Usuarios')) ALTER TABLE Usuarios ADD Acceso_CodRequisicionSolicitud_Permiso bit DEFAULT 1
 IF OBJECT_ID('Config_Usuarios') IS NULL CREATE TABLE Config_Usuarios (IDUsuario int PRIMARY KEY, bMostrarTodasCotizaciones varchar(2) DEFAULT 'Si', bSinCapturar varchar(2) DEFAULT 'Si')
 IF OBJECT_ID('Solicitud') IS NULL CREATE TABLE Solicitud (ID int IDENTITY(1,1) PRIMARY KEY, IDSOLICND int, SOLICITUD varchar(30), CONSECUT int DEFAULT 1, FECHAHORAALTA datetime DEFAULT GETDATE(), FEC_COM datetime DEFAULT GETDATE(), CC varchar(30) DEFAULT '', IDPROVEED varchar(30) DEFAULT '', CODFAM_P1 varchar(30) DEFAULT '', Codigo_Fo varchar(20) DEFAULT '', Codigo_P1 varchar(20) DEFAULT '', Codigo_P2 varchar(20), Codigo_P3 varchar(20), USUARIO varchar(30) DEFAULT '', STATUS_AUT int DEFAULT 0, STATUS_REC int DEFAULT 0, ENTREGADO int DEFAULT 0, Compra int DEFAULT 0, NOMBRE varchar(150) DEFAULT '', departa_final varchar(100) DEFAULT '')
-IF OBJECT_ID('cotizacion') IS NULL CREATE TABLE cotizacion (IDCOTIZA int IDENTITY(1,1) PRIMARY KEY, DOCUMENTO varchar(30), SERIE varchar(10) DEFAULT '', FEC_COT datetime DEFAULT GETDATE(), IDPROVEED varchar(30) DEFAULT '', REFCOMPRA int DEFAULT 0, IDSOLIC int, CODFAM_G2 varchar(30) DEFAULT '', CODFAM_O varchar(30) DEFAULT '', NOMBRE varchar(150) DEFAULT '', CANTIDAD float DEFAULT 0, UNIDAD varchar(10) DEFAULT '', TOTAL money DEFAULT 0, PRECUNIT money DEFAULT 0, IDPROYECTO varchar(30) DEFAULT '', CANTREC float DEFAULT 0)
 IF OBJECT_ID('COMPRAS') IS NULL CREATE TABLE COMPRAS (ID int IDENTITY(1,1) PRIMARY KEY, FOLIO varchar(20), FECHA datetime DEFAULT GETDATE(), Solicitud varchar(30) DEFAULT '', CodPart varchar(30) DEFAULT '', CONDPAGO varchar(50) DEFAULT '', CODFAM_G2 varchar(30) DEFAULT '', pagado varchar(20) DEFAULT '', IDPROVEED varchar(30), IDTIPOMONEDA int DEFAULT 1, CONSECUT int DEFAULT 1, REFSOLICITUD int DEFAULT 0, PAGOANTIC bit DEFAULT 0)
 IF OBJECT_ID('compraD') IS NULL CREATE TABLE compraD (ID int IDENTITY(1,1) PRIMARY KEY, IDORDEN int, AUTORIZADO bit DEFAULT 0, CODFAMART varchar(30) DEFAULT '', NOMDOLAR varchar(150) DEFAULT '', CANT_OC float DEFAULT 0, UNIDAD varchar(10) DEFAULT '', PRECIOUNIT money DEFAULT 0, IMPARTDOL money DEFAULT 0, NUMERO int DEFAULT 1, IDPROYECTO varchar(30) DEFAULT '')
 IF OBJECT_ID('codfam_p1') IS NULL CREATE TABLE codfam_p1 (CODFAM_P1 varchar(30) PRIMARY KEY, DESCRIPCIO varchar(150))
@@ -678,7 +676,6 @@ IF OBJECT_ID('DATOSEMPRESA') IS NULL CREATE TABLE DATOSEMPRESA (DECIMALCANTIDAD 
 IF NOT EXISTS (SELECT * FROM DATOSEMPRESA) INSERT INTO DATOSEMPRESA (DECIMALCANTIDAD) VALUES (2)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDUsuario' AND object_id = OBJECT_ID('USUARIOS')) ALTER TABLE USUARIOS ADD IDUsuario int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'PERMISOS' AND object_id = OBJECT_ID('USUARIOS')) ALTER TABLE USUARIOS ADD PERMISOS varchar(100)
-IF OBJECT_ID('ALMACEN') IS NULL CREATE TABLE ALMACEN (IDALMACEN int IDENTITY(1,1) NOT NULL PRIMARY KEY, INFORMACION varchar(100))
 IF OBJECT_ID('UNIDAD') IS NULL CREATE TABLE UNIDAD (IDUNIDAD int NOT NULL PRIMARY KEY, CODIGO varchar(20), INFORMACION varchar(100))
 IF OBJECT_ID('PRODUCTOS_MATERIALES') IS NULL CREATE TABLE PRODUCTOS_MATERIALES (IDPRODUCTOMATERIAL int NOT NULL PRIMARY KEY, CODIGO varchar(30), NOMBRE varchar(150))
 IF OBJECT_ID('CARACTERISTICASPROD') IS NULL CREATE TABLE CARACTERISTICASPROD (IDCARPROD int NOT NULL PRIMARY KEY, INFORMACION varchar(100))
@@ -721,7 +718,6 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDLogo' AND object_id = O
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'RFC' AND object_id = OBJECT_ID('Empresa')) ALTER TABLE Empresa ADD RFC varchar(20)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'NombreComercial' AND object_id = OBJECT_ID('Empresa')) ALTER TABLE Empresa ADD NombreComercial varchar(150)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Activa' AND object_id = OBJECT_ID('Empresa')) ALTER TABLE Empresa ADD Activa bit DEFAULT 1
-IF OBJECT_ID('Departamento') IS NULL CREATE TABLE Departamento (IDDepartamento int NOT NULL PRIMARY KEY)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Nombre' AND object_id = OBJECT_ID('Departamento')) ALTER TABLE Departamento ADD Nombre varchar(100)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Descripcion' AND object_id = OBJECT_ID('Departamento')) ALTER TABLE Departamento ADD Descripcion varchar(150)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EstadoDepartamento' AND object_id = OBJECT_ID('Departamento')) ALTER TABLE Departamento ADD EstadoDepartamento varchar(20) DEFAULT 'ACTIVO'
