@@ -162,7 +162,19 @@ public class Motor : Traductor.IContexto, IDisposable
             case "COMMIT": Ejecutar("COMMIT", null); return;
             case "ROLLBACK": Ejecutar("ROLLBACK", null); return;
         }
-        if ((k0 == "CREATE" || k0 == "ALTER") && (k1 == "PROCEDURE" || k1 == "PROC")) { GuardarProcedimiento(s.Texto, t, k0 == "ALTER"); return; }
+        if ((k0 == "CREATE" || k0 == "ALTER") && (k1 == "PROCEDURE" || k1 == "PROC" || k1 == "FUNCTION")) { GuardarProcedimiento(s.Texto, t, k0 == "ALTER"); return; }
+        if (k0 == "DROP" && (k1 == "PROCEDURE" || k1 == "PROC" || k1 == "FUNCTION"))
+        {
+            bool siExiste = t.Count > 3 && t[2].Es("IF") && t[3].Es("EXISTS");
+            foreach (var (a, b) in Partes(t, siExiste ? 4 : 2, t.Count))
+            {
+                var p = new Dictionary<string, (object, string)> { ["@n"] = (t[b - 1].T, null) };
+                long borrados = 0;
+                if (HayModulos()) Ejecutar("DELETE FROM __procedimientos WHERE nombre = @n", p, out borrados);
+                if (borrados == 0 && !siExiste) throw new ErrorSql($"Cannot drop the {(k1 == "FUNCTION" ? "function" : "procedure")} '{t[b - 1].T}', because it does not exist or you do not have permission.", 3701);
+            }
+            return;
+        }
         if (k0 == "DROP" && k1 == "TRIGGER")
         {
             int i = t.Count > 3 && t[2].Es("IF") ? 4 : 2;
@@ -337,7 +349,19 @@ public class Motor : Traductor.IContexto, IDisposable
         Ejecutar("SELECT name FROM sqlite_master WHERE type = 'trigger' AND (name = @n OR name LIKE @n || '\\_\\_%' ESCAPE '\\')", new() { ["@n"] = (nombre, null) })
             .Filas.Select(f => (string)f[0]).ToList();
 
-    // ---- procedures (kept in a table of the database) ----
+    // ---- procedures and functions (their text kept in a table of the database) ----
+
+    public bool HayModulos() => Ejecutar("SELECT 1 FROM sqlite_master WHERE type = 'table' AND name = '__procedimientos'", null).Filas.Count > 0;
+
+    public string TextoFuncion(string nombre)
+    {
+        if (!HayModulos()) return null;
+        var r = Ejecutar("SELECT texto FROM __procedimientos WHERE nombre = @n", new() { ["@n"] = (nombre, null) });
+        if (r.Filas.Count == 0) return null;
+        var texto = (string)r.Filas[0][0];
+        var t = Traductor.Tokens(texto);
+        return t.Count > 1 && t[1].Es("FUNCTION") ? texto : null;
+    }
 
     void GuardarProcedimiento(string texto, List<Tok> t, bool alterar)
     {

@@ -576,6 +576,7 @@ static class Funciones
         F(cn, "identidad", a => m.Identidad);
         F(cn, "numero", a => a[0] is string s ? Numero(s) : a[0]);
         F(cn, "fecha", a => a[0] is string s ? (Fecha(s) is DateTime f ? Motor.TextoFecha(f) : throw new InvalidOperationException("Conversion failed when converting date and/or time from character string.")) : a[0]);
+        F(cn, "partes", a => a[0] == null || a[1] == null ? "[]" : System.Text.Json.JsonSerializer.Serialize(Txt(a[0]).Split(Txt(a[1]))));
         F(cn, "nombreobjeto", a =>
         {
             var p = Txt(a[0])?.Split('.').Select(x => x.Trim('[', ']', '"', ' ')).ToArray();

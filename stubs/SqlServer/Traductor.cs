@@ -199,6 +199,8 @@ public static class Traductor
         bool Adjuntar(string bd);
         bool EsBase(string nombre);
         HashSet<string> Esquemas();
+        string TextoFuncion(string nombre);   // CREATE FUNCTION text of a user function, null when there is none
+        bool HayModulos();                    // procedures or functions were created in the database
     }
 
     static readonly HashSet<string> NoEsquemas = new(StringComparer.OrdinalIgnoreCase) { "dbo", "sys", "INFORMATION_SCHEMA", "main", "temp" };
@@ -212,6 +214,7 @@ public static class Traductor
     // Names, hints, catalogs: the parts every statement needs, before typing and translation.
     public static void Nombres(List<Tok> t, IContexto ctx)
     {
+        Funciones(t, ctx);
         HashSet<string> esquemas = null;
         for (int i = 0; i < t.Count; i++)
         {
@@ -277,9 +280,120 @@ public static class Traductor
             {
                 int c = Cierre(t, i + 1);
                 t.Insert(c + 1, new Tok(Clase.Crudo, ")"));
+                if (ctx.HayModulos())
+                {
+                    t.InsertRange(c + 1, t.GetRange(i + 1, c - i).ToList());
+                    t.Insert(c + 1, new Tok(Clase.Crudo, "UNION ALL SELECT lower(nombre) FROM __procedimientos WHERE nombre = nombreobjeto"));
+                }
                 t[i] = new Tok(Clase.Crudo, "(SELECT lower(name) FROM sqlite_master WHERE type IN ('table','view') AND name COLLATE NOCASE = nombreobjeto");
             }
         }
+    }
+
+    // ---- functions: a call of an inline user function (CREATE FUNCTION … RETURNS TABLE AS RETURN (SELECT …), or
+    // RETURNS type AS BEGIN RETURN (…) END) becomes its body with the parameters replaced by the arguments (a table
+    // as a subquery, a scalar as CAST((…) AS type)); STRING_SPLIT(s, sep) a subquery of its parts (column value) ----
+
+    static readonly HashSet<string> AntesDeFuente = new(StringComparer.OrdinalIgnoreCase) { "FROM", "JOIN" };
+
+    static void Funciones(List<Tok> t, IContexto ctx)
+    {
+        int veces = 0;
+        for (int i = 0; i < t.Count; i++)
+        {
+            // schema.f( anywhere; f( as a table source; STRING_SPLIT( anywhere
+            int n = i, p;
+            if (!t[i].EsNombre || i > 0 && t[i - 1].Sim(".")) continue;
+            if (i + 3 < t.Count && t[i + 1].Sim(".") && t[i + 2].EsNombre && t[i + 3].Sim("(")) n = i + 2;
+            else if (!(i + 1 < t.Count && t[i + 1].Sim("(") && (t[i].Es("STRING_SPLIT") || i > 0 && t[i - 1].K == Clase.Palabra && AntesDeFuente.Contains(t[i - 1].T)))) continue;
+            p = n + 1;
+            int c = Cierre(t, p);
+            var args = Motor.Partes(t, p + 1, c).Select(a => t.GetRange(a.Item1, a.Item2 - a.Item1)).ToList();
+            List<Tok> cuerpo;
+            if (n == i && t[i].Es("STRING_SPLIT"))
+            {
+                if (args.Count != 2) throw new ErrorSql("The string_split function requires 2 arguments.", 174);
+                cuerpo = Tokens("(SELECT value FROM json_each(partes(@s, @sep)))");
+                cuerpo = Sustituir(cuerpo, new() { ("@s", null), ("@sep", null) }, args, "STRING_SPLIT");
+                cuerpo.AddRange(AliasDeFuente(t, c, "STRING_SPLIT"));
+            }
+            else
+            {
+                var texto = ctx.TextoFuncion(t[n].T);
+                if (texto == null) continue;
+                cuerpo = Inline(texto, args, t[n].T);
+                if (cuerpo[0].Sim("(")) cuerpo.AddRange(AliasDeFuente(t, c, t[n].T));
+            }
+            if (++veces > 100) throw new ErrorSql("Maximum stored procedure, function, trigger, or view nesting level exceeded (limit 32).", 217);
+            t.RemoveRange(i, c - i + 1);
+            t.InsertRange(i, cuerpo);
+            i--;
+        }
+    }
+
+    // AS name after a table source that has no alias.
+    static List<Tok> AliasDeFuente(List<Tok> t, int c, string nombre)
+    {
+        var x = c + 1 < t.Count ? t[c + 1] : null;
+        bool tiene = x != null && (x.Es("AS") || x.K == Clase.Nombre || x.K == Clase.Palabra && !Tipos.NoAlias.Contains(x.T));
+        return tiene ? new List<Tok>() : new List<Tok> { new Tok(Clase.Palabra, "AS"), new Tok(Clase.Nombre, nombre) };
+    }
+
+    // Body of an inline function for one call: (SELECT …) for a table, CAST((expr) AS type) for a scalar.
+    static List<Tok> Inline(string texto, List<List<Tok>> args, string nombre)
+    {
+        var f = Tokens(texto);
+        int i = 2;
+        if (i + 2 < f.Count && f[i + 1].Sim(".")) i += 2;
+        if (i + 1 >= f.Count || !f[i + 1].Sim("(")) throw new ErrorSql($"Incorrect syntax in function '{nombre}'.", 102);
+        int c = Cierre(f, i + 1);
+        var parametros = Motor.Partes(f, i + 2, c).Select(x =>
+        {
+            int igual = f.FindIndex(x.Item1, x.Item2 - x.Item1, y => y.Sim("="));
+            return (f[x.Item1].T, igual < 0 ? null : f.GetRange(igual + 1, x.Item2 - igual - 1));
+        }).ToList();
+        int r = c + 1, como = r;
+        for (int d = 0; como < f.Count && !(d == 0 && f[como].Es("AS")); como++) { if (f[como].Sim("(")) d++; else if (f[como].Sim(")")) d--; }
+        if (r + 1 >= f.Count || !f[r].Es("RETURNS") || como >= f.Count) throw new ErrorSql($"Incorrect syntax in function '{nombre}'.", 102);
+        bool tabla = f[r + 1].Es("TABLE");
+        var tipo = f.GetRange(r + 1, como - r - 1);
+        int w = tipo.FindIndex(y => y.Es("WITH"));
+        if (w >= 0) tipo.RemoveRange(w, tipo.Count - w);
+        var cuerpo = f.GetRange(como + 1, f.Count - como - 1);
+        while (cuerpo.Count > 0 && cuerpo[^1].Sim(";")) cuerpo.RemoveAt(cuerpo.Count - 1);
+        if (!tabla && cuerpo.Count > 1 && cuerpo[0].Es("BEGIN") && cuerpo[^1].Es("END")) cuerpo = cuerpo.GetRange(1, cuerpo.Count - 2);
+        while (cuerpo.Count > 0 && cuerpo[^1].Sim(";")) cuerpo.RemoveAt(cuerpo.Count - 1);
+        if (f[r + 1].K == Clase.Variable || cuerpo.Count < 2 || !cuerpo[0].Es("RETURN") || !tabla && Lote(Texto(cuerpo)).Count != 1)
+            throw new ErrorSql($"Function '{nombre}': only inline functions (RETURN of one query or expression) are supported by this SQL Server stand-in.", 50000);
+        cuerpo = Sustituir(cuerpo.GetRange(1, cuerpo.Count - 1), parametros, args, nombre);
+        if (!(cuerpo[0].Sim("(") && Cierre(cuerpo, 0) == cuerpo.Count - 1)) { cuerpo.Insert(0, new Tok(Clase.Simbolo, "(")); cuerpo.Add(new Tok(Clase.Simbolo, ")")); }
+        if (tabla) return cuerpo;
+        var e = new List<Tok> { new Tok(Clase.Palabra, "CAST"), new Tok(Clase.Simbolo, "(") };
+        e.AddRange(cuerpo); e.Add(new Tok(Clase.Palabra, "AS")); e.AddRange(tipo); e.Add(new Tok(Clase.Simbolo, ")"));
+        return e;
+    }
+
+    // Parameters (@name, default or null) → the call's arguments, each in parentheses.
+    static List<Tok> Sustituir(List<Tok> cuerpo, List<(string, List<Tok>)> parametros, List<List<Tok>> args, string nombre)
+    {
+        if (args.Count > parametros.Count) throw new ErrorSql($"Procedure or function {nombre} has too many arguments specified.", 8144);
+        var valores = new Dictionary<string, List<Tok>>(StringComparer.OrdinalIgnoreCase);
+        for (int k = 0; k < parametros.Count; k++)
+        {
+            var (pn, defecto) = parametros[k];
+            var a = k < args.Count && !(args[k].Count == 1 && args[k][0].Es("DEFAULT")) ? args[k] : defecto;
+            valores[pn] = a ?? throw new ErrorSql($"An insufficient number of arguments were supplied for the procedure or function {nombre}.", 313);
+        }
+        var r = new List<Tok>();
+        foreach (var x in cuerpo)
+        {
+            if (x.K == Clase.Variable && valores.TryGetValue(x.T, out var v))
+            {
+                r.Add(new Tok(Clase.Simbolo, "(")); r.AddRange(v); r.Add(new Tok(Clase.Simbolo, ")"));
+            }
+            else r.Add(x);
+        }
+        return r;
     }
 
     const string Objetos = "(SELECT name COLLATE CI_AS AS name, lower(name) AS id, lower(name) AS object_id, CASE type WHEN 'table' THEN 'U' ELSE 'V' END AS xtype, CASE type WHEN 'table' THEN 'U' ELSE 'V' END AS type, CASE type WHEN 'table' THEN 'USER_TABLE' ELSE 'VIEW' END AS type_desc FROM sqlite_master WHERE type IN ('table','view') AND name NOT LIKE 'sqlite%')";

@@ -178,6 +178,23 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IdPermiso' AND object_id 
 IF OBJECT_ID('CON_SP_ConfigAvanzados') IS NULL CREATE TABLE CON_SP_ConfigAvanzados (Con_usuario int PRIMARY KEY, resultado varchar(100) DEFAULT 'S|S|S|S|S|S|S|S|S')
 IF OBJECT_ID('CatalogoEmpresas') IS NULL CREATE TABLE CatalogoEmpresas (PeriodoBase varchar(4))
 IF NOT EXISTS (SELECT * FROM CatalogoEmpresas) INSERT INTO CatalogoEmpresas (PeriodoBase) VALUES (CONVERT(VARCHAR(4), YEAR(GETDATE())))
+-- Mis montos (casilla del menú): solicitudes con precio confirmado y órdenes de compra en trámite de los usuarios del departamento
+IF OBJECT_ID('tblVista_solicitantes') IS NULL CREATE TABLE tblVista_solicitantes (Con_usuario int PRIMARY KEY, Con_nombreCompleto varchar(150))
+IF OBJECT_ID('tblMaestro_obra') IS NULL CREATE TABLE tblMaestro_obra (cod_Obra varchar(20) PRIMARY KEY, Descripcion varchar(150) DEFAULT '')
+IF OBJECT_ID('tblPlan_Sistema') IS NULL CREATE TABLE tblPlan_Sistema (Cod_sistema varchar(10) PRIMARY KEY, Descripcion varchar(100) DEFAULT '')
+IF OBJECT_ID('M_ADQ_StockAlmC') IS NULL CREATE TABLE M_ADQ_StockAlmC (Id int IDENTITY(1,1) PRIMARY KEY, Con_Obra varchar(20) DEFAULT '', Con_responsable varchar(10))
+IF OBJECT_ID('M_ADQ_OrdenCompraC') IS NULL CREATE TABLE M_ADQ_OrdenCompraC (Con_folioOC varchar(20) PRIMARY KEY, Pro_IdProveedor varchar(20), Id_monedas int DEFAULT 1, Id_proyecto int, Id_tipoPago varchar(10), Con_sistemaOrigen varchar(10) DEFAULT '', Con_usuario int, Con_usuarioSC int, Con_estadoPago varchar(10), Con_estado varchar(10) DEFAULT 'TRAM', Con_infoRequerida varchar(5) DEFAULT 'NO', Con_aplicadaEnvioAut bit DEFAULT 0)
+IF OBJECT_ID('M_ADQ_OrdenCompraD') IS NULL CREATE TABLE M_ADQ_OrdenCompraD (Id int IDENTITY(1,1) PRIMARY KEY, Con_folioOC varchar(20), Con_surtirOC decimal(18,4) DEFAULT 0)
+IF OBJECT_ID('M_ADQ_Requisicion') IS NULL CREATE TABLE M_ADQ_Requisicion (Id int IDENTITY(1,1) PRIMARY KEY, Con_folioOC varchar(20), Con_estado varchar(5) DEFAULT 'A')
+IF OBJECT_ID('tblProveedor') IS NULL CREATE TABLE tblProveedor (Pro_IdProveedor varchar(20) PRIMARY KEY, Pro_nombre varchar(150))
+IF OBJECT_ID('tblProveedor_detalle') IS NULL CREATE TABLE tblProveedor_detalle (Id int IDENTITY(1,1) PRIMARY KEY, Pro_IdProveedor varchar(20))
+IF OBJECT_ID('View_DatosFac') IS NULL CREATE TABLE View_DatosFac (Con_folioOc varchar(20), Pro_idPersona int)
+IF OBJECT_ID('tblAdmin_nombreCompletoEmpleado') IS NULL CREATE TABLE tblAdmin_nombreCompletoEmpleado (Id_empleado int PRIMARY KEY, Nombre varchar(150))
+IF OBJECT_ID('tblCONT_TipoMoneda') IS NULL CREATE TABLE tblCONT_TipoMoneda (Id_monedas int PRIMARY KEY, Descripcion varchar(50))
+IF OBJECT_ID('tblCONT_TipoPagoEstatus') IS NULL CREATE TABLE tblCONT_TipoPagoEstatus (Con_estadoPago varchar(10) PRIMARY KEY, Descripcion varchar(100))
+GO
+IF OBJECT_ID('dbo.Split') IS NULL EXEC('CREATE FUNCTION dbo.Split(@lista varchar(max), @separador char(1)) RETURNS TABLE AS RETURN (SELECT value FROM STRING_SPLIT(@lista, @separador))')
+GO
 -- ==== fin [menu] ====
 
 -- ==== Solicitudes [solicitudes] ====
