@@ -179,6 +179,47 @@ namespace Sistema_Presupuesto.Tests
             }
         }
 
+        // "Mis montos": the counts of the department's priced requests and of the OCs in process of the users it lists
+        // (dbo.Split of Con_usuarios) bound the amounts of the OCs to authorize that stay on screen.
+        [Fact]
+        public void Job12_MisMontosDejaLasOrdenesEntreLosDosConteos()
+        {
+            Entorno.Ejecutar(@"UPDATE To_Usuarios_Autorizados SET Montos = 0 WHERE ID_UsuarioAutoriza = 1;
+INSERT INTO To_Autorizacion_OrdenCompra (Estatus_OC, Monto_Total_Total, ID_Usuario, ID_UsuarioAutorizado, ID_Proyecto) VALUES ('Autorizada', 2, 2, 2, 1);
+INSERT INTO tblMaestro_obra (cod_Obra) VALUES ('OB-MM'); INSERT INTO tblProyecto (Id_proyecto, Pro_descripcion, Cod_Moza) VALUES (90, 'Mis montos', 'OB-MM');
+INSERT INTO tblVista_solicitantes (Con_usuario) VALUES (1); INSERT INTO tblCONT_preciosolicitado (Con_estadopresol) VALUES ('CO'); INSERT INTO tblAdmin_listaPioridad (Pp_clavePrioridad) VALUES (90);
+INSERT INTO tblCONT_Almacenes (Con_codigoAlmacen, Con_codigoAlmacenPrin) VALUES ('A-MM', 'AP-MM'); INSERT INTO tblCONT_AlmacenesPrincipales (Con_codigoAlmacenPrin, Con_nombreAlmacen) VALUES ('AP-MM', 'Central');
+INSERT INTO tblCONT_EspecificacionImpresionPDF (Con_codigoAlmacen, Con_descripcion) VALUES ('A-MM', 'PDF'); INSERT INTO tblPlan_Sistema (Cod_sistema) VALUES ('S-MM'); INSERT INTO tblCONT_estadosProv (Con_estado, Con_descEstado) VALUES ('E-MM', 'Estado');
+INSERT INTO M_ADQ_SOLICITUDC (Id_solicitante, Id_proyecto, Id_paquete, Cod_departamento, Con_tiposol, Con_estado, Con_preciosol, Con_estpreciosol, Con_subAlmacen, Con_sistemaOrigen, Con_ordenpresupuesto) VALUES (1, 90, 1, 10, 'MAT', 'B', 'SI', 'CO', 'A-MM', 'S-MM', 'E-MM');
+DECLARE @id int = @@IDENTITY;
+INSERT INTO M_ADQ_SOLICITUDD (Id_solicitud, Id_conprioridad, Con_estpreciosol) VALUES (@id, 90, 'CO'); INSERT INTO M_ADQ_StockAlmC (Con_Obra, Con_responsable) VALUES (CONVERT(varchar(20), @id), 'S-MM');
+INSERT INTO tblProveedor (Pro_IdProveedor) VALUES ('PR-MM'); INSERT INTO tblCONT_TipoMoneda (Id_monedas) VALUES (90); INSERT INTO tblCONT_TipoPagoEstatus (Con_estadoPago) VALUES ('P-MM');
+INSERT INTO M_ADQ_OrdenCompraC (Con_folioOC, Pro_IdProveedor, Id_monedas, Id_proyecto, Id_tipoPago, Con_sistemaOrigen, Con_usuario, Con_estadoPago) VALUES ('OC-MM1', 'PR-MM', 90, 90, 'MAT', 'S-MM', 1, 'P-MM');
+INSERT INTO M_ADQ_OrdenCompraC (Con_folioOC, Pro_IdProveedor, Id_monedas, Id_proyecto, Id_tipoPago, Con_sistemaOrigen, Con_usuario, Con_estadoPago) VALUES ('OC-MM2', 'PR-MM', 90, 90, 'MAT', 'S-MM', 2, 'P-MM');
+INSERT INTO M_ADQ_OrdenCompraD (Con_folioOC, Con_surtirOC) VALUES ('OC-MM1', 3); INSERT INTO M_ADQ_OrdenCompraD (Con_folioOC, Con_surtirOC) VALUES ('OC-MM2', 1);");
+            try
+            {
+                using (var dialogos = new Dialogos())
+                {
+                    var menu = AbrirMenu();
+                    var dgv = Campo<DataGridView>(menu, "dgvOrdenesCompraPorAutorizar");
+                    Assert.Equal(4, Visibles(dgv, "TOTAL").Length);
+                    Marcar(menu, "chkbMisMontos", true, "chkbMisMontos_Click");
+                    // one request and two OCs: only the OC of 2 stays
+                    Assert.Equal(new[] { 2m }, Visibles(dgv, "TOTAL").Select(decimal.Parse).ToArray());
+                    Marcar(menu, "chkbMisMontos", false, "chkbMisMontos_Click");
+                    Assert.Equal(4, Visibles(dgv, "TOTAL").Length);
+                    SinMensajes(dialogos);
+                }
+            }
+            finally
+            {
+                Entorno.Ejecutar(@"UPDATE To_Usuarios_Autorizados SET Montos = 1000 WHERE ID_UsuarioAutoriza = 1; DELETE FROM To_Autorizacion_OrdenCompra WHERE Monto_Total_Total = 2;
+DELETE FROM M_ADQ_SOLICITUDD WHERE Id_solicitud IN (SELECT Id_solicitud FROM M_ADQ_SOLICITUDC WHERE Id_proyecto = 90); DELETE FROM M_ADQ_SOLICITUDC WHERE Id_proyecto = 90; DELETE FROM tblProyecto WHERE Id_proyecto = 90;
+DELETE FROM M_ADQ_OrdenCompraD WHERE Con_folioOC LIKE 'OC-MM%'; DELETE FROM M_ADQ_OrdenCompraC WHERE Con_folioOC LIKE 'OC-MM%'");
+            }
+        }
+
         [Fact]
         public void Job13_OrdenesAutorizadasSusFiltrosMasDocumentosYAbrirUna()
         {

@@ -1,5 +1,6 @@
 // Stand-in for Microsoft SQL Server: runs T-SQL batches on SQLite (one file per database),
-// with the little procedural T-SQL the program sends and result types as SQL Server gives them.
+// with the little procedural T-SQL the program sends and result types as SQL Server gives them;
+// procedures and inline functions are kept as their text (functions inlined where they are called, see Traductor).
 using System.Globalization;
 using Microsoft.Data.Sqlite;
 using SQLitePCL;

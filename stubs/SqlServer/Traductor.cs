@@ -1,4 +1,5 @@
-// Stand-in for Microsoft SQL Server: tokenizer, statement splitter and T-SQL → SQLite rewriting.
+// Stand-in for Microsoft SQL Server: tokenizer, statement splitter and T-SQL → SQLite rewriting
+// (inline user functions and STRING_SPLIT become subqueries or expressions where they are called).
 using System.Globalization;
 using System.Text;
 using System.Text.RegularExpressions;
