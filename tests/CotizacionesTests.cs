@@ -507,5 +507,46 @@ namespace Sistema_Presupuesto.Tests
             Assert.True(lista);
             Assert.True(reporte == "r63_modCotizacion.rpt", reporte + " | " + string.Join(" | ", mensajes));
         }
+            // Comparativo: las cotizaciones de la solicitud lado a lado, con sus totales, y su exportación a Excel.
+        [Fact]
+        public void CompararCotizacionesYExportarlas()
+        {
+            int folio = Folio();
+            CotizacionPorCapturar(folio);
+            Entorno.Ejecutar("DELETE FROM cotizacion_solicitud WHERE idSolicitud_Compra = " + folio + "; DELETE FROM movimientossolicitudcompra WHERE idSolicitud_Compra = " + folio + "; DELETE FROM solicitud_compra WHERE idSolicitud_Compra = " + folio);
+            Entorno.Ejecutar("INSERT INTO solicitud_compra VALUES (" + folio + ", 1)");
+            Entorno.Ejecutar("INSERT INTO cotizacion_solicitud (idcotizacion_solicitud, idSolicitud_Compra, solicitante, prov_sugerido, prov_comprado, prov_comprado_contacto, tot_costo_final, fechaCotizacion, cve_generada, impuesto) VALUES " +
+                "(" + folio + "1, " + folio + ", 'ADMIN', 'Papelera del Norte', 'Papelera del Norte', 0, 50, '2026-12-01', 'A', 16), (" + folio + "2, " + folio + ", 'ADMIN', 'Oficinas Modernas', 'Oficinas Modernas', 0, 60, '2026-12-02', 'B', 16)");
+            Entorno.Ejecutar("INSERT INTO movimientossolicitudcompra (idSolicitud_Compra, cveCotSol, cantidad, unidad, descripcion, precioUnitario) VALUES " +
+                "(" + folio + ", " + folio + "1, 10, 'PZA', 'Hojas carta', 5), (" + folio + ", " + folio + "2, 10, 'PZA', 'Hojas carta', 6)");
+            string carpeta = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "Resultados de busqueda");
+            string[] hojas = null, totales = null, proveedores = null;
+            Form comparativo = null;
+            var mensajes = EnLaCaptura(folio, f => Llamar(f, "tsbCompCot_Click"), f =>
+            {
+                if (!(f is frmCompCot) || hojas != null) return false;
+                hojas = new string[0];
+                comparativo = f;
+                f.BeginInvoke(new Action(() =>
+                {
+                    var grid = Control<DataGridView>(f, "dgvCotizaciones");
+                    if (grid.Rows.Count >= 4 && grid.Columns.Count >= 4)
+                    {
+                        proveedores = new[] { grid.Rows[1].Cells[2].Value?.ToString(), grid.Rows[1].Cells[3].Value?.ToString() };
+                        totales = new[] { grid.Rows[grid.Rows.Count - 1].Cells[2].Value?.ToString(), grid.Rows[grid.Rows.Count - 1].Cells[3].Value?.ToString() };
+                        Llamar(f, "tsbExpExcel_Click");
+                        hojas = Directory.Exists(carpeta) ? Directory.GetFiles(carpeta, "ComparativoCotizaciones_" + folio + "_*.xlsx") : new string[0];
+                    }
+                    f.Close();
+                }));
+                return false;
+            });
+            comparativo?.Dispose();   // la ventana que abre el comparativo no la libera
+            Assert.True(proveedores != null, string.Join(" | ", mensajes));
+            Assert.Equal(new[] { "Papelera del Norte", "Oficinas Modernas" }, proveedores);
+            // con impuestos (16 %)
+            Assert.Equal(new[] { 58.0, 69.6 }, totales.Select(t => Math.Round(Convert.ToDouble(t, System.Globalization.CultureInfo.InvariantCulture), 2)));
+            Assert.Single(hojas);
+        }
     }
 }

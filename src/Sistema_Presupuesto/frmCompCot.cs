@@ -99,7 +99,7 @@ namespace Sistema_Presupuesto
         private bool llenarTablas()
         {
             dtCabecera = objFunSQL.getSelectQueryBusquedaGrid(
-                "cs.cotizacion_solicitud",
+                "cotizacion_solicitud AS cs",
                 "cs.idcotizacion_solicitud, cs.solicitante, cs.prov_sugerido, cs.prov_comprado, cs.tot_costo_final, oct.orden_compra_texto",
                 "left outer JOIN OrdenCompraTexto AS oct on oct.idOrdenCompraTexto = cs.prov_comprado_contacto " +
                 "JOIN solicitud_compra as sd ON cs.idSolicitud_Compra = sd.idSolicitud_Compra " +
@@ -113,23 +113,23 @@ namespace Sistema_Presupuesto
             {
                 if (chkImpuestos.Checked)
                      dtMovimientos = objFunSQL.getSelectQueryBusquedaGrid(
-                         "movimientossolicitudcompra",
+                         "cotizacion_solicitud AS cs",
                          "cs.idcotizacion_solicitud, CAST((m.cantidad + m.cantidadExtra) AS NUMERIC(18, 2)), m.unidad, m.descripcion, " +
                          "CAST((m.precioUnitario + ((m.precioUnitario * (cs.impuesto / 100)) + (m.precioUnitario * (cs.retencion / 100)))) AS NUMERIC(18, 2)) AS precioUnitario, " +
                          "CAST((((m.precioUnitario + ((m.precioUnitario * (cs.impuesto / 100)) + (m.precioUnitario * (cs.retencion / 100)))) * (m.cantidad + m.cantidadExtra)) - m.descuento) AS NUMERIC(18, 2)) AS total",
                          "left outer join movimientossolicitudcompra as m on m.idSolicitud_Compra = cs.idSolicitud_Compra and m.cveCotSol = cs.idcotizacion_solicitud AND m.estatus <> 2 " +
                          "where cs.idSolicitud_Compra = " + idSol.ToString() + " and cs.estatusSol = 0 and cs.idSolicitud_Compra = " + idSol.ToString() + " " +
-                         "ORDER BY p.tipoproducto desc, (mc.ordenClasif+0) , mc.nombreClasif,  p.productonombre ",
+                         "",
                          conCompCot);
                 else
                     dtMovimientos = objFunSQL.getSelectQueryBusquedaGrid(
-                        "movimientossolicitudcompra",
+                        "cotizacion_solicitud AS cs",
                         "cs.idcotizacion_solicitud, CAST((m.cantidad + m.cantidadExtra) AS NUMERIC(18, 2)), m.unidad, m.descripcion, " +
                         "CAST((m.precioUnitario) AS NUMERIC(18, 2)) AS precioUnitario, " +
                         "CAST(((m.precioUnitario * (m.cantidad + m.cantidadExtra)) - m.descuento) AS NUMERIC(18, 2)) AS total",
                         "left outer join movimientossolicitudcompra as m on m.idSolicitud_Compra = cs.idSolicitud_Compra and m.cveCotSol = cs.idcotizacion_solicitud AND m.estatus <> 2 " +
                         "where cs.idSolicitud_Compra = " + idSol.ToString() + " and cs.estatusSol = 0 and cs.idSolicitud_Compra = " + idSol.ToString() + " " +
-                        "ORDER BY p.tipoproducto desc, (mc.ordenClasif+0) , mc.nombreClasif,  p.productonombre ",
+                        "",
                         conCompCot);
 
                 if (dtMovimientos == null || dtMovimientos.Rows.Count == 0)
@@ -138,13 +138,13 @@ namespace Sistema_Presupuesto
                 {
                     if (chkImpuestos.Checked)
                         dtTotales = objFunSQL.getSelectQueryBusquedaGrid(
-                            "SUM(((m.precioUnitario + ((m.precioUnitario * (cs.impuesto / 100)) + (m.precioUnitario * cs.retencion / 100))) * (m.cantidad + m.cantidadExtra)) - m.descuento)",
+                            "cotizacion_solicitud AS cs",
                             "cs.idcotizacion_solicitud, CAST((SUM(((m.precioUnitario + ((m.precioUnitario * (cs.impuesto / 100)) + (m.precioUnitario * cs.retencion / 100))) * (m.cantidad + m.cantidadExtra)) - m.descuento)) AS NUMERIC(18, 2)) AS total",
                             "left outer join movimientossolicitudcompra as m on m.idSolicitud_Compra = cs.idSolicitud_Compra and m.cveCotSol = cs.idcotizacion_solicitud AND m.estatus <> 2 where cs.idSolicitud_Compra = " +
                             idSol.ToString() + " and cs.estatusSol = 0 and cs.idSolicitud_Compra = " + idSol.ToString() + " group by cs.idcotizacion_solicitud order by cs.idcotizacion_solicitud", conCompCot);
                     else
                         dtTotales = objFunSQL.getSelectQueryBusquedaGrid(
-                            "movimientossolicitudcompra",
+                            "cotizacion_solicitud AS cs",
                             "cs.idcotizacion_solicitud, CAST(SUM(((m.precioUnitario) * (m.cantidad + m.cantidadExtra)) - m.descuento) AS NUMERIC(18, 2)) AS total",
                             "left outer join movimientossolicitudcompra as m on m.idSolicitud_Compra = cs.idSolicitud_Compra and m.cveCotSol = cs.idcotizacion_solicitud AND m.estatus <> 2 where cs.idSolicitud_Compra = " +
                             idSol.ToString() + " and cs.estatusSol = 0 and cs.idSolicitud_Compra = " + idSol.ToString() + " group by cs.idcotizacion_solicitud order by cs.idcotizacion_solicitud", conCompCot);

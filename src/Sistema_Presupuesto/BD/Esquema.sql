@@ -412,6 +412,13 @@ IF OBJECT_ID('CotizacionGrabada') IS NULL CREATE TABLE CotizacionGrabada (IdCoti
 IF OBJECT_ID('CotizacionPartidasView') IS NULL CREATE TABLE CotizacionPartidasView (Logo varchar(250))
 IF OBJECT_ID('PartidasBase') IS NULL CREATE TABLE PartidasBase (IdB int IDENTITY(1,1) PRIMARY KEY, IdPartidaBase int, idTabla int, BD_stringtext varchar(50), idPartida int)
 IF OBJECT_ID('pcproveedores') IS NULL CREATE TABLE pcproveedores (IdProveedor int, cveProv varchar(30))
+-- Comparativo de cotizaciones (frmCompCot)
+IF OBJECT_ID('cotizacion_solicitud') IS NULL CREATE TABLE cotizacion_solicitud (idcotizacion_solicitud int PRIMARY KEY, idSolicitud_Compra int, solicitante varchar(100), prov_sugerido varchar(100), prov_comprado varchar(100), prov_comprado_contacto int, tot_costo_final float, estatusSol int DEFAULT 0, fechaCotizacion datetime, cve_generada varchar(30), impuesto float DEFAULT 0, retencion float DEFAULT 0)
+IF OBJECT_ID('OrdenCompraTexto') IS NULL CREATE TABLE OrdenCompraTexto (idOrdenCompraTexto int PRIMARY KEY, orden_compra_texto varchar(250))
+IF OBJECT_ID('solicitud_compra') IS NULL CREATE TABLE solicitud_compra (idSolicitud_Compra int PRIMARY KEY, estatus int)
+IF OBJECT_ID('movimientossolicitudcompra') IS NULL CREATE TABLE movimientossolicitudcompra (id int IDENTITY(1,1) PRIMARY KEY, idSolicitud_Compra int, cveCotSol int, cantidad float, cantidadExtra float DEFAULT 0, unidad varchar(20), descripcion varchar(250), precioUnitario float, descuento float DEFAULT 0, estatus int DEFAULT 1)
+IF OBJECT_ID('camposempresa') IS NULL CREATE TABLE camposempresa (NombreEmpresa varchar(150))
+IF NOT EXISTS (SELECT * FROM camposempresa) INSERT INTO camposempresa VALUES ('Empresa de prueba')
 IF OBJECT_ID('MOVTO_COTIZ') IS NULL CREATE TABLE MOVTO_COTIZ (PAR_ID int PRIMARY KEY, COT_ID int, PAR_NUM varchar(30), CANT float, COSTO float, IMPORTE float, FEC_ENT datetime, CVE varchar(30), NOTAS varchar(max), IVA float, IEPS float, IVARET float, IVARET_M float, IVA_M float, IEPS_M float, RETEN float, RETEN_M float, ISR float, ISR_M float, IVA_FLETE float, IVA_FLETE_M float, DF float, DF_M float, FL float, FL_M float, OT float, OT_M float, X float, X_M float)
 
 -- ==== fin [cotizaciones] ====
