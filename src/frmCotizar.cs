@@ -20,10 +20,10 @@ namespace Sistema_Presupuesto
         {
             if (!rutaDocCot.Equals("") && Directory.Exists(rutaDocCot))
             {
-                if (File.Exists(rutaDocCot + @"\" + ArchDirectCotTemp))
+                if (File.Exists(rutaDocCot + "/" + ArchDirectCotTemp))
                 {
                     FrmVerPDF frmv = new FrmVerPDF();
-                    frmv.rutaDocPDF = rutaDocCot + @"\" + ArchDirectCotTemp;
+                    frmv.rutaDocPDF = rutaDocCot + "/" + ArchDirectCotTemp;
                     frmv.ShowDialog();
                 }
                 else
@@ -275,14 +275,14 @@ namespace Sistema_Presupuesto
                     }
                     idsol = idsol.Remove(idsol.Length - 2);
                     tabla = "vwImportCatProv";
-                    columnas = "idProveedor, Código, Proveedor, Documentos, Solicitudes";
+                    columnas = "idProveedor AS ID, Código AS CODIGO, Proveedor, Documentos, Solicitudes";
                     condicion = "Solicitudes IN (" + idsol + ") ORDER BY Proveedor";
                     dtProveedores = objFunciones.getSelectQueryBusquedaGrid(tabla, columnas, condicion, conA);
                 }
                 else
                 {
                     tabla = "vwImportCatProv";
-                    columnas = "idProveedor, Código, Proveedor, Documentos, Solicitudes";
+                    columnas = "idProveedor AS ID, Código AS CODIGO, Proveedor, Documentos, Solicitudes";
                     condicion = "ORDER BY Proveedor";
                     dtProveedores = objFunciones.getSelectQueryBusquedaGrid(tabla, columnas, condicion, conA);
                 }

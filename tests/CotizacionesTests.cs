@@ -548,5 +548,39 @@ namespace Sistema_Presupuesto.Tests
             Assert.Equal(new[] { 58.0, 69.6 }, totales.Select(t => Math.Round(Convert.ToDouble(t, System.Globalization.CultureInfo.InvariantCulture), 2)));
             Assert.Single(hojas);
         }
+            // Historial: sólo los proveedores que ya surtieron artículos de la solicitud; y el PDF de la cotización del proveedor.
+        [Fact]
+        public void HistorialDeProveedoresYPdfDeLaCotizacion()
+        {
+            int folio = Folio();
+            SolicitudAutorizada(folio);
+            Partidas(folio);
+            Entorno.Ejecutar("DELETE FROM vwImportCatProv; INSERT INTO vwImportCatProv VALUES (901, 'PRV01', 'Papelera del Norte', '', 'P001'), (909, 'PRV09', 'Aceros del Sur', '', 'X999')");
+            string carpeta = Path.Combine(Path.GetTempPath(), "CotizacionesProv" + folio);
+            Directory.CreateDirectory(carpeta);
+            File.WriteAllText(Path.Combine(carpeta, "cotizacion" + folio + ".pdf"), "%PDF-1.4");
+            Entorno.Ejecutar("UPDATE Parametros3 SET RutaDocSICotizar = '" + carpeta + "'");
+            string[] historial = null;
+            string abierto = null;
+            DesdeElMenu<frmCotizar>("envíoDeCotizacionesToolStripMenuItem_Click", f =>
+            {
+                var solicitudes = Control<DataGridView>(f, "dgvSolicitudes");
+                solicitudes.CurrentCell = Renglon(solicitudes, folio).Cells[1];
+                Llamar(f, "dgvSolicitudes_DoubleClick");
+                Control<CheckBox>(f, "chklHistorialProv").Checked = true;
+                historial = Control<DataGridView>(f, "dgvProveedores").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value?.ToString()).ToArray();
+                // el archivo que se eligió en la carpeta de cotizaciones
+                f.GetType().GetField("ArchDirectCotTemp", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(f, "cotizacion" + folio + ".pdf");
+                Llamar(f, "btnVerPDFCoti_Click");
+            }, f =>
+            {
+                if (f is FrmVerPDF) { abierto = ((FrmVerPDF)f).rutaDocPDF; return true; }
+                return false;
+            });
+            Entorno.Ejecutar("UPDATE Parametros3 SET RutaDocSICotizar = ''");
+            Directory.Delete(carpeta, true);
+            Assert.Equal(new[] { "PRV01" }, historial);
+            Assert.Equal(Path.Combine(carpeta, "cotizacion" + folio + ".pdf"), abierto);
+        }
     }
 }

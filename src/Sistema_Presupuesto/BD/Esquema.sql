@@ -317,6 +317,7 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EsSolicitudOrden' AND obj
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'ReferenciaOC' AND object_id = OBJECT_ID('DocumentoOCA')) ALTER TABLE DocumentoOCA ADD ReferenciaOC varchar(30)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'RefSolicitud' AND object_id = OBJECT_ID('DocumentoOCA')) ALTER TABLE DocumentoOCA ADD RefSolicitud varchar(30)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'NumRecepcionBien' AND object_id = OBJECT_ID('DocumentoOCA')) ALTER TABLE DocumentoOCA ADD NumRecepcionBien varchar(30)
+IF OBJECT_ID('vwImportCatProv') IS NULL CREATE TABLE vwImportCatProv (idProveedor int, Código varchar(30), Proveedor varchar(150), Documentos varchar(250), Solicitudes varchar(30))
 -- Captura de cotizaciones (frmCapturaCotizacion)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'idConcepto' AND object_id = OBJECT_ID('tblTableCotizacion')) ALTER TABLE tblTableCotizacion ADD idConcepto int
 IF OBJECT_ID('CONCEPTOS') IS NULL CREATE TABLE CONCEPTOS (CIDCONCEPTO varchar(10) PRIMARY KEY, CCODIGOCONCEPTO varchar(30), CNOMBRECONCEPTO varchar(100), CIDCONCEPTODOCUMENTO int)
