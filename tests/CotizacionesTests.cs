@@ -392,7 +392,7 @@ namespace Sistema_Presupuesto.Tests
             Directory.Delete(carpeta, true);
         }
             // Una cotización de proveedor por capturar (la lista de la captura y su detalle), con dos partidas.
-        static void CotizacionPorCapturar(int folio)
+        internal static void CotizacionPorCapturar(int folio)
         {
             Entorno.Ejecutar("DELETE FROM ORDENCOMPRA_Cliente WHERE IDORDEN = " + folio + "; DELETE FROM Departamento WHERE IDDepartamento = " + folio + "; DELETE FROM PROVEEDOR WHERE idProveedor = " + folio +
                 "; DELETE FROM COTIZACION_C WHERE ID_COT_C = " + folio + "; DELETE FROM COTIZACION_C_DET WHERE ID_COT_C = " + folio + "; DELETE FROM COTIZACION WHERE COT_ID = " + folio + "; DELETE FROM MOVTO_COTIZ WHERE COT_ID = " + folio + "; DELETE FROM tblTableCotizacion WHERE idCotizacion = " + folio);

@@ -394,6 +394,7 @@ DELETE FROM M_ADQ_OrdenCompraD WHERE Con_folioOC LIKE 'OC-MM%'; DELETE FROM M_AD
                 return true;
             })))
             {
+                CotizacionesTests.CotizacionPorCapturar(1);
                 var menu = AbrirMenu();
                 ThreadExceptionEventHandler error = (s, e) => dialogos.Mensajes.Add(e.Exception.Message);
                 Application.ThreadException += error;

@@ -419,7 +419,7 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CLAVE' AND object_id = OB
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'NOMBRE' AND object_id = OBJECT_ID('ALMACEN')) ALTER TABLE ALMACEN ADD NOMBRE varchar(100)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'ESTATUS' AND object_id = OBJECT_ID('ALMACEN')) ALTER TABLE ALMACEN ADD ESTATUS int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Status' AND object_id = OBJECT_ID('ALMACEN')) ALTER TABLE ALMACEN ADD Status int
-IF NOT EXISTS (SELECT * FROM ALMACEN WHERE CLAVE = 'ALM1') INSERT INTO ALMACEN (IDALMACEN, INFORMACION, CLAVE, NOMBRE, ESTATUS, Status) VALUES (901, 'Almacén general', 'ALM1', 'Almacén general', 1, 1)
+IF NOT EXISTS (SELECT * FROM ALMACEN WHERE CLAVE = 'ALM1') INSERT INTO ALMACEN (INFORMACION, CLAVE, NOMBRE, ESTATUS, Status) VALUES ('Almacén general', 'ALM1', 'Almacén general', 1, 1)
 IF OBJECT_ID('Configuracion') IS NULL CREATE TABLE Configuracion (PresupuestoActivo int, CAMPO1_TAB_ENT varchar(50) NULL)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'valorInt' AND object_id = OBJECT_ID('Configuracion')) ALTER TABLE Configuracion ADD valorInt bit
 IF OBJECT_ID('Documento_Compra') IS NULL CREATE TABLE Documento_Compra (Cdocumento_Compra varchar(30), Estatus varchar(5), TipoDocumento int)
