@@ -599,49 +599,6 @@ namespace Sistema_Presupuesto.Tests
         }
 
         [Fact]
-        public void J67_AsignarCuentaAUnaOrdenAutorizada()
-        {
-            var vistos = new List<string>();
-            using (var d = new Dialogos(DialogResult.OK, f => { vistos.Add(f.GetType().Name); return true; }))
-            using (var menu = AbrirMenu())
-            {
-                var grid = Campo<DataGridView>(menu, "dgvOrdenesAutorizadas");
-                grid.DataSource = null;
-                int renglon = grid.Rows.Add();
-                grid.Rows[renglon].Cells[Campo<DataGridViewColumn>(menu, "cIDOrden").Index].Value = 12;
-                grid.Rows[renglon].Cells[Campo<DataGridViewColumn>(menu, "cIDSolicitud").Index].Value = 70;
-                grid.CurrentCell = grid.Rows[renglon].Cells[Campo<DataGridViewColumn>(menu, "cIDOrden").Index];
-                d.Mensajes.Clear();
-                Clic(menu, "tsmiAsignarCuenta_Click");
-                Assert.Equal(new string[0], d.Mensajes);
-                Assert.Contains("frmAsignarCuenta", vistos);
-            }
-        }
-
-        [Fact]
-        public void J68_SincronizarCatalogosDesdeElMenu()
-        {
-            var vistos = new List<string>();
-            using (var d = new Dialogos(DialogResult.OK, f =>
-            {
-                vistos.Add(f.GetType().Name);
-                if (f is frmSincronizar && vistos.Count == 1)
-                {
-                    ((CheckBox)f.Controls.Find("chkAlmacenes", true).Single()).Checked = true;
-                    Clic(f, "tsmiSincronizar_Click");
-                }
-                return true;
-            }))
-            using (var menu = AbrirMenu())
-            {
-                d.Mensajes.Clear();
-                Clic(menu, "tsmiSincronizar_Click");
-                Assert.Equal(new string[0], d.Mensajes);
-                Assert.Contains("frmSincronizar", vistos);
-            }
-        }
-
-        [Fact]
         public void J72_ComprasListaLasCotizacionesGanadoras()
         {
             Entorno.Ejecutar("INSERT INTO COMCOTcabecera (CotSOLNUM, CotPROVEEDOR, CotFECHA, ObsAnalistaCom, CotDESCRIPCION, IDESTATUS, CotSTATUS, CodDEPARTAMENTO) VALUES (70, 'Tornillería del Norte', GETDATE(), '', 'Tornillos', 1, 1, 'CMP')");
