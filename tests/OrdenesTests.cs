@@ -419,6 +419,32 @@ namespace Sistema_Presupuesto.Tests
             Assert.Equal(new[] { "El monto a reservar excede lo disponible:  Total de presupuesto de Enero es: 450.00 Lo utilizado es: 300.00 El monto de reservar es: 200.00 Restante:  (negativo)-50.00" }, RevisarPresupuesto(450, 300));
         }
 
+        // La orden comercial de la orden dada, con una partida cotizada de 3 piezas a 150.50, como la lee su impresión.
+        static void OrdenComercial(int oc)
+        {
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM admProductos WHERE CIDPRODUCTO = 1) INSERT INTO admProductos (CIDPRODUCTO, CCODIGOPRODUCTO, CNOMBREPRODUCTO, CUNIDADBASE) VALUES (1, 'PROD1', 'Tornillo 1/4', 'PIEZA')");
+            Entorno.Ejecutar("INSERT INTO BposOrdenCompraProveedor (BPROVEEDOR_ID, IdOrdenCompraProveedor, BPROVEEDOR_CANTIDAD_VAL) VALUES (" + oc + ", 0, 'SI')");
+            Entorno.Ejecutar("INSERT INTO BposRelacionCotizacionProveedorOrdenCompra (BPROVEEDOR_ID, CIDPRODUCTO, RELCOT_CANTIDAD, RELCOT_PRECIO, RELCOT_DESCRIPCION, RELCOT_FECHA_ENTREGA, RELCOT_ITEM) VALUES (" + oc + ", 1, 3, 150.5, 'Tornillo 1/4', GETDATE(), 1)");
+            Entorno.Ejecutar("INSERT INTO COCOrdenCompra (IdOrdenCompraProveedor, BPROVEEDOR_ID, CRAZONSOCIAL, CONOMBRE, ContactoOC, FirmaElaboro, FirmaAutorizo) VALUES (" + oc + ", " + oc + ", 'Tornillería del Norte', 'Orden de Compra', 'Juan Pérez', 'Elaboró', 'Autorizó')");
+        }
+
+        [Fact]
+        public void J39_ImprimirLaOrdenConCrystal()
+        {
+            // Crystal Reports instalado, como lo busca la ventana
+            Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Business Objects\Crystal Reports").Dispose();
+            int oc = OrdenCapturada("AUTORIZADA");
+            OrdenComercial(oc);
+            DataTable partidas = null;
+            var mensajes = AbrirOrden(oc, f => Clic(f, "tsbImprimirOrdenCompra_Click"), DialogResult.OK, f =>
+            {
+                if (f is frmReporte) partidas = Campo<DataTable>(f, "dt");
+                return true;
+            });
+            Assert.Equal(new string[0], mensajes);
+            Assert.Equal("PROD1|3|451.5", string.Join(";", partidas.Rows.Cast<DataRow>().Select(r => r["MATERIAL"] + "|" + r["CANTIDAD"] + "|" + r["IMPORTE_OC"])));
+        }
+
         [Fact]
         public void ReglaFirmas_ElAutorizadorPorPrioridadAutorizaSinFirmarDeNuevo()
         {

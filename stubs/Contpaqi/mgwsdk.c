@@ -934,8 +934,8 @@ int fEmitirDocumento(const char *concepto, const char *serie, double folio, cons
     return guarda(&documentos);
 }
 
-/* Writes the document and its movements to <company>/<concept><series><folio>.xml (format 0) or .pdf (a one-page
-   PDF with the same text). */
+/* Writes the document and its movements to <company>/<concept><series><folio>.xml (format 0) or to
+   <company>/DOCUMENTOS_2/COMERCIAL FINAL/<series><folio>.pdf (a one-page PDF with the same text). */
 int fEntregEnDiscoXML(const char *concepto, const char *serie, double folio, int formato, const char *plantilla)
 {
     char nombre[512], *texto = NULL, *contenido = NULL, *p;
@@ -948,7 +948,13 @@ int fEntregEnDiscoXML(const char *concepto, const char *serie, double folio, int
     if ((i = buscaDocumento(concepto, serie, folio)) < 0) return E_DOCUMENTO;
     d = documentos.r[i];
     id = txt(d, "CIDDOCUMENTO");
-    snprintf(nombre, sizeof nombre, "%s%s%.0f.%s", concepto, serie ? serie : "", folio, formato == 0 ? "xml" : "pdf");
+    if (formato == 0)
+        snprintf(nombre, sizeof nombre, "%s%s%.0f.xml", concepto, serie ? serie : "", folio);
+    else {
+        mkdir(ruta("DOCUMENTOS_2"), 0777);
+        mkdir(ruta("DOCUMENTOS_2/COMERCIAL FINAL"), 0777);
+        snprintf(nombre, sizeof nombre, "DOCUMENTOS_2/COMERCIAL FINAL/%s%.0f.pdf", serie ? serie : "", folio);
+    }
     t = open_memstream(&texto, &largo);
     fputs(formato == 0 ? "<Documento" : "Documento", t);
     for (j = 0; j < d->n; j++) fprintf(t, formato == 0 ? " %s=\"%s\"" : " %s: %s", d->campo[j], d->valor[j]);

@@ -121,21 +121,21 @@ namespace Sistema_Presupuesto
             
             foreach (string sk in rKey.GetSubKeyNames())
             {
-                if (sk.Equals("SOFTWARE"))
+                if (sk.Equals("SOFTWARE", StringComparison.OrdinalIgnoreCase))
                 {
                     RegistryKey rKey2 = rKey.OpenSubKey(sk);
                     if (rKey2 != null)
                     {
                         foreach (string sk2 in rKey2.GetSubKeyNames())
                         {
-                            if (sk2.Equals("Business Objects"))
+                            if (sk2.Equals("Business Objects", StringComparison.OrdinalIgnoreCase))
                             {
                                 RegistryKey rKey3 = rKey2.OpenSubKey(sk2);
                                 if (rKey3 != null)
                                 {
                                     foreach (string sk3 in rKey3.GetSubKeyNames())
                                     {
-                                        if (sk3.Equals("Crystal Reports"))
+                                        if (sk3.Equals("Crystal Reports", StringComparison.OrdinalIgnoreCase))
                                         {
                                             instalado = true;
                                         }
