@@ -574,6 +574,47 @@ namespace Sistema_Presupuesto.Tests
         }
 
         [Fact]
+        public void J39_ImprimirLaOrdenConElFormatoDelSistemaContable()
+        {
+            string carpeta = EmpresaContable();
+            System.IO.File.WriteAllText(System.IO.Path.Combine(carpeta, "documentos.txt"), "CIDDOCUMENTO\tCCODIGOCONCEPTO\tCSERIEDOCUMENTO\tCFOLIO\tCREFERENCIA\n8\t17\t\t8\tTornillos de la orden\n");
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM Tbl_Compras_RutasPDF WHERE Descripcion = '17') INSERT INTO Tbl_Compras_RutasPDF (Descripcion, Ruta, Principal) VALUES ('17', 'Plantillas/OrdenCompra.rdl', 1)");
+            int oc = OrdenCapturada("AUTORIZADA");
+            Entorno.Ejecutar("UPDATE usuarios SET NivelUsuario = 1, IDDepartamento = 5, DeptoGlobal = 0, ConsultaTodos = 0, VistoBuenoCompras = 0 WHERE IDUsuario = 1");
+            Entorno.Ejecutar("UPDATE OrdenesCompra SET IDComercial = 8, IDDocumentoComercial = 8 WHERE IDOrdenCompra = " + oc);
+            Exception falla = null;
+            Form ventana = null;
+            string visto = null;
+            string ruta = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", "");   // sin visor de PDF en el equipo de pruebas
+            try
+            {
+                var atender = Atender<frmOrdenCompraCancela>(f =>
+                {
+                    ventana = f;
+                    var ordenes = Campo<DataGridView>(f, "dgvCotizaciones");
+                    int renglon = ordenes.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[0].Value.ToString() == oc.ToString()).Index;
+                    ordenes.CurrentCell = ordenes.Rows[renglon].Cells[1];
+                    Llamar(f, "dgvCotizaciones_CellDoubleClick", ordenes, new DataGridViewCellEventArgs(1, renglon));
+                    Clic(f, "tsbImprimirOrdenCompra_Click");
+                }, ex => falla = ex);
+                using (var d = new Dialogos(DialogResult.Yes, f => { if (f is FrmVerPDF v) visto = v.rutaDocPDF; return atender(f); }))
+                using (var menu = AbrirMenu())
+                {
+                    d.Mensajes.Clear();
+                    Clic(menu, "tsmiCancelarLineaDeOC_Click");
+                    if (falla != null) throw falla;
+                    Assert.Equal("Desea mandar imprimir con formato Comercial?", d.Mensajes[0]);
+                    Assert.All(d.Mensajes.Skip(1), m => Assert.StartsWith("No se pudo abrir el documento.", m));
+                }
+            }
+            finally { Environment.SetEnvironmentVariable("PATH", ruta); }
+            ventana.Dispose();
+            Assert.EndsWith("/DOCUMENTOS_2/COMERCIAL FINAL/8.pdf", visto);
+            Assert.Contains("Tornillos de la orden", System.IO.File.ReadAllText(System.IO.Path.Combine(carpeta, "DOCUMENTOS_2/COMERCIAL FINAL/8.pdf")));
+        }
+
+        [Fact]
         public void J45_VolverACotizarDesdeUnaOrdenAutorizada()
         {
             int oc = OrdenCapturada("AUTORIZADA");

@@ -216,7 +216,7 @@ namespace Sistema_Presupuesto
             if (conceptoActivo(dgvOrdenCompra[0, dgvOrdenCompra.CurrentCell.RowIndex].Value.ToString(), CLCON_CT_ID, conexionSQLCONTPAQ))
             {
                 //Se obtiene el nombre del concepto
-                tituloDoc = objFunciones.getSelectQueryString("COCOrdenCompra.CONOMBRE", "COCOrdenCompra", "COCOrdenCompra.IdOrdenCompraProveedor = " + txtIDOrdenCompra.Text, conexionSQLCONTPAQ);
+                tituloDoc = objFunciones.getSelectQueryString("COCOrdenCompra", "COCOrdenCompra.CONOMBRE", "COCOrdenCompra.IdOrdenCompraProveedor = " + txtIDOrdenCompra.Text, conexionSQLCONTPAQ);
         
                 //Se obtiene la serie del documento
                 serieDoc = dgvOrdenCompra[10, dgvOrdenCompra.CurrentCell.RowIndex].Value.ToString();
@@ -250,7 +250,7 @@ namespace Sistema_Presupuesto
                     if (enviado)
                     {
                         //Despues de crear el PDF se busca su ruta para mostrarlo
-                        rutaEmpresa = rutaEmpresa + "\\TRABAJO\\Impresion\\" + claveDoc + cveDoc +" .pdf";
+                        rutaEmpresa = rutaEmpresa + "/TRABAJO/Impresion/" + claveDoc + cveDoc +" .pdf";
 
                         if (File.Exists(rutaEmpresa))
                         {
