@@ -419,6 +419,32 @@ namespace Sistema_Presupuesto.Tests
             Assert.Equal(new[] { "El monto a reservar excede lo disponible:  Total de presupuesto de Enero es: 450.00 Lo utilizado es: 300.00 El monto de reservar es: 200.00 Restante:  (negativo)-50.00" }, RevisarPresupuesto(450, 300));
         }
 
+        // La orden comercial de la orden dada, con una partida cotizada de 3 piezas a 150.50, como la lee su impresión.
+        static void OrdenComercial(int oc)
+        {
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM admProductos WHERE CIDPRODUCTO = 1) INSERT INTO admProductos (CIDPRODUCTO, CCODIGOPRODUCTO, CNOMBREPRODUCTO, CUNIDADBASE) VALUES (1, 'PROD1', 'Tornillo 1/4', 'PIEZA')");
+            Entorno.Ejecutar("INSERT INTO BposOrdenCompraProveedor (BPROVEEDOR_ID, IdOrdenCompraProveedor, BPROVEEDOR_CANTIDAD_VAL) VALUES (" + oc + ", 0, 'SI')");
+            Entorno.Ejecutar("INSERT INTO BposRelacionCotizacionProveedorOrdenCompra (BPROVEEDOR_ID, CIDPRODUCTO, RELCOT_CANTIDAD, RELCOT_PRECIO, RELCOT_DESCRIPCION, RELCOT_FECHA_ENTREGA, RELCOT_ITEM) VALUES (" + oc + ", 1, 3, 150.5, 'Tornillo 1/4', GETDATE(), 1)");
+            Entorno.Ejecutar("INSERT INTO COCOrdenCompra (IdOrdenCompraProveedor, BPROVEEDOR_ID, CRAZONSOCIAL, CONOMBRE, ContactoOC, FirmaElaboro, FirmaAutorizo) VALUES (" + oc + ", " + oc + ", 'Tornillería del Norte', 'Orden de Compra', 'Juan Pérez', 'Elaboró', 'Autorizó')");
+        }
+
+        [Fact]
+        public void J39_ImprimirLaOrdenConCrystal()
+        {
+            // Crystal Reports instalado, como lo busca la ventana
+            Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Business Objects\Crystal Reports").Dispose();
+            int oc = OrdenCapturada("AUTORIZADA");
+            OrdenComercial(oc);
+            DataTable partidas = null;
+            var mensajes = AbrirOrden(oc, f => Clic(f, "tsbImprimirOrdenCompra_Click"), DialogResult.OK, f =>
+            {
+                if (f is frmReporte) partidas = Campo<DataTable>(f, "dt");
+                return true;
+            });
+            Assert.Equal(new string[0], mensajes);
+            Assert.Equal("PROD1|3|451.5", string.Join(";", partidas.Rows.Cast<DataRow>().Select(r => r["MATERIAL"] + "|" + r["CANTIDAD"] + "|" + r["IMPORTE_OC"])));
+        }
+
         [Fact]
         public void ReglaFirmas_ElAutorizadorPorPrioridadAutorizaSinFirmarDeNuevo()
         {
@@ -545,6 +571,47 @@ namespace Sistema_Presupuesto.Tests
             }
             ventana.Dispose();
             Assert.Contains("Cancelada", System.IO.File.ReadAllLines(System.IO.Path.Combine(carpeta, "movimientos.txt"))[1]);
+        }
+
+        [Fact]
+        public void J39_ImprimirLaOrdenConElFormatoDelSistemaContable()
+        {
+            string carpeta = EmpresaContable();
+            System.IO.File.WriteAllText(System.IO.Path.Combine(carpeta, "documentos.txt"), "CIDDOCUMENTO\tCCODIGOCONCEPTO\tCSERIEDOCUMENTO\tCFOLIO\tCREFERENCIA\n8\t17\t\t8\tTornillos de la orden\n");
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM Tbl_Compras_RutasPDF WHERE Descripcion = '17') INSERT INTO Tbl_Compras_RutasPDF (Descripcion, Ruta, Principal) VALUES ('17', 'Plantillas/OrdenCompra.rdl', 1)");
+            int oc = OrdenCapturada("AUTORIZADA");
+            Entorno.Ejecutar("UPDATE usuarios SET NivelUsuario = 1, IDDepartamento = 5, DeptoGlobal = 0, ConsultaTodos = 0, VistoBuenoCompras = 0 WHERE IDUsuario = 1");
+            Entorno.Ejecutar("UPDATE OrdenesCompra SET IDComercial = 8, IDDocumentoComercial = 8 WHERE IDOrdenCompra = " + oc);
+            Exception falla = null;
+            Form ventana = null;
+            string visto = null;
+            string ruta = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", "");   // sin visor de PDF en el equipo de pruebas
+            try
+            {
+                var atender = Atender<frmOrdenCompraCancela>(f =>
+                {
+                    ventana = f;
+                    var ordenes = Campo<DataGridView>(f, "dgvCotizaciones");
+                    int renglon = ordenes.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[0].Value.ToString() == oc.ToString()).Index;
+                    ordenes.CurrentCell = ordenes.Rows[renglon].Cells[1];
+                    Llamar(f, "dgvCotizaciones_CellDoubleClick", ordenes, new DataGridViewCellEventArgs(1, renglon));
+                    Clic(f, "tsbImprimirOrdenCompra_Click");
+                }, ex => falla = ex);
+                using (var d = new Dialogos(DialogResult.Yes, f => { if (f is FrmVerPDF v) visto = v.rutaDocPDF; return atender(f); }))
+                using (var menu = AbrirMenu())
+                {
+                    d.Mensajes.Clear();
+                    Clic(menu, "tsmiCancelarLineaDeOC_Click");
+                    if (falla != null) throw falla;
+                    Assert.Equal("Desea mandar imprimir con formato Comercial?", d.Mensajes[0]);
+                    Assert.All(d.Mensajes.Skip(1), m => Assert.StartsWith("No se pudo abrir el documento.", m));
+                }
+            }
+            finally { Environment.SetEnvironmentVariable("PATH", ruta); }
+            ventana.Dispose();
+            Assert.EndsWith("/DOCUMENTOS_2/COMERCIAL FINAL/8.pdf", visto);
+            Assert.Contains("Tornillos de la orden", System.IO.File.ReadAllText(System.IO.Path.Combine(carpeta, "DOCUMENTOS_2/COMERCIAL FINAL/8.pdf")));
         }
 
         [Fact]
