@@ -110,28 +110,28 @@ namespace Sistema_Presupuesto
 
                             #region UPDATE MASTER
                             querySB.Clear();
-                            querySB.AppendLine("UPDATE EC_PresupuestosEjercidos SET");
-                            querySB.AppendLine("IDDepto = '" + var_IDPadre + "',");
-                            querySB.AppendLine("IDResponsable = '" + var_IDResponsable + "',");
+                            querySB.AppendLine("UPDATE Presupuesto_Ejercido SET");
+                            querySB.AppendLine("IDMovimiento = '" + var_IDPadre + "',");
+                            querySB.AppendLine("IDUsuario = '" + var_IDResponsable + "',");
                             querySB.AppendLine("Prioridad = '" + var_Prioridad + "',");
-                            querySB.AppendLine("SegmentoCuenta = '" + var_SegmentoCuenta + "',");
-                            querySB.AppendLine("ObservacionesCF = '" + var_ObservacionesCF + "',");
+                            querySB.AppendLine("SegmentoContable = '" + var_SegmentoCuenta + "',");
+                            querySB.AppendLine("ArchivoReferencia = '" + var_ObservacionesCF + "',");
                             querySB.AppendLine("Observaciones = '" + var_Observaciones + "',");
-                            querySB.AppendLine("ArchivoRuta = '" + var_ArchivoRuta + "',");
+                            querySB.AppendLine("ArchivoDirectorioTemporal = '" + var_ArchivoRuta + "',");
                             querySB.AppendLine("IDDepartamento = '" + var_IDDepto + "',");
                             querySB.AppendLine("IDProyecto = '" + var_IDProyecto + "',");
-                            querySB.AppendLine("ClaveClasificacion1 = '" + var_ClaveClasificacion1 + "',");
-                            querySB.AppendLine("ClaveClasificacion2 = '" + var_ClaveClasificacion2 + "',");
-                            querySB.AppendLine("Dato1 = '" + var_Dato1 + "',");
-                            querySB.AppendLine("Dato2 = '" + var_Dato2 + "',");
-                            querySB.AppendLine("Dato3 = '" + var_Dato3 + "',");
-                            querySB.AppendLine("Dato8 = '" + var_Dato8 + "',");
-                            querySB.AppendLine("Dato4 = '" + var_Dato4 + "',");
-                            querySB.AppendLine("Dato5 = '" + var_Dato5 + "',");
-                            querySB.AppendLine("Dato6 = '" + var_Dato6 + "',");
-                            querySB.AppendLine("Dato7 = '" + var_Dato7 + "'");
+                            querySB.AppendLine("IDClasificacion1 = '" + var_ClaveClasificacion1 + "',");
+                            querySB.AppendLine("IDClasificacion2 = '" + var_ClaveClasificacion2 + "',");
+                            querySB.AppendLine("CampoExtra1 = '" + var_Dato1 + "',");
+                            querySB.AppendLine("CampoExtra2 = '" + var_Dato2 + "',");
+                            querySB.AppendLine("CampoExtra3 = '" + var_Dato3 + "',");
+                            querySB.AppendLine("CampoExtra8 = '" + var_Dato8 + "',");
+                            querySB.AppendLine("CampoExtra4 = '" + var_Dato4 + "',");
+                            querySB.AppendLine("CampoExtra5 = '" + var_Dato5 + "',");
+                            querySB.AppendLine("CampoExtra6 = '" + var_Dato6 + "',");
+                            querySB.AppendLine("CampoExtra7 = '" + var_Dato7 + "'");
                             querySB.AppendLine("WHERE");
-                            querySB.AppendLine(string.Format("IDPresupuestoEjercido = {0}", IDPresupuestoEjercido));
+                            querySB.AppendLine(string.Format("IDPresupuesto_Ejercido = {0}", IDPresupuestoEjercido));
 
                             resultado = objFunciones.setUpdateQuery(querySB.ToString(), conexionSQL);
 
@@ -144,37 +144,36 @@ namespace Sistema_Presupuesto
                                 if (renglonesINSERT.Length > 0)
                                 {
                                     querySB.Clear();
-                                    querySB.AppendLine("INSERT INTO EC_PresupuestosEjercidosDetalle (");
+                                    querySB.AppendLine("INSERT INTO Presupuesto_Ejercido_Movimientos (");
                                     querySB.AppendLine("       IDPresupuestoEjercido,");
-                                    querySB.AppendLine("       Articulo,");
-                                    querySB.AppendLine("       NombreArticulo,");
-                                    querySB.AppendLine("       Proveedor,");
+                                    querySB.AppendLine("       ArticuloClave,");
+                                    querySB.AppendLine("       ArticuloNombre,");
+                                    querySB.AppendLine("       ArticuloID,");
                                     querySB.AppendLine("       Cantidad,");
-                                    querySB.AppendLine("       CostoEstimado,");
-                                    querySB.AppendLine("       CostoReal,");
-                                    querySB.AppendLine("       TiempoUtilizado,");
-                                    querySB.AppendLine("       TiempoEstimado,");
-                                    querySB.AppendLine("       ObservacionesCF,");
-                                    querySB.AppendLine("       IDModificar,");
-                                    querySB.AppendLine("       Dato1,");
-                                    querySB.AppendLine("       Dato2,");
-                                    querySB.AppendLine("       Dato3,");
-                                    querySB.AppendLine("       Dato4,");
-                                    querySB.AppendLine("       Dato5)");
+                                    querySB.AppendLine("       PrecioUnitario,");
+                                    querySB.AppendLine("       SubTotal,");
+                                    querySB.AppendLine("       ImporteTotal,");
+                                    querySB.AppendLine("       Unidad,");
+                                    querySB.AppendLine("       Observaciones,");
+                                    querySB.AppendLine("       PersonaClave,");
+                                    querySB.AppendLine("       IDProyecto,");
+                                    querySB.AppendLine("       CantidadSurtida,");
+                                    querySB.AppendLine("       PorcentajeImpuesto,");
+                                    querySB.AppendLine("       Impuesto)");
                                     string var_ContenidoINSERTDetalle = "";
 
                                     foreach (DataRow renglon in renglonesINSERT)
                                     {
-                                        var_ContArticulo = DELETE_Comillas(renglon["Articulo"].ToString());
-                                        var_ContNombreArticulo = DELETE_Comillas(renglon["NombreArticulo"].ToString());
-                                        var_ContProveedor = DELETE_Comillas(renglon["Proveedor"].ToString());
-                                        var_ContCantidad = DELETE_Comillas(renglon["Cantidad"].ToString());
-                                        var_ContCostoEstimado = DELETE_Comillas(renglon["CostoEstimado"].ToString());
-                                        var_ContCostoReal = DELETE_Comillas(renglon["CostoReal"].ToString());
-                                        var_ContTiempoUtilizado = DELETE_Comillas(renglon["TiempoUtilizado"].ToString());
-                                        var_ContTiempoEstimado = DELETE_Comillas(renglon["TiempoEstimado"].ToString());
-                                        var_ContObservacionesCF = DELETE_Comillas(renglon["ObservacionesCF"].ToString());
-                                        var_ContIDModificar = DELETE_Comillas(renglon["IDModificar"].ToString());
+                                        var_ContArticulo = DELETE_Comillas(renglon["Codigo"].ToString());
+                                        var_ContNombreArticulo = DELETE_Comillas(renglon["Nombre"].ToString());
+                                        var_ContProveedor = DELETE_Comillas(renglon["ID"].ToString());
+                                        var_ContCantidad = DELETE_Comillas(renglon["Importe"].ToString());
+                                        var_ContCostoEstimado = DELETE_Comillas(renglon["PrecioUnidad"].ToString());
+                                        var_ContCostoReal = DELETE_Comillas(renglon["PrecioTotal"].ToString());
+                                        var_ContTiempoUtilizado = DELETE_Comillas(renglon["Importe"].ToString());
+                                        var_ContTiempoEstimado = DELETE_Comillas(renglon["Unidad"].ToString());
+                                        var_ContObservacionesCF = DELETE_Comillas(renglon["Observaciones"].ToString());
+                                        var_ContIDModificar = IDUsuario;
                                         contenidoSB.Clear();
                                         contenidoSB.AppendLine("SELECT");
                                         contenidoSB.AppendLine(string.Format("       {0},", IDPresupuestoEjercido));
@@ -191,7 +190,6 @@ namespace Sistema_Presupuesto
                                         contenidoSB.AppendLine("       NULL,");
                                         contenidoSB.AppendLine("       NULL,");
                                         contenidoSB.AppendLine("       NULL,");
-                                        contenidoSB.AppendLine("       NULL,");
                                         contenidoSB.AppendLine("       NULL");
                                         var_ContenidoINSERTDetalle += var_ContenidoINSERTDetalle != "" ? string.Format("UNION ALL\n{0}", contenidoSB) : contenidoSB.ToString();
                                     }
@@ -205,32 +203,32 @@ namespace Sistema_Presupuesto
                                 {
                                     foreach (DataRow renglon in renglonesUPDATE)
                                     {
-                                        var_ContIDDetalle = DELETE_Comillas(renglon["IDPresupuestoEjercidoDetalle"].ToString());
-                                        var_ContArticulo = DELETE_Comillas(renglon["Articulo"].ToString());
-                                        var_ContNombreArticulo = DELETE_Comillas(renglon["NombreArticulo"].ToString());
-                                        var_ContProveedor = DELETE_Comillas(renglon["Proveedor"].ToString());
-                                        var_ContCantidad = DELETE_Comillas(renglon["Cantidad"].ToString());
-                                        var_ContCostoEstimado = DELETE_Comillas(renglon["CostoEstimado"].ToString());
-                                        var_ContCostoReal = DELETE_Comillas(renglon["CostoReal"].ToString());
-                                        var_ContTiempoUtilizado = DELETE_Comillas(renglon["TiempoUtilizado"].ToString());
-                                        var_ContTiempoEstimado = DELETE_Comillas(renglon["TiempoEstimado"].ToString());
-                                        var_ContObservacionesCF = DELETE_Comillas(renglon["ObservacionesCF"].ToString());
-                                        var_ContIDModificar = DELETE_Comillas(renglon["IDModificar"].ToString());
+                                        var_ContIDDetalle = DELETE_Comillas(renglon["IDMovimiento"].ToString());
+                                        var_ContArticulo = DELETE_Comillas(renglon["Codigo"].ToString());
+                                        var_ContNombreArticulo = DELETE_Comillas(renglon["Nombre"].ToString());
+                                        var_ContProveedor = DELETE_Comillas(renglon["ID"].ToString());
+                                        var_ContCantidad = DELETE_Comillas(renglon["Importe"].ToString());
+                                        var_ContCostoEstimado = DELETE_Comillas(renglon["PrecioUnidad"].ToString());
+                                        var_ContCostoReal = DELETE_Comillas(renglon["PrecioTotal"].ToString());
+                                        var_ContTiempoUtilizado = DELETE_Comillas(renglon["Importe"].ToString());
+                                        var_ContTiempoEstimado = DELETE_Comillas(renglon["Unidad"].ToString());
+                                        var_ContObservacionesCF = DELETE_Comillas(renglon["Observaciones"].ToString());
+                                        var_ContIDModificar = IDUsuario;
                                         querySB.Clear();
-                                        querySB.AppendLine("UPDATE EC_PresupuestosEjercidosDetalle");
+                                        querySB.AppendLine("UPDATE Presupuesto_Ejercido_Movimientos");
                                         querySB.AppendLine("SET");
-                                        querySB.AppendLine("       Articulo = '" + var_ContArticulo + "',");
-                                        querySB.AppendLine("       NombreArticulo = '" + var_ContNombreArticulo + "',");
-                                        querySB.AppendLine("       Proveedor = '" + var_ContProveedor + "',");
+                                        querySB.AppendLine("       ArticuloClave = '" + var_ContArticulo + "',");
+                                        querySB.AppendLine("       ArticuloNombre = '" + var_ContNombreArticulo + "',");
+                                        querySB.AppendLine("       ArticuloID = '" + var_ContProveedor + "',");
                                         querySB.AppendLine("       Cantidad = '" + var_ContCantidad + "',");
-                                        querySB.AppendLine("       CostoEstimado = '" + var_ContCostoEstimado + "',");
-                                        querySB.AppendLine("       CostoReal = '" + var_ContCostoReal + "',");
-                                        querySB.AppendLine("       TiempoEstimado = '" + var_ContTiempoEstimado + "',");
-                                        querySB.AppendLine("       TiempoUtilizado = '" + var_ContTiempoUtilizado + "',");
-                                        querySB.AppendLine("       ObservacionesCF = '" + var_ContObservacionesCF + "',");
-                                        querySB.AppendLine("       IDModificar = '" + var_ContIDModificar + "'");
+                                        querySB.AppendLine("       PrecioUnitario = '" + var_ContCostoEstimado + "',");
+                                        querySB.AppendLine("       SubTotal = '" + var_ContCostoReal + "',");
+                                        querySB.AppendLine("       Unidad = '" + var_ContTiempoEstimado + "',");
+                                        querySB.AppendLine("       ImporteTotal = '" + var_ContTiempoUtilizado + "',");
+                                        querySB.AppendLine("       Observaciones = '" + var_ContObservacionesCF + "',");
+                                        querySB.AppendLine("       PersonaClave = '" + var_ContIDModificar + "'");
                                         querySB.AppendLine("WHERE");
-                                        querySB.AppendLine("       IDPresupuestoEjercidoDetalle = '" + var_ContIDDetalle + "'");
+                                        querySB.AppendLine("       IDMovimiento = '" + var_ContIDDetalle + "'");
                                         resultado = objFunciones.setUpdateQuery(querySB.ToString(), conexionSQL);
                                     }
                                 }

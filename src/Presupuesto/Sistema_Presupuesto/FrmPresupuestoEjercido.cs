@@ -394,7 +394,7 @@ namespace Sistema_Presupuesto
                         {
                             DataRow[] filaNuevaMovimiento = dtMovimientosPresupuestoEjercido.Select(Constantes.txtIDMovimientoIgual0);
                             DataRow[] filaEditarMovimiento = dtMovimientosPresupuestoEjercido.Select(Constantes.txtIDMovimientoDiferente0);
-                            estatus = INSERT_UPDATE_PresupuestoEjercido(filaNuevaMovimiento, filaEditarMovimiento);
+                            estatus = INSERT_UPDATE_PresupuestoEjercido(filaEditarMovimiento, filaNuevaMovimiento);
                         }
                     }
 

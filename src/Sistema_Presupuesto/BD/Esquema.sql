@@ -783,6 +783,8 @@ IF OBJECT_ID('TAB_HERRAMIENTAS') IS NULL CREATE TABLE TAB_HERRAMIENTAS (IDHERRAM
 IF OBJECT_ID('PAR_Parametros') IS NULL CREATE TABLE PAR_Parametros (IDParametro varchar(10), vValorParam1FechaHora varchar(10))
 IF NOT EXISTS (SELECT * FROM PAR_Parametros WHERE IDParametro = '02') INSERT INTO PAR_Parametros (IDParametro, vValorParam1FechaHora) VALUES ('02', '0')
 IF OBJECT_ID('PAR_Departamentos') IS NULL CREATE TABLE PAR_Departamentos (IDDepartamento int, Nombre varchar(100), IDPadre int, TipoDepartamento int, SegmentoContable varchar(50))
+-- Tipo de departamento (de PAR_Departamentos) con que el guardado de una modificación busca el departamento padre.
+IF OBJECT_ID('dbo.FN_SELEC_TipoDepartamento') IS NULL EXEC('CREATE FUNCTION dbo.FN_SELEC_TipoDepartamento(@TipoDepartamento int) RETURNS int AS BEGIN RETURN (SELECT MAX(TipoDepartamento) FROM PAR_Departamentos WHERE TipoDepartamento = @TipoDepartamento) END')
 IF OBJECT_ID('Produccion_Presupuestos_Resultados') IS NULL CREATE TABLE Produccion_Presupuestos_Resultados (IDPeriodo int)
 IF OBJECT_ID('MRP_ClasificacionProducto') IS NULL CREATE TABLE MRP_ClasificacionProducto (ID int, Estado int, [AñoEjercicio] varchar(4), Departmentid varchar(20))
 IF OBJECT_ID('Presupuesto_Ejercido_Movimientos') IS NULL CREATE TABLE Presupuesto_Ejercido_Movimientos (IDMovimiento int IDENTITY(1,1) PRIMARY KEY, IDPresupuestoEjercido int, ArticuloID varchar(30), ArticuloClave varchar(30), ArticuloNombre varchar(250), PersonaClave varchar(30), Unidad varchar(50), Cantidad decimal(18,4), PrecioUnitario decimal(18,4), SubTotal decimal(18,2), ImporteTotal decimal(18,2), IDProyecto int, CantidadSurtida decimal(18,4), PorcentajeImpuesto decimal(18,4), Impuesto decimal(18,2), Observaciones varchar(max))

@@ -30,8 +30,8 @@ namespace Sistema_Presupuesto
         // Columnas de dgvMovimientos
         public const string colDataGridViewMovimientosPE_IDMovimiento = "cIDMovimiento";
         public const string colDataGridViewMovimientosPE_Clasificacion = "cID";
-        public const string colDataGridViewMovimientosPE_Movimiento = "cNombre";
-        public const string colDataGridViewMovimientosPE_MovimientoFinanzas = "cCodigo";
+        public const string colDataGridViewMovimientosPE_Movimiento = "cCodigo";
+        public const string colDataGridViewMovimientosPE_MovimientoFinanzas = "cNombre";
         public const string colDataGridViewMovimientosPE_Tipo = "cIDTipo";
         public const string colDataGridViewMovimientosPE_NombreTipo = "cTipo";
         public const string colDataGridViewMovimientosPE_Importe = "cImporte";
