@@ -401,7 +401,7 @@ namespace Sistema_Presupuesto.Tests
             Entorno.Ejecutar("INSERT INTO Departamento (IDDepartamento, Nombre, IDCLIENTE, IDORDENCOMPRA, TIPOORDENCOMPRA, IDTIPOORDEN, ESTATUS, idUsuario, EstadoDepartamento) VALUES (" + folio + ", 'COMPRAS', 1, " + folio + ", 1, 1, 'OC', 1, 'BAJA')");
             Entorno.Ejecutar("INSERT INTO PROVEEDOR (idProveedor, Nombre, IDCLIENTE, IDORDENCOMPRA, TIPOORDENCOMPRA, IDTIPOORDEN) VALUES (" + folio + ", 'Papelera del Norte', 1, " + folio + ", 1, 1)");
             Entorno.Ejecutar("INSERT INTO ORDENCOMPRA_Requisicion VALUES (1, " + folio + ", 1, 1, " + folio + "); INSERT INTO REQUISICION_Cliente VALUES (1, " + folio + ")");
-            Entorno.Ejecutar("INSERT INTO COTIZACION_C (ID_COT_C, ID_DEPARTAMENTO, REFERENCIA, CAMPO_EXT_8, FECHA_ENTREGA, ID_MONEDA, TIPO_CAMBIO) VALUES (" + folio + ", " + folio + ", 'REF-" + folio + "', '" + new DateTime(2026, 12, 15).ToString(System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern) + "', '2026-12-15', 0, 0)");
+            Entorno.Ejecutar("INSERT INTO COTIZACION_C (ID_COT_C, ID_DEPARTAMENTO, REFERENCIA, CAMPO_EXT_8, FECHA_ENTREGA, ID_MONEDA, TIPO_CAMBIO, CONCEPTO) VALUES (" + folio + ", " + folio + ", 'REF-" + folio + "', '" + new DateTime(2026, 12, 15).ToString(System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern) + "', '2026-12-15', 0, 0, '13')");
             Entorno.Ejecutar("INSERT INTO COTIZACION_C_DET (ID_COT_C, SOL_COMP_NO, ID_PRODUCTO, CANTIDAD_SOLICITADA, FECHA_ENTREGA_SOLICITADA, CANTIDAD_OFERTADA, CONDICION, CLAVE_SAT, COSTO_UNITARIO, ID_IVA, IVA, ID_ALMACEN, OBSERVACIONES) VALUES " +
                 "(" + folio + ", '1', 'P001', 10, '2026-12-15', 10, '', '', 5, 16, 8, 'ALM1', ''), (" + folio + ", '2', 'P002', 20, '2026-12-15', 20, '', '', 2, 16, 6.4, 'ALM1', '')");
             Entorno.Ejecutar("INSERT INTO MOVTO_COTIZ (PAR_ID, COT_ID) SELECT ID_COT_C_DET, ID_COT_C FROM COTIZACION_C_DET WHERE ID_COT_C = " + folio);
@@ -420,29 +420,30 @@ namespace Sistema_Presupuesto.Tests
             }, otras, respuesta, f => Campo<bool>(f, "inicio"));
         }
 
+        // Lo que se guarda en la captura (precio, moneda, tipo de cambio y concepto) vuelve al abrir de nuevo la cotización.
         [Fact]
         public void CapturarPreciosDeUnaCotizacion()
         {
             int folio = Folio();
             CotizacionPorCapturar(folio);
-            int lineas = 0;
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM CONCEPTOS WHERE CIDCONCEPTO = '14') INSERT INTO CONCEPTOS VALUES ('14', '14', 'Compra de importación', 14)");
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM PRES_CONFCONCEPTOS_COTIZACIONES WHERE CONCEPTO = 14) INSERT INTO PRES_CONFCONCEPTOS_COTIZACIONES VALUES (2, 14)");
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM tblTableConceptoCompra WHERE idConcepto = 14) INSERT INTO tblTableConceptoCompra VALUES (14, 1)");
             var mensajes = EnLaCaptura(folio, f =>
             {
                 var detalle = Control<DataGridView>(f, "dgvDetalle");
-                lineas = detalle.Rows.Count;
-                detalle.Rows[0].Cells[8].Value = "7.5";
+                detalle.Rows[1].Cells[8].Value = "2.5";
                 Control<RadioButton>(f, "rbtnDolares").Checked = true;
                 Control<TextBox>(f, "txtTC").Text = "20";
+                Control<ComboBox>(f, "TSCBConceptosOC").SelectedValue = "14";
                 Llamar(f, "tsbModificarCotizacionC_Click");
             });
-            Assert.Equal(2, lineas);
             Dijo(mensajes, "Cambios Guardados con Exito");
-            using (SqlConnection c = Entorno.Conexion())
-            {
-                // en dólares: moneda 2, el tipo de cambio y el concepto de la cotización; el costo de la partida en pesos
-                Assert.Equal("2|20|13", new SqlCommand("SELECT CAST(MON AS varchar) + '|' + CAST(CAST(TC AS int) AS varchar) + '|' + CONCEPTO FROM COTIZACION WHERE COT_ID = " + folio, c).ExecuteScalar());
-                Assert.Equal(150.0, Convert.ToDouble(new SqlCommand("SELECT COSTO FROM MOVTO_COTIZ WHERE COT_ID = " + folio + " ORDER BY PAR_ID", c).ExecuteScalar()));
-            }
+            string reabierta = null;
+            EnLaCaptura(folio, f => reabierta = Control<RadioButton>(f, "rbtnDolares").Checked + "|" + Control<TextBox>(f, "txtTC").Text + "|" + Control<ComboBox>(f, "TSCBConceptosOC").SelectedValue
+                + "|" + Control<DataGridView>(f, "dgvDetalle").Rows[1].Cells[8].Value);
+            // en dólares el costo de la partida se guarda en pesos (2.5 × 20)
+            Assert.Equal("True|20.00|14|50.000000", reabierta);
         }
 
         // Marcar como vista la cotización y traer los precios con que ya se le compró al proveedor.
