@@ -446,6 +446,48 @@ namespace Sistema_Presupuesto.Tests
             Assert.Equal("True|20.00|14|50.000000", reabierta);
         }
 
+        // Agregar una partida desde el catálogo de CONTPAQi y cambiar el producto de otra.
+        [Fact]
+        public void AgregarYEditarPartidasDeLaCotizacion()
+        {
+            int folio = Folio();
+            CotizacionPorCapturar(folio);
+            Entorno.Ejecutar("DELETE FROM admUnidadesMedidaPeso WHERE CIDUNIDAD = 1; INSERT INTO admUnidadesMedidaPeso (CIDUNIDAD, CNOMBREUNIDAD) VALUES (1, 'PIEZA')");
+            Entorno.Ejecutar("DELETE FROM admProductos WHERE CIDPRODUCTO = 903; INSERT INTO admProductos (CIDPRODUCTO, CCODIGOPRODUCTO, CNOMBREPRODUCTO, CTIPOPRODUCTO, CSTATUSPRODUCTO, CIDUNIDADBASE) VALUES (903, 'P003', 'Folders', 1, 1, 1)");
+            Entorno.Ejecutar("DELETE FROM Productos WHERE pro_id IN (1, 3); INSERT INTO Productos (pro_id, pro_codigo, pro_nombre, pro_codUnidadMedida, pro_costoPonderado, pro_costoM2Ponderado, pro_costoM3Ponderado) VALUES (1, 'P001', 'Hojas carta', 'PZA', 4, 0, 0), (3, 'P003', 'Folders', 'PZA', 1.5, 0, 0)");
+            string agregada = null, editada = null, r = "";
+            var mensajes = EnLaCaptura(folio, f =>
+            {
+                var detalle = Control<DataGridView>(f, "dgvDetalle");
+                Llamar(f, "btnAgregar_Click");
+                agregada = detalle.Rows.Count + "|" + detalle.Rows[2].Cells[2].Value + "|" + detalle.Rows[2].Cells[5].Value;
+                detalle.CurrentCell = detalle.Rows[1].Cells[3];
+                Llamar(f, "btnEditar_Click");
+                editada = detalle.Rows[1].Cells[2].Value + "|" + detalle.Rows[1].Cells[5].Value;
+            }, f =>
+            {
+                if (r.Contains(f.GetType().Name)) return true;
+                r += " " + f.GetType().Name;
+                if (f is FrmAgregarProducto a)
+                {
+                    a.cbProducto.SelectedValue = 903;
+                    a.txtCantidad.Text = "3";
+                    a.txtPrecioUnitario.Text = "4";
+                    f.BeginInvoke(new Action(() => Llamar(f, "tsbAgregar_Click")));
+                }
+                else if (f is frmEditarProducto)
+                {
+                    Campo<ComboBox>(f, "cbProducto").SelectedValue = 3;
+                    Campo<NumericUpDown>(f, "nudCantidad").Value = 15;
+                    f.BeginInvoke(new Action(() => Llamar(f, "tsbGuardar_Click")));
+                }
+                else return true;
+                return false;
+            });
+            Assert.True(agregada == "3|P003|3", agregada + " || " + string.Join(" | ", mensajes));
+            Assert.True(editada == "P003|15", editada + " || " + string.Join(" | ", mensajes));
+        }
+
         // Marcar como vista la cotización y traer los precios con que ya se le compró al proveedor.
         [Fact]
         public void MarcarVistaYTraerHistorialDePrecios()

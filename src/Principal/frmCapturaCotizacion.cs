@@ -313,7 +313,7 @@ namespace Sistema_Presupuesto
                 {
                     tsbRevPres.Visible = false;
                 }
-                sumCampExt = objFunciones.getSelectQueryInt("PRES_CAMPOSCONSULTAS", "Count(*)", "(column_property(Object_Id(CUR_ObjID), CS_Nombre, 'ColumnId') between 4 and 5 Or Column_Property(Object_Id(CUR_ObjID), CS_Nombre, 'ColumnId') between 7 and 13) and IDModulo = 6", sqlConexion);
+                sumCampExt = objFunciones.getSelectQueryInt("PRES_CAMPOSCONSULTAS", "Count(*)", "(COLUMNPROPERTY(Object_Id(CUR_ObjID), CS_Nombre, 'ColumnId') between 4 and 5 Or COLUMNPROPERTY(Object_Id(CUR_ObjID), CS_Nombre, 'ColumnId') between 7 and 13) and IDModulo = 6", sqlConexion);
                 if (sumCampExt == 0)
                 {
                     btnCamExt.Enabled = false;

@@ -513,6 +513,14 @@ IF OBJECT_ID('movimientossolicitudcompra') IS NULL CREATE TABLE movimientossolic
 IF OBJECT_ID('camposempresa') IS NULL CREATE TABLE camposempresa (NombreEmpresa varchar(150))
 IF NOT EXISTS (SELECT * FROM camposempresa) INSERT INTO camposempresa VALUES ('Empresa de prueba')
 IF OBJECT_ID('MOVTO_COTIZ') IS NULL CREATE TABLE MOVTO_COTIZ (PAR_ID int PRIMARY KEY, COT_ID int, PAR_NUM varchar(30), CANT float, COSTO float, IMPORTE float, FEC_ENT datetime, CVE varchar(30), NOTAS varchar(max), IVA float, IEPS float, IVARET float, IVARET_M float, IVA_M float, IEPS_M float, RETEN float, RETEN_M float, ISR float, ISR_M float, IVA_FLETE float, IVA_FLETE_M float, DF float, DF_M float, FL float, FL_M float, OT float, OT_M float, X float, X_M float)
+-- Editar una partida de la cotización (frmEditarProducto): productos y sus costos ponderados
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'pro_id' AND object_id = OBJECT_ID('Productos')) ALTER TABLE Productos ADD pro_id int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'pro_codigo' AND object_id = OBJECT_ID('Productos')) ALTER TABLE Productos ADD pro_codigo varchar(30)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'pro_nombre' AND object_id = OBJECT_ID('Productos')) ALTER TABLE Productos ADD pro_nombre varchar(150)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'pro_codUnidadMedida' AND object_id = OBJECT_ID('Productos')) ALTER TABLE Productos ADD pro_codUnidadMedida varchar(30)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'pro_costoPonderado' AND object_id = OBJECT_ID('Productos')) ALTER TABLE Productos ADD pro_costoPonderado float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'pro_costoM2Ponderado' AND object_id = OBJECT_ID('Productos')) ALTER TABLE Productos ADD pro_costoM2Ponderado float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'pro_costoM3Ponderado' AND object_id = OBJECT_ID('Productos')) ALTER TABLE Productos ADD pro_costoM3Ponderado float
 
 -- ==== fin [cotizaciones] ====
 
