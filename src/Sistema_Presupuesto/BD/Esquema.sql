@@ -521,6 +521,17 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'pro_codUnidadMedida' AND 
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'pro_costoPonderado' AND object_id = OBJECT_ID('Productos')) ALTER TABLE Productos ADD pro_costoPonderado float
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'pro_costoM2Ponderado' AND object_id = OBJECT_ID('Productos')) ALTER TABLE Productos ADD pro_costoM2Ponderado float
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'pro_costoM3Ponderado' AND object_id = OBJECT_ID('Productos')) ALTER TABLE Productos ADD pro_costoM3Ponderado float
+-- Envío de la cotización capturada por correo (doEnviarCotizacionPorCorreo)
+IF OBJECT_ID('CorreoSalida') IS NULL CREATE TABLE CorreoSalida (IDDocumento int, Correo varchar(250))
+IF OBJECT_ID('Correo') IS NULL CREATE TABLE Correo (IDCorreo int, CorreoSalida varchar(250), CIDDOCUMENTO int)
+IF OBJECT_ID('ConfCorreosUsuario') IS NULL CREATE TABLE ConfCorreosUsuario (IDConfCorreo int, CIDDOCUMENTO int, World int, IDCorreo int)
+IF OBJECT_ID('vw_Cotizaciones_CamposExtras') IS NULL CREATE TABLE vw_Cotizaciones_CamposExtras (IDUsuario int, vwReporteCotizador varchar(250))
+IF OBJECT_ID('SO_Cotizaciones_Campos_Extras') IS NULL CREATE TABLE SO_Cotizaciones_Campos_Extras (CIDDOCUMENTO int, dtCotizacion varchar(250))
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Apellido' AND object_id = OBJECT_ID('Usuario')) ALTER TABLE Usuario ADD Apellido varchar(200)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CorreoElectronico' AND object_id = OBJECT_ID('Usuario')) ALTER TABLE Usuario ADD CorreoElectronico varchar(250)
+IF OBJECT_ID('tbUsuarioConfigECorreo') IS NULL CREATE TABLE tbUsuarioConfigECorreo (idUsuario int, Servidor varchar(100), Puerto int, SSL bit, Correo varchar(250), Contrasena varchar(100), Logo varchar(250))
+IF OBJECT_ID('tbDetConfigECorreoRepArchivos') IS NULL CREATE TABLE tbDetConfigECorreoRepArchivos (idUsuario int, Categoria varchar(10))
+IF OBJECT_ID('NotificacionCorreo') IS NULL CREATE TABLE NotificacionCorreo (ID int IDENTITY(1,1) PRIMARY KEY, Encabezado varchar(100), BotonLigaDireccion varchar(100), TextoMensaje varchar(250), Asunto varchar(250), banner varchar(100), TipoDocumentoNotificacion varchar(20), CopiaOcultaCorreoO int, IDSolicitud varchar(30), IDUsuario varchar(30), Fecha datetime, CorreoO varchar(250), CorreoD varchar(250))
 
 -- ==== fin [cotizaciones] ====
 

@@ -58,31 +58,31 @@ namespace Sistema_Presupuesto
                 {
                     strConfCorreo = "IDCorreo, CorreoSalida";
                     strCorreoConfig = "CIDDOCUMENTO = " + idCotizacion;
-                    tbCotCorreo = objFunciones.getSelectQueryBusquedaGrid(strConfCorreo, "Correo", strCorreoConfig, myConnSOLCO);
+                    tbCotCorreo = objFunciones.getSelectQueryBusquedaGrid("Correo", strConfCorreo, strCorreoConfig, myConnSOLCO);
                     if (tbCotCorreo != null && tbCotCorreo.Rows.Count > 0)
                     {
                         correoOrigen = objFunciones.getSelectQueryString("CorreoSalida", "Correo", "", myConnSOLCO);
 
                         strConfCorreo = "IDConfCorreo";
                         strCorreoConfig = "CIDDOCUMENTO IN (" + idCotizacion + ")";
-                        idConfCorreo = objFunciones.getSelectQueryId(strConfCorreo, "ConfCorreosUsuario", strCorreoConfig, myConnSOLCO);
+                        idConfCorreo = objFunciones.getSelectQueryId("ConfCorreosUsuario", strConfCorreo, strCorreoConfig, myConnSOLCO);
 
                         if (idConfCorreo == 0)
                         {
                             strConfCorreo = "IDConfCorreo";
                             strCorreoConfig = "World = 1 AND IDCorreo = 4";
-                            idConfCorreo = objFunciones.getSelectQueryBusqueda(strConfCorreo, "ConfCorreosUsuario", strCorreoConfig, myConnSOLCO);
+                            idConfCorreo = objFunciones.getSelectQueryBusqueda("ConfCorreosUsuario", strConfCorreo, strCorreoConfig, myConnSOLCO);
                         }
 
-                        string sqlConCoti = objFunciones.getSelectQueryString("vwReporteCotizador", "[VISTAS_ADAPTADAS].dbo.[vw_Cotizaciones_CamposExtras]", "IDUsuario = " + idUsuario.ToString(), myConnSOLCO);
+                        string sqlConCoti = objFunciones.getSelectQueryString("vw_Cotizaciones_CamposExtras", "vwReporteCotizador", "IDUsuario = " + idUsuario.ToString(), myConnSOLCO);
 
                         strConfCorreo = "dtCotizacion";
                         strCorreoConfig = "CIDDOCUMENTO IN (" + idCotizacion + ")";
-                        string strSQl = objFunciones.getSelectQueryString(strConfCorreo, "SO_Cotizaciones_Campos_Extras", strCorreoConfig, myConnSOLCO);
+                        string strSQl = objFunciones.getSelectQueryString("SO_Cotizaciones_Campos_Extras", strConfCorreo, strCorreoConfig, myConnSOLCO);
 
                         string pathDLL = System.IO.Path.GetDirectoryName(Application.ExecutablePath);
                         string fecha = DateTime.Now.ToString("ddMMyyyy_hhmmss");
-                        string rutaDLL = pathDLL + @"\Reportes\Cotizacion_" + idCotizacion + "_" + fecha + ".pdf";
+                        string rutaDLL = pathDLL + "/Reportes/Cotizacion_" + idCotizacion + "_" + fecha + ".pdf";
 
                         //// abrir crystal report para generar el pdf
                         frmReporte frmReporteCoti = new frmReporte(correoOrigen, tbCotCorreo, sqlConCoti, "RCotizacion", empresa);
@@ -94,7 +94,7 @@ namespace Sistema_Presupuesto
                         objFunciones.empresaConexion = empresa;
                         strConfCorreo = "Usuario.Nombre + ' ' + Usuario.Apellido AS NombreCompleto, Usuario.CorreoElectronico";
                         strCorreoConfig = "Usuario.IDUsuario = " + idUsuario;
-                        DataTable tbCorreoDest = objFunciones.getSelectQueryBusquedaGrid(strConfCorreo, "Usuario", strCorreoConfig, myConnSOLCO);
+                        DataTable tbCorreoDest = objFunciones.getSelectQueryBusquedaGrid("Usuario", strConfCorreo, strCorreoConfig, myConnSOLCO);
 
                         DataTable tbCorreoPlant = ObtenerConfiguracionCorreo(idUsuario);
                         enviado = objFunciones.doEnviarCorreoCotizacion(dgvCotizaciones[1, dgvCotizaciones.CurrentCell.RowIndex].Value.ToString(), strSQl, rutaAdmJuntas, correoConCopia, rutaDLL, tbCorreoPlant, tbCorreoDest, proyectoMandar);
