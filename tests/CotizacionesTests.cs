@@ -184,6 +184,8 @@ namespace Sistema_Presupuesto.Tests
             Dijo(mensajes, "Se realizó cotización correctamente");
             using (SqlConnection c = Entorno.Conexion())
                 Assert.Equal("COTIZADA", new SqlCommand("SELECT Estatus FROM SolicitudesMat WHERE IDSolicitud = " + folio + "", c).ExecuteScalar());
+            // las cotizaciones de CONTPAQi no se quedan en la base compartida (la consulta de documentos usa la 1)
+            Entorno.Ejecutar("DELETE FROM Cotizaciones WHERE IDSolicitudCot = " + folio);
         }
     
         [Fact]
