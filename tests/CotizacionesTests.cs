@@ -184,6 +184,8 @@ namespace Sistema_Presupuesto.Tests
             Dijo(mensajes, "Se realizó cotización correctamente");
             using (SqlConnection c = Entorno.Conexion())
                 Assert.Equal("COTIZADA", new SqlCommand("SELECT Estatus FROM SolicitudesMat WHERE IDSolicitud = " + folio + "", c).ExecuteScalar());
+            // las cotizaciones de CONTPAQi no se quedan en la base compartida (la consulta de documentos usa la 1)
+            Entorno.Ejecutar("DELETE FROM Cotizaciones WHERE IDSolicitudCot = " + folio);
         }
     
         [Fact]
@@ -401,7 +403,7 @@ namespace Sistema_Presupuesto.Tests
             Entorno.Ejecutar("INSERT INTO Departamento (IDDepartamento, Nombre, IDCLIENTE, IDORDENCOMPRA, TIPOORDENCOMPRA, IDTIPOORDEN, ESTATUS, idUsuario, EstadoDepartamento) VALUES (" + folio + ", 'COMPRAS', 1, " + folio + ", 1, 1, 'OC', 1, 'BAJA')");
             Entorno.Ejecutar("INSERT INTO PROVEEDOR (idProveedor, Nombre, IDCLIENTE, IDORDENCOMPRA, TIPOORDENCOMPRA, IDTIPOORDEN) VALUES (" + folio + ", 'Papelera del Norte', 1, " + folio + ", 1, 1)");
             Entorno.Ejecutar("INSERT INTO ORDENCOMPRA_Requisicion VALUES (1, " + folio + ", 1, 1, " + folio + "); INSERT INTO REQUISICION_Cliente VALUES (1, " + folio + ")");
-            Entorno.Ejecutar("INSERT INTO COTIZACION_C (ID_COT_C, ID_DEPARTAMENTO, REFERENCIA, CAMPO_EXT_8, FECHA_ENTREGA, ID_MONEDA, TIPO_CAMBIO) VALUES (" + folio + ", " + folio + ", 'REF-" + folio + "', '" + new DateTime(2026, 12, 15).ToString(System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern) + "', '2026-12-15', 0, 0)");
+            Entorno.Ejecutar("INSERT INTO COTIZACION_C (ID_COT_C, ID_DEPARTAMENTO, REFERENCIA, CAMPO_EXT_8, FECHA_ENTREGA, ID_MONEDA, TIPO_CAMBIO, CONCEPTO) VALUES (" + folio + ", " + folio + ", 'REF-" + folio + "', '" + new DateTime(2026, 12, 15).ToString(System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern) + "', '2026-12-15', 0, 0, '13')");
             Entorno.Ejecutar("INSERT INTO COTIZACION_C_DET (ID_COT_C, SOL_COMP_NO, ID_PRODUCTO, CANTIDAD_SOLICITADA, FECHA_ENTREGA_SOLICITADA, CANTIDAD_OFERTADA, CONDICION, CLAVE_SAT, COSTO_UNITARIO, ID_IVA, IVA, ID_ALMACEN, OBSERVACIONES) VALUES " +
                 "(" + folio + ", '1', 'P001', 10, '2026-12-15', 10, '', '', 5, 16, 8, 'ALM1', ''), (" + folio + ", '2', 'P002', 20, '2026-12-15', 20, '', '', 2, 16, 6.4, 'ALM1', '')");
             Entorno.Ejecutar("INSERT INTO MOVTO_COTIZ (PAR_ID, COT_ID) SELECT ID_COT_C_DET, ID_COT_C FROM COTIZACION_C_DET WHERE ID_COT_C = " + folio);
@@ -420,29 +422,72 @@ namespace Sistema_Presupuesto.Tests
             }, otras, respuesta, f => Campo<bool>(f, "inicio"));
         }
 
+        // Lo que se guarda en la captura (precio, moneda, tipo de cambio y concepto) vuelve al abrir de nuevo la cotización.
         [Fact]
         public void CapturarPreciosDeUnaCotizacion()
         {
             int folio = Folio();
             CotizacionPorCapturar(folio);
-            int lineas = 0;
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM CONCEPTOS WHERE CIDCONCEPTO = '14') INSERT INTO CONCEPTOS VALUES ('14', '14', 'Compra de importación', 14)");
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM PRES_CONFCONCEPTOS_COTIZACIONES WHERE CONCEPTO = 14) INSERT INTO PRES_CONFCONCEPTOS_COTIZACIONES VALUES (2, 14)");
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM tblTableConceptoCompra WHERE idConcepto = 14) INSERT INTO tblTableConceptoCompra VALUES (14, 1)");
             var mensajes = EnLaCaptura(folio, f =>
             {
                 var detalle = Control<DataGridView>(f, "dgvDetalle");
-                lineas = detalle.Rows.Count;
-                detalle.Rows[0].Cells[8].Value = "7.5";
+                detalle.Rows[1].Cells[8].Value = "2.5";
                 Control<RadioButton>(f, "rbtnDolares").Checked = true;
                 Control<TextBox>(f, "txtTC").Text = "20";
+                Control<ComboBox>(f, "TSCBConceptosOC").SelectedValue = "14";
                 Llamar(f, "tsbModificarCotizacionC_Click");
             });
-            Assert.Equal(2, lineas);
             Dijo(mensajes, "Cambios Guardados con Exito");
-            using (SqlConnection c = Entorno.Conexion())
+            string reabierta = null;
+            EnLaCaptura(folio, f => reabierta = Control<RadioButton>(f, "rbtnDolares").Checked + "|" + Control<TextBox>(f, "txtTC").Text + "|" + Control<ComboBox>(f, "TSCBConceptosOC").SelectedValue
+                + "|" + Control<DataGridView>(f, "dgvDetalle").Rows[1].Cells[8].Value);
+            // en dólares el costo de la partida se guarda en pesos (2.5 × 20)
+            Assert.Equal("True|20.00|14|50.000000", reabierta);
+        }
+
+        // Agregar una partida desde el catálogo de CONTPAQi y cambiar el producto de otra.
+        [Fact]
+        public void AgregarYEditarPartidasDeLaCotizacion()
+        {
+            int folio = Folio();
+            CotizacionPorCapturar(folio);
+            Entorno.Ejecutar("DELETE FROM admUnidadesMedidaPeso WHERE CIDUNIDAD = 1; INSERT INTO admUnidadesMedidaPeso (CIDUNIDAD, CNOMBREUNIDAD) VALUES (1, 'PIEZA')");
+            Entorno.Ejecutar("DELETE FROM admProductos WHERE CIDPRODUCTO = 903; INSERT INTO admProductos (CIDPRODUCTO, CCODIGOPRODUCTO, CNOMBREPRODUCTO, CTIPOPRODUCTO, CSTATUSPRODUCTO, CIDUNIDADBASE) VALUES (903, 'P003', 'Folders', 1, 1, 1)");
+            Entorno.Ejecutar("DELETE FROM Productos WHERE pro_id IN (1, 3); INSERT INTO Productos (pro_id, pro_codigo, pro_nombre, pro_codUnidadMedida, pro_costoPonderado, pro_costoM2Ponderado, pro_costoM3Ponderado) VALUES (1, 'P001', 'Hojas carta', 'PZA', 4, 0, 0), (3, 'P003', 'Folders', 'PZA', 1.5, 0, 0)");
+            string agregada = null, editada = null, r = "";
+            var mensajes = EnLaCaptura(folio, f =>
             {
-                // en dólares: moneda 2, el tipo de cambio y el concepto de la cotización; el costo de la partida en pesos
-                Assert.Equal("2|20|13", new SqlCommand("SELECT CAST(MON AS varchar) + '|' + CAST(CAST(TC AS int) AS varchar) + '|' + CONCEPTO FROM COTIZACION WHERE COT_ID = " + folio, c).ExecuteScalar());
-                Assert.Equal(150.0, Convert.ToDouble(new SqlCommand("SELECT COSTO FROM MOVTO_COTIZ WHERE COT_ID = " + folio + " ORDER BY PAR_ID", c).ExecuteScalar()));
-            }
+                var detalle = Control<DataGridView>(f, "dgvDetalle");
+                Llamar(f, "btnAgregar_Click");
+                agregada = detalle.Rows.Count + "|" + detalle.Rows[2].Cells[2].Value + "|" + detalle.Rows[2].Cells[5].Value;
+                detalle.CurrentCell = detalle.Rows[1].Cells[3];
+                Llamar(f, "btnEditar_Click");
+                editada = detalle.Rows[1].Cells[2].Value + "|" + detalle.Rows[1].Cells[5].Value;
+            }, f =>
+            {
+                if (r.Contains(f.GetType().Name)) return true;
+                r += " " + f.GetType().Name;
+                if (f is FrmAgregarProducto a)
+                {
+                    a.cbProducto.SelectedValue = 903;
+                    a.txtCantidad.Text = "3";
+                    a.txtPrecioUnitario.Text = "4";
+                    f.BeginInvoke(new Action(() => Llamar(f, "tsbAgregar_Click")));
+                }
+                else if (f is frmEditarProducto)
+                {
+                    Campo<ComboBox>(f, "cbProducto").SelectedValue = 3;
+                    Campo<NumericUpDown>(f, "nudCantidad").Value = 15;
+                    f.BeginInvoke(new Action(() => Llamar(f, "tsbGuardar_Click")));
+                }
+                else return true;
+                return false;
+            });
+            Assert.True(agregada == "3|P003|3", agregada + " || " + string.Join(" | ", mensajes));
+            Assert.True(editada == "P003|15", editada + " || " + string.Join(" | ", mensajes));
         }
 
         // Marcar como vista la cotización y traer los precios con que ya se le compró al proveedor.

@@ -428,6 +428,49 @@ IF OBJECT_ID('ordencomprapartidas') IS NULL CREATE TABLE ordencomprapartidas (co
 IF OBJECT_ID('TC') IS NULL CREATE TABLE TC (Fecha datetime, TC float)
 IF OBJECT_ID('COTIZACION_C') IS NULL CREATE TABLE COTIZACION_C (ID_COT_C int PRIMARY KEY, ID_OC_CREADA int DEFAULT 0, ID_CLASIFICACION_PRES int DEFAULT 0, ID_DEPARTAMENTO int, REFERENCIA varchar(100), CAMPO_EXT_1 varchar(100), CAMPO_EXT_2 varchar(100), CAMPO_EXT_3 varchar(100), CAMPO_EXT_4 varchar(100), CAMPO_EXT_5 varchar(100), CAMPO_EXT_6 varchar(100), CAMPO_EXT_7 datetime, CAMPO_EXT_8 varchar(100), FECHA_ENTREGA datetime, ID_MONEDA bit DEFAULT 0, TIPO_CAMBIO float DEFAULT 0)
 IF OBJECT_ID('COTIZACION_C_DET') IS NULL CREATE TABLE COTIZACION_C_DET (ID_COT_C_DET int IDENTITY(1,1) PRIMARY KEY, ID_COT_C int, SOL_COMP_NO varchar(30), ID_PRODUCTO varchar(30), CANTIDAD_SOLICITADA float, FECHA_ENTREGA_SOLICITADA datetime, CANTIDAD_OFERTADA float, CONDICION varchar(100), CLAVE_SAT varchar(30), COSTO_UNITARIO float, ID_IVA float, IVA float, ID_ALMACEN varchar(30), OBSERVACIONES varchar(250), VISTO int DEFAULT 0)
+-- lo que guarda la captura de la cotización
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IMPORTE' AND object_id = OBJECT_ID('COTIZACION_C')) ALTER TABLE COTIZACION_C ADD IMPORTE float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IM_MO' AND object_id = OBJECT_ID('COTIZACION_C')) ALTER TABLE COTIZACION_C ADD IM_MO float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CONCEPTO' AND object_id = OBJECT_ID('COTIZACION_C')) ALTER TABLE COTIZACION_C ADD CONCEPTO varchar(10)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'FECHA' AND object_id = OBJECT_ID('COTIZACION_C')) ALTER TABLE COTIZACION_C ADD FECHA datetime
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'ARCH_DIRECT' AND object_id = OBJECT_ID('COTIZACION_C')) ALTER TABLE COTIZACION_C ADD ARCH_DIRECT varchar(250)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'REFFACTOR' AND object_id = OBJECT_ID('COTIZACION_C')) ALTER TABLE COTIZACION_C ADD REFFACTOR varchar(100)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'NOTAS' AND object_id = OBJECT_ID('COTIZACION_C')) ALTER TABLE COTIZACION_C ADD NOTAS varchar(max)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'STATUS' AND object_id = OBJECT_ID('COTIZACION_C')) ALTER TABLE COTIZACION_C ADD STATUS varchar(5)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'BITACOR' AND object_id = OBJECT_ID('COTIZACION_C')) ALTER TABLE COTIZACION_C ADD BITACOR int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EXTRA1' AND object_id = OBJECT_ID('COTIZACION_C')) ALTER TABLE COTIZACION_C ADD EXTRA1 varchar(100)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EXTRA2' AND object_id = OBJECT_ID('COTIZACION_C')) ALTER TABLE COTIZACION_C ADD EXTRA2 varchar(100)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EXTRA3' AND object_id = OBJECT_ID('COTIZACION_C')) ALTER TABLE COTIZACION_C ADD EXTRA3 varchar(100)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EXTRA4' AND object_id = OBJECT_ID('COTIZACION_C')) ALTER TABLE COTIZACION_C ADD EXTRA4 varchar(100)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EXTRA5' AND object_id = OBJECT_ID('COTIZACION_C')) ALTER TABLE COTIZACION_C ADD EXTRA5 varchar(100)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EXTRA6' AND object_id = OBJECT_ID('COTIZACION_C')) ALTER TABLE COTIZACION_C ADD EXTRA6 varchar(100)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EXTRA7' AND object_id = OBJECT_ID('COTIZACION_C')) ALTER TABLE COTIZACION_C ADD EXTRA7 varchar(100)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EXTRA8' AND object_id = OBJECT_ID('COTIZACION_C')) ALTER TABLE COTIZACION_C ADD EXTRA8 datetime
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'FEC_ENT' AND object_id = OBJECT_ID('COTIZACION_C')) ALTER TABLE COTIZACION_C ADD FEC_ENT datetime
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'AFE_CONTA' AND object_id = OBJECT_ID('COTIZACION_C')) ALTER TABLE COTIZACION_C ADD AFE_CONTA int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IMPORTE' AND object_id = OBJECT_ID('COTIZACION_C_DET')) ALTER TABLE COTIZACION_C_DET ADD IMPORTE float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'FEC_ENT' AND object_id = OBJECT_ID('COTIZACION_C_DET')) ALTER TABLE COTIZACION_C_DET ADD FEC_ENT datetime
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CVE' AND object_id = OBJECT_ID('COTIZACION_C_DET')) ALTER TABLE COTIZACION_C_DET ADD CVE varchar(30)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'NOTAS' AND object_id = OBJECT_ID('COTIZACION_C_DET')) ALTER TABLE COTIZACION_C_DET ADD NOTAS varchar(max)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IEPS' AND object_id = OBJECT_ID('COTIZACION_C_DET')) ALTER TABLE COTIZACION_C_DET ADD IEPS float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IVARET' AND object_id = OBJECT_ID('COTIZACION_C_DET')) ALTER TABLE COTIZACION_C_DET ADD IVARET float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IVARET_M' AND object_id = OBJECT_ID('COTIZACION_C_DET')) ALTER TABLE COTIZACION_C_DET ADD IVARET_M float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IVA_M' AND object_id = OBJECT_ID('COTIZACION_C_DET')) ALTER TABLE COTIZACION_C_DET ADD IVA_M float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IEPS_M' AND object_id = OBJECT_ID('COTIZACION_C_DET')) ALTER TABLE COTIZACION_C_DET ADD IEPS_M float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'RETEN' AND object_id = OBJECT_ID('COTIZACION_C_DET')) ALTER TABLE COTIZACION_C_DET ADD RETEN float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'RETEN_M' AND object_id = OBJECT_ID('COTIZACION_C_DET')) ALTER TABLE COTIZACION_C_DET ADD RETEN_M float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'ISR' AND object_id = OBJECT_ID('COTIZACION_C_DET')) ALTER TABLE COTIZACION_C_DET ADD ISR float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'ISR_M' AND object_id = OBJECT_ID('COTIZACION_C_DET')) ALTER TABLE COTIZACION_C_DET ADD ISR_M float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IVA_FLETE' AND object_id = OBJECT_ID('COTIZACION_C_DET')) ALTER TABLE COTIZACION_C_DET ADD IVA_FLETE float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IVA_FLETE_M' AND object_id = OBJECT_ID('COTIZACION_C_DET')) ALTER TABLE COTIZACION_C_DET ADD IVA_FLETE_M float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'DF' AND object_id = OBJECT_ID('COTIZACION_C_DET')) ALTER TABLE COTIZACION_C_DET ADD DF float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'DF_M' AND object_id = OBJECT_ID('COTIZACION_C_DET')) ALTER TABLE COTIZACION_C_DET ADD DF_M float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'FL' AND object_id = OBJECT_ID('COTIZACION_C_DET')) ALTER TABLE COTIZACION_C_DET ADD FL float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'FL_M' AND object_id = OBJECT_ID('COTIZACION_C_DET')) ALTER TABLE COTIZACION_C_DET ADD FL_M float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'OT' AND object_id = OBJECT_ID('COTIZACION_C_DET')) ALTER TABLE COTIZACION_C_DET ADD OT float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'OT_M' AND object_id = OBJECT_ID('COTIZACION_C_DET')) ALTER TABLE COTIZACION_C_DET ADD OT_M float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'X' AND object_id = OBJECT_ID('COTIZACION_C_DET')) ALTER TABLE COTIZACION_C_DET ADD X float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'X_M' AND object_id = OBJECT_ID('COTIZACION_C_DET')) ALTER TABLE COTIZACION_C_DET ADD X_M float
 IF OBJECT_ID('SO_MarcadoCotizaciones') IS NULL CREATE TABLE SO_MarcadoCotizaciones (IDMarCot int PRIMARY KEY, IDDocumento int, IDEmpleado int, Visto int, Fecha datetime)
 IF OBJECT_ID('clsCotizacion') IS NULL CREATE TABLE clsCotizacion (NCotizacionID int, NTipoPartidaID int, IdCliente int, IdOperacion int, Fecha datetime, UsuarioID int, FechaAlta datetime, Hora varchar(10))
 IF OBJECT_ID('mtoTipoPartida') IS NULL CREATE TABLE mtoTipoPartida (NTipoPartidaID int, Descripcion varchar(100))
@@ -470,6 +513,25 @@ IF OBJECT_ID('movimientossolicitudcompra') IS NULL CREATE TABLE movimientossolic
 IF OBJECT_ID('camposempresa') IS NULL CREATE TABLE camposempresa (NombreEmpresa varchar(150))
 IF NOT EXISTS (SELECT * FROM camposempresa) INSERT INTO camposempresa VALUES ('Empresa de prueba')
 IF OBJECT_ID('MOVTO_COTIZ') IS NULL CREATE TABLE MOVTO_COTIZ (PAR_ID int PRIMARY KEY, COT_ID int, PAR_NUM varchar(30), CANT float, COSTO float, IMPORTE float, FEC_ENT datetime, CVE varchar(30), NOTAS varchar(max), IVA float, IEPS float, IVARET float, IVARET_M float, IVA_M float, IEPS_M float, RETEN float, RETEN_M float, ISR float, ISR_M float, IVA_FLETE float, IVA_FLETE_M float, DF float, DF_M float, FL float, FL_M float, OT float, OT_M float, X float, X_M float)
+-- Editar una partida de la cotización (frmEditarProducto): productos y sus costos ponderados
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'pro_id' AND object_id = OBJECT_ID('Productos')) ALTER TABLE Productos ADD pro_id int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'pro_codigo' AND object_id = OBJECT_ID('Productos')) ALTER TABLE Productos ADD pro_codigo varchar(30)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'pro_nombre' AND object_id = OBJECT_ID('Productos')) ALTER TABLE Productos ADD pro_nombre varchar(150)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'pro_codUnidadMedida' AND object_id = OBJECT_ID('Productos')) ALTER TABLE Productos ADD pro_codUnidadMedida varchar(30)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'pro_costoPonderado' AND object_id = OBJECT_ID('Productos')) ALTER TABLE Productos ADD pro_costoPonderado float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'pro_costoM2Ponderado' AND object_id = OBJECT_ID('Productos')) ALTER TABLE Productos ADD pro_costoM2Ponderado float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'pro_costoM3Ponderado' AND object_id = OBJECT_ID('Productos')) ALTER TABLE Productos ADD pro_costoM3Ponderado float
+-- Envío de la cotización capturada por correo (doEnviarCotizacionPorCorreo)
+IF OBJECT_ID('CorreoSalida') IS NULL CREATE TABLE CorreoSalida (IDDocumento int, Correo varchar(250))
+IF OBJECT_ID('Correo') IS NULL CREATE TABLE Correo (IDCorreo int, CorreoSalida varchar(250), CIDDOCUMENTO int)
+IF OBJECT_ID('ConfCorreosUsuario') IS NULL CREATE TABLE ConfCorreosUsuario (IDConfCorreo int, CIDDOCUMENTO int, World int, IDCorreo int)
+IF OBJECT_ID('vw_Cotizaciones_CamposExtras') IS NULL CREATE TABLE vw_Cotizaciones_CamposExtras (IDUsuario int, vwReporteCotizador varchar(250))
+IF OBJECT_ID('SO_Cotizaciones_Campos_Extras') IS NULL CREATE TABLE SO_Cotizaciones_Campos_Extras (CIDDOCUMENTO int, dtCotizacion varchar(250))
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Apellido' AND object_id = OBJECT_ID('Usuario')) ALTER TABLE Usuario ADD Apellido varchar(200)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CorreoElectronico' AND object_id = OBJECT_ID('Usuario')) ALTER TABLE Usuario ADD CorreoElectronico varchar(250)
+IF OBJECT_ID('tbUsuarioConfigECorreo') IS NULL CREATE TABLE tbUsuarioConfigECorreo (idUsuario int, Servidor varchar(100), Puerto int, SSL bit, Correo varchar(250), Contrasena varchar(100), Logo varchar(250))
+IF OBJECT_ID('tbDetConfigECorreoRepArchivos') IS NULL CREATE TABLE tbDetConfigECorreoRepArchivos (idUsuario int, Categoria varchar(10))
+IF OBJECT_ID('NotificacionCorreo') IS NULL CREATE TABLE NotificacionCorreo (ID int IDENTITY(1,1) PRIMARY KEY, Encabezado varchar(100), BotonLigaDireccion varchar(100), TextoMensaje varchar(250), Asunto varchar(250), banner varchar(100), TipoDocumentoNotificacion varchar(20), CopiaOcultaCorreoO int, IDSolicitud varchar(30), IDUsuario varchar(30), Fecha datetime, CorreoO varchar(250), CorreoD varchar(250))
 
 -- ==== fin [cotizaciones] ====
 
