@@ -239,6 +239,7 @@ public class Tipos
         if (b <= a) return 0;
         bool literal = b - a == 1 && t[a].K == Clase.Cadena;
         if (literal && !EsTexto(otro) && Traductor.FechaIso(t[a].T) is string iso) { t[a] = new Tok(Clase.Cadena, iso); return 0; }
+        if (literal && EsFecha(otro) && t[a].T.Trim().Length == 0) { t[a] = new Tok(Clase.Cadena, Motor.TextoFecha(Funciones.Vacia)); return 0; }
         if (otro == null) return 0;
         var propio = Inferir(t.GetRange(a, b - a));
         if (EsNumerico(otro) && EsTexto(propio))
@@ -308,13 +309,14 @@ public class Tipos
         Destinos(t);
     }
 
-    // Date strings going into date columns: INSERT … VALUES / SELECT, UPDATE … SET.
+    // Date strings (and '') going into date columns: INSERT … VALUES / SELECT, UPDATE … SET.
     void Destinos(List<Tok> t)
     {
         if (t.Count < 3) return;
         void Poner(int a, int b, string tipo)
         {
             if (b - a == 1 && t[a].K == Clase.Cadena && !EsTexto(tipo) && Traductor.FechaIso(t[a].T) is string iso) t[a] = new Tok(Clase.Cadena, iso);
+            else if (b - a == 1 && t[a].K == Clase.Cadena && EsFecha(tipo) && t[a].T.Trim().Length == 0) t[a] = new Tok(Clase.Cadena, Motor.TextoFecha(Funciones.Vacia));
         }
         if (t[0].Es("INSERT"))
         {
@@ -470,9 +472,13 @@ static class Funciones
 {
     static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
 
-    // Dates as stored: ISO text, other text the program wrote, yyyyMMdd, or days since 1900.
+    // '' (or blanks) as a date, as SQL Server converts it.
+    public static readonly DateTime Vacia = new(1900, 1, 1);
+
+    // Dates as stored: ISO text, other text the program wrote, yyyyMMdd, days since 1900, or '' (1900-01-01).
     public static DateTime? Fecha(object v) => v switch
     {
+        string s when s.Trim().Length == 0 => Vacia,
         string s => Traductor.LeerFecha(s) ?? (s.Length == 8 && DateTime.TryParseExact(s, "yyyyMMdd", Inv, DateTimeStyles.None, out var f8) ? f8
             : DateTime.TryParse(s, Inv, DateTimeStyles.None, out var f) ? f : null),
         long l when l >= 17530101 && l <= 99991231 && DateTime.TryParseExact(l.ToString(Inv), "yyyyMMdd", Inv, DateTimeStyles.None, out var f8) => f8,
@@ -662,7 +668,7 @@ static class Funciones
             case TipoSql.NVarChar:
             {
                 string s;
-                if (estilo >= 0 && v is string && Fecha(v) is DateTime f) s = ConEstilo(f, estilo);
+                if (estilo >= 0 && v is string sv && sv.Trim().Length > 0 && Fecha(v) is DateTime f) s = ConEstilo(f, estilo);
                 else s = Txt(v);
                 int p = tipo.IndexOf('(');
                 if (p > 0 && int.TryParse(tipo[(p + 1)..].TrimEnd(')', ' '), out var n) && s.Length > n) s = s[..n];

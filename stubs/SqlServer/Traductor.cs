@@ -1,5 +1,5 @@
 // Stand-in for Microsoft SQL Server: tokenizer, statement splitter and T-SQL → SQLite rewriting
-// (inline user functions and STRING_SPLIT become subqueries or expressions where they are called).
+// (inline user functions, STRING_SPLIT and COLUMNPROPERTY become subqueries or expressions where they are called).
 using System.Globalization;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -441,6 +441,21 @@ public static class Traductor
                         t.RemoveRange(i + 2, coma - i - 2);
                         t.Insert(i + 2, new Tok(Clase.Cadena, tipo));
                         t[i] = new Tok(Clase.Palabra, "convertir");
+                        break;
+                    }
+                    case "COLUMNPROPERTY":
+                    {
+                        // the arguments are read in the outer query, the column found in that table's columns
+                        int c = Cierre(t, i + 1);
+                        var a = Motor.Partes(t, i + 2, c);
+                        if (a.Count != 3) break;
+                        var r = new List<Tok> { new Tok(Clase.Crudo, "(SELECT __p.cid + 1 FROM (SELECT (") };
+                        r.AddRange(t.GetRange(a[0].Item1, a[0].Item2 - a[0].Item1)); r.Add(new Tok(Clase.Crudo, ") AS t, ("));
+                        r.AddRange(t.GetRange(a[1].Item1, a[1].Item2 - a[1].Item1)); r.Add(new Tok(Clase.Crudo, ") AS c, ("));
+                        r.AddRange(t.GetRange(a[2].Item1, a[2].Item2 - a[2].Item1));
+                        r.Add(new Tok(Clase.Crudo, ") AS q) AS __a JOIN pragma_table_info(__a.t) AS __p ON __p.name COLLATE NOCASE = __a.c WHERE lower(__a.q) = 'columnid')"));
+                        t.RemoveRange(i, c - i + 1);
+                        t.InsertRange(i, r);
                         break;
                     }
                     case "CAST":
