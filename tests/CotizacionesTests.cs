@@ -397,7 +397,7 @@ namespace Sistema_Presupuesto.Tests
         internal static void CotizacionPorCapturar(int folio)
         {
             Entorno.Ejecutar("DELETE FROM ORDENCOMPRA_Cliente WHERE IDORDEN = " + folio + "; DELETE FROM Departamento WHERE IDDepartamento = " + folio + "; DELETE FROM PROVEEDOR WHERE idProveedor = " + folio +
-                "; DELETE FROM COTIZACION_C WHERE ID_COT_C = " + folio + "; DELETE FROM COTIZACION_C_DET WHERE ID_COT_C = " + folio + "; DELETE FROM COTIZACION WHERE COT_ID = " + folio + "; DELETE FROM MOVTO_COTIZ WHERE COT_ID = " + folio + "; DELETE FROM tblTableCotizacion WHERE idCotizacion = " + folio);
+                "; DELETE FROM COTIZACION_C WHERE ID_COT_C = " + folio + "; DELETE FROM COTIZACION_C_DET WHERE ID_COT_C = " + folio + "; DELETE FROM tblTableCotizacion WHERE idCotizacion = " + folio);
             Entorno.Ejecutar("INSERT INTO ORDENCOMPRA_Cliente (IDORDEN, NUMERO, IDCLIENTE, FECHA, REFERENCIA, CONCEPTOORDEN, FECHASOLICITUD, IMPORTE, MONEDA, DOCSOLICITUD, DOCCOTIZACION, IDPROYECTO, CODPROYECTO, MENSAJE, NOMPROYECTO, PRESCANCELADO, IDORDENCOMPRA, TIPOORDENCOMPRA, IDTIPOORDEN, IDDEPARTAMENTO, IDPROVEEDOR, solicitante, Estatus) " +
                 "VALUES (" + folio + ", " + folio + ", 1, '2026-12-01', 'REF-" + folio + "', 'Papelería', '2026-11-30', 0, 'pesos', '', '', 0, '', '', '', 0, " + folio + ", 1, 1, " + folio + ", " + folio + ", 1, 'OC')");
             Entorno.Ejecutar("INSERT INTO Departamento (IDDepartamento, Nombre, IDCLIENTE, IDORDENCOMPRA, TIPOORDENCOMPRA, IDTIPOORDEN, ESTATUS, idUsuario, EstadoDepartamento) VALUES (" + folio + ", 'COMPRAS', 1, " + folio + ", 1, 1, 'OC', 1, 'BAJA')");
@@ -406,8 +406,7 @@ namespace Sistema_Presupuesto.Tests
             Entorno.Ejecutar("INSERT INTO COTIZACION_C (ID_COT_C, ID_DEPARTAMENTO, REFERENCIA, CAMPO_EXT_8, FECHA_ENTREGA, ID_MONEDA, TIPO_CAMBIO, CONCEPTO) VALUES (" + folio + ", " + folio + ", 'REF-" + folio + "', '" + new DateTime(2026, 12, 15).ToString(System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern) + "', '2026-12-15', 0, 0, '13')");
             Entorno.Ejecutar("INSERT INTO COTIZACION_C_DET (ID_COT_C, SOL_COMP_NO, ID_PRODUCTO, CANTIDAD_SOLICITADA, FECHA_ENTREGA_SOLICITADA, CANTIDAD_OFERTADA, CONDICION, CLAVE_SAT, COSTO_UNITARIO, ID_IVA, IVA, ID_ALMACEN, OBSERVACIONES) VALUES " +
                 "(" + folio + ", '1', 'P001', 10, '2026-12-15', 10, '', '', 5, 16, 8, 'ALM1', ''), (" + folio + ", '2', 'P002', 20, '2026-12-15', 20, '', '', 2, 16, 6.4, 'ALM1', '')");
-            Entorno.Ejecutar("INSERT INTO MOVTO_COTIZ (PAR_ID, COT_ID) SELECT ID_COT_C_DET, ID_COT_C FROM COTIZACION_C_DET WHERE ID_COT_C = " + folio);
-            Entorno.Ejecutar("SET IDENTITY_INSERT COTIZACION ON; INSERT INTO COTIZACION (IDCOTIZA, COT_ID) VALUES (-" + folio + ", " + folio + "); SET IDENTITY_INSERT COTIZACION OFF; INSERT INTO tblTableCotizacion (idCotizacion, idSolicitud, idProveedor, idConcepto) VALUES (" + folio + ", " + folio + ", 'PRV01', 13)");
+            Entorno.Ejecutar("INSERT INTO tblTableCotizacion (idCotizacion, idSolicitud, idProveedor, idConcepto) VALUES (" + folio + ", " + folio + ", 'PRV01', 13)");
         }
 
         // Captura de cotizaciones desde el menú: abre la cotización de la prueba (doble clic en la lista) y hace lo que pida la prueba.

@@ -477,28 +477,6 @@ IF OBJECT_ID('mtoTipoPartida') IS NULL CREATE TABLE mtoTipoPartida (NTipoPartida
 IF OBJECT_ID('mtoClientes') IS NULL CREATE TABLE mtoClientes (IdCliente int, NombreClienteID varchar(100))
 IF OBJECT_ID('clsCotizacionRemisionOrden') IS NULL CREATE TABLE clsCotizacionRemisionOrden (IdOperacion int, TipoFolio varchar(5), clave varchar(30), secuencia varchar(30))
 IF OBJECT_ID('cotizacion') IS NULL CREATE TABLE cotizacion (IDCOTIZA int IDENTITY(1,1) PRIMARY KEY, DOCUMENTO varchar(30), SERIE varchar(10) DEFAULT '', FEC_COT datetime DEFAULT GETDATE(), IDPROVEED varchar(30) DEFAULT '', REFCOMPRA int DEFAULT 0, IDSOLIC int, CODFAM_G2 varchar(30) DEFAULT '', CODFAM_O varchar(30) DEFAULT '', NOMBRE varchar(150) DEFAULT '', CANTIDAD float DEFAULT 0, UNIDAD varchar(10) DEFAULT '', TOTAL money DEFAULT 0, PRECUNIT money DEFAULT 0, IDPROYECTO varchar(30) DEFAULT '', CANTREC float DEFAULT 0)
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'COT_ID' AND object_id = OBJECT_ID('COTIZACION')) ALTER TABLE COTIZACION ADD COT_ID int
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IMPORTE' AND object_id = OBJECT_ID('COTIZACION')) ALTER TABLE COTIZACION ADD IMPORTE float
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'MON' AND object_id = OBJECT_ID('COTIZACION')) ALTER TABLE COTIZACION ADD MON int
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IM_MO' AND object_id = OBJECT_ID('COTIZACION')) ALTER TABLE COTIZACION ADD IM_MO float
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'TC' AND object_id = OBJECT_ID('COTIZACION')) ALTER TABLE COTIZACION ADD TC float
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CONCEPTO' AND object_id = OBJECT_ID('COTIZACION')) ALTER TABLE COTIZACION ADD CONCEPTO varchar(30)
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'FECHA' AND object_id = OBJECT_ID('COTIZACION')) ALTER TABLE COTIZACION ADD FECHA datetime
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'ARCH_DIRECT' AND object_id = OBJECT_ID('COTIZACION')) ALTER TABLE COTIZACION ADD ARCH_DIRECT varchar(250)
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'REFFACTOR' AND object_id = OBJECT_ID('COTIZACION')) ALTER TABLE COTIZACION ADD REFFACTOR varchar(100)
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'NOTAS' AND object_id = OBJECT_ID('COTIZACION')) ALTER TABLE COTIZACION ADD NOTAS varchar(max)
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'STATUS' AND object_id = OBJECT_ID('COTIZACION')) ALTER TABLE COTIZACION ADD STATUS varchar(5)
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'BITACOR' AND object_id = OBJECT_ID('COTIZACION')) ALTER TABLE COTIZACION ADD BITACOR int
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EXTRA1' AND object_id = OBJECT_ID('COTIZACION')) ALTER TABLE COTIZACION ADD EXTRA1 varchar(100)
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EXTRA2' AND object_id = OBJECT_ID('COTIZACION')) ALTER TABLE COTIZACION ADD EXTRA2 varchar(100)
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EXTRA3' AND object_id = OBJECT_ID('COTIZACION')) ALTER TABLE COTIZACION ADD EXTRA3 varchar(100)
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EXTRA4' AND object_id = OBJECT_ID('COTIZACION')) ALTER TABLE COTIZACION ADD EXTRA4 varchar(100)
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EXTRA5' AND object_id = OBJECT_ID('COTIZACION')) ALTER TABLE COTIZACION ADD EXTRA5 varchar(100)
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EXTRA6' AND object_id = OBJECT_ID('COTIZACION')) ALTER TABLE COTIZACION ADD EXTRA6 varchar(100)
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EXTRA7' AND object_id = OBJECT_ID('COTIZACION')) ALTER TABLE COTIZACION ADD EXTRA7 varchar(100)
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EXTRA8' AND object_id = OBJECT_ID('COTIZACION')) ALTER TABLE COTIZACION ADD EXTRA8 datetime
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'FEC_ENT' AND object_id = OBJECT_ID('COTIZACION')) ALTER TABLE COTIZACION ADD FEC_ENT datetime
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'AFE_CONTA' AND object_id = OBJECT_ID('COTIZACION')) ALTER TABLE COTIZACION ADD AFE_CONTA int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IdCotizacion' AND object_id = OBJECT_ID('cotizacion')) ALTER TABLE cotizacion ADD IdCotizacion int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'PCProveedoresIdPCProveedor' AND object_id = OBJECT_ID('cotizacion')) ALTER TABLE cotizacion ADD PCProveedoresIdPCProveedor int
 IF OBJECT_ID('CotizacionGrabada') IS NULL CREATE TABLE CotizacionGrabada (IdCotizacion int, FirmaParticular int, EstatusCotizacion int)
@@ -512,7 +490,6 @@ IF OBJECT_ID('solicitud_compra') IS NULL CREATE TABLE solicitud_compra (idSolici
 IF OBJECT_ID('movimientossolicitudcompra') IS NULL CREATE TABLE movimientossolicitudcompra (id int IDENTITY(1,1) PRIMARY KEY, idSolicitud_Compra int, cveCotSol int, cantidad float, cantidadExtra float DEFAULT 0, unidad varchar(20), descripcion varchar(250), precioUnitario float, descuento float DEFAULT 0, estatus int DEFAULT 1)
 IF OBJECT_ID('camposempresa') IS NULL CREATE TABLE camposempresa (NombreEmpresa varchar(150))
 IF NOT EXISTS (SELECT * FROM camposempresa) INSERT INTO camposempresa VALUES ('Empresa de prueba')
-IF OBJECT_ID('MOVTO_COTIZ') IS NULL CREATE TABLE MOVTO_COTIZ (PAR_ID int PRIMARY KEY, COT_ID int, PAR_NUM varchar(30), CANT float, COSTO float, IMPORTE float, FEC_ENT datetime, CVE varchar(30), NOTAS varchar(max), IVA float, IEPS float, IVARET float, IVARET_M float, IVA_M float, IEPS_M float, RETEN float, RETEN_M float, ISR float, ISR_M float, IVA_FLETE float, IVA_FLETE_M float, DF float, DF_M float, FL float, FL_M float, OT float, OT_M float, X float, X_M float)
 -- Editar una partida de la cotización (frmEditarProducto): productos y sus costos ponderados
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'pro_id' AND object_id = OBJECT_ID('Productos')) ALTER TABLE Productos ADD pro_id int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'pro_codigo' AND object_id = OBJECT_ID('Productos')) ALTER TABLE Productos ADD pro_codigo varchar(30)
