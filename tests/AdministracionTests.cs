@@ -16,7 +16,7 @@ namespace Sistema_Presupuesto.Tests
         // Ventanas de pruebas anteriores que se cerraron: su cierre se atiende antes de abrir otras.
         public AdministracionTests()
         {
-            for (int i = 0; i < 5; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+            Entorno.AtenderCierres();
         }
 
         const BindingFlags Miembros = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
@@ -94,7 +94,7 @@ namespace Sistema_Presupuesto.Tests
             }
             abierta?.Dispose();
             // El cierre de la ventana se atiende aquí y no dentro del diálogo que abra la prueba siguiente.
-            for (int i = 0; i < 5; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+            Entorno.AtenderCierres();
             if (error != null) throw new Exception("En " + typeof(T).Name + ": " + error.Message + " / " + string.Join(" | ", mensajes), error);
             Assert.True(hecho, typeof(T).Name + " no se abrió. Mensajes: " + string.Join(" | ", mensajes));
             return mensajes;

@@ -41,6 +41,12 @@ namespace Sistema_Presupuesto.Tests
             using (SqlConnection conexion = Conexion())
                 new SqlCommand(sql, conexion).ExecuteNonQuery();
         }
+
+        // Lets the message loop handle the closing of forms that were closed or disposed, before other forms open.
+        public static void AtenderCierres()
+        {
+            for (int i = 0; i < 5; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+        }
     }
 
     // Reads a form's private field (a control, a grid column …) as the program's own code sees it.

@@ -19,7 +19,7 @@ namespace Sistema_Presupuesto.Tests
         public MenuTests()
         {
             // forms closed by earlier tests: their closing is handled before this test opens others
-            for (int i = 0; i < 5; i++) { Application.DoEvents(); Thread.Sleep(10); }
+            Entorno.AtenderCierres();
             Datos.Sembrar();
         }
 
@@ -29,7 +29,7 @@ namespace Sistema_Presupuesto.Tests
                 if (!forma.IsDisposed)
                     forma.Dispose();
             // their closing is handled here, not inside the next test's dialog
-            for (int i = 0; i < 5; i++) { Application.DoEvents(); Thread.Sleep(10); }
+            Entorno.AtenderCierres();
         }
 
         // Forms that the handlers show as dialogs and never dispose: disposed here, while the display is still there.

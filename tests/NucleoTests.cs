@@ -15,7 +15,7 @@ namespace Sistema_Presupuesto.Tests
         // Ventanas de pruebas anteriores que se cerraron: su cierre se atiende antes de abrir otras.
         public NucleoTests()
         {
-            for (int i = 0; i < 5; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+            Entorno.AtenderCierres();
         }
 
         static object Llamar(object objeto, string metodo, params object[] argumentos)
