@@ -521,6 +521,26 @@ namespace Sistema_Presupuesto.Tests
             Dijo(inactivo, "El artículo: P002 seleccionado está inactivo");
             Dijo(sinLicencia, "Se encontraron errores al momento de afectar la Compra-Venta");
         }
+            // Pasada la licencia (lo que sigue es GenerarOCComercial1): la orden se da de alta en CONTPAQi con las partidas de la cotización, y en las órdenes del programa autorizada, con su autorización.
+        [Fact]
+        public void GenerarOrdenDeCompraEnContpaqi()
+        {
+            int folio = Folio();
+            CotizacionPorCapturar(folio);
+            ProveedoresContpaqi();
+            var mensajes = EnLaCaptura(folio, f => Llamar(f, "GenerarOCComercial1", Convert.ToDouble(Control<Control>(f, "txtImporte").Text)));
+            Dijo(mensajes, "Se generó la Orden de Compra correctamente");
+            string[] documentos = File.ReadAllLines(Path.Combine(EmpresaContpaqi(), "documentos.txt")), movimientos = File.ReadAllLines(Path.Combine(EmpresaContpaqi(), "movimientos.txt"));
+            string documento = documentos.Single(l => l.Contains("\tREF-" + folio + "\t")).Split('\t')[Array.IndexOf(documentos[0].Split('\t'), "CIDDOCUMENTO")];
+            int columna = Array.IndexOf(movimientos[0].Split('\t'), "CIDDOCUMENTO");
+            Assert.Equal(2, movimientos.Count(l => l.Split('\t')[columna] == documento));
+            using (SqlConnection c = Entorno.Conexion())
+            {
+                var orden = new SqlCommand("SELECT Estatus + '|' + CONVERT(varchar, IDDocumentoComercial) + '|' + CONVERT(varchar, (SELECT COUNT(*) FROM AUTORIZACIONES WHERE ID_USUARIO = 1 AND ID_ORDEN_COMPRA = IDOrdenCompra)) FROM OrdenesCompra WHERE IDCotizacion = " + folio, c).ExecuteScalar();
+                Assert.Equal("AUTORIZADA|" + documento + "|1", orden);
+            }
+            Entorno.Ejecutar("DELETE FROM OrdenesCompra WHERE IDCotizacion = " + folio);
+        }
             // Cancelar la captura en curso deja la lista como al abrir; imprimir con plantilla abre el reporte de la cotización grabada.
         [Fact]
         public void CancelarEImprimirLaCotizacion()

@@ -491,9 +491,10 @@ namespace Sistema_Presupuesto
             int.TryParse(txtCotizacion.Text, out idCot);
             SqlConnection conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
             if (conexion == null) return 0;
-            int idOrden = objFunciones.doObtenerMaximo("OrdenesCompra", "IDOrdenCompra", conexion) + 1;
-            bool error = objFunciones.setInsertQuery("OrdenesCompra", "IDOrdenCompra, cotizacion, IDDocumentoAlmacen, EstatusAprobacionEPC",
-                idOrden.ToString() + ", " + idCot.ToString() + ", " + idDocumentoComercial.ToString() + ", '" + comillas(estado) + "'", conexion);
+            bool error = objFunciones.setInsertQuery("OrdenesCompra", "IDSolicitud, IDCotizacion, CodProveedor, FechaGeneracion, Estatus, IDComercial, IDDocumentoComercial, CodigoConcepto, EstatusAprobacionEPC",
+                idCot.ToString() + ", " + idCotizacion.ToString() + ", '" + comillas(codProv) + "', GETDATE(), '" + (idDocumentoComercial > 0 ? "AUTORIZADA" : "POR AUTORIZAR") + "', " + idDocumentoComercial.ToString() + ", " + idDocumentoComercial.ToString()
+                + ", '" + comillas(Convert.ToString(TSCBConceptosOC.SelectedValue)) + "', '" + comillas(estado) + "'", conexion);
+            int idOrden = objFunciones.doObtenerMaximo("OrdenesCompra", "IDOrdenCompra", conexion);
             objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
             return error ? 0 : idOrden;
         }

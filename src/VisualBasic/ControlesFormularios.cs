@@ -24,12 +24,12 @@ namespace Sistema_Presupuesto {
                 if (rbtnPesos.Checked) {
                     importeP = Convert.ToDecimal(txtImporte.Text);
                     importeD = 0;
-                    tipoMoneda = "P";
+                    tipoMoneda = "PESOS";
                 }
                 if (rbtnDolares.Checked) {
                     importeP = 0;
                     importeD = Convert.ToDecimal(txtImporteDLLS.Text);
-                    tipoMoneda = "D";
+                    tipoMoneda = "CAMBIO";
                 }
                 string concepto = TSCBConceptosOC.SelectedValue.ToString();
                 if (concepto == null) {
@@ -43,12 +43,12 @@ namespace Sistema_Presupuesto {
                 if (lError == 0) {
                     string importe = ""; string importeDocumento = "";
                     for (int k = 0; k < dgvDetalle.Rows.Count; k++) {
-                        idMovimiento = objFunciones.doObtenerMaximo("cve_doc", "compraspartidas", con) + 1;
+                        idMovimiento = objFunciones.doObtenerMaximo("compraspartidas", "cve_doc", con) + 1;
                         if (rbtnPesos.Checked) {
-                            importe = dgvDetalle.Rows[k].Cells[8].Value.ToString(); importeDocumento = "0";
+                            importe = dgvDetalle.Rows[k].Cells[8].Value.ToString(); importeDocumento = "";
                         }
                         if (rbtnDolares.Checked) {
-                            importeDocumento = dgvDetalle.Rows[k].Cells[8].Value.ToString(); importe = "0";
+                            importeDocumento = dgvDetalle.Rows[k].Cells[8].Value.ToString(); importe = "";
                         }
                         string codProd = dgvDetalle.Rows[k].Cells[2].Value.ToString();
                         string nomProd = dgvDetalle.Rows[k].Cells[3].Value.ToString();

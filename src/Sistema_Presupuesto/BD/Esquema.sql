@@ -1085,4 +1085,10 @@ IF OBJECT_ID('tEmpComercial') IS NULL CREATE TABLE tEmpComercial (directorioComp
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IdAlmacenPaq' AND object_id = OBJECT_ID('Almacen')) ALTER TABLE Almacen ADD IdAlmacenPaq int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Codigo' AND object_id = OBJECT_ID('Almacen')) ALTER TABLE Almacen ADD Codigo varchar(30)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Nombre' AND object_id = OBJECT_ID('Almacen')) ALTER TABLE Almacen ADD Nombre varchar(100)
+-- Orden de compra desde una cotización capturada: partidas de compra (el siguiente número de movimiento)
+IF OBJECT_ID('compraspartidas') IS NULL CREATE TABLE compraspartidas (cve_doc int)
+-- La orden generada: su estado de aprobación en la orden, quién la autorizó y la fecha de autorización
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EstatusAprobacionEPC' AND object_id = OBJECT_ID('OrdenesCompra')) ALTER TABLE OrdenesCompra ADD EstatusAprobacionEPC varchar(10)
+IF OBJECT_ID('AUTORIZACIONES') IS NULL CREATE TABLE AUTORIZACIONES (ID_AUTORIZACION int PRIMARY KEY, ID_ORDEN_COMPRA int, ID_USUARIO int)
+IF OBJECT_ID('tbContabilidadProveeduriaOCA') IS NULL CREATE TABLE tbContabilidadProveeduriaOCA (idOCA int, FechaAutorizacion datetime)
 -- ==== fin [contpaqi] ====
