@@ -1,8 +1,10 @@
 #!/bin/bash
 # Sets up the stand-in of the accounting system (CONTPAQi Comercial / AdminPAQ) that the program hands its
 # documents to: a system folder (default ~/Contpaqi) with an empty company folder under Empresas, and the
-# registry keys (HKEY_LOCAL_MACHINE, in Mono's registry) where the program looks for the system.
-# Usage: instalar.sh [carpeta] [empresa]   Writing HKEY_LOCAL_MACHINE needs root (sudo is used otherwise).
+# registry keys (HKEY_LOCAL_MACHINE, in Mono's registry) where the program looks for the system; and the Visual
+# FoxPro ODBC driver through which the program reads a company's tables (vfpodbc.c, built into the system folder
+# over the SQLite ODBC driver and registered with unixODBC under the driver's name).
+# Usage: instalar.sh [carpeta] [empresa]   Writing HKEY_LOCAL_MACHINE and odbcinst.ini needs root (sudo is used otherwise).
 set -e
 carpeta="${1:-$HOME/Contpaqi}"
 empresa="${2:-adEmpresa}"
@@ -10,6 +12,8 @@ mkdir -p "$carpeta/Empresas/$empresa"
 carpeta="$(cd "$carpeta" && pwd)"
 # the files the program checks to tell that the system and its SDK are installed
 touch "$carpeta/Interfase.exe" "$carpeta/SDK.dll"
+odbc="/usr/lib/$(gcc -print-multiarch)/odbc"
+gcc -shared -fPIC -O2 -o "$carpeta/vfpodbc.so" "$(dirname "$0")/vfpodbc.c" -Wl,--no-as-needed "$odbc/libsqlite3odbc.so" -Wl,-rpath,"$odbc" -ldl
 
 tmp="$(mktemp -d)"
 trap 'rm -rf "$tmp"' EXIT
@@ -51,10 +55,13 @@ class Registro
 }
 FIN
 mcs -nologo -out:"$tmp/registro.exe" "$tmp/registro.cs"
+printf '[Microsoft Visual FoxPro Driver]\nDescription=Visual FoxPro (SQLite)\nDriver=%s\n' "$carpeta/vfpodbc.so" > "$tmp/vfpodbc.ini"
 if [ "$(id -u)" -eq 0 ]; then
     mono "$tmp/registro.exe" "$carpeta"
+    odbcinst -i -d -f "$tmp/vfpodbc.ini"
 else
     sudo mono "$tmp/registro.exe" "$carpeta"
+    sudo odbcinst -i -d -f "$tmp/vfpodbc.ini"
 fi
 echo "Carpeta del sistema: $carpeta"
 echo "Empresa: $carpeta/Empresas/$empresa"
