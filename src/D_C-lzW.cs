@@ -32,7 +32,7 @@ namespace Sistema_Presupuesto
 		{
 			clsFuncionesConexionFoxPro clsFuncionesConexionFoxPro = new clsFuncionesConexionFoxPro();
 			OdbcConnection conn = clsFuncionesConexionFoxPro.doConexionFoxPro(adminRuta);
-			OdbcCommand odbcCommand = new OdbcCommand("select " + recibeCampos + " from " + recibeTabla + " " + recibeWhere, conn);
+			OdbcCommand odbcCommand = new OdbcCommand("select " + recibeCampos + " from " + recibeTabla + " where " + recibeWhere, conn);
 			OdbcDataReader odbcDataReader = odbcCommand.ExecuteReader();
 			int result = 0;
 			try
@@ -103,7 +103,7 @@ namespace Sistema_Presupuesto
 			clsFuncionesConexionFoxPro clsFuncionesConexionFoxPro = new clsFuncionesConexionFoxPro();
 			OdbcConnection conn = clsFuncionesConexionFoxPro.doConexionFoxPro(adminRuta);
 			DataTable dataTable = new DataTable();
-			OdbcCommand odbcCommand = new OdbcCommand("select " + recibeCampos + " from " + recibeTabla + " " + recibeWhere, conn);
+			OdbcCommand odbcCommand = new OdbcCommand("select " + recibeCampos + " from " + recibeTabla + " where " + recibeWhere, conn);
 			OdbcDataReader odbcDataReader = odbcCommand.ExecuteReader();
 			try
 			{

@@ -688,14 +688,49 @@ namespace Sistema_Presupuesto.Tests
             }
         }
 
+        // Saldar lo comprometido contra lo pagado en AdminPAQ: el movimiento 501 (documento 71, pagado en un 25 %) y el
+        // 601 (documento 81, pagado por completo), con 4 y 2 unidades pagadas según el SDK.
         [Fact]
         public void J73_SaldarComprometido()
         {
-            using (var d = new Dialogos())
+            string carpeta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "saldar_" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(carpeta);
+            System.IO.File.WriteAllText(System.IO.Path.Combine(carpeta, "movimientos.txt"), "CIDMOVIMIENTO\tCIDDOCUM01\tCUNIDADE03\n501\t71\t4\n601\t81\t2\n");
+            Func<string, object> adminPaq = sql =>
             {
-                Entorno.ConfigurarAcceso();
-                new clsSaldarComprometido(Entorno.Empresa).doSaldarComprometido();
-                Assert.Equal(new[] { "Se terminó de saldar el compromiso." }, d.Mensajes);
+                using (var con = new clsFuncionesConexionFoxPro().doConexionFoxPro(carpeta))
+                    return new System.Data.Odbc.OdbcCommand(sql, con).ExecuteScalar();
+            };
+            adminPaq("CREATE TABLE admMovimientos (CIDMOVIMIENTO int, CIDDOCUM01 int, CTOTAL float, CCANCELADO int)");
+            adminPaq("CREATE TABLE admDocumentos (CIDDOCUMENTO int, CTOTALUNIDADES float)");
+            adminPaq("INSERT INTO admMovimientos VALUES (501, 71, 300, 0), (601, 81, 100, 0)");
+            adminPaq("INSERT INTO admDocumentos VALUES (71, 1200), (81, 100)");
+            Entorno.Ejecutar("DELETE FROM tEmpComercial; INSERT INTO tEmpComercial (directorioCompleto) VALUES ('" + carpeta + "')");
+            Entorno.Ejecutar("INSERT INTO CA_CuentasBalance (Cuenta, SPS_idSegmento) VALUES ('5101-73', 1)");
+            Entorno.Ejecutar("INSERT INTO CA_Cierres (IdCtaBalance, Año, SPS_idSegmento, Cps_Mar, Cps_Abr, Gasto) VALUES ((SELECT MAX(IdCtaBalance) FROM CA_CuentasBalance), 2024, 1, 1000, 800, 2000)");
+            Entorno.Ejecutar("INSERT INTO SPS_Saldo (Numero, idMovimiento, Cierre, CUnidades, CPrecioU, Cuenta, idSegmento, idSolicitud, CierreContpaq, SFolio) VALUES (1, 501, 0, 10, 100, '5101-73', 1, 7301, '2024-03-15', 0), (2, 601, 0, 5, 20, '5101-73', 1, 7302, '2024-04-10', 3)");
+            Entorno.Ejecutar("INSERT INTO SPS_Pedido (idSolicitud, idEstatus) VALUES (7301, 1), (7302, 1)");
+            try
+            {
+                using (var d = new Dialogos())
+                {
+                    Entorno.ConfigurarAcceso();
+                    new clsSaldarComprometido(Entorno.Empresa).doSaldarComprometido();
+                    Assert.Equal(new[] { "Se terminó de saldar el compromiso." }, d.Mensajes);
+                }
+                // 501: (10 - 4) x 100 = 600, menos el 25 % pagado = 450 en marzo; 601: (5 - 2) x 20 = 60, pagado todo, en abril
+                var resultado = new List<string>();
+                using (SqlConnection con = Entorno.Conexion())
+                using (var lector = new SqlCommand("SELECT Cps_Mar, Cps_Abr, Gasto FROM CA_Cierres WHERE IdCtaBalance = (SELECT MAX(IdCtaBalance) FROM CA_CuentasBalance);"
+                    + " SELECT idEstatus FROM SPS_Pedido WHERE idSolicitud IN (7301, 7302) ORDER BY idSolicitud; SELECT SPxSurtir FROM SPS_Saldo WHERE idMovimiento = 601", con).ExecuteReader())
+                    do while (lector.Read()) for (int i = 0; i < lector.FieldCount; i++) resultado.Add(lector[i].ToString()); while (lector.NextResult());
+                Assert.Equal(new[] { "550", "740", "1490", "10", "11", "2" }, resultado);
+                Assert.Equal("0|1", adminPaq("SELECT group_concat(CCANCELADO, '|') FROM (SELECT CCANCELADO FROM admMovimientos ORDER BY CIDMOVIMIENTO)"));
+            }
+            finally
+            {
+                Entorno.Ejecutar("DELETE FROM tEmpComercial; DELETE FROM SPS_Saldo WHERE idSolicitud IN (7301, 7302)");
+                System.IO.Directory.Delete(carpeta, true);
             }
         }
     }

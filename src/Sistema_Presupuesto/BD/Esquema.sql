@@ -1062,6 +1062,9 @@ IF OBJECT_ID('SELECT_PERMISO_COMPRAS') IS NULL CREATE TABLE SELECT_PERMISO_COMPR
 -- Saldos comprometidos contra lo pagado en el sistema contable
 IF OBJECT_ID('SPS_Saldo') IS NULL CREATE TABLE SPS_Saldo (idSaldo int IDENTITY(1,1) PRIMARY KEY, Numero int, idMovimiento int, Cierre int, CUnidades float, CPrecioU float, Cuenta varchar(60), idSegmento int, idSolicitud int, CierreContpaq datetime, SFolio float, SPxSurtir float)
 IF OBJECT_ID('SPS_Pedido') IS NULL CREATE TABLE SPS_Pedido (idSolicitud int, idEstatus int)
+-- Cuentas de balance por segmento y sus cierres por año: lo comprometido de cada mes (Cps_*) y el gasto, de los que se descuenta lo saldado
+IF OBJECT_ID('CA_CuentasBalance') IS NULL CREATE TABLE CA_CuentasBalance (IdCtaBalance int IDENTITY(1,1) PRIMARY KEY, Cuenta varchar(60), SPS_idSegmento int)
+IF OBJECT_ID('CA_Cierres') IS NULL CREATE TABLE CA_Cierres (IdCtaBalance int, Año int, SPS_idSegmento int, Cps_Ene float DEFAULT 0, Cps_Feb float DEFAULT 0, Cps_Mar float DEFAULT 0, Cps_Abr float DEFAULT 0, Cps_May float DEFAULT 0, Cps_Jun float DEFAULT 0, Cps_Jul float DEFAULT 0, Cps_Ago float DEFAULT 0, Cps_Sep float DEFAULT 0, Cps_Oct float DEFAULT 0, Cps_Nov float DEFAULT 0, Cps_Dic float DEFAULT 0, Gasto float DEFAULT 0)
 
 -- Asignación de cuentas a las líneas de órdenes de compra
 IF OBJECT_ID('CONFIG_PROPIEDADES_COMPRAS') IS NULL CREATE TABLE CONFIG_PROPIEDADES_COMPRAS (TABLA varchar(40), ASIGNACION int)

@@ -169,7 +169,7 @@ namespace Sistema_Presupuesto
             montoPagado = 0;
             string RutaEmpresaAM = objFuncionesConexionAdminPAQ.getRutaEmpresaAdminPAQ(empresaSQL);
             conexion = objFuncionesConexionFoxPro.doConexionFoxPro(RutaEmpresaAM);
-            DataTable Fdt = objFuncionesConexionFoxPro.getSelectQueryTabla("admMovimientos", "CIDDOCUM01", "CIDMOVIMIENTO=" + idMovimiento + " and CCANCELADO != '1'", RutaEmpresaAM);
+            DataTable Fdt = objFuncionesConexionFoxPro.getSelectQueryTabla("admMovimientos", "CIDMOVIMIENTO, CIDDOCUM01", "CIDMOVIMIENTO=" + idMovimiento + " and CCANCELADO != '1'", RutaEmpresaAM);
             if (Fdt != null && Fdt.Rows.Count > 0)
             {
                 foreach (DataRow dtRow in Fdt.Rows)
