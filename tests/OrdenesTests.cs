@@ -300,11 +300,11 @@ namespace Sistema_Presupuesto.Tests
             Assert.Equal(oc + "|Tornillería del Norte|CREADA|$200.00|$32.00|232.00", datos);
         }
 
-        // Rechaza la orden desde su ventana, con el motivo dado.
-        static List<string> RechazarEnVentana(int oc)
+        // Rechaza la orden desde su ventana (u otro botón que pide el motivo), con el motivo dado.
+        static List<string> RechazarEnVentana(int oc, Action<frmOrdenCompra> enVentana = null)
         {
             bool escrito = false;
-            return AbrirOrden(oc, f => Clic(f, "tsbRechazarordenCompra_Click"), DialogResult.Yes, f =>
+            return AbrirOrden(oc, enVentana ?? (f => Clic(f, "tsbRechazarordenCompra_Click")), DialogResult.Yes, f =>
             {
                 if (!(f is frmRechazarDoc)) return true;
                 if (!escrito && f.IsHandleCreated)
@@ -663,6 +663,73 @@ namespace Sistema_Presupuesto.Tests
             Assert.Equal(new[] { "INICIO-CAPTURA-COTIZACION" }, vistos);
             Assert.Equal(oc.ToString(), ordenACotizar);
             Assert.Contains("Ferretera del Bajío", proveedores);
+        }
+
+        [Fact]
+        public void J35_OrdenDeUnProveedorDesdeElMenu_SeDaDeAltaEnCONTPAQi()
+        {
+            string carpeta = EmpresaContable();
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM OCR_Autorizacion) INSERT INTO OCR_Autorizacion (OCR_IDOrdenCompra, OCR_Monto, OCR_NoAutorizadores, OCR_IDEstatus) VALUES (0, 100000, 0, '')");
+            int oc = OrdenCapturada();
+            Entorno.Ejecutar("INSERT INTO SG_Ficha_Ord_Com (cIdFicha, mObserva) VALUES (" + oc + ", '17')");
+            string estatusEnLista = null;
+            Exception falla = null;
+            using (var d = new Dialogos(DialogResult.Yes, Atender<frmOrdenCompra>(f =>
+            {
+                // la lista de órdenes de la ventana: doble clic en la orden del proveedor y autorizar
+                var ordenes = Campo<DataGridView>(f, "dgvOrdenCompra");
+                int renglon = ordenes.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[0].Value.ToString() == oc.ToString()).Index;
+                ordenes.CurrentCell = ordenes.Rows[renglon].Cells[1];
+                Llamar(f, "dgvCotizaciones_CellDoubleClick", ordenes, new DataGridViewCellEventArgs(1, renglon));
+                Clic(f, "tsbAutorizarOC_Click");
+                // la ventana vuelve a la lista, ya con la orden autorizada
+                estatusEnLista = ordenes.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[0].Value.ToString() == oc.ToString()).Cells[7].Value.ToString();
+            }, ex => falla = ex)))
+            using (var menu = AbrirMenu())
+            {
+                d.Mensajes.Clear();
+                Clic(menu, "tsmiCrearOrdenesCompra_Click");
+                if (falla != null) throw falla;
+                Assert.Contains("La OC se generó exitosamente", d.Mensajes);
+            }
+            Assert.Equal("Autorizada", estatusEnLista);
+            Assert.Equal("Autorizada", Estatus(oc));
+            Assert.Contains("PROD1", System.IO.File.ReadAllText(System.IO.Path.Combine(carpeta, "movimientos.txt")));
+        }
+
+        [Fact]
+        public void J41_ReactivarLaCotizacion_BorraLaOrdenYSusPartidas()
+        {
+            int oc = OrdenCapturada();
+            // el usuario autoriza órdenes de su departamento por el monto: la ventana le muestra el botón
+            Entorno.Ejecutar("INSERT INTO AUTORIZACION_DET (IDUSUARIO, ESTADO, IDTIPODOC, IDDEPARTAMENTO, MONTO_MAX) VALUES (1, 1, 1, 5, 100000)");
+            bool visible = false;
+            List<string> mensajes;
+            try { mensajes = RechazarEnVentana(oc, f => { visible = Campo<Button>(f, "TSBCotizacion").Visible; Clic(f, "TSBCotizacion_Click"); }); }
+            finally { Entorno.Ejecutar("DELETE FROM AUTORIZACION_DET WHERE IDUSUARIO = 1 AND MONTO_MAX = 100000"); }
+            Assert.True(visible);
+            Assert.Equal("¿Confirma que desea reactivar esta cotización?", mensajes[0]);
+            using (SqlConnection con = Entorno.Conexion())
+            {
+                Assert.Equal(0, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM OrdenesCompra WHERE IDOrdenCompra = " + oc, con).ExecuteScalar()));
+                Assert.Equal(0, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM OT_CONCEPTO_MOV WHERE idDocumento = " + oc, con).ExecuteScalar()));
+            }
+        }
+
+        [Fact]
+        public void J41_CancelarEnLaVentanaDeUnaOrden_LaCierra()
+        {
+            int oc = OrdenCapturada();
+            bool cerrada = false;
+            var mensajes = AbrirOrden(oc, f =>
+            {
+                bool cerrando = false;
+                f.FormClosing += (s, e) => cerrando = true;
+                Clic(f, "tsbCancelarOrdenCompra_Click");
+                cerrada = cerrando;
+            });
+            Assert.Equal(new string[0], mensajes);
+            Assert.True(cerrada);
         }
 
         [Fact]

@@ -55,9 +55,9 @@ namespace Sistema_Presupuesto
                 }
                     
                 
-                objFunciones.setDeleteQuery("orden_compra_principal", "idOrdenCompra =" + idOrdenCompra.ToString(), conBPC);
-                objFunciones.setDeleteQuery("orden_compra_productos", "idOrdenCompra =" + idOrdenCompra.ToString() , conBPC);
-                objFunciones.setDeleteQuery("orden_compra_estatus", "idOrdenCompra =" + idOrdenCompra.ToString(), conBPC);
+                objFunciones.setDeleteQuery("OrdenesCompra", "idOrdenCompra =" + idOrdenCompra.ToString(), conBPC);
+                objFunciones.setDeleteQuery("OT_CONCEPTO_MOV", "idDocumento =" + idOrdenCompra.ToString() , conBPC);
+                objFunciones.setDeleteQuery("OrdenCompra_Ctrl", "idOrdenCompra =" + idOrdenCompra.ToString(), conBPC);
                 objConexionSQL.doCerrarConexionSQL(conBPC);
                 TSBCotizacion.Enabled = false;
                 TSBCotizacion.Visible = false;

@@ -292,7 +292,7 @@ namespace Sistema_Presupuesto
         {
             if (estado != STAT_VISUALIZAR)
             {
-                if (modoInicio == "Administrador")
+                if (modoInicio == "Todos Nuevos")
                 {
                     idOrdenCompra = 0;
                     idProyA = 0;
@@ -348,7 +348,7 @@ namespace Sistema_Presupuesto
                     btnVerPDFCoti.Enabled = false;
                     estado = STAT_VISUALIZAR;
                 }
-                else if (modoInicio == "Usuario")
+                else if (modoInicio == "Solo Uno")
                 {
                     this.Close();
                 }

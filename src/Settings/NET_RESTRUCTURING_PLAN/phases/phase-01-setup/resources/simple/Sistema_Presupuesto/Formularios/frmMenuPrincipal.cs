@@ -412,7 +412,7 @@ namespace Sistema_Presupuesto
         private void tsmiCrearOrdenesCompra_Click(object sender, System.EventArgs e)
         {
             frmOrdenCompra frmOrdenCompra = new frmOrdenCompra(empresa, formatoFecha, periodoPresupuesto, idUsuario);
-            frmOrdenCompra.modoInicio = "proveedor";
+            frmOrdenCompra.modoInicio = "Todos Nuevos";
             frmOrdenCompra.tsbCotizar.Visible = false;
             frmOrdenCompra.ShowDialog();
             frmOrdenCompra.Dispose();
