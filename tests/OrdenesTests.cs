@@ -300,11 +300,11 @@ namespace Sistema_Presupuesto.Tests
             Assert.Equal(oc + "|Tornillería del Norte|CREADA|$200.00|$32.00|232.00", datos);
         }
 
-        // Rechaza la orden desde su ventana (u otro botón que pide el motivo), con el motivo dado.
-        static List<string> RechazarEnVentana(int oc, Action<frmOrdenCompra> enVentana = null)
+        // Rechaza la orden desde su ventana, con el motivo dado.
+        static List<string> RechazarEnVentana(int oc)
         {
             bool escrito = false;
-            return AbrirOrden(oc, enVentana ?? (f => Clic(f, "tsbRechazarordenCompra_Click")), DialogResult.Yes, f =>
+            return AbrirOrden(oc, f => Clic(f, "tsbRechazarordenCompra_Click"), DialogResult.Yes, f =>
             {
                 if (!(f is frmRechazarDoc)) return true;
                 if (!escrito && f.IsHandleCreated)
@@ -704,11 +704,28 @@ namespace Sistema_Presupuesto.Tests
             // el usuario autoriza órdenes de su departamento por el monto: la ventana le muestra el botón
             Entorno.Ejecutar("INSERT INTO AUTORIZACION_DET (IDUSUARIO, ESTADO, IDTIPODOC, IDDEPARTAMENTO, MONTO_MAX) VALUES (1, 1, 1, 5, 100000)");
             bool visible = false;
+            Form motivo = null;
             List<string> mensajes;
-            try { mensajes = RechazarEnVentana(oc, f => { visible = Campo<Button>(f, "TSBCotizacion").Visible; Clic(f, "TSBCotizacion_Click"); }); }
+            try
+            {
+                mensajes = AbrirOrden(oc, f => { visible = Campo<Button>(f, "TSBCotizacion").Visible; Clic(f, "TSBCotizacion_Click"); }, DialogResult.Yes, f =>
+                {
+                    if (!(f is frmRechazarDoc)) return true;
+                    if (motivo == null && f.IsHandleCreated)
+                    {
+                        // el motivo, sin enviar la notificación
+                        motivo = f;
+                        f.Controls.Find("rtbObservacion", true).Single().Text = "Se vuelve a cotizar con otro proveedor";
+                        ((CheckBox)f.Controls.Find("chkEnvConf", true).Single()).Checked = false;
+                        f.BeginInvoke((Action)(() => Clic(f, "tsbAceptar_Click")));
+                    }
+                    return false;
+                });
+            }
             finally { Entorno.Ejecutar("DELETE FROM AUTORIZACION_DET WHERE IDUSUARIO = 1 AND MONTO_MAX = 100000"); }
+            motivo.Dispose();
             Assert.True(visible);
-            Assert.Equal("¿Confirma que desea reactivar esta cotización?", mensajes[0]);
+            Assert.Equal(new[] { "¿Confirma que desea reactivar esta cotización?" }, mensajes);
             using (SqlConnection con = Entorno.Conexion())
             {
                 Assert.Equal(0, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM OrdenesCompra WHERE IDOrdenCompra = " + oc, con).ExecuteScalar()));
