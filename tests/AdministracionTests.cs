@@ -702,6 +702,37 @@ namespace Sistema_Presupuesto.Tests
             Assert.Equal(new[] { "31/ALM31/Bodega norte", "32/ALM32/Bodega sur" }, dt.Rows.Cast<DataRow>().Select(r => r[0] + "/" + r[1] + "/" + r[2]));
         }
 
+        // Productos desde AdminPAQ: la relación de unidades por compañía se lee por FoxPro; productos y unidades, por el SDK.
+        [Fact]
+        public void SincronizacionTraeLosProductosYUnidadesDelSistemaContable()
+        {
+            string carpeta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "sincp_" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(carpeta);
+            System.IO.File.WriteAllText(System.IO.Path.Combine(carpeta, "productos.txt"), "CIDPRODUCTO\tCTIPOCOSTEO\tCCODIGOPRODUCTO\tCNOMBREPRODUCTO\tCIDUNIDADMEDIDA\tCPRECIO1\tCIMPUESTO1\tCRETENCIONIMSS\tCRETENCIONISR\tCSTATUS\n" +
+                "1\t2\tTOR-68\tTornillo 1/4\t7\t12.5\t16\t0\t10\t1\n");
+            System.IO.File.WriteAllText(System.IO.Path.Combine(carpeta, "unidades.txt"), "CIDUNIDAD\tCNOMBREUNIDAD\tCABREVIAUNIDAD\n7\tPieza\tPZA\n");
+            using (var foxPro = new clsFuncionesConexionFoxPro().doConexionFoxPro(carpeta))
+            {
+                new System.Data.Odbc.OdbcCommand("CREATE TABLE RELACIONUNIDADES (NUM_CIA varchar(10), UNIDAD varchar(60), CODIGO varchar(30))", foxPro).ExecuteNonQuery();
+                new System.Data.Odbc.OdbcCommand("INSERT INTO RELACIONUNIDADES VALUES ('01', 'Pieza', 'TOR-68'), ('01', 'Caja', 'TOR-69')", foxPro).ExecuteNonQuery();
+            }
+            using var menu = AbrirMenu();
+            Entorno.Ejecutar("DELETE FROM tEmpComercial; INSERT INTO tEmpComercial (directorioCompleto) VALUES ('" + carpeta + "')");
+            try
+            {
+                var mensajes = EnForma<frmSincronizar>(() => Invocar(menu, "tsmiSincronizar_Click"), forma =>
+                {
+                    Campo<CheckBox>(forma, "chkProductos").Checked = true;
+                    Campo<ToolStripMenuItem>(forma, "tsmiSincronizar").PerformClick();
+                });
+                Assert.Equal(new[] { "gsProcesoTerminadoExistosamente" }, mensajes);
+            }
+            finally { Entorno.Ejecutar("DELETE FROM tEmpComercial"); System.IO.Directory.Delete(carpeta, true); }
+            Assert.Equal(new[] { "01/Pieza/TOR-68", "01/Caja/TOR-69" }, Consulta("SELECT Compania, Unidad, Codigo FROM RELACIONUNIDADES ORDER BY ID").Rows.Cast<DataRow>().Select(r => r[0] + "/" + r[1] + "/" + r[2]));
+            Assert.Equal(new object[] { "Tornillo 1/4", 7, 12.5, 16.0, 0.0, 10.0, 1, 2 }, Consulta("SELECT Nombre, IdUM, Precio, Impuesto1, Retencion1, Retencion2, Estatus, Tipo FROM PRODUCTO WHERE Codigo = 'TOR-68'").Rows[0].ItemArray);
+            Assert.Equal(new object[] { "Pieza", "PZA" }, Consulta("SELECT NOMBRE, ABREVIATURA FROM UNIDADES WHERE IDUNIDADPAQ = 7").Rows[0].ItemArray);
+        }
+
         [Fact]
         public void OtrasConfiguracionesSeGuardanYSeVuelvenALeer()
         {

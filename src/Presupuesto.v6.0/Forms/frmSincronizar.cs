@@ -252,7 +252,9 @@ namespace Sistema_Presupuesto
         private void doInsertUnidad(int idUnidad, string nombre, string abreviacion)
         {
             conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(rutaEmpresa);
-            string tabla = "UNIDADES", campos = "IDUNIDADPAQ, NOMBRE, ABREVIATURA", datos = idUnidad.ToString() + ",'" + doEscaparSQL(nombre) + "','" + doEscaparSQL(abreviacion) + "' ";
+            int max = objFunciones.doObtenerMaximo("UNIDADES", "IDUNIDAD", conexion);
+            max++;
+            string tabla = "UNIDADES", campos = "IDUNIDAD, IDUNIDADPAQ, NOMBRE, ABREVIATURA", datos = max.ToString() + "," + idUnidad.ToString() + ",'" + doEscaparSQL(nombre) + "','" + doEscaparSQL(abreviacion) + "' ";
             objFunciones.setInsertQuery(tabla, campos, datos, conexion);
             objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
         }

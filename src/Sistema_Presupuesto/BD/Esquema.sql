@@ -1094,4 +1094,20 @@ IF OBJECT_ID('compraspartidas') IS NULL CREATE TABLE compraspartidas (cve_doc in
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EstatusAprobacionEPC' AND object_id = OBJECT_ID('OrdenesCompra')) ALTER TABLE OrdenesCompra ADD EstatusAprobacionEPC varchar(10)
 IF OBJECT_ID('AUTORIZACIONES') IS NULL CREATE TABLE AUTORIZACIONES (ID_AUTORIZACION int PRIMARY KEY, ID_ORDEN_COMPRA int, ID_USUARIO int)
 IF OBJECT_ID('tbContabilidadProveeduriaOCA') IS NULL CREATE TABLE tbContabilidadProveeduriaOCA (idOCA int, FechaAutorizacion datetime)
+-- Productos que la sincronización trae de AdminPAQ: la relación de unidades por compañía (tabla RELACIONUNIDADES del sistema
+-- contable), los productos con su unidad, precio, impuesto, retenciones, estatus y tipo de costeo, y las unidades
+IF OBJECT_ID('RELACIONUNIDADES') IS NULL CREATE TABLE RELACIONUNIDADES (ID int NOT NULL PRIMARY KEY, Compania varchar(10), Unidad varchar(60), Codigo varchar(30))
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IdPro' AND object_id = OBJECT_ID('PRODUCTO')) ALTER TABLE PRODUCTO ADD IdPro int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Codigo' AND object_id = OBJECT_ID('PRODUCTO')) ALTER TABLE PRODUCTO ADD Codigo varchar(30)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Nombre' AND object_id = OBJECT_ID('PRODUCTO')) ALTER TABLE PRODUCTO ADD Nombre varchar(60)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IdUM' AND object_id = OBJECT_ID('PRODUCTO')) ALTER TABLE PRODUCTO ADD IdUM int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Precio' AND object_id = OBJECT_ID('PRODUCTO')) ALTER TABLE PRODUCTO ADD Precio float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Impuesto1' AND object_id = OBJECT_ID('PRODUCTO')) ALTER TABLE PRODUCTO ADD Impuesto1 float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Retencion1' AND object_id = OBJECT_ID('PRODUCTO')) ALTER TABLE PRODUCTO ADD Retencion1 float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Retencion2' AND object_id = OBJECT_ID('PRODUCTO')) ALTER TABLE PRODUCTO ADD Retencion2 float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Estatus' AND object_id = OBJECT_ID('PRODUCTO')) ALTER TABLE PRODUCTO ADD Estatus int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Tipo' AND object_id = OBJECT_ID('PRODUCTO')) ALTER TABLE PRODUCTO ADD Tipo int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDUNIDADPAQ' AND object_id = OBJECT_ID('UNIDADES')) ALTER TABLE UNIDADES ADD IDUNIDADPAQ int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'NOMBRE' AND object_id = OBJECT_ID('UNIDADES')) ALTER TABLE UNIDADES ADD NOMBRE varchar(60)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'ABREVIATURA' AND object_id = OBJECT_ID('UNIDADES')) ALTER TABLE UNIDADES ADD ABREVIATURA varchar(10)
 -- ==== fin [contpaqi] ====
