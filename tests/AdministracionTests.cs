@@ -733,6 +733,34 @@ namespace Sistema_Presupuesto.Tests
             Assert.Equal(new object[] { "Pieza", "PZA" }, Consulta("SELECT NOMBRE, ABREVIATURA FROM UNIDADES WHERE IDUNIDADPAQ = 7").Rows[0].ItemArray);
         }
 
+        // Proveedores desde AdminPAQ (por el SDK, con su dirección): uno nuevo se da de alta y uno que ya estaba se actualiza.
+        [Fact]
+        public void SincronizacionTraeLosProveedoresDelSistemaContable()
+        {
+            string carpeta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "sincv_" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(carpeta);
+            System.IO.File.WriteAllText(System.IO.Path.Combine(carpeta, "clientes.txt"), "CIDCLIENTEPROVEEDOR\tCCODIGOCLIENTE\tCRAZONSOCIAL\tCTIPOCATALOGO\tCTIPOCLIENTE\tCEMAIL\tCRFC\n" +
+                "1\tPRV-681\tAceros del Golfo\tN\t3\tventas@acero.mx\tAGO010101AB1\n2\tPRV-682\tPapelería Centro\tN\t3\tpc@papel.mx\tPCE020202CD2\n");
+            System.IO.File.WriteAllText(System.IO.Path.Combine(carpeta, "direcciones.txt"), "CIDDIRECCION\tCIDCATALOGO\tCTIPOCATALOGO\tCTIPODIRECCION\tCCALLE\tCNUMEROINTERIOR\tCNUMEROEXTERIOR\tCCOLONIA\tCCODIGOPOSTAL\tCCIUDAD\tCPAIS\n" +
+                "1\t1\t1\t0\tAv. Puerto\tB\t120\tCentro\t91700\tVeracruz\tMéxico\n2\t2\t1\t0\tCalle 5\t2\t45\tNorte\t64000\tMonterrey\tMéxico\n");
+            using var menu = AbrirMenu();
+            Entorno.Ejecutar("INSERT INTO PROVEEDOR (IdPro, Codigo, Nombre) VALUES (682, 'PRV-682', 'Papelería')");
+            Entorno.Ejecutar("DELETE FROM tEmpComercial; INSERT INTO tEmpComercial (directorioCompleto) VALUES ('" + carpeta + "')");
+            try
+            {
+                var mensajes = EnForma<frmSincronizar>(() => Invocar(menu, "tsmiSincronizar_Click"), forma =>
+                {
+                    Campo<CheckBox>(forma, "chkProveedores").Checked = true;
+                    Campo<ToolStripMenuItem>(forma, "tsmiSincronizar").PerformClick();
+                });
+                Assert.Equal(new[] { "gsProcesoTerminadoExistosamente" }, mensajes);
+            }
+            finally { Entorno.Ejecutar("DELETE FROM tEmpComercial"); System.IO.Directory.Delete(carpeta, true); }
+            DataTable dt = Consulta("SELECT Codigo, Nombre, Calle, NoExterior, NoInterior, Colonia, CP, RFC, Ciudad, Email, Estatus FROM PROVEEDOR WHERE Codigo LIKE 'PRV-68%' ORDER BY Codigo");
+            Assert.Equal("PRV-681|Aceros del Golfo|Av. Puerto|120|B|Centro|91700|AGO010101AB1|Veracruz|ventas@acero.mx|3 / PRV-682|Papelería Centro|Calle 5|45|2|Norte|64000|PCE020202CD2|Monterrey|pc@papel.mx|3",
+                string.Join(" / ", dt.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray))));
+        }
+
         [Fact]
         public void OtrasConfiguracionesSeGuardanYSeVuelvenALeer()
         {

@@ -285,7 +285,7 @@ namespace Sistema_Presupuesto
                     StringBuilder txtNombreProveedor = new StringBuilder(61);
                     StringBuilder txtTipoProveedor = new StringBuilder(7);
                     StringBuilder txtEmail = new StringBuilder(21);
-                    StringBuilder txtRFC = new StringBuilder(12);
+                    StringBuilder txtRFC = new StringBuilder(21);
 
                     lError = SDK.fLeeDatoCteProv("cTipoCatalogo", txtTipoCatalogo, 7);
                     lError = SDK.fLeeDatoCteProv("cTipoCliente", txtTipoProveedor, 7);
@@ -295,7 +295,7 @@ namespace Sistema_Presupuesto
                         lError = SDK.fLeeDatoCteProv("cCodigoCliente", txtCodigoProveedor, 31);
                         lError = SDK.fLeeDatoCteProv("cRazonSocial", txtNombreProveedor, 61);
                         lError = SDK.fLeeDatoCteProv("cEmail", txtEmail, 21);
-                        lError = SDK.fLeeDatoCteProv("cRFC", txtRFC, 12);
+                        lError = SDK.fLeeDatoCteProv("cRFC", txtRFC, 21);
 
                         string codigo = txtCodigoProveedor.ToString().Trim();
                         string rfc = txtRFC.ToString().Trim();
@@ -338,11 +338,11 @@ namespace Sistema_Presupuesto
                         int estatus = Convert.ToInt32(txtTipoProveedor.ToString());
 
                         if (idProveedor != 0)
-                            doUpdateProveedor(idProveedor, txtNombreProveedor.ToString(), calle.ToString(), numExt.ToString(), numInt.ToString(), colonia.ToString(), cp.ToString(), txtEmail.ToString(),
-                                                ciudad.ToString(), pais.ToString(), nombreControl.ToString(), estatus);
+                            doUpdateProveedor(idProveedor, txtNombreProveedor.ToString(), calle.ToString(), numInt.ToString(), numExt.ToString(), colonia.ToString(), cp.ToString(), rfc,
+                                                ciudad.ToString(), pais.ToString(), txtEmail.ToString(), estatus);
                         else
-                            doInsertProveedor(txtCodigoProveedor.ToString(), txtNombreProveedor.ToString(), calle.ToString(), numExt.ToString(), numInt.ToString(), colonia.ToString(), cp.ToString(), txtEmail.ToString(),
-                                                ciudad.ToString(), pais.ToString(), nombreControl.ToString(), estatus);
+                            doInsertProveedor(txtCodigoProveedor.ToString(), txtNombreProveedor.ToString(), calle.ToString(), numExt.ToString(), numInt.ToString(), colonia.ToString(), cp.ToString(), rfc,
+                                                ciudad.ToString(), pais.ToString(), txtEmail.ToString(), estatus);
                     }  
                     
                     lError = SDK.fPosSiguienteCteProv();

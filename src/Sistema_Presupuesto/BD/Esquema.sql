@@ -1110,4 +1110,17 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Tipo' AND object_id = OBJ
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDUNIDADPAQ' AND object_id = OBJECT_ID('UNIDADES')) ALTER TABLE UNIDADES ADD IDUNIDADPAQ int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'NOMBRE' AND object_id = OBJECT_ID('UNIDADES')) ALTER TABLE UNIDADES ADD NOMBRE varchar(60)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'ABREVIATURA' AND object_id = OBJECT_ID('UNIDADES')) ALTER TABLE UNIDADES ADD ABREVIATURA varchar(10)
+-- Proveedores que la sincronización trae de AdminPAQ, con su dirección fiscal
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IdPro' AND object_id = OBJECT_ID('PROVEEDOR')) ALTER TABLE PROVEEDOR ADD IdPro int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Codigo' AND object_id = OBJECT_ID('PROVEEDOR')) ALTER TABLE PROVEEDOR ADD Codigo varchar(30)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Calle' AND object_id = OBJECT_ID('PROVEEDOR')) ALTER TABLE PROVEEDOR ADD Calle varchar(60)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'NoExterior' AND object_id = OBJECT_ID('PROVEEDOR')) ALTER TABLE PROVEEDOR ADD NoExterior varchar(30)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'NoInterior' AND object_id = OBJECT_ID('PROVEEDOR')) ALTER TABLE PROVEEDOR ADD NoInterior varchar(30)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Colonia' AND object_id = OBJECT_ID('PROVEEDOR')) ALTER TABLE PROVEEDOR ADD Colonia varchar(60)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CP' AND object_id = OBJECT_ID('PROVEEDOR')) ALTER TABLE PROVEEDOR ADD CP varchar(10)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'RFC' AND object_id = OBJECT_ID('PROVEEDOR')) ALTER TABLE PROVEEDOR ADD RFC varchar(20)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Ciudad' AND object_id = OBJECT_ID('PROVEEDOR')) ALTER TABLE PROVEEDOR ADD Ciudad varchar(60)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Pais' AND object_id = OBJECT_ID('PROVEEDOR')) ALTER TABLE PROVEEDOR ADD Pais varchar(60)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Email' AND object_id = OBJECT_ID('PROVEEDOR')) ALTER TABLE PROVEEDOR ADD Email varchar(60)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Estatus' AND object_id = OBJECT_ID('PROVEEDOR')) ALTER TABLE PROVEEDOR ADD Estatus int
 -- ==== fin [contpaqi] ====
