@@ -601,19 +601,19 @@ namespace Sistema_Presupuesto
             int valorMostradorPresupuesto = objFunciones.getSelectQueryId("FORMATOS", "donotshow", "", conexion);
             if (valorMostradorPresupuesto == 1)
             {
-                grid = objFunciones.getSelectQueryBusquedaGrid("IdProducto, Producto, Departamento, Segmento, Cantidad, Costo, Periodo, NPeriodo, Anio, 1 TipoPresupuesto, " +
-                                "Enero, Febrero, Marzo, Abril, Mayo, Junio, Julio, Agosto, Septiembre, Octubre, Noviembre, Diciembre",
-                                "VistaConsultaPresupuesto WHERE idempresa = " + idSegmento.ToString() + " AND GlobalUser = '" + doEscaparSQL(nombre) +
+                grid = objFunciones.getSelectQueryBusquedaGrid("VistaConsultaPresupuesto WHERE idempresa = " + idSegmento.ToString() + " AND GlobalUser = '" + doEscaparSQL(nombre) +
                                 "' AND CONVERT(DATETIME, Periodo, " + formato.ToString() + ") IS NOT NULL AND TipoPresupuesto = 1",
-                                "idproducto, departamento, NPeriodo", conexion);
+                                "IdProducto, Producto, Departamento, Segmento, Cantidad, Costo, Periodo, NPeriodo, Anio, 1 TipoPresupuesto, " +
+                                "Enero, Febrero, Marzo, Abril, Mayo, Junio, Julio, Agosto, Septiembre, Octubre, Noviembre, Diciembre",
+                                "ORDER BY idproducto, departamento, NPeriodo", conexion);
             }
             else
             {
-                grid = objFunciones.getSelectQueryBusquedaGrid("IdProducto, Producto, Departamento, Segmento, Cantidad, Costo, Periodo, NPeriodo, Anio, TipoPresupuesto, " +
-                                "Enero, Febrero, Marzo, Abril, Mayo, Junio, Julio, Agosto, Septiembre, Octubre, Noviembre, Diciembre",
-                                "VistaConsultaPresupuesto WHERE idempresa = " + idSegmento.ToString() + " AND GlobalUser = '" + doEscaparSQL(nombre) +
+                grid = objFunciones.getSelectQueryBusquedaGrid("VistaConsultaPresupuesto WHERE idempresa = " + idSegmento.ToString() + " AND GlobalUser = '" + doEscaparSQL(nombre) +
                                 "' AND CONVERT(DATETIME, Periodo, " + formato.ToString() + ") IS NOT NULL",
-                                "idproducto, departamento, TipoPresupuesto, NPeriodo", conexion);
+                                "IdProducto, Producto, Departamento, Segmento, Cantidad, Costo, Periodo, NPeriodo, Anio, TipoPresupuesto, " +
+                                "Enero, Febrero, Marzo, Abril, Mayo, Junio, Julio, Agosto, Septiembre, Octubre, Noviembre, Diciembre",
+                                "ORDER BY idproducto, departamento, TipoPresupuesto, NPeriodo", conexion);
             }
             objFunciones.setDeleteQuery("PLANPRESUPUESTO", "", conexion);
             if(grid != null)

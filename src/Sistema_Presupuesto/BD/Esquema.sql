@@ -1123,4 +1123,10 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Ciudad' AND object_id = O
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Pais' AND object_id = OBJECT_ID('PROVEEDOR')) ALTER TABLE PROVEEDOR ADD Pais varchar(60)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Email' AND object_id = OBJECT_ID('PROVEEDOR')) ALTER TABLE PROVEEDOR ADD Email varchar(60)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Estatus' AND object_id = OBJECT_ID('PROVEEDOR')) ALTER TABLE PROVEEDOR ADD Estatus int
+-- Presupuesto que la sincronización deja para el sistema contable: la empresa (segmento) y el formato de consulta, el presupuesto
+-- capturado por usuario como lo consulta (VistaConsultaPresupuesto) y el plan que se genera
+IF OBJECT_ID('IDDPTOS') IS NULL CREATE TABLE IDDPTOS (IDDPTO int, SEGMENTO int)
+IF OBJECT_ID('FORMATOS') IS NULL CREATE TABLE FORMATOS (donotshow int)
+IF OBJECT_ID('VistaConsultaPresupuesto') IS NULL CREATE TABLE VistaConsultaPresupuesto (idempresa int, GlobalUser varchar(60), IdProducto int, Producto varchar(100), Departamento int, Segmento int, Cantidad float, Costo float, Periodo varchar(20), NPeriodo varchar(20), Anio varchar(4), TipoPresupuesto int, Enero float, Febrero float, Marzo float, Abril float, Mayo float, Junio float, Julio float, Agosto float, Septiembre float, Octubre float, Noviembre float, Diciembre float)
+IF OBJECT_ID('PLANPRESUPUESTO') IS NULL CREATE TABLE PLANPRESUPUESTO (ID int NOT NULL PRIMARY KEY, IdPro int, Descr varchar(100), Departamento int, Segmento int, Cantidad float, Costo float, Periodo varchar(20), NPeriodo varchar(20), Anio varchar(4), TipoPresupuesto int, Enero float, Febrero float, Marzo float, Abril float, Mayo float, Junio float, Julio float, Agosto float, Septiembre float, Octubre float, Noviembre float, Diciembre float)
 -- ==== fin [contpaqi] ====
