@@ -252,7 +252,9 @@ namespace Sistema_Presupuesto
         private void doInsertUnidad(int idUnidad, string nombre, string abreviacion)
         {
             conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(rutaEmpresa);
-            string tabla = "UNIDADES", campos = "IDUNIDADPAQ, NOMBRE, ABREVIATURA", datos = idUnidad.ToString() + ",'" + doEscaparSQL(nombre) + "','" + doEscaparSQL(abreviacion) + "' ";
+            int max = objFunciones.doObtenerMaximo("UNIDADES", "IDUNIDAD", conexion);
+            max++;
+            string tabla = "UNIDADES", campos = "IDUNIDAD, IDUNIDADPAQ, NOMBRE, ABREVIATURA", datos = max.ToString() + "," + idUnidad.ToString() + ",'" + doEscaparSQL(nombre) + "','" + doEscaparSQL(abreviacion) + "' ";
             objFunciones.setInsertQuery(tabla, campos, datos, conexion);
             objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
         }
@@ -283,7 +285,7 @@ namespace Sistema_Presupuesto
                     StringBuilder txtNombreProveedor = new StringBuilder(61);
                     StringBuilder txtTipoProveedor = new StringBuilder(7);
                     StringBuilder txtEmail = new StringBuilder(21);
-                    StringBuilder txtRFC = new StringBuilder(12);
+                    StringBuilder txtRFC = new StringBuilder(21);
 
                     lError = SDK.fLeeDatoCteProv("cTipoCatalogo", txtTipoCatalogo, 7);
                     lError = SDK.fLeeDatoCteProv("cTipoCliente", txtTipoProveedor, 7);
@@ -293,7 +295,7 @@ namespace Sistema_Presupuesto
                         lError = SDK.fLeeDatoCteProv("cCodigoCliente", txtCodigoProveedor, 31);
                         lError = SDK.fLeeDatoCteProv("cRazonSocial", txtNombreProveedor, 61);
                         lError = SDK.fLeeDatoCteProv("cEmail", txtEmail, 21);
-                        lError = SDK.fLeeDatoCteProv("cRFC", txtRFC, 12);
+                        lError = SDK.fLeeDatoCteProv("cRFC", txtRFC, 21);
 
                         string codigo = txtCodigoProveedor.ToString().Trim();
                         string rfc = txtRFC.ToString().Trim();
@@ -336,11 +338,11 @@ namespace Sistema_Presupuesto
                         int estatus = Convert.ToInt32(txtTipoProveedor.ToString());
 
                         if (idProveedor != 0)
-                            doUpdateProveedor(idProveedor, txtNombreProveedor.ToString(), calle.ToString(), numExt.ToString(), numInt.ToString(), colonia.ToString(), cp.ToString(), txtEmail.ToString(),
-                                                ciudad.ToString(), pais.ToString(), nombreControl.ToString(), estatus);
+                            doUpdateProveedor(idProveedor, txtNombreProveedor.ToString(), calle.ToString(), numInt.ToString(), numExt.ToString(), colonia.ToString(), cp.ToString(), rfc,
+                                                ciudad.ToString(), pais.ToString(), txtEmail.ToString(), estatus);
                         else
-                            doInsertProveedor(txtCodigoProveedor.ToString(), txtNombreProveedor.ToString(), calle.ToString(), numExt.ToString(), numInt.ToString(), colonia.ToString(), cp.ToString(), txtEmail.ToString(),
-                                                ciudad.ToString(), pais.ToString(), nombreControl.ToString(), estatus);
+                            doInsertProveedor(txtCodigoProveedor.ToString(), txtNombreProveedor.ToString(), calle.ToString(), numExt.ToString(), numInt.ToString(), colonia.ToString(), cp.ToString(), rfc,
+                                                ciudad.ToString(), pais.ToString(), txtEmail.ToString(), estatus);
                     }  
                     
                     lError = SDK.fPosSiguienteCteProv();
@@ -599,19 +601,19 @@ namespace Sistema_Presupuesto
             int valorMostradorPresupuesto = objFunciones.getSelectQueryId("FORMATOS", "donotshow", "", conexion);
             if (valorMostradorPresupuesto == 1)
             {
-                grid = objFunciones.getSelectQueryBusquedaGrid("IdProducto, Producto, Departamento, Segmento, Cantidad, Costo, Periodo, NPeriodo, Anio, 1 TipoPresupuesto, " +
-                                "Enero, Febrero, Marzo, Abril, Mayo, Junio, Julio, Agosto, Septiembre, Octubre, Noviembre, Diciembre",
-                                "VistaConsultaPresupuesto WHERE idempresa = " + idSegmento.ToString() + " AND GlobalUser = '" + doEscaparSQL(nombre) +
+                grid = objFunciones.getSelectQueryBusquedaGrid("VistaConsultaPresupuesto WHERE idempresa = " + idSegmento.ToString() + " AND GlobalUser = '" + doEscaparSQL(nombre) +
                                 "' AND CONVERT(DATETIME, Periodo, " + formato.ToString() + ") IS NOT NULL AND TipoPresupuesto = 1",
-                                "idproducto, departamento, NPeriodo", conexion);
+                                "IdProducto, Producto, Departamento, Segmento, Cantidad, Costo, Periodo, NPeriodo, Anio, 1 TipoPresupuesto, " +
+                                "Enero, Febrero, Marzo, Abril, Mayo, Junio, Julio, Agosto, Septiembre, Octubre, Noviembre, Diciembre",
+                                "ORDER BY idproducto, departamento, NPeriodo", conexion);
             }
             else
             {
-                grid = objFunciones.getSelectQueryBusquedaGrid("IdProducto, Producto, Departamento, Segmento, Cantidad, Costo, Periodo, NPeriodo, Anio, TipoPresupuesto, " +
-                                "Enero, Febrero, Marzo, Abril, Mayo, Junio, Julio, Agosto, Septiembre, Octubre, Noviembre, Diciembre",
-                                "VistaConsultaPresupuesto WHERE idempresa = " + idSegmento.ToString() + " AND GlobalUser = '" + doEscaparSQL(nombre) +
+                grid = objFunciones.getSelectQueryBusquedaGrid("VistaConsultaPresupuesto WHERE idempresa = " + idSegmento.ToString() + " AND GlobalUser = '" + doEscaparSQL(nombre) +
                                 "' AND CONVERT(DATETIME, Periodo, " + formato.ToString() + ") IS NOT NULL",
-                                "idproducto, departamento, TipoPresupuesto, NPeriodo", conexion);
+                                "IdProducto, Producto, Departamento, Segmento, Cantidad, Costo, Periodo, NPeriodo, Anio, TipoPresupuesto, " +
+                                "Enero, Febrero, Marzo, Abril, Mayo, Junio, Julio, Agosto, Septiembre, Octubre, Noviembre, Diciembre",
+                                "ORDER BY idproducto, departamento, TipoPresupuesto, NPeriodo", conexion);
             }
             objFunciones.setDeleteQuery("PLANPRESUPUESTO", "", conexion);
             if(grid != null)

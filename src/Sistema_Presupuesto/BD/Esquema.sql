@@ -1094,4 +1094,39 @@ IF OBJECT_ID('compraspartidas') IS NULL CREATE TABLE compraspartidas (cve_doc in
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EstatusAprobacionEPC' AND object_id = OBJECT_ID('OrdenesCompra')) ALTER TABLE OrdenesCompra ADD EstatusAprobacionEPC varchar(10)
 IF OBJECT_ID('AUTORIZACIONES') IS NULL CREATE TABLE AUTORIZACIONES (ID_AUTORIZACION int PRIMARY KEY, ID_ORDEN_COMPRA int, ID_USUARIO int)
 IF OBJECT_ID('tbContabilidadProveeduriaOCA') IS NULL CREATE TABLE tbContabilidadProveeduriaOCA (idOCA int, FechaAutorizacion datetime)
+-- Productos que la sincronización trae de AdminPAQ: la relación de unidades por compañía (tabla RELACIONUNIDADES del sistema
+-- contable), los productos con su unidad, precio, impuesto, retenciones, estatus y tipo de costeo, y las unidades
+IF OBJECT_ID('RELACIONUNIDADES') IS NULL CREATE TABLE RELACIONUNIDADES (ID int NOT NULL PRIMARY KEY, Compania varchar(10), Unidad varchar(60), Codigo varchar(30))
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IdPro' AND object_id = OBJECT_ID('PRODUCTO')) ALTER TABLE PRODUCTO ADD IdPro int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Codigo' AND object_id = OBJECT_ID('PRODUCTO')) ALTER TABLE PRODUCTO ADD Codigo varchar(30)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Nombre' AND object_id = OBJECT_ID('PRODUCTO')) ALTER TABLE PRODUCTO ADD Nombre varchar(60)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IdUM' AND object_id = OBJECT_ID('PRODUCTO')) ALTER TABLE PRODUCTO ADD IdUM int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Precio' AND object_id = OBJECT_ID('PRODUCTO')) ALTER TABLE PRODUCTO ADD Precio float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Impuesto1' AND object_id = OBJECT_ID('PRODUCTO')) ALTER TABLE PRODUCTO ADD Impuesto1 float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Retencion1' AND object_id = OBJECT_ID('PRODUCTO')) ALTER TABLE PRODUCTO ADD Retencion1 float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Retencion2' AND object_id = OBJECT_ID('PRODUCTO')) ALTER TABLE PRODUCTO ADD Retencion2 float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Estatus' AND object_id = OBJECT_ID('PRODUCTO')) ALTER TABLE PRODUCTO ADD Estatus int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Tipo' AND object_id = OBJECT_ID('PRODUCTO')) ALTER TABLE PRODUCTO ADD Tipo int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDUNIDADPAQ' AND object_id = OBJECT_ID('UNIDADES')) ALTER TABLE UNIDADES ADD IDUNIDADPAQ int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'NOMBRE' AND object_id = OBJECT_ID('UNIDADES')) ALTER TABLE UNIDADES ADD NOMBRE varchar(60)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'ABREVIATURA' AND object_id = OBJECT_ID('UNIDADES')) ALTER TABLE UNIDADES ADD ABREVIATURA varchar(10)
+-- Proveedores que la sincronización trae de AdminPAQ, con su dirección fiscal
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IdPro' AND object_id = OBJECT_ID('PROVEEDOR')) ALTER TABLE PROVEEDOR ADD IdPro int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Codigo' AND object_id = OBJECT_ID('PROVEEDOR')) ALTER TABLE PROVEEDOR ADD Codigo varchar(30)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Calle' AND object_id = OBJECT_ID('PROVEEDOR')) ALTER TABLE PROVEEDOR ADD Calle varchar(60)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'NoExterior' AND object_id = OBJECT_ID('PROVEEDOR')) ALTER TABLE PROVEEDOR ADD NoExterior varchar(30)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'NoInterior' AND object_id = OBJECT_ID('PROVEEDOR')) ALTER TABLE PROVEEDOR ADD NoInterior varchar(30)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Colonia' AND object_id = OBJECT_ID('PROVEEDOR')) ALTER TABLE PROVEEDOR ADD Colonia varchar(60)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CP' AND object_id = OBJECT_ID('PROVEEDOR')) ALTER TABLE PROVEEDOR ADD CP varchar(10)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'RFC' AND object_id = OBJECT_ID('PROVEEDOR')) ALTER TABLE PROVEEDOR ADD RFC varchar(20)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Ciudad' AND object_id = OBJECT_ID('PROVEEDOR')) ALTER TABLE PROVEEDOR ADD Ciudad varchar(60)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Pais' AND object_id = OBJECT_ID('PROVEEDOR')) ALTER TABLE PROVEEDOR ADD Pais varchar(60)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Email' AND object_id = OBJECT_ID('PROVEEDOR')) ALTER TABLE PROVEEDOR ADD Email varchar(60)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Estatus' AND object_id = OBJECT_ID('PROVEEDOR')) ALTER TABLE PROVEEDOR ADD Estatus int
+-- Presupuesto que la sincronización deja para el sistema contable: la empresa (segmento) y el formato de consulta, el presupuesto
+-- capturado por usuario como lo consulta (VistaConsultaPresupuesto) y el plan que se genera
+IF OBJECT_ID('IDDPTOS') IS NULL CREATE TABLE IDDPTOS (IDDPTO int, SEGMENTO int)
+IF OBJECT_ID('FORMATOS') IS NULL CREATE TABLE FORMATOS (donotshow int)
+IF OBJECT_ID('VistaConsultaPresupuesto') IS NULL CREATE TABLE VistaConsultaPresupuesto (idempresa int, GlobalUser varchar(60), IdProducto int, Producto varchar(100), Departamento int, Segmento int, Cantidad float, Costo float, Periodo varchar(20), NPeriodo varchar(20), Anio varchar(4), TipoPresupuesto int, Enero float, Febrero float, Marzo float, Abril float, Mayo float, Junio float, Julio float, Agosto float, Septiembre float, Octubre float, Noviembre float, Diciembre float)
+IF OBJECT_ID('PLANPRESUPUESTO') IS NULL CREATE TABLE PLANPRESUPUESTO (ID int NOT NULL PRIMARY KEY, IdPro int, Descr varchar(100), Departamento int, Segmento int, Cantidad float, Costo float, Periodo varchar(20), NPeriodo varchar(20), Anio varchar(4), TipoPresupuesto int, Enero float, Febrero float, Marzo float, Abril float, Mayo float, Junio float, Julio float, Agosto float, Septiembre float, Octubre float, Noviembre float, Diciembre float)
 -- ==== fin [contpaqi] ====
