@@ -487,12 +487,12 @@ namespace Sistema_Presupuesto
 
         private int GenerarOrdendeCompraSQL(int idDocumentoComercial, string estado)
         {
-            int idCot;
-            int.TryParse(txtCotizacion.Text, out idCot);
+            int idSolicitud;
+            int.TryParse(txtCotizacion.Text, out idSolicitud);
             SqlConnection conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
             if (conexion == null) return 0;
             bool error = objFunciones.setInsertQuery("OrdenesCompra", "IDSolicitud, IDCotizacion, CodProveedor, FechaGeneracion, Estatus, IDComercial, IDDocumentoComercial, CodigoConcepto, EstatusAprobacionEPC",
-                idCot.ToString() + ", " + idCotizacion.ToString() + ", '" + comillas(codProv) + "', GETDATE(), '" + (idDocumentoComercial > 0 ? "AUTORIZADA" : "POR AUTORIZAR") + "', " + idDocumentoComercial.ToString() + ", " + idDocumentoComercial.ToString()
+                idSolicitud.ToString() + ", " + idCotizacion.ToString() + ", '" + comillas(codProv) + "', GETDATE(), '" + (idDocumentoComercial > 0 ? "AUTORIZADA" : "POR AUTORIZAR") + "', " + idDocumentoComercial.ToString() + ", " + idDocumentoComercial.ToString()
                 + ", '" + comillas(Convert.ToString(TSCBConceptosOC.SelectedValue)) + "', '" + comillas(estado) + "'", conexion);
             int idOrden = objFunciones.doObtenerMaximo("OrdenesCompra", "IDOrdenCompra", conexion);
             objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
