@@ -31,16 +31,14 @@ namespace Sistema_Presupuesto.Tests
             return menu;
         }
 
-        // Departamentos, puestos, un rol y el administrador (usuario 1, con todos los botones de usuarios permitidos).
+        // Departamentos, puestos, un rol y otros usuarios (el administrador, usuario 1, y sus permisos vienen en el esquema).
         static void SembrarUsuarios()
         {
-            if (Convert.ToInt32(Valor("SELECT COUNT(*) FROM Presupuesto_Usuario WHERE idUsuario = 1")) > 0) return;
+            if (Convert.ToInt32(Valor("SELECT COUNT(*) FROM Presupuesto_Usuario WHERE idUsuario = 70")) > 0) return;
             Entorno.Ejecutar("INSERT INTO Presupuesto_Depto (idDepartamento, Nombre_Departamento, Activo) VALUES (50, 'Compras', 1)");
             Entorno.Ejecutar("INSERT INTO Presupuesto_Depto (idDepartamento, Nombre_Departamento, Activo) VALUES (51, 'Almacén', 1)");
             Entorno.Ejecutar("INSERT INTO Presupuesto_Puestos (ID_PUESTO, NOMBRE_PUESTO, ACTIVO) VALUES (50, 'Comprador', 1)");
             Entorno.Ejecutar("INSERT INTO Presupuesto_Roles (idRol, roles, descripcion, activo) VALUES (50, 'ADM', 'Administrador', 1)");
-            Usuario(1, "admin", "Administrador", "Admin.1");
-            Entorno.Ejecutar("INSERT INTO GralPermisoUsuario (IdUsuario, IdPermiso, NuevoActivo, BorrarActivo, CambiosActivo, ImprimirActivo) VALUES (1, 1, 1, 1, 1, 1)");
             Usuario(70, "jperez", "Juan Pérez", "Juan.70");
             Usuario(71, "lruiz", "Laura Ruiz", "Laura.71");
             Usuario(72, "capturista", "Capturista", "Cap.72");
@@ -493,10 +491,13 @@ namespace Sistema_Presupuesto.Tests
                 var filas = Enumerable.Range(4, hoja.Dimension.End.Row - 3).ToList();
                 int admin = filas.Single(f => hoja.Cells[f, 3].Text == "admin");
                 Assert.Equal("Administrador", hoja.Cells[admin, 1].Text);
-                Assert.Equal("Compras", hoja.Cells[admin, 4].Text);
-                Assert.Equal("Comprador", hoja.Cells[admin, 5].Text);
-                Assert.Equal("Activo", hoja.Cells[admin, 8].Text);
-                Assert.Equal("Admin.1", hoja.Cells[admin, 9].Text);
+                Assert.Equal("admin", hoja.Cells[admin, 9].Text);
+                int usuario = filas.Single(f => hoja.Cells[f, 3].Text == "gsanchez");
+                Assert.Equal("Gabriela Sánchez", hoja.Cells[usuario, 1].Text);
+                Assert.Equal("Compras", hoja.Cells[usuario, 4].Text);
+                Assert.Equal("Comprador", hoja.Cells[usuario, 5].Text);
+                Assert.Equal("Activo", hoja.Cells[usuario, 8].Text);
+                Assert.Equal("Gab.73", hoja.Cells[usuario, 9].Text);
             }
             System.IO.File.Delete(archivo);
         }
@@ -748,39 +749,34 @@ namespace Sistema_Presupuesto.Tests
         public void OtrasConfiguracionesSeGuardanYSeVuelvenALeer()
         {
             using var menu = AbrirMenu();
-            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM CON_SP_ConfigAvanzados WHERE Con_usuario = 1) INSERT INTO CON_SP_ConfigAvanzados (Con_usuario, resultado) VALUES (1, 'S|S|S|S|S|S|S|S|S')");
-            try
+            string almacen = null;
+            var mensajes = EnForma<frmOtrasConfiguraciones>(() => Invocar(menu, "tsmiOtrasConfiguraciones_Click"), forma =>
             {
-                string almacen = null;
-                var mensajes = EnForma<frmOtrasConfiguraciones>(() => Invocar(menu, "tsmiOtrasConfiguraciones_Click"), forma =>
-                {
-                    almacen = Campo<ComboBox>(forma, "cbAlmacen").Text;
-                    Campo<CheckBox>(forma, "chkActPresupuesto").Checked = true;
-                    Campo<RadioButton>(forma, "rbPresAnual").Checked = true;
-                    Campo<ComboBox>(forma, "cbCantProv").Text = "4";
-                    Campo<TextBox>(forma, "txtRutaDocumentos").Text = "/datos/documentos";
-                    Campo<TextBox>(forma, "txtDireccionA").Text = "Calle Norte 5";
-                    Campo<TextBox>(forma, "txtCPA").Text = "64000";
-                    Campo<TextBox>(forma, "txtRFCA").Text = "EMP020202BBB";
-                    Invocar(forma, "tsbGuardarOtrasConfig_Click");
-                });
-                Assert.True(mensajes.SequenceEqual(new[] { "Configuración Guardada" }), string.Join(" || ", mensajes));
-                Assert.Equal("Almacén general", almacen);
+                almacen = Campo<ComboBox>(forma, "cbAlmacen").Text;
+                Campo<CheckBox>(forma, "chkActPresupuesto").Checked = true;
+                Campo<RadioButton>(forma, "rbPresAnual").Checked = true;
+                Campo<ComboBox>(forma, "cbCantProv").Text = "4";
+                Campo<TextBox>(forma, "txtRutaDocumentos").Text = "/datos/documentos";
+                Campo<TextBox>(forma, "txtDireccionA").Text = "Calle Norte 5";
+                Campo<TextBox>(forma, "txtCPA").Text = "64000";
+                Campo<TextBox>(forma, "txtRFCA").Text = "EMP020202BBB";
+                Invocar(forma, "tsbGuardarOtrasConfig_Click");
+            });
+            Assert.True(mensajes.SequenceEqual(new[] { "Configuración Guardada" }), string.Join(" || ", mensajes));
+            Assert.Equal("Almacén general", almacen);
 
-                // Al volver a abrirla muestra lo guardado
-                var leido = new List<object>();
-                EnForma<frmOtrasConfiguraciones>(() => Invocar(menu, "tsmiOtrasConfiguraciones_Click"), forma =>
-                {
-                    leido.Add(Campo<RadioButton>(forma, "rbPresAnual").Checked);
-                    leido.Add(Campo<CheckBox>(forma, "chkActPresupuesto").Checked);
-                    leido.Add(Campo<ComboBox>(forma, "cbCantProv").Text);
-                    leido.Add(Campo<TextBox>(forma, "txtRutaDocumentos").Text);
-                    leido.Add(Campo<TextBox>(forma, "txtDireccionA").Text);
-                    leido.Add(Campo<TextBox>(forma, "txtRFCA").Text);
-                });
-                Assert.Equal(new object[] { true, true, "4", "/datos/documentos", "Calle Norte 5", "EMP020202BBB" }, leido);
-            }
-            finally { Entorno.Ejecutar("DELETE FROM CON_SP_ConfigAvanzados WHERE Con_usuario = 1"); }
+            // Al volver a abrirla muestra lo guardado
+            var leido = new List<object>();
+            EnForma<frmOtrasConfiguraciones>(() => Invocar(menu, "tsmiOtrasConfiguraciones_Click"), forma =>
+            {
+                leido.Add(Campo<RadioButton>(forma, "rbPresAnual").Checked);
+                leido.Add(Campo<CheckBox>(forma, "chkActPresupuesto").Checked);
+                leido.Add(Campo<ComboBox>(forma, "cbCantProv").Text);
+                leido.Add(Campo<TextBox>(forma, "txtRutaDocumentos").Text);
+                leido.Add(Campo<TextBox>(forma, "txtDireccionA").Text);
+                leido.Add(Campo<TextBox>(forma, "txtRFCA").Text);
+            });
+            Assert.Equal(new object[] { true, true, "4", "/datos/documentos", "Calle Norte 5", "EMP020202BBB" }, leido);
         }
 
         [Fact]

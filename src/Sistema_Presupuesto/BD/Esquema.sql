@@ -740,6 +740,7 @@ IF OBJECT_ID('DATOSEMPRESA') IS NULL CREATE TABLE DATOSEMPRESA (DECIMALCANTIDAD 
 IF NOT EXISTS (SELECT * FROM DATOSEMPRESA) INSERT INTO DATOSEMPRESA (DECIMALCANTIDAD) VALUES (2)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDUsuario' AND object_id = OBJECT_ID('USUARIOS')) ALTER TABLE USUARIOS ADD IDUsuario int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'PERMISOS' AND object_id = OBJECT_ID('USUARIOS')) ALTER TABLE USUARIOS ADD PERMISOS varchar(100)
+IF NOT EXISTS (SELECT * FROM USUARIOS WHERE IDUsuario = 1) INSERT INTO USUARIOS (IDUsuario, Nombre, NombreCompleto, Activo, PERMISOS) VALUES (1, 'Administrador', 'Administrador', 1, '1|1|1')
 IF OBJECT_ID('UNIDAD') IS NULL CREATE TABLE UNIDAD (IDUNIDAD int NOT NULL PRIMARY KEY, CODIGO varchar(20), INFORMACION varchar(100))
 IF OBJECT_ID('PRODUCTOS_MATERIALES') IS NULL CREATE TABLE PRODUCTOS_MATERIALES (IDPRODUCTOMATERIAL int NOT NULL PRIMARY KEY, CODIGO varchar(30), NOMBRE varchar(150))
 IF OBJECT_ID('CARACTERISTICASPROD') IS NULL CREATE TABLE CARACTERISTICASPROD (IDCARPROD int NOT NULL PRIMARY KEY, INFORMACION varchar(100))
@@ -927,9 +928,18 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDPERMISO' AND object_id 
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'FechaAlta' AND object_id = OBJECT_ID('Presupuesto_Usuario')) ALTER TABLE Presupuesto_Usuario ADD FechaAlta datetime NULL
 IF OBJECT_ID('UsuariosDeptos') IS NULL CREATE TABLE UsuariosDeptos (Id_Usuario int NOT NULL, Id_Departamento int NOT NULL)
 IF OBJECT_ID('UsuariosPermisosPuestos') IS NULL CREATE TABLE UsuariosPermisosPuestos (Id_Usuario int NOT NULL, Id_PermisoPuesto int NOT NULL)
-IF OBJECT_ID('BAJA') IS NULL CREATE TABLE BAJA (ID_USUARIO int NOT NULL, BAJAS varchar(20) NULL)
-IF OBJECT_ID('UsuariosPermisos') IS NULL CREATE TABLE UsuariosPermisos (UsuarioId int NOT NULL PRIMARY KEY, Crear varchar(50) NULL, Modificar varchar(50) NULL, Usuarios varchar(50) NULL, MovimientosPresPermisos varchar(50) NULL, SolicitudesPermisos varchar(50) NULL, Movimientos varchar(50) NULL, ActFirmas varchar(50) NULL, ActSeg varchar(50) NULL, ComprasPermisos varchar(50) NULL, CamBorrSols varchar(50) NULL, GenOC varchar(50) NULL, PresupuestosPermisos varchar(50) NULL, PresProyect varchar(50) NULL, PresProyectClas varchar(50) NULL, Ejercido int NULL, Color bit NULL)
+IF OBJECT_ID('BAJA') IS NULL CREATE TABLE BAJA (ID_USUARIO int NOT NULL, BAJAS varchar(20) NULL DEFAULT '0')
+IF OBJECT_ID('UsuariosPermisos') IS NULL CREATE TABLE UsuariosPermisos (UsuarioId int NOT NULL PRIMARY KEY, Crear varchar(50) NULL DEFAULT '0|0|0|0|0|0', Modificar varchar(50) NULL DEFAULT '0|0|0|0', Usuarios varchar(50) NULL DEFAULT '0', MovimientosPresPermisos varchar(50) NULL DEFAULT '0|0', SolicitudesPermisos varchar(50) NULL DEFAULT '0|0|0|0|0|0|0|0|0|0', Movimientos varchar(50) NULL DEFAULT '0|0|0', ActFirmas varchar(50) NULL DEFAULT '0|0|0|0|0', ActSeg varchar(50) NULL DEFAULT '0|0|0|0|0|0|0|0|0', ComprasPermisos varchar(50) NULL DEFAULT '0', CamBorrSols varchar(50) NULL DEFAULT '0', GenOC varchar(50) NULL DEFAULT '0', PresupuestosPermisos varchar(50) NULL DEFAULT '0|0|0', PresProyect varchar(50) NULL DEFAULT '0|0|0', PresProyectClas varchar(50) NULL DEFAULT '0|0|0', Ejercido int NULL DEFAULT 0, Color bit NULL DEFAULT 0)
 IF NOT EXISTS (SELECT * FROM GralPermisos WHERE IdPermiso = 1) INSERT INTO GralPermisos (IdPermiso, Descripcion) VALUES (1, 'Usuarios')
+-- El administrador, con el id que le da el acceso: usuario admin con su contraseña admin cifrada como la guarda frmUsuarios, su
+-- departamento y puesto (sin ellos la lista de usuarios no lo muestra), sus permisos de los botones de usuarios y montos, los de la
+-- ventana de permisos y el de guardarlos.
+IF NOT EXISTS (SELECT * FROM Presupuesto_Depto WHERE idDepartamento = 1) INSERT INTO Presupuesto_Depto (idDepartamento, Nombre_Departamento, Activo) VALUES (1, 'Administración', 1)
+IF NOT EXISTS (SELECT * FROM Presupuesto_Puestos WHERE ID_PUESTO = 1) INSERT INTO Presupuesto_Puestos (ID_PUESTO, NOMBRE_PUESTO, ACTIVO) VALUES (1, 'Administrador', 1)
+IF NOT EXISTS (SELECT * FROM Presupuesto_Usuario WHERE idUsuario = 1) INSERT INTO Presupuesto_Usuario (idUsuario, Usuario, Nombre, Palabra_Secreta, idDepartamento, idPuesto, Activo, TodosDepartamentos, FIRMA_AUT) VALUES (1, 'admin', 'Administrador', 'djPnw17oF4U=', 1, 1, 1, 1, 0)
+IF NOT EXISTS (SELECT * FROM GralPermisoUsuario WHERE IdUsuario = 1) INSERT INTO GralPermisoUsuario (IdUsuario, IdPermiso, NuevoActivo, BorrarActivo, CambiosActivo, ImprimirActivo) VALUES (1, 1, 1, 1, 1, 1)
+IF NOT EXISTS (SELECT * FROM UsuariosPermisos WHERE UsuarioId = 1) INSERT INTO UsuariosPermisos (UsuarioId) VALUES (1)
+IF NOT EXISTS (SELECT * FROM BAJA WHERE ID_USUARIO = 1) INSERT INTO BAJA (ID_USUARIO, BAJAS) VALUES (1, '1')
 -- Permisos de los usuarios que se cargan desde Excel
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDUSUARIO' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD IDUSUARIO int NULL
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDPERMISO' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD IDPERMISO int NULL
@@ -974,6 +984,7 @@ IF OBJECT_ID('GrupoSeguridad') IS NULL CREATE TABLE GrupoSeguridad (Grupo varcha
 IF OBJECT_ID('GRUPOSSEGURIDAD') IS NULL CREATE TABLE GRUPOSSEGURIDAD (IdCategoria int NULL, Descripcion varchar(100) NULL)
 
 -- Partes de las otras configuraciones que cada usuario puede cambiar (S/N separados por |)
+IF NOT EXISTS (SELECT * FROM CON_SP_ConfigAvanzados WHERE Con_usuario = 1) INSERT INTO CON_SP_ConfigAvanzados (Con_usuario, resultado) VALUES (1, 'S|S|S|S|S|S|S|S|S')
 
 -- Dirección fiscal de la empresa: domicilios del sistema contable y la dirección del emisor que se guarda
 IF OBJECT_ID('admDomicilios') IS NULL CREATE TABLE admDomicilios (CIDDIRECCION int NOT NULL PRIMARY KEY, CIDCATALOGO int NULL, CTIPOCATALOGO int NULL, CTIPODIRECCION int NULL, CNOMBRECALLE varchar(60) NULL, CNUMEROEXTERIOR varchar(30) NULL, CNUMEROINTERIOR varchar(30) NULL, CCOLONIA varchar(60) NULL, CCODIGOPOSTAL varchar(6) NULL, CCIUDAD varchar(60) NULL, CESTADO varchar(60) NULL, CPAIS varchar(60) NULL)
