@@ -357,6 +357,24 @@ namespace Sistema_Presupuesto.Tests
             Assert.True(cb.SelectedIndex >= 0, texto);
         }
 
+        // Alta de un usuario en frmUsuarios desde el menú: nombre, usuario, contraseña, departamento Compras y puesto Comprador,
+        // lo que haga `mas` y Aceptar. Devuelve los mensajes mostrados.
+        static List<string> AgregarUsuario(frmMenuPrincipal menu, string usuario, string nombre, string clave, Action<frmUsuarios> mas = null)
+        {
+            return EnForma<frmUsuarios>(() => Invocar(menu, "usuariosToolStripMenuItem_Click"), forma =>
+            {
+                Invocar(forma, "tsbAgregar_Click");
+                Campo<TextBox>(forma, "txtNombreUsuario").Text = nombre;
+                Campo<TextBox>(forma, "txtUsuario").Text = usuario;
+                Campo<TextBox>(forma, "txtPassword").Text = clave;
+                Campo<TextBox>(forma, "txtConfirmarPassword").Text = clave;
+                Elegir(Campo<ComboBox>(forma, "cbDepartamento"), "Compras");
+                Elegir(Campo<ComboBox>(forma, "cbPuesto"), "Comprador");
+                mas?.Invoke(forma);
+                Invocar(forma, "tsbAceptar_Click");
+            });
+        }
+
         [Fact]
         public void AltaDeUsuarioConDepartamentosYFirma()
         {
@@ -364,15 +382,8 @@ namespace Sistema_Presupuesto.Tests
             using (var bmp = new System.Drawing.Bitmap(60, 40))
                 bmp.Save(imagen, System.Drawing.Imaging.ImageFormat.Png);
             using var menu = AbrirMenu();
-            var mensajes = EnForma<frmUsuarios>(() => Invocar(menu, "usuariosToolStripMenuItem_Click"), forma =>
+            var mensajes = AgregarUsuario(menu, "mlopez", "María López", "Clave.123", forma =>
             {
-                Invocar(forma, "tsbAgregar_Click");
-                Campo<TextBox>(forma, "txtNombreUsuario").Text = "María López";
-                Campo<TextBox>(forma, "txtUsuario").Text = "mlopez";
-                Campo<TextBox>(forma, "txtPassword").Text = "Clave.123";
-                Campo<TextBox>(forma, "txtConfirmarPassword").Text = "Clave.123";
-                Elegir(Campo<ComboBox>(forma, "cbDepartamento"), "Compras");
-                Elegir(Campo<ComboBox>(forma, "cbPuesto"), "Comprador");
                 Campo<RadioButton>(forma, "rbSeleccionar").Checked = true;
                 var disponibles = Campo<DataGridView>(forma, "dgvDepartamento1");
                 Seleccionar(forma, disponibles, Fila(disponibles, 1, "Almacén"));
@@ -385,7 +396,6 @@ namespace Sistema_Presupuesto.Tests
                 byte[] firma = (byte[])Invocar(forma, "imagenArray", imagen);
                 forma.GetType().GetField("firmaDigital", Miembros).SetValue(forma, firma);
                 Invocar(forma, "leerImagen", firma, Campo<PictureBox>(forma, "pbFirmaDigital"));
-                Invocar(forma, "tsbAceptar_Click");
             });
             Assert.Contains("El Usuario se registró exitosamente", mensajes);
             DataTable dt = Consulta("SELECT idUsuario, Nombre, Palabra_Secreta, idDepartamento, idPuesto, FIRMA_AUT, IMAGENFIRMA, Activo FROM Presupuesto_Usuario WHERE Usuario = 'mlopez'");
@@ -398,6 +408,9 @@ namespace Sistema_Presupuesto.Tests
             Assert.True(Convert.ToBoolean(u["FIRMA_AUT"]) && Convert.ToBoolean(u["Activo"]));
             Assert.Equal(System.IO.File.ReadAllBytes(imagen), (byte[])u["IMAGENFIRMA"]);
             Assert.Equal(51, Convert.ToInt32(Valor("SELECT Id_Departamento FROM UsuariosDeptos WHERE Id_Usuario = " + u["idUsuario"])));
+            // El acceso al sistema la reconoce con su usuario y contraseña
+            using (SqlConnection conexion = Entorno.Conexion())
+                Assert.Equal(Convert.ToInt32(u["idUsuario"]), new clsFunciones().doObtenerUsuario("mlopez", "Clave.123", conexion));
 
             // Al abrirlo de nuevo, la forma muestra sus datos y su imagen de firma
             EnForma<frmUsuarios>(() => Invocar(menu, "usuariosToolStripMenuItem_Click"), forma =>
@@ -504,27 +517,29 @@ namespace Sistema_Presupuesto.Tests
 
         // ---- 57. Permisos de un usuario; el menú respeta los permisos de botones del usuario que entra ----
 
+        // Los permisos de un usuario dado de alta en la ventana; guardarlos lo permite el registro BAJA del administrador que entró.
         [Fact]
         public void PermisosDeUnUsuario()
         {
             using var menu = AbrirMenu();
-            Entorno.Ejecutar("INSERT INTO BAJA (ID_USUARIO, BAJAS) VALUES (71, '1')");
-            Entorno.Ejecutar("INSERT INTO UsuariosPermisos VALUES (71, '1|0|0|0|0|0', '0|0|0|0', '0', '0|0', '0|0|0|0|0|0|0|0|0|0', '0|0|0', '0|0|0|0|0', '0|0|0|0|0|0|0|0|0', '0', '0', '0', '0|0|0', '0|0|0', '0|0|0', 0, 0)");
+            AgregarUsuario(menu, "lvega", "Luis Vega", "Luis.57");
+            bool guardar = false;
             EnForma<frmUsuarios>(() => Invocar(menu, "usuariosToolStripMenuItem_Click"), forma =>
             {
-                AbrirUsuario(forma, "lruiz");
+                AbrirUsuario(forma, "lvega");
                 EnForma<frmPermisos>(() => Invocar(forma, "tsbPermisos_Click"), permisos =>
                 {
-                    Assert.True(Campo<CheckBox>(permisos, "chkbUsuarios").Checked);
-                    Campo<CheckBox>(permisos, "chkbUsuarios").Checked = false;
+                    guardar = Campo<ToolStripButton>(permisos, "tsbAceptar").Visible;
+                    Assert.False(Campo<CheckBox>(permisos, "chkbUsuarios").Checked);
                     Campo<CheckBox>(permisos, "chkDepartamentos").Checked = true;
                     Campo<CheckBox>(permisos, "chkMontos").Checked = true;
                     Invocar(permisos, "tsbAceptar_Click");
                 });
-
             });
-            Assert.Equal("0|1|0|0|0|0", Valor("SELECT Crear FROM UsuariosPermisos WHERE UsuarioId = 71"));
-            Assert.Equal("0|0|0|1|0", Valor("SELECT ActFirmas FROM UsuariosPermisos WHERE UsuarioId = 71"));
+            Assert.True(guardar);
+            object id = Valor("SELECT idUsuario FROM Presupuesto_Usuario WHERE Usuario = 'lvega'");
+            Assert.Equal("0|1|0|0|0|0", Valor("SELECT Crear FROM UsuariosPermisos WHERE UsuarioId = " + id));
+            Assert.Equal("0|0|0|1|0", Valor("SELECT ActFirmas FROM UsuariosPermisos WHERE UsuarioId = " + id));
         }
 
         [Fact]

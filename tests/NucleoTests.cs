@@ -184,7 +184,7 @@ namespace Sistema_Presupuesto.Tests
                 var funciones = new clsFunciones();
                 Assert.Equal(1, funciones.doObtenerUsuario("admin", "admin", conexion));
                 Assert.Equal(0, funciones.doObtenerUsuario("admin", "otra", conexion));
-                new SqlCommand("INSERT INTO Tbl_Usuarios (Usuario, Contrasenia, Estatus) VALUES ('baja', 'baja', 0)", conexion).ExecuteNonQuery();
+                new SqlCommand("INSERT INTO Presupuesto_Usuario (idUsuario, Usuario, Palabra_Secreta, Activo) VALUES (99, 'baja', '" + funciones.Encriptar("baja") + "', 0)", conexion).ExecuteNonQuery();
                 Assert.Equal(0, funciones.doObtenerUsuario("baja", "baja", conexion));
                 Assert.Equal("dd/MM/yyyy", funciones.doObtenerFormatoFecha(conexion));
             }

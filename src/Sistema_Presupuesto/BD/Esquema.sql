@@ -3,13 +3,8 @@
 -- al entrar, el programa crea o actualiza encima lo que le toca (ClsBaseDatos).
 
 -- ==== Núcleo: empresa, usuarios, permisos, parámetros y licencia (acceso al sistema) [nucleo] ====
--- Acceso: la empresa, sus usuarios (contraseña tal como la compara el acceso), permisos del menú y formato de fecha.
+-- Acceso: la empresa, sus usuarios (los que da de alta frmUsuarios, en Administración), permisos del menú y formato de fecha.
 IF OBJECT_ID('usuarios') IS NULL CREATE TABLE usuarios (ID int IDENTITY(1,1) PRIMARY KEY, Nombre nvarchar(100) NULL, IDUsuario int)
-IF OBJECT_ID('Tbl_Usuarios') IS NULL CREATE TABLE Tbl_Usuarios (Id int IDENTITY(1,1) PRIMARY KEY, Usuario nvarchar(50), Contrasenia nvarchar(100) NULL, Estatus int DEFAULT 1)
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Usuario' AND object_id = OBJECT_ID('Tbl_Usuarios')) ALTER TABLE Tbl_Usuarios ADD Usuario nvarchar(50) NULL
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Contrasenia' AND object_id = OBJECT_ID('Tbl_Usuarios')) ALTER TABLE Tbl_Usuarios ADD Contrasenia nvarchar(100) NULL
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Estatus' AND object_id = OBJECT_ID('Tbl_Usuarios')) ALTER TABLE Tbl_Usuarios ADD Estatus int NULL
-IF NOT EXISTS (SELECT * FROM Tbl_Usuarios WHERE Usuario = 'admin') INSERT INTO Tbl_Usuarios (Usuario, Contrasenia, Estatus) VALUES ('admin', 'admin', 1)
 IF OBJECT_ID('Empresas') IS NULL CREATE TABLE Empresas (nombre nvarchar(150) NULL, Empresa nvarchar(150) NULL, IdEmpresa int IDENTITY(1,1) PRIMARY KEY)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'nombre' AND object_id = OBJECT_ID('Empresas')) ALTER TABLE Empresas ADD nombre nvarchar(150) NULL
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Empresa' AND object_id = OBJECT_ID('Empresas')) ALTER TABLE Empresas ADD Empresa nvarchar(150) NULL
@@ -765,7 +760,6 @@ IF OBJECT_ID('PresupuestoConfiguracion') IS NULL CREATE TABLE PresupuestoConfigu
 IF NOT EXISTS (SELECT * FROM PresupuestoConfiguracion) INSERT INTO PresupuestoConfiguracion (PeriodoInicial, PeriodoFinal, UsarSegmento) VALUES (1, 12, 0)
 IF OBJECT_ID('PresupuestoMovimientosCuentas') IS NULL CREATE TABLE PresupuestoMovimientosCuentas (id int NOT NULL PRIMARY KEY, IdCuenta int, PeriodoDesde int, PeriodoHasta int, Importe float, ImporteOriginal float, Usuario varchar(50), Tipo int, Fecha datetime, IdSegmento int DEFAULT 0)
 IF NOT EXISTS (SELECT * FROM ConfiguracionFechaAlmacenes WHERE IdDatosEmpresa = 1) INSERT INTO ConfiguracionFechaAlmacenes (IdDatosEmpresa, Campo1) VALUES (1, '1')
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Usuario' AND object_id = OBJECT_ID('Tbl_Usuarios')) ALTER TABLE Tbl_Usuarios ADD Usuario varchar(50)
 
 -- Aumentos y rebajas del presupuesto de una cuenta (frmAumentos), con los nombres de tabla que usa la forma: numero guarda el
 -- presupuesto solicitado (tipidpresupuestoplantilla 1) y los movimientos (plantilla 2; IdTipTraslado 3 aumento, 4 rebaja),
@@ -933,13 +927,16 @@ IF OBJECT_ID('UsuariosPermisos') IS NULL CREATE TABLE UsuariosPermisos (UsuarioI
 IF NOT EXISTS (SELECT * FROM GralPermisos WHERE IdPermiso = 1) INSERT INTO GralPermisos (IdPermiso, Descripcion) VALUES (1, 'Usuarios')
 -- El administrador, con el id que le da el acceso: usuario admin con su contraseña admin cifrada como la guarda frmUsuarios, su
 -- departamento y puesto (sin ellos la lista de usuarios no lo muestra), sus permisos de los botones de usuarios y montos, los de la
--- ventana de permisos y el de guardarlos.
+-- ventana de permisos y el de guardarlos. El acceso lee los usuarios como Tbl_Usuarios.
 IF NOT EXISTS (SELECT * FROM Presupuesto_Depto WHERE idDepartamento = 1) INSERT INTO Presupuesto_Depto (idDepartamento, Nombre_Departamento, Activo) VALUES (1, 'Administración', 1)
 IF NOT EXISTS (SELECT * FROM Presupuesto_Puestos WHERE ID_PUESTO = 1) INSERT INTO Presupuesto_Puestos (ID_PUESTO, NOMBRE_PUESTO, ACTIVO) VALUES (1, 'Administrador', 1)
 IF NOT EXISTS (SELECT * FROM Presupuesto_Usuario WHERE idUsuario = 1) INSERT INTO Presupuesto_Usuario (idUsuario, Usuario, Nombre, Palabra_Secreta, idDepartamento, idPuesto, Activo, TodosDepartamentos, FIRMA_AUT) VALUES (1, 'admin', 'Administrador', 'djPnw17oF4U=', 1, 1, 1, 1, 0)
 IF NOT EXISTS (SELECT * FROM GralPermisoUsuario WHERE IdUsuario = 1) INSERT INTO GralPermisoUsuario (IdUsuario, IdPermiso, NuevoActivo, BorrarActivo, CambiosActivo, ImprimirActivo) VALUES (1, 1, 1, 1, 1, 1)
 IF NOT EXISTS (SELECT * FROM UsuariosPermisos WHERE UsuarioId = 1) INSERT INTO UsuariosPermisos (UsuarioId) VALUES (1)
 IF NOT EXISTS (SELECT * FROM BAJA WHERE ID_USUARIO = 1) INSERT INTO BAJA (ID_USUARIO, BAJAS) VALUES (1, '1')
+GO
+IF OBJECT_ID('Tbl_Usuarios') IS NULL EXEC('CREATE VIEW Tbl_Usuarios AS SELECT idUsuario AS Id, Usuario, Palabra_Secreta AS Contrasenia, Activo AS Estatus FROM Presupuesto_Usuario')
+GO
 -- Permisos de los usuarios que se cargan desde Excel
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDUSUARIO' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD IDUSUARIO int NULL
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDPERMISO' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD IDPERMISO int NULL

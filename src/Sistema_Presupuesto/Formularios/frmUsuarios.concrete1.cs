@@ -442,7 +442,6 @@ namespace Sistema_Presupuesto
             for (int i = 0; i < c.Length; i++)
                 c[i] = fila != null ? (i < fila.Row.ItemArray.Length ? fila.Row[i] : null) : (i < dgv.CurrentRow.Cells.Count ? dgv.CurrentRow.Cells[i].Value : null);
             txtID.Text = Convert.ToString(c[0]);
-            int.TryParse(txtID.Text, out id);
             txtUsuario.Text = Convert.ToString(c[1]);
             txtNombreUsuario.Text = Convert.ToString(c[2]);
             txtPassword.Text = Convert.ToString(c[3]);

@@ -236,7 +236,7 @@ namespace Sistema_Presupuesto
             int regreso = 0;
             System.Data.SqlClient.SqlCommand comando = new System.Data.SqlClient.SqlCommand(query, conexion);
             comando.Parameters.AddWithValue("@usuario", usuario ?? "");
-            comando.Parameters.AddWithValue("@password", password ?? "");
+            comando.Parameters.AddWithValue("@password", Encriptar(password ?? ""));
             System.Data.SqlClient.SqlDataReader lector = comando.ExecuteReader();
             if (lector.Read())
                 regreso = lector.GetInt32(0);

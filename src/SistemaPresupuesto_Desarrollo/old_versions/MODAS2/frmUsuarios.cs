@@ -61,6 +61,8 @@ namespace Sistema_Presupuesto
                             where = (maximo + 1).ToString() + "," + (maxUPER + 1).ToString();
 
                             objFunciones.setInsertQuery(dbName, script, where, objConM);
+                            objFunciones.setInsertQuery("UsuariosPermisos", "UsuarioId", (maximo + 1).ToString(), objConM);
+                            objFunciones.setInsertQuery("BAJA", "ID_USUARIO", (maximo + 1).ToString(), objConM);
                             insertDeptosUsuario(rbSeleccionar.Checked, maximo + 1, objConM);
 
                             limpiar();
@@ -103,6 +105,8 @@ namespace Sistema_Presupuesto
                                         where = (maximo + 1).ToString() + "," + (maxUPER + 1).ToString();
 
                                         objFunciones.setInsertQuery(dbName, script, where, objConM);
+                                        objFunciones.setInsertQuery("UsuariosPermisos", "UsuarioId", (maximo + 1).ToString(), objConM);
+                                        objFunciones.setInsertQuery("BAJA", "ID_USUARIO", (maximo + 1).ToString(), objConM);
 
                                         insertDeptosUsuario(rbSeleccionar.Checked, maximo + 1, objConM);
 
