@@ -1062,6 +1062,7 @@ namespace Sistema_Presupuesto
                     queryT.AppendLine(string.Format("{0})", Convert.ToInt32(chkbValidarPresupuesto.Checked)));
 
                     objFunSQL.setUpdateQuery(queryT.ToString(), conSQL);
+                    objFunSQL.setUpdateQuery("PROYECTOS", string.Format("tienePresupuesto = 1, VALIDAR = {0}", Convert.ToInt32(chkbValidarPresupuesto.Checked)), "IDPROYECTO = " + idProy.ToString(), conSQL);
                 }
 
                 idDet = objFunSQL.getSelectQueryInt("DETALLEMOV", "MAX(IDDET)", "", conSQL);
@@ -1440,7 +1441,7 @@ namespace Sistema_Presupuesto
                         }
                     }
                     
-                    dgvMovProy.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = cantTemp.ToString("N" + noDec.ToString());
+                    dgvMovProy.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = Math.Round(cantTemp, noDec);
 
                     tsbAceptar.Enabled = true;
                     modificarPresupuesto = true;
