@@ -104,7 +104,7 @@ namespace Sistema_Presupuesto
                                 var_Dato5 = camposExtras[4];
                                 var_Dato6 = camposExtras[5];
                                 var_Dato7 = camposExtras[6];
-                                var_Dato8 = Convert.ToDateTime(camposExtras[7]).ToString(formatoFechaSQL);
+                                var_Dato8 = camposExtras[7].Trim().Length > 0 ? Convert.ToDateTime(camposExtras[7]).ToString(formatoFechaSQL) : "";
                             }
                             #endregion
 

@@ -34,7 +34,7 @@ namespace Sistema_Presupuesto
         {
             SqlConnection conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
             if (conexion == null) return;
-            dtDatos = objFunciones.SELECT_DataTable("SELECT Id AS ID, Codigo AS [Código], Nombre AS [Nombre], Tipo AS [Tipo], PorcentajeIva AS [% IVA], CAST(ISNULL(Activo, 1) AS bit) AS Activo FROM Productos ORDER BY Nombre", conexion);
+            dtDatos = objFunciones.SELECT_DataTable("SELECT Id AS ID, Producto AS [Código], Nombre AS [Nombre], Tipo AS [Tipo], PorcentajeIva AS [% IVA], CAST(ISNULL(Activo, 1) AS bit) AS Activo FROM Productos ORDER BY Nombre", conexion);
             objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
             if (dtDatos.Columns.Count == 0)
             {
@@ -126,7 +126,7 @@ namespace Sistema_Presupuesto
             SqlConnection conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
             if (conexion == null) return;
             string activo = chkActivo.Checked ? "1" : "0";
-            if (objFunciones.getSelectQueryInt("Productos", "COUNT(*)", "Codigo = " + valores[0] + " AND Id <> " + idSeleccionado.ToString(), conexion) > 0)
+            if (objFunciones.getSelectQueryInt("Productos", "COUNT(*)", "Producto = " + valores[0] + " AND Id <> " + idSeleccionado.ToString(), conexion) > 0)
             {
                 objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
                 MessageBox.Show("Ya existe un registro con ese valor en el campo Código.", "Mensaje del Sistema", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -136,12 +136,12 @@ namespace Sistema_Presupuesto
             if (idSeleccionado == 0)
             {
                 int id = objFunciones.doObtenerMaximo("Productos", "Id", conexion) + 1;
-                error = objFunciones.setInsertQuery("Productos", "Id, Codigo, Nombre, Tipo, PorcentajeIva, Activo", id.ToString() + ", " + valores[0] + ", " + valores[1] + ", " + valores[2] + ", " + valores[3] + ", " + activo, conexion);
+                error = objFunciones.setInsertQuery("Productos", "Id, Producto, Nombre, Tipo, PorcentajeIva, Activo", id.ToString() + ", " + valores[0] + ", " + valores[1] + ", " + valores[2] + ", " + valores[3] + ", " + activo, conexion);
                 if (!error) idSeleccionado = id;
             }
             else
             {
-                error = objFunciones.setUpdateQuery("UPDATE Productos SET " + "Codigo = " + valores[0] + ", " + "Nombre = " + valores[1] + ", " + "Tipo = " + valores[2] + ", " + "PorcentajeIva = " + valores[3] + ", " + "Activo = " + activo + " WHERE Id = " + idSeleccionado.ToString(), conexion);
+                error = objFunciones.setUpdateQuery("UPDATE Productos SET " + "Producto = " + valores[0] + ", " + "Nombre = " + valores[1] + ", " + "Tipo = " + valores[2] + ", " + "PorcentajeIva = " + valores[3] + ", " + "Activo = " + activo + " WHERE Id = " + idSeleccionado.ToString(), conexion);
             }
             objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
             if (!error)

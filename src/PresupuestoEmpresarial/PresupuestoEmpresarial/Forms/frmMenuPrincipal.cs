@@ -541,6 +541,7 @@ namespace Sistema_Presupuesto
                         myStringBuilder.AppendLine("WHERE");
                         myStringBuilder.AppendLine("IDPE = " + idPresupuesto);
                         myFunciones.setDeleteQuery(myStringBuilder.ToString(), myConexionSQLContabilidad);
+                        myFunciones.setDeleteQuery("Presupuesto_Ejercido_Movimientos", "IDPresupuestoEjercido = " + idPresupuesto, myConexionSQLContabilidad);
 
                         objFuncionesConexionSQL.doCerrarConexionSQL(myConexionSQLContabilidad);
                         SELECT_PresupuestoEjercido();
