@@ -55,8 +55,8 @@ namespace Sistema_Presupuesto
             conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
 
             formatoFecha = objFunciones.doObtenerFormatoFecha(conexion);
-            if (formatoFecha == "dmy") formatoFecha = "dd/mm/yyyy";
-            if (formatoFecha == "ymd") formatoFecha = "mm/dd/yyyy";
+            if (formatoFecha == "dd/MM/yyyy") formatoFecha = "MM/dd/yyyy";
+            if (formatoFecha == "yyyy/MM/dd") formatoFecha = "MM/dd/yyyy";
 
             codigosPre = objFunciones.getSelectQueryString("CodigosPresupuestoUsuario", "CodigosPresupuesto", "IdTipTraslado=1 and cus_id=" + IdUsuario.ToString(), conexion);
             trasladoId = objFunciones.doObtenerMaximo("numero", "IdPresTrasladoSolicitud", conexion) + 1;
