@@ -541,14 +541,14 @@ namespace Sistema_Presupuesto
                 // Inserta el grupo de la firma principal con el siguiente número de monto
                 int maximo = objFunciones.doObtenerMaximo("Montos_Grupo", "NumMonto", conexion);
                 maximo++;
-                int codJefe = objFunciones.getSelectQueryId("Jefe", "CodJefe", "Nombre = '" + cmbFirmas.Text.Replace("'", "''") + @"';", conexion);
+                int codJefe = objFunciones.getSelectQueryId("Jefe", "CodJefe", "CodJefe = '" + cmbFirmas.Text.Replace("'", "''") + @"';", conexion);
                 string insert = maximo.ToString() + @",'1'," + codJefe.ToString();
                 objFunciones.setInsertQuery("Montos_Grupo", "NumMonto, Grupo, CodJefe", insert, conexion);
             }
             else
             {
                 // Si la firma principal ya existe, actualiza sus datos
-                int codJefe = objFunciones.getSelectQueryId("Jefe", "CodJefe", "Nombre = '" + cmbFirmas.Text.Replace("'", "''") + @"';", conexion);
+                int codJefe = objFunciones.getSelectQueryId("Jefe", "CodJefe", "CodJefe = '" + cmbFirmas.Text.Replace("'", "''") + @"';", conexion);
                 string update = "TipoFirma = 1, CodigoFirma = " + codJefe.ToString();
                 objFunciones.setUpdateQuery("Montos_Grupo", update, @"CodigoFirma = 1;", conexion);
             }

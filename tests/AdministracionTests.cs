@@ -671,6 +671,22 @@ namespace Sistema_Presupuesto.Tests
             Assert.Equal(50000.0, Convert.ToDouble(Valor("SELECT MontoLimite FROM Montos WHERE NumMonto = 3")));
         }
 
+        // La firma principal elegida en el combo (que lista los códigos de las firmas) es la que se guarda.
+        [Fact]
+        public void FirmaPrincipalDeLosMontos()
+        {
+            using var menu = AbrirMenu();
+            SembrarFirmasDeMontos();
+            Entorno.Ejecutar("DELETE FROM Montos_Grupo");
+            EnForma<frmMontos>(() => Invocar(menu, "tsmiMontos_Click"), forma =>
+            {
+                Campo<ComboBox>(forma, "cmbFirmas").SelectedIndex = 0;
+                using (SqlConnection conexion = Entorno.Conexion())
+                    Invocar(forma, "doGuardarFirmaPrincipal", conexion);
+            });
+            Assert.Equal(1, Convert.ToInt32(Valor("SELECT CodJefe FROM Montos_Grupo WHERE Grupo = '1'")));
+        }
+
         [Fact]
         public void RangosDeMontosQueSeEnciman()
         {
