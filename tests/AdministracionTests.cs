@@ -253,13 +253,10 @@ namespace Sistema_Presupuesto.Tests
 
         // ---- 62. Servidor de correo (probado contra un servidor SMTP local) y asunto de las notificaciones ----
 
+        // El correo de prueba incrusta Img/logo.jpg e Img/baner.jpg, que van con el programa.
         [Fact]
         public void ServidorDeCorreoSeGuardaYSePrueba()
         {
-            string img = System.IO.Path.Combine(Entorno.Carpeta, "Img");
-            System.IO.Directory.CreateDirectory(img);
-            System.IO.File.WriteAllBytes(System.IO.Path.Combine(img, "logo.jpg"), new byte[] { 0xFF, 0xD8, 0xFF, 0xD9 });
-            System.IO.File.WriteAllBytes(System.IO.Path.Combine(img, "baner.jpg"), new byte[] { 0xFF, 0xD8, 0xFF, 0xD9 });
             var libre = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
             libre.Start();
             int puerto = ((System.Net.IPEndPoint)libre.LocalEndpoint).Port;
