@@ -326,6 +326,9 @@ namespace Sistema_Presupuesto.Tests
             Entorno.Ejecutar("INSERT INTO Administrativo (Codigo, descripci) VALUES ('A02', 'Luis Gómez')");
             Entorno.Ejecutar("INSERT INTO Sistema_Administracion_Usuario_Firmas (Administrativo, categoria) VALUES ('A01', 1)");
             Entorno.Ejecutar("INSERT INTO Sistema_Administracion_Usuario_Firmas (Administrativo, categoria) VALUES ('A02', 1)");
+            // quien firma los incrementos (categoría 2, que la ventana no muestra)
+            Entorno.Ejecutar("INSERT INTO Sistema_Administracion_Usuario_Firmas (Administrativo, categoria) VALUES ('A01', 2)");
+            Entorno.Ejecutar("INSERT INTO Sistema_Administracion_Configuracion_Firmas (id, Administrativo, Administrativo_usuario_firma, Categoria) VALUES (90, 'A01', (SELECT MAX(id) FROM Sistema_Administracion_Usuario_Firmas), 2)");
             using var menu = AbrirMenu();
             EnForma<frmFirmas>(() => Invocar(menu, "tsmiFirmas_Click"), forma =>
             {
@@ -339,6 +342,7 @@ namespace Sistema_Presupuesto.Tests
             EnForma<frmFirmas>(() => Invocar(menu, "tsmiFirmas_Click"), forma =>
                 asignadas = Campo<DataGridView>(forma, "dgFirmasAsignadasSolicitud").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value.ToString()).ToList());
             Assert.Equal(new[] { "Luis Gómez" }, asignadas);
+            Assert.Equal("A01", Valor("SELECT Administrativo FROM Sistema_Administracion_Configuracion_Firmas WHERE Categoria = 2"));
         }
             // ---- 55. Usuarios: alta con departamentos e imagen de firma, cambio y baja; carga desde Excel ----
 

@@ -360,9 +360,6 @@ namespace Sistema_Presupuesto
         {
             SqlConnection conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
             doGuardarSolicitudes(conexion);
-            doGuardarIncrementos(conexion);
-            doGuardarTraspasos(conexion);
-            doGuardarDisminuciones(conexion);
             objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
             MessageBox.Show("Guardado correctamente", "Mensaje del Sistema", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
