@@ -59,7 +59,7 @@ namespace Sistema_Presupuesto {
                     decimal fletes;
                     decimal precioNeto;
 
-                    if (objGenerar.tipoCambio == 1) {
+                    if (objGenerar.tipoMoneda != 1) {
                         PrecioNetoDolares = Convert.ToDecimal(objGenerar.detalle.Rows[i][5].ToString());
                         PrecioNetoPesos = 0;
                     } else {
@@ -67,14 +67,14 @@ namespace Sistema_Presupuesto {
                         PrecioNetoDolares = 0;
                     }
 
-                    PrecioUnitario = Convert.ToDecimal(objGenerar.detalle.Rows[i][7].ToString());
-                    Iva = Convert.ToDecimal(objGenerar.detalle.Rows[i][8].ToString());
+                    PrecioUnitario = Convert.ToDecimal(objGenerar.detalle.Rows[i][5].ToString());
+                    Iva = Convert.ToDecimal(objGenerar.detalle.Rows[i][12].ToString());
                     IvaRetenidoPorcentaje = Convert.ToDecimal(objGenerar.detalle.Rows[i][9].ToString());
                     impuesto3 = Convert.ToDecimal(objGenerar.detalle.Rows[i][10].ToString());
                     impuesto3Porcentaje = Convert.ToDecimal(objGenerar.detalle.Rows[i][11].ToString());
                     IvaRetenido = Convert.ToDecimal(objGenerar.detalle.Rows[i][12].ToString());
                     fletes = Convert.ToDecimal(objGenerar.detalle.Rows[i][13].ToString());
-                    precioNeto = Convert.ToDecimal(objGenerar.detalle.Rows[i][14].ToString());
+                    precioNeto = Convert.ToDecimal(objGenerar.detalle.Rows[i][6].ToString()) - Convert.ToDecimal(objGenerar.detalle.Rows[i][14].ToString());
                     decimal cantidad = Convert.ToDecimal(objGenerar.detalle.Rows[i][3].ToString());
                     string idUnidad = objFunciones.getSelectQueryString("sisArtUni",
                         "Unidad", "IDArticulo IN ('" + escaparTextoSQL(objGenerar.detalle.Rows[i][1].ToString()) + "')", conCFG);
@@ -352,7 +352,7 @@ namespace Sistema_Presupuesto {
 
             if (objOrdenCompra.generarOrdenCompra) {
                 string obser = rtxtObservacionesS.Text;
-                movID = doGuardar("SolicitudCompra", "SOLICITUD", prioridad, iduser);
+                movID = doGuardar("AUTORIZADA", "SOLICITUD", prioridad, iduser);
 
                 actualizarEstadoCorreoSolicitud(movID, "ACTUALIZAR");
 

@@ -232,19 +232,23 @@ namespace Sistema_Presupuesto
                         mt = new frmRechazarDoc(empresa, formatoFechaSQL, iduser, 1, Convert.ToInt16(solicitudConsultar), 2, false);
                         if (Convert.ToString(iduser).Equals(usuarioCreoSolicitud))
                         {
-                            mt.ShowDialog();
-                            RechazarSolicitud();
-                            tsbRechazarSolicitud.Visible = false;
-                            tsbAutorizarSolicitud.Visible = false;
-                            tsbGuardarSolicitud.Visible = false;
+                            if (mt.ShowDialog() == DialogResult.OK)
+                            {
+                                RechazarSolicitud();
+                                tsbRechazarSolicitud.Visible = false;
+                                tsbAutorizarSolicitud.Visible = false;
+                                tsbGuardarSolicitud.Visible = false;
+                            }
                         }
                         else if (BuscarPermisoFirma())
                         {
-                            mt.ShowDialog();
-                            RechazarSolicitud();
-                            tsbRechazarSolicitud.Visible = false;
-                            tsbAutorizarSolicitud.Visible = false;
-                            tsbGuardarSolicitud.Visible = false;
+                            if (mt.ShowDialog() == DialogResult.OK)
+                            {
+                                RechazarSolicitud();
+                                tsbRechazarSolicitud.Visible = false;
+                                tsbAutorizarSolicitud.Visible = false;
+                                tsbGuardarSolicitud.Visible = false;
+                            }
                         }
                         else
                         {
@@ -320,7 +324,7 @@ namespace Sistema_Presupuesto
                     autoriza.IDOrdenCompraAutorizar = solicitudConsultar;
                     autoriza.solicitud = solicitudConsultar;
                     autoriza.IDUsuarioFirma = Convert.ToString(iduser);
-                    autoriza.tipoDocumento = "SC";
+                    autoriza.tipoDocumento = "Solicitud";
                     autoriza.prioridad = cmbPrioridad.Text;
                     autoriza.nombreUsuSol = txtNombre.Text;
                     autoriza.fechaSol = dtpSolicitud.Value.ToShortDateString();
@@ -341,15 +345,14 @@ namespace Sistema_Presupuesto
                     autoriza.ShowDialog();
                     string idUsuarioAutoriza = autoriza.idUsuarioAuto;
                     ventanaEspera(true, false, "");
-                    string q = objFunciones.getSelectQueryString("FirPer", "Parametros", "", cone);
-                    string TipoDoc = objFunciones.getSelectQueryString("Tipo", "Parametros", "IDUsuarioDocumento = " + solicitudConsultar + "", cone);
-                    if (TipoDoc.Equals("0"))
+                    string TipoDoc = objFunciones.getSelectQueryString("tb_SolicitudTemporalEstado", "COUNT(*)", "IDSolicitudTemporal = " + solicitudConsultar + " AND Estado = 1", cone);
+                    if (!TipoDoc.Equals("0"))
                     {
                         DateTime hoy = DateTime.Today;
                         string sqlFormatoFecha = objFunciones.doObtenerFormatoFecha(cone);
-                        string tabla = "Solicitud";
-                        string valores = "FirmaAutoriza=" + idUsuarioAutoriza + " , FechaAutoriza= '" + hoy.ToString(sqlFormatoFecha) + "'";
-                        string campoBuscar = "IDUsuarioDocumento=" + solicitudConsultar;
+                        string tabla = "SolM";
+                        string valores = "ITEstatus = 'AUTORIZADA', ITUsuarioIDAutoriza=" + idUsuarioAutoriza + " , FechaAutorizacion= '" + hoy.ToString(sqlFormatoFecha) + "'";
+                        string campoBuscar = "idSolicitud=" + solicitudConsultar;
                         objFunciones.setUpdateQuery(tabla, valores, campoBuscar, cone);
                     }
                     objFuncionesConexionSQL.doCerrarConexionSQL(cone);

@@ -219,8 +219,8 @@ namespace Sistema_Presupuesto
             //CONSULTAMOS LOS CAMPOS QUE SE MANDARON A EDITAR, PARA ELIMINARLOS Y META RLOS NUEVAMENTE
             if (!idsMovEliminar.Equals(""))
             {
-                idsMovEliminar = idsMovEliminar.Substring(0, idsMovEliminar.Length - 2);
-                objFunciones.setDeleteQuery("Solicitudes", "idArticulo in(" + idsMovEliminar + ")", cnn2);
+                idsMovEliminar = idsMovEliminar.Substring(0, idsMovEliminar.Length - 1);
+                objFunciones.setDeleteQuery("Solicitudes", "idSolicitudDetalle in(" + idsMovEliminar + ")", cnn2);
             }
 
 
@@ -254,7 +254,7 @@ namespace Sistema_Presupuesto
                 }
                 else //update al grid en la tabla de Solicitudes
                 {
-                    objFunciones.setUpdateQuery("Solicitudes", "idArticulo='" + row.Cells[2].Value.ToString() + "',Descripcion='" + comillas(row.Cells[3].Value.ToString()) + "',Item='" + row.Cells[1].Value.ToString() + "',cantidad='" + float.Parse(row.Cells[4].Value.ToString()).ToString() + "',Unidad='" + row.Cells[5].Value.ToString() + "',CentroCostos='" + row.Cells[6].Value.ToString() + "',nota1='" + comillas(row.Cells[7].Value.ToString()) + "',idMov='" + row.Cells[2].Value.ToString() + "',codFamilia='" + row.Cells[2].Value.ToString() + "'", "idSolicitud in (" + idSol + ") and idArticulo=" + row.Cells[8].Value.ToString(), cnn2);
+                    objFunciones.setUpdateQuery("Solicitudes", "idArticulo='" + row.Cells[2].Value.ToString() + "',Descripcion='" + comillas(row.Cells[3].Value.ToString()) + "',Item='" + row.Cells[1].Value.ToString() + "',cantidad='" + float.Parse(row.Cells[4].Value.ToString()).ToString() + "',Unidad='" + row.Cells[5].Value.ToString() + "',CentroCostos='" + row.Cells[6].Value.ToString() + "',nota1='" + comillas(row.Cells[7].Value.ToString()) + "',idMov='" + row.Cells[2].Value.ToString() + "',codFamilia='" + row.Cells[2].Value.ToString() + "'", "idSolicitud in (" + idSol + ") and idSolicitudDetalle=" + row.Cells[8].Value.ToString(), cnn2);
                 }
             }
 

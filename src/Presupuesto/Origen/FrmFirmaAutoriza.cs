@@ -158,7 +158,7 @@ namespace Sistema_Presupuesto
             {
                 idUsuarioAuto = IDUsuarioAutorizar;
             }else
-                idUsuarioAuto = IDUsuarioFirma;
+                idUsuarioAuto = IDUsuarioAutorizar;
 
             datosQ = "" + idUsuarioAuto + "," + IDOrdenCompraAutorizar + ", 1";
             objFunciones.setInsertQuery(tablaQuery, columnasQ, datosQ, objConexion);

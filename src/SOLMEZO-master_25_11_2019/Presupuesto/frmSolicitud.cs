@@ -307,7 +307,7 @@ namespace Sistema_Presupuesto
             {
                 string observaciones;
                 observaciones = rtxtObservacionesS.Text;
-                idSolicitudCompra = doGuardar("SOLICITUD_COMPRA_MAST", "Observaciones,Prioridad,IdDepartSolicita,AliasUser,FechaSolicitud,AutorizadaPor", Priori, iduser);
+                idSolicitudCompra = doGuardar("AUTORIZADA", "SOLICITUD", Priori, iduser);
                 actualizarEstadoCorreoSolicitud(idSolicitudCompra, "Autorizado");
                 doGuardarCotizacion(frmGenerarOrdenCompra, idSolicitudCompra, observaciones);
                 doGuardarOrdenCompra(frmGenerarOrdenCompra, idSolicitudCompra);                

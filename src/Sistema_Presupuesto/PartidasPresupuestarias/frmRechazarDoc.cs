@@ -145,6 +145,7 @@ namespace Sistema_Presupuesto
                     }
 
                     objFuncionesConexionSQL.doCerrarConexionSQL(conFRD);
+                    DialogResult = DialogResult.OK;
                     Close();
                 }
                 else

@@ -105,6 +105,9 @@ namespace Sistema_Presupuesto
             this.tsbRechazarSolicitud = new System.Windows.Forms.Button();
             this.tsbCrearCotizacion = new System.Windows.Forms.Button();
             this.cmsImportar = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.tsbGenerarOCEnSolicitud = new System.Windows.Forms.Button();
+            this.cmsGuardar = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.guardarYGenerarOrdenCompraToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tdmiDocExcel = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiDocComercial = new System.Windows.Forms.ToolStripMenuItem();
             this.importarTablaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -146,6 +149,7 @@ namespace Sistema_Presupuesto
             this.panel13.SuspendLayout();
             this.plBarra.SuspendLayout();
             this.cmsImportar.SuspendLayout();
+            this.cmsGuardar.SuspendLayout();
             this.panel39.SuspendLayout();
             this.panel40.SuspendLayout();
             this.panel15.SuspendLayout();
@@ -911,6 +915,7 @@ namespace Sistema_Presupuesto
             this.plBarra.Controls.Add(this.tsbCrearCotizacion);
             this.plBarra.Controls.Add(this.tsddbImportar);
             this.plBarra.Controls.Add(this.tsbCerrarSolicitud);
+            this.plBarra.Controls.Add(this.tsbGenerarOCEnSolicitud);
             this.plBarra.Controls.Add(this.lblModMov);
             this.plBarra.Controls.Add(this.pictureBox1);
             this.plBarra.Dock = System.Windows.Forms.DockStyle.Top;
@@ -973,6 +978,7 @@ namespace Sistema_Presupuesto
             this.tsbGuardarSolicitud.TabIndex = 6;
             this.tsbGuardarSolicitud.Text = "Guardar";
             this.tsbGuardarSolicitud.Click += new System.EventHandler(this.tsbGuardarSolicitud_Click);
+            this.tsbGuardarSolicitud.ContextMenuStrip = this.cmsGuardar;
             // 
             // tsbCerrarSolicitud
             // 
@@ -982,6 +988,27 @@ namespace Sistema_Presupuesto
             this.tsbCerrarSolicitud.TabIndex = 7;
             this.tsbCerrarSolicitud.Text = "Cerrar";
             this.tsbCerrarSolicitud.Click += new System.EventHandler(this.tsbCerrarSolicitud_Click);
+            // 
+            // tsbGenerarOCEnSolicitud
+            // 
+            this.tsbGenerarOCEnSolicitud.Location = new System.Drawing.Point(929, 6);
+            this.tsbGenerarOCEnSolicitud.Name = "tsbGenerarOCEnSolicitud";
+            this.tsbGenerarOCEnSolicitud.Size = new System.Drawing.Size(65, 25);
+            this.tsbGenerarOCEnSolicitud.TabIndex = 12;
+            this.tsbGenerarOCEnSolicitud.Text = "Generar OC";
+            this.tsbGenerarOCEnSolicitud.Click += new System.EventHandler(this.tsbGenerarOCEnSolicitud_Click);
+            // 
+            // cmsGuardar
+            // 
+            this.cmsGuardar.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.guardarYGenerarOrdenCompraToolStripMenuItem});
+            this.cmsGuardar.Name = "cmsGuardar";
+            // 
+            // guardarYGenerarOrdenCompraToolStripMenuItem
+            // 
+            this.guardarYGenerarOrdenCompraToolStripMenuItem.Name = "guardarYGenerarOrdenCompraToolStripMenuItem";
+            this.guardarYGenerarOrdenCompraToolStripMenuItem.Text = "Guardar y generar orden de compra";
+            this.guardarYGenerarOrdenCompraToolStripMenuItem.Click += new System.EventHandler(this.guardarYGenerarOrdenCompraToolStripMenuItem_Click);
             // 
             // label13
             // 
@@ -1223,6 +1250,7 @@ namespace Sistema_Presupuesto
             this.plBarra.ResumeLayout(false);
             this.plBarra.PerformLayout();
             this.cmsImportar.ResumeLayout(false);
+            this.cmsGuardar.ResumeLayout(false);
             this.panel39.ResumeLayout(false);
             this.panel39.PerformLayout();
             this.panel40.ResumeLayout(false);
@@ -1237,5 +1265,9 @@ namespace Sistema_Presupuesto
         }
 
         #endregion
+
+        internal System.Windows.Forms.Button tsbGenerarOCEnSolicitud;
+        private System.Windows.Forms.ContextMenuStrip cmsGuardar;
+        private System.Windows.Forms.ToolStripMenuItem guardarYGenerarOrdenCompraToolStripMenuItem;
     }
 }
