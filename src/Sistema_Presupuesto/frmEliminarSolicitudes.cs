@@ -114,20 +114,19 @@ namespace Sistema_Presupuesto
             {
 
                 sqlCommand.Clear();
-                sqlCommand.AppendLine("Select doc.IDDocumento IDSolicitud");
-                sqlCommand.AppendLine(",IDUsuario IDUsuarioSolicita");
-                sqlCommand.AppendLine(",doc.Fecha FechaElaboracion");
-                sqlCommand.AppendLine(",IDBeneficiario IDProveedor");
-                sqlCommand.AppendLine(",doc.Comentario");
-                sqlCommand.AppendLine(",doc.Total TotalDoc");
+                sqlCommand.AppendLine("Select doc.idSolicitud IDSolicitud");
+                sqlCommand.AppendLine(",idUsuario IDUsuarioSolicita");
+                sqlCommand.AppendLine(",doc.FechaSolicitud FechaElaboracion");
+                sqlCommand.AppendLine(",'' IDProveedor");
+                sqlCommand.AppendLine(",doc.observ1 Comentario");
+                sqlCommand.AppendLine(",0 TotalDoc");
                 sqlCommand.AppendLine(",s.EsolicitudREF");
                 sqlCommand.AppendLine(",Case");
                 sqlCommand.AppendLine(" When s.IDDocumento is null then 0");
                 sqlCommand.AppendLine(" Else 1");
                 sqlCommand.AppendLine(" End EsTransferido");
-                sqlCommand.AppendLine("From Documento doc");
-                sqlCommand.AppendLine("Left Join DocumentoREQ s On (doc.IDDocumento = s.IDDocumento)");
-                sqlCommand.AppendLine("Where IDTipoDoc = 3");
+                sqlCommand.AppendLine("From SolM doc");
+                sqlCommand.AppendLine("Left Join DocumentoREQ s On (doc.idSolicitud = s.IDDocumento)");
 
                 dt = objFunciones.getSelectQueryBusquedaGrid(sqlCommand.ToString(), conn);
             }
@@ -329,7 +328,7 @@ namespace Sistema_Presupuesto
         {
             string ret = "";
 
-            DataTable ocaExists = objFunciones.getSelectQueryBusquedaGrid("DocumentoOCA", "Distinct IDSolicitudCompraServicio", "Where IDSolicitudCompraServicio in (" + idDocs.Replace("'", "''") + ")", conEliDoc);
+            DataTable ocaExists = objFunciones.getSelectQueryBusquedaGrid("(Select IDSolicitudCompra IDSolicitudCompraServicio From MovOrdenCompra Union Select IDSolicitud From OrdenesCompra) DocumentoOCA", "Distinct IDSolicitudCompraServicio", "Where IDSolicitudCompraServicio in (" + idDocs.Replace("'", "''") + ")", conEliDoc);
 
             if (ocaExists != null && ocaExists.Rows.Count > 0)
             {
@@ -408,7 +407,9 @@ namespace Sistema_Presupuesto
                 //Borrar el encabezado y detalle de la solicitud y la tabla de DocumentoREQ
 
                 objFunciones.setDeleteQuery("DocumentoREQ", "Where " + sub + " IDDocumento in (" + idsLiteral + ")", conEliDoc);
-                objFunciones.setDeleteQuery("Documento", "Where " + sub + " IDDocumento in (" + idsLiteral + ")", conEliDoc);
+                string solicitudes = "Where IDSolicitud in (Select IDDocumento From (Select idSolicitud IDDocumento From SolM) doc Where " + sub + " IDDocumento in (" + idsLiteral + "))";
+                objFunciones.setDeleteQuery("Solicitudes", solicitudes, conEliDoc);
+                objFunciones.setDeleteQuery("SolM", solicitudes, conEliDoc);
                 objFunciones.setDeleteQuery("JournalD", "Where " + sub + " IDDocumento in (" + idsLiteral + ")", conEliDoc);
 
                 ventanaEspera(false);
