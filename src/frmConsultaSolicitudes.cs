@@ -9,6 +9,17 @@ namespace Sistema_Presupuesto
 {
     public partial class frmConsultaSolicitudes : Form
     {
+        // Las solicitudes (SolM), las cotizaciones enviadas (Cotizaciones), las órdenes de compra (OrdenesCompra) y los usuarios
+        // que guarda el programa, con los nombres de columna que leen las consultas de esta ventana.
+        private const string tablaSolicitud = "(SELECT CAST(SM.idSolicitud AS varchar(30)) AS SOLICITUD, SM.idSolicitud AS IDSOLICND, SM.idSolicitud AS CONSECUT, SM.FechaSolicitud AS FECHAHORAALTA, SM.FechaSolicitud AS FEC_COM, D.nomDepartamento AS CC, '' AS IDPROVEED, '' AS CODFAM_P1, '' AS Codigo_Fo, '' AS Codigo_P1, NULL AS Codigo_P2, NULL AS Codigo_P3, "
+            + "CAST(SM.idUsuario AS varchar(30)) AS USUARIO, CASE WHEN SM.ITEstatus = 'AUTORIZADA' THEN 1 ELSE 0 END AS STATUS_AUT, CASE WHEN SM.ITEstatus = 'Rechazado' THEN 1 ELSE 0 END AS STATUS_REC, 0 AS ENTREGADO, 0 AS Compra, ISNULL(P.CODIGO + ' ' + P.NOMBRE, '') AS NOMBRE, D.nomDepartamento AS departa_final "
+            + "FROM SolM SM LEFT JOIN Departamentos D ON D.idDepartamento = SM.idDepartamento LEFT JOIN PROYECTOS P ON P.IDPROYECTO = SM.idProyecto)";
+        private const string tablaCotizacion = "(SELECT CAST(C.IDCotizacion AS varchar(30)) AS DOCUMENTO, C.IDCotizacion AS SERIE, C.Fecha AS FEC_COT, C.CodigoProveedor AS IDPROVEED, ISNULL((SELECT MAX(O.IDOrdenCompra) FROM OrdenesCompra O WHERE O.IDCotizacion = C.IDCotizacion AND ISNULL(O.Cancelada, 0) = 0), 0) AS REFCOMPRA, "
+            + "C.IDSolicitudCot AS IDSOLIC, '' AS CODFAM_G2, '' AS CODFAM_O, '' AS NOMBRE, 0 AS CANTIDAD, '' AS UNIDAD, 0 AS TOTAL, 0 AS PRECUNIT, CAST(C.IDProyecto AS varchar(30)) AS IDPROYECTO, 0 AS CANTREC, C.IDCotizacion AS IDCOTIZA FROM Cotizaciones C)";
+        private const string tablaCompras = "(SELECT IDOrdenCompra AS ID, CAST(IDOrdenCompra AS varchar(20)) AS FOLIO, FechaGeneracion AS FECHA, CAST(IDSolicitud AS varchar(30)) AS Solicitud, '' AS CodPart, '' AS CONDPAGO, '' AS CODFAM_G2, Estatus AS pagado, CodProveedor AS IDPROVEED, 1 AS IDTIPOMONEDA, IDSolicitud AS CONSECUT, 0 AS PAGOANTIC FROM OrdenesCompra WHERE ISNULL(Cancelada, 0) = 0)";
+        private const string tablaCompraD = "(SELECT IDOrdenCompra AS ID, IDOrdenCompra AS IDORDEN, CASE WHEN Estatus = 'AUTORIZADA' THEN 1 ELSE 0 END AS AUTORIZADO, '' AS CODFAMART, '' AS NOMDOLAR, 0 AS CANT_OC, '' AS UNIDAD, 0 AS PRECIOUNIT, 0 AS IMPARTDOL, 1 AS NUMERO, '' AS IDPROYECTO FROM OrdenesCompra)";
+        private const string tablaUsuarios = "(SELECT CAST(IDUsuario AS varchar(30)) AS IDUSUARIO, nombre AS NOMBRE FROM Usuarios)";
+
         #region ----------------- Funciones y Procedimientos Propios -----------------
         private DateTime formatoFechaPC(string fechaVenceLicencia) {
             string formatoFecha = CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern;
@@ -57,17 +68,17 @@ namespace Sistema_Presupuesto
                             querySB.AppendLine("     , FEC_COM AS FechaRegistro");
                             querySB.AppendLine("     , CC AS CCosto");
                             querySB.AppendLine(@"     , DATEDIFF(dd, solicitudd.FEC_COM, '" + DateTime.ParseExact("09/04/2018", "dd/MM/yyyy", null).ToString(formatoFechaSQL) + "') AS Holgura");
-                            querySB.AppendLine("     , (SELECT TOP 1 cotizacion.documento FROM cotizacion WHERE cotizacion.IDSOLIC = solicitudd.IDSOLICND ORDER BY cotizacion.SERIE DESC) AS Cotizacio");
-                            querySB.AppendLine(@"     , COALESCE((SELECT TOP 1 CONVERT(int, FOLIO) FROM compras WHERE compras.ID = (SELECT TOP 1 cotizacion.REFCOMPRA FROM cotizacion WHERE cotizacion.IDSOLIC = solicitudd.IDSOLICND ORDER BY cotizacion.SERIE DESC)), 0) AS OrdenCompra");
-                            querySB.AppendLine("     , (SELECT proveedores.NOMBRE FROM proveedores WHERE proveedores.IDPROVEED COLLATE SQL_Latin1_General_BIN = solicitudd.IDPROVEED) AS Proveedor");
+                            querySB.AppendLine("     , (SELECT TOP 1 cotizacion.documento FROM " + tablaCotizacion + " cotizacion WHERE cotizacion.IDSOLIC = solicitudd.IDSOLICND ORDER BY cotizacion.SERIE DESC) AS Cotizacio");
+                            querySB.AppendLine(@"     , COALESCE((SELECT TOP 1 CONVERT(int, FOLIO) FROM " + tablaCompras + " compras WHERE compras.ID = (SELECT TOP 1 cotizacion.REFCOMPRA FROM " + tablaCotizacion + " cotizacion WHERE cotizacion.IDSOLIC = solicitudd.IDSOLICND ORDER BY cotizacion.SERIE DESC)), 0) AS OrdenCompra");
+                            querySB.AppendLine("     , (SELECT proveedores.NOMBRE FROM proveedores WHERE proveedores.CodProveedor COLLATE SQL_Latin1_General_BIN = solicitudd.IDPROVEED) AS Proveedor");
                             querySB.AppendLine("     , (SELECT codfam_p1.DESCRIPCIO FROM codfam_p1 WHERE codfam_p1.CODFAM_P1 = solicitudd.CODFAM_P1) AS Partida");
                             querySB.AppendLine("     , SolicitudD.Codigo_Fo + ' ' + SolicitudD.Codigo_P1 + ' ' + CASE WHEN SolicitudD.Codigo_P2 IS NULL THEN '' ELSE SolicitudD.Codigo_P2 END + ' ' + CASE WHEN SolicitudD.Codigo_P3 IS NULL THEN '' ELSE SolicitudD.Codigo_P3 END AS Codigo");
-                            querySB.AppendLine("     , (SELECT users.NOMBRE FROM users WHERE users.IDUSUARIO = max(solicitudd.USUARIO COLLATE SQL_Latin1_General_BIN)) AS Usuario");
+                            querySB.AppendLine("     , (SELECT users.NOMBRE FROM " + tablaUsuarios + " users WHERE users.IDUSUARIO = max(solicitudd.USUARIO COLLATE SQL_Latin1_General_BIN)) AS Usuario");
                             querySB.AppendLine("     , STATUS_AUT AS Autorizado");
                             querySB.AppendLine("     , STATUS_REC AS Rechazado");
                             querySB.AppendLine("     , CONVERT(varchar(max), ENTREGADO) AS SurtidoAlmacen");
                             querySB.AppendLine("     , SolicitudD.IDSOLICND, NOMBRE, max(SolicitudD.USUARIO) AS IDSolicitante");
-                            querySB.AppendLine("FROM Solicitud as SolicitudD");
+                            querySB.AppendLine("FROM " + tablaSolicitud + " as SolicitudD");
                             querySB.AppendLine("WHERE (SolicitudD.CONSECUT > 0) AND");
                             querySB.AppendLine("      SolicitudD.FEC_COM >= '" + validarFecha + "'");
 
@@ -122,11 +133,11 @@ namespace Sistema_Presupuesto
                     querySB.Clear();
                     querySB.AppendLine("SELECT TOP (10) cotizacion.DOCUMENTO AS COTIZACION");
                     querySB.AppendLine("     , CAST(FEC_COT AS DATE) AS FECHA_COT");
-                    querySB.AppendLine("     , IDPROVEED + ' - ' + (SELECT proveedores.NOMBRE FROM proveedores WHERE proveedores.IDPROVEED COLLATE sql_latin1_general_bin = cotizacion.IDPROVEED) AS IDPROVEED");
-                    querySB.AppendLine("     , (SELECT PLAZOPAGO FROM proveedores WHERE proveedores.IDPROVEED COLLATE sql_latin1_general_bin = cotizacion.IDPROVEED) AS PLAZO_PAGO");
+                    querySB.AppendLine("     , IDPROVEED + ' - ' + (SELECT proveedores.NOMBRE FROM proveedores WHERE proveedores.CodProveedor COLLATE sql_latin1_general_bin = cotizacion.IDPROVEED) AS IDPROVEED");
+                    querySB.AppendLine("     , (SELECT PLAZOPAGO FROM proveedores WHERE proveedores.CodProveedor COLLATE sql_latin1_general_bin = cotizacion.IDPROVEED) AS PLAZO_PAGO");
                     querySB.AppendLine("     , REFCOMPRA AS COMPRA");
-                    querySB.AppendLine("     , (SELECT FOLIO FROM COMPRAS WHERE COMPRAS.ID = cotizacion.REFCOMPRA) AS ORDEN_COMPRA");
-                    querySB.AppendLine("     , (SELECT CAST(FECHA AS DATE) FROM COMPRAS WHERE COMPRAS.ID = cotizacion.REFCOMPRA) AS FECHA_OC");
+                    querySB.AppendLine("     , (SELECT FOLIO FROM " + tablaCompras + " COMPRAS WHERE COMPRAS.ID = cotizacion.REFCOMPRA) AS ORDEN_COMPRA");
+                    querySB.AppendLine("     , (SELECT CAST(FECHA AS DATE) FROM " + tablaCompras + " COMPRAS WHERE COMPRAS.ID = cotizacion.REFCOMPRA) AS FECHA_OC");
                     querySB.AppendLine("     , IDSOLIC AS SOLICIT");
                     querySB.AppendLine("     , (SELECT codfam_p1.DESCRIPCIO FROM codfam_p1 WHERE codfam_p1.CODFAM_P1 COLLATE sql_latin1_general_bin = cotizacion.CODFAM_G2) AS PARTIDA");
                     querySB.AppendLine("     , CODFAM_O AS CODIGO");
@@ -137,17 +148,17 @@ namespace Sistema_Presupuesto
                     querySB.AppendLine("     , PRECUNIT AS PRECIO_UNITARIO");
                     querySB.AppendLine("     , (SELECT CODIGOPROY FROM proyectos WHERE proyectos.CODIGOINTERNO = cotizacion.IDPROYECTO) AS PROYECTO");
                     querySB.AppendLine("     , IDCOTIZA");
-                    querySB.AppendLine("FROM dbo.cotizacion");
+                    querySB.AppendLine("FROM " + tablaCotizacion + " cotizacion");
                     querySB.AppendLine("WHERE FEC_COT >= '" + validarFecha + "'");
                     querySB.AppendLine("      AND IDSOLIC > 0");
                     querySB.AppendLine("      AND CANTREC >= 0");
 
                     if (validarRelacionDepartamento) {
                         if (usuarioSinFiltroPorDepartamentos) {
-                            querySB.AppendLine(@"AND cotizacion.IDSOLIC IN (SELECT solicitud.IDSOLICND FROM solicitud WHERE solicitud.NOMBRE LIKE '%" + departamentosAutorizados + @"%' AND " + IDsDepartamentosAutorizadosUsuario + ")");
+                            querySB.AppendLine(@"AND cotizacion.IDSOLIC IN (SELECT solicitud.IDSOLICND FROM " + tablaSolicitud + " solicitud WHERE solicitud.NOMBRE LIKE '%" + departamentosAutorizados + @"%' AND " + IDsDepartamentosAutorizadosUsuario + ")");
                         }
                     } else {
-                        querySB.AppendLine(@"AND cotizacion.IDSOLIC IN (SELECT solicitud.IDSOLICND FROM solicitud WHERE solicitud.usuario = '" + departamentosAutorizados);
+                        querySB.AppendLine(@"AND cotizacion.IDSOLIC IN (SELECT solicitud.IDSOLICND FROM " + tablaSolicitud + " solicitud WHERE solicitud.usuario = '" + departamentosAutorizados);
                     }
 
                     querySB.AppendLine("ORDER BY FEC_COT DESC");
@@ -211,10 +222,10 @@ namespace Sistema_Presupuesto
                         querySB.AppendLine("     , mone.DESCR AS Moneda");
                         querySB.AppendLine("     , NUMERO-1 AS NumeroPartida");
                         querySB.AppendLine("     , PAGOANTIC AS Pago_Anticipado");
-                        querySB.AppendLine("FROM COMPRAS");
-                        querySB.AppendLine("     INNER JOIN compraD WITH (NOLOCK) ON COMPRAS.ID = compraD.IDORDEN");
-                        querySB.AppendLine("     INNER JOIN codfam_p1 WITH (NOLOCK) ON codfam_p1.CODFAM_P1 COLLATE sql_latin1_general_bin = COMPRAS.CODFAM_G2");
-                        querySB.AppendLine("     INNER JOIN proveedores ON proveedores.IDPROVEED COLLATE SQL_Latin1_General_BIN = COMPRAS.IDPROVEED");
+                        querySB.AppendLine("FROM " + tablaCompras + " COMPRAS");
+                        querySB.AppendLine("     INNER JOIN " + tablaCompraD + " compraD ON COMPRAS.ID = compraD.IDORDEN");
+                        querySB.AppendLine("     LEFT JOIN codfam_p1 WITH (NOLOCK) ON codfam_p1.CODFAM_P1 COLLATE sql_latin1_general_bin = COMPRAS.CODFAM_G2");
+                        querySB.AppendLine("     LEFT JOIN proveedores ON proveedores.CodProveedor COLLATE SQL_Latin1_General_BIN = COMPRAS.IDPROVEED");
                         querySB.AppendLine("     LEFT OUTER JOIN mone on mone.IDTIPOMON = COMPRAS.IDTIPOMONEDA");
                         querySB.AppendLine("     LEFT OUTER JOIN proyectos on proyectos.CODIGOINTERNO = compraD.IDPROYECTO");
                         querySB.AppendLine("WHERE CAST(FOLIO AS INT) > 0");
@@ -224,11 +235,11 @@ namespace Sistema_Presupuesto
                             if (usuarioSinFiltroPorDepartamentos)
                             {
                                 querySB.AppendLine("      AND");
-                                querySB.AppendLine("      compras.CONSECUT in (SELECT CONSECUT FROM solicitud WHERE departa_final LIKE '%" + departamentosAutorizados + "%' AND " + IDsDepartamentosAutorizadosUsuario + ")");
+                                querySB.AppendLine("      compras.CONSECUT in (SELECT CONSECUT FROM " + tablaSolicitud + " solicitud WHERE departa_final LIKE '%" + departamentosAutorizados + "%' AND " + IDsDepartamentosAutorizadosUsuario + ")");
                             }
                         } else {
                             querySB.AppendLine("      AND");
-                            querySB.AppendLine("      compras.CONSECUT in (SELECT CONSECUT FROM solicitud WHERE usuario = '" + departamentosAutorizados);
+                            querySB.AppendLine("      compras.CONSECUT in (SELECT CONSECUT FROM " + tablaSolicitud + " solicitud WHERE usuario = '" + departamentosAutorizados);
                         }
 
                         querySB.AppendLine("ORDER BY Fecha DESC, NumeroPartida");

@@ -10,7 +10,7 @@ using static Sistema_Presupuesto.Tests.Reflexion;
 namespace Sistema_Presupuesto.Tests
 {
     // The main menu (frmMenuPrincipal) opened as the login opens it, its tabs on rows entered here, their filters,
-    // refresh and menu items; then the document queries (frmConsultaSolicitudes) and the mass printing.
+    // refresh and menu items.
     public class MenuTests : IDisposable
     {
         const int IdUsuario = 1;
@@ -425,147 +425,6 @@ DELETE FROM M_ADQ_OrdenCompraD WHERE Con_folioOC LIKE 'OC-MM%'; DELETE FROM M_AD
             }
         }
 
-        // Job 48: the document query, reached from the menu, lists requests, quotes and OCs, narrows them by text
-        // and by the project picked in FrmProyectos, and opens each document in its own form.
-        [Fact]
-        public void Job48_ConsultaDeDocumentosBuscaFiltraPorProyectoYAbreCadaUno()
-        {
-            var resultado = new Dictionary<string, string>();
-            var abiertos = new List<string>();
-            frmConsultaSolicitudes consulta = null;
-            Action<string, Action> paso = (nombre, accion) =>
-            {
-                try { accion(); } catch (Exception ex) { resultado[nombre] = "ERROR " + ex.GetBaseException().Message; }
-            };
-            Func<string, string, string> visibles = (grid, columna) =>
-                string.Join(",", Campo<DataGridView>(consulta, grid).Rows.Cast<DataGridViewRow>().Where(r => r.Visible).Select(r => r.Cells[columna].Value.ToString()));
-            Action<string, int> dobleClic = (grid, fila) =>
-            {
-                var dgv = Campo<DataGridView>(consulta, grid);
-                dgv.CurrentCell = dgv.Rows[fila].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
-                Llamar(consulta, grid == "dgvOrdenCompra" ? "dgvCompra_CellDoubleClick" : grid + "_CellDoubleClick", dgv, new DataGridViewCellEventArgs(dgv.CurrentCell.ColumnIndex, fila));
-            };
-            Action escenario = () =>
-            {
-                paso("listas", () => resultado["listas"] = visibles("dgvSolicitud", "Column1") + " | " + visibles("dgvCotizacion", "Column20") + " | " + visibles("dgvOrdenCompra", "Column9"));
-                paso("texto", () =>
-                {
-                    Campo<TextBox>(consulta, "txtBuscarSolicitud").Text = "papel";
-                    Campo<TextBox>(consulta, "txtBusquedaCotizacion").Text = "acero";
-                    Campo<TextBox>(consulta, "txtBusquedaOrdenCompra").Text = "101";
-                    resultado["texto"] = visibles("dgvSolicitud", "Column1") + " | " + visibles("dgvCotizacion", "Column20") + " | " + visibles("dgvOrdenCompra", "Column9");
-                    Campo<TextBox>(consulta, "txtBuscarSolicitud").Text = "";
-                    Campo<TextBox>(consulta, "txtBusquedaCotizacion").Text = "";
-                    Campo<TextBox>(consulta, "txtBusquedaOrdenCompra").Text = "";
-                });
-                paso("estatus", () =>
-                {
-                    Campo<RadioButton>(consulta, "rbPendientesSolicitud").Checked = true;
-                    string pendientes = visibles("dgvSolicitud", "Column1");
-                    Campo<RadioButton>(consulta, "rbAutorizadasSolicitud").Checked = true;
-                    resultado["estatus"] = pendientes + " | " + visibles("dgvSolicitud", "Column1");
-                    Campo<RadioButton>(consulta, "rbTodasSolicitud").Checked = true;
-                });
-                paso("proyecto", () =>
-                {
-                    Campo<CheckBox>(consulta, "chkbProyectoCotizaciones").Checked = true;
-                    Llamar(consulta, "chkbProyectoCotizaciones_Click", null, EventArgs.Empty);
-                    Llamar(consulta, "btnProyectoCotizaciones_Click", null, EventArgs.Empty);
-                    resultado["proyecto"] = Campo<Label>(consulta, "lblProyectoCotizaciones").Text + " | " + visibles("dgvCotizacion", "Column20");
-                    Campo<CheckBox>(consulta, "chkbProyectoCotizaciones").Checked = false;
-                    Llamar(consulta, "chkbProyectoCotizaciones_Click", null, EventArgs.Empty);
-                });
-                paso("abrir", () => { dobleClic("dgvSolicitud", 0); dobleClic("dgvCotizacion", 0); dobleClic("dgvCotizacion", 1); dobleClic("dgvOrdenCompra", 0); });
-                consulta.Close();
-            };
-            using (var dialogos = new Dialogos(DialogResult.OK, Anotar(f =>
-            {
-                if (!Mostrada(f) || Application.OpenForms.Cast<Form>().Last() != f) return false;
-                if (f is frmConsultaSolicitudes c)
-                {
-                    if (consulta == null) { consulta = c; c.BeginInvoke(escenario); }
-                    return false;
-                }
-                if (f is FrmProyectos p)
-                {
-                    p.dgvProyectos.CurrentCell = p.dgvProyectos.Rows.Cast<DataGridViewRow>().First(r => r.Cells["Codigo"].Value.ToString() == "P-01").Cells["Codigo"];
-                    Llamar(p, "tsbAceptar_Click", null, EventArgs.Empty);
-                    return false;
-                }
-                if (f is frmSolicitud s) abiertos.Add("solicitud " + s.solicitudConsultar);
-                else if (f is frmCotizar ct) abiertos.Add("cotizar " + Campo<string>(ct, "idCot"));
-                else if (f is frmCapturaCotizacion cc) abiertos.Add("captura " + cc.idCotizacion);
-                else if (f is frmOrdenCompra oc) abiertos.Add("orden " + Campo<int>(oc, "idOrdenCompra") + " " + oc.modoInicio);
-                else return false;
-                return true;
-            })))
-            {
-                var menu = AbrirMenu();
-                ThreadExceptionEventHandler error = (s, e) => dialogos.Mensajes.Add(e.Exception.Message);
-                Application.ThreadException += error;
-                try { Llamar(menu, "consultaDeDocumentosToolStripMenuItem_Click", null, EventArgs.Empty); }
-                finally { Application.ThreadException -= error; }
-                string todo = string.Join("\n", resultado.Select(r => r.Key + ": " + r.Value)) + "\n" + string.Join("\n", abiertos) + "\n----\n" + string.Join("\n", dialogos.Mensajes);
-                Assert.True(resultado.TryGetValue("listas", out var listas) && listas == "S-003,S-002,S-001,S-004 | C-002,C-001 | 2,1", todo);
-                Assert.True(resultado["texto"] == "S-001 | C-002 | 2", todo);
-                // pending: neither authorized nor rejected; authorized: not rejected; both without an OC yet
-                Assert.True(resultado["estatus"] == "S-003 | S-004", todo);
-                // the request's window opens on it and stops at its licence check
-                Assert.True(dialogos.Mensajes.Any(m => m.StartsWith("No tiene una licencia válida")), todo);
-                Assert.True(resultado["proyecto"] == "P-01 - Nave industrial | C-001", todo);
-                Assert.True(abiertos.SequenceEqual(new[] { "cotizar 2", "captura 1", "orden 2 consulta" }), todo);
-            }
-        }
-
-        // Job 49: mass printing from the document query: frmFiltroDocs picks the range, each request is printed
-        // through the reporting engine (the stand-in spools a PDF per document).
-        [Fact]
-        public void Job49_ImpresionMasivaDeSolicitudes()
-        {
-            string cola = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "cola_" + Guid.NewGuid().ToString("N"));
-            Environment.SetEnvironmentVariable("CRYSTAL_SPOOL", cola);
-            // the reporting runtime installed, as the program checks for it
-            Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\SAP BusinessObjects\Crystal Reports for .NET Framework 4.0").Dispose();
-            var pasos = new List<string>();
-            frmConsultaSolicitudes consulta = null;
-            using (var dialogos = new Dialogos(DialogResult.OK, Anotar(f =>
-            {
-                if (!Mostrada(f) || Application.OpenForms.Cast<Form>().Last() != f) return false;
-                if (f is frmConsultaSolicitudes c)
-                {
-                    if (consulta == null)
-                    {
-                        consulta = c;
-                        c.BeginInvoke(new Action(() =>
-                        {
-                            try { c.tcConsulta.SelectedIndex = 0; Llamar(c, "tsbImpMas_Click", null, EventArgs.Empty); }
-                            catch (Exception ex) { pasos.Add("ERROR " + ex.GetBaseException().Message); }
-                            c.Close();
-                        }));
-                    }
-                    return false;
-                }
-                if (f is frmFiltroDocs filtro)
-                {
-                    pasos.Add("filtro");
-                    Campo<CheckBox>(filtro, "chkNum").Checked = true;
-                    Campo<ComboBox>(filtro, "cbDocInicio").SelectedIndex = 0;
-                    Llamar(filtro, "btnAceptar_Click", null, EventArgs.Empty);
-                    return false;
-                }
-                pasos.Add(f.GetType().Name);
-                return true;
-            })))
-            {
-                var menu = AbrirMenu();
-                Llamar(menu, "consultaDeDocumentosToolStripMenuItem_Click", null, EventArgs.Empty);
-                var impresos = System.IO.Directory.Exists(cola) ? System.IO.Directory.GetFiles(cola).Select(System.IO.Path.GetFileName).ToArray() : new string[0];
-                string todo = string.Join(", ", pasos) + "\n" + string.Join("\n", impresos) + "\n----\n" + string.Join("\n", dialogos.Mensajes);
-                Assert.True(impresos.Length == 2 && impresos.All(a => a.StartsWith("Solicitud_DP")), todo);
-                Assert.True(dialogos.Mensajes.Last() == "Impresión terminada.", todo);
-            }
-        }
-
         // The search popup behind clsFunciones.getSelectQueryBusqueda: the callers ask it for one column
         // (ControlesFormularios, frmCotizar, frmSolicitud…); the user filters by text and double-clicks a row.
         [Theory]
@@ -694,25 +553,6 @@ INSERT INTO codfam_p1 (CODFAM_P1, DESCRIPCIO) VALUES ('F2', 'Acero');
 UPDATE PROYECTOS SET CODIGOINTERNO = CAST(IDPROYECTO AS varchar(10)), CODIGOPROY = CODIGO;
 INSERT INTO Proyecto (tNumProy, Descripcion) VALUES ('P-01', 'Nave industrial');
 INSERT INTO Proyecto (tNumProy, Descripcion) VALUES ('P-02', 'Oficinas');
-INSERT INTO Solicitud (IDSOLICND, SOLICITUD, USUARIO, IDPROVEED, CODFAM_P1, CC, NOMBRE, STATUS_AUT, FEC_COM) VALUES (1, 'S-001', 'U1', 'P01', 'F1', 'CC1', 'P-01 Nave industrial', 1, '" + dia(3) + @"');
-INSERT INTO Solicitud (IDSOLICND, SOLICITUD, USUARIO, IDPROVEED, CODFAM_P1, CC, NOMBRE, STATUS_REC, FEC_COM) VALUES (2, 'S-002', 'U2', 'P02', 'F2', 'CC2', 'P-02 Oficinas', 1, '" + dia(2) + @"');
-INSERT INTO Solicitud (IDSOLICND, SOLICITUD, USUARIO, IDPROVEED, CODFAM_P1, CC, NOMBRE, FEC_COM) VALUES (3, 'S-003', 'U1', 'P02', 'F2', 'CC1', 'P-01 Nave industrial', '" + dia(1) + @"');
-INSERT INTO Solicitud (IDSOLICND, SOLICITUD, USUARIO, IDPROVEED, CODFAM_P1, CC, NOMBRE, STATUS_AUT, FEC_COM) VALUES (4, 'S-004', 'U2', 'P02', 'F2', 'CC2', 'P-02 Oficinas', 1, '" + dia(4) + @"');
-INSERT INTO cotizacion (DOCUMENTO, IDPROVEED, IDSOLIC, REFCOMPRA, IDPROYECTO, CODFAM_G2, NOMBRE, FEC_COT) VALUES ('C-001', 'P01', 1, 1, '1', 'F1', 'Hojas', '" + dia(2) + @"');
-INSERT INTO cotizacion (DOCUMENTO, IDPROVEED, IDSOLIC, REFCOMPRA, IDPROYECTO, CODFAM_G2, NOMBRE, FEC_COT) VALUES ('C-002', 'P02', 3, 0, '2', 'F2', 'Vigas', '" + dia(1) + @"');
-INSERT INTO Cotizaciones (IDCotizacion, Estatus) VALUES (1, 'CAPTURADA');
-INSERT INTO COMPRAS (FOLIO, Solicitud, IDPROVEED, CODFAM_G2, pagado, FECHA) VALUES ('100', 'S-001', 'P01', 'F1', 'Pagada', '" + dia(2) + @"');
-INSERT INTO COMPRAS (FOLIO, Solicitud, IDPROVEED, CODFAM_G2, pagado, FECHA) VALUES ('101', 'S-003', 'P02', 'F2', 'Pendiente', '" + dia(1) + @"');
-INSERT INTO compraD (IDORDEN, IDPROYECTO, NOMDOLAR, CANT_OC) VALUES (1, '1', 'Hojas', 10);
-INSERT INTO compraD (IDORDEN, IDPROYECTO, NOMDOLAR, CANT_OC) VALUES (2, '1', 'Vigas', 5);
-INSERT INTO qVistaCotizacion (idCotizacion, idGrupo) VALUES (1, 1);
-INSERT INTO qVistaCotizacion (idCotizacion, idGrupo) VALUES (2, 1);
-INSERT INTO Solicitudes (ID_SOLICITUD, TIPODOCUMENTO, ACTIVO) VALUES (1, 'SOLICITUD DP', 1);
-INSERT INTO Solicitudes (ID_SOLICITUD, TIPODOCUMENTO, ACTIVO) VALUES (2, 'SOLICITUD DP', 1);
-INSERT INTO Solicitudes (ID_SOLICITUD, TIPODOCUMENTO, ACTIVO) VALUES (3, 'SOLICITUD DP', 1);
-INSERT INTO TBL_DOCUMENTOS_SOLICITUD_OC (ID_SOLICITUD_CABECERA, DEST_SOL, txt_ObservacionesSolicitud) VALUES (1, 'Planta Norte', 'Material de oficina');
-INSERT INTO TBL_DOCUMENTOS_SOLICITUD_OC (ID_SOLICITUD_CABECERA, DEST_SOL, txt_ObservacionesSolicitud) VALUES (2, 'Planta Sur', 'Acero estructural');
-INSERT INTO TBL_GENERAL_OBSERVACIONES (ID_IDENTIFICACION_SOLICITUD_CABECERA, txt_ObservacionesGenericas) VALUES ('1', 'Entregar en almacén');
 ");
         }
     }

@@ -69,7 +69,7 @@ namespace Sistema_Presupuesto
                         query += funciones.Cadenas.Obtener(467234);
 
                         dtDocs = objFunciones.getSelectQueryBusquedaGrid(
-                            funciones.Cadenas.Obtener(124018),
+                            "(SELECT idSolicitud AS ID_SOLICITUD, 'SOLICITUD DP' AS TIPODOCUMENTO, 1 AS ACTIVO, FechaSolicitud AS FECHA, CASE ITEstatus WHEN 'AUTORIZADA' THEN 1 WHEN 'Rechazado' THEN 2 ELSE 0 END AS ESTATUS, CASE ITEstatus WHEN 'AUTORIZADA' THEN 1 ELSE 0 END AS AUTORIZADA FROM SolM) Solicitudes",
                             funciones.Cadenas.Obtener(204284),
                             query, conexion
                         );

@@ -31,7 +31,7 @@ namespace Sistema_Presupuesto
 
                 #region Datos de contactos del sistema.
                 //NOMBRE, EMAIL TELEFONO DE LOS CONTACTOS DEL SISTEMA.
-                miTableEmp = objFunciones.getSelectQueryBusquedaGrid("TBL_CON_SIS_CONTAC", "TBL_CON_SIS_CONTAC.Telefono AS Telefono, Email", "DepartamentoLlamada = 1 AND Empresa = 'INGENIERIA'", conexion);
+                miTableEmp = objFunciones.getSelectQueryBusquedaGrid("TBL_CON_SIS_CONTAC", "TBL_CON_SIS_CONTAC.Telefono AS Telefono, Email, '' AS TipoMon, '' AS DesProv", "DepartamentoLlamada = 1 AND Empresa = 'INGENIERIA'", conexion);
 
                 if (miTableEmp != null && miTableEmp.Rows.Count > 0)
                 {

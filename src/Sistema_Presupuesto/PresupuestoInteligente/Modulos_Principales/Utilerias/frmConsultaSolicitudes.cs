@@ -222,7 +222,7 @@ namespace Sistema_Presupuesto
         {
             if (e.RowIndex > -1 && this.dgvSolicitud.RowCount > 0)
             {
-                frmSolicitud s = new frmSolicitud(idUsuario, formatoFechaSQL, empresa, "", true, false);
+                frmSolicitud s = new frmSolicitud(idUsuario, formatoFechaSQL, empresa, "Reporte", true, false);
                 s.solicitudConsultar = this.dgvSolicitud.CurrentRow.Cells[0].Value.ToString();
                 s.usuarioCreoSolicitud = this.dgvSolicitud.Rows[this.dgvSolicitud.SelectedCells[0].RowIndex].Cells[7].Value.ToString();
                 s.tsbRevPres.Visible = false;
