@@ -93,7 +93,7 @@ namespace Sistema_Presupuesto
 
         private void CargarInformacionAcceso()
         {
-            string ruta = Path.GetDirectoryName(Application.ExecutablePath) + "/DatosConexionSistemaP.ini";
+            string ruta = Path.GetDirectoryName(Application.ExecutablePath) + "/miconexion.sys";
             if (File.Exists(ruta))
             {
                 funcionesCSQL = new clsFuncionesConexionSQL();

@@ -15,6 +15,9 @@ namespace Sistema_Presupuesto
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // Application.Exit dentro de una ventana modal (el de Application.Restart al guardar el acceso) deja el ciclo de
+            // esa ventana esperando sin ninguna ventana abierta: sin ventanas, el programa termina.
+            Application.Idle += (s, e) => { if (Application.OpenForms.Count == 0) Environment.Exit(0); };
             new frmAccesoSistema().Show();
             Application.Run();
         }
