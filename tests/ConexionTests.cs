@@ -162,5 +162,23 @@ static class Lanzador
                 Directory.Delete(carpeta, true);
             }
         }
+
+        // Job 3: on a company database without the program's tables the login creates them, and seeds the
+        // permissions (PermisosDORRIMEX, whose users are those of usuarios_sp_dorrimex).
+        [Fact]
+        public void Job03_CrearLaBaseDeLaEmpresaSiembraLosPermisos()
+        {
+            string nueva = "EmpresaPermisos" + DateTime.Now.Ticks;
+            Entorno.ConfigurarAcceso();
+            using (SqlConnection master = new clsFuncionesConexionSQL().doConexionArchivoAcceso("master"))
+                new SqlCommand("CREATE DATABASE " + nueva, master).ExecuteNonQuery();
+            using (var dialogos = new Dialogos())
+            {
+                new ClsBaseDatos().CrearBaseDatos(nueva);
+                Assert.DoesNotContain(dialogos.Mensajes, m => m.Contains("PermisosDORRIMEX"));
+            }
+            using (SqlConnection conexion = new clsFuncionesConexionSQL().doConexionArchivoAcceso(nueva))
+                Assert.Equal("16", new clsFunciones().getSelectQueryStringA("SELECT COUNT(*) FROM PermisosDORRIMEX", conexion));
+        }
     }
 }

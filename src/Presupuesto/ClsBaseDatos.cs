@@ -213,7 +213,7 @@ namespace Sistema_Presupuesto
             StringBuilder cmdCreateTable = new StringBuilder();
             cmdCreateTable.AppendLine("CREATE TABLE PermisosDORRIMEX (");
             cmdCreateTable.AppendLine("IdRegistro INT IDENTITY(1,1) NOT NULL PRIMARY KEY,");
-            cmdCreateTable.AppendLine("idUsuario INTEGER REFERENCES CatalogoUsuariosDORRIMEX(idUsuario) ON DELETE NO ACTION ON UPDATE NO ACTION,");
+            cmdCreateTable.AppendLine("idUsuario NVARCHAR(30) REFERENCES usuarios_sp_dorrimex(usuario_codigo) ON DELETE NO ACTION ON UPDATE NO ACTION,");
             cmdCreateTable.AppendLine("Modulo TEXT,");
             cmdCreateTable.AppendLine("Concepto TEXT,");
             cmdCreateTable.AppendLine("Alta INTEGER,");

@@ -37,12 +37,12 @@ namespace Sistema_Presupuesto
                 objFunciones.CrearBaseD(CREATE_Tabla_ordenCompraDORRIMEX(), cnn_sql_server);
                 objFunciones.CrearBaseD(CREATE_Tabla_ordenCompraDetalleDORRIMEX(), cnn_sql_server);
                 objFunciones.CrearBaseD(CREATE_Tabla_OtrasConfiguracionesDORRIMEX(), cnn_sql_server);
+                objFunciones.CrearBaseD(CREATE_Tabla_UsuariosSP_DORRIMEX(), cnn_sql_server);
                 objFunciones.CrearBaseD(CREATE_Tabla_PermisosDORRIMEX(), cnn_sql_server);
                 objFunciones.CrearBaseD(CREATE_Tabla_PuestosDORRIMEX(), cnn_sql_server);
                 objFunciones.CrearBaseD(CREATE_Tabla_relacionUnidadesDORRIMEX(), cnn_sql_server);
                 objFunciones.CrearBaseD(CREATE_Tabla_SolicitudesDORRIMEX(), cnn_sql_server);
                 objFunciones.CrearBaseD(CREATE_Tabla_TipoCambioDORRIMEX(), cnn_sql_server);
-                objFunciones.CrearBaseD(CREATE_Tabla_UsuariosSP_DORRIMEX(), cnn_sql_server);
                 objFunciones.CrearBaseD(CREATE_Tabla_DORRIMEXVoBo(), cnn_sql_server);
                 objFunciones.CrearBaseD(CREATE_Tabla_DORRIMEXPresupuestos(), cnn_sql_server);
                 objFunciones.CrearBaseD(CREATE_Tabla_DORRIMEXMovimientosPresupuesto(), cnn_sql_server);
