@@ -180,5 +180,41 @@ static class Lanzador
             using (SqlConnection conexion = new clsFuncionesConexionSQL().doConexionArchivoAcceso(nueva))
                 Assert.Equal("16", new clsFunciones().getSelectQueryStringA("SELECT COUNT(*) FROM PermisosDORRIMEX", conexion));
         }
+
+        // Job 5: the login offers the licence window when it finds no valid licence (frmAccesoSistema.hayLicencia). A
+        // made-up key is refused, nothing is stored where the checks read (Licencias, SPS_Licencia), and the window
+        // answers No, so the login stops there.
+        [Fact]
+        public void Job05_UnaLicenciaInventadaSeRechazaYNoSeGuarda()
+        {
+            const string guardadas = "SELECT (SELECT COUNT(*) FROM Licencias) + (SELECT COUNT(*) FROM SPS_Licencia)";
+            Func<string> contar = () => { using (var conexion = Entorno.Conexion()) return new clsFunciones().getSelectQueryStringA(guardadas, conexion); };
+            string antes = contar();
+            bool escrita = false;
+            string estado = null;
+            DialogResult respuesta;
+            using (var dialogos = new Dialogos(DialogResult.OK, f =>
+            {
+                if (f is FrmLicencia licencia && f.Visible && !escrita)
+                {
+                    escrita = true;
+                    f.BeginInvoke(new Action(() =>
+                    {
+                        Campo<TextBox>(licencia, "txtLicencia").Text = "PRES-2026-ABCD-1234-EFGH";
+                        licencia.GetType().GetMethod("btnAceptar_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(licencia, new object[] { null, EventArgs.Empty });
+                        estado = Campo<Label>(licencia, "lblEstado").Text;
+                        licencia.GetType().GetMethod("btnCancelar_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(licencia, new object[] { null, EventArgs.Empty });
+                    }));
+                }
+                return false;
+            }))
+            {
+                respuesta = new FrmLicencia(true, true, false).ShowDialog();
+                Assert.Equal(new[] { "El número de licencia no es válido." }, dialogos.Mensajes);
+            }
+            Assert.Equal("El número de licencia no es válido.", estado);
+            Assert.Equal(DialogResult.No, respuesta);
+            Assert.Equal(antes, contar());
+        }
     }
 }

@@ -46,8 +46,9 @@ namespace Sistema_Presupuesto
             }
         }
 
-        // Revisa la licencia como ClsMetodos.SELECTLicencia: 8 partes, sistema PRESUPUESTOS, RFC de la empresa y vigencia.
-        private bool validarLicencia(string licencia, string rfcEmpresa, out string mensaje)
+        // Revisa la licencia como la revisan el acceso (frmAccesoSistema.hayLicencia: tipo 22HB, nombre de la empresa) y
+        // ClsMetodos.SELECTLicencia (sistema PRESUPUESTOS, RFC de la empresa): 8 partes, tipo, dueño y vigencia.
+        private bool validarLicencia(string licencia, string tipo, string dueño, out string mensaje)
         {
             string desencriptada;
             try
@@ -65,14 +66,14 @@ namespace Sistema_Presupuesto
                 mensaje = "El número de licencia no es válido.";
                 return false;
             }
-            if (!partes[1].Trim().Equals("PRESUPUESTOS"))
+            if (!partes[1].Trim().Equals(tipo))
             {
                 mensaje = "La licencia no corresponde a este sistema.";
                 return false;
             }
-            if (!rfcEmpresa.Trim().Equals(partes[0].Trim()))
+            if (!dueño.Trim().Equals(partes[0].Trim()))
             {
-                mensaje = "La licencia no corresponde al RFC de la empresa.";
+                mensaje = "La licencia no corresponde a la empresa.";
                 return false;
             }
             string vigencia = partes[6].Trim();
@@ -102,12 +103,12 @@ namespace Sistema_Presupuesto
             return true;
         }
 
-        private bool esLicenciaPresupuesto(string licencia, string rfcEmpresa)
+        private bool esLicencia(string licencia, string tipo, string dueño)
         {
             try
             {
                 string[] partes = ClsStringCipher.Decrypt(licencia, "LICENSE_KEY_PLACEHOLDER").Split('|');
-                return partes.Length == 8 && partes[1].Trim().Equals("PRESUPUESTOS") && partes[0].Trim().Equals(rfcEmpresa);
+                return partes.Length == 8 && partes[1].Trim().Equals(tipo) && partes[0].Trim().Equals(dueño);
             }
             catch (Exception)
             {
@@ -129,31 +130,39 @@ namespace Sistema_Presupuesto
                 return;
             try
             {
-                string rfcEmpresa = objFunciones.getSelectQueryString("Global", "RFCEmpresa1", "1 = 1", conn).Trim();
+                // La licencia del acceso (22HB) se guarda en Licencias, donde la lee frmAccesoSistema.hayLicencia; la del
+                // sistema (PRESUPUESTOS) en SPS_Licencia, con su número de registros, donde la lee ClsMetodos.SELECTLicencia.
+                string tipo = "22HB", dueño = objFunciones.getSelectQueryString("Empresas", "nombre", "", conn).Trim();
                 string mensaje;
-                if (!validarLicencia(licencia, rfcEmpresa, out mensaje))
+                if (!validarLicencia(licencia, tipo, dueño, out mensaje))
                 {
-                    lblEstado.Text = mensaje;
-                    MessageBox.Show(mensaje, "Licencia", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                    return;
+                    tipo = "PRESUPUESTOS";
+                    dueño = objFunciones.getSelectQueryString("Global", "RFCEmpresa1", "1 = 1", conn).Trim();
+                    if (!validarLicencia(licencia, tipo, dueño, out mensaje))
+                    {
+                        lblEstado.Text = mensaje;
+                        MessageBox.Show(mensaje, "Licencia", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        return;
+                    }
                 }
-                if (!objFunciones.existeTabla("SPS_Licencia", conn))
-                    objFunciones.CrearBaseD("CREATE TABLE SPS_Licencia (ID INT IDENTITY(1,1) PRIMARY KEY, Invoice VARCHAR(MAX) NULL)", conn);
+                string tabla = tipo == "22HB" ? "Licencias" : "SPS_Licencia", columna = tipo == "22HB" ? "licencia" : "Invoice";
+                if (!objFunciones.existeTabla(tabla, conn))
+                    objFunciones.CrearBaseD("CREATE TABLE " + tabla + " (ID INT IDENTITY(1,1) PRIMARY KEY, " + columna + " VARCHAR(MAX) NULL, NumeroRegistros INT)", conn);
                 string licenciaSQL = licencia.Replace("'", "''");
                 int idExistente = 0;
-                DataTable dt = objFunciones.getSelectQueryBusquedaGrid("SPS_Licencia", "ID, Invoice", "1 = 1 ORDER BY ID", conn);
+                DataTable dt = objFunciones.getSelectQueryBusquedaGrid(tabla, "ID, " + columna, "1 = 1 ORDER BY ID", conn);
                 if (dt != null)
                     foreach (DataRow dr in dt.Rows)
-                        if (esLicenciaPresupuesto(dr[1].ToString().Trim(), rfcEmpresa))
+                        if (esLicencia(dr[1].ToString().Trim(), tipo, dueño))
                         {
                             idExistente = Convert.ToInt32(dr[0]);
                             break;
                         }
                 bool error;
                 if (idExistente > 0)
-                    error = objFunciones.setUpdateQuery("UPDATE SPS_Licencia SET Invoice = '" + licenciaSQL + "' WHERE ID = " + idExistente, conn);
+                    error = objFunciones.setUpdateQuery("UPDATE " + tabla + " SET " + columna + " = '" + licenciaSQL + "' WHERE ID = " + idExistente, conn);
                 else
-                    error = objFunciones.setInsertQuery("SPS_Licencia", "Invoice", "'" + licenciaSQL + "'", conn);
+                    error = objFunciones.setInsertQuery(tabla, columna + (tabla == "SPS_Licencia" ? ", NumeroRegistros" : ""), "'" + licenciaSQL + "'" + (tabla == "SPS_Licencia" ? ", 1" : ""), conn);
                 if (error)
                     return;
                 lblEstado.Text = mensaje;
