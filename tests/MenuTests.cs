@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -422,6 +423,35 @@ DELETE FROM M_ADQ_OrdenCompraD WHERE Con_folioOC LIKE 'OC-MM%'; DELETE FROM M_AD
                 }
                 finally { Application.ThreadException -= error; }
                 Assert.True(fallas.Count == 0, string.Join("\n", fallas) + "\n---- mensajes:\n" + string.Join("\n", dialogos.Mensajes));
+            }
+        }
+
+        // Job 8, Ayuda › Manual de usuario: the PDF beside the program is handed to the system's opener (here an
+        // xdg-open put first on the PATH, which writes down what it was given).
+        [Fact]
+        public void Job08_ElManualSeEntregaAlProgramaQueAbreDocumentos()
+        {
+            string carpeta = Path.Combine(Path.GetTempPath(), "abridor_" + Guid.NewGuid().ToString("N")), recibido = Path.Combine(carpeta, "recibido");
+            Directory.CreateDirectory(carpeta);
+            File.WriteAllText(Path.Combine(carpeta, "xdg-open"), "#!/bin/sh\necho \"$1\" > " + recibido + ".tmp && mv " + recibido + ".tmp " + recibido + "\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(carpeta, "xdg-open")).WaitForExit();
+            string ruta = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", carpeta + ":" + ruta);
+            try
+            {
+                using (var dialogos = new Dialogos())
+                {
+                    var menu = AbrirMenu();
+                    Llamar(Campo<ToolStripMenuItem>(menu, "manualDeUsuarioToolStripMenuItem1"), "OnClick", EventArgs.Empty);
+                    for (int i = 0; i < 200 && !File.Exists(recibido); i++) Thread.Sleep(50);
+                    Assert.Equal(Path.Combine(Entorno.Carpeta, "ManualUsuarioSistemaPresupuesto.pdf"), File.ReadAllText(recibido).Trim());
+                    SinMensajes(dialogos);
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", ruta);
+                Directory.Delete(carpeta, true);
             }
         }
 

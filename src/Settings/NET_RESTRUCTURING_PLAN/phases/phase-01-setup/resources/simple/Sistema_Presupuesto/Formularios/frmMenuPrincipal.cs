@@ -474,6 +474,13 @@ namespace Sistema_Presupuesto
             string ruta = Path.GetDirectoryName(Application.ExecutablePath);
             Process myProcess = new Process();
             myProcess.StartInfo.FileName = ruta + "/ManualUsuarioSistemaPresupuesto.pdf";
+            if (Environment.OSVersion.Platform == PlatformID.Unix || Environment.OSVersion.Platform == PlatformID.MacOSX)
+            {
+                // En Linux el PDF se entrega al programa del sistema que abre documentos, como en FrmVerPDF.
+                myProcess.StartInfo.Arguments = "\"" + myProcess.StartInfo.FileName.Replace("\"", "\\\"") + "\"";
+                myProcess.StartInfo.FileName = "xdg-open";
+                myProcess.StartInfo.UseShellExecute = false;
+            }
             myProcess.Start();
             myProcess.Close();
         }
