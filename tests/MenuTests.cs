@@ -127,7 +127,6 @@ namespace Sistema_Presupuesto.Tests
                 SinMensajes(dialogos);
                 var dgv = Campo<DataGridView>(menu, "dgvSolicitudesAutorizadas");
                 Assert.Equal(new[] { "2", "1" }, Visibles(dgv, "cSolicitudA"));
-                dgv.CurrentCell = dgv.Rows[1].Cells["cSolicitudA"]; // on one of her own rows (Mono cannot hide the row at the binding position)
                 Marcar(menu, "chkMisSolAut", true);
                 Assert.Equal(new[] { "1" }, Visibles(dgv, "cSolicitudA"));
                 Marcar(menu, "chkMisSolAut", false);
@@ -180,44 +179,29 @@ namespace Sistema_Presupuesto.Tests
             }
         }
 
-        // "Mis montos": the counts of the department's priced requests and of the OCs in process of the users it lists
-        // (dbo.Split of Con_usuarios) bound the amounts of the OCs to authorize that stay on screen.
+        // "Mis montos": of the OCs to authorize, only those within the user's amount range (cXcmontoAut, the range that
+        // the double-click on an OC checks) stay on screen; the top one among those that go.
         [Fact]
-        public void Job12_MisMontosDejaLasOrdenesEntreLosDosConteos()
+        public void Job12_MisMontosDejaLasOrdenesDentroDeSuRango()
         {
-            Entorno.Ejecutar(@"UPDATE To_Usuarios_Autorizados SET Montos = 0 WHERE ID_UsuarioAutoriza = 1;
-INSERT INTO To_Autorizacion_OrdenCompra (Estatus_OC, Monto_Total_Total, ID_Usuario, ID_UsuarioAutorizado, ID_Proyecto) VALUES ('Autorizada', 2, 2, 2, 1);
-INSERT INTO tblMaestro_obra (cod_Obra) VALUES ('OB-MM'); INSERT INTO tblProyecto (Id_proyecto, Pro_descripcion, Cod_Moza) VALUES (90, 'Mis montos', 'OB-MM');
-INSERT INTO tblVista_solicitantes (Con_usuario) VALUES (1); INSERT INTO tblCONT_preciosolicitado (Con_estadopresol) VALUES ('CO'); INSERT INTO tblAdmin_listaPioridad (Pp_clavePrioridad) VALUES (90);
-INSERT INTO tblCONT_Almacenes (Con_codigoAlmacen, Con_codigoAlmacenPrin) VALUES ('A-MM', 'AP-MM'); INSERT INTO tblCONT_AlmacenesPrincipales (Con_codigoAlmacenPrin, Con_nombreAlmacen) VALUES ('AP-MM', 'Central');
-INSERT INTO tblCONT_EspecificacionImpresionPDF (Con_codigoAlmacen, Con_descripcion) VALUES ('A-MM', 'PDF'); INSERT INTO tblPlan_Sistema (Cod_sistema) VALUES ('S-MM'); INSERT INTO tblCONT_estadosProv (Con_estado, Con_descEstado) VALUES ('E-MM', 'Estado');
-INSERT INTO M_ADQ_SOLICITUDC (Id_solicitante, Id_proyecto, Id_paquete, Cod_departamento, Con_tiposol, Con_estado, Con_preciosol, Con_estpreciosol, Con_subAlmacen, Con_sistemaOrigen, Con_ordenpresupuesto) VALUES (1, 90, 1, 10, 'MAT', 'B', 'SI', 'CO', 'A-MM', 'S-MM', 'E-MM');
-DECLARE @id int = @@IDENTITY;
-INSERT INTO M_ADQ_SOLICITUDD (Id_solicitud, Id_conprioridad, Con_estpreciosol) VALUES (@id, 90, 'CO'); INSERT INTO M_ADQ_StockAlmC (Con_Obra, Con_responsable) VALUES (CONVERT(varchar(20), @id), 'S-MM');
-INSERT INTO tblProveedor (Pro_IdProveedor) VALUES ('PR-MM'); INSERT INTO tblCONT_TipoMoneda (Id_monedas) VALUES (90); INSERT INTO tblCONT_TipoPagoEstatus (Con_estadoPago) VALUES ('P-MM');
-INSERT INTO M_ADQ_OrdenCompraC (Con_folioOC, Pro_IdProveedor, Id_monedas, Id_proyecto, Id_tipoPago, Con_sistemaOrigen, Con_usuario, Con_estadoPago) VALUES ('OC-MM1', 'PR-MM', 90, 90, 'MAT', 'S-MM', 1, 'P-MM');
-INSERT INTO M_ADQ_OrdenCompraC (Con_folioOC, Pro_IdProveedor, Id_monedas, Id_proyecto, Id_tipoPago, Con_sistemaOrigen, Con_usuario, Con_estadoPago) VALUES ('OC-MM2', 'PR-MM', 90, 90, 'MAT', 'S-MM', 2, 'P-MM');
-INSERT INTO M_ADQ_OrdenCompraD (Con_folioOC, Con_surtirOC) VALUES ('OC-MM1', 3); INSERT INTO M_ADQ_OrdenCompraD (Con_folioOC, Con_surtirOC) VALUES ('OC-MM2', 1);");
+            Entorno.Ejecutar("INSERT INTO cXcmontoAut (cpclsidcla, ccmtomin, ccmtomax, ccact) VALUES (1, 1000, 2000, 1)");
             try
             {
                 using (var dialogos = new Dialogos())
                 {
                     var menu = AbrirMenu();
                     var dgv = Campo<DataGridView>(menu, "dgvOrdenesCompraPorAutorizar");
-                    Assert.Equal(4, Visibles(dgv, "TOTAL").Length);
+                    Assert.Equal(new[] { 5000m, 1500m }, Visibles(dgv, "TOTAL").Select(decimal.Parse).ToArray());
                     Marcar(menu, "chkbMisMontos", true, "chkbMisMontos_Click");
-                    // one request and two OCs: only the OC of 2 stays
-                    Assert.Equal(new[] { 2m }, Visibles(dgv, "TOTAL").Select(decimal.Parse).ToArray());
+                    Assert.Equal(new[] { 1500m }, Visibles(dgv, "TOTAL").Select(decimal.Parse).ToArray());
                     Marcar(menu, "chkbMisMontos", false, "chkbMisMontos_Click");
-                    Assert.Equal(4, Visibles(dgv, "TOTAL").Length);
+                    Assert.Equal(2, Visibles(dgv, "TOTAL").Length);
                     SinMensajes(dialogos);
                 }
             }
             finally
             {
-                Entorno.Ejecutar(@"UPDATE To_Usuarios_Autorizados SET Montos = 1000 WHERE ID_UsuarioAutoriza = 1; DELETE FROM To_Autorizacion_OrdenCompra WHERE Monto_Total_Total = 2;
-DELETE FROM M_ADQ_SOLICITUDD WHERE Id_solicitud IN (SELECT Id_solicitud FROM M_ADQ_SOLICITUDC WHERE Id_proyecto = 90); DELETE FROM M_ADQ_SOLICITUDC WHERE Id_proyecto = 90; DELETE FROM tblProyecto WHERE Id_proyecto = 90;
-DELETE FROM M_ADQ_OrdenCompraD WHERE Con_folioOC LIKE 'OC-MM%'; DELETE FROM M_ADQ_OrdenCompraC WHERE Con_folioOC LIKE 'OC-MM%'");
+                Entorno.Ejecutar("DELETE FROM cXcmontoAut WHERE cpclsidcla = 1");
             }
         }
 
@@ -300,17 +284,16 @@ DELETE FROM M_ADQ_OrdenCompraD WHERE Con_folioOC LIKE 'OC-MM%'; DELETE FROM M_AD
                     Assert.Equal(DockStyle.Right, menu.lblCantidadSA.Dock);
                     Llamar(menu, "tsmiMaxMin_Click", null, EventArgs.Empty);
                     Assert.Equal(DockStyle.Fill, menu.lblCantidadSA.Dock);
-                    // every tab filtered by the project chosen in frmConsultaPaginado (the user on a row of that project:
-                    // Mono cannot hide the row at the binding position)
-                    foreach (var dgv in new[] { solicitudes, solAut, cotizaciones, porAutorizar, autorizadas })
-                        dgv.CurrentCell = dgv.Rows.Cast<DataGridViewRow>().Last(r => Proyecto(r) == "1").Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    // every tab filtered by the project chosen in frmConsultaPaginado
+                    var pestañas = new[] { solicitudes, solAut, cotizaciones, porAutorizar, autorizadas };
+                    var antes = pestañas.Select(dgv => dgv.Rows.Count).ToArray();
                     Llamar(menu, "tsmiFilProyectos_Click", null, EventArgs.Empty);
-                    foreach (var dgv in new[] { solicitudes, solAut, cotizaciones, porAutorizar, autorizadas })
+                    for (int i = 0; i < pestañas.Length; i++)
                     {
-                        var visibles = dgv.Rows.Cast<DataGridViewRow>().Where(r => r.Visible).ToList();
+                        var visibles = pestañas[i].Rows.Cast<DataGridViewRow>().Where(r => r.Visible).ToList();
                         Assert.NotEmpty(visibles);
                         Assert.All(visibles, r => Assert.Equal("1", Proyecto(r)));
-                        Assert.True(visibles.Count < dgv.Rows.Count);
+                        Assert.True(visibles.Count < antes[i]);
                     }
                     Assert.False(Campo<CheckBox>(menu, "chkMisSolAut").Enabled);
                     // F6 looks a request up by its text

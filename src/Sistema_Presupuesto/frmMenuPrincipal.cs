@@ -104,34 +104,11 @@ namespace Sistema_Presupuesto
             {
                 int coutnAnt = 0, count = 0;
 
-                coutnAnt = dgvOrdenesCompraPorAutorizar.RowCount;
-
-                for (int i = 0; i <= (coutnAnt - 1); i++) 
-                {
-                    double monto = Convert.ToDouble(
-                                dgvOrdenesCompraPorAutorizar.Rows[i].Cells["TOTAL"].Value);
-
-                    if ((monto < montoInicio) || 
-                        (monto > montoFin)) 
-                    {
-                        if (!dgvOrdenesCompraPorAutorizar.Rows[i].Visible)
-                        {
-                            dgvOrdenesCompraPorAutorizar.CurrentCell = null;
-                            dgvOrdenesCompraPorAutorizar.Rows[i].Visible = true;
-                        }
-
-                        if (dgvOrdenesCompraPorAutorizar.CurrentCell != null)
-                        {
-                            dgvOrdenesCompraPorAutorizar.CurrentCell = null;
-                        }
-
-                        dgvOrdenesCompraPorAutorizar.Rows[i].Visible = esconMost;
-                        if(esconMost == false)
-                        {
-                            count++;
-                        }
-                    }
-                }
+                // Se aplica el filtro a la vista de la tabla en lugar de ocultar las filas del grid (como FILTER_OrdenesAutorizadas).
+                DataView vista = ((DataTable)dgvOrdenesCompraPorAutorizar.DataSource).DefaultView;
+                coutnAnt = vista.Table.Rows.Count;
+                vista.RowFilter = esconMost ? "" : string.Format(System.Globalization.CultureInfo.InvariantCulture, "TOTAL >= {0} AND TOTAL <= {1}", montoInicio, montoFin);
+                count = coutnAnt - vista.Count;
 
                 if (coutnAnt != count)
                 {

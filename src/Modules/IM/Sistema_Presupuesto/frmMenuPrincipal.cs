@@ -263,21 +263,9 @@ namespace Sistema_Presupuesto
         #region Esconder - mostrar elementdos del DGV SOLICITUDES
 
         private void esconderMostrarDGVSolicitudes(bool esconMost) {
-            for (int c = 0; c <= dgvSolicitudes.RowCount - 1; c++)
-            {
-                if (!dgvSolicitudes.Rows[c].Visible)
-                {
-                    this.dgvSolicitudes.CurrentCell = null;
-                    this.dgvSolicitudes.Rows[c].Visible = true;
-                }
-                if (!dgvSolicitudes.Rows[c].Cells[3].Value.ToString().Equals(idUsuario.ToString()))
-                {
-                    if (this.dgvSolicitudes.CurrentCell != null) {
-                            this.dgvSolicitudes.CurrentCell = null;
-                    }
-                    dgvSolicitudes.Rows[c].Visible = esconMost;
-                }
-            }
+            // Se aplica el filtro a la vista de la tabla en lugar de ocultar las filas del grid (como FILTER_OrdenesAutorizadas).
+            if (dgvSolicitudes.DataSource is DataTable tabla)
+                tabla.DefaultView.RowFilter = esconMost ? "" : "Id_solicitante = '" + idUsuario + "'";
         }
 
         #endregion
@@ -286,21 +274,8 @@ namespace Sistema_Presupuesto
         #region Esconder - mostrar elemendos del DGV SOLICITUDES AUTORIZADAS
 
         private void esconderMostrarDGVSolicitudesAutorizadas(bool esconMost) {
-            for (int c = 0; c <= dgvSolicitudesAutorizadas.RowCount - 1; c++)
-            {
-                if (!dgvSolicitudesAutorizadas.Rows[c].Visible)
-                {
-                    this.dgvSolicitudesAutorizadas.CurrentCell = null;
-                    this.dgvSolicitudesAutorizadas.Rows[c].Visible = true;
-                }
-                if (!dgvSolicitudesAutorizadas.Rows[c].Cells[7].Value.ToString().Equals(idUsuario.ToString()))
-                {
-                    if (this.dgvSolicitudesAutorizadas.CurrentCell != null) {
-                        this.dgvSolicitudesAutorizadas.CurrentCell = null;
-                    }
-                    dgvSolicitudesAutorizadas.Rows[c].Visible = esconMost;
-                }
-            }
+            if (dgvSolicitudesAutorizadas.DataSource is DataTable tabla)
+                tabla.DefaultView.RowFilter = esconMost ? "" : "IdUsuario = '" + idUsuario + "'";
         }
 
         #endregion Esconder - mostrar elemendos del DGV SOLICITUDES AUTORIZADAS
@@ -340,25 +315,11 @@ namespace Sistema_Presupuesto
         
         private void esconderMostrarDGVOCPorAut(bool esconMost) {
             int max = 0, ocultos = 0;
-            max = dgvOrdenesCompraPorAutorizar.RowCount;
 
-            for (int c = 0; c <= max - 1; c++) {
-                if (!dgvOrdenesCompraPorAutorizar.Rows[c].Cells[16].Value.ToString().Equals(idUsuario.ToString()))
-                {
-                    if (!dgvOrdenesCompraPorAutorizar.Rows[c].Visible)
-                    {
-                        this.dgvOrdenesCompraPorAutorizar.CurrentCell = null;
-                        this.dgvOrdenesCompraPorAutorizar.Rows[c].Visible = true;
-                    }
-                    if (this.dgvOrdenesCompraPorAutorizar.CurrentCell != null) {
-                        this.dgvOrdenesCompraPorAutorizar.CurrentCell = null;
-                    }
-                    dgvOrdenesCompraPorAutorizar.Rows[c].Visible = esconMost;
-
-                    if (!esconMost) {
-                        ocultos += 1;
-                    }
-                }
+            if (dgvOrdenesCompraPorAutorizar.DataSource is DataTable tabla) {
+                max = tabla.Rows.Count;
+                tabla.DefaultView.RowFilter = esconMost ? "" : "ID_Usuario = '" + idUsuario + "'";
+                ocultos = max - tabla.DefaultView.Count;
             }
 
             if (max != ocultos) {
@@ -722,11 +683,13 @@ namespace Sistema_Presupuesto
                 strSelect.AppendLine(string.Format("WHERE U.Con_usuario = {0}", idUsuario));
 
                 System.Data.DataTable dtR = obFun.getSelectQueryBusquedaGrid(strSelect.ToString(), conexion);
+                // El rango de montos que autoriza el usuario, el que revisa el doble clic en una orden por autorizar.
+                System.Data.DataTable dtMontos = obFun.getSelectQueryBusquedaGrid("cXcmontoAut", "min(ccmtomin), MAX(ccmtomax)", ("cpclsidcla = " + idUsuario.ToString() + " AND ccact = 1"), conexion);
                 objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
 
-                if (dtR != null && dtR.Rows.Count > 0) {
-                    solAut = Convert.ToDouble(dtR.Rows[0][1]);// solicitudes autorizadas
-                    ocAut = Convert.ToDouble(dtR.Rows[0][2]);// Ordenes de compra por autorizar
+                if (dtMontos != null && dtMontos.Rows[0][0].ToString() != "") {
+                    solAut = Convert.ToDouble(dtMontos.Rows[0][0]);// monto mínimo
+                    ocAut = Convert.ToDouble(dtMontos.Rows[0][1]);// monto máximo
 
                     SELECT_MisMontos(false, solAut, ocAut);
                 }

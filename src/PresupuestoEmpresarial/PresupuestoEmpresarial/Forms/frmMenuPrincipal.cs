@@ -104,69 +104,27 @@ namespace Sistema_Presupuesto
             }
         }
         private void esconderMostrarDGVSolicitudesProy(bool esconMost)
-        {            
-            for (int i = dgvSolicitudes.RowCount, j = 0; !(j > i - 1); j++)
-            {
-                if (!dgvSolicitudes.Rows[j].Cells[6].Value.ToString().Equals(idProySelFilTemp.ToString()))
-                {
-                    dgvSolicitudes.CurrentCell = null;
-                    dgvSolicitudes.Rows[j].Visible = esconMost;                    
-                }
-                else
-                {
-                    if (!esconMost && dgvSolicitudes.Rows[j].Cells[6].Value.ToString().Equals(idProySelFilTemp.ToString()))
-                    {
-                        dgvSolicitudes.CurrentCell = null;
-                        dgvSolicitudes.Rows[j].Visible = !esconMost;
-                    }
-                }
-            }
+        {
+            // Se aplica el filtro a la vista de la tabla en lugar de ocultar las filas del grid (como FILTER_OrdenesAutorizadas).
+            if (dgvSolicitudes.DataSource is DataTable tabla)
+                tabla.DefaultView.RowFilter = esconMost ? "" : "Id_proyecto = '" + idProySelFilTemp + "'";
         }
 
         private void esconderMostrarDGVSolicitudesAutorizadasProy(bool esconMost)
-        {            
-            for (int i = dgvSolicitudesAutorizadas.RowCount, j = 0; !(j > i - 1); j++)
-            {
-                if (!dgvSolicitudesAutorizadas.Rows[j].Cells[9].Value.ToString().Equals(idProySelFilTemp.ToString()))
-                {
-                    dgvSolicitudesAutorizadas.CurrentCell = null;
-                    dgvSolicitudesAutorizadas.Rows[j].Visible = esconMost;
-                }
-                else
-                {
-                    if (!esconMost && dgvSolicitudesAutorizadas.Rows[j].Cells[9].Value.ToString().Equals(idProySelFilTemp.ToString()))
-                    {
-                        dgvSolicitudesAutorizadas.CurrentCell = null;
-                        dgvSolicitudesAutorizadas.Rows[j].Visible = !esconMost;
-                    }
-                }
-            }
+        {
+            if (dgvSolicitudesAutorizadas.DataSource is DataTable tabla)
+                tabla.DefaultView.RowFilter = esconMost ? "" : "IdProyecto = '" + idProySelFilTemp + "'";
         }
 
         private void esconderMostrarDGVOCPorAutProy(bool esconMost)
         {
             int totRow = 0;
             int cantRowOcul = 0;
-            totRow = dgvOrdenesCompraPorAutorizar.RowCount;
-            for (int i = 0; !(i > totRow - 1); i++)
+            if (dgvOrdenesCompraPorAutorizar.DataSource is DataTable tabla)
             {
-                if (!dgvOrdenesCompraPorAutorizar.Rows[i].Cells["cantidadProyID"].Value.ToString().Equals(idProySelFilTemp.ToString()))
-                {
-                    dgvOrdenesCompraPorAutorizar.CurrentCell = null;
-                    dgvOrdenesCompraPorAutorizar.Rows[i].Visible = esconMost;
-                    if (!esconMost)
-                    {
-                        cantRowOcul++;
-                    }
-                }
-                else
-                {                    
-                    if (!esconMost && dgvOrdenesCompraPorAutorizar.Rows[i].Cells["cantidadProyID"].Value.ToString().Equals(idProySelFilTemp.ToString()))
-                    {
-                        dgvOrdenesCompraPorAutorizar.CurrentCell = null;
-                        dgvOrdenesCompraPorAutorizar.Rows[i].Visible = !esconMost;
-                    }                    
-                }
+                totRow = tabla.Rows.Count;
+                tabla.DefaultView.RowFilter = esconMost ? "" : "cantidadProyID = '" + idProySelFilTemp + "'";
+                cantRowOcul = totRow - tabla.DefaultView.Count;
             }
             
             if (!(totRow == cantRowOcul))
@@ -185,44 +143,19 @@ namespace Sistema_Presupuesto
         }
 
         private void esconderMostrarDGVOCProy(bool esconMost)
-        {                                    
-            for (int i = dgvCotizacionesCapturadas.RowCount, j = 0; !(j > i - 1); j++)
-            {
-                if (!dgvCotizacionesCapturadas.Rows[j].Cells[14].Value.ToString().Equals(idProySelFilTemp.ToString()))
-                {
-                    dgvCotizacionesCapturadas.CurrentCell = null;
-                    if (rbSinOrdenCompraCC.Checked)
-                    {
-                        if (!dgvCotizacionesCapturadas.Rows[j].Cells[11].Value.ToString().Equals("SOC"))
-                        {
-                            dgvCotizacionesCapturadas.Rows[j].Visible = esconMost;
-                        }
-                    }
-                    else
-                    {
-                        dgvCotizacionesCapturadas.Rows[j].Visible = esconMost;
-                    }
-                }
-            }
+        {
+            // Sin el filtro quedan los de las casillas de la pestaña; con él, además, el proyecto (y las que no tienen OC).
+            SELECT_Todas_SOC_CC();
+            if (!esconMost)
+                dtCotizacionesCapturadas.DefaultView.RowFilter = (dtCotizacionesCapturadas.DefaultView.RowFilter.Trim().Length > 0 ? "(" + dtCotizacionesCapturadas.DefaultView.RowFilter + ") AND " : "")
+                    + "(IdProyecto = '" + idProySelFilTemp + "'" + (rbSinOrdenCompraCC.Checked ? " OR OCaprobada = 'SOC')" : ")");
         }
         private void esconderMostrarDGVOCAutProy(bool esconMost)
-        {            
-            for (int i = dgvOrdenesAutorizadas.RowCount, j = 0; !(j > i - 1); j++)
-            {
-                if (!dgvOrdenesAutorizadas.Rows[j].Cells["solicitudProyectoID"].Value.ToString().Equals(idProySelFilTemp.ToString()))
-                {
-                    dgvOrdenesAutorizadas.CurrentCell = null;
-                    dgvOrdenesAutorizadas.Rows[j].Visible = esconMost;
-                }
-                else
-                {
-                    if (!esconMost && dgvOrdenesAutorizadas.Rows[j].Cells["solicitudProyectoID"].Value.ToString().Equals(idProySelFilTemp.ToString()))
-                    {
-                        dgvOrdenesAutorizadas.CurrentCell = null;
-                        dgvOrdenesAutorizadas.Rows[j].Visible = !esconMost;
-                    }
-                }
-            }
+        {
+            if (esconMost)
+                FILTER_OrdenesAutorizadas();
+            else
+                dtOrdenesCompraAutorizadas.DefaultView.RowFilter = "solicitudProyectoID = '" + idProySelFilTemp + "'";
         }
 
         private void chkConParciales_CheckedChanged(object sender, EventArgs e)
