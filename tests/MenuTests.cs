@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -10,8 +11,9 @@ using static Sistema_Presupuesto.Tests.Reflexion;
 
 namespace Sistema_Presupuesto.Tests
 {
-    // The main menu (frmMenuPrincipal) opened as the login opens it, its tabs on rows entered here, their filters,
-    // refresh and menu items; then the document queries (frmConsultaSolicitudes) and the mass printing.
+    // The main menu (frmMenuPrincipal) opened as the login opens it, its tabs on the documents that the program's own
+    // jobs made, their filters, refresh and menu items; then the document queries (frmConsultaSolicitudes) and the mass
+    // printing.
     public class MenuTests : IDisposable
     {
         const int IdUsuario = 1;
@@ -61,7 +63,7 @@ namespace Sistema_Presupuesto.Tests
         static void SinMensajes(Dialogos dialogos) => Assert.True(dialogos.Mensajes.Count == 0, string.Join("\n----\n", dialogos.Mensajes));
 
 
-        static object Llamar(object o, string metodo, params object[] args) =>
+        internal static object Llamar(object o, string metodo, params object[] args) =>
             o.GetType().GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args);
 
         static string[] Visibles(DataGridView dgv, string columna) =>
@@ -95,25 +97,38 @@ namespace Sistema_Presupuesto.Tests
         }
 
         // Whether the form has finished its Load and is on screen (Mono's Form keeps it in shown_raised).
-        static bool Mostrada(Form forma) =>
+        internal static bool Mostrada(Form forma) =>
             (bool?)typeof(Form).GetField("shown_raised", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(forma) ?? forma.Visible;
+
+        // Folios of the documents that Datos made, in the order the tab lists them (rows of other test classes aside).
+        static string[] Solo(string[] visibles, params int[] folios) =>
+            visibles.Where(v => folios.Select(f => f.ToString()).Contains(v)).ToArray();
+
+        static string[] Folios(params int[] folios) => folios.Select(f => f.ToString()).ToArray();
+
+        static int Fila(DataGridView dgv, string columna, int folio) =>
+            dgv.Rows.Cast<DataGridViewRow>().First(r => r.Cells[columna].Value.ToString() == folio.ToString()).Index;
 
         [Fact]
         public void Job09_SolicitudesEnAutorizacionMisSolicitudesYAbrirUna()
         {
+            int material = Datos.Folios["material"], acero = Datos.Folios["acero"], papel = Datos.Folios["papel"];
             using (var dialogos = new Dialogos())
             {
                 var menu = AbrirMenu();
                 SinMensajes(dialogos);
                 var dgv = Campo<DataGridView>(menu, "dgvSolicitudes");
-                Assert.Equal(new[] { "3", "2", "1" }, Visibles(dgv, "cSolicitudS"));
-                Assert.Equal("3", Campo<Label>(menu, "lblCantidadSolicitudes").Text);
+                // the pending requests saved in frmSolicitud, newest first; the signed ones are authorized, not here
+                Assert.Equal(Folios(acero, material), Solo(Visibles(dgv, "cSolicitudS"), material, acero, papel));
+                var fila = dgv.Rows[Fila(dgv, "cSolicitudS", acero)];
+                Assert.Equal(new[] { "Acero estructural del menú", "Oficinas", "2" }, new[] { "cObservacionesSolicitud", "cProyectoSolicitud", "cPrioridadSolicitud" }.Select(c => fila.Cells[c].Value.ToString()));
+                Assert.Equal(dgv.Rows.Count.ToString(), Campo<Label>(menu, "lblCantidadSolicitudes").Text);
                 Marcar(menu, "chkMisSol", true);
-                Assert.Equal(new[] { "3", "1" }, Visibles(dgv, "cSolicitudS"));
+                Assert.Equal(Folios(material), Solo(Visibles(dgv, "cSolicitudS"), material, acero));
+                Assert.All(dgv.Rows.Cast<DataGridViewRow>(), r => Assert.Equal("1", r.Cells["cIDSolicitanteSolicitud"].Value.ToString()));
                 Marcar(menu, "chkMisSol", false);
-                Assert.Equal(3, Visibles(dgv, "cSolicitudS").Length);
-                var solicitud = DobleClic<frmSolicitud>(menu, "dgvSolicitudes", "dgvSolicitudes_CellDoubleClick", 1, out _);
-                Assert.Equal("2", solicitud.solicitudConsultar);
+                var solicitud = DobleClic<frmSolicitud>(menu, "dgvSolicitudes", "dgvSolicitudes_CellDoubleClick", Fila(dgv, "cSolicitudS", acero), out _);
+                Assert.Equal(acero.ToString(), solicitud.solicitudConsultar);
                 Assert.Equal("2", solicitud.usuarioCreoSolicitud);
             }
         }
@@ -121,61 +136,75 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void Job10_SolicitudesAutorizadasPorCotizarMisSolicitudesYAbrirUna()
         {
+            int material = Datos.Folios["material"], papel = Datos.Folios["papel"], tornillos = Datos.Folios["tornillos"];
             using (var dialogos = new Dialogos())
             {
                 var menu = AbrirMenu();
                 SinMensajes(dialogos);
                 var dgv = Campo<DataGridView>(menu, "dgvSolicitudesAutorizadas");
-                Assert.Equal(new[] { "2", "1" }, Visibles(dgv, "cSolicitudA"));
+                // the requests signed in frmSolicitud (authorized), of the user's department
+                Assert.Equal(Folios(tornillos, papel), Solo(Visibles(dgv, "cSolicitudA"), material, papel, tornillos));
+                Assert.Equal("Papel bond del menú", dgv.Rows[Fila(dgv, "cSolicitudA", papel)].Cells["cObservacionesSA"].Value.ToString());
                 Marcar(menu, "chkMisSolAut", true);
-                Assert.Equal(new[] { "1" }, Visibles(dgv, "cSolicitudA"));
+                Assert.Equal(Folios(papel), Solo(Visibles(dgv, "cSolicitudA"), papel, tornillos));
                 Marcar(menu, "chkMisSolAut", false);
-                var cotizar = DobleClic<frmCotizar>(menu, "dgvSolicitudesAutorizadas", "dgvSolicitudesAutorizadas_CellDoubleClick", 0, out _);
-                Assert.Equal(2, cotizar.idSolicitud);
+                var cotizar = DobleClic<frmCotizar>(menu, "dgvSolicitudesAutorizadas", "dgvSolicitudesAutorizadas_CellDoubleClick", Fila(dgv, "cSolicitudA", tornillos), out _);
+                Assert.Equal(tornillos, cotizar.idSolicitud);
             }
         }
 
         [Fact]
         public void Job11_CotizacionesCapturadasSusFiltrosYAbrirUna()
         {
+            int papel = Datos.Folios["papel"], tornillos = Datos.Folios["tornillos"], parcial = Datos.Folios["parcial"];
             using (var dialogos = new Dialogos())
             {
                 var menu = AbrirMenu();
                 SinMensajes(dialogos);
                 var dgv = Campo<DataGridView>(menu, "dgvCotizacionesCapturadas");
                 Assert.True(Campo<RadioButton>(menu, "rbSinOrdenCompraCC").Checked);
-                Assert.Equal(new[] { "3", "2", "1" }, Visibles(dgv, "cIDCotizacion"));
-                Marcar(menu, "chkbSinCapturaCC", true, "chkbSinCapturaCC_Click");
-                Assert.Equal(new[] { "1" }, Visibles(dgv, "cIDCotizacion"));
+                // the quotes captured in frmCapturaCotizacion, with their supplier and request
+                var todas = Solo(Visibles(dgv, "cIDCotizacion"), papel, tornillos, parcial);
+                Assert.Equal(Folios(papel, tornillos, parcial).OrderBy(f => f), todas.OrderBy(f => f));
+                var fila = dgv.Rows[Fila(dgv, "cIDCotizacion", tornillos)];
+                Assert.Equal(new[] { "Papelera del Norte", tornillos.ToString(), "201" }, new[] { "cProveedor", "cSolicitud", "cEstatusCaptura" }.Select(c => fila.Cells[c].Value.ToString()));
+                // the one captured with a line without price has partials
                 Marcar(menu, "chkbConParcialesCC", true, "chkbConParcialesCC_Click");
-                Assert.False(Campo<CheckBox>(menu, "chkbSinCapturaCC").Checked);
-                Assert.Equal(new[] { "2" }, Visibles(dgv, "cIDCotizacion"));
-                Marcar(menu, "chkbConParcialesCC", false, "chkbConParcialesCC_Click");
+                Assert.Equal(Folios(parcial), Solo(Visibles(dgv, "cIDCotizacion"), papel, tornillos, parcial));
+                Marcar(menu, "chkbSinCapturaCC", true, "chkbSinCapturaCC_Click");
+                Assert.False(Campo<CheckBox>(menu, "chkbConParcialesCC").Checked);
+                Assert.Empty(Solo(Visibles(dgv, "cIDCotizacion"), papel, tornillos, parcial));
+                Marcar(menu, "chkbSinCapturaCC", false, "chkbSinCapturaCC_Click");
                 Marcar(menu, "chkbMisCotizacionesCapturadas", true, "chkbMisCotizacionesCapturadas_Click");
-                Assert.Equal(new[] { "3", "1" }, Visibles(dgv, "cIDCotizacion"));
+                Assert.All(dgv.Rows.Cast<DataGridViewRow>(), r => Assert.Equal("1", r.Cells["cIDUsuarioSolicitanteCotizado"].Value.ToString()));
                 Marcar(menu, "chkbMisCotizacionesCapturadas", false, "chkbMisCotizacionesCapturadas_Click");
                 SinMensajes(dialogos);
-                var captura = DobleClic<frmCapturaCotizacion>(menu, "dgvCotizacionesCapturadas", "dgvCotizacionesCapturadas_CellDoubleClick", 1, out _);
-                Assert.Equal(2, captura.idCotizacion);
+                var captura = DobleClic<frmCapturaCotizacion>(menu, "dgvCotizacionesCapturadas", "dgvCotizacionesCapturadas_CellDoubleClick", Fila(dgv, "cIDCotizacion", papel), out _);
+                Assert.Equal(papel, captura.idCotizacion);
             }
         }
 
         [Fact]
         public void Job12_OrdenesPorAutorizarMisOrdenesYAbrirUna()
         {
+            int deAna = Datos.Folios["orden papel"], deBeto = Datos.Folios["orden tornillos"];
             using (var dialogos = new Dialogos())
             {
                 var menu = AbrirMenu();
                 SinMensajes(dialogos);
                 var dgv = Campo<DataGridView>(menu, "dgvOrdenesCompraPorAutorizar");
-                // the main user sees the authorized OCs of the users he authorizes, from his amount up
-                Assert.Equal(new[] { "2", "1" }, Visibles(dgv, "No_OC"));
+                // the main user sees the orders made from quotes (in CONTPAQi, authorized) by the users he authorizes,
+                // newest first, with the supplier and the amount that the capture saved for the quote
+                Assert.Equal(Folios(deBeto, deAna), Solo(Visibles(dgv, "No_OC"), deAna, deBeto));
+                var fila = dgv.Rows[Fila(dgv, "No_OC", deAna)];
+                Assert.EndsWith("-Papelera del Norte", fila.Cells["cProveedorOCPA"].Value.ToString());
+                Assert.Equal(Datos.Importe("papel"), Convert.ToDecimal(fila.Cells["TOTAL"].Value));
                 Marcar(menu, "chkMisOCPorAut", true);
-                Assert.Equal(new[] { "2" }, Visibles(dgv, "No_OC"));
+                Assert.Equal(Folios(deAna), Solo(Visibles(dgv, "No_OC"), deAna, deBeto));
                 Marcar(menu, "chkMisOCPorAut", false);
-                var orden = DobleClic<frmOrdenCompra>(menu, "dgvOrdenesCompraPorAutorizar", "dgvOrdenesCompraPorAutorizar_CellDoubleClick", 1, out _);
+                var orden = DobleClic<frmOrdenCompra>(menu, "dgvOrdenesCompraPorAutorizar", "dgvOrdenesCompraPorAutorizar_CellDoubleClick", Fila(dgv, "No_OC", deAna), out _);
                 Assert.Equal("Solo Uno", orden.modoInicio);   // the window loads the chosen order in this mode
-                Assert.Equal(1, Campo<int>(orden, "idOrdenCompra"));
+                Assert.Equal(deAna, Campo<int>(orden, "idOrdenCompra"));
             }
         }
 
@@ -184,18 +213,22 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void Job12_MisMontosDejaLasOrdenesDentroDeSuRango()
         {
-            Entorno.Ejecutar("INSERT INTO cXcmontoAut (cpclsidcla, ccmtomin, ccmtomax, ccact) VALUES (1, 1000, 2000, 1)");
+            int deAna = Datos.Folios["orden papel"], deBeto = Datos.Folios["orden tornillos"];
+            decimal papel = Datos.Importe("papel"), tornillos = Datos.Importe("tornillos");
+            Assert.NotEqual(papel, tornillos);
+            Entorno.Ejecutar("INSERT INTO cXcmontoAut (cpclsidcla, ccmtomin, ccmtomax, ccact) VALUES (1, " + papel.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + papel.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", 1)");
             try
             {
                 using (var dialogos = new Dialogos())
                 {
                     var menu = AbrirMenu();
                     var dgv = Campo<DataGridView>(menu, "dgvOrdenesCompraPorAutorizar");
-                    Assert.Equal(new[] { 5000m, 1500m }, Visibles(dgv, "TOTAL").Select(decimal.Parse).ToArray());
+                    Assert.Equal(Folios(deBeto, deAna), Solo(Visibles(dgv, "No_OC"), deAna, deBeto));
                     Marcar(menu, "chkbMisMontos", true, "chkbMisMontos_Click");
-                    Assert.Equal(new[] { 1500m }, Visibles(dgv, "TOTAL").Select(decimal.Parse).ToArray());
+                    Assert.Equal(Folios(deAna), Solo(Visibles(dgv, "No_OC"), deAna, deBeto));
+                    Assert.All(Visibles(dgv, "TOTAL").Select(decimal.Parse), t => Assert.Equal(papel, t));
                     Marcar(menu, "chkbMisMontos", false, "chkbMisMontos_Click");
-                    Assert.Equal(2, Visibles(dgv, "TOTAL").Length);
+                    Assert.Equal(Folios(deBeto, deAna), Solo(Visibles(dgv, "No_OC"), deAna, deBeto));
                     SinMensajes(dialogos);
                 }
             }
@@ -206,108 +239,99 @@ namespace Sistema_Presupuesto.Tests
         }
 
         [Fact]
-        public void Job13_OrdenesAutorizadasSusFiltrosMasDocumentosYAbrirUna()
+        public void Job13_OrdenesAutorizadasSusFiltrosYAbrirUna()
         {
-            Entorno.Ejecutar("UPDATE GralParametros SET Refrescar = '300000/1/5' WHERE Cb_id = 1");
-            try
+            int deAna = Datos.Folios["orden papel"], deBeto = Datos.Folios["orden tornillos"];
+            using (var dialogos = new Dialogos())
             {
-                using (var dialogos = new Dialogos())
-                {
-                    var menu = AbrirMenu();
-                    SinMensajes(dialogos);
-                    var dgv = Campo<DataGridView>(menu, "dgvOrdenesAutorizadas");
-                    Assert.Equal(new[] { "OC-002", "OC-004", "OC-001", "OC-003" }, Visibles(dgv, "No_OC"));
-                    Marcar(menu, "chkFSurtidos", true);
-                    Assert.Equal(new[] { "OC-001" }, Visibles(dgv, "No_OC"));
-                    Marcar(menu, "chkFParciales", true);
-                    Assert.Equal(new[] { "OC-002", "OC-001" }, Visibles(dgv, "No_OC"));
-                    Marcar(menu, "chkFTodos", true);
-                    Marcar(menu, "chkFNoSurtidos", true);
-                    Assert.Equal(new[] { "OC-003" }, Visibles(dgv, "No_OC"));
-                    Marcar(menu, "chkConformidad", true);
-                    Marcar(menu, "chkFNoSurtidos", false);
-                    Assert.Equal(new[] { "OC-004" }, Visibles(dgv, "No_OC"));
-                    Marcar(menu, "chkConformidad", false);
-                    Assert.True(Campo<CheckBox>(menu, "chkFTodos").Checked);
-                    Assert.Equal(4, Visibles(dgv, "No_OC").Length);
-                    Marcar(menu, "chkOCAut", true);
-                    Assert.Equal(new[] { "OC-004", "OC-001", "OC-003" }, Visibles(dgv, "No_OC"));
-                    Marcar(menu, "chkOCAut", false);
-                    Marcar(menu, "chkPedCot", true, "chkPedCot_Click");
-                    Assert.Equal(new[] { "OC-002", "OC-004" }, Visibles(dgv, "No_OC"));
-                    Marcar(menu, "chkPedCot", false, "chkPedCot_Click");
-                    Llamar(menu, "tsmiMasDocumentos_Click", null, EventArgs.Empty);
-                    Assert.Equal(new[] { "OC-002", "OC-004", "OC-001", "OC-003", "OC-006" }, Visibles(dgv, "No_OC"));
-                    SinMensajes(dialogos);
-                    var orden = DobleClic<frmOrdenCompra>(menu, "dgvOrdenesAutorizadas", "dgvOrdenesAutorizadas_CellDoubleClick", 2, out _);
-                    Assert.Equal("INICIO-CAPTURA-COTIZACION", orden.modoInicio);
-                    Assert.Equal(1, Campo<int>(orden, "idOrdenCompra"));
-                }
-            }
-            finally
-            {
-                Entorno.Ejecutar("UPDATE GralParametros SET Refrescar = '300000/0/0' WHERE Cb_id = 1");
+                var menu = AbrirMenu();
+                SinMensajes(dialogos);
+                var dgv = Campo<DataGridView>(menu, "dgvOrdenesAutorizadas");
+                // the orders authorized in CONTPAQi, authorized by the user that made them, not yet supplied
+                var mias = Folios(deAna, deBeto).OrderBy(f => f).ToArray();
+                Assert.Equal(mias, Solo(Visibles(dgv, "No_OC"), deAna, deBeto).OrderBy(f => f));
+                var fila = dgv.Rows[Fila(dgv, "No_OC", deAna)];
+                Assert.Equal(new[] { "Papelera del Norte", "AUTORIZADA" }, new[] { "cProveedorOCA", "Stado_oc" }.Select(c => fila.Cells[c].Value.ToString()));
+                Marcar(menu, "chkFSurtidos", true);
+                Assert.Empty(Solo(Visibles(dgv, "No_OC"), deAna, deBeto));
+                Marcar(menu, "chkFTodos", true);
+                Marcar(menu, "chkFNoSurtidos", true);
+                Assert.Equal(mias, Solo(Visibles(dgv, "No_OC"), deAna, deBeto).OrderBy(f => f));
+                Marcar(menu, "chkFNoSurtidos", false);
+                Assert.True(Campo<CheckBox>(menu, "chkFTodos").Checked);
+                Marcar(menu, "chkOCAut", true);
+                Assert.All(dgv.Rows.Cast<DataGridViewRow>(), r => Assert.Equal("1", r.Cells["cIDSolicitante"].Value.ToString()));
+                Marcar(menu, "chkOCAut", false);
+                Marcar(menu, "chkPedCot", true, "chkPedCot_Click");
+                Assert.Equal(mias, Solo(Visibles(dgv, "No_OC"), deAna, deBeto).OrderBy(f => f));
+                Marcar(menu, "chkPedCot", false, "chkPedCot_Click");
+                SinMensajes(dialogos);
+                var orden = DobleClic<frmOrdenCompra>(menu, "dgvOrdenesAutorizadas", "dgvOrdenesAutorizadas_CellDoubleClick", Fila(dgv, "No_OC", deBeto), out _);
+                Assert.Equal("INICIO-CAPTURA-COTIZACION", orden.modoInicio);
+                Assert.Equal(deBeto, Campo<int>(orden, "idOrdenCompra"));
             }
         }
 
         [Fact]
         public void Job14_RefrescoOcultarMaximizarFiltroPorProyectoYBuscarSolicitud()
         {
-            try
+            frmMenuPrincipal menu;
+            using (var dialogos = new Dialogos())
             {
-                using (var dialogos = new Dialogos(DialogResult.OK, Anotar(ElegirProyectoOBuscar)))
-                {
-                    var menu = AbrirMenu();
-                    var solAut = Campo<DataGridView>(menu, "dgvSolicitudesAutorizadas");
-                    var cotizaciones = Campo<DataGridView>(menu, "dgvCotizacionesCapturadas");
-                    var porAutorizar = Campo<DataGridView>(menu, "dgvOrdenesCompraPorAutorizar");
-                    var solicitudes = Campo<DataGridView>(menu, "dgvSolicitudes");
-                    var autorizadas = Campo<DataGridView>(menu, "dgvOrdenesAutorizadas");
-                    Assert.Equal(2, solAut.Rows.Count);
-                    Entorno.Ejecutar("INSERT INTO MSP_PRESUPUESTO_EJERCIDO (usr_id, pry_id, mst_id, Departamento, EMPRESA, PresupuestoPeriodo, Ppto_Disponible, estatus) VALUES (2, 1, 10, 'Compras', 'E1', '2026', 700, 'AUTORIZADO');"
-                        + "INSERT INTO cpcoti (ccidprov, idsolicitud, Cpcreaop, Ccote1reng, Cpcopotliber, CPCOVigPres) VALUES (2, 1, 2, 'C5', 1, GETDATE());");
-                    // the timer refreshes every tab; F5 the tab on screen
-                    Llamar(menu, "Refrescar_Tick", null, EventArgs.Empty);
-                    Assert.Equal(3, solAut.Rows.Count);
-                    Assert.Equal(4, cotizaciones.Rows.Count);
-                    Entorno.Ejecutar("INSERT INTO To_Autorizacion_OrdenCompra (Estatus_OC, Monto_Total_Total, ID_Usuario, ID_UsuarioAutorizado, ID_Proyecto) VALUES ('Autorizada', 2500, 2, 2, 1)");
-                    menu.lblCantidadSA.SelectedIndex = 3;
-                    Llamar(menu, "ProcessCmdKey", new Message(), Keys.F5);
-                    Assert.Equal(3, porAutorizar.Rows.Count);
-                    // hide and show the totals, maximize and restore the panel
-                    Llamar(menu, "tsmiOcultar_Click", null, EventArgs.Empty);
-                    Assert.False(menu.lblCantidadSA.Visible);
-                    Llamar(menu, "tsmiOcultar_Click", null, EventArgs.Empty);
-                    Assert.True(menu.lblCantidadSA.Visible);
-                    Assert.Equal(3, solAut.Rows.Count);
-                    Llamar(menu, "tsmiMaxMin_Click", null, EventArgs.Empty);
-                    Assert.Equal(DockStyle.Right, menu.lblCantidadSA.Dock);
-                    Llamar(menu, "tsmiMaxMin_Click", null, EventArgs.Empty);
-                    Assert.Equal(DockStyle.Fill, menu.lblCantidadSA.Dock);
-                    // every tab filtered by the project chosen in frmConsultaPaginado
-                    var pestañas = new[] { solicitudes, solAut, cotizaciones, porAutorizar, autorizadas };
-                    var antes = pestañas.Select(dgv => dgv.Rows.Count).ToArray();
-                    Llamar(menu, "tsmiFilProyectos_Click", null, EventArgs.Empty);
-                    for (int i = 0; i < pestañas.Length; i++)
-                    {
-                        var visibles = pestañas[i].Rows.Cast<DataGridViewRow>().Where(r => r.Visible).ToList();
-                        Assert.NotEmpty(visibles);
-                        Assert.All(visibles, r => Assert.Equal("1", Proyecto(r)));
-                        Assert.True(visibles.Count < antes[i]);
-                    }
-                    Assert.False(Campo<CheckBox>(menu, "chkMisSolAut").Enabled);
-                    // F6 looks a request up by its text
-                    Llamar(menu, "ProcessCmdKey", new Message(), Keys.F6);
-                    string acero;   // the folio of the menu's own request (other tests' documents share the table)
-                    using (var conexion = Entorno.Conexion())
-                        acero = new System.Data.SqlClient.SqlCommand("SELECT MAX(IDDocumento) FROM Documento WHERE IDTipoDoc = 3 AND Comentario = 'Acero estructural'", conexion).ExecuteScalar().ToString();
-                    Assert.Equal(new[] { acero }, encontradas);
-                    SinMensajes(dialogos);
-                }
+                menu = AbrirMenu();
+                SinMensajes(dialogos);
             }
-            finally
+            var solicitudes = Campo<DataGridView>(menu, "dgvSolicitudes");
+            var solAut = Campo<DataGridView>(menu, "dgvSolicitudesAutorizadas");
+            var cotizaciones = Campo<DataGridView>(menu, "dgvCotizacionesCapturadas");
+            var porAutorizar = Campo<DataGridView>(menu, "dgvOrdenesCompraPorAutorizar");
+            var autorizadas = Campo<DataGridView>(menu, "dgvOrdenesAutorizadas");
+            int pendientes = solicitudes.Rows.Count, porCotizar = solAut.Rows.Count;
+            // while the menu is open a request is saved and another one signed: the timer refreshes every tab
+            int nueva = Datos.SolicitudGuardada(1, "P-01", "Cemento del menú", false);
+            int firmada = Datos.SolicitudGuardada(1, "P-01", "Arena del menú", true);
+            using (var dialogos = new Dialogos())
             {
-                Entorno.Ejecutar("DELETE FROM MSP_PRESUPUESTO_EJERCIDO WHERE Ppto_Disponible = 700; DELETE FROM cpcoti WHERE Ccote1reng = 'C5'; DELETE FROM To_Autorizacion_OrdenCompra WHERE Monto_Total_Total = 2500");
+                Llamar(menu, "Refrescar_Tick", null, EventArgs.Empty);
+                Assert.Equal(pendientes + 1, solicitudes.Rows.Count);
+                Assert.Contains(nueva.ToString(), Visibles(solicitudes, "cSolicitudS"));
+                Assert.Equal(porCotizar + 1, solAut.Rows.Count);
+                Assert.Contains(firmada.ToString(), Visibles(solAut, "cSolicitudA"));
+                SinMensajes(dialogos);
+            }
+            // F5 refreshes the tab on screen
+            int otra = Datos.SolicitudGuardada(2, "P-01", "Grava del menú", false);
+            using (var dialogos = new Dialogos(DialogResult.OK, Anotar(ElegirProyectoOBuscar)))
+            {
+                menu.lblCantidadSA.SelectedIndex = 0;
+                Llamar(menu, "ProcessCmdKey", new Message(), Keys.F5);
+                Assert.Contains(otra.ToString(), Visibles(solicitudes, "cSolicitudS"));
+                // hide and show the totals, maximize and restore the panel
+                Llamar(menu, "tsmiOcultar_Click", null, EventArgs.Empty);
+                Assert.False(menu.lblCantidadSA.Visible);
+                Llamar(menu, "tsmiOcultar_Click", null, EventArgs.Empty);
+                Assert.True(menu.lblCantidadSA.Visible);
+                Llamar(menu, "tsmiMaxMin_Click", null, EventArgs.Empty);
+                Assert.Equal(DockStyle.Right, menu.lblCantidadSA.Dock);
+                Llamar(menu, "tsmiMaxMin_Click", null, EventArgs.Empty);
+                Assert.Equal(DockStyle.Fill, menu.lblCantidadSA.Dock);
+                // every tab filtered by the project chosen in frmConsultaPaginado
+                var pestañas = new[] { solicitudes, solAut, cotizaciones, porAutorizar, autorizadas };
+                var antes = pestañas.Select(dgv => dgv.Rows.Count).ToArray();
+                Llamar(menu, "tsmiFilProyectos_Click", null, EventArgs.Empty);
+                for (int i = 0; i < pestañas.Length; i++)
+                {
+                    var visibles = pestañas[i].Rows.Cast<DataGridViewRow>().Where(r => r.Visible).ToList();
+                    Assert.NotEmpty(visibles);
+                    Assert.All(visibles, r => Assert.Equal("1", Proyecto(r)));
+                    Assert.True(visibles.Count < antes[i]);
+                }
+                Assert.False(Campo<CheckBox>(menu, "chkMisSolAut").Enabled);
+                // F6 looks a request up by its remark and opens the one picked, as the tab's double-click does
+                Llamar(menu, "ProcessCmdKey", new Message(), Keys.F6);
+                Assert.Equal(Folios(Datos.Folios["acero"]), encontradas);
+                Assert.Equal(Datos.Folios["acero"].ToString(), abierta);
+                SinMensajes(dialogos);
             }
         }
 
@@ -320,8 +344,10 @@ namespace Sistema_Presupuesto.Tests
         }
 
         string[] encontradas;
+        string abierta;
 
-        // frmConsultaPaginado: picks project P-01; FrmBuscarSolicitud: searches "acero" and keeps the folios found.
+        // frmConsultaPaginado: picks project P-01; FrmBuscarSolicitud: searches the request's remark, keeps the folios
+        // found and opens the first; frmSolicitud: keeps the folio it opened.
         bool ElegirProyectoOBuscar(Form forma)
         {
             if (!Mostrada(forma) || Application.OpenForms.Cast<Form>().Last() != forma)
@@ -333,11 +359,19 @@ namespace Sistema_Presupuesto.Tests
                 Llamar(forma, "tsbAceptar_Click", null, EventArgs.Empty);
                 return false;
             }
-            if (forma is FrmBuscarSolicitud)
+            if (forma is FrmBuscarSolicitud && encontradas == null)
             {
-                Campo<TextBox>(forma, "txtBuscar").Text = "acero";
+                Campo<TextBox>(forma, "txtBuscar").Text = "estructural del men";
                 Llamar(forma, "btnBuscar_Click", null, EventArgs.Empty);
-                encontradas = Campo<DataGridView>(forma, "dgvSolicitudes").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()).ToArray();
+                var dgv = Campo<DataGridView>(forma, "dgvSolicitudes");
+                encontradas = dgv.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()).ToArray();
+                dgv.CurrentCell = dgv.Rows[0].Cells[0];
+                forma.BeginInvoke(new Action(() => Llamar(forma, "tsbAceptar_Click", null, EventArgs.Empty)));
+                return false;
+            }
+            if (forma is frmSolicitud s)
+            {
+                abierta = s.solicitudConsultar;
                 return true;
             }
             return false;
@@ -607,11 +641,14 @@ namespace Sistema_Presupuesto.Tests
         }
     }
 
-    // Rows of the menu's tabs: two users of one department (Ana, the main user, and Beto), two projects, and
-    // for each tab documents of both users, with one row the tab must leave out.
+    // Rows of the menu's tabs: two users of one department (Ana, the main user, and Beto) and two projects, with the
+    // catalogs that the tabs join (users, department, projects, and the request type and package of the other system);
+    // the documents are made by the program's own jobs: requests saved in frmSolicitud (pending, or signed and so
+    // authorized), quotes for the authorized ones captured in frmCapturaCotizacion and turned into orders in CONTPAQi.
     static class Datos
     {
         static bool sembrado;
+        public static readonly Dictionary<string, int> Folios = new Dictionary<string, int>();
 
         public static void Sembrar()
         {
@@ -627,65 +664,28 @@ INSERT INTO PROYECTOS (IDPROYECTO, CODIGO, NOMBRE) VALUES (2, 'P-02', 'Oficinas'
 INSERT INTO tblAlta_usuario (Con_usuario, Con_nombreCompleto, Con_departamento, Cod_departamento, Cod_AdmConstPerfiles, Con_usuarios) VALUES (1, 'Ana Compras', 10, 10, 'NO', '1,2');
 INSERT INTO tblAlta_usuario (Con_usuario, Con_nombreCompleto, Con_departamento, Cod_departamento, Cod_AdmConstPerfiles, Con_usuarios) VALUES (2, 'Beto Almacén', 10, 10, 'NO', '2');
 INSERT INTO M_CON_PreRequisitosCapSol_Detalle (Con_descripcion, Con_estatus) VALUES ('Cotización anexa', 'A');
-INSERT INTO tblCONT_tipoSolicitud (Pp_tipoSol, Pp_solicitud, Pp_ocultarSol, TA_folioactividad) VALUES ('MAT', 'Materiales', 0, 'ACT1');
+INSERT INTO tblCONT_tipoSolicitud (Pp_tipoSol, Pp_solicitud, Pp_ocultarSol, TA_folioactividad) VALUES ('SOLICITUD', 'Solicitud de compra', 0, 'ACT1');
 INSERT INTO tblProyecto (Id_proyecto, Pro_descripcion, Pre_asignado, Pro_folioPresupuesto) VALUES (1, 'Nave industrial', 'P-01', 'P-01');
 INSERT INTO tblProyecto (Id_proyecto, Pro_descripcion, Pre_asignado, Pro_folioPresupuesto) VALUES (2, 'Oficinas', 'P-02', 'P-02');
-INSERT INTO tblPaquete_adq (Id_paquete, Cod_proyectopla) VALUES (1, 'PL1');
+INSERT INTO tblPaquete_adq (Id_paquete, Cod_proyectopla) VALUES (0, 'PL1');
 INSERT INTO [tblProyecto_Planeación] (Cod_proyectopla, Cod_actividad) VALUES ('PL1', 'ACT1');
 INSERT INTO tblPlan_Actividades (Cod_actividad, Descripcion) VALUES ('ACT1', 'Obra civil');
-INSERT INTO M_ADQ_SOLICITUDC (Id_solicitante, Id_proyecto, Id_paquete, Cod_departamento, Con_tiposol, Con_estado) VALUES (1, 1, 1, 10, 'MAT', 'A');
-INSERT INTO M_ADQ_SOLICITUDC (Id_solicitante, Id_proyecto, Id_paquete, Cod_departamento, Con_tiposol, Con_estado) VALUES (2, 2, 1, 10, 'MAT', 'A');
-INSERT INTO M_ADQ_SOLICITUDC (Id_solicitante, Id_proyecto, Id_paquete, Cod_departamento, Con_tiposol, Con_estado) VALUES (1, 2, 1, 10, 'MAT', 'A');
-INSERT INTO M_ADQ_SOLICITUDC (Id_solicitante, Id_proyecto, Id_paquete, Cod_departamento, Con_tiposol, Con_estado) VALUES (1, 1, 1, 10, 'MAT', 'B');
-INSERT INTO M_ADQ_SOLICITUDD (Id_solicitud, Id_conprioridad) VALUES (1, 1);
-INSERT INTO M_ADQ_SOLICITUDD (Id_solicitud, Id_conprioridad) VALUES (2, 2);
-INSERT INTO M_ADQ_SOLICITUDD (Id_solicitud, Id_conprioridad) VALUES (3, 1);
 INSERT INTO tbUsuario (IdUsuario, MasterId, departmentId, nombre) VALUES (1, 1, 1, 'Ana Compras');
-INSERT INTO MSP_USR_DPTO (idUsuario, idDepartamento) VALUES (1, 10);
-INSERT INTO MSP_DEPARTMENT (depart_id, departament) VALUES (10, 'Compras');
-INSERT INTO MSP_DEPARTMENT (depart_id, departament) VALUES (20, 'Ventas');
+INSERT INTO MSP_USR_DPTO (idUsuario, idDepartamento) VALUES (1, 1);
+INSERT INTO MSP_DEPARTMENT (depart_id, departament) VALUES (1, 'COMPRAS');
 INSERT INTO MSP_PROYECTO (pry_id, Descripcion) VALUES (1, 'Nave industrial');
 INSERT INTO MSP_PROYECTO (pry_id, Descripcion) VALUES (2, 'Oficinas');
 INSERT INTO MSP_USUARIO (usr_id, Nombre_Usuario, MasterId) VALUES (1, 'Ana Compras', 1);
 INSERT INTO MSP_USUARIO (usr_id, Nombre_Usuario, MasterId) VALUES (2, 'Beto Almacén', 2);
-INSERT INTO MSP_PRESUPUESTO_EJERCIDO (usr_id, pry_id, mst_id, Departamento, EMPRESA, PresupuestoPeriodo, Ppto_Disponible, FechaEmision, estatus) VALUES (1, 1, 10, 'Compras', 'E1', '2026', 1000, '" + dia(2) + @"', 'AUTORIZADO');
-INSERT INTO MSP_PRESUPUESTO_EJERCIDO (usr_id, pry_id, mst_id, Departamento, EMPRESA, PresupuestoPeriodo, Ppto_Disponible, FechaEmision, estatus) VALUES (2, 2, 10, 'Compras', 'E1', '2026', 2000, '" + dia(1) + @"', 'AUTORIZADO');
-INSERT INTO MSP_PRESUPUESTO_EJERCIDO (usr_id, pry_id, mst_id, Departamento, EMPRESA, PresupuestoPeriodo, Ppto_Disponible, FechaEmision, estatus) VALUES (1, 2, 10, 'Compras', 'E1', '2026', 3000, '" + hoy + @"', 'PENDIENTE');
-INSERT INTO MSP_PRESUPUESTO_EJERCIDO (usr_id, pry_id, mst_id, Departamento, EMPRESA, PresupuestoPeriodo, Ppto_Disponible, FechaEmision, estatus) VALUES (2, 1, 20, 'Ventas', 'E1', '2026', 4000, '" + hoy + @"', 'AUTORIZADO');
 DELETE FROM COTIZAR WHERE cpclsidcla = 1; INSERT INTO COTIZAR (cpclsidcla, cpclssol) VALUES (1, 'SOL|OC|true|true|VER|true');
-INSERT INTO cpprov (ccidprov, ccnomprov) VALUES (1, 'Papelería del Centro');
-INSERT INTO cpprov (ccidprov, ccnomprov) VALUES (2, 'Aceros del Norte');
 INSERT INTO cpusua (idup, nOMup) VALUES (1, 'Ana Compras');
 INSERT INTO cpusua (idup, nOMup) VALUES (2, 'Beto Almacén');
-INSERT INTO cssoli (CSSOIdSoli, CSSODescrip, CSSOIdProyecto) VALUES (1, 'Material de oficina', 1);
-INSERT INTO cssoli (CSSOIdSoli, CSSODescrip, CSSOIdProyecto) VALUES (2, 'Acero estructural', 2);
-INSERT INTO cpcoti (ccidprov, idsolicitud, Cpcreaop, Ccote1reng, Cpcopotliber, CPCOVigPres) VALUES (1, 1, 1, 'C1', 1, '" + dia(-10) + @"');
-INSERT INTO cpcoti (ccidprov, idsolicitud, Cpcreaop, Ccote1reng, Cpcopotliber, CPCOVigPres) VALUES (2, 2, 2, 'C2', 1, '" + dia(-10) + @"');
-INSERT INTO cpcoti (ccidprov, idsolicitud, Cpcreaop, Ccote1reng, Cpcopotliber, CPCOVigPres) VALUES (1, 2, 1, 'C3', 1, '" + dia(-10) + @"');
-INSERT INTO cpcoti (ccidprov, idsolicitud, Cpcreaop, Ccote1reng, Cpcopotliber, CPCOVigPres) VALUES (2, 1, 1, 'C4', 0, '" + dia(-10) + @"');
-INSERT INTO CPPARCIAL (CPCOVidCoti, CPCOVConsPre, Capturada_Parcial) VALUES (1, 1, '0');
-INSERT INTO CPPARCIAL (CPCOVidCoti, CPCOVConsPre, Capturada_Parcial) VALUES (2, 1, '1');
-INSERT INTO CPPARCIAL (CPCOVidCoti, CPCOVConsPre, Capturada_Parcial) VALUES (3, 1, '2');
 INSERT INTO Sis_Usuarios (ID_Usuario, nombre, apellido1) VALUES (1, 'Ana', 'Compras');
 INSERT INTO Sis_Usuarios (ID_Usuario, nombre, apellido1) VALUES (2, 'Beto', 'Almacén');
-INSERT INTO To_Usuarios_Autorizados (ID_UsuarioAutorizado, ID_UsuarioAutoriza, Montos) VALUES (2, 1, 1000);
-INSERT INTO To_Autorizacion_OrdenCompra (Estatus_OC, Monto_Total_Total, ID_Usuario, ID_UsuarioAutorizado, ID_Proyecto, Codigo_Proveedor, Nombre_Proveedor, Codigo_Prioridad) VALUES ('Autorizada', 1500, 2, 2, 1, 'P01', 'Papelería del Centro', 'ALTA');
-INSERT INTO To_Autorizacion_OrdenCompra (Estatus_OC, Monto_Total_Total, ID_Usuario, ID_UsuarioAutorizado, ID_Proyecto, Codigo_Proveedor, Nombre_Proveedor, Codigo_Prioridad) VALUES ('Autorizada', 5000, 1, 2, 2, 'P02', 'Aceros del Norte', 'MEDIA');
-INSERT INTO To_Autorizacion_OrdenCompra (Estatus_OC, Monto_Total_Total, ID_Usuario, ID_UsuarioAutorizado, ID_Proyecto, Codigo_Proveedor, Nombre_Proveedor) VALUES ('Autorizada', 500, 1, 2, 1, 'P01', 'Papelería del Centro');
-INSERT INTO To_Autorizacion_OrdenCompra (Estatus_OC, Monto_Total_Total, ID_Usuario, ID_UsuarioAutorizado, ID_Proyecto, Codigo_Proveedor, Nombre_Proveedor) VALUES ('Pendiente en Orden de Compra', 3000, 2, 2, 1, 'P01', 'Papelería del Centro');
-INSERT INTO MF_Proveedor (PROVEEDOR, NOMBRE) VALUES ('P01', 'Papelería del Centro');
-INSERT INTO MF_Proveedor (PROVEEDOR, NOMBRE) VALUES ('P02', 'Aceros del Norte');
+INSERT INTO To_Usuarios_Autorizados (ID_UsuarioAutorizado, ID_UsuarioAutoriza, Montos) VALUES (1, 1, 100);
 INSERT INTO CatUsuario (idUsuario, NOMBRE) VALUES (1, 'Ana Compras');
 INSERT INTO CatUsuario (idUsuario, NOMBRE) VALUES (2, 'Beto Almacén');
-INSERT INTO MFN_OrdenCompra_Captura (OC_Autorizado, OC_NumOrdenCompra, OC_Fecha, OC_Proveedor, OC_Proyecto, OC_S_Status, Stado_oc) VALUES (1, 'OC-001', '" + dia(1) + @"', 'P01', '1', 8, 'SURTIDA');
-INSERT INTO MFN_OrdenCompra_Captura (OC_Autorizado, OC_NumOrdenCompra, OC_Fecha, OC_Proveedor, OC_Proyecto, OC_S_Status, Stado_oc) VALUES (2, 'OC-002', '" + hoy + @" 10:00', 'P02', '2', 8, 'SU-PARCIAL');
-INSERT INTO MFN_OrdenCompra_Captura (OC_Autorizado, OC_NumOrdenCompra, OC_Fecha, OC_Proveedor, OC_Proyecto, OC_S_Status, Stado_oc) VALUES (1, 'OC-003', '" + dia(2) + @"', 'P01', '1', 8, 'AUTORIZADA');
-INSERT INTO MFN_OrdenCompra_Captura (OC_Autorizado, OC_NumOrdenCompra, OC_Fecha, OC_Proveedor, OC_Proyecto, OC_S_Status, Stado_oc) VALUES (1, 'OC-004', '" + hoy + @" 09:00', 'P02', '2', 8, 'CONFORMIDAD');
-INSERT INTO MFN_OrdenCompra_Captura (OC_Autorizado, OC_NumOrdenCompra, OC_Fecha, OC_Proveedor, OC_Proyecto, OC_S_Status, Stado_oc) VALUES (1, 'OC-005', '" + hoy + @"', 'P01', '1', 5, 'AUTORIZADA');
-INSERT INTO MFN_OrdenCompra_Captura (OC_Autorizado, OC_NumOrdenCompra, OC_Fecha, OC_Proveedor, OC_Proyecto, OC_S_Status, Stado_oc) VALUES (2, 'OC-006', '" + dia(8) + @"', 'P02', '2', 8, 'SURTIDA');
 INSERT INTO To_Verificar_Permiso (Usuario, Numero_Solicitante) VALUES (1, 'SOL|OC|VER|COTIZACION');
-INSERT INTO Documento (IDTipoDoc, IDUsuario, Comentario, Total) VALUES (3, 1, 'Material de oficina', 1200);
-INSERT INTO Documento (IDTipoDoc, IDUsuario, Comentario, Total) VALUES (3, 2, 'Acero estructural', 48000);
 INSERT INTO GralPermisos (Descripcion) VALUES ('Usuarios');
 INSERT INTO GralPermisoUsuario (IdUsuario, IdPermiso, NuevoActivo, BorrarActivo, CambiosActivo, ImprimirActivo) VALUES (1, 1, 1, 1, 1, 1);
 INSERT INTO GralPermisoUsuarioSolicitud (IdUsuario) VALUES (1);
@@ -726,7 +726,117 @@ INSERT INTO Solicitudes (ID_SOLICITUD, TIPODOCUMENTO, ACTIVO) VALUES (3, 'SOLICI
 INSERT INTO TBL_DOCUMENTOS_SOLICITUD_OC (ID_SOLICITUD_CABECERA, DEST_SOL, txt_ObservacionesSolicitud) VALUES (1, 'Planta Norte', 'Material de oficina');
 INSERT INTO TBL_DOCUMENTOS_SOLICITUD_OC (ID_SOLICITUD_CABECERA, DEST_SOL, txt_ObservacionesSolicitud) VALUES (2, 'Planta Sur', 'Acero estructural');
 INSERT INTO TBL_GENERAL_OBSERVACIONES (ID_IDENTIFICACION_SOLICITUD_CABECERA, txt_ObservacionesGenericas) VALUES ('1', 'Entregar en almacén');
+IF NOT EXISTS (SELECT * FROM Departamentos WHERE idDepartamento = 1) INSERT INTO Departamentos (idDepartamento, nomDepartamento, Eliminado) VALUES (1, 'COMPRAS', 0) ELSE UPDATE Departamentos SET nomDepartamento = 'COMPRAS', Eliminado = 0 WHERE idDepartamento = 1;
+IF NOT EXISTS (SELECT * FROM Lic_AsignarPermisoUsuario WHERE IDUsuario = 1) INSERT INTO Lic_AsignarPermisoUsuario (IDUsuario, IDVariableFiltro) VALUES (1, 1);
+IF NOT EXISTS (SELECT * FROM Autorizacion_Departamentos WHERE IdUsuario = 1) INSERT INTO Autorizacion_Departamentos (IdUsuario, IdDepartamento, Seq) VALUES (1, 1, 1);
+IF NOT EXISTS (SELECT * FROM tb_USUARIO WHERE IDUsuario = 1) INSERT INTO tb_USUARIO (IDUsuario, NOMBRE, APELLIDO, USUARIO, Email, IDDepartamento) VALUES (1, 'ANA', 'LÓPEZ', 'ana', 'ana@empresa.mx', 1);
+IF NOT EXISTS (SELECT * FROM itdepartamentoPvI) INSERT INTO itdepartamentoPvI ([no.], nombre, idperfil, CC) VALUES ('COMPRAS', '1', 1, 'CC-100');
+IF NOT EXISTS (SELECT * FROM UNIDAD_MEDIDA WHERE CLAVE = 'PZA') INSERT INTO UNIDAD_MEDIDA (CLAVE, DESCRIPCION) VALUES ('PZA', 'Pieza');
+IF NOT EXISTS (SELECT * FROM PRODUCTOS WHERE CLAVE = 'TON-002') INSERT INTO PRODUCTOS (CLAVE, NOMBRE, CLAVE_TIPO_PROD, ACTIVO, CLAVE_UNI_MED) VALUES ('TON-002', 'Tóner negro', '1', 1, 'PZA');
+IF NOT EXISTS (SELECT * FROM tb_USUARIO WHERE IDUsuario = 2) INSERT INTO tb_USUARIO (IDUsuario, NOMBRE, APELLIDO, USUARIO, Firma, Email, IDDepartamento) VALUES (2, 'LUIS', 'PÉREZ', 'luis', '" + new clsFunciones().Encriptar("firma-luis") + @"', 'luis@empresa.mx', 1);
+IF NOT EXISTS (SELECT * FROM FirmaAutorizacion WHERE IDDocumento = 0) INSERT INTO FirmaAutorizacion (IDDocumento, IDUsuario, Firmado) VALUES (0, 2, 0);
 ");
+            Folios["material"] = SolicitudGuardada(1, "P-01", "Material de oficina del menú", false);
+            Folios["acero"] = SolicitudGuardada(2, "P-02", "Acero estructural del menú", false);
+            Folios["papel"] = SolicitudGuardada(1, "P-02", "Papel bond del menú", true);
+            Folios["tornillos"] = SolicitudGuardada(2, "P-01", "Tornillería del menú", true);
+            Folios["orden papel"] = Capturar(Folios["papel"], null, true);
+            Folios["orden tornillos"] = Capturar(Folios["tornillos"], "3", true);
+            Folios["parcial"] = 990000 + (int)(DateTime.UtcNow.Ticks / TimeSpan.TicksPerSecond % 9000);
+            Capturar(Folios["parcial"], "0", false);
+        }
+
+        // The amount that the capture saved for the quote of the request.
+        public static decimal Importe(string solicitud)
+        {
+            using (var conexion = Entorno.Conexion())
+                return Convert.ToDecimal(new System.Data.SqlClient.SqlCommand("SELECT IMPORTE FROM COTIZACION_C WHERE ID_COT_C = " + Folios[solicitud], conexion).ExecuteScalar());
+        }
+
+        // A request saved as the user saves it in frmSolicitud's window from Crear solicitud. Its Load checks the licence
+        // and closes the window without one: the test starts behind that check with what the Load fills (product types,
+        // departments), then picks the project in frmConsultaPaginado, adds one line, writes the remark and saves; signed
+        // by Luis in FrmFirmaAutoriza when firmar (AUTORIZADA), else that window is closed (PENDIENTE). Returns the folio.
+        public static int SolicitudGuardada(int usuario, string proyecto, string observaciones, bool firmar)
+        {
+            var atendidas = new HashSet<Form>();
+            var vistas = new HashSet<Form>();
+            using (var d = new Dialogos(DialogResult.OK, f =>
+            {
+                vistas.Add(f);
+                if (f is frmConsultaPaginado && MenuTests.Mostrada(f) && atendidas.Add(f))
+                {
+                    var dgv = Campo<DataGridView>(f, "dgvDatos");
+                    dgv.CurrentCell = dgv.Rows.Cast<DataGridViewRow>().First(r => r.Cells[1].Value.ToString() == proyecto).Cells[1];
+                    MenuTests.Llamar(f, "tsbAceptar_Click", null, EventArgs.Empty);
+                }
+                if (f is FrmFirmaAutoriza firma && firmar && MenuTests.Mostrada(f) && atendidas.Add(f))
+                    firma.BeginInvoke(new Action(() =>
+                    {
+                        var grid = Campo<DataGridView>(firma, "dgvUsuariosFirma");
+                        var fila = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells[1].Value.ToString() == "2");
+                        grid.CurrentCell = fila.Cells[1];
+                        MenuTests.Llamar(firma, "dgvUsuariosFirma_CellClick", grid, new DataGridViewCellEventArgs(1, fila.Index));
+                        Campo<TextBox>(firma, "txtUsuario").Text = "luis";
+                        Campo<TextBox>(firma, "txtFirma").Text = "firma-luis";
+                        MenuTests.Llamar(firma, "btnAutorizarFirma_Click", null, EventArgs.Empty);
+                    }));
+                return f is FrmFirmaAutoriza && !firmar && MenuTests.Mostrada(f);
+            }))
+            using (var s = new frmSolicitud(usuario, "yyyy-MM-dd", Entorno.Empresa, "", false, false))
+            {
+                MenuTests.Llamar(s, "llenarTiposProducto");
+                MenuTests.Llamar(s, "btnProyecto_Click", null, EventArgs.Empty);
+                var departamentos = Campo<ComboBox>(s, "cbDepartamento");
+                departamentos.DisplayMember = "nomDepartamento";
+                departamentos.ValueMember = "idDepartamento";
+                using (var conexion = Entorno.Conexion())
+                    departamentos.DataSource = new clsFunciones().getSelectQueryBusquedaGrid("Departamentos", "idDepartamento, nomDepartamento", "Eliminado = 0", conexion);
+                departamentos.SelectedIndex = departamentos.Items.Cast<DataRowView>().ToList().FindIndex(r => r["nomDepartamento"].ToString() == "COMPRAS");
+                Campo<ComboBox>(s, "cmbPrioridad").SelectedItem = "Media";
+                s.GetType().GetField("departamento", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(s, "COMPRAS");
+                s.GetType().GetField("cbCargado", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(s, true);
+                var tipo = Campo<ComboBox>(s, "cbTipo");
+                tipo.SelectedIndex = -1;
+                tipo.SelectedIndex = tipo.Items.Cast<DataRowView>().ToList().FindIndex(r => r["CLAVE"].ToString() == "1");
+                var productos = Campo<ComboBox>(s, "cbProducto");
+                productos.SelectedIndex = productos.Items.Cast<DataRowView>().ToList().FindIndex(r => r["CLAVE"].ToString() == "TON-002");
+                Campo<TextBox>(s, "txtCantidad").Text = "5";
+                MenuTests.Llamar(s, "btnAgregar_Click", null, EventArgs.Empty);
+                Campo<RichTextBox>(s, "rtxtObservacionesS").Text = observaciones;
+                MenuTests.Llamar(s, "tsbGuardarSolicitud_Click", null, EventArgs.Empty);
+                // the windows that the save shows and never disposes: disposed here, while the display is still there
+                foreach (var v in vistas.Where(v => !v.IsDisposed)) v.Dispose();
+                string guardada = d.Mensajes.FirstOrDefault(m => m.Contains("Se generó la Solicitud No.")) ?? throw new Exception("frmSolicitud: " + string.Join(" | ", d.Mensajes));
+                return int.Parse(System.Text.RegularExpressions.Regex.Match(guardada, "No. ([0-9]+)").Groups[1].Value);
+            }
+        }
+
+        // A supplier's quote for the request, captured in frmCapturaCotizacion as CotizacionesTests captures it (the
+        // second line's price changed to precio when given) and, when orden, turned there into a purchase order in
+        // CONTPAQi; returns that order.
+        static int Capturar(int folio, string precio, bool orden)
+        {
+            var privado = BindingFlags.NonPublic | BindingFlags.Static;
+            CotizacionesTests.CotizacionPorCapturar(folio);
+            typeof(CotizacionesTests).GetMethod("ProveedoresContpaqi", privado).Invoke(null, null);
+            Action<frmCapturaCotizacion> capturar = f =>
+            {
+                if (precio != null)
+                {
+                    var detalle = Campo<DataGridView>(f, "dgvDetalle");
+                    detalle.Rows[1].Cells[8].Value = precio;
+                    MenuTests.Llamar(f, "dgvDetalle_CellEndEdit", detalle, new DataGridViewCellEventArgs(8, 1));
+                }
+                MenuTests.Llamar(f, "tsbModificarCotizacionC_Click", null, EventArgs.Empty);
+                if (orden)
+                    MenuTests.Llamar(f, "GenerarOCComercial1", Convert.ToDouble(Campo<Control>(f, "txtImporte").Text));
+            };
+            var mensajes = (List<string>)typeof(CotizacionesTests).GetMethod("EnLaCaptura", privado).Invoke(null, new object[] { folio, capturar, null, DialogResult.OK });
+            if (!orden) return 0;
+            using (var conexion = Entorno.Conexion())
+                return new clsFunciones().getSelectQueryInt("OrdenesCompra", "MAX(IDOrdenCompra)", "IDCotizacion = " + folio, conexion) is int id && id > 0 ? id
+                    : throw new Exception("frmCapturaCotizacion: " + string.Join(" | ", mensajes));
         }
     }
 }

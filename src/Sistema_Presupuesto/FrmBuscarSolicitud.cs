@@ -11,6 +11,7 @@ namespace Sistema_Presupuesto
         private clsFuncionesConexionSQL objFuncionesConexionSQL = new clsFuncionesConexionSQL();
         public string empresa;
         public int idSolicitud = 0;
+        public frmMenuPrincipal menu;
 
         public FrmBuscarSolicitud()
         {
@@ -24,12 +25,13 @@ namespace Sistema_Presupuesto
             string texto = txtBuscar.Text.Trim().Replace("'", "''");
             int folio;
             string filtro = int.TryParse(texto, out folio)
-                ? "doc.IDDocumento = " + folio.ToString()
-                : "doc.Comentario LIKE '%" + texto.Replace("[", "[[]").Replace("%", "[%]").Replace("_", "[_]") + "%'";
+                ? "sol.idSolicitud = " + folio.ToString()
+                : "sol.observ1 LIKE '%" + texto.Replace("[", "[[]").Replace("%", "[%]").Replace("_", "[_]") + "%'";
             SqlConnection conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
             if (conexion == null) return;
-            DataTable dt = objFunciones.SELECT_DataTable("SELECT doc.IDDocumento AS Folio, doc.Fecha, doc.IDUsuario AS Usuario, doc.Comentario, doc.Total " +
-                "FROM Documento doc WHERE doc.IDTipoDoc = 3 AND " + filtro + " ORDER BY doc.IDDocumento DESC", conexion);
+            // Las solicitudes que guarda frmSolicitud (SolM), con su observación.
+            DataTable dt = objFunciones.SELECT_DataTable("SELECT sol.idSolicitud AS Folio, sol.FechaSolicitud AS Fecha, sol.idUsuario AS Usuario, sol.observ1 AS Comentario, sol.ITEstatus AS Estatus " +
+                "FROM SolM sol WHERE " + filtro + " ORDER BY sol.idSolicitud DESC", conexion);
             objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
             dgvSolicitudes.DataSource = dt;
             if (dt.Rows.Count == 0)
@@ -45,6 +47,8 @@ namespace Sistema_Presupuesto
         {
             if (dgvSolicitudes.CurrentRow == null) return;
             idSolicitud = Convert.ToInt32(dgvSolicitudes.CurrentRow.Cells[0].Value);
+            // Abre la solicitud elegida como el doble clic en la pestaña de solicitudes del menú.
+            menu.abrirSolicitud(idSolicitud.ToString(), dgvSolicitudes.CurrentRow.Cells[2].Value.ToString());
             DialogResult = DialogResult.OK;
             Close();
         }

@@ -297,6 +297,14 @@ namespace Sistema_Presupuesto
             {
                 if (dgvSolicitudes.Rows.Count > 0)
                 {
+                    abrirSolicitud(dgvSolicitudes.CurrentRow.Cells[1].Value.ToString(), dgvSolicitudes.Rows[dgvSolicitudes.SelectedCells[0].RowIndex].Cells[3].Value.ToString());
+                }
+            }
+        }
+
+        // Abre la solicitud para revisarla, autorizarla o rechazarla (doble clic en la pestaña y búsqueda con F6).
+        internal void abrirSolicitud(string solicitud, string usuarioCreo)
+        {
                     frmSolicitud frm = new frmSolicitud(idUsuario, formatoFecha, empresa, "Reporte", true, true);
                     frm.btnAgregar.Visible = true;
                     frm.tsbGuardarSolicitud.Visible = true;
@@ -305,8 +313,8 @@ namespace Sistema_Presupuesto
                     frm.tsbNuevaSolicitud.Visible = false;
                     frm.tsbAutorizarSolicitud.Visible = true;
                     frm.tsbRechazarSolicitud.Visible = true;
-                    frm.solicitudConsultar = dgvSolicitudes.CurrentRow.Cells[1].Value.ToString();
-                    frm.usuarioCreoSolicitud = dgvSolicitudes.Rows[dgvSolicitudes.SelectedCells[0].RowIndex].Cells[3].Value.ToString();
+                    frm.solicitudConsultar = solicitud;
+                    frm.usuarioCreoSolicitud = usuarioCreo;
                     frm.ShowDialog();
 
                     if (frm.estatusCreacionCotizacion)
@@ -317,8 +325,6 @@ namespace Sistema_Presupuesto
                     actualizarSolicitudes(frm.modDoc);
 
                     frm.Dispose();
-                }
-            }
         }
 
         private void dgvSolicitudesAutorizadas_CellDoubleClick(object sender, DataGridViewCellEventArgs e)

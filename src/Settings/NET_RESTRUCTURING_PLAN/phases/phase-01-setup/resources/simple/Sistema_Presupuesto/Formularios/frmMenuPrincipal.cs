@@ -143,6 +143,7 @@ namespace Sistema_Presupuesto
             if (keyData == Keys.F6)
             {
                 FrmBuscarSolicitud frmBuscarSolicitud = new FrmBuscarSolicitud();
+                frmBuscarSolicitud.menu = this;
                 frmBuscarSolicitud.ShowDialog();
                 return true;
             }
