@@ -213,10 +213,13 @@ public class Ddl
         {
             m.Ejecutar(sql, null);
             m.Ejecutar($"INSERT INTO \"__nueva\" SELECT * FROM {q}", null);
+            // the views that read the table keep reading it by name, as SQL Server's do (no check of them while it is away)
+            m.Ejecutar("PRAGMA legacy_alter_table = ON", null);
             m.Ejecutar($"DROP TABLE {q}", null);
             m.Ejecutar($"ALTER TABLE \"__nueva\" RENAME TO {q}", null);
             m.Ejecutar("COMMIT", null);
         }
         catch { m.Ejecutar("ROLLBACK", null); throw; }
+        finally { m.Ejecutar("PRAGMA legacy_alter_table = OFF", null); }
     }
 }
