@@ -702,7 +702,7 @@ namespace Sistema_Presupuesto.Tests
             string carpeta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "sinc_" + Guid.NewGuid().ToString("N"));
             System.IO.Directory.CreateDirectory(carpeta);
             System.IO.File.WriteAllText(System.IO.Path.Combine(carpeta, "almacenes.txt"), "CIDALMACEN\tCCODIGOALMACEN\tCNOMBREALMACEN\n31\tALM31\tBodega norte\n32\tALM32\tBodega sur\n");
-            Assert.Equal(new[] { "gsProcesoTerminadoExistosamente" }, Sincronizar(carpeta, "chkAlmacenes"));
+            Assert.Equal(new[] { "El proceso terminó exitosamente." }, Sincronizar(carpeta, "chkAlmacenes"));
             DataTable dt = Consulta("SELECT IdAlmacenPaq, Codigo, Nombre FROM Almacen WHERE IdAlmacenPaq IN (31, 32) ORDER BY IdAlmacenPaq");
             Assert.Equal(new[] { "31/ALM31/Bodega norte", "32/ALM32/Bodega sur" }, dt.Rows.Cast<DataRow>().Select(r => r[0] + "/" + r[1] + "/" + r[2]));
         }
@@ -721,7 +721,7 @@ namespace Sistema_Presupuesto.Tests
                 new System.Data.Odbc.OdbcCommand("CREATE TABLE RELACIONUNIDADES (NUM_CIA varchar(10), UNIDAD varchar(60), CODIGO varchar(30))", foxPro).ExecuteNonQuery();
                 new System.Data.Odbc.OdbcCommand("INSERT INTO RELACIONUNIDADES VALUES ('01', 'Pieza', 'TOR-68'), ('01', 'Caja', 'TOR-69')", foxPro).ExecuteNonQuery();
             }
-            Assert.Equal(new[] { "gsProcesoTerminadoExistosamente" }, Sincronizar(carpeta, "chkProductos"));
+            Assert.Equal(new[] { "El proceso terminó exitosamente." }, Sincronizar(carpeta, "chkProductos"));
             Assert.Equal(new[] { "01/Pieza/TOR-68", "01/Caja/TOR-69" }, Consulta("SELECT Compania, Unidad, Codigo FROM RELACIONUNIDADES ORDER BY ID").Rows.Cast<DataRow>().Select(r => r[0] + "/" + r[1] + "/" + r[2]));
             Assert.Equal(new object[] { "Tornillo 1/4", 7, 12.5, 16.0, 0.0, 10.0, 1, 2 }, Consulta("SELECT Nombre, IdUM, Precio, Impuesto1, Retencion1, Retencion2, Estatus, Tipo FROM PRODUCTO WHERE Codigo = 'TOR-68'").Rows[0].ItemArray);
             Assert.Equal(new object[] { "Pieza", "PZA" }, Consulta("SELECT NOMBRE, ABREVIATURA FROM UNIDADES WHERE IDUNIDADPAQ = 7").Rows[0].ItemArray);
@@ -738,7 +738,7 @@ namespace Sistema_Presupuesto.Tests
             System.IO.File.WriteAllText(System.IO.Path.Combine(carpeta, "direcciones.txt"), "CIDDIRECCION\tCIDCATALOGO\tCTIPOCATALOGO\tCTIPODIRECCION\tCCALLE\tCNUMEROINTERIOR\tCNUMEROEXTERIOR\tCCOLONIA\tCCODIGOPOSTAL\tCCIUDAD\tCPAIS\n" +
                 "1\t1\t1\t0\tAv. Puerto\tB\t120\tCentro\t91700\tVeracruz\tMéxico\n2\t2\t1\t0\tCalle 5\t2\t45\tNorte\t64000\tMonterrey\tMéxico\n");
             Entorno.Ejecutar("INSERT INTO PROVEEDOR (IdPro, Codigo, Nombre) VALUES (682, 'PRV-682', 'Papelería')");
-            Assert.Equal(new[] { "gsProcesoTerminadoExistosamente" }, Sincronizar(carpeta, "chkProveedores"));
+            Assert.Equal(new[] { "El proceso terminó exitosamente." }, Sincronizar(carpeta, "chkProveedores"));
             DataTable dt = Consulta("SELECT Codigo, Nombre, Calle, NoExterior, NoInterior, Colonia, CP, RFC, Ciudad, Email, Estatus FROM PROVEEDOR WHERE Codigo LIKE 'PRV-68%' ORDER BY Codigo");
             Assert.Equal("PRV-681|Aceros del Golfo|Av. Puerto|120|B|Centro|91700|AGO010101AB1|Veracruz|ventas@acero.mx|3 / PRV-682|Papelería Centro|Calle 5|45|2|Norte|64000|PCE020202CD2|Monterrey|pc@papel.mx|3",
                 string.Join(" / ", dt.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray))));

@@ -51,10 +51,10 @@ namespace Sistema_Presupuesto
 
         private void toolStripButton2_Click(object sender, EventArgs e)
         {
-            this.lblEstatus.Text = "gsIniciandoSincronizacion";
+            this.lblEstatus.Text = Properties.Resources.gsIniciandoSincronizacion;
             if(sincronizar==0)
             {
-                MessageBox.Show("gsNoHayOpcionesSeleccionadas", "gsSincronizandoProductos", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(Properties.Resources.gsNoHayOpcionesSeleccionadas, Properties.Resources.gsSincronizandoProductos, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             else
             {
@@ -96,8 +96,8 @@ namespace Sistema_Presupuesto
                     progressBar.Value = valorBarra;
                 }                
                 this.lblEstatus.Visible = true;
-                this.lblEstatus.Text = "gsSincronizacionFinalizada";
-                MessageBox.Show("gsProcesoTerminadoExistosamente", "gsSincronizandoProductos", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                this.lblEstatus.Text = Properties.Resources.gsSincronizacionFinalizada;
+                MessageBox.Show(Properties.Resources.gsProcesoTerminadoExistosamente, Properties.Resources.gsSincronizandoProductos, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
 
@@ -648,7 +648,7 @@ namespace Sistema_Presupuesto
                     }
                 }
             }else
-                MessageBox.Show("gsNoExistenRegistrosRelacionados", "gsSincronizandoProductos", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(Properties.Resources.gsNoExistenRegistrosRelacionados, Properties.Resources.gsSincronizandoProductos, MessageBoxButtons.OK, MessageBoxIcon.Information);
             objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
         }
 
@@ -704,10 +704,10 @@ namespace Sistema_Presupuesto
         {
             this.lblEstatus.Visible = true;
 
-            this.lblEstatus.Text = "gsIniciandoSincronizacion";
+            this.lblEstatus.Text = Properties.Resources.gsIniciandoSincronizacion;
             if (sincronizar == 0)
             {
-                MessageBox.Show("gsNoHayOpcionesSeleccionadas", "grlAplicacion", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(Properties.Resources.gsNoHayOpcionesSeleccionadas, Properties.Resources.grlAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             else
             {

@@ -1650,5 +1650,48 @@ namespace Sistema_Presupuesto.Properties {
                 return ResourceManager.GetString("lblSOL", resourceCulture);
             }
         }
+    
+
+        internal static string gsIniciandoSincronizacion {
+            get {
+                return ResourceManager.GetString("gsIniciandoSincronizacion", resourceCulture);
+            }
+        }
+
+        internal static string gsNoHayOpcionesSeleccionadas {
+            get {
+                return ResourceManager.GetString("gsNoHayOpcionesSeleccionadas", resourceCulture);
+            }
+        }
+
+        internal static string gsSincronizandoProductos {
+            get {
+                return ResourceManager.GetString("gsSincronizandoProductos", resourceCulture);
+            }
+        }
+
+        internal static string gsSincronizacionFinalizada {
+            get {
+                return ResourceManager.GetString("gsSincronizacionFinalizada", resourceCulture);
+            }
+        }
+
+        internal static string gsProcesoTerminadoExistosamente {
+            get {
+                return ResourceManager.GetString("gsProcesoTerminadoExistosamente", resourceCulture);
+            }
+        }
+
+        internal static string gsNoExistenRegistrosRelacionados {
+            get {
+                return ResourceManager.GetString("gsNoExistenRegistrosRelacionados", resourceCulture);
+            }
+        }
+
+        internal static string grlAplicacion {
+            get {
+                return ResourceManager.GetString("grlAplicacion", resourceCulture);
+            }
+        }
     }
 }
