@@ -772,7 +772,7 @@ namespace Sistema_Presupuesto.Tests
             }
         }
 
-        // Saldar lo comprometido contra lo pagado en AdminPAQ: el movimiento 501 (documento 71, pagado en un 25 %) y el
+        // Saldar lo comprometido contra lo pagado en AdminPAQ, desde el menú: el movimiento 501 (documento 71, pagado en un 25 %) y el
         // 601 (documento 81, pagado por completo), con 4 y 2 unidades pagadas según el SDK.
         [Fact]
         public void J73_SaldarComprometido()
@@ -797,9 +797,10 @@ namespace Sistema_Presupuesto.Tests
             try
             {
                 using (var d = new Dialogos())
+                using (var menu = AbrirMenu())
                 {
-                    Entorno.ConfigurarAcceso();
-                    new clsSaldarComprometido(Entorno.Empresa).doSaldarComprometido();
+                    d.Mensajes.Clear();
+                    Clic(menu, "tsmiSaldarComprometido_Click");
                     Assert.Equal(new[] { "Se terminó de saldar el compromiso." }, d.Mensajes);
                 }
                 // 501: (10 - 4) x 100 = 600, menos el 25 % pagado = 450 en marzo; 601: (5 - 2) x 20 = 60, pagado todo, en abril

@@ -257,6 +257,7 @@ namespace Sistema_Presupuesto
             this.tsmiAumentos = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiTraspaso = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiSincronizar = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiSaldarComprometido = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiFirmas = new System.Windows.Forms.ToolStripMenuItem();
             this.lblCantidadSA.SuspendLayout();
             this.tpOrdenes.SuspendLayout();
@@ -707,7 +708,8 @@ namespace Sistema_Presupuesto
             this.tsmPresupuestoPM,
             this.tsmiAumentos,
             this.tsmiTraspaso,
-            this.tsmiSincronizar});
+            this.tsmiSincronizar,
+            this.tsmiSaldarComprometido});
             this.tsmiPresupuestos.Name = "tsmiPresupuestos";
             this.tsmiPresupuestos.Text = "Presupuesto";
             // 
@@ -2121,6 +2123,12 @@ namespace Sistema_Presupuesto
             this.tsmiSincronizar.Text = "Sincronizar con AdminPAQ";
             this.tsmiSincronizar.Click += new System.EventHandler(this.tsmiSincronizar_Click);
             // 
+            // tsmiSaldarComprometido
+            // 
+            this.tsmiSaldarComprometido.Name = "tsmiSaldarComprometido";
+            this.tsmiSaldarComprometido.Text = "Saldar comprometido con AdminPAQ";
+            this.tsmiSaldarComprometido.Click += new System.EventHandler(this.tsmiSaldarComprometido_Click);
+            // 
             // tsmiFirmas
             // 
             this.tsmiFirmas.Name = "tsmiFirmas";
@@ -2209,6 +2217,8 @@ namespace Sistema_Presupuesto
         private System.Windows.Forms.ToolStripMenuItem tsmiTraspaso;
 
         private System.Windows.Forms.ToolStripMenuItem tsmiSincronizar;
+
+        private System.Windows.Forms.ToolStripMenuItem tsmiSaldarComprometido;
 
         private System.Windows.Forms.ToolStripMenuItem tsmiFirmas;
     }

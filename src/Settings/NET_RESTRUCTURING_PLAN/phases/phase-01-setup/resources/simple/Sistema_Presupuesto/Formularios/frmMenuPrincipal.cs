@@ -695,6 +695,11 @@ namespace Sistema_Presupuesto
             frm.Dispose();
         }
 
+        private void tsmiSaldarComprometido_Click(object sender, EventArgs e)
+        {
+            new clsSaldarComprometido(empresa).doSaldarComprometido();
+        }
+
         private void tsmiFirmas_Click(object sender, EventArgs e)
         {
             frmFirmas frm = new frmFirmas(empresa);
