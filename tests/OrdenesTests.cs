@@ -139,27 +139,89 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void J47_ReporteDeOrdenesDeCompra()
         {
-            Entorno.Ejecutar("INSERT INTO ORDENCOMPRA (FECHA, IDSOLICITUD, Referencia, Moneda, TipoCambio, SubTotal, IVA, ImporteTotal, ESTATUS) VALUES (GETDATE(), 7, 'Reporte', 'PESOS', 1, 100, 16, 116, 'AUTORIZADA')");
+            int oc = OrdenDeCotizacion();
             DataGridView grid = null;
             using (var d = new Dialogos(DialogResult.OK, f => { if (f is frmReporte2) grid = (DataGridView)f.Controls.Find("dgvReporte", true).Single(); return true; }))
             using (var menu = AbrirMenu())
             {
                 Clic(menu, "tsmiReportesOrdenesCompra_Click");
-                Assert.Contains("Reporte", ((DataTable)grid.DataSource).Rows.Cast<DataRow>().Select(r => r["Referencia"].ToString()));
+                DataRow orden = ((DataTable)grid.DataSource).Rows.Cast<DataRow>().Single(r => r["Orden de compra"].ToString() == oc.ToString());
+                Assert.Equal("REF-" + orden["Solicitud"] + "|PESOS|90|14.4|104.4|AUTORIZADA", string.Join("|", orden["Referencia"], orden["Moneda"], orden["SubTotal"], orden["IVA"], orden["Total"], orden["Estatus"]));
             }
         }
 
         // La empresa del sistema contable que abre el programa: una carpeta con el nombre de la base de datos de la
         // empresa, con el proveedor y el producto dados de alta.
+        static string CarpetaContable() => System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "Contpaqi", Entorno.Empresa);
+
         static string EmpresaContable()
         {
-            string carpeta = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "Contpaqi", Entorno.Empresa);
+            string carpeta = CarpetaContable();
             if (System.IO.Directory.Exists(carpeta)) System.IO.Directory.Delete(carpeta, true);
             System.IO.Directory.CreateDirectory(carpeta);
             System.IO.File.WriteAllText(System.IO.Path.Combine(carpeta, "clientes.txt"), "CIDCLIENTEPROVEEDOR\tCCODIGOCLIENTE\tCRAZONSOCIAL\tCRFC\tCTIPOCLIENTE\n1\tP001\tTornillería del Norte\tTNO010101AAA\t3\n");
             System.IO.File.WriteAllText(System.IO.Path.Combine(carpeta, "productos.txt"), "CIDPRODUCTO\tCCODIGOPRODUCTO\tCNOMBREPRODUCTO\n1\tPROD1\tTornillo 1/4\n");
             return carpeta;
         }
+
+        // Una orden que hace el programa: la cotización capturada de Papelera del Norte (10 hojas a 5 y 20 plumas a 2) se vuelve
+        // orden de compra en CONTPAQi desde su captura, abierta desde el menú (el trabajo 32, tras la licencia de la ventana).
+        internal static int OrdenDeCotizacion()
+        {
+            int folio;
+            using (SqlConnection con = Entorno.Conexion())
+                folio = 1 + Convert.ToInt32(new SqlCommand("SELECT MAX(n) FROM (SELECT ISNULL(MAX(IDSolicitud), 0) AS n FROM Solicitudes UNION ALL SELECT ISNULL(MAX(IDSolicitud), 0) FROM OrdenesCompra UNION ALL SELECT ISNULL(MAX(idOrigen), 0) FROM OT_CONCEPTO_ORIGEN) X", con).ExecuteScalar());
+            string carpeta = EmpresaContable();
+            System.IO.File.AppendAllText(System.IO.Path.Combine(carpeta, "clientes.txt"), "901\tPRV01\tPapelera del Norte\tPNO010101AAA\t3\n");
+            System.IO.File.AppendAllText(System.IO.Path.Combine(carpeta, "productos.txt"), "901\tP001\tHojas carta\n902\tP002\tPlumas azules\n");
+            CotizacionesTests.CotizacionPorCapturar(folio);
+            Exception falla = null;
+            bool hecha = false;
+            using (var d = new Dialogos(DialogResult.OK, f =>
+            {
+                if (!(f is frmCapturaCotizacion)) return true;
+                if (hecha || !Campo<bool>(f, "inicio")) return false;
+                hecha = true;
+                f.BeginInvoke((Action)(() =>
+                {
+                    try
+                    {
+                        var cotizaciones = Campo<DataGridView>(f, "dgvCotizaciones");
+                        cotizaciones.CurrentCell = cotizaciones.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == folio.ToString()).Cells[1];
+                        Clic(f, "dgvCotizaciones_DoubleClick");
+                        Llamar(f, "GenerarOCComercial1", Convert.ToDouble(Campo<Control>(f, "txtImporte").Text));
+                    }
+                    catch (Exception ex) { falla = ex; }
+                    f.Close();
+                }));
+                return false;
+            }))
+            using (var menu = AbrirMenu())
+            {
+                d.Mensajes.Clear();
+                Clic(menu, "capturaDeCotizacionesToolStripMenuItem_Click");
+                if (falla != null) throw falla;
+                Assert.Contains("Se generó la Orden de Compra correctamente.", d.Mensajes);
+            }
+            // CONTPAQi guarda sus productos y los movimientos del documento en sus tablas de la base de la empresa, donde los lee el
+            // programa; su sustituto los deja en archivos: se copian a esas tablas.
+            int oc, documento;
+            using (SqlConnection con = Entorno.Conexion())
+            {
+                var orden = new SqlCommand("SELECT IDOrdenCompra, IDDocumentoComercial FROM OrdenesCompra WHERE IDCotizacion = " + folio, con).ExecuteReader();
+                orden.Read();
+                oc = orden.GetInt32(0);
+                documento = orden.GetInt32(1);
+            }
+            Entorno.Ejecutar("DELETE FROM admProductos WHERE CIDPRODUCTO IN (901, 902); INSERT INTO admProductos (CIDPRODUCTO, CCODIGOPRODUCTO, CNOMBREPRODUCTO, CUNIDADBASE, CIDUNIDADBASE) VALUES (901, 'P001', 'Hojas carta', 'PIEZA', 1), (902, 'P002', 'Plumas azules', 'PIEZA', 1)");
+            Entorno.Ejecutar("DELETE FROM admMovimientos WHERE CIDDOCUM01 = " + documento);
+            string[] movimientos = System.IO.File.ReadAllLines(System.IO.Path.Combine(carpeta, "movimientos.txt"));
+            var columna = movimientos[0].Split('\t').ToList();
+            foreach (string[] m in movimientos.Skip(1).Select(l => l.Split('\t')).Where(m => m[columna.IndexOf("CIDDOCUMENTO")] == documento.ToString()))
+                Entorno.Ejecutar("INSERT INTO admMovimientos (CIDMOVIMIENTO, CIDDOCUM01, idProducto) VALUES (" + m[columna.IndexOf("CIDMOVIMIENTO")] + ", " + documento + ", " + m[columna.IndexOf("CIDPRODUCTO")] + ")");
+            return oc;
+        }
+
 
         [Fact]
         public void J38_AutorizarYCrearEnCONTPAQi()
@@ -419,22 +481,13 @@ namespace Sistema_Presupuesto.Tests
             Assert.Equal(new[] { "El monto a reservar excede lo disponible:  Total de presupuesto de Enero es: 450.00 Lo utilizado es: 300.00 El monto de reservar es: 200.00 Restante:  (negativo)-50.00" }, RevisarPresupuesto(450, 300));
         }
 
-        // La orden comercial de la orden dada, con una partida cotizada de 3 piezas a 150.50, como la lee su impresión.
-        static void OrdenComercial(int oc)
-        {
-            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM admProductos WHERE CIDPRODUCTO = 1) INSERT INTO admProductos (CIDPRODUCTO, CCODIGOPRODUCTO, CNOMBREPRODUCTO, CUNIDADBASE) VALUES (1, 'PROD1', 'Tornillo 1/4', 'PIEZA')");
-            Entorno.Ejecutar("INSERT INTO BposOrdenCompraProveedor (BPROVEEDOR_ID, IdOrdenCompraProveedor, BPROVEEDOR_CANTIDAD_VAL) VALUES (" + oc + ", 0, 'SI')");
-            Entorno.Ejecutar("INSERT INTO BposRelacionCotizacionProveedorOrdenCompra (BPROVEEDOR_ID, CIDPRODUCTO, RELCOT_CANTIDAD, RELCOT_PRECIO, RELCOT_DESCRIPCION, RELCOT_FECHA_ENTREGA, RELCOT_ITEM) VALUES (" + oc + ", 1, 3, 150.5, 'Tornillo 1/4', GETDATE(), 1)");
-            Entorno.Ejecutar("INSERT INTO COCOrdenCompra (IdOrdenCompraProveedor, BPROVEEDOR_ID, CRAZONSOCIAL, CONOMBRE, ContactoOC, FirmaElaboro, FirmaAutorizo) VALUES (" + oc + ", " + oc + ", 'Tornillería del Norte', 'Orden de Compra', 'Juan Pérez', 'Elaboró', 'Autorizó')");
-        }
-
         [Fact]
         public void J39_ImprimirLaOrdenConCrystal()
         {
             // Crystal Reports instalado, como lo busca la ventana
             Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Business Objects\Crystal Reports").Dispose();
-            int oc = OrdenCapturada("AUTORIZADA");
-            OrdenComercial(oc);
+            int oc = OrdenDeCotizacion();
+            SolicitudDeLaOrden(oc);
             DataTable partidas = null;
             var mensajes = AbrirOrden(oc, f => Clic(f, "tsbImprimirOrdenCompra_Click"), DialogResult.OK, f =>
             {
@@ -442,7 +495,7 @@ namespace Sistema_Presupuesto.Tests
                 return true;
             });
             Assert.Equal(new string[0], mensajes);
-            Assert.Equal("PROD1|3|451.5", string.Join(";", partidas.Rows.Cast<DataRow>().Select(r => r["MATERIAL"] + "|" + r["CANTIDAD"] + "|" + r["IMPORTE_OC"])));
+            Assert.Equal("P001|Hojas carta|10|50;P002|Plumas azules|20|40", string.Join(";", partidas.Rows.Cast<DataRow>().Select(r => r["MATERIAL"] + "|" + r["DESCRIPCION"] + "|" + r["CANTIDAD"] + "|" + r["IMPORTE_OC"])));
         }
 
         [Fact]
@@ -479,34 +532,15 @@ namespace Sistema_Presupuesto.Tests
             Assert.Equal("CREADA", Estatus(oc));
         }
 
-        [Fact]
-        public void J42_CancelarLineaDeOrden_ListaLasOrdenesVigentes()
+        // La solicitud de la orden, activa, del departamento del usuario 1, como la guarda la captura de solicitudes (la captura de la
+        // cotización de la que sale la orden aún no la toma de una solicitud guardada).
+        static void SolicitudDeLaOrden(int oc)
         {
-            Entorno.Ejecutar("IF EXISTS (SELECT * FROM usuarios WHERE IDUsuario = 1) UPDATE usuarios SET NombreCompleto = 'Administrador', Activo = 1, NivelUsuario = 1, IDDepartamento = 5, DeptoGlobal = 0, ConsultaTodos = 0, VistoBuenoCompras = 0 WHERE IDUsuario = 1 "
-                + "ELSE INSERT INTO usuarios (IDUsuario, NombreCompleto, Activo, NivelUsuario, IDDepartamento, DeptoGlobal, ConsultaTodos, VistoBuenoCompras) VALUES (1, 'Administrador', 1, 1, 5, 0, 0, 0)");
             Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM Departamentos WHERE IDDepartamento = 5) INSERT INTO Departamentos (IDDepartamento, Descripcion, Activo) VALUES (5, 'Compras', 1)");
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM usuarios WHERE IDUsuario = 1) INSERT INTO usuarios (IDUsuario, NombreCompleto, Activo) VALUES (1, 'Administrador', 1)");
+            Entorno.Ejecutar("UPDATE usuarios SET NivelUsuario = 1, IDDepartamento = 5, DeptoGlobal = 0, ConsultaTodos = 0, VistoBuenoCompras = 0 WHERE IDUsuario = 1");
             Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM ENCOCNA) INSERT INTO ENCOCNA (IdOCNA, HabilitarOCNA, ConceptoActivo) VALUES (0, 1, 1)");
-            Entorno.Ejecutar("INSERT INTO Solicitudes (IDSolicitud, Activa, IDDepartamento, Prioridad, IDUsuario) VALUES (70, 1, 5, 'ALTA', 1)");
-            Entorno.Ejecutar("INSERT INTO OrdenesCompra (IDSolicitud, CodProveedor, FechaGeneracion, Estatus, IDDocumentoComercial, CodigoConcepto) VALUES (70, 'P001', GETDATE(), 'AUTORIZADA', 1, '17')");
-            Entorno.Ejecutar("INSERT INTO OrdenesCompra (IDSolicitud, CodProveedor, FechaGeneracion, Estatus, Cancelada) VALUES (70, 'P001', GETDATE(), 'AUTORIZADA', 1)");
-            List<string> solicitudes = null;
-            Form ventana = null;
-            using (var d = new Dialogos(DialogResult.OK, f =>
-            {
-                if (f is frmOrdenCompraCancela) ventana = f;
-                if (f is frmOrdenCompraCancela)
-                    solicitudes = ((DataGridView)f.Controls.Find("dgvCotizaciones", true).Single()).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()).ToList();
-                return true;
-            }))
-            using (var menu = AbrirMenu())
-            {
-                Assert.True(Campo<ToolStripMenuItem>(menu, "tsmiCancelarLineaDeOC").Enabled);
-                d.Mensajes.Clear();
-                Clic(menu, "tsmiCancelarLineaDeOC_Click");
-                Assert.Equal(new string[0], d.Mensajes);
-                Assert.Single(solicitudes, "70");
-            }
-            ventana.Dispose();
+            Entorno.Ejecutar("INSERT INTO Solicitudes (IDSolicitud, Activa, IDDepartamento, Prioridad, IDUsuario) SELECT IDSolicitud, 1, 5, 'ALTA', 1 FROM OrdenesCompra WHERE IDOrdenCompra = " + oc);
         }
 
         // Una ventana modal ya cargada se atiende fuera del reloj de los diálogos, que así sigue contestando sus mensajes.
@@ -529,89 +563,92 @@ namespace Sistema_Presupuesto.Tests
             };
         }
 
-        [Fact]
-        public void J42_CancelarUnaLineaDeLaOrdenEnCONTPAQi()
+        // Cancelación de líneas desde el menú: doble clic en la orden de la lista y lo que pida la prueba; devuelve los mensajes.
+        static List<string> EnCancelacion(int oc, Action<frmOrdenCompraCancela> enVentana, Func<Form, bool> otras = null)
         {
-            string carpeta = EmpresaContable();
-            System.IO.File.WriteAllText(System.IO.Path.Combine(carpeta, "documentos.txt"), "CIDDOCUMENTO\tCCODIGOCONCEPTO\tCSERIEDOCUMENTO\tCFOLIO\tCSTATUSDOCUMENTO\n7\t17\tOC\t7\t1\n");
-            System.IO.File.WriteAllText(System.IO.Path.Combine(carpeta, "movimientos.txt"), "CIDMOVIMIENTO\tCIDDOCUMENTO\tCIDPRODUCTO\tCREFERENCIA\tCTEXTOEXTRA1\tCSTATUSCLIP\n9\t7\t1\t\t\t\n");
-            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM Departamentos WHERE IDDepartamento = 5) INSERT INTO Departamentos (IDDepartamento, Descripcion, Activo) VALUES (5, 'Compras', 1)");
-            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM usuarios WHERE IDUsuario = 1) INSERT INTO usuarios (IDUsuario, NombreCompleto, Activo) VALUES (1, 'Administrador', 1)");
-            Entorno.Ejecutar("UPDATE usuarios SET NivelUsuario = 1, IDDepartamento = 5, DeptoGlobal = 0, ConsultaTodos = 0, VistoBuenoCompras = 0 WHERE IDUsuario = 1");
-            Entorno.Ejecutar("INSERT INTO Solicitudes (IDSolicitud, Activa, IDDepartamento, Prioridad, IDUsuario) VALUES (71, 1, 5, 'ALTA', 1)");
-            Entorno.Ejecutar("INSERT INTO OrdenesCompra (IDSolicitud, CodProveedor, FechaGeneracion, Estatus, IDComercial, IDDocumentoComercial, CodigoConcepto, FechaAutorizacion) VALUES (71, 'P001', GETDATE(), 'AUTORIZADA', 7, 7, '17', GETDATE())");
-            string oc;
-            using (SqlConnection con = Entorno.Conexion())
-                oc = new SqlCommand("SELECT MAX(IDOrdenCompra) FROM OrdenesCompra", con).ExecuteScalar().ToString();
-            // una partida: 3 piezas a 150.50, con su movimiento en el sistema contable
-            Entorno.Ejecutar("INSERT INTO DetalleOrdenCompra (N_cNumeroInternoOC, idSolicitud, C_CveProd, C_DescDelProducto, D_FechaDeEntrega, N_Cantidad, N_Precio, N_Importe, C_DepartamentoSolicitante, N_ImpIVA, N_TasaIVA, N_ImpImp2, N_TasaImp2, N_ImpImp3, N_TasaImp3, N_ImporteSinIVA, N_RetIVA, N_TasaRetIVA, N_RetISR, N_TasaRetISR, N_Descuento, N_TasaDesc, N_ImpDesc2, N_TasaDesc2, N_ImpDesc3, N_TasaDesc3, N_ImpDesc4, N_TasaDesc4, N_ImpDesc5, N_TasaDesc5, C_Cotizacion, N_NumPartida) "
-                + "VALUES (" + oc + ", 71, 'PROD1', 'Tornillo 1/4', '" + DateTime.Today.ToString(System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern) + "', 3, 150.5, 451.5, 'Compras', 72.24, 16, 0, 0, 0, 0, 451.5, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '9', 1)");
-            int partidas = -1;
             Exception falla = null;
             Form ventana = null;
-            using (var d = new Dialogos(DialogResult.Yes, Atender<frmOrdenCompraCancela>(f =>
+            var atender = Atender<frmOrdenCompraCancela>(f =>
             {
                 ventana = f;
                 var ordenes = Campo<DataGridView>(f, "dgvCotizaciones");
-                int renglon = ordenes.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[0].Value.ToString() == oc).Index;
+                int renglon = ordenes.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[0].Value.ToString() == oc.ToString()).Index;
                 ordenes.CurrentCell = ordenes.Rows[renglon].Cells[1];
                 Llamar(f, "dgvCotizaciones_CellDoubleClick", ordenes, new DataGridViewCellEventArgs(1, renglon));
+                enVentana(f);
+            }, ex => falla = ex);
+            try
+            {
+                using (var d = new Dialogos(DialogResult.Yes, f => (otras == null || otras(f)) && atender(f)))
+                using (var menu = AbrirMenu())
+                {
+                    Assert.True(Campo<ToolStripMenuItem>(menu, "tsmiCancelarLineaDeOC").Enabled);
+                    d.Mensajes.Clear();
+                    Clic(menu, "tsmiCancelarLineaDeOC_Click");
+                    if (falla != null) throw falla;
+                    return d.Mensajes;
+                }
+            }
+            finally { ventana?.Dispose(); }
+        }
+
+        [Fact]
+        public void J42_CancelarLineaDeOrden_ListaLasOrdenesVigentes()
+        {
+            int vigente = OrdenDeCotizacion(), cancelada = OrdenDeCotizacion();
+            SolicitudDeLaOrden(vigente);
+            SolicitudDeLaOrden(cancelada);
+            Entorno.Ejecutar("UPDATE OrdenesCompra SET Cancelada = 1 WHERE IDOrdenCompra = " + cancelada);
+            List<string> ordenes = null;
+            var mensajes = EnCancelacion(vigente, f => ordenes = Campo<DataGridView>(f, "dgvCotizaciones").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()).ToList());
+            Assert.Equal(new string[0], mensajes);
+            Assert.Contains(vigente.ToString(), ordenes);
+            Assert.DoesNotContain(cancelada.ToString(), ordenes);
+        }
+
+        // Cancelar la primera partida (10 hojas a 5): el movimiento de la orden en CONTPAQi queda cancelado con la cantidad por pedir.
+        [Fact]
+        public void J42_CancelarUnaLineaDeLaOrdenEnCONTPAQi()
+        {
+            int oc = OrdenDeCotizacion();
+            SolicitudDeLaOrden(oc);
+            List<string> partidas = null;
+            var mensajes = EnCancelacion(oc, f =>
+            {
                 var detalle = Campo<DataGridView>(f, "dgvDetalle");
-                partidas = detalle.Rows.Count;
+                partidas = detalle.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value + "|" + r.Cells[5].Value + "|" + r.Cells[8].Value + "|" + Convert.ToDouble(r.Cells[9].Value)).ToList();
                 detalle.Rows[0].Cells[0].Value = true;
                 Clic(f, "tsbCanLinOC_Click");
-            }, ex => falla = ex)))
-            using (var menu = AbrirMenu())
-            {
-                d.Mensajes.Clear();
-                Clic(menu, "tsmiCancelarLineaDeOC_Click");
-                if (falla != null) throw falla;
-                Assert.Equal(1, partidas);
-                Assert.Contains("Se canceló la partida de la Orden de Compra", d.Mensajes);
-            }
-            ventana.Dispose();
-            Assert.Contains("Cancelada", System.IO.File.ReadAllLines(System.IO.Path.Combine(carpeta, "movimientos.txt"))[1]);
+            });
+            Assert.Equal(new[] { "P001|10|PIEZA|5", "P002|20|PIEZA|2" }, partidas);
+            Assert.Contains("Se canceló la partida de la Orden de Compra", mensajes);
+            string[] movimientos = System.IO.File.ReadAllLines(System.IO.Path.Combine(CarpetaContable(), "movimientos.txt"));
+            var columna = movimientos[0].Split('\t').ToList();
+            string[] hojas = movimientos.Skip(1).Select(l => l.Split('\t')).Single(m => m[columna.IndexOf("CCODIGOPRODUCTO")] == "P001");
+            Assert.Equal("10|10|Cancelada", hojas[columna.IndexOf("CREFERENCIA")] + "|" + hojas[columna.IndexOf("CTEXTOEXTRA1")] + "|" + hojas[columna.IndexOf("CSTATUSCLIP")]);
         }
 
         [Fact]
         public void J39_ImprimirLaOrdenConElFormatoDelSistemaContable()
         {
-            string carpeta = EmpresaContable();
-            System.IO.File.WriteAllText(System.IO.Path.Combine(carpeta, "documentos.txt"), "CIDDOCUMENTO\tCCODIGOCONCEPTO\tCSERIEDOCUMENTO\tCFOLIO\tCREFERENCIA\n8\t17\t\t8\tTornillos de la orden\n");
-            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM Tbl_Compras_RutasPDF WHERE Descripcion = '17') INSERT INTO Tbl_Compras_RutasPDF (Descripcion, Ruta, Principal) VALUES ('17', 'Plantillas/OrdenCompra.rdl', 1)");
-            int oc = OrdenCapturada("AUTORIZADA");
-            Entorno.Ejecutar("UPDATE usuarios SET NivelUsuario = 1, IDDepartamento = 5, DeptoGlobal = 0, ConsultaTodos = 0, VistoBuenoCompras = 0 WHERE IDUsuario = 1");
-            Entorno.Ejecutar("UPDATE OrdenesCompra SET IDComercial = 8, IDDocumentoComercial = 8 WHERE IDOrdenCompra = " + oc);
-            Exception falla = null;
-            Form ventana = null;
-            string visto = null;
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM Tbl_Compras_RutasPDF WHERE Descripcion = '13') INSERT INTO Tbl_Compras_RutasPDF (Descripcion, Ruta, Principal) VALUES ('13', 'Plantillas/OrdenCompra.rdl', 1)");
+            int oc = OrdenDeCotizacion();
+            SolicitudDeLaOrden(oc);
+            string visto = null, documento, referencia;
+            using (SqlConnection con = Entorno.Conexion())
+            {
+                documento = new SqlCommand("SELECT IDComercial FROM OrdenesCompra WHERE IDOrdenCompra = " + oc, con).ExecuteScalar().ToString();
+                referencia = "REF-" + new SqlCommand("SELECT IDSolicitud FROM OrdenesCompra WHERE IDOrdenCompra = " + oc, con).ExecuteScalar();
+            }
             string ruta = Environment.GetEnvironmentVariable("PATH");
             Environment.SetEnvironmentVariable("PATH", "");   // sin visor de PDF en el equipo de pruebas
-            try
-            {
-                var atender = Atender<frmOrdenCompraCancela>(f =>
-                {
-                    ventana = f;
-                    var ordenes = Campo<DataGridView>(f, "dgvCotizaciones");
-                    int renglon = ordenes.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[0].Value.ToString() == oc.ToString()).Index;
-                    ordenes.CurrentCell = ordenes.Rows[renglon].Cells[1];
-                    Llamar(f, "dgvCotizaciones_CellDoubleClick", ordenes, new DataGridViewCellEventArgs(1, renglon));
-                    Clic(f, "tsbImprimirOrdenCompra_Click");
-                }, ex => falla = ex);
-                using (var d = new Dialogos(DialogResult.Yes, f => { if (f is FrmVerPDF v) visto = v.rutaDocPDF; return atender(f); }))
-                using (var menu = AbrirMenu())
-                {
-                    d.Mensajes.Clear();
-                    Clic(menu, "tsmiCancelarLineaDeOC_Click");
-                    if (falla != null) throw falla;
-                    Assert.Equal("Desea mandar imprimir con formato Comercial?", d.Mensajes[0]);
-                    Assert.All(d.Mensajes.Skip(1), m => Assert.StartsWith("No se pudo abrir el documento.", m));
-                }
-            }
+            List<string> mensajes;
+            try { mensajes = EnCancelacion(oc, f => Clic(f, "tsbImprimirOrdenCompra_Click"), f => { if (f is FrmVerPDF v) visto = v.rutaDocPDF; return true; }); }
             finally { Environment.SetEnvironmentVariable("PATH", ruta); }
-            ventana.Dispose();
-            Assert.EndsWith("/DOCUMENTOS_2/COMERCIAL FINAL/8.pdf", visto);
-            Assert.Contains("Tornillos de la orden", System.IO.File.ReadAllText(System.IO.Path.Combine(carpeta, "DOCUMENTOS_2/COMERCIAL FINAL/8.pdf")));
+            Assert.Equal("Desea mandar imprimir con formato Comercial?", mensajes[0]);
+            Assert.All(mensajes.Skip(1), m => Assert.StartsWith("No se pudo abrir el documento.", m));
+            Assert.EndsWith("/DOCUMENTOS_2/COMERCIAL FINAL/" + documento + ".pdf", visto);
+            Assert.Contains(referencia, System.IO.File.ReadAllText(System.IO.Path.Combine(CarpetaContable(), "DOCUMENTOS_2/COMERCIAL FINAL/" + documento + ".pdf")));
         }
 
         [Fact]

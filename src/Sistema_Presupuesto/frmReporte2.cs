@@ -32,9 +32,10 @@ namespace Sistema_Presupuesto
         {
             SqlConnection conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
             if (conexion == null) return;
-            SqlCommand comando = new SqlCommand("SELECT ID AS [Orden de compra], FECHA AS Fecha, IDSOLICITUD AS Solicitud, Referencia, Moneda, TipoCambio AS [Tipo de cambio], " +
-                "SubTotal, IVA, ImporteTotal AS Total, ESTATUS AS Estatus, Observaciones FROM ORDENCOMPRA " +
-                "WHERE FECHA >= @inicio AND FECHA < @fin ORDER BY FECHA, ID", conexion);
+            SqlCommand comando = new SqlCommand("SELECT O.IDOrdenCompra AS [Orden de compra], O.FechaGeneracion AS Fecha, O.IDSolicitud AS Solicitud, C.REFERENCIA AS Referencia, " +
+                "CASE C.ID_MONEDA WHEN 1 THEN 'DOLARES' ELSE 'PESOS' END AS Moneda, C.TIPO_CAMBIO AS [Tipo de cambio], D.SubTotal, D.IVA, D.SubTotal + D.IVA AS Total, O.Estatus, C.NOTAS AS Observaciones " +
+                "FROM OrdenesCompra O LEFT JOIN COTIZACION_C C ON C.ID_COT_C = O.IDCotizacion LEFT JOIN (SELECT N_cNumeroInternoOC, SUM(N_Importe) AS SubTotal, SUM(N_ImpIVA) AS IVA " +
+                "FROM DetalleOrdenCompra GROUP BY N_cNumeroInternoOC) D ON D.N_cNumeroInternoOC = O.IDOrdenCompra WHERE O.FechaGeneracion >= @inicio AND O.FechaGeneracion < @fin ORDER BY O.FechaGeneracion, O.IDOrdenCompra", conexion);
             comando.Parameters.AddWithValue("@inicio", dtpFechaInicio.Value.Date);
             comando.Parameters.AddWithValue("@fin", dtpFechaFin.Value.Date.AddDays(1));
             dtReporte = new DataTable();

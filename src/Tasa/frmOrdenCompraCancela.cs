@@ -16,10 +16,10 @@ namespace Sistema_Presupuesto
         {
             try { 
                     System.Data.DataTable dtDetOrdenes;
-                    string sqlSelect = "SELECT idSolicitud, C_CveProd, C_DescDelProducto, D_FechaDeEntrega, N_Cantidad, N_Precio, N_Importe, C_DepartamentoSolicitante, N_ImpIVA, N_TasaIVA,"
-                                    + "N_ImpImp2, N_TasaImp2, N_ImpImp3, N_TasaImp3, N_ImporteSinIVA, N_RetIVA, N_TasaRetIVA, N_RetISR, N_TasaRetISR, N_Descuento, N_TasaDesc,"
-                                    + "N_ImpDesc2, N_TasaDesc2, N_ImpDesc3, N_TasaDesc3, N_ImpDesc4, N_TasaDesc4, N_ImpDesc5, N_TasaDesc5, C_DescDelProveedor, "
-                                    + "C_CodProveedor, C_Ref, C_Cotizacion, C_CodCotizador, C_DescUnidad, N_Unidad, N_ImporteParaCom, C_Estatus, N_NumPartida, "
+                    string sqlSelect = "SELECT N_NumPartida, C_CveProd, C_DescDelProducto, FORMAT(D_FechaDeEntrega, '" + sysFormat + "'), N_Cantidad, N_Cantidad, C_Estatus, C_DescUnidad, N_Precio, N_TasaIVA, N_ImpIVA,"
+                                    + "N_TasaImp2, N_ImpImp2, N_TasaImp3, N_ImpImp3, N_TasaRetISR, N_RetISR, N_TasaRetIVA, N_RetIVA, N_TasaDesc, N_Descuento,"
+                                    + "N_TasaDesc2, N_ImpDesc2, N_TasaDesc3, N_ImpDesc3, N_TasaDesc4, N_ImpDesc4, N_TasaDesc5, N_ImpDesc5, C_DepartamentoSolicitante, "
+                                    + "C_DescDelProveedor, N_Unidad, C_Cotizacion, idSolicitud, N_Importe, N_ImporteSinIVA, C_CodProveedor, C_Ref, C_CodCotizador, N_ImporteParaCom, "
                                     + "C_NoParte, C_Marca, C_Modelo, C_Serie, C_Descuento1, C_Descuento2, C_NumeroConcepto";
                     string sqlFrom = "FROM " + dDetalleOrdenCompra;
                     string sqlWhere = "WHERE N_cNumeroInternoOC = " + idOC + " ORDER BY N_NumPartida ASC ";
