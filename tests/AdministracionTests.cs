@@ -678,6 +678,28 @@ namespace Sistema_Presupuesto.Tests
             // ---- 61. Otras configuraciones: la dirección fiscal elegida de los domicilios de la empresa ----
         // (la forma se crea como la crea el menú; su carga lee tablas en esquemas RecursosMateriales, Administracion y Datos_Varios)
 
+        // ---- 67. Asignar cuentas: la orden autorizada que se elige en la pestaña, con su solicitud ----
+
+        [Fact]
+        public void AsignarCuentasAbreLaOrdenElegidaConSuSolicitud()
+        {
+            int oc = OrdenesTests.OrdenDeCotizacion();
+            int solicitud = Convert.ToInt32(Valor("SELECT IDSolicitud FROM OrdenesCompra WHERE IDOrdenCompra = " + oc));
+            using var menu = AbrirMenu();
+            menu.Show();
+            // la orden en la pestaña de órdenes autorizadas, en las columnas que da su consulta (la que corre al refrescar el menú)
+            Invocar(menu, "SELECT_OrdenesCompraAutorizadas", Entorno.Empresa, 1, false, false);
+            var grid = Campo<DataGridView>(menu, "dgvOrdenesAutorizadas");
+            var pestana = (DataTable)grid.DataSource;
+            pestana.Rows.Add(pestana.NewRow());
+            pestana.Rows[pestana.Rows.Count - 1]["IdOrdenCompraCaptura"] = oc;
+            pestana.Rows[pestana.Rows.Count - 1]["IDSolicitud"] = solicitud;
+            Seleccionar(menu, grid, grid.Rows.Count - 1);
+            int[] abierta = null;
+            EnForma<frmAsignarCuenta>(() => Invocar(menu, "tsmiAsignarCuenta_Click"), f => abierta = new[] { Campo<int>(f, "idOrdenCompra"), Campo<int>(f, "idSolicitud") });
+            Assert.Equal(new[] { oc, solicitud }, abierta);
+        }
+
         // ---- 68. Sincronizar catálogos desde el sistema contable: los almacenes de la empresa que abre el SDK ----
 
         // Sincroniza desde el menú con una casilla marcada, sobre la empresa del sistema contable en la carpeta (que se borra al final).

@@ -106,7 +106,7 @@ namespace Sistema_Presupuesto
                 int idDetalle = Convert.ToInt32(a.Cells[0].Value.ToString());
                 string cuenta = a.Cells[8].Value.ToString();
                 int idSegmento = Convert.ToInt32(a.Cells[9].Value.ToString());
-                float monto = float.Parse(a.Cells[5].Value.ToString());
+                float monto = float.Parse(a.Cells[7].Value.ToString());
                 int idOC = Convert.ToInt32(a.Cells[11].Value.ToString());
 
                 objFunciones.setUpdateQuery("OrdenCompraDetalle", "SEGMENTO = '" + cuenta.Replace("'", "''") + "', ID_CLASIFICACION = " + idOC, "IDDETALLE =" + idDetalle, conexion);
@@ -903,7 +903,7 @@ namespace Sistema_Presupuesto
             float total;
 
             if (consultarConfiguracion == "OrdenCompraDetalle")
-                total = float.Parse(dgvCompra.CurrentRow.Cells[5].Value.ToString());
+                total = float.Parse(dgvCompra.CurrentRow.Cells[7].Value.ToString());
             else
                 total = float.Parse(dgvCompra.CurrentRow.Cells[7].Value.ToString());
 
@@ -944,7 +944,7 @@ namespace Sistema_Presupuesto
             float total;
 
             if (consultarConfiguracion == "OrdenCompraDetalle")
-                total = float.Parse(dgvCompra.CurrentRow.Cells[5].Value.ToString());
+                total = float.Parse(dgvCompra.CurrentRow.Cells[7].Value.ToString());
             else
                 total = float.Parse(dgvCompra.CurrentRow.Cells[7].Value.ToString());
 
@@ -1132,7 +1132,7 @@ namespace Sistema_Presupuesto
             float total;
 
             if (consultarConfiguracion == "OrdenCompraDetalle")
-                total = float.Parse(dgvCompra.CurrentRow.Cells[5].Value.ToString());
+                total = float.Parse(dgvCompra.CurrentRow.Cells[7].Value.ToString());
             else
                 total = float.Parse(dgvCompra.CurrentRow.Cells[7].Value.ToString());
 

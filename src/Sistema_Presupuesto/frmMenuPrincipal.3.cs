@@ -132,6 +132,7 @@ namespace Sistema_Presupuesto
                         consulta.AppendLine("	, HoraOCProvCaptu ");
                         consulta.AppendLine("	, OC_usr_mod ");
                         consulta.AppendLine("	, OC_fecha_mod ");
+                        consulta.AppendLine("	, (SELECT IDSolicitud FROM OrdenesCompra WHERE IDOrdenCompra = dbo.MFN_OrdenCompra_Captura.IdOrdenCompraCaptura) AS IDSolicitud ");
                         consulta.AppendLine("	, dbo.MFN_OrdenCompra_Captura.Stado_oc, dbo.MFN_OrdenCompra_Captura.OC_S_Status AS Estatus, dbo.MFN_OrdenCompra_Captura.IdOrdenCompraCaptura AS Orden_Compra_Exenta, dbo.MFN_OrdenCompra_Captura.OC_NumOrdenCompra AS No_OC, dbo.MFN_OrdenCompra_Captura.OC_Tipo AS Tipo_OC, dbo.MFN_OrdenCompra_Captura.OC_Proyecto AS solicitudProyectoID ");
                         consulta.AppendLine("FROM ");
                         consulta.AppendLine("	dbo.MFN_OrdenCompra_Captura WITH (NOLOCK) ");

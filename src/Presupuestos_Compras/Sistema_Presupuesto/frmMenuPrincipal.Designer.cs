@@ -1883,6 +1883,7 @@ namespace Sistema_Presupuesto
             // 
             this.cIDSolicitud.HeaderText = "ID solicitud";
             this.cIDSolicitud.Name = "cIDSolicitud";
+            this.cIDSolicitud.DataPropertyName = "IDSolicitud";
             this.cIDSolicitud.Visible = false;
             // 
             // cPrioridad
