@@ -498,6 +498,66 @@ namespace Sistema_Presupuesto.Tests
             Assert.Equal("P001|Hojas carta|10|50;P002|Plumas azules|20|40", string.Join(";", partidas.Rows.Cast<DataRow>().Select(r => r["MATERIAL"] + "|" + r["DESCRIPCION"] + "|" + r["CANTIDAD"] + "|" + r["IMPORTE_OC"])));
         }
 
+        // El servidor de correo de la empresa, guardado en su ventana del menú, en el puerto dado de este equipo.
+        static void ServidorDeCorreo(int puerto)
+        {
+            Exception falla = null;
+            Form ventana = null;
+            using (var d = new Dialogos(DialogResult.OK, Atender<FrmConfigCorreo>(f =>
+            {
+                ventana = f;
+                Campo<TextBox>(f, "txtServidor").Text = "127.0.0.1";
+                Campo<TextBox>(f, "txtPuerto").Text = puerto.ToString();
+                Campo<TextBox>(f, "txtCorreoEnvio").Text = "compras@empresa.mx";
+                Campo<TextBox>(f, "txtPasswordEnvio").Text = "secreto";
+                Campo<CheckBox>(f, "chkSSL").Checked = false;
+                Clic(f, "tsbGuardar_Click");
+            }, ex => falla = ex)))
+            using (var menu = AbrirMenu())
+            {
+                Clic(menu, "tsmiCorreo_Click");
+                if (falla != null) throw falla;
+            }
+            ventana.Dispose();
+        }
+
+        // Reenviar la orden al proveedor: se eligen los correos, el reporte de sus partidas va adjunto y la orden queda enviada.
+        [Fact]
+        public void J40_EnviarLaOrdenPorCorreo()
+        {
+            Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Business Objects\Crystal Reports").Dispose();
+            System.IO.Directory.CreateDirectory(System.IO.Path.Combine(Entorno.Carpeta, "PDF"));   // la carpeta de los PDF junto al programa
+            int oc = OrdenDeCotizacion();
+            SolicitudDeLaOrden(oc);
+            using (var buzon = new BuzonSmtp())
+            {
+                ServidorDeCorreo(buzon.Puerto);
+                Form correos = null;
+                var mensajes = AbrirOrden(oc, f => Clic(f, "tsbReenviarOrdenCompra_Click"), DialogResult.OK, f =>
+                {
+                    if (!(f is FrmCorreosEnvio)) return true;
+                    if (correos == null && f.IsHandleCreated)
+                    {
+                        correos = f;
+                        Campo<TextBox>(f, "txtPara").Text = "ventas@papelera.mx";
+                        f.BeginInvoke((Action)(() => Clic(f, "btnAceptar_Click")));
+                    }
+                    return false;
+                });
+                correos.Dispose();
+                Assert.Equal(new[] { "Al pedido se le han adjuntado los pdfs cotizaciones" }, mensajes);
+                Assert.Single(buzon.Correos);
+                Assert.Contains("To: ventas@papelera.mx", buzon.Correos[0]);
+                Assert.Contains("filename=REPORTE_OC_", buzon.Correos[0].Replace("\"", ""));
+            }
+            string pdf = new System.IO.DirectoryInfo(System.IO.Path.Combine(Entorno.Carpeta, "PDF")).GetFiles("REPORTE_OC_*.pdf").OrderBy(a => a.LastWriteTime).Last().FullName;
+            var texto = new System.Diagnostics.Process { StartInfo = new System.Diagnostics.ProcessStartInfo("pdftotext", "-layout \"" + pdf + "\" -") { RedirectStandardOutput = true, UseShellExecute = false } };
+            texto.Start();
+            Assert.Contains("Hojas carta", texto.StandardOutput.ReadToEnd());
+            using (SqlConnection con = Entorno.Conexion())
+                Assert.Equal("2|2", new SqlCommand("SELECT enviado_a_autorizacion + '|' + generado_correo FROM OrdenesCompra WHERE IDOrdenCompra = " + oc, con).ExecuteScalar());
+        }
+
         [Fact]
         public void ReglaFirmas_ElAutorizadorPorPrioridadAutorizaSinFirmarDeNuevo()
         {
@@ -537,6 +597,7 @@ namespace Sistema_Presupuesto.Tests
         static void SolicitudDeLaOrden(int oc)
         {
             Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM Departamentos WHERE IDDepartamento = 5) INSERT INTO Departamentos (IDDepartamento, Descripcion, Activo) VALUES (5, 'Compras', 1)");
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM formulario26 WHERE cUsuario = 1) INSERT INTO formulario26 (cUsuario, Departamento, cMenu, cveMenu, cveSubMenu) VALUES (1, '5', 0, '', 0)");
             Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM usuarios WHERE IDUsuario = 1) INSERT INTO usuarios (IDUsuario, NombreCompleto, Activo) VALUES (1, 'Administrador', 1)");
             Entorno.Ejecutar("UPDATE usuarios SET NivelUsuario = 1, IDDepartamento = 5, DeptoGlobal = 0, ConsultaTodos = 0, VistoBuenoCompras = 0 WHERE IDUsuario = 1");
             Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM ENCOCNA) INSERT INTO ENCOCNA (IdOCNA, HabilitarOCNA, ConceptoActivo) VALUES (0, 1, 1)");
@@ -624,7 +685,10 @@ namespace Sistema_Presupuesto.Tests
             Assert.Contains("Se canceló la partida de la Orden de Compra", mensajes);
             string[] movimientos = System.IO.File.ReadAllLines(System.IO.Path.Combine(CarpetaContable(), "movimientos.txt"));
             var columna = movimientos[0].Split('\t').ToList();
-            string[] hojas = movimientos.Skip(1).Select(l => l.Split('\t')).Single(m => m[columna.IndexOf("CCODIGOPRODUCTO")] == "P001");
+            string documento;
+            using (SqlConnection con = Entorno.Conexion())
+                documento = new SqlCommand("SELECT IDDocumentoComercial FROM OrdenesCompra WHERE IDOrdenCompra = " + oc, con).ExecuteScalar().ToString();
+            string[] hojas = movimientos.Skip(1).Select(l => l.Split('\t')).Single(m => m[columna.IndexOf("CIDDOCUMENTO")] == documento && m[columna.IndexOf("CCODIGOPRODUCTO")] == "P001");
             Assert.Equal("10|10|Cancelada", hojas[columna.IndexOf("CREFERENCIA")] + "|" + hojas[columna.IndexOf("CTEXTOEXTRA1")] + "|" + hojas[columna.IndexOf("CSTATUSCLIP")]);
         }
 
@@ -854,6 +918,49 @@ namespace Sistema_Presupuesto.Tests
                 Entorno.Ejecutar("DELETE FROM tEmpComercial; DELETE FROM SPS_Saldo WHERE idSolicitud IN (7301, 7302)");
                 System.IO.Directory.Delete(carpeta, true);
             }
+        }
+    }
+
+    // Un servidor SMTP en este equipo que acepta cada correo y guarda su texto: netDumbster cierra la conexión ante los correos con
+    // adjuntos que arma SmtpClient en Mono.
+    sealed class BuzonSmtp : IDisposable
+    {
+        private readonly System.Net.Sockets.TcpListener escucha = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+        public readonly List<string> Correos = new List<string>();
+        public int Puerto => ((System.Net.IPEndPoint)escucha.LocalEndpoint).Port;
+
+        public BuzonSmtp()
+        {
+            escucha.Start();
+            new System.Threading.Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                        using (var cliente = escucha.AcceptTcpClient())
+                        {
+                            var lector = new System.IO.StreamReader(cliente.GetStream());
+                            var escritor = new System.IO.StreamWriter(cliente.GetStream()) { AutoFlush = true, NewLine = "\r\n" };
+                            escritor.WriteLine("220 buzon");
+                            var correo = new System.Text.StringBuilder();
+                            bool enDatos = false;
+                            for (string linea; (linea = lector.ReadLine()) != null && !linea.StartsWith("QUIT");)
+                            {
+                                if (enDatos && linea != ".") correo.AppendLine(linea);
+                                else if (enDatos) { enDatos = false; lock (Correos) Correos.Add(correo.ToString()); escritor.WriteLine("250 recibido"); }
+                                else if (linea.StartsWith("DATA")) { enDatos = true; escritor.WriteLine("354 termine con ."); }
+                                else escritor.WriteLine("250 bien");
+                            }
+                            escritor.WriteLine("221 adios");
+                        }
+                }
+                catch (Exception) { }   // se detuvo
+            }) { IsBackground = true }.Start();
+        }
+
+        public void Dispose()
+        {
+            escucha.Stop();
         }
     }
 }

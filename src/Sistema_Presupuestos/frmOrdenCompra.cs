@@ -15,6 +15,9 @@ namespace Sistema_Presupuesto
 {
     public partial class frmOrdenCompra : Form
     {
+        // Las partidas de la orden que lleva su reporte (impreso o enviado por correo)
+        private const string PARTIDAS_OC = "C_CveProd AS Codigo, C_DescDelProducto AS Descripcion, N_Cantidad AS Cantidad, C_DescUnidad AS Unidad, N_Precio AS Precio, N_Importe AS Importe, N_ImpIVA AS IVA";
+
         private void doEnviarOrdenCompraPorCorreo(int idOrdenCompra, int tipoEnvio)
         {
             string vendedor = "";
@@ -77,18 +80,18 @@ namespace Sistema_Presupuesto
                         if (cotizacion!=0)
                         {
                             tipoOrden = "ORDEN DE COMPRA EXTRANJERA";
-                            selectQuery = "";
-                            tablas = "";
-                            condiciones = "ORDEN DE COMPRA EXTRANJERA: " + idOrdenCompra.ToString();
+                            selectQuery = PARTIDAS_OC;
+                            tablas = "DetalleOrdenCompra";
+                            condiciones = "N_cNumeroInternoOC=" + idOrdenCompra.ToString();
                         }
                         else
                         {
-                            selectQuery = "";
-                            tablas = "";
-                            condiciones = "id_orden_compra_sol=" + idOrdenCompra.ToString();
+                            selectQuery = PARTIDAS_OC;
+                            tablas = "DetalleOrdenCompra";
+                            condiciones = "N_cNumeroInternoOC=" + idOrdenCompra.ToString();
                         }
 
-                        dtListaOrden = objFunciones.getSelectQueryBusquedaGrid(selectQuery, tablas, condiciones, cn);
+                        dtListaOrden = objFunciones.getSelectQueryBusquedaGrid(tablas, selectQuery, condiciones, cn);
                         if (dtListaOrden != null && dtListaOrden.Rows.Count > 0)
                         {
                             int result = 0;
@@ -103,20 +106,20 @@ namespace Sistema_Presupuesto
                             string[] proArray = new string[7];
                             string[] arrayClas = new string[2];
                             string[] arrayCE = new string[8];
-                            vendedor = objFunciones.getSelectQueryString("usuarios w", "w.email", "user_name", cn);
-                            firmaOC = objFunciones.getSelectQueryStringFirma("user_sign_oc", "users_autorizaciones", "user_name='" + idOrdenCompra.ToString(), cn);
-                            departamento = objFunciones.getSelectQueryStringFirma("user_sign_comm", "users_autorizaciones", "user_name='" + escaparComillasSQL(txtIDOrdenCompra.Text), cn);
-                            contenidoCorreo = objFunciones.getSelectQueryString("user_name_autoriza", "ord_compra", "id_orden_compra=" + idOrdenCompra.ToString(), cn);
-                            fechaActual = System.DateTime.Now.ToString("dd/MM/yyyy");
+                            vendedor = objFunciones.getSelectQueryString("usuarios w", "w.Correo", "w.IDUsuario = " + idUsuario.ToString(), cn);
+                            firmaOC = objFunciones.getSelectQueryStringFirma("Presupuesto_Usuario", "ISNULL(Firma, '')", "idUsuario = " + idUsuario.ToString(), cn);
+                            departamento = objFunciones.getSelectQueryStringFirma("Presupuesto_Usuario", "ISNULL(Firma, '')", "idUsuario = " + idUsuario.ToString(), cn);
+                            contenidoCorreo = objFunciones.getSelectQueryString("ord_compra", "user_name_autoriza", "id_orden_compra=" + idOrdenCompra.ToString(), cn);
+                            fechaActual = System.DateTime.Now.ToString("dd-MM-yyyy");
                             objFunciones.getSelectQueryStringArray("nombre", "proveedores", "id_proveedor=" + idOrdenCompra.ToString(), cn, ref proArray); // Extrae los datos del proveedor
 
                             if (idProyA != 0)
                                 blProyecto = true;
-                            result = objFunciones.getSelectQueryInt("cot_pres_id_asociada", "solicitud", "id_solicitud=" + idSolicitud.ToString(), cn);
+                            result = objFunciones.getSelectQueryInt("SolM", "ClasePresup1", "idSolicitud=" + idSolicitud.ToString(), cn);
                             if (result != 0)
                                 blClas = true;
 
-                            result = objFunciones.getSelectQueryInt("id_cuentas_eg", "cuentas_eg", "cuenta_activa=1 AND id_empresa=1 AND id_departamento=2", cn);
+                            result = objFunciones.getSelectQueryInt("cuentas_eg", "id_cuentas_eg", "cuenta_activa=1 AND id_empresa=1 AND id_departamento=2", cn);
                             if (result != 0)
                                 blCE = true;
                             if (blProyecto || blClas || blCE)
@@ -138,7 +141,7 @@ namespace Sistema_Presupuesto
                             }
                             else
                             {
-                                filePath = Path.GetDirectoryName(Application.ExecutablePath) + @"\PDF\REPORTE_OC_" + proArray[6] + "_" + nombreProveedor + "_" + fechaActual + ".pdf";
+                                filePath = Path.GetDirectoryName(Application.ExecutablePath) + "/PDF/REPORTE_OC_" + proArray[6] + "_" + nombreProveedor + "_" + fechaActual + ".pdf";
 
                                 frmReporte f = new frmReporte(vendedor, dtListaOrden, firmaOC, departamento, tipoOrden, empresa, idOrdenCompra.ToString(), camposExtras, idUsuario.ToString());
                                 f.Show();
@@ -171,19 +174,19 @@ namespace Sistema_Presupuesto
                                 }
                                 if (bCorreo && tipoEnvio==1)
                                 {
-                                    objFunciones.setUpdateQuery("ord_compra", "enviado_a_autorizacion='2', generado_correo='2'", "id_orden_compra=" + idOrdenCompra.ToString(), cn);
+                                    objFunciones.setUpdateQuery("OrdenesCompra", "enviado_a_autorizacion='2', generado_correo='2'", "IDOrdenCompra=" + idOrdenCompra.ToString(), cn);
                                 }
                                 if (!bCorreo && tipoEnvio == 1)
                                 {
-                                    objFunciones.setUpdateQuery("ord_compra", "enviado_a_autorizacion='1', generado_correo='2'", "id_orden_compra=" + idOrdenCompra.ToString(), cn);
+                                    objFunciones.setUpdateQuery("OrdenesCompra", "enviado_a_autorizacion='1', generado_correo='2'", "IDOrdenCompra=" + idOrdenCompra.ToString(), cn);
                                 }
                                 if (bCorreo && tipoEnvio == 2)
                                 {
-                                    objFunciones.setUpdateQuery("ord_compra", "enviado_a_autorizacion='2', generado_correo='2'", "id_orden_compra=" + idOrdenCompra.ToString(), cn);
+                                    objFunciones.setUpdateQuery("OrdenesCompra", "enviado_a_autorizacion='2', generado_correo='2'", "IDOrdenCompra=" + idOrdenCompra.ToString(), cn);
                                 }
                                 if (!bCorreo && tipoEnvio == 2)
                                 {
-                                    objFunciones.setUpdateQuery("ord_compra", "enviado_a_autorizacion='1', generado_correo='1'", "id_orden_compra=" + idOrdenCompra.ToString(), cn);
+                                    objFunciones.setUpdateQuery("OrdenesCompra", "enviado_a_autorizacion='1', generado_correo='1'", "IDOrdenCompra=" + idOrdenCompra.ToString(), cn);
                                 }
                                 MessageBox.Show("Al pedido se le han adjuntado los pdfs cotizaciones", "EVROTEC", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             }
@@ -298,10 +301,10 @@ namespace Sistema_Presupuesto
             cnBorde = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
 
             condiciones = "smtp_host_correo";
-            selectQuery = " SELECT * ";
+            selectQuery = "*";
             columns = "";
 
-            dt = objFunciones.getSelectQueryBusquedaGrid(selectQuery, condiciones, columns, cnBorde);
+            dt = objFunciones.getSelectQueryBusquedaGrid(condiciones, selectQuery, columns, cnBorde);
 
             return dt;
         }
@@ -328,22 +331,22 @@ namespace Sistema_Presupuesto
             if (cotizacion!=0)
             {
                 tipoOrden = "ORDEN DE COMPRA EXTRANJERA";
-                selectQuery = "";
-                tablas = "cotizacion";
-                condiciones = "id_orden_compra_sol=" + System.Convert.ToInt32(txtIDOrdenCompra.Text).ToString();
+                selectQuery = PARTIDAS_OC;
+                tablas = "DetalleOrdenCompra";
+                condiciones = "N_cNumeroInternoOC=" + System.Convert.ToInt32(txtIDOrdenCompra.Text).ToString();
             }
             else
             {
-                selectQuery = "";
-                tablas = "solicitud";
-                condiciones = "id_orden_compra_sol=" + System.Convert.ToInt32(txtIDOrdenCompra.Text).ToString();
+                selectQuery = PARTIDAS_OC;
+                tablas = "DetalleOrdenCompra";
+                condiciones = "N_cNumeroInternoOC=" + System.Convert.ToInt32(txtIDOrdenCompra.Text).ToString();
             }
 
-            dtListaOrden = objFunciones.getSelectQueryBusquedaGrid(selectQuery, tablas, condiciones, cn);
+            dtListaOrden = objFunciones.getSelectQueryBusquedaGrid(tablas, selectQuery, condiciones, cn);
 
-            vendedor = objFunciones.getSelectQueryString("usuarios w", "w.email", "", cn);
-            firmaOC = objFunciones.getSelectQueryStringFirma("user_sign_comm", "users_autorizaciones", "id_orden_compra='" + System.Convert.ToInt32(txtIDOrdenCompra.Text).ToString(), cn);
-            departamento = objFunciones.getSelectQueryStringFirma("user_sign_comm", "users_autorizaciones", "id_orden_compra='" + System.Convert.ToInt32(txtIDOrdenCompra.Text).ToString(), cn);
+            vendedor = objFunciones.getSelectQueryString("usuarios w", "w.Correo", "w.IDUsuario = " + idUsuario.ToString(), cn);
+            firmaOC = objFunciones.getSelectQueryStringFirma("Presupuesto_Usuario", "ISNULL(Firma, '')", "idUsuario = " + idUsuario.ToString(), cn);
+            departamento = objFunciones.getSelectQueryStringFirma("Presupuesto_Usuario", "ISNULL(Firma, '')", "idUsuario = " + idUsuario.ToString(), cn);
             objConexionSQL.doCerrarConexionSQL(cn);
 
 

@@ -649,6 +649,17 @@ IF OBJECT_ID('BposCatalogoMateriales') IS NULL CREATE TABLE BposCatalogoMaterial
 IF OBJECT_ID('BposProyectoRepartoCotizacion') IS NULL CREATE TABLE BposProyectoRepartoCotizacion (BPROD_ID int, BPROD_MATERIAL_ID int, MATERIAL varchar(60), ID_TORRE varchar(30), DESCRIPCION varchar(200), UMEDIDA varchar(30))
 IF OBJECT_ID('COCOrdenCompra') IS NULL EXEC('CREATE VIEW COCOrdenCompra AS SELECT O.IDOrdenCompra AS IdOrdenCompraProveedor, O.IDOrdenCompra AS BPROVEEDOR_ID, PR.id_proveedor AS IdProveedor, ISNULL(PR.Nombre, '''') AS CRAZONSOCIAL, ISNULL(CO.CNOMBRECONCEPTO, '''') AS CONOMBRE, ISNULL(PR.Contacto, '''') AS ContactoOC, '''' AS FirmaElaboro, '''' AS FirmaAutorizo FROM OrdenesCompra O LEFT JOIN Proveedores PR ON PR.CodProveedor = O.CodProveedor LEFT JOIN CONCEPTOS CO ON CO.CIDCONCEPTO = O.CodigoConcepto')
 IF OBJECT_ID('TORGANIZACIONES') IS NULL CREATE TABLE TORGANIZACIONES (FNRUTAARCHIVO varchar(500))
+-- El servidor de correo de la empresa (el de su ventana de configuración) con la cuenta de envío como la lee el envío: email
+IF OBJECT_ID('smtp_host_correo') IS NULL EXEC('CREATE VIEW smtp_host_correo AS SELECT userGmail AS Usuario, SMTPHost, SMTPPort, ''False'' AS SSL, mailEnvio AS email, passEnvio, imgCorreo FROM tConfiguracionCorreos')
+-- Envío de la orden por correo: la orden como la lee (su proveedor, moneda y quién la autorizó) y las marcas de enviada que
+-- escribe en ella; cuentas de egreso que ofrece agregar al correo (nada las da de alta: el correo va sin ellas)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'enviado_a_autorizacion' AND object_id = OBJECT_ID('OrdenesCompra')) ALTER TABLE OrdenesCompra ADD enviado_a_autorizacion varchar(5)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'generado_correo' AND object_id = OBJECT_ID('OrdenesCompra')) ALTER TABLE OrdenesCompra ADD generado_correo varchar(5)
+IF OBJECT_ID('ord_compra') IS NULL EXEC('CREATE VIEW ord_compra AS SELECT O.IDOrdenCompra AS id_orden_compra, O.CodProveedor AS user_name, CASE C.ID_MONEDA WHEN 1 THEN 1 ELSE 0 END AS id_moneda, ISNULL(PR.Nombre, '''') AS nombre, ISNULL(O.Autorizo, '''') AS user_name_autoriza, O.enviado_a_autorizacion, O.generado_correo FROM OrdenesCompra O LEFT JOIN COTIZACION_C C ON C.ID_COT_C = O.IDCotizacion LEFT JOIN Proveedores PR ON PR.CodProveedor = O.CodProveedor')
+IF OBJECT_ID('cuentas_eg') IS NULL CREATE TABLE cuentas_eg (id_cuentas_eg int IDENTITY(1,1) PRIMARY KEY, cuenta_activa int, id_empresa int, id_departamento int)
+-- La cuenta de envío propia del usuario que el correo prefiere a la de la empresa (sin ella, va con la de la empresa)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CorreoUsuarioEnvia' AND object_id = OBJECT_ID('Tbl_Usuarios')) ALTER TABLE Tbl_Usuarios ADD CorreoUsuarioEnvia varchar(150)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'ContrasenaCorreoEnvia' AND object_id = OBJECT_ID('Tbl_Usuarios')) ALTER TABLE Tbl_Usuarios ADD ContrasenaCorreoEnvia varchar(100)
 -- Autorizaciones de la orden de compra (quién la autorizó y cuándo)
 IF OBJECT_ID('tbAutorizaOrdenCompra') IS NULL CREATE TABLE tbAutorizaOrdenCompra (IDAutoriza int IDENTITY(1,1) PRIMARY KEY, IDOrdenCompra int)
 -- Revisión de la orden de compra contra el presupuesto: presupuesto por año y tipo de compra (los doce meses primero), tipo de compra de cada orden, montos ya ejercidos
