@@ -513,7 +513,7 @@ IF OBJECT_ID('NotificacionCorreo') IS NULL CREATE TABLE NotificacionCorreo (ID i
 -- ==== fin [cotizaciones] ====
 
 -- ==== Órdenes de compra [ordenes] ====
--- Orden de compra (reporte de órdenes de compra)
+-- Orden de compra que lee y marca la asignación de cuentas (el reporte de órdenes de compra lee OrdenesCompra)
 IF OBJECT_ID('ORDENCOMPRA') IS NULL CREATE TABLE ORDENCOMPRA (ID int IDENTITY(1,1) PRIMARY KEY, FECHA datetime, IDSOLICITUD int, Referencia varchar(100), Moneda varchar(20), TipoCambio float, SubTotal float, IVA float, ImporteTotal float, ESTATUS varchar(40), Observaciones varchar(500))
 -- Encabezados de solicitud y de orden de compra, autorizaciones por usuario
 IF OBJECT_ID('PS_ProAdmMatSolicitudEncabezado') IS NULL CREATE TABLE PS_ProAdmMatSolicitudEncabezado (IDPSPROADMMATSOLICITUDENCABEZADO int IDENTITY(1,1) PRIMARY KEY, N_ESTATUS int)
