@@ -642,9 +642,6 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'enviado_a_autorizacion' A
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'generado_correo' AND object_id = OBJECT_ID('OrdenesCompra')) ALTER TABLE OrdenesCompra ADD generado_correo varchar(5)
 IF OBJECT_ID('ord_compra') IS NULL EXEC('CREATE VIEW ord_compra AS SELECT O.IDOrdenCompra AS id_orden_compra, O.CodProveedor AS user_name, CASE C.ID_MONEDA WHEN 1 THEN 1 ELSE 0 END AS id_moneda, ISNULL(PR.Nombre, '''') AS nombre, ISNULL(O.Autorizo, '''') AS user_name_autoriza, O.enviado_a_autorizacion, O.generado_correo FROM OrdenesCompra O LEFT JOIN COTIZACION_C C ON C.ID_COT_C = O.IDCotizacion LEFT JOIN Proveedores PR ON PR.CodProveedor = O.CodProveedor')
 IF OBJECT_ID('cuentas_eg') IS NULL CREATE TABLE cuentas_eg (id_cuentas_eg int IDENTITY(1,1) PRIMARY KEY, cuenta_activa int, id_empresa int, id_departamento int)
--- La cuenta de envío propia del usuario que el correo prefiere a la de la empresa (sin ella, va con la de la empresa)
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CorreoUsuarioEnvia' AND object_id = OBJECT_ID('Tbl_Usuarios')) ALTER TABLE Tbl_Usuarios ADD CorreoUsuarioEnvia varchar(150)
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'ContrasenaCorreoEnvia' AND object_id = OBJECT_ID('Tbl_Usuarios')) ALTER TABLE Tbl_Usuarios ADD ContrasenaCorreoEnvia varchar(100)
 -- Autorizaciones de la orden de compra (quién la autorizó y cuándo)
 IF OBJECT_ID('tbAutorizaOrdenCompra') IS NULL CREATE TABLE tbAutorizaOrdenCompra (IDAutoriza int IDENTITY(1,1) PRIMARY KEY, IDOrdenCompra int)
 -- Revisión de la orden de compra contra el presupuesto: presupuesto por año y tipo de compra (los doce meses primero), tipo de compra de cada orden, montos ya ejercidos
@@ -930,7 +927,8 @@ IF OBJECT_ID('UsuariosPermisos') IS NULL CREATE TABLE UsuariosPermisos (UsuarioI
 IF NOT EXISTS (SELECT * FROM GralPermisos WHERE IdPermiso = 1) INSERT INTO GralPermisos (IdPermiso, Descripcion) VALUES (1, 'Usuarios')
 -- El administrador, con el id que le da el acceso: usuario admin con su contraseña admin cifrada como la guarda frmUsuarios, su
 -- departamento y puesto (sin ellos la lista de usuarios no lo muestra), sus permisos de los botones de usuarios y montos, los de la
--- ventana de permisos y el de guardarlos. El acceso lee los usuarios como Tbl_Usuarios.
+-- ventana de permisos y el de guardarlos. El acceso lee los usuarios como Tbl_Usuarios (y el correo, la cuenta de envío propia del
+-- usuario, que prefiere a la de la empresa).
 IF NOT EXISTS (SELECT * FROM Presupuesto_Depto WHERE idDepartamento = 1) INSERT INTO Presupuesto_Depto (idDepartamento, Nombre_Departamento, Activo) VALUES (1, 'Administración', 1)
 IF NOT EXISTS (SELECT * FROM Presupuesto_Puestos WHERE ID_PUESTO = 1) INSERT INTO Presupuesto_Puestos (ID_PUESTO, NOMBRE_PUESTO, ACTIVO) VALUES (1, 'Administrador', 1)
 IF NOT EXISTS (SELECT * FROM Presupuesto_Usuario WHERE idUsuario = 1) INSERT INTO Presupuesto_Usuario (idUsuario, Usuario, Nombre, Palabra_Secreta, idDepartamento, idPuesto, Activo, TodosDepartamentos, FIRMA_AUT) VALUES (1, 'admin', 'Administrador', 'djPnw17oF4U=', 1, 1, 1, 1, 0)
@@ -938,7 +936,7 @@ IF NOT EXISTS (SELECT * FROM GralPermisoUsuario WHERE IdUsuario = 1) INSERT INTO
 IF NOT EXISTS (SELECT * FROM UsuariosPermisos WHERE UsuarioId = 1) INSERT INTO UsuariosPermisos (UsuarioId) VALUES (1)
 IF NOT EXISTS (SELECT * FROM BAJA WHERE ID_USUARIO = 1) INSERT INTO BAJA (ID_USUARIO, BAJAS) VALUES (1, '1')
 GO
-IF OBJECT_ID('Tbl_Usuarios') IS NULL EXEC('CREATE VIEW Tbl_Usuarios AS SELECT idUsuario AS Id, Usuario, Palabra_Secreta AS Contrasenia, Activo AS Estatus FROM Presupuesto_Usuario')
+IF OBJECT_ID('Tbl_Usuarios') IS NULL EXEC('CREATE VIEW Tbl_Usuarios AS SELECT idUsuario AS Id, Usuario, Palabra_Secreta AS Contrasenia, Activo AS Estatus, Correo AS CorreoUsuarioEnvia, PasswordCorreo AS ContrasenaCorreoEnvia FROM Presupuesto_Usuario')
 GO
 -- Permisos de los usuarios que se cargan desde Excel
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDUSUARIO' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD IDUSUARIO int NULL
