@@ -240,6 +240,61 @@ namespace Sistema_Presupuesto.Tests
             return oc;
         }
 
+        // Una orden de compra que hace el programa desde una cotización capturada (job 32, lo que sigue a la revisión de la
+        // licencia de la captura), por autorizar, como queda cuando le faltan firmas (GenerarOrdendeCompraSQL(0, "DOC01")).
+        // Su solicitud (departamento, prioridad, solicitante) y sus partidas van por SQL: la ventana de la orden las lee de
+        // Solicitudes y de OT_CONCEPTO_ORIGEN/MOV, que ningún trabajo del programa escribe así.
+        static int OrdenDeLaCotizacion()
+        {
+            int folio = 100000 + (int)(DateTime.UtcNow.Ticks / TimeSpan.TicksPerMillisecond % 800000);
+            CotizacionesTests.CotizacionPorCapturar(folio);
+            Exception falla = null;
+            var atender = Atender<frmCapturaCotizacion>(f =>
+            {
+                var cotizaciones = Campo<DataGridView>(f, "dgvCotizaciones");
+                cotizaciones.CurrentCell = cotizaciones.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == folio.ToString()).Cells[1];
+                Llamar(f, "dgvCotizaciones_DoubleClick", null, EventArgs.Empty);
+                Llamar(f, "GenerarOrdendeCompraSQL", 0, "DOC01");
+            }, ex => falla = ex);
+            using (new Dialogos(DialogResult.OK, f => !(f is frmCapturaCotizacion) || Campo<bool>(f, "inicio") && atender(f)))
+            using (var menu = AbrirMenu())
+                Clic(menu, "capturaDeCotizacionesToolStripMenuItem_Click");
+            if (falla != null) throw falla;
+            int oc, solicitud;
+            using (SqlConnection con = Entorno.Conexion())
+            using (var lector = new SqlCommand("SELECT IDOrdenCompra, IDSolicitud FROM OrdenesCompra WHERE IDCotizacion = " + folio, con).ExecuteReader())
+            {
+                Assert.True(lector.Read(), "La captura no hizo la orden de la cotización " + folio);
+                oc = lector.GetInt32(0);
+                solicitud = lector.GetInt32(1);
+            }
+            // la captura aún no pasa a la orden el código del proveedor de la cotización (lo atienden las cotizaciones): el de la cotización
+            Entorno.Ejecutar("UPDATE OrdenesCompra SET CodProveedor = 'PRV01' WHERE ISNULL(CodProveedor, '') = '' AND IDOrdenCompra = " + oc);
+            Entorno.Ejecutar("INSERT INTO proveedores (Nombre, CodProveedor, Activo) SELECT 'Papelera del Norte', CodProveedor, 1 FROM OrdenesCompra WHERE IDOrdenCompra = " + oc + " AND CodProveedor NOT IN (SELECT ISNULL(CodProveedor, '') FROM proveedores)");
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM Departamentos WHERE IDDepartamento = 5) INSERT INTO Departamentos (IDDepartamento, Descripcion, Activo) VALUES (5, 'Compras', 1)");
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM formulario26 WHERE cUsuario = 1) INSERT INTO formulario26 (cUsuario, Departamento, cMenu, cveMenu, cveSubMenu) VALUES (1, '5', 0, '', 0)");
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM usuarios WHERE IDUsuario = 1) INSERT INTO usuarios (IDUsuario, NombreCompleto, Activo) VALUES (1, 'Administrador', 1)");
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM ENCOCNA) INSERT INTO ENCOCNA (IdOCNA, HabilitarOCNA, ConceptoActivo) VALUES (0, 1, 1)");
+            Entorno.Ejecutar("INSERT INTO Solicitudes (IDSolicitud, Activa, IDDepartamento, Prioridad, IDUsuario) VALUES (" + solicitud + ", 1, 5, 'ALTA', 1)");
+            // una partida de la solicitud: 2 piezas a 100 con IVA de 16 %; el último campo extra es una fecha
+            string hoy = DateTime.Today.ToString(System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern);
+            Entorno.Ejecutar("SET IDENTITY_INSERT OT_CONCEPTO_ORIGEN ON; INSERT INTO OT_CONCEPTO_ORIGEN (idOrigen, cantidad, codProdServ, referencia, observaciones, campoExtra8, fechaCreacion) VALUES (" + solicitud + ", 2, 'P001', 'Ref " + oc + "', 'Hojas carta', '" + hoy + "', GETDATE()); SET IDENTITY_INSERT OT_CONCEPTO_ORIGEN OFF");
+            Entorno.Ejecutar("INSERT INTO OT_CONCEPTO_MOV (idDocumento, idOrigen, codigoProveedor, impPrecioUnitario, impTipoCambio, impMoneda, impTasaIVA, fechaCreacion) VALUES (" + oc + ", " + solicitud + ", 'PRV01', 100, 1, 1, 16, GETDATE())");
+            // la ficha de la orden lleva el concepto con que se da de alta en el sistema contable
+            Entorno.Ejecutar("INSERT INTO SG_Ficha_Ord_Com (cIdFicha, mObserva) VALUES (" + oc + ", '17')");
+            return oc;
+        }
+
+        // La empresa contable con el proveedor de la orden dada y el producto de su partida.
+        static string EmpresaContableDeLaOrden(int oc)
+        {
+            string carpeta = EmpresaContable();
+            using (SqlConnection con = Entorno.Conexion())
+                System.IO.File.AppendAllText(System.IO.Path.Combine(carpeta, "clientes.txt"), "2\t" + new SqlCommand("SELECT CodProveedor FROM OrdenesCompra WHERE IDOrdenCompra = " + oc, con).ExecuteScalar() + "\tPapelera del Norte\tPNO010101AAA\t3\n");
+            System.IO.File.AppendAllText(System.IO.Path.Combine(carpeta, "productos.txt"), "2\tP001\tHojas carta\n");
+            return carpeta;
+        }
+
         // Doble clic en la pestaña de órdenes por autorizar sobre la orden dada; atiende la ventana de la orden ya cargada.
         static List<string> AbrirOrden(int oc, Action<frmOrdenCompra> enVentana, DialogResult respuesta = DialogResult.OK, Func<Form, bool> otras = null)
         {
@@ -668,10 +723,9 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void J35_OrdenDeUnProveedorDesdeElMenu_SeDaDeAltaEnCONTPAQi()
         {
-            string carpeta = EmpresaContable();
             Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM OCR_Autorizacion) INSERT INTO OCR_Autorizacion (OCR_IDOrdenCompra, OCR_Monto, OCR_NoAutorizadores, OCR_IDEstatus) VALUES (0, 100000, 0, '')");
-            int oc = OrdenCapturada();
-            Entorno.Ejecutar("INSERT INTO SG_Ficha_Ord_Com (cIdFicha, mObserva) VALUES (" + oc + ", '17')");
+            int oc = OrdenDeLaCotizacion();
+            string carpeta = EmpresaContableDeLaOrden(oc);
             string estatusEnLista = null;
             Exception falla = null;
             using (var d = new Dialogos(DialogResult.Yes, Atender<frmOrdenCompra>(f =>
@@ -694,7 +748,11 @@ namespace Sistema_Presupuesto.Tests
             }
             Assert.Equal("Autorizada", estatusEnLista);
             Assert.Equal("Autorizada", Estatus(oc));
-            Assert.Contains("PROD1", System.IO.File.ReadAllText(System.IO.Path.Combine(carpeta, "movimientos.txt")));
+            // la partida llega con su precio: 2 piezas a 100
+            string[] movimientos = System.IO.File.ReadAllLines(System.IO.Path.Combine(carpeta, "movimientos.txt"));
+            var columnas = movimientos[0].Split('\t').ToList();
+            string[] partida = movimientos.Last().Split('\t');
+            Assert.Equal("P001|2|100|200", string.Join("|", new[] { "CCODIGOPRODUCTO", "CUNIDADES", "CPRECIO", "CNETO" }.Select(c => partida[columnas.IndexOf(c)])));
         }
 
         [Fact]

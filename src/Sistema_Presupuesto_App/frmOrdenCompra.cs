@@ -286,12 +286,12 @@ namespace Sistema_Presupuesto
                         if (rbtnPesos.Checked)
                         {
                             tipoCambio1 = dgvDetalleOC.Rows[x].Cells[6].Value.ToString();
-                            tipoCambio2 = "0";
+                            tipoCambio2 = "";
                         }
                         if (rbtnDolares.Checked)
                         {
                             tipoCambio2 = dgvDetalleOC.Rows[x].Cells[6].Value.ToString();
-                            tipoCambio1 = "0";
+                            tipoCambio1 = "";
                         }
                         String cant = dgvDetalleOC.Rows[x].Cells[1].Value.ToString();
                         String uni = dgvDetalleOC.Rows[x].Cells[2].Value.ToString();
