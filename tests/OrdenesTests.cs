@@ -193,7 +193,7 @@ namespace Sistema_Presupuesto.Tests
             Entorno.Ejecutar("INSERT INTO cXcmontoAut (cpclsidcla, ccmtomin, ccmtomax, ccact) VALUES (2, 0, 5000, 1)");
             Entorno.Ejecutar("INSERT INTO COTIZAR (cpclsidcla, cpclssol) VALUES (2, '1|1|1|true')");
             Entorno.Ejecutar("INSERT INTO formulario26 (cUsuario, Departamento, cMenu, cveMenu, cveSubMenu) VALUES (2, '5', 0, '', 0)");
-            int oc1 = OrdenCapturada(), oc2 = OrdenCapturada();
+            int oc1 = OrdenDeLaCotizacion(), oc2 = OrdenDeLaCotizacion();
             var abiertas = new List<int>();
             using (var d = new Dialogos(DialogResult.OK, f =>
             {
@@ -204,9 +204,9 @@ namespace Sistema_Presupuesto.Tests
             {
                 var dt = new DataTable();
                 foreach (string c in new[] { "No_OC", "Total", "Conimptos", "factor", "IdCotizacion", "idProveedor", "EmpresaGASFECOM", "DigitoVerificador" })
-                    dt.Columns.Add(c);
-                dt.Rows.Add(oc1.ToString(), "4000", "1", "1.16", "3", "900", "", "");   // 4,640 con impuestos: dentro del límite
-                dt.Rows.Add(oc2.ToString(), "4500", "1", "1.16", "3", "900", "", "");   // 5,220 con impuestos: fuera del límite
+                    dt.Columns.Add(c, c == "Conimptos" ? typeof(bool) : typeof(string));   // Conimptos: columna bit de la pestaña
+                dt.Rows.Add(oc1.ToString(), "4000", true, "1.16", "3", "900", "", "");   // 4,640 con impuestos: dentro del límite
+                dt.Rows.Add(oc2.ToString(), "4500", true, "1.16", "3", "900", "", "");   // 5,220 con impuestos: fuera del límite
                 var grid = Campo<DataGridView>(menu, "dgvOrdenesCompraPorAutorizar");
                 grid.DataSource = dt;
                 foreach (int renglon in new[] { 0, 1 })
@@ -295,6 +295,70 @@ namespace Sistema_Presupuesto.Tests
             return carpeta;
         }
 
+        // La orden dentro del sistema de firmas: su monto (232) pasa del mínimo con firmas y pide una firma. Se quita al terminar.
+        static List<string> ConFirmas(int oc, Func<List<string>> accion)
+        {
+            Entorno.Ejecutar("INSERT INTO OCR_Autorizacion (OCR_IDOrdenCompra, OCR_Monto, OCR_NoAutorizadores, OCR_IDEstatus) VALUES (" + oc + ", 100, 0, '')");
+            Entorno.Ejecutar("INSERT INTO SISPRESUPUESTOS_FIRMAS (TIPO_DOCUMENTO, MONTO_INICIAL, MONTO_FINAL, FIRMAS) VALUES ('OC', 0, 1000000, 1)");
+            try { return accion(); }
+            finally
+            {
+                Entorno.Ejecutar("DELETE FROM OCR_Autorizacion WHERE OCR_IDOrdenCompra = " + oc);
+                Entorno.Ejecutar("DELETE FROM SISPRESUPUESTOS_FIRMAS WHERE TIPO_DOCUMENTO = 'OC' AND MONTO_FINAL = 1000000");
+                Entorno.Ejecutar("DELETE FROM tb_FlujoUsuario WHERE IDUsuario = 1 AND DPC_Prioridad = 1");
+            }
+        }
+
+        // Autoriza la orden en su ventana el usuario 1, autorizador de prioridad 1: sin pasar por la ventana de firmas.
+        static List<string> AutorizarPorPrioridad(int oc)
+        {
+            EmpresaContableDeLaOrden(oc);
+            return ConFirmas(oc, () =>
+            {
+                Entorno.Ejecutar("INSERT INTO tb_FlujoUsuario (IDUsuario, IDDepartamento, Monto, DPC_Prioridad) VALUES (1, 5, '0', 1)");
+                return AbrirOrden(oc, f => Clic(f, "tsbAutorizarOC_Click"), DialogResult.Yes, f => !(f is FrmFirmaAutoriza));
+            });
+        }
+
+        static int Firmas(int oc, int usuario)
+        {
+            using (SqlConnection con = Entorno.Conexion())
+                return Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM tb_OrdenCompraAutorizacion WHERE IDUsuario = " + usuario + " AND IDOrdenCompra = " + oc, con).ExecuteScalar());
+        }
+
+        // Quien no es autorizador de prioridad manda la orden a firmar: el firmante del departamento de la orden firma en la
+        // ventana de firmas y, con la firma que pide el monto, la orden se da de alta en CONTPAQi.
+        [Fact]
+        public void ReglaFirmas_ElFirmanteFirmaYLaOrdenSeAutoriza()
+        {
+            int oc = OrdenDeLaCotizacion();
+            string carpeta = EmpresaContableDeLaOrden(oc);
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM tb_USUARIO WHERE IDUsuario = 1) INSERT INTO tb_USUARIO (IDUsuario, NOMBRE, APELLIDO, USUARIO, Email, IDDepartamento) VALUES (1, 'ANA', 'LÓPEZ', 'ana', 'ana@empresa.mx', 1)");
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM tb_USUARIO WHERE IDUsuario = 903) INSERT INTO tb_USUARIO (IDUsuario, NOMBRE, APELLIDO, USUARIO, Firma, Email, IDDepartamento) VALUES (903, 'RAÚL', 'SOTO', 'raul', '" + new clsFunciones().Encriptar("firma-raul") + "', 'raul@empresa.mx', 5)");
+            string firmantes = null;
+            Exception falla = null;
+            Form ventanaFirmas = null;
+            var firmar = Atender<FrmFirmaAutoriza>(f =>
+            {
+                ventanaFirmas = f;
+                var usuarios = Campo<DataGridView>(f, "dgvUsuariosFirma");
+                firmantes = string.Join(",", usuarios.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["USUARIO"].Value));
+                usuarios.CurrentCell = usuarios.Rows[0].Cells[2];
+                Llamar(f, "dgvUsuariosFirma_CellClick", usuarios, new DataGridViewCellEventArgs(2, 0));
+                Campo<TextBox>(f, "txtUsuario").Text = "raul";
+                Campo<TextBox>(f, "txtFirma").Text = "firma-raul";
+                Clic(f, "btnAutorizarFirma_Click");
+            }, ex => falla = ex);
+            var mensajes = ConFirmas(oc, () => AbrirOrden(oc, f => Clic(f, "tsbAutorizarOC_Click"), DialogResult.Yes, firmar));
+            ventanaFirmas.Dispose();   // la ventana de la orden no libera la de firmas
+            if (falla != null) throw falla;
+            Assert.Equal("raul", firmantes);
+            Assert.Equal(new[] { "Se remitió la orden de compra.", "La OC se generó exitosamente" }, mensajes);
+            Assert.True(Firmas(oc, 903) > 0);
+            Assert.Equal("Autorizada", Estatus(oc));
+            Assert.Contains("Ref " + oc, System.IO.File.ReadAllText(System.IO.Path.Combine(carpeta, "documentos.txt")));
+        }
+
         // Doble clic en la pestaña de órdenes por autorizar sobre la orden dada; atiende la ventana de la orden ya cargada.
         static List<string> AbrirOrden(int oc, Action<frmOrdenCompra> enVentana, DialogResult respuesta = DialogResult.OK, Func<Form, bool> otras = null)
         {
@@ -348,11 +412,11 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void J36_LaVentanaDeLaOrdenCargaLaOrdenElegida()
         {
-            int oc = OrdenCapturada();
+            int oc = OrdenDeLaCotizacion();
             string datos = null;
             var mensajes = AbrirOrden(oc, f => datos = Texto(f, "txtIDOrdenCompra") + "|" + Texto(f, "txtProveedor") + "|" + Texto(f, "txtEstatus") + "|" + Texto(f, "lblCantST") + "|" + Texto(f, "lblCantIVA") + "|" + Texto(f, "txtImporteMXN"));
             Assert.Equal(new string[0], mensajes);
-            Assert.Equal(oc + "|Tornillería del Norte|CREADA|$200.00|$32.00|232.00", datos);
+            Assert.Equal(oc + "|Papelera del Norte|POR AUTORIZAR|$200.00|$32.00|232.00", datos);
         }
 
         // Rechaza la orden desde su ventana, con el motivo dado.
@@ -382,7 +446,7 @@ namespace Sistema_Presupuesto.Tests
         public void J36_RechazarEnLaVentana_GuardaElMotivoYLaOrdenQuedaRechazada()
         {
             Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM OCR_Autorizacion) INSERT INTO OCR_Autorizacion (OCR_IDOrdenCompra, OCR_Monto, OCR_NoAutorizadores, OCR_IDEstatus) VALUES (0, 100000, 0, '')");
-            int oc = OrdenCapturada();
+            int oc = OrdenDeLaCotizacion();
             RechazarEnVentana(oc);
             Assert.Equal("RECHAZADA", Estatus(oc));
             using (SqlConnection con = Entorno.Conexion())
@@ -392,16 +456,14 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void J36_AutorizarEnLaVentana_CreaLaOrdenEnCONTPAQiYQuedaAutorizada()
         {
-            string carpeta = EmpresaContable();
             Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM OCR_Autorizacion) INSERT INTO OCR_Autorizacion (OCR_IDOrdenCompra, OCR_Monto, OCR_NoAutorizadores, OCR_IDEstatus) VALUES (0, 100000, 0, '')");
-            int oc = OrdenCapturada();
-            // la ficha de la orden lleva el concepto con que se da de alta en el sistema contable
-            Entorno.Ejecutar("INSERT INTO SG_Ficha_Ord_Com (cIdFicha, mObserva) VALUES (" + oc + ", '17')");
+            int oc = OrdenDeLaCotizacion();
+            string carpeta = EmpresaContableDeLaOrden(oc);
             var mensajes = AbrirOrden(oc, f => Clic(f, "tsbAutorizarOC_Click"), DialogResult.Yes);
             Assert.Contains("La OC se generó exitosamente", mensajes);
             Assert.Equal("Autorizada", Estatus(oc));
-            Assert.Contains("Ref ", System.IO.File.ReadAllText(System.IO.Path.Combine(carpeta, "documentos.txt")));
-            Assert.Contains("PROD1", System.IO.File.ReadAllText(System.IO.Path.Combine(carpeta, "movimientos.txt")));
+            Assert.Contains("Ref " + oc, System.IO.File.ReadAllText(System.IO.Path.Combine(carpeta, "documentos.txt")));
+            Assert.Contains("P001", System.IO.File.ReadAllText(System.IO.Path.Combine(carpeta, "movimientos.txt")));
         }
 
         [Fact]
@@ -503,35 +565,24 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void ReglaFirmas_ElAutorizadorPorPrioridadAutorizaSinFirmarDeNuevo()
         {
-            EmpresaContable();
-            int oc = OrdenCapturada();
-            Entorno.Ejecutar("INSERT INTO SG_Ficha_Ord_Com (cIdFicha, mObserva) VALUES (" + oc + ", '17')");
-            // el monto de la orden (232) pasa del mínimo con firmas, y pide una firma; el usuario 1 es el autorizador de prioridad 1
-            Entorno.Ejecutar("INSERT INTO OCR_Autorizacion (OCR_IDOrdenCompra, OCR_Monto, OCR_NoAutorizadores, OCR_IDEstatus) VALUES (" + oc + ", 100, 0, '')");
-            Entorno.Ejecutar("INSERT INTO SISPRESUPUESTOS_FIRMAS (TIPO_DOCUMENTO, MONTO_INICIAL, MONTO_FINAL, FIRMAS) VALUES ('OC', 0, 1000000, 1)");
-            Entorno.Ejecutar("INSERT INTO tb_FlujoUsuario (IDUsuario, IDDepartamento, Monto, DPC_Prioridad) VALUES (1, 5, '0', 1)");
-            List<string> mensajes;
-            try { mensajes = AbrirOrden(oc, f => Clic(f, "tsbAutorizarOC_Click"), DialogResult.Yes, f => !(f is FrmFirmaAutoriza)); }
-            finally
-            {
-                Entorno.Ejecutar("DELETE FROM OCR_Autorizacion WHERE OCR_IDOrdenCompra = " + oc);
-                Entorno.Ejecutar("DELETE FROM SISPRESUPUESTOS_FIRMAS WHERE TIPO_DOCUMENTO = 'OC' AND MONTO_FINAL = 1000000");
-                Entorno.Ejecutar("DELETE FROM tb_FlujoUsuario WHERE IDUsuario = 1 AND DPC_Prioridad = 1");
-            }
-            Assert.Contains("La OC se generó exitosamente", mensajes);
+            int oc = OrdenDeLaCotizacion();
+            var mensajes = AutorizarPorPrioridad(oc);
+            Assert.Equal(new[] { "La OC se generó exitosamente" }, mensajes);
             Assert.Equal("Autorizada", Estatus(oc));
+            // su folio de autorización y su firma, donde la ventana de firmas guarda las firmas
             using (SqlConnection con = Entorno.Conexion())
                 Assert.Equal(1, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM tbFolioOrdenCompra WHERE IDUsuario = 1 AND IDOrdenCompra = " + oc, con).ExecuteScalar()));
+            Assert.Equal(1, Firmas(oc, 1));
         }
 
         [Fact]
         public void ReglaFirmas_SinSistemaDeFirmasNoSeRechaza()
         {
             Entorno.Ejecutar("DELETE FROM OCR_Autorizacion");
-            int oc = OrdenCapturada();
+            int oc = OrdenDeLaCotizacion();
             var mensajes = RechazarEnVentana(oc);
             Assert.Contains("La Orden de Compra no esta autorizada dentro del Sistema de Firma ", mensajes);
-            Assert.Equal("CREADA", Estatus(oc));
+            Assert.Equal("POR AUTORIZAR", Estatus(oc));
         }
 
         [Fact]

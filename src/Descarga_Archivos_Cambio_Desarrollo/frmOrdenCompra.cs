@@ -77,7 +77,7 @@ namespace Sistema_Presupuesto
                                         cotiza.IDOrdenCompraAutorizar = dgvOrdenCompra.Rows[dgvOrdenCompra.SelectedCells[0].RowIndex].Cells[0].Value.ToString();
                                         cotiza.solicitud = dgvOrdenCompra.Rows[dgvOrdenCompra.SelectedCells[0].RowIndex].Cells[1].Value.ToString();
                                         cotiza.IDUsuarioFirma = Convert.ToString(idUsuario);
-                                        cotiza.tipoDocumento = "73";
+                                        cotiza.tipoDocumento = "Orden de Compra";
 
                                         cotiza.idSolTemp = dgvOrdenCompra[1, dgvOrdenCompra.CurrentCell.RowIndex].Value.ToString();
                                         cotiza.departamento = dgvOrdenCompra[2, dgvOrdenCompra.CurrentCell.RowIndex].Value.ToString();
@@ -166,7 +166,7 @@ namespace Sistema_Presupuesto
         private void InsertarAutorizacionOC(string idUsu, string idOCA)
         {
             SqlConnection objConexionSQLcontabilidad = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
-            objFunciones.setInsertQuery("OCR_NoAutorizadores", "OCR_Autorizacion", Convert.ToInt32(idUsu) + ", " + Convert.ToInt32(idOCA) + ", '0','" + "' ,'" + "','" + "', '10')", objConexionSQLcontabilidad);
+            objFunciones.setInsertQuery("tb_OrdenCompraAutorizacion", "IDUsuario, IDOrdenCompra", Convert.ToInt32(idUsu) + ", " + Convert.ToInt32(idOCA), objConexionSQLcontabilidad);
             objConexionSQL.doCerrarConexionSQL(objConexionSQLcontabilidad);
         }
 
@@ -211,7 +211,7 @@ namespace Sistema_Presupuesto
                         {
                             string codigoResultado = ""; string codigoResultado2 = "";
                             codigoResultado = objFunciones.getSelectQueryString("OCR_Autorizacion", "COUNT(*)", "", objConexionSQLcom);
-                            codigoResultado2 = objFunciones.getSelectQueryString("OCR_Autorizacion", "OCR_NoAutorizadores", " WHERE OCR_IDOrdenCompra= " + Convert.ToInt32(dgvOrdenCompra.Rows[dgvOrdenCompra.SelectedCells[0].RowIndex].Cells[0].Value.ToString()) + "", objConexionSQLcom);
+                            codigoResultado2 = objFunciones.getSelectQueryString("tb_OrdenCompraAutorizacion", "COUNT(DISTINCT IDUsuario)", " WHERE IDOrdenCompra= " + Convert.ToInt32(dgvOrdenCompra.Rows[dgvOrdenCompra.SelectedCells[0].RowIndex].Cells[0].Value.ToString()) + "", objConexionSQLcom);
 
                             double montoOC = Convert.ToDouble(txtImporteMXN.Text);
                             int cantfirmaer = getCantidadFirmas(montoOC);
@@ -260,7 +260,7 @@ namespace Sistema_Presupuesto
                                                 cotiza.IDOrdenCompraAutorizar = dgvOrdenCompra.Rows[dgvOrdenCompra.SelectedCells[0].RowIndex].Cells[0].Value.ToString();
                                                 cotiza.solicitud = dgvOrdenCompra.Rows[dgvOrdenCompra.SelectedCells[0].RowIndex].Cells[1].Value.ToString();
                                                 cotiza.IDUsuarioFirma = Convert.ToString(idUsuario);
-                                                cotiza.tipoDocumento = "73";
+                                                cotiza.tipoDocumento = "Orden de Compra";
 
                                                 cotiza.idSolTemp = dgvOrdenCompra[1, dgvOrdenCompra.CurrentCell.RowIndex].Value.ToString();
                                                 cotiza.departamento = dgvOrdenCompra[2, dgvOrdenCompra.CurrentCell.RowIndex].Value.ToString();
@@ -285,7 +285,7 @@ namespace Sistema_Presupuesto
                                                 if (cotiza.banderaCerroV == true)
                                                 {
                                                     codigoResultado = objFunciones.getSelectQueryString("OCR_Autorizacion", "COUNT(*)", "", objConexionSQLcom);
-                                                    codigoResultado2 = objFunciones.getSelectQueryString("OCR_Autorizacion", "OCR_NoAutorizadores", " WHERE OCR_IDOrdenCompra= " + Convert.ToInt32(dgvOrdenCompra.Rows[dgvOrdenCompra.SelectedCells[0].RowIndex].Cells[0].Value.ToString()) + "", objConexionSQLcom);
+                                                    codigoResultado2 = objFunciones.getSelectQueryString("tb_OrdenCompraAutorizacion", "COUNT(DISTINCT IDUsuario)", " WHERE IDOrdenCompra= " + Convert.ToInt32(dgvOrdenCompra.Rows[dgvOrdenCompra.SelectedCells[0].RowIndex].Cells[0].Value.ToString()) + "", objConexionSQLcom);
 
                                                     if (int.Parse(codigoResultado2) >= cantfirmaer) // codigoResultado2 es el total de los firmantes que hay en SQL
                                                     {

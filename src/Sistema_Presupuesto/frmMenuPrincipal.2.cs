@@ -440,7 +440,7 @@ namespace Sistema_Presupuesto
                                 {
                                     double montoOCMasIVA = 0.0;
                                     montoOCMasIVA = Double.Parse(dgvOrdenesCompraPorAutorizar.Rows[dgvOrdenesCompraPorAutorizar.CurrentCell.RowIndex].Cells["Total"].Value.ToString());
-                                    if (dgvOrdenesCompraPorAutorizar.Rows[dgvOrdenesCompraPorAutorizar.CurrentCell.RowIndex].Cells["Conimptos"].Value.ToString().Equals("1"))
+                                    if (Convert.ToBoolean(dgvOrdenesCompraPorAutorizar.Rows[dgvOrdenesCompraPorAutorizar.CurrentCell.RowIndex].Cells["Conimptos"].Value))
                                     {
                                         montoOCMasIVA = montoOCMasIVA * Double.Parse(dgvOrdenesCompraPorAutorizar.Rows[dgvOrdenesCompraPorAutorizar.CurrentCell.RowIndex].Cells["factor"].Value.ToString());
                                     }

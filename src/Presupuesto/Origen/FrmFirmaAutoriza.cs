@@ -605,7 +605,7 @@ namespace Sistema_Presupuesto
 
             columnasQ = "IDUsuario, IDOrdenCompra";
             tablaQuery = "tb_OrdenCompraAutorizacion";
-            datosQ = IDUsuarioAutorizar + "," + IDOrdenCompraAutorizar + ")";
+            datosQ = IDUsuarioAutorizar + "," + IDOrdenCompraAutorizar;
             objFunciones.setInsertQuery(tablaQuery, columnasQ, datosQ, objConexion);
         }
 
