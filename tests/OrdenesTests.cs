@@ -469,16 +469,23 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void J43_AutorizacionesDeLaOrden()
         {
-            int oc = OrdenCapturada("AUTORIZADA");
-            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM tbUsuario WHERE IdUsuario = 901) INSERT INTO tbUsuario (IdUsuario, nombre) VALUES (901, 'compras@tornillos.mx')");
-            Entorno.Ejecutar("INSERT INTO tbFolioOrdenCompra (IDFolio, IDOrdenCompra, IDUsuario, fecha) VALUES (" + oc + ", " + oc + ", 901, GETDATE())");
-            Entorno.Ejecutar("INSERT INTO tbAutorizaOrdenCompra (IDOrdenCompra) VALUES (" + oc + ")");
+            // la orden autorizada en su ventana (job 36) por el usuario 1
+            int oc = OrdenDeLaCotizacion();
+            Assert.Contains("La OC se generó exitosamente", AutorizarPorPrioridad(oc));
+            Entorno.Ejecutar("INSERT INTO tbUsuario (IdUsuario, nombre) VALUES (1, 'compras@papelera.mx')");
             DataTable elaboro = null, autorizo = null;
-            var mensajes = AbrirOrden(oc, f => Clic(f, "btnAutorizaciones_Click"), DialogResult.OK, f =>
+            Form ventana = null;
+            List<string> mensajes;
+            try
             {
-                if (f is frmAutorizo) { elaboro = Campo<DataTable>(f, "dtOrdenCompra"); autorizo = Campo<DataTable>(f, "dtAutorizaciones"); }
-                return true;
-            });
+                mensajes = AbrirOrden(oc, f => Clic(f, "btnAutorizaciones_Click"), DialogResult.OK, f =>
+                {
+                    if (f is frmAutorizo) { ventana = f; elaboro = Campo<DataTable>(f, "dtOrdenCompra"); autorizo = Campo<DataTable>(f, "dtAutorizaciones"); }
+                    return true;
+                });
+            }
+            finally { Entorno.Ejecutar("DELETE FROM tbUsuario WHERE IdUsuario = 1"); }
+            ventana.Dispose();   // la ventana de la orden no libera la de autorizaciones
             Assert.Equal(new string[0], mensajes);
             Assert.Equal("compras", elaboro.Rows[0]["nombre"]);
             Assert.Equal("compras", autorizo.Rows[0]["nombre"]);
@@ -490,7 +497,7 @@ namespace Sistema_Presupuesto.Tests
             string carpeta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "evidencias_" + Guid.NewGuid().ToString("N"));
             System.IO.Directory.CreateDirectory(carpeta);
             System.IO.File.WriteAllText(System.IO.Path.Combine(carpeta, "solicitud.pdf"), "%PDF-1.4\n%%EOF\n");
-            int oc = OrdenCapturada("AUTORIZADA");
+            int oc = OrdenDeLaCotizacion();
             Entorno.Ejecutar("UPDATE Solicitudes SET DocumentoSolicitud = 'solicitud.pdf' WHERE IDSolicitud = (SELECT IDSolicitud FROM OrdenesCompra WHERE IDOrdenCompra = " + oc + ")");
             Entorno.Ejecutar("UPDATE consultas SET valorParametro = '" + carpeta + "' WHERE nombreParametro = 'pathEvidenciasCompras'");
             string documento = null, visto = null;

@@ -648,7 +648,7 @@ IF OBJECT_ID('COCOrdenCompra') IS NULL CREATE TABLE COCOrdenCompra (IdOrdenCompr
 IF OBJECT_ID('TORGANIZACIONES') IS NULL CREATE TABLE TORGANIZACIONES (FNRUTAARCHIVO varchar(500))
 -- Autorizaciones de la orden de compra: las firmas que registran la ventana de firmas y la ventana de la orden (quién la autorizó)
 IF OBJECT_ID('tb_OrdenCompraAutorizacion') IS NULL CREATE TABLE tb_OrdenCompraAutorizacion (IDOrdenCompraAutorizacion int, IDOrdenCompra int, IDUsuario int)
-IF OBJECT_ID('tbAutorizaOrdenCompra') IS NULL CREATE TABLE tbAutorizaOrdenCompra (IDAutoriza int IDENTITY(1,1) PRIMARY KEY, IDOrdenCompra int)
+IF OBJECT_ID('tbAutorizaOrdenCompra') IS NULL EXEC('CREATE VIEW tbAutorizaOrdenCompra AS SELECT DISTINCT IDOrdenCompra, IDUsuario FROM tb_OrdenCompraAutorizacion')
 -- Revisión de la orden de compra contra el presupuesto: presupuesto por año y tipo de compra (los doce meses primero), tipo de compra de cada orden, montos ya ejercidos
 IF OBJECT_ID('Presupuesto') IS NULL CREATE TABLE Presupuesto (Mes1 float DEFAULT 0, Mes2 float DEFAULT 0, Mes3 float DEFAULT 0, Mes4 float DEFAULT 0, Mes5 float DEFAULT 0, Mes6 float DEFAULT 0, Mes7 float DEFAULT 0, Mes8 float DEFAULT 0, Mes9 float DEFAULT 0, Mes10 float DEFAULT 0, Mes11 float DEFAULT 0, Mes12 float DEFAULT 0, IdMovPre int IDENTITY(1,1) PRIMARY KEY, AnioPre int, IdTipoComOC int)
 IF OBJECT_ID('TipoCompraOC') IS NULL CREATE TABLE TipoCompraOC (IdOrdenCompraP int, IdTipoCompraOC int)
