@@ -29,7 +29,7 @@ namespace Sistema_Presupuesto
         public string validarTipoCambioNoCero(string idOCs)
         {
             string retorno = "";
-            dtDocs = objFun.getSelectQueryBusquedaGrid("AMP_PREP", "idComercialDevolucion,Folio, FolioReal", "id IN(" + listaIds(idOCs) + ")", con);
+            dtDocs = objFun.getSelectQueryBusquedaGrid("AMP_PREP", "idComercialDevolucion,Folio, FolioReal, Serie", "id IN(" + listaIds(idOCs) + ")", con);
             if (dtDocs != null && dtDocs.Rows.Count > 0)
             {
                 foreach (DataRow rowOC in dtDocs.Rows)

@@ -359,6 +359,22 @@ namespace Sistema_Presupuesto.Tests
             Assert.Contains("Ref " + oc, System.IO.File.ReadAllText(System.IO.Path.Combine(carpeta, "documentos.txt")));
         }
 
+        // Una orden marcada cuyo borrador no se pudo crear en CONTPAQi: el aviso nombra su folio y su serie.
+        [Fact]
+        public void J38_OrdenSinBorrador_ElAvisoDiceSuFolioYSerie()
+        {
+            int oc = NuevaOrden();
+            Entorno.Ejecutar("UPDATE AMP_PREP SET FolioReal = 0 WHERE id = " + oc);
+            using (var d = new Dialogos(DialogResult.Yes))
+            using (var menu = AbrirMenu())
+            {
+                MarcarOrdenes(menu, oc);
+                d.Mensajes.Clear();
+                Clic(menu, "tsmiEnvComercial_Click");
+                Assert.Equal(new[] { "¿Estás seguro de autorizar y enviar a CONTPAQi las ordenes de compra seleccionadas?", "No se puede generar la Orden de Compra porque el siguiente producto tiene tipo de cambio 0\n No se pudo crear una Borrador para la Orden de Compra con folio " + oc + " y serie OC.\n" }, d.Mensajes);
+            }
+        }
+
         // Doble clic en la pestaña de órdenes por autorizar sobre la orden dada; atiende la ventana de la orden ya cargada.
         static List<string> AbrirOrden(int oc, Action<frmOrdenCompra> enVentana, DialogResult respuesta = DialogResult.OK, Func<Form, bool> otras = null)
         {
