@@ -542,7 +542,7 @@ namespace Sistema_Presupuesto.Tests
         // Revisión del presupuesto en la ventana de la orden (presupuesto activo, mensual): 2 piezas a 100 contra lo que queda del mes.
         static List<string> RevisarPresupuesto(double presupuestoDelMes, double ejercido)
         {
-            int oc = OrdenCapturada("AUTORIZADA");
+            int oc = OrdenDeLaCotizacion();
             int tipo = 100 + oc;
             Entorno.Ejecutar("INSERT INTO TipoCompraOC (IdOrdenCompraP, IdTipoCompraOC) VALUES (" + oc + ", " + tipo + ")");
             Entorno.Ejecutar("INSERT INTO Presupuesto (AnioPre, IdTipoComOC, Mes" + DateTime.Today.Month + ") VALUES (" + DateTime.Today.Year + ", " + tipo + ", " + presupuestoDelMes + ")");
@@ -555,8 +555,10 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void J44_RevisarPresupuesto_DisponibleOExcedido()
         {
-            Assert.Equal(new[] { "Presupuesto disponible:  Total de presupuesto de Enero es: 1,000.00 Lo utilizado es: 300.00 El monto de reservar es: 200.00 Restante: Presupuesto500.00" }, RevisarPresupuesto(1000, 300));
-            Assert.Equal(new[] { "El monto a reservar excede lo disponible:  Total de presupuesto de Enero es: 450.00 Lo utilizado es: 300.00 El monto de reservar es: 200.00 Restante:  (negativo)-50.00" }, RevisarPresupuesto(450, 300));
+            // el presupuesto del mes en curso, con su nombre
+            string mes = new System.Globalization.CultureInfo("es-MX").DateTimeFormat.GetMonthName(DateTime.Today.Month);
+            Assert.Equal(new[] { "Presupuesto disponible:  Total de presupuesto de " + mes + " es: 1,000.00 Lo utilizado es: 300.00 El monto de reservar es: 200.00 Restante: Presupuesto500.00" }, RevisarPresupuesto(1000, 300));
+            Assert.Equal(new[] { "El monto a reservar excede lo disponible:  Total de presupuesto de " + mes + " es: 450.00 Lo utilizado es: 300.00 El monto de reservar es: 200.00 Restante:  (negativo)-50.00" }, RevisarPresupuesto(450, 300));
         }
 
         // La orden comercial de la orden dada, con una partida cotizada de 3 piezas a 150.50, como la lee su impresión.

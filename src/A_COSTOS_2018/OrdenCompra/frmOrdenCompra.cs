@@ -375,7 +375,7 @@ namespace Sistema_Presupuesto
             double doUtilizado = 0;
             double doPresupuesto = 0;
             string strCampoMes = "";
-            string strMesTipoPres = "Enero";
+            string strMesTipoPres = new System.Globalization.CultureInfo("es-MX").DateTimeFormat.GetMonthName(DateTime.Today.Month);
             string valExistePres = "Presupuesto";
 
             intTCpOC = objFunciones.getSelectQueryInt("TipoCompraOC", "IdTipoCompraOC", "Where IdOrdenCompraP = " + idOCNADoc, conrevPres);
