@@ -748,7 +748,9 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void J45_VolverACotizarDesdeUnaOrdenAutorizada()
         {
-            int oc = OrdenCapturada("AUTORIZADA");
+            // una orden autorizada en su ventana (job 36)
+            int oc = OrdenDeLaCotizacion();
+            Assert.Contains("La OC se generó exitosamente", AutorizarPorPrioridad(oc));
             Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM proveedores WHERE CodigoProveedor = 'P002') INSERT INTO proveedores (Nombre, CodProveedor, CodigoProveedor, ProveedorLK, Tipo, Status, Activo) VALUES ('Ferretera del Bajío', 'P002', 'P002', 2, 'Proveedor', 'Alta', 1)");
             string permiso;
             using (SqlConnection con = Entorno.Conexion())
