@@ -255,7 +255,7 @@ namespace Sistema_Presupuesto.Tests
             Entorno.Ejecutar("INSERT INTO cXcmontoAut (cpclsidcla, ccmtomin, ccmtomax, ccact) VALUES (2, 0, 5000, 1)");
             Entorno.Ejecutar("INSERT INTO COTIZAR (cpclsidcla, cpclssol) VALUES (2, '1|1|1|true')");
             Entorno.Ejecutar("INSERT INTO formulario26 (cUsuario, Departamento, cMenu, cveMenu, cveSubMenu) VALUES (2, '5', 0, '', 0)");
-            int oc1 = OrdenCapturada(), oc2 = OrdenCapturada();
+            int oc1 = OrdenDeLaCotizacion(), oc2 = OrdenDeLaCotizacion();
             var abiertas = new List<int>();
             using (var d = new Dialogos(DialogResult.OK, f =>
             {
@@ -266,9 +266,9 @@ namespace Sistema_Presupuesto.Tests
             {
                 var dt = new DataTable();
                 foreach (string c in new[] { "No_OC", "Total", "Conimptos", "factor", "IdCotizacion", "idProveedor", "EmpresaGASFECOM", "DigitoVerificador" })
-                    dt.Columns.Add(c);
-                dt.Rows.Add(oc1.ToString(), "4000", "1", "1.16", "3", "900", "", "");   // 4,640 con impuestos: dentro del límite
-                dt.Rows.Add(oc2.ToString(), "4500", "1", "1.16", "3", "900", "", "");   // 5,220 con impuestos: fuera del límite
+                    dt.Columns.Add(c, c == "Conimptos" ? typeof(bool) : typeof(string));   // Conimptos: columna bit de la pestaña
+                dt.Rows.Add(oc1.ToString(), "4000", true, "1.16", "3", "900", "", "");   // 4,640 con impuestos: dentro del límite
+                dt.Rows.Add(oc2.ToString(), "4500", true, "1.16", "3", "900", "", "");   // 5,220 con impuestos: fuera del límite
                 var grid = Campo<DataGridView>(menu, "dgvOrdenesCompraPorAutorizar");
                 grid.DataSource = dt;
                 foreach (int renglon in new[] { 0, 1 })
@@ -300,6 +300,141 @@ namespace Sistema_Presupuesto.Tests
             Entorno.Ejecutar("SET IDENTITY_INSERT OT_CONCEPTO_ORIGEN ON; INSERT INTO OT_CONCEPTO_ORIGEN (idOrigen, cantidad, codProdServ, referencia, observaciones, campoExtra8, fechaCreacion) VALUES (" + solicitud + ", 2, 'PROD1', 'Ref " + solicitud + "', 'Tornillos', '" + hoy + "', GETDATE()); SET IDENTITY_INSERT OT_CONCEPTO_ORIGEN OFF");
             Entorno.Ejecutar("INSERT INTO OT_CONCEPTO_MOV (idDocumento, idOrigen, codigoProveedor, impPrecioUnitario, impTipoCambio, impMoneda, impTasaIVA, fechaCreacion) VALUES (" + oc + ", " + solicitud + ", 'P001', 100, 1, 1, 16, GETDATE())");
             return oc;
+        }
+
+        // Una orden de compra que hace el programa desde una cotización capturada (job 32, lo que sigue a la revisión de la
+        // licencia de la captura), por autorizar, como queda cuando le faltan firmas (GenerarOrdendeCompraSQL(0, "DOC01")).
+        // Su solicitud (departamento, prioridad, solicitante) y sus partidas van por SQL: la ventana de la orden las lee de
+        // Solicitudes y de OT_CONCEPTO_ORIGEN/MOV, que ningún trabajo del programa escribe así.
+        static int OrdenDeLaCotizacion()
+        {
+            int folio = 100000 + (int)(DateTime.UtcNow.Ticks / TimeSpan.TicksPerMillisecond % 800000);
+            CotizacionesTests.CotizacionPorCapturar(folio);
+            Exception falla = null;
+            var atender = Atender<frmCapturaCotizacion>(f =>
+            {
+                var cotizaciones = Campo<DataGridView>(f, "dgvCotizaciones");
+                cotizaciones.CurrentCell = cotizaciones.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == folio.ToString()).Cells[1];
+                Llamar(f, "dgvCotizaciones_DoubleClick", null, EventArgs.Empty);
+                Llamar(f, "GenerarOrdendeCompraSQL", 0, "DOC01");
+            }, ex => falla = ex);
+            using (new Dialogos(DialogResult.OK, f => !(f is frmCapturaCotizacion) || Campo<bool>(f, "inicio") && atender(f)))
+            using (var menu = AbrirMenu())
+                Clic(menu, "capturaDeCotizacionesToolStripMenuItem_Click");
+            if (falla != null) throw falla;
+            int oc, solicitud;
+            using (SqlConnection con = Entorno.Conexion())
+            using (var lector = new SqlCommand("SELECT IDOrdenCompra, IDSolicitud FROM OrdenesCompra WHERE IDCotizacion = " + folio, con).ExecuteReader())
+            {
+                Assert.True(lector.Read(), "La captura no hizo la orden de la cotización " + folio);
+                oc = lector.GetInt32(0);
+                solicitud = lector.GetInt32(1);
+            }
+            // la captura aún no pasa a la orden el código del proveedor de la cotización (lo atienden las cotizaciones): el de la cotización
+            Entorno.Ejecutar("UPDATE OrdenesCompra SET CodProveedor = 'PRV01' WHERE ISNULL(CodProveedor, '') = '' AND IDOrdenCompra = " + oc);
+            Entorno.Ejecutar("INSERT INTO proveedores (Nombre, CodProveedor, Activo) SELECT 'Papelera del Norte', CodProveedor, 1 FROM OrdenesCompra WHERE IDOrdenCompra = " + oc + " AND CodProveedor NOT IN (SELECT ISNULL(CodProveedor, '') FROM proveedores)");
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM Departamentos WHERE IDDepartamento = 5) INSERT INTO Departamentos (IDDepartamento, Descripcion, Activo) VALUES (5, 'Compras', 1)");
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM formulario26 WHERE cUsuario = 1) INSERT INTO formulario26 (cUsuario, Departamento, cMenu, cveMenu, cveSubMenu) VALUES (1, '5', 0, '', 0)");
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM usuarios WHERE IDUsuario = 1) INSERT INTO usuarios (IDUsuario, NombreCompleto, Activo) VALUES (1, 'Administrador', 1)");
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM ENCOCNA) INSERT INTO ENCOCNA (IdOCNA, HabilitarOCNA, ConceptoActivo) VALUES (0, 1, 1)");
+            Entorno.Ejecutar("INSERT INTO Solicitudes (IDSolicitud, Activa, IDDepartamento, Prioridad, IDUsuario) VALUES (" + solicitud + ", 1, 5, 'ALTA', 1)");
+            // una partida de la solicitud: 2 piezas a 100 con IVA de 16 %; el último campo extra es una fecha
+            string hoy = DateTime.Today.ToString(System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern);
+            Entorno.Ejecutar("SET IDENTITY_INSERT OT_CONCEPTO_ORIGEN ON; INSERT INTO OT_CONCEPTO_ORIGEN (idOrigen, cantidad, codProdServ, referencia, observaciones, campoExtra8, fechaCreacion) VALUES (" + solicitud + ", 2, 'P001', 'Ref " + oc + "', 'Hojas carta', '" + hoy + "', GETDATE()); SET IDENTITY_INSERT OT_CONCEPTO_ORIGEN OFF");
+            Entorno.Ejecutar("INSERT INTO OT_CONCEPTO_MOV (idDocumento, idOrigen, codigoProveedor, impPrecioUnitario, impTipoCambio, impMoneda, impTasaIVA, fechaCreacion) VALUES (" + oc + ", " + solicitud + ", 'PRV01', 100, 1, 1, 16, GETDATE())");
+            // la ficha de la orden lleva el concepto con que se da de alta en el sistema contable
+            Entorno.Ejecutar("INSERT INTO SG_Ficha_Ord_Com (cIdFicha, mObserva) VALUES (" + oc + ", '17')");
+            return oc;
+        }
+
+        // La empresa contable con el proveedor de la orden dada y el producto de su partida.
+        static string EmpresaContableDeLaOrden(int oc)
+        {
+            string carpeta = EmpresaContable();
+            using (SqlConnection con = Entorno.Conexion())
+                System.IO.File.AppendAllText(System.IO.Path.Combine(carpeta, "clientes.txt"), "2\t" + new SqlCommand("SELECT CodProveedor FROM OrdenesCompra WHERE IDOrdenCompra = " + oc, con).ExecuteScalar() + "\tPapelera del Norte\tPNO010101AAA\t3\n");
+            System.IO.File.AppendAllText(System.IO.Path.Combine(carpeta, "productos.txt"), "2\tP001\tHojas carta\n");
+            return carpeta;
+        }
+
+        // La orden dentro del sistema de firmas: su monto (232) pasa del mínimo con firmas y pide una firma. Se quita al terminar.
+        static List<string> ConFirmas(int oc, Func<List<string>> accion)
+        {
+            Entorno.Ejecutar("INSERT INTO OCR_Autorizacion (OCR_IDOrdenCompra, OCR_Monto, OCR_NoAutorizadores, OCR_IDEstatus) VALUES (" + oc + ", 100, 0, '')");
+            Entorno.Ejecutar("INSERT INTO SISPRESUPUESTOS_FIRMAS (TIPO_DOCUMENTO, MONTO_INICIAL, MONTO_FINAL, FIRMAS) VALUES ('OC', 0, 1000000, 1)");
+            try { return accion(); }
+            finally
+            {
+                Entorno.Ejecutar("DELETE FROM OCR_Autorizacion WHERE OCR_IDOrdenCompra = " + oc);
+                Entorno.Ejecutar("DELETE FROM SISPRESUPUESTOS_FIRMAS WHERE TIPO_DOCUMENTO = 'OC' AND MONTO_FINAL = 1000000");
+                Entorno.Ejecutar("DELETE FROM tb_FlujoUsuario WHERE IDUsuario = 1 AND DPC_Prioridad = 1");
+            }
+        }
+
+        // Autoriza la orden en su ventana el usuario 1, autorizador de prioridad 1: sin pasar por la ventana de firmas.
+        static List<string> AutorizarPorPrioridad(int oc)
+        {
+            EmpresaContableDeLaOrden(oc);
+            return ConFirmas(oc, () =>
+            {
+                Entorno.Ejecutar("INSERT INTO tb_FlujoUsuario (IDUsuario, IDDepartamento, Monto, DPC_Prioridad) VALUES (1, 5, '0', 1)");
+                return AbrirOrden(oc, f => Clic(f, "tsbAutorizarOC_Click"), DialogResult.Yes, f => !(f is FrmFirmaAutoriza));
+            });
+        }
+
+        static int Firmas(int oc, int usuario)
+        {
+            using (SqlConnection con = Entorno.Conexion())
+                return Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM tb_OrdenCompraAutorizacion WHERE IDUsuario = " + usuario + " AND IDOrdenCompra = " + oc, con).ExecuteScalar());
+        }
+
+        // Quien no es autorizador de prioridad manda la orden a firmar: el firmante del departamento de la orden firma en la
+        // ventana de firmas y, con la firma que pide el monto, la orden se da de alta en CONTPAQi.
+        [Fact]
+        public void ReglaFirmas_ElFirmanteFirmaYLaOrdenSeAutoriza()
+        {
+            int oc = OrdenDeLaCotizacion();
+            string carpeta = EmpresaContableDeLaOrden(oc);
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM tb_USUARIO WHERE IDUsuario = 1) INSERT INTO tb_USUARIO (IDUsuario, NOMBRE, APELLIDO, USUARIO, Email, IDDepartamento) VALUES (1, 'ANA', 'LÓPEZ', 'ana', 'ana@empresa.mx', 1)");
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM tb_USUARIO WHERE IDUsuario = 903) INSERT INTO tb_USUARIO (IDUsuario, NOMBRE, APELLIDO, USUARIO, Firma, Email, IDDepartamento) VALUES (903, 'RAÚL', 'SOTO', 'raul', '" + new clsFunciones().Encriptar("firma-raul") + "', 'raul@empresa.mx', 5)");
+            string firmantes = null;
+            Exception falla = null;
+            Form ventanaFirmas = null;
+            var firmar = Atender<FrmFirmaAutoriza>(f =>
+            {
+                ventanaFirmas = f;
+                var usuarios = Campo<DataGridView>(f, "dgvUsuariosFirma");
+                firmantes = string.Join(",", usuarios.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["USUARIO"].Value));
+                usuarios.CurrentCell = usuarios.Rows[0].Cells[2];
+                Llamar(f, "dgvUsuariosFirma_CellClick", usuarios, new DataGridViewCellEventArgs(2, 0));
+                Campo<TextBox>(f, "txtUsuario").Text = "raul";
+                Campo<TextBox>(f, "txtFirma").Text = "firma-raul";
+                Clic(f, "btnAutorizarFirma_Click");
+            }, ex => falla = ex);
+            var mensajes = ConFirmas(oc, () => AbrirOrden(oc, f => Clic(f, "tsbAutorizarOC_Click"), DialogResult.Yes, firmar));
+            ventanaFirmas.Dispose();   // la ventana de la orden no libera la de firmas
+            if (falla != null) throw falla;
+            Assert.Equal("raul", firmantes);
+            Assert.Equal(new[] { "Se remitió la orden de compra.", "La OC se generó exitosamente" }, mensajes);
+            Assert.True(Firmas(oc, 903) > 0);
+            Assert.Equal("Autorizada", Estatus(oc));
+            Assert.Contains("Ref " + oc, System.IO.File.ReadAllText(System.IO.Path.Combine(carpeta, "documentos.txt")));
+        }
+
+        // Una orden marcada cuyo borrador no se pudo crear en CONTPAQi: el aviso nombra su folio y su serie.
+        [Fact]
+        public void J38_OrdenSinBorrador_ElAvisoDiceSuFolioYSerie()
+        {
+            int oc = NuevaOrden();
+            Entorno.Ejecutar("UPDATE AMP_PREP SET FolioReal = 0 WHERE id = " + oc);
+            using (var d = new Dialogos(DialogResult.Yes))
+            using (var menu = AbrirMenu())
+            {
+                MarcarOrdenes(menu, oc);
+                d.Mensajes.Clear();
+                Clic(menu, "tsmiEnvComercial_Click");
+                Assert.Equal(new[] { "¿Estás seguro de autorizar y enviar a CONTPAQi las ordenes de compra seleccionadas?", "No se puede generar la Orden de Compra porque el siguiente producto tiene tipo de cambio 0\n No se pudo crear una Borrador para la Orden de Compra con folio " + oc + " y serie OC.\n" }, d.Mensajes);
+            }
         }
 
         // Doble clic en la pestaña de órdenes por autorizar sobre la orden dada; atiende la ventana de la orden ya cargada.
@@ -355,11 +490,11 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void J36_LaVentanaDeLaOrdenCargaLaOrdenElegida()
         {
-            int oc = OrdenCapturada();
+            int oc = OrdenDeLaCotizacion();
             string datos = null;
             var mensajes = AbrirOrden(oc, f => datos = Texto(f, "txtIDOrdenCompra") + "|" + Texto(f, "txtProveedor") + "|" + Texto(f, "txtEstatus") + "|" + Texto(f, "lblCantST") + "|" + Texto(f, "lblCantIVA") + "|" + Texto(f, "txtImporteMXN"));
             Assert.Equal(new string[0], mensajes);
-            Assert.Equal(oc + "|Tornillería del Norte|CREADA|$200.00|$32.00|232.00", datos);
+            Assert.Equal(oc + "|Papelera del Norte|POR AUTORIZAR|$200.00|$32.00|232.00", datos);
         }
 
         // Rechaza la orden desde su ventana, con el motivo dado.
@@ -389,7 +524,7 @@ namespace Sistema_Presupuesto.Tests
         public void J36_RechazarEnLaVentana_GuardaElMotivoYLaOrdenQuedaRechazada()
         {
             Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM OCR_Autorizacion) INSERT INTO OCR_Autorizacion (OCR_IDOrdenCompra, OCR_Monto, OCR_NoAutorizadores, OCR_IDEstatus) VALUES (0, 100000, 0, '')");
-            int oc = OrdenCapturada();
+            int oc = OrdenDeLaCotizacion();
             RechazarEnVentana(oc);
             Assert.Equal("RECHAZADA", Estatus(oc));
             using (SqlConnection con = Entorno.Conexion())
@@ -399,31 +534,36 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void J36_AutorizarEnLaVentana_CreaLaOrdenEnCONTPAQiYQuedaAutorizada()
         {
-            string carpeta = EmpresaContable();
             Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM OCR_Autorizacion) INSERT INTO OCR_Autorizacion (OCR_IDOrdenCompra, OCR_Monto, OCR_NoAutorizadores, OCR_IDEstatus) VALUES (0, 100000, 0, '')");
-            int oc = OrdenCapturada();
-            // la ficha de la orden lleva el concepto con que se da de alta en el sistema contable
-            Entorno.Ejecutar("INSERT INTO SG_Ficha_Ord_Com (cIdFicha, mObserva) VALUES (" + oc + ", '17')");
+            int oc = OrdenDeLaCotizacion();
+            string carpeta = EmpresaContableDeLaOrden(oc);
             var mensajes = AbrirOrden(oc, f => Clic(f, "tsbAutorizarOC_Click"), DialogResult.Yes);
             Assert.Contains("La OC se generó exitosamente", mensajes);
             Assert.Equal("Autorizada", Estatus(oc));
-            Assert.Contains("Ref ", System.IO.File.ReadAllText(System.IO.Path.Combine(carpeta, "documentos.txt")));
-            Assert.Contains("PROD1", System.IO.File.ReadAllText(System.IO.Path.Combine(carpeta, "movimientos.txt")));
+            Assert.Contains("Ref " + oc, System.IO.File.ReadAllText(System.IO.Path.Combine(carpeta, "documentos.txt")));
+            Assert.Contains("P001", System.IO.File.ReadAllText(System.IO.Path.Combine(carpeta, "movimientos.txt")));
         }
 
         [Fact]
         public void J43_AutorizacionesDeLaOrden()
         {
-            int oc = OrdenCapturada("AUTORIZADA");
-            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM tbUsuario WHERE IdUsuario = 901) INSERT INTO tbUsuario (IdUsuario, nombre) VALUES (901, 'compras@tornillos.mx')");
-            Entorno.Ejecutar("INSERT INTO tbFolioOrdenCompra (IDFolio, IDOrdenCompra, IDUsuario, fecha) VALUES (" + oc + ", " + oc + ", 901, GETDATE())");
-            Entorno.Ejecutar("INSERT INTO tbAutorizaOrdenCompra (IDOrdenCompra) VALUES (" + oc + ")");
+            // la orden autorizada en su ventana (job 36) por el usuario 1
+            int oc = OrdenDeLaCotizacion();
+            Assert.Contains("La OC se generó exitosamente", AutorizarPorPrioridad(oc));
+            Entorno.Ejecutar("INSERT INTO tbUsuario (IdUsuario, nombre) VALUES (1, 'compras@papelera.mx')");
             DataTable elaboro = null, autorizo = null;
-            var mensajes = AbrirOrden(oc, f => Clic(f, "btnAutorizaciones_Click"), DialogResult.OK, f =>
+            Form ventana = null;
+            List<string> mensajes;
+            try
             {
-                if (f is frmAutorizo) { elaboro = Campo<DataTable>(f, "dtOrdenCompra"); autorizo = Campo<DataTable>(f, "dtAutorizaciones"); }
-                return true;
-            });
+                mensajes = AbrirOrden(oc, f => Clic(f, "btnAutorizaciones_Click"), DialogResult.OK, f =>
+                {
+                    if (f is frmAutorizo) { ventana = f; elaboro = Campo<DataTable>(f, "dtOrdenCompra"); autorizo = Campo<DataTable>(f, "dtAutorizaciones"); }
+                    return true;
+                });
+            }
+            finally { Entorno.Ejecutar("DELETE FROM tbUsuario WHERE IdUsuario = 1"); }
+            ventana.Dispose();   // la ventana de la orden no libera la de autorizaciones
             Assert.Equal(new string[0], mensajes);
             Assert.Equal("compras", elaboro.Rows[0]["nombre"]);
             Assert.Equal("compras", autorizo.Rows[0]["nombre"]);
@@ -435,7 +575,7 @@ namespace Sistema_Presupuesto.Tests
             string carpeta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "evidencias_" + Guid.NewGuid().ToString("N"));
             System.IO.Directory.CreateDirectory(carpeta);
             System.IO.File.WriteAllText(System.IO.Path.Combine(carpeta, "solicitud.pdf"), "%PDF-1.4\n%%EOF\n");
-            int oc = OrdenCapturada("AUTORIZADA");
+            int oc = OrdenDeLaCotizacion();
             Entorno.Ejecutar("UPDATE Solicitudes SET DocumentoSolicitud = 'solicitud.pdf' WHERE IDSolicitud = (SELECT IDSolicitud FROM OrdenesCompra WHERE IDOrdenCompra = " + oc + ")");
             Entorno.Ejecutar("UPDATE consultas SET valorParametro = '" + carpeta + "' WHERE nombreParametro = 'pathEvidenciasCompras'");
             string documento = null, visto = null;
@@ -464,7 +604,7 @@ namespace Sistema_Presupuesto.Tests
         // Revisión del presupuesto en la ventana de la orden (presupuesto activo, mensual): 2 piezas a 100 contra lo que queda del mes.
         static List<string> RevisarPresupuesto(double presupuestoDelMes, double ejercido)
         {
-            int oc = OrdenCapturada("AUTORIZADA");
+            int oc = OrdenDeLaCotizacion();
             int tipo = 100 + oc;
             Entorno.Ejecutar("INSERT INTO TipoCompraOC (IdOrdenCompraP, IdTipoCompraOC) VALUES (" + oc + ", " + tipo + ")");
             Entorno.Ejecutar("INSERT INTO Presupuesto (AnioPre, IdTipoComOC, Mes" + DateTime.Today.Month + ") VALUES (" + DateTime.Today.Year + ", " + tipo + ", " + presupuestoDelMes + ")");
@@ -477,8 +617,10 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void J44_RevisarPresupuesto_DisponibleOExcedido()
         {
-            Assert.Equal(new[] { "Presupuesto disponible:  Total de presupuesto de Enero es: 1,000.00 Lo utilizado es: 300.00 El monto de reservar es: 200.00 Restante: Presupuesto500.00" }, RevisarPresupuesto(1000, 300));
-            Assert.Equal(new[] { "El monto a reservar excede lo disponible:  Total de presupuesto de Enero es: 450.00 Lo utilizado es: 300.00 El monto de reservar es: 200.00 Restante:  (negativo)-50.00" }, RevisarPresupuesto(450, 300));
+            // el presupuesto del mes en curso, con su nombre
+            string mes = new System.Globalization.CultureInfo("es-MX").DateTimeFormat.GetMonthName(DateTime.Today.Month);
+            Assert.Equal(new[] { "Presupuesto disponible:  Total de presupuesto de " + mes + " es: 1,000.00 Lo utilizado es: 300.00 El monto de reservar es: 200.00 Restante: Presupuesto500.00" }, RevisarPresupuesto(1000, 300));
+            Assert.Equal(new[] { "El monto a reservar excede lo disponible:  Total de presupuesto de " + mes + " es: 450.00 Lo utilizado es: 300.00 El monto de reservar es: 200.00 Restante:  (negativo)-50.00" }, RevisarPresupuesto(450, 300));
         }
 
         [Fact]
@@ -561,35 +703,24 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void ReglaFirmas_ElAutorizadorPorPrioridadAutorizaSinFirmarDeNuevo()
         {
-            EmpresaContable();
-            int oc = OrdenCapturada();
-            Entorno.Ejecutar("INSERT INTO SG_Ficha_Ord_Com (cIdFicha, mObserva) VALUES (" + oc + ", '17')");
-            // el monto de la orden (232) pasa del mínimo con firmas, y pide una firma; el usuario 1 es el autorizador de prioridad 1
-            Entorno.Ejecutar("INSERT INTO OCR_Autorizacion (OCR_IDOrdenCompra, OCR_Monto, OCR_NoAutorizadores, OCR_IDEstatus) VALUES (" + oc + ", 100, 0, '')");
-            Entorno.Ejecutar("INSERT INTO SISPRESUPUESTOS_FIRMAS (TIPO_DOCUMENTO, MONTO_INICIAL, MONTO_FINAL, FIRMAS) VALUES ('OC', 0, 1000000, 1)");
-            Entorno.Ejecutar("INSERT INTO tb_FlujoUsuario (IDUsuario, IDDepartamento, Monto, DPC_Prioridad) VALUES (1, 5, '0', 1)");
-            List<string> mensajes;
-            try { mensajes = AbrirOrden(oc, f => Clic(f, "tsbAutorizarOC_Click"), DialogResult.Yes, f => !(f is FrmFirmaAutoriza)); }
-            finally
-            {
-                Entorno.Ejecutar("DELETE FROM OCR_Autorizacion WHERE OCR_IDOrdenCompra = " + oc);
-                Entorno.Ejecutar("DELETE FROM SISPRESUPUESTOS_FIRMAS WHERE TIPO_DOCUMENTO = 'OC' AND MONTO_FINAL = 1000000");
-                Entorno.Ejecutar("DELETE FROM tb_FlujoUsuario WHERE IDUsuario = 1 AND DPC_Prioridad = 1");
-            }
-            Assert.Contains("La OC se generó exitosamente", mensajes);
+            int oc = OrdenDeLaCotizacion();
+            var mensajes = AutorizarPorPrioridad(oc);
+            Assert.Equal(new[] { "La OC se generó exitosamente" }, mensajes);
             Assert.Equal("Autorizada", Estatus(oc));
+            // su folio de autorización y su firma, donde la ventana de firmas guarda las firmas
             using (SqlConnection con = Entorno.Conexion())
                 Assert.Equal(1, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM tbFolioOrdenCompra WHERE IDUsuario = 1 AND IDOrdenCompra = " + oc, con).ExecuteScalar()));
+            Assert.Equal(1, Firmas(oc, 1));
         }
 
         [Fact]
         public void ReglaFirmas_SinSistemaDeFirmasNoSeRechaza()
         {
             Entorno.Ejecutar("DELETE FROM OCR_Autorizacion");
-            int oc = OrdenCapturada();
+            int oc = OrdenDeLaCotizacion();
             var mensajes = RechazarEnVentana(oc);
             Assert.Contains("La Orden de Compra no esta autorizada dentro del Sistema de Firma ", mensajes);
-            Assert.Equal("CREADA", Estatus(oc));
+            Assert.Equal("POR AUTORIZAR", Estatus(oc));
         }
 
         // La solicitud de la orden, activa, del departamento del usuario 1, como la guarda la captura de solicitudes (la captura de la
@@ -718,7 +849,9 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void J45_VolverACotizarDesdeUnaOrdenAutorizada()
         {
-            int oc = OrdenCapturada("AUTORIZADA");
+            // una orden autorizada en su ventana (job 36)
+            int oc = OrdenDeLaCotizacion();
+            Assert.Contains("La OC se generó exitosamente", AutorizarPorPrioridad(oc));
             Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM proveedores WHERE CodigoProveedor = 'P002') INSERT INTO proveedores (Nombre, CodProveedor, CodigoProveedor, ProveedorLK, Tipo, Status, Activo) VALUES ('Ferretera del Bajío', 'P002', 'P002', 2, 'Proveedor', 'Alta', 1)");
             string permiso;
             using (SqlConnection con = Entorno.Conexion())
@@ -769,10 +902,9 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void J35_OrdenDeUnProveedorDesdeElMenu_SeDaDeAltaEnCONTPAQi()
         {
-            string carpeta = EmpresaContable();
             Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM OCR_Autorizacion) INSERT INTO OCR_Autorizacion (OCR_IDOrdenCompra, OCR_Monto, OCR_NoAutorizadores, OCR_IDEstatus) VALUES (0, 100000, 0, '')");
-            int oc = OrdenCapturada();
-            Entorno.Ejecutar("INSERT INTO SG_Ficha_Ord_Com (cIdFicha, mObserva) VALUES (" + oc + ", '17')");
+            int oc = OrdenDeLaCotizacion();
+            string carpeta = EmpresaContableDeLaOrden(oc);
             string estatusEnLista = null;
             Exception falla = null;
             using (var d = new Dialogos(DialogResult.Yes, Atender<frmOrdenCompra>(f =>
@@ -795,7 +927,11 @@ namespace Sistema_Presupuesto.Tests
             }
             Assert.Equal("Autorizada", estatusEnLista);
             Assert.Equal("Autorizada", Estatus(oc));
-            Assert.Contains("PROD1", System.IO.File.ReadAllText(System.IO.Path.Combine(carpeta, "movimientos.txt")));
+            // la partida llega con su precio: 2 piezas a 100
+            string[] movimientos = System.IO.File.ReadAllLines(System.IO.Path.Combine(carpeta, "movimientos.txt"));
+            var columnas = movimientos[0].Split('\t').ToList();
+            string[] partida = movimientos.Last().Split('\t');
+            Assert.Equal("P001|2|100|200", string.Join("|", new[] { "CCODIGOPRODUCTO", "CUNIDADES", "CPRECIO", "CNETO" }.Select(c => partida[columnas.IndexOf(c)])));
         }
 
         [Fact]
