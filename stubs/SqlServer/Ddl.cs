@@ -214,9 +214,11 @@ public class Ddl
             m.Ejecutar(sql, null);
             m.Ejecutar($"INSERT INTO \"__nueva\" SELECT * FROM {q}", null);
             m.Ejecutar($"DROP TABLE {q}", null);
+            m.Ejecutar("PRAGMA legacy_alter_table = ON", null);   // the views that read the table keep reading it, as in SQL Server
             m.Ejecutar($"ALTER TABLE \"__nueva\" RENAME TO {q}", null);
             m.Ejecutar("COMMIT", null);
         }
         catch { m.Ejecutar("ROLLBACK", null); throw; }
+        finally { m.Ejecutar("PRAGMA legacy_alter_table = OFF", null); }
     }
 }
