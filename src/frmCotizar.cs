@@ -493,21 +493,21 @@ namespace Sistema_Presupuesto
             RegistryKey rk = Registry.LocalMachine;
             foreach (string sk1 in rk.GetSubKeyNames())
             {
-                if (sk1.Equals("SOFTWARE"))
+                if (sk1.Equals("SOFTWARE", StringComparison.OrdinalIgnoreCase))
                 {
                     RegistryKey rk2 = rk.OpenSubKey(sk1);
                     if (rk2 != null)
                     {
                         foreach (string subkey in rk2.GetSubKeyNames())
                         {
-                            if (subkey.Equals("Crystal Decisions"))
+                            if (subkey.Equals("Crystal Decisions", StringComparison.OrdinalIgnoreCase))
                             {
                                 RegistryKey rk3 = rk2.OpenSubKey(subkey);
                                 if (rk3 != null)
                                 {
                                     foreach (string sk3 in rk3.GetSubKeyNames())
                                     {
-                                        if (sk3.Equals("11.5"))
+                                        if (sk3.Equals("11.5", StringComparison.OrdinalIgnoreCase))
                                         {
                                             blnInstalado = true;
                                         }

@@ -30,39 +30,97 @@ namespace Sistema_Presupuesto.Tests
             catch (TargetInvocationException ex) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw(); }
         }
 
-        // Una solicitud autorizada (documento de CONTPAQi), sus partidas y dos proveedores.
-        static void SolicitudAutorizada(int folio)
+        // Los proveedores del catálogo de CONTPAQi (con su condición de pago) y el código del departamento que cotiza.
+        static void Proveedores()
         {
-            string formato = System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern;
-            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM CuentasUsuario WHERE CIDUSUARIO = 1) INSERT INTO CuentasUsuario VALUES (1, 1, 0)");
-            Entorno.Ejecutar("DELETE FROM admDocumentos WHERE CFOLIOCOM = " + folio);
-            Entorno.Ejecutar("INSERT INTO admDocumentos (CIDDOCUMENTO, idDocumento, CFOLIOCOM, CCODIGOCLIENTE, CFECHACREACION, CSERIEDOCUMENTO, CRAZONSOCIAL, CSOLICITAAUTORIZACION, cConceptoCom, cAutoriza, cComentarioAdmin, cIdMoneda, cImporte, cAlmacenClave, cObservaciones, cRefiereSolicitud, cTipoCom, cConfirmado, CCANCELADO, CFORMATODOCUMENTO) " +
-                "VALUES (" + folio + ", 1, " + folio + ", 'OBRA1', '2026-12-01', 'SOL', 'Papelería para obra', 1, '0', 1, '', 1, 1500, 'ALM1', 'False', 0, 3, 1, 0, '" + formato + "')");
             Entorno.Ejecutar("DELETE FROM admCatalogoProveedores; DELETE FROM admCondicionesPago");
             Entorno.Ejecutar("INSERT INTO admCondicionesPago VALUES (1, 1, 1)");
             Entorno.Ejecutar("INSERT INTO admCatalogoProveedores (iCodigoProveedor, iTipoProveedor, STCODIGO01, STRAZONSOCIAL01, STRFC01, STCONTACTO01, STMAIL101, STAFECTARADMINISTRATIVO01, STBAJA, CTEIEPS, CTECONDICIONPAGO) " +
                 "VALUES ('PRV01', 1, 'PRV01', 'Papelera del Norte', 'PNO010101AAA', 'Ana', 'ventas@papelera.mx', 1, 0, 0, 1), ('PRV02', 1, 'PRV02', 'Oficinas Modernas', 'OMO010101AAA', 'Luis', 'luis@oficinas.mx', 1, 0, 0, 1)");
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM Proveedores WHERE CodProveedor = 'COMPRAS') INSERT INTO Proveedores (CodProveedor, Departamento, CodigoUnimed) VALUES ('COMPRAS', 'COMPRAS', 'COMPRAS')");
         }
 
-        static void Partidas(int folio)
+        // Quien pide (ANA, departamento COMPRAS), quien firma (LUIS, clave "firma-luis") y los productos que se piden.
+        static void QuienPideYQuienFirma()
         {
-            Entorno.Ejecutar("DELETE FROM movimientoParcialitardalnenor WHERE iRequisicion = " + folio + "; DELETE FROM frmCotizar WHERE iRequisicion = " + folio + "; DELETE FROM frmCotizarExtra WHERE iID = " + folio);
-            Entorno.Ejecutar("INSERT INTO movimientoParcialitardalnenor (iRequisicion, iArticulo, mDescripcion, iCantidad, sUnidad, iExistencia, sHistorial, sProveedor, iIDUnidad, mObservaciones, iEstatus, iColor, STPDFRUTAARCHIVO, iIDProducto) VALUES " +
-                "(" + folio + ", 'P001', 'Hojas carta', 10, 'PZA', 0, '', '', 1, 'Urgente', 0, 0, '', 1), (" + folio + ", 'P002', 'Plumas azules', 20, 'PZA', 0, '', '', 1, '', 0, 0, '', 2)");
-            Entorno.Ejecutar("DELETE FROM ADAMTables WHERE IDSolicitud = " + folio + "; INSERT INTO ADAMTables VALUES (" + folio + ", 'COMPRAS')");
-            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM Proveedores WHERE CodProveedor = 'COMPRAS') INSERT INTO Proveedores (CodProveedor, Departamento, CodigoUnimed) VALUES ('COMPRAS', 'COMPRAS', 'COMPRAS')");
-            Entorno.Ejecutar("INSERT INTO frmCotizar VALUES (" + folio + ", 1, 1, 'Reposición', 'Almacén')");
-            string entrega = DateTime.Today.ToString(System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern);
-            Entorno.Ejecutar("INSERT INTO frmCotizarExtra VALUES ('', '', '', '', '', '', '', '" + entrega.Substring(0, 3) + "' + '" + entrega.Substring(3) + "', " + folio + ")");
+            Entorno.Ejecutar(@"IF NOT EXISTS (SELECT * FROM Departamentos WHERE idDepartamento = 1) INSERT INTO Departamentos (idDepartamento, nomDepartamento, Eliminado) VALUES (1, 'COMPRAS', 0) ELSE UPDATE Departamentos SET nomDepartamento = 'COMPRAS', Eliminado = 0 WHERE idDepartamento = 1
+IF EXISTS (SELECT * FROM Usuarios WHERE IDUsuario = 1) UPDATE Usuarios SET nombre = 'ANA LÓPEZ', IDSupAdmin = 0, Lic_Grupo = 1, Eliminado = 0, Activo = 1 WHERE IDUsuario = 1 ELSE INSERT INTO Usuarios (IDUsuario, nombre, IDSupAdmin, Lic_Grupo, Eliminado, Activo, Correo) VALUES (1, 'ANA LÓPEZ', 0, 1, 0, 1, 'ana@empresa.mx')
+IF NOT EXISTS (SELECT * FROM Lic_AsignarPermisoUsuario WHERE IDUsuario = 1) INSERT INTO Lic_AsignarPermisoUsuario (IDUsuario, IDVariableFiltro) VALUES (1, 1)
+IF NOT EXISTS (SELECT * FROM itdepartamentoPvI) INSERT INTO itdepartamentoPvI ([no.], nombre, idperfil, CC) VALUES ('COMPRAS', '1', 1, 'CC-100')
+IF NOT EXISTS (SELECT * FROM Autorizacion_Departamentos WHERE IdUsuario = 1) INSERT INTO Autorizacion_Departamentos (IdUsuario, IdDepartamento, Seq) VALUES (1, 1, 1)
+IF NOT EXISTS (SELECT * FROM UNIDAD_MEDIDA WHERE CLAVE = 'PZA') INSERT INTO UNIDAD_MEDIDA (CLAVE, DESCRIPCION) VALUES ('PZA', 'Pieza')
+IF NOT EXISTS (SELECT * FROM PRODUCTOS WHERE CLAVE = 'P001') INSERT INTO PRODUCTOS (Id, CLAVE, NOMBRE, CLAVE_TIPO_PROD, ACTIVO, CLAVE_UNI_MED) VALUES (1, 'P001', 'Hojas carta', '1', 1, 'PZA'), (2, 'P002', 'Plumas azules', '1', 1, 'PZA')
+IF NOT EXISTS (SELECT * FROM tb_USUARIO WHERE IDUsuario = 1) INSERT INTO tb_USUARIO (IDUsuario, NOMBRE, APELLIDO, USUARIO, Email, IDDepartamento) VALUES (1, 'ANA', 'LÓPEZ', 'ana', 'ana@empresa.mx', 1)
+IF NOT EXISTS (SELECT * FROM tb_USUARIO WHERE IDUsuario = 2) INSERT INTO tb_USUARIO (IDUsuario, NOMBRE, APELLIDO, USUARIO, Firma, Email, IDDepartamento) VALUES (2, 'LUIS', 'PÉREZ', 'luis', '" + new clsFunciones().Encriptar("firma-luis") + @"', 'luis@empresa.mx', 1)
+IF NOT EXISTS (SELECT * FROM FirmaAutorizacion WHERE IDDocumento = 0) INSERT INTO FirmaAutorizacion (IDDocumento, IDUsuario, Firmado) VALUES (0, 2, 0)");
+        }
+
+        // Una solicitud del usuario 1 (Hojas carta, como la deja SolicitudesTests) a la que frmSolicitud, abierta desde el tablero
+        // como el doble clic en su renglón, agrega Plumas azules y el documento dado, la guarda y LUIS la firma; devuelve su folio.
+        static int SolicitudAutorizada(string documento = "")
+        {
+            QuienPideYQuienFirma();
+            Proveedores();
+            Entorno.Ejecutar(@"INSERT INTO SolM (idDepartamento, ITAutorizRequPres, FechaSolicitud, idUsuario, Prioridad, ITEstatus, CentroCostos, observ1, ITDOC, ReqPresupuesto, idDocCom, idProyecto, ClasePresup1, ClasePresup2, campoi1, campoi2, campoi3, campodatetime, campoext1, campoext2, campoext3, campoext4, idCompr)
+VALUES ('1', 'SOLICITUD', '2026-12-01', 1, 'Media', 'PENDIENTE', 'CC-100', 'Papelería para obra', '', 1, 0, 0, 0, 0, '', '', '', '2026-12-15', 0, 0, 0, 0, 0)");
+            int folio;
+            using (SqlConnection c = Entorno.Conexion())
+                folio = Convert.ToInt32(new SqlCommand("SELECT MAX(idSolicitud) FROM SolM", c).ExecuteScalar());
+            Entorno.Ejecutar("INSERT INTO Solicitudes (idSolicitud, idArticulo, Descripcion, Item, cantidad, Unidad, CentroCostos, nota1, idMov, codFamilia, Estatus) VALUES (" + folio + ", 'P001', 'Hojas carta', 'Productos', 10, 'Pieza', '1', 'Urgente', 'P001', 'P001', 0)");
+            var firmada = new System.Collections.Generic.HashSet<Form>();
+            var mensajes = DesdeElMenu<frmSolicitud>(menu =>
+            {
+                var grid = Campo<DataGridView>(menu, "dgvSolicitudes");
+                grid.DataSource = null;
+                grid.Rows.Clear();
+                grid.Rows.Add("Media", folio.ToString(), "COMPRAS", "1", "ANA LÓPEZ", "01/12/2026", "0", "", "", "");
+                grid.CurrentCell = grid.Rows[0].Cells[1];
+                Llamar(menu, "dgvSolicitudes_CellDoubleClick", grid, new DataGridViewCellEventArgs(1, 0));
+            }, s =>
+            {
+                var tipo = Campo<ComboBox>(s, "cbTipo");
+                tipo.SelectedIndex = tipo.Items.Cast<DataRowView>().ToList().FindIndex(r => r["CLAVE"].ToString() == "1");
+                var productos = Campo<ComboBox>(s, "cbProducto");
+                productos.SelectedIndex = productos.Items.Cast<DataRowView>().ToList().FindIndex(r => r["CLAVE"].ToString() == "P002");
+                Campo<TextBox>(s, "txtCantidad").Text = "20";
+                Llamar(s, "btnAgregar_Click");
+                s.GetType().GetField("ArchDirectTemp", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(s, documento);
+                Llamar(s, "tsbGuardarSolicitud_Click");
+            }, f =>
+            {
+                if (f is FrmFirmaAutoriza firma && firmada.Add(f))
+                    f.BeginInvoke(new Action(() =>
+                    {
+                        var grid = Campo<DataGridView>(firma, "dgvUsuariosFirma");
+                        var renglon = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells.Cast<DataGridViewCell>().Any(c => c.Value?.ToString() == "luis"));
+                        grid.CurrentCell = renglon.Cells[1];
+                        Llamar(firma, "dgvUsuariosFirma_CellDoubleClick", null, new DataGridViewCellEventArgs(1, renglon.Index));
+                        Campo<TextBox>(firma, "txtUsuario").Text = "luis";
+                        Campo<TextBox>(firma, "txtFirma").Text = "firma-luis";
+                        Llamar(firma, "btnAutorizarFirma_Click");
+                    }));
+                return false;
+            });
+            using (SqlConnection c = Entorno.Conexion())
+                if ((string)new SqlCommand("SELECT ITEstatus FROM SolM WHERE idSolicitud = " + folio, c).ExecuteScalar() != "AUTORIZADA")
+                    throw new Exception("La solicitud " + folio + " no quedó autorizada: " + string.Join(" | ", mensajes));
+            return folio;
         }
 
         // Abre una forma desde el menú y, ya mostrada, hace lo que pida la prueba (los mensajes se contestan solos) y la cierra.
         static System.Collections.Generic.List<string> DesdeElMenu<F>(string manejador, Action<F> accion, Func<Form, bool> otras = null, DialogResult respuesta = DialogResult.OK, Func<F, bool> cargada = null) where F : Form
         {
+            return DesdeElMenu(menu => Llamar(menu, manejador), accion, otras, respuesta, cargada);
+        }
+
+        static System.Collections.Generic.List<string> DesdeElMenu<F>(Action<frmMenuPrincipal> abrir, Action<F> accion, Func<Form, bool> otras = null, DialogResult respuesta = DialogResult.OK, Func<F, bool> cargada = null) where F : Form
+        {
             bool hecho = false, listo = false;
             Exception error = null;
+            var vistas = new System.Collections.Generic.HashSet<Form>();
             var d = new Dialogos(respuesta, f =>
             {
+                vistas.Add(f);
                 if (!(f is F)) return otras != null && otras(f);
                 if (hecho) return listo;
                 if (cargada != null && !cargada((F)f)) return false;
@@ -80,8 +138,9 @@ namespace Sistema_Presupuesto.Tests
             using (frmMenuPrincipal menu = AbrirMenu())
             {
                 d.Mensajes.Clear();
-                Llamar(menu, manejador);
+                abrir(menu);
             }
+            foreach (Form f in vistas.Where(f => !f.IsDisposed && !f.Visible)) f.Dispose();
             if (error != null) throw new Exception(error.Message + " || " + string.Join(" | ", d.Mensajes), error);
             return d.Mensajes;
         }
@@ -162,11 +221,8 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void EnviarCotizaciones()
         {
-            int folio = Folio();
-            SolicitudAutorizada(folio);
-            Partidas(folio);
+            int folio = SolicitudAutorizada();
             ProveedoresContpaqi();
-            Entorno.Ejecutar("DELETE FROM Cotizaciones; DELETE FROM Cotizaciones_det; DELETE FROM SolicitudesMat; INSERT INTO SolicitudesMat VALUES (" + folio + ", 'AUTORIZADA')");
             int lineas = 0;
             var mensajes = EnElEnvio(folio, f =>
             {
@@ -178,12 +234,15 @@ namespace Sistema_Presupuesto.Tests
             if (EmpresaContpaqi() == null) Dijo(mensajes, "no se creará la Cotiación");
             else using (SqlConnection c = Entorno.Conexion())
             {
-                string proveedor = (string)new SqlCommand("SELECT CodigoProveedor FROM Cotizaciones WHERE IDSolicitudCot = " + folio + " AND IDCotizacion > 0", c).ExecuteScalar();
-                Assert.Equal(2, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM Cotizaciones_det WHERE CodigoProveedor = '" + proveedor + "'", c).ExecuteScalar()));
+                // las partidas quedan con el número de la cotización, el producto, la cantidad y la unidad de la solicitud
+                var partidas = new SqlCommand("SELECT d.IDVersion + '|' + d.Cantidad + '|' + d.Unidad FROM Cotizaciones c JOIN Cotizaciones_det d ON d.IDCotizacion = c.IDCotizacion WHERE c.IDCotizacion > 0 AND c.IDSolicitudCot = " + folio + " ORDER BY d.IDVersion", c).ExecuteReader();
+                var leidas = new System.Collections.Generic.List<string>();
+                while (partidas.Read()) leidas.Add(partidas.GetString(0));
+                Assert.Equal(new[] { "P001|10|Pieza", "P002|20|Pieza" }, leidas);
             }
             Dijo(mensajes, "Se realizó cotización correctamente");
             using (SqlConnection c = Entorno.Conexion())
-                Assert.Equal("COTIZADA", new SqlCommand("SELECT Estatus FROM SolicitudesMat WHERE IDSolicitud = " + folio + "", c).ExecuteScalar());
+                Assert.Equal("COTIZADA", new SqlCommand("SELECT ITEstatus FROM SolM WHERE idSolicitud = " + folio, c).ExecuteScalar());
             // las cotizaciones de CONTPAQi no se quedan en la base compartida (la consulta de documentos usa la 1)
             Entorno.Ejecutar("DELETE FROM Cotizaciones WHERE IDSolicitudCot = " + folio);
         }
@@ -191,9 +250,7 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void ElegirCorreosYEditarPartidasDeUnProveedor()
         {
-            int folio = Folio();
-            SolicitudAutorizada(folio);
-            Partidas(folio);
+            int folio = SolicitudAutorizada();
             Entorno.Ejecutar("DELETE FROM admClientes WHERE CCODIGOCLIENTE = '1'; INSERT INTO admClientes (CCODIGOCLIENTE, CEMAIL1, CEMAIL2) VALUES ('1', 'compras@papelera.mx', 'ventas@papelera.mx')");
             string para = null;
             DataTable lineas = null;
@@ -250,10 +307,8 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void CancelarLaSolicitudDeCotizacionEnCurso()
         {
-            int folio = Folio();
-            SolicitudAutorizada(folio + 1);
-            SolicitudAutorizada(folio);
-            Partidas(folio);
+            SolicitudAutorizada();
+            int folio = SolicitudAutorizada();
             string proveedor = null;
             bool listaActiva = false;
             EnElEnvio(folio, f =>
@@ -270,11 +325,9 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void ReactivarSolicitudSoloSinCotizaciones()
         {
-            int libre = Folio(), cotizada = libre + 1;
+            int libre = SolicitudAutorizada(), cotizada = SolicitudAutorizada();
             foreach (int folio in new[] { libre, cotizada })
             {
-                SolicitudAutorizada(folio);
-                Partidas(folio);
                 Entorno.Ejecutar("DELETE FROM tblTableSolicitudes WHERE idSolicitud = " + folio + "; INSERT INTO tblTableSolicitudes VALUES (" + folio + ", 0)");
                 Entorno.Ejecutar("INSERT INTO tblTableCompra (idSolicitud) VALUES (" + folio + ")");
             }
@@ -304,9 +357,7 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void ConsultarExistenciasYSurtirDesdeAlmacen()
         {
-            int folio = Folio();
-            SolicitudAutorizada(folio);
-            Partidas(folio);
+            int folio = SolicitudAutorizada();
             Entorno.Ejecutar("DELETE FROM FAC_Productos; DELETE FROM FAC_Ventas; DELETE FROM FAC_CotProductoKardex; DELETE FROM FAC_CotOrdenRetiroAlmacen; DELETE FROM FAC_CotOrdenRetiroAlmaceDetalle");
             Entorno.Ejecutar("INSERT INTO FAC_Productos VALUES ('1', 'Hojas carta', '', 1, 50, 0, 0), ('2', 'Plumas azules', '', 1, 5, 0, 0)");
             Entorno.Ejecutar("INSERT INTO FAC_Ventas (CodigoProducto, RealCantidad, AnioVenta, Control) VALUES ('1', 12, " + DateTime.Today.Year + ", 2)");
@@ -347,9 +398,7 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void RechazarSolicitudDeCotizacion()
         {
-            int folio = Folio();
-            SolicitudAutorizada(folio);
-            Partidas(folio);
+            int folio = SolicitudAutorizada();
             Entorno.Ejecutar("INSERT INTO SolicitudCot (IDSolicitudCot, UsuarioAutorizado) VALUES (" + folio + ", 0)");
             bool listada = true;
             var mensajes = DesdeElMenu<frmCotizar>("envíoDeCotizacionesToolStripMenuItem_Click", f =>
@@ -369,14 +418,11 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void VerElPdfDeLaSolicitud()
         {
-            int folio = Folio();
-            SolicitudAutorizada(folio);
-            Partidas(folio);
+            int folio = SolicitudAutorizada("solicitud.pdf");
             string carpeta = Path.Combine(Path.GetTempPath(), "DocumentosSolicitud" + folio);
             Directory.CreateDirectory(carpeta);
-            File.WriteAllText(Path.Combine(carpeta, "solicitud" + folio + ".pdf"), "%PDF-1.4");
+            File.WriteAllText(Path.Combine(carpeta, "solicitud.pdf"), "%PDF-1.4");
             Entorno.Ejecutar("UPDATE Parametros3 SET RutaDocSI = '" + carpeta + "'");
-            Entorno.Ejecutar("UPDATE movimientoParcialitardalnenor SET STPDFRUTAARCHIVO = 'solicitud" + folio + ".pdf' WHERE iRequisicion = " + folio);
             string documento = null, abierto = null;
             EnElEnvio(folio, f =>
             {
@@ -388,9 +434,9 @@ namespace Sistema_Presupuesto.Tests
                 return false;
             });
             Entorno.Ejecutar("UPDATE Parametros3 SET RutaDocSI = ''");
-            Assert.Equal("solicitud" + folio + ".pdf", documento);
+            Assert.Equal("solicitud.pdf", documento);
             Assert.True(File.Exists(abierto));
-            Assert.Equal(Path.Combine(carpeta, "solicitud" + folio + ".pdf"), abierto);
+            Assert.Equal(Path.Combine(carpeta, "solicitud.pdf"), abierto);
             Directory.Delete(carpeta, true);
         }
             // Una cotización de proveedor por capturar (la lista de la captura y su detalle), con dos partidas.
@@ -616,9 +662,7 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void HistorialDeProveedoresYPdfDeLaCotizacion()
         {
-            int folio = Folio();
-            SolicitudAutorizada(folio);
-            Partidas(folio);
+            int folio = SolicitudAutorizada();
             Entorno.Ejecutar("DELETE FROM vwImportCatProv; INSERT INTO vwImportCatProv VALUES (901, 'PRV01', 'Papelera del Norte', '', 'P001'), (909, 'PRV09', 'Aceros del Sur', '', 'X999')");
             string carpeta = Path.Combine(Path.GetTempPath(), "CotizacionesProv" + folio);
             Directory.CreateDirectory(carpeta);

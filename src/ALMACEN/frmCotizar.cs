@@ -74,7 +74,7 @@ namespace Sistema_Presupuesto
             campo = "IDCotizacion,IDSolicitudCot,Departamento,Fecha,CodigoProveedor,CodigoUsuario,Prioridad,Observaciones,Estado,FechaAutorizacion,RutaArchivoSolicitud,RutaArchivoCotizado,CodigoUnimed,Proveedor,CodigoUnimed2,Proveedor2,ObsCotizacion1,ObsCotizacion2,ObsCotizacion3,MantenimientoOfertaHasta,PlazoEntrega,CondicionesPago,FechaEntrega,IDProyecto";
             consulta = idcotizacion + ", " + idSolicitud + ",'" + codDepartamento + "','" + fecha + "','" + codProveedor + "','" + IDUsuarioSolicito + "','" + prioridad + "','" + observaciones + "',0,'" + DateTime.ParseExact("01-01-1871", "dd-MM-yyyy", null).ToString(formatoFecha) + "','" + rutaArchivo + "','" + rutaArchivo2 + "','" + codDepartamento + "','" + codProveedor + "','" + depto + "','" + camposExtras[0] + "','" + camposExtras[1] + "','" + camposExtras[2] + "','" + camposExtras[3] + "','" + camposExtras[4] + "','" + camposExtras[5] + "','" + camposExtras[6] + "','" + DateTime.ParseExact(camposExtras[7], formFecPC, null).ToString(formatoFecha) + "'," + idProy;
             objFunciones.setInsertQuery(tabla, campo, consulta, conexion);
-            id = objFunciones.getSelectQueryIdentity(conexion);
+            id = idcotizacion;
 
             return id;
         }
@@ -85,18 +85,18 @@ namespace Sistema_Presupuesto
             {
                 if (Convert.ToBoolean(dgvDetalleProv.Rows[i][0].ToString()) == true)
                 {
-                    string articulo = dgvDetalleProv.Rows[i][1].ToString();
-                    string cantidad = dgvDetalleProv.Rows[i][2].ToString();
-                    string prec = dgvDetalleProv.Rows[i][3].ToString();
-                    string idDet = dgvDetalleProv.Rows[i][4].ToString();
-                    string desc = dgvDetalleProv.Rows[i][5].ToString();
-                    string monedaCotizacion = dgvDetalleProv.Rows[i][8].ToString();
-                    monedaCotizacion = comillas(monedaCotizacion);
+                    string articulo = dgvDetalleProv.Rows[i][2].ToString();
+                    string cantidad = dgvDetalleProv.Rows[i][3].ToString();
+                    string prec = dgvDetalleProv.Rows[i][6].ToString();
+                    string idDet = dgvDetalleProv.Rows[i][1].ToString();
+                    string desc = dgvDetalleProv.Rows[i][4].ToString();
+                    string unidad = dgvDetalleProv.Rows[i][8].ToString();
+                    unidad = comillas(unidad);
                     desc = comillas(desc);
 
                     string tabla = "Cotizaciones_det";
-                    string campo = "IDCotizacion,CodigoProveedor,IDDetSolicitudCot,Precio,Descripcion,IDVersion,Unidad,Cantidad,MonedaCotizacion,MonedaCompra,TipoCambio";
-                    string indice = idCotizacion + ",'" + codigoProveedor + "','" + cantidad + "','" + prec + "','" + idDet + "','" + articulo + "','" + desc + "','" + monedaCotizacion + "', '" + cantidad + "', '" + dgvDetalleProv.Rows[i][7].ToString() + "', '" + cantidad + "'";
+                    string campo = "IDCotizacion,CodigoProveedor,IDDetSolicitudCot,Precio,Descripcion,IDVersion,Unidad,Cantidad";
+                    string indice = idCotizacion + ",'" + codigoProveedor + "','" + idDet + "','" + comillas(prec) + "','" + desc + "','" + articulo + "','" + unidad + "','" + cantidad + "'";
                     objFunciones.setInsertQuery(tabla, campo, indice, conexion);
                 }
             }

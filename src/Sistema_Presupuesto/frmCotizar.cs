@@ -89,7 +89,7 @@ namespace Sistema_Presupuesto
                 camposExtras[4] = temporalCE.Rows[0][4].ToString();
                 camposExtras[5] = temporalCE.Rows[0][5].ToString();
                 camposExtras[6] = temporalCE.Rows[0][6].ToString();
-                camposExtras[7] = temporalCE.Rows[0][7].ToString();
+                camposExtras[7] = Convert.ToDateTime(temporalCE.Rows[0][7]).ToString(formFecPC);
             }
 
             sumCampExt = objFunciones.getSelectQueryInt("frmCotizarCamposExtra", "COUNT(STitulo)", "", CONSQL);
@@ -377,7 +377,7 @@ namespace Sistema_Presupuesto
 
 
 
-                dtDetalleProv.Rows.Add(false, cven1, cven2, cven3, cven4, cven5, "", cven9, cven10);
+                dtDetalleProv.Rows.Add(false, cven1, cven2, cven3, cven5, cven10, "", cven9, cven4);
             }
 
             return dtDetalleProv;

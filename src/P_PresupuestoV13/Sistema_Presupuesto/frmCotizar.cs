@@ -13,7 +13,7 @@ namespace Sistema_Presupuesto {
             validarFecha = "";
             if ((metodosZalnodor.SELECTFechaVenceLicencia()).Trim().Length > 0) {
                 fechaVenceLicencia = formatoFechaPC(metodosZalnodor.SELECTFechaVenceLicencia().Trim());
-                validarFecha = " and cfechacreacion <= '" + fechaVenceLicencia.ToString(formatoFecha) + "'";
+                validarFecha = " and FechaSolicitud <= '" + fechaVenceLicencia.ToString(formatoFecha) + "'";
             }
 
             DataTable solicitudes;
@@ -46,17 +46,17 @@ namespace Sistema_Presupuesto {
                                                                 conexion);
             }
             //Consulta original
-            consulta = "CFOLIOCOM, CCODIGOCLIENTE, CFECHACREACION, CSERIEDOCUMENTO, CRAZONSOCIAL, " +
-                                "CSOLICITAAUTORIZACION , cConceptoCom, cAutoriza, cFechaAutorizacion, cComentarioAdmin, cIdMoneda, " +
-                                "cImporte, cAlmacenClave, cObservaciones, cRefiereSolicitud, cTipoCom";
-            camposConsulta = "admDocumentos";
-            condicionConsulta = "CFORMATODOCUMENTO = '" + formFecPC + "' and ccancelado=0 and idDocumento=cSolicitaAutorizacion and cTipoCom=3 and cconfirmado<>0";
+            consulta = "idSolicitud, ITAutorizRequPres, FechaSolicitud, Prioridad, observ1, CentroCostos, ISNULL(idProyecto, 0), '', 0, idUsuario, ITEstatus, '', " +
+                                "ISNULL((SELECT TOP 1 Observaciones FROM Observaciones WHERE Tabla = 'Comprador' AND IDDoc = idSolicitud ORDER BY Id DESC), ''), " +
+                                "'False', ClasePresup1, ClasePresup2";
+            camposConsulta = "SolM";
+            condicionConsulta = "ITEstatus = 'AUTORIZADA'";
             if (permisoSistema) {
                 if (permisosSolicitudes) {
-                    condicionConsulta = condicionConsulta + " and Usuarios.CIDUSUARIO = " + idUsuario.ToString() + " and cSolicitaAutorizacion = " + idUsuario.ToString() + "";
+                    condicionConsulta = condicionConsulta + " and idUsuario = " + idUsuario.ToString() + "";
                 }
             } else {
-                condicionConsulta = condicionConsulta + " and " + cadenaConsulta + "";
+                condicionConsulta = condicionConsulta + " and idUsuario = '" + cadenaConsulta + "'";
             }
             condicionConsulta = condicionConsulta + validarFecha + "";
 

@@ -311,13 +311,15 @@ IF OBJECT_ID('proyecto') IS NULL CREATE TABLE proyecto (IDProyecto int IDENTITY(
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Activo' AND object_id = OBJECT_ID('proyecto')) ALTER TABLE proyecto ADD Activo int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'NumeroDecimales' AND object_id = OBJECT_ID('Parametros')) ALTER TABLE Parametros ADD NumeroDecimales int
 IF OBJECT_ID('CuentasUsuario') IS NULL CREATE TABLE CuentasUsuario (CIDUSUARIO int PRIMARY KEY, CESTADOUSUARIO bit, CCOTIZAR bit)
+IF NOT EXISTS (SELECT * FROM CuentasUsuario WHERE CIDUSUARIO = 1) INSERT INTO CuentasUsuario VALUES (1, 1, 0)
 IF OBJECT_ID('tblTableConceptoCompra') IS NULL CREATE TABLE tblTableConceptoCompra (idConcepto int PRIMARY KEY, activo bit)
 IF NOT EXISTS (SELECT * FROM tblTableConceptoCompra WHERE idConcepto = 13) INSERT INTO tblTableConceptoCompra (idConcepto, activo) VALUES (13, 1)
-IF OBJECT_ID('movimientoParcialitardalnenor') IS NULL CREATE TABLE movimientoParcialitardalnenor (iID int IDENTITY(1,1) PRIMARY KEY, iRequisicion int, iArticulo varchar(30), mDescripcion varchar(250), iCantidad float, sUnidad varchar(20), iExistencia float, sHistorial varchar(250), sProveedor varchar(250), iIDUnidad int, mObservaciones varchar(max), iEstatus int, iColor int, STPDFRUTAARCHIVO varchar(250), iIDProducto int)
-IF OBJECT_ID('frmCotizar') IS NULL CREATE TABLE frmCotizar (iRequisicion int, iProveedor int, iCondicionPago int, STMOTIVOCOMPRA varchar(250), STLUGARENTREGA varchar(250))
-IF OBJECT_ID('frmCotizarExtra') IS NULL CREATE TABLE frmCotizarExtra (sCampo1 varchar(100), sCampo2 varchar(100), sCampo3 varchar(100), sCampo4 varchar(100), sCampo5 varchar(100), sCampo6 varchar(100), sCampo7 varchar(100), sFechaEntrega varchar(20), iID int)
+-- la solicitud guardada en frmSolicitud (SolM, sus partidas en Solicitudes) tal como la lee el envío: partidas, motivo y campos extras
+IF OBJECT_ID('movimientoParcialitardalnenor') IS NULL EXEC('CREATE VIEW movimientoParcialitardalnenor AS SELECT S.idSolicitudDetalle AS iID, S.idSolicitud AS iRequisicion, S.idArticulo AS iArticulo, S.Descripcion AS mDescripcion, S.cantidad AS iCantidad, S.Unidad AS sUnidad, 0 AS iExistencia, '''' AS sHistorial, '''' AS sProveedor, 0 AS iIDUnidad, ISNULL(S.nota1, '''') AS mObservaciones, S.Estatus AS iEstatus, 0 AS iColor, ISNULL(M.ITDOC, '''') AS STPDFRUTAARCHIVO, ISNULL((SELECT MAX(P.Id) FROM PRODUCTOS P WHERE P.CLAVE = S.idArticulo), 0) AS iIDProducto FROM Solicitudes S INNER JOIN SolM M ON M.idSolicitud = S.idSolicitud')
+IF OBJECT_ID('frmCotizar') IS NULL EXEC('CREATE VIEW frmCotizar AS SELECT idSolicitud AS iRequisicion, 0 AS iProveedor, 0 AS iCondicionPago, observ1 AS STMOTIVOCOMPRA, '''' AS STLUGARENTREGA FROM SolM')
+IF OBJECT_ID('frmCotizarExtra') IS NULL EXEC('CREATE VIEW frmCotizarExtra AS SELECT campoi1 AS sCampo1, campoi2 AS sCampo2, campoi3 AS sCampo3, campoext1 AS sCampo4, campoext2 AS sCampo5, campoext3 AS sCampo6, campoext4 AS sCampo7, ISNULL(campodatetime, FechaSolicitud) AS sFechaEntrega, idSolicitud AS iID FROM SolM')
 IF OBJECT_ID('frmCotizarCamposExtra') IS NULL CREATE TABLE frmCotizarCamposExtra (STitulo varchar(100))
-IF OBJECT_ID('ADAMTables') IS NULL CREATE TABLE ADAMTables (IDSolicitud int, Estatus varchar(30))
+IF OBJECT_ID('ADAMTables') IS NULL EXEC('CREATE VIEW ADAMTables AS SELECT M.idSolicitud AS IDSolicitud, D.nomDepartamento AS Estatus FROM SolM M LEFT JOIN Departamentos D ON D.idDepartamento = M.idDepartamento')
 IF OBJECT_ID('tblDatosGenerales') IS NULL CREATE TABLE tblDatosGenerales (configSdk varchar(5))
 IF NOT EXISTS (SELECT * FROM tblDatosGenerales) INSERT INTO tblDatosGenerales (configSdk) VALUES ('0')
 IF OBJECT_ID('SolicitudesMat') IS NULL CREATE TABLE SolicitudesMat (IDSolicitud int, Estatus varchar(30))
