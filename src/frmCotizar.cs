@@ -41,7 +41,7 @@ namespace Sistema_Presupuesto
         {
             if (cbCorreo1.Checked)
             {
-                frmVentCorEnv = new FrmCorreosEnvio(empresa, ID1, "P");
+                frmVentCorEnv = new FrmCorreosEnvio(empresa, txtCod1.Text, "P");
                 dr = frmVentCorEnv.ShowDialog();
                 if (dr == DialogResult.Cancel)
                 {
@@ -67,7 +67,7 @@ namespace Sistema_Presupuesto
         {
             if (cbCorreo2.Checked)
             {
-                frmVentCorEnv = new FrmCorreosEnvio(empresa, ID2, "P");
+                frmVentCorEnv = new FrmCorreosEnvio(empresa, txtCod2.Text, "P");
                 dr = frmVentCorEnv.ShowDialog();
                 if (dr == DialogResult.Cancel)
                 {
@@ -93,7 +93,7 @@ namespace Sistema_Presupuesto
         {
             if (cbCorreo3.Checked)
             {
-                frmVentCorEnv = new FrmCorreosEnvio(empresa, ID3, "P");
+                frmVentCorEnv = new FrmCorreosEnvio(empresa, txtCod3.Text, "P");
                 dr = frmVentCorEnv.ShowDialog();
                 if (dr == DialogResult.Cancel)
                 {
@@ -119,7 +119,7 @@ namespace Sistema_Presupuesto
         {
             if (cbCorreo4.Checked)
             {
-                frmVentCorEnv = new FrmCorreosEnvio(empresa, ID4, "P");
+                frmVentCorEnv = new FrmCorreosEnvio(empresa, txtCod4.Text, "P");
                 dr = frmVentCorEnv.ShowDialog();
                 if (dr == DialogResult.Cancel)
                 {
@@ -145,7 +145,7 @@ namespace Sistema_Presupuesto
         {
             if (cbCorreo5.Checked)
             {
-                frmVentCorEnv = new FrmCorreosEnvio(empresa, ID5, "P");
+                frmVentCorEnv = new FrmCorreosEnvio(empresa, txtCod5.Text, "P");
                 dr = frmVentCorEnv.ShowDialog();
                 if (dr == DialogResult.Cancel)
                 {

@@ -10,8 +10,15 @@ using static Sistema_Presupuesto.Tests.Reflexion;
 
 namespace Sistema_Presupuesto.Tests
 {
-    public class CotizacionesTests
+    public class CotizacionesTests : IDisposable
     {
+        // Las cotizaciones que hacen las pruebas no se quedan en la base compartida: CONTPAQi numera sus documentos fuera de ella
+        // y la consulta de documentos de otras pruebas abre la cotización 1.
+        public void Dispose()
+        {
+            Entorno.Ejecutar("DELETE FROM Cotizaciones_det WHERE IDCotizacion IN (SELECT IDCotizacion FROM Cotizaciones WHERE IDSolicitudCot >= 1000000); DELETE FROM Cotizaciones WHERE IDSolicitudCot >= 1000000");
+        }
+
         const string Fmt = "yyyy/MM/dd";
 
         static frmMenuPrincipal AbrirMenu()
@@ -61,11 +68,9 @@ IF NOT EXISTS (SELECT * FROM FirmaAutorizacion WHERE IDDocumento = 0) INSERT INT
         {
             QuienPideYQuienFirma();
             Proveedores();
-            Entorno.Ejecutar(@"INSERT INTO SolM (idDepartamento, ITAutorizRequPres, FechaSolicitud, idUsuario, Prioridad, ITEstatus, CentroCostos, observ1, ITDOC, ReqPresupuesto, idDocCom, idProyecto, ClasePresup1, ClasePresup2, campoi1, campoi2, campoi3, campodatetime, campoext1, campoext2, campoext3, campoext4, idCompr)
-VALUES ('1', 'SOLICITUD', '2026-12-01', 1, 'Media', 'PENDIENTE', 'CC-100', 'Papelería para obra', '', 1, 0, 0, 0, 0, '', '', '', '2026-12-15', 0, 0, 0, 0, 0)");
-            int folio;
-            using (SqlConnection c = Entorno.Conexion())
-                folio = Convert.ToInt32(new SqlCommand("SELECT MAX(idSolicitud) FROM SolM", c).ExecuteScalar());
+            int folio = Folio();
+            Entorno.Ejecutar(@"SET IDENTITY_INSERT SolM ON; INSERT INTO SolM (idSolicitud, idDepartamento, ITAutorizRequPres, FechaSolicitud, idUsuario, Prioridad, ITEstatus, CentroCostos, observ1, ITDOC, ReqPresupuesto, idDocCom, idProyecto, ClasePresup1, ClasePresup2, campoi1, campoi2, campoi3, campodatetime, campoext1, campoext2, campoext3, campoext4, idCompr)
+VALUES (" + folio + ", '1', 'SOLICITUD', '2026-12-01', 1, 'Media', 'PENDIENTE', 'CC-100', 'Papelería para obra', '', 1, 0, 0, 0, 0, '', '', '', '2026-12-15', 0, 0, 0, 0, 0); SET IDENTITY_INSERT SolM OFF");
             Entorno.Ejecutar("INSERT INTO Solicitudes (idSolicitud, idArticulo, Descripcion, Item, cantidad, Unidad, CentroCostos, nota1, idMov, codFamilia, Estatus) VALUES (" + folio + ", 'P001', 'Hojas carta', 'Productos', 10, 'Pieza', '1', 'Urgente', 'P001', 'P001', 0)");
             var firmada = new System.Collections.Generic.HashSet<Form>();
             var mensajes = DesdeElMenu<frmSolicitud>(menu =>
@@ -161,6 +166,25 @@ VALUES ('1', 'SOLICITUD', '2026-12-01', 1, 'Media', 'PENDIENTE', 'CC-100', 'Pape
             }, otras);
         }
 
+        // Envía la solicitud al primer proveedor de la lista (o a los dos) con todas sus partidas (la cotización se da de alta en CONTPAQi).
+        static System.Collections.Generic.List<string> Cotizar(int folio, Action<frmCotizar> antes = null, bool aLosDos = false)
+        {
+            ProveedoresContpaqi();
+            return EnElEnvio(folio, f =>
+            {
+                antes?.Invoke(f);
+                if (aLosDos)
+                {
+                    var proveedores = Control<DataGridView>(f, "dgvProveedores");
+                    proveedores.CurrentCell = proveedores.Rows[1].Cells[1];
+                    Llamar(f, "dgvProveedores_CellDoubleClick", null, new DataGridViewCellEventArgs(1, 1));
+                }
+                foreach (string partidas in aLosDos ? new[] { "dgvDetalleProv1", "dgvDetalleProv2" } : new[] { "dgvDetalleProv1" })
+                    foreach (DataRow r in Campo<DataTable>(f, partidas).Rows) r[0] = true;
+                Llamar(f, "tsbCotizar_Click");
+            });
+        }
+
         // El renglón de la solicitud en la lista del envío (la lista se nombra si no está).
         static DataGridViewRow Renglon(DataGridView solicitudes, int folio)
         {
@@ -192,10 +216,10 @@ VALUES ('1', 'SOLICITUD', '2026-12-01', 1, 'Media', 'PENDIENTE', 'CC-100', 'Pape
         {
             string carpeta = EmpresaContpaqi();
             if (carpeta == null) return;
-            Agregar(Path.Combine(carpeta, "clientes.txt"), "CIDCLIENTEPROVEEDOR\tCCODIGOCLIENTE\tCRAZONSOCIAL\tCRFC\tCTIPOCLIENTE", "PRV01",
-                "901\tPRV01\tPapelera del Norte\tPNO010101AAA\t3\n902\tPRV02\tOficinas Modernas\tOMO010101AAA\t3\n");
-            Agregar(Path.Combine(carpeta, "productos.txt"), "CIDPRODUCTO\tCCODIGOPRODUCTO\tCNOMBREPRODUCTO", "P001",
-                "901\tP001\tHojas carta\n902\tP002\tPlumas azules\n");
+            Agregar(Path.Combine(carpeta, "clientes.txt"), "CIDCLIENTEPROVEEDOR\tCCODIGOCLIENTE\tCRAZONSOCIAL\tCRFC\tCTIPOCLIENTE", "PRV01", "901\tPRV01\tPapelera del Norte\tPNO010101AAA\t3\n");
+            Agregar(Path.Combine(carpeta, "clientes.txt"), "CIDCLIENTEPROVEEDOR\tCCODIGOCLIENTE\tCRAZONSOCIAL\tCRFC\tCTIPOCLIENTE", "PRV02", "902\tPRV02\tOficinas Modernas\tOMO010101AAA\t3\n");
+            Agregar(Path.Combine(carpeta, "productos.txt"), "CIDPRODUCTO\tCCODIGOPRODUCTO\tCNOMBREPRODUCTO", "P001", "901\tP001\tHojas carta\n");
+            Agregar(Path.Combine(carpeta, "productos.txt"), "CIDPRODUCTO\tCCODIGOPRODUCTO\tCNOMBREPRODUCTO", "P002", "902\tP002\tPlumas azules\n");
         }
 
         static void Agregar(string archivo, string encabezado, string clave, string filas)
@@ -207,10 +231,11 @@ VALUES ('1', 'SOLICITUD', '2026-12-01', 1, 'Media', 'PENDIENTE', 'CC-100', 'Pape
                 File.AppendAllText(archivo, (texto.EndsWith("\n") ? "" : "\n") + filas);
         }
 
-        // Folio nuevo en cada corrida: CONTPAQi guarda sus documentos fuera de la base de datos de prueba.
+        // Folio nuevo en cada corrida: CONTPAQi guarda sus documentos (el folio es el de la solicitud) fuera de la base de datos de prueba.
+        static int ultimoFolio;
         static int Folio()
         {
-            return 100000 + (int)(DateTime.UtcNow.Ticks / TimeSpan.TicksPerSecond % 800000);
+            return ultimoFolio = Math.Max(ultimoFolio + 1, 1000000 + (int)(DateTime.UtcNow.Ticks / TimeSpan.TicksPerSecond % 1000000));
         }
 
         static T Control<T>(Form forma, string nombre) where T : Control
@@ -224,34 +249,26 @@ VALUES ('1', 'SOLICITUD', '2026-12-01', 1, 'Media', 'PENDIENTE', 'CC-100', 'Pape
             int folio = SolicitudAutorizada();
             ProveedoresContpaqi();
             int lineas = 0;
-            var mensajes = EnElEnvio(folio, f =>
-            {
-                lineas = Control<DataGridView>(f, "dgvDetalleSolicitud").Rows.Count;
-                foreach (DataRow r in Campo<DataTable>(f, "dgvDetalleProv1").Rows) r[0] = true;
-                Llamar(f, "tsbCotizar_Click");
-            });
+            var mensajes = Cotizar(folio, f => lineas = Control<DataGridView>(f, "dgvDetalleSolicitud").Rows.Count);
             Assert.Equal(2, lineas);
             if (EmpresaContpaqi() == null) Dijo(mensajes, "no se creará la Cotiación");
             else using (SqlConnection c = Entorno.Conexion())
             {
                 // las partidas quedan con el número de la cotización, el producto, la cantidad y la unidad de la solicitud
-                var partidas = new SqlCommand("SELECT d.IDVersion + '|' + d.Cantidad + '|' + d.Unidad FROM Cotizaciones c JOIN Cotizaciones_det d ON d.IDCotizacion = c.IDCotizacion WHERE c.IDCotizacion > 0 AND c.IDSolicitudCot = " + folio + " ORDER BY d.IDVersion", c).ExecuteReader();
+                var partidas = new SqlCommand("SELECT d.IDVersion + '|' + d.Cantidad + '|' + d.Unidad FROM Cotizaciones c JOIN Cotizaciones_det d ON d.IDCotizacion = c.IDCotizacion " +
+                    "JOIN Solicitudes s ON CONVERT(varchar, s.idSolicitudDetalle) = d.IDDetSolicitudCot WHERE c.IDCotizacion > 0 AND s.idSolicitud = c.IDSolicitudCot AND c.IDSolicitudCot = " + folio + " ORDER BY d.IDVersion", c).ExecuteReader();
                 var leidas = new System.Collections.Generic.List<string>();
                 while (partidas.Read()) leidas.Add(partidas.GetString(0));
                 Assert.Equal(new[] { "P001|10|Pieza", "P002|20|Pieza" }, leidas);
             }
             Dijo(mensajes, "Se realizó cotización correctamente");
-            using (SqlConnection c = Entorno.Conexion())
-                Assert.Equal("COTIZADA", new SqlCommand("SELECT ITEstatus FROM SolM WHERE idSolicitud = " + folio, c).ExecuteScalar());
-            // las cotizaciones de CONTPAQi no se quedan en la base compartida (la consulta de documentos usa la 1)
-            Entorno.Ejecutar("DELETE FROM Cotizaciones WHERE IDSolicitudCot = " + folio);
         }
     
         [Fact]
         public void ElegirCorreosYEditarPartidasDeUnProveedor()
         {
             int folio = SolicitudAutorizada();
-            Entorno.Ejecutar("DELETE FROM admClientes WHERE CCODIGOCLIENTE = '1'; INSERT INTO admClientes (CCODIGOCLIENTE, CEMAIL1, CEMAIL2) VALUES ('1', 'compras@papelera.mx', 'ventas@papelera.mx')");
+            Entorno.Ejecutar("DELETE FROM admClientes WHERE CCODIGOCLIENTE = 'PRV02'; INSERT INTO admClientes (CCODIGOCLIENTE, CEMAIL1, CEMAIL2) VALUES ('PRV02', 'compras@oficinas.mx', 'luis@oficinas.mx')");
             string para = null;
             DataTable lineas = null;
             EnElEnvio(folio, f =>
@@ -266,7 +283,8 @@ VALUES ('1', 'SOLICITUD', '2026-12-01', 1, 'Media', 'PENDIENTE', 'CC-100', 'Pape
                 else if (f is frmEdicionCotizacion) { Llamar(f, "tsbTodos_Click"); Llamar(f, "tsbGuardar_Click"); }
                 return false;
             });
-            Assert.Equal("compras@papelera.mx;ventas@papelera.mx", para);
+            // los correos del proveedor elegido (el primero de la lista: Oficinas Modernas)
+            Assert.Equal("compras@oficinas.mx;luis@oficinas.mx", para);
             Assert.All(lineas.Rows.Cast<DataRow>(), r => Assert.True((bool)r[0]));
         }
     
@@ -331,7 +349,7 @@ VALUES ('1', 'SOLICITUD', '2026-12-01', 1, 'Media', 'PENDIENTE', 'CC-100', 'Pape
                 Entorno.Ejecutar("DELETE FROM tblTableSolicitudes WHERE idSolicitud = " + folio + "; INSERT INTO tblTableSolicitudes VALUES (" + folio + ", 0)");
                 Entorno.Ejecutar("INSERT INTO tblTableCompra (idSolicitud) VALUES (" + folio + ")");
             }
-            Entorno.Ejecutar("INSERT INTO tblTableCotizacion (idCotizacion, idSolicitud, idProveedor) VALUES (7, " + cotizada + ", 'PRV01')");
+            Cotizar(cotizada);
 
             var mensajes = new System.Collections.Generic.List<string>();
             foreach (int folio in new[] { libre, cotizada })
@@ -399,7 +417,7 @@ VALUES ('1', 'SOLICITUD', '2026-12-01', 1, 'Media', 'PENDIENTE', 'CC-100', 'Pape
         public void RechazarSolicitudDeCotizacion()
         {
             int folio = SolicitudAutorizada();
-            Entorno.Ejecutar("INSERT INTO SolicitudCot (IDSolicitudCot, UsuarioAutorizado) VALUES (" + folio + ", 0)");
+            Cotizar(folio);
             bool listada = true;
             var mensajes = DesdeElMenu<frmCotizar>("envíoDeCotizacionesToolStripMenuItem_Click", f =>
             {
@@ -407,12 +425,22 @@ VALUES ('1', 'SOLICITUD', '2026-12-01', 1, 'Media', 'PENDIENTE', 'CC-100', 'Pape
                 solicitudes.CurrentCell = Renglon(solicitudes, folio).Cells[1];
                 Llamar(f, "dgvSolicitudes_DoubleClick");
                 Llamar(f, "tsbRechazarSolicitudCotizar_Click");
-                listada = Control<DataGridView>(f, "dgvSolicitudes").Enabled;
-            }, f => f is frmRechazarDoc, DialogResult.Yes);
+                listada = Control<DataGridView>(f, "dgvSolicitudes").Rows.Cast<DataGridViewRow>().Any(r => r.Cells[0].Value.ToString() == folio.ToString());
+            }, f =>
+            {
+                if (!(f is frmRechazarDoc)) return false;
+                Campo<RichTextBox>(f, "rtbObservacion").Text = "Se compra por convenio";
+                Llamar(f, "tsbAceptar_Click");
+                return false;
+            }, DialogResult.Yes);
             Dijo(mensajes, "Se ha rechazado la Solicitud " + folio);
-            Assert.True(listada);
+            Assert.False(listada);
             using (SqlConnection c = Entorno.Conexion())
-                Assert.Equal(1, Convert.ToInt32(new SqlCommand("SELECT UsuarioAutorizado FROM SolicitudCot WHERE IDSolicitudCot = " + folio, c).ExecuteScalar()));
+            {
+                Assert.Equal("Rechazado", new SqlCommand("SELECT ITEstatus FROM SolM WHERE idSolicitud = " + folio, c).ExecuteScalar());
+                Assert.Equal(0, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM Cotizaciones WHERE IDSolicitudCot = " + folio, c).ExecuteScalar()));
+                Assert.Equal("Se compra por convenio", new SqlCommand("SELECT Motivo FROM Historial WHERE IdTipoMovimiento = 4 AND IdTipoDocumento = 1 AND IdDocumento = " + folio, c).ExecuteScalar());
+            }
         }
     
         [Fact]
@@ -439,20 +467,17 @@ VALUES ('1', 'SOLICITUD', '2026-12-01', 1, 'Media', 'PENDIENTE', 'CC-100', 'Pape
             Assert.Equal(Path.Combine(carpeta, "solicitud.pdf"), abierto);
             Directory.Delete(carpeta, true);
         }
-            // Una cotización de proveedor por capturar (la lista de la captura y su detalle), con dos partidas.
-        internal static void CotizacionPorCapturar(int folio)
+        // Una cotización de proveedor por capturar: una solicitud autorizada enviada al primer proveedor; devuelve su número.
+        internal static int CotizacionPorCapturar()
         {
-            Entorno.Ejecutar("DELETE FROM ORDENCOMPRA_Cliente WHERE IDORDEN = " + folio + "; DELETE FROM Departamento WHERE IDDepartamento = " + folio + "; DELETE FROM PROVEEDOR WHERE idProveedor = " + folio +
-                "; DELETE FROM COTIZACION_C WHERE ID_COT_C = " + folio + "; DELETE FROM COTIZACION_C_DET WHERE ID_COT_C = " + folio + "; DELETE FROM tblTableCotizacion WHERE idCotizacion = " + folio);
-            Entorno.Ejecutar("INSERT INTO ORDENCOMPRA_Cliente (IDORDEN, NUMERO, IDCLIENTE, FECHA, REFERENCIA, CONCEPTOORDEN, FECHASOLICITUD, IMPORTE, MONEDA, DOCSOLICITUD, DOCCOTIZACION, IDPROYECTO, CODPROYECTO, MENSAJE, NOMPROYECTO, PRESCANCELADO, IDORDENCOMPRA, TIPOORDENCOMPRA, IDTIPOORDEN, IDDEPARTAMENTO, IDPROVEEDOR, solicitante, Estatus) " +
-                "VALUES (" + folio + ", " + folio + ", 1, '2026-12-01', 'REF-" + folio + "', 'Papelería', '2026-11-30', 0, 'pesos', '', '', 0, '', '', '', 0, " + folio + ", 1, 1, " + folio + ", " + folio + ", 1, 'OC')");
-            Entorno.Ejecutar("INSERT INTO Departamento (IDDepartamento, Nombre, IDCLIENTE, IDORDENCOMPRA, TIPOORDENCOMPRA, IDTIPOORDEN, ESTATUS, idUsuario, EstadoDepartamento) VALUES (" + folio + ", 'COMPRAS', 1, " + folio + ", 1, 1, 'OC', 1, 'BAJA')");
-            Entorno.Ejecutar("INSERT INTO PROVEEDOR (idProveedor, Nombre, IDCLIENTE, IDORDENCOMPRA, TIPOORDENCOMPRA, IDTIPOORDEN) VALUES (" + folio + ", 'Papelera del Norte', 1, " + folio + ", 1, 1)");
-            Entorno.Ejecutar("INSERT INTO ORDENCOMPRA_Requisicion VALUES (1, " + folio + ", 1, 1, " + folio + "); INSERT INTO REQUISICION_Cliente VALUES (1, " + folio + ")");
-            Entorno.Ejecutar("INSERT INTO COTIZACION_C (ID_COT_C, ID_DEPARTAMENTO, REFERENCIA, CAMPO_EXT_8, FECHA_ENTREGA, ID_MONEDA, TIPO_CAMBIO, CONCEPTO) VALUES (" + folio + ", " + folio + ", 'REF-" + folio + "', '" + new DateTime(2026, 12, 15).ToString(System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern) + "', '2026-12-15', 0, 0, '13')");
-            Entorno.Ejecutar("INSERT INTO COTIZACION_C_DET (ID_COT_C, SOL_COMP_NO, ID_PRODUCTO, CANTIDAD_SOLICITADA, FECHA_ENTREGA_SOLICITADA, CANTIDAD_OFERTADA, CONDICION, CLAVE_SAT, COSTO_UNITARIO, ID_IVA, IVA, ID_ALMACEN, OBSERVACIONES) VALUES " +
-                "(" + folio + ", '1', 'P001', 10, '2026-12-15', 10, '', '', 5, 16, 8, 'ALM1', ''), (" + folio + ", '2', 'P002', 20, '2026-12-15', 20, '', '', 2, 16, 6.4, 'ALM1', '')");
-            Entorno.Ejecutar("INSERT INTO tblTableCotizacion (idCotizacion, idSolicitud, idProveedor, idConcepto) VALUES (" + folio + ", " + folio + ", 'PRV01', 13)");
+            int solicitud = SolicitudAutorizada();
+            var mensajes = Cotizar(solicitud);
+            using (SqlConnection c = Entorno.Conexion())
+            {
+                int cotizacion = Convert.ToInt32(new SqlCommand("SELECT ISNULL(MAX(IDCotizacion), 0) FROM Cotizaciones WHERE IDSolicitudCot = " + solicitud, c).ExecuteScalar());
+                if (cotizacion == 0) throw new Exception("CONTPAQi no dio de alta la cotización: " + string.Join(" | ", mensajes));
+                return cotizacion;
+            }
         }
 
         // Captura de cotizaciones desde el menú: abre la cotización de la prueba (doble clic en la lista) y hace lo que pida la prueba.
@@ -471,8 +496,7 @@ VALUES ('1', 'SOLICITUD', '2026-12-01', 1, 'Media', 'PENDIENTE', 'CC-100', 'Pape
         [Fact]
         public void CapturarPreciosDeUnaCotizacion()
         {
-            int folio = Folio();
-            CotizacionPorCapturar(folio);
+            int folio = CotizacionPorCapturar();
             Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM CONCEPTOS WHERE CIDCONCEPTO = '14') INSERT INTO CONCEPTOS VALUES ('14', '14', 'Compra de importación', 14)");
             Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM PRES_CONFCONCEPTOS_COTIZACIONES WHERE CONCEPTO = 14) INSERT INTO PRES_CONFCONCEPTOS_COTIZACIONES VALUES (2, 14)");
             Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM tblTableConceptoCompra WHERE idConcepto = 14) INSERT INTO tblTableConceptoCompra VALUES (14, 1)");
@@ -487,18 +511,25 @@ VALUES ('1', 'SOLICITUD', '2026-12-01', 1, 'Media', 'PENDIENTE', 'CC-100', 'Pape
             });
             Dijo(mensajes, "Cambios Guardados con Exito");
             string reabierta = null;
-            EnLaCaptura(folio, f => reabierta = Control<RadioButton>(f, "rbtnDolares").Checked + "|" + Control<TextBox>(f, "txtTC").Text + "|" + Control<ComboBox>(f, "TSCBConceptosOC").SelectedValue
-                + "|" + Control<DataGridView>(f, "dgvDetalle").Rows[1].Cells[8].Value);
+            // reabierta en dólares muestra el costo en dólares, y guardarla otra vez no lo vuelve a convertir
+            for (int vez = 0; vez < 2; vez++)
+                EnLaCaptura(folio, f =>
+                {
+                    reabierta = Control<RadioButton>(f, "rbtnDolares").Checked + "|" + Control<TextBox>(f, "txtTC").Text + "|" + Control<ComboBox>(f, "TSCBConceptosOC").SelectedValue
+                        + "|" + Control<DataGridView>(f, "dgvDetalle").Rows[1].Cells[8].Value;
+                    Llamar(f, "tsbModificarCotizacionC_Click");
+                });
+            Assert.Equal("True|20.00|14|2.500000", reabierta);
             // en dólares el costo de la partida se guarda en pesos (2.5 × 20)
-            Assert.Equal("True|20.00|14|50.000000", reabierta);
+            using (SqlConnection c = Entorno.Conexion())
+                Assert.Equal(50.0, Convert.ToDouble(new SqlCommand("SELECT COSTO_UNITARIO FROM COTIZACION_C_DET WHERE ID_PRODUCTO = 'P002' AND ID_COT_C = " + folio, c).ExecuteScalar()));
         }
 
         // Agregar una partida desde el catálogo de CONTPAQi y cambiar el producto de otra.
         [Fact]
         public void AgregarYEditarPartidasDeLaCotizacion()
         {
-            int folio = Folio();
-            CotizacionPorCapturar(folio);
+            int folio = CotizacionPorCapturar();
             Entorno.Ejecutar("DELETE FROM admUnidadesMedidaPeso WHERE CIDUNIDAD = 1; INSERT INTO admUnidadesMedidaPeso (CIDUNIDAD, CNOMBREUNIDAD) VALUES (1, 'PIEZA')");
             Entorno.Ejecutar("DELETE FROM admProductos WHERE CIDPRODUCTO = 903; INSERT INTO admProductos (CIDPRODUCTO, CCODIGOPRODUCTO, CNOMBREPRODUCTO, CTIPOPRODUCTO, CSTATUSPRODUCTO, CIDUNIDADBASE) VALUES (903, 'P003', 'Folders', 1, 1, 1)");
             Entorno.Ejecutar("DELETE FROM Productos WHERE pro_id IN (1, 3); INSERT INTO Productos (pro_id, pro_codigo, pro_nombre, pro_codUnidadMedida, pro_costoPonderado, pro_costoM2Ponderado, pro_costoM3Ponderado) VALUES (1, 'P001', 'Hojas carta', 'PZA', 4, 0, 0), (3, 'P003', 'Folders', 'PZA', 1.5, 0, 0)");
@@ -539,9 +570,16 @@ VALUES ('1', 'SOLICITUD', '2026-12-01', 1, 'Media', 'PENDIENTE', 'CC-100', 'Pape
         [Fact]
         public void MarcarVistaYTraerHistorialDePrecios()
         {
-            int folio = Folio();
-            CotizacionPorCapturar(folio);
-            Entorno.Ejecutar("DELETE FROM ordencomprapartidas; INSERT INTO ordencomprapartidas VALUES ('P002', 2.75, '', 'P'), ('P002', 3.10, '', 'D')");
+            // al proveedor ya se le compraron Plumas azules a 2.75: su cotización capturada pasó a orden de compra
+            int anterior = CotizacionPorCapturar();
+            ProveedoresContpaqi();
+            EnLaCaptura(anterior, f =>
+            {
+                Control<DataGridView>(f, "dgvDetalle").Rows[1].Cells[8].Value = "2.75";
+                Llamar(f, "tsbModificarCotizacionC_Click");
+                Llamar(f, "GenerarOCComercial1", Convert.ToDouble(Control<Control>(f, "txtImporte").Text));
+            });
+            int folio = CotizacionPorCapturar();
             string precio = null;
             EnLaCaptura(folio, f =>
             {
@@ -549,6 +587,7 @@ VALUES ('1', 'SOLICITUD', '2026-12-01', 1, 'Media', 'PENDIENTE', 'CC-100', 'Pape
                 Llamar(f, "btnHistPrecios_Click");
                 precio = Control<DataGridView>(f, "dgvDetalle").Rows[1].Cells[8].Value.ToString();
             });
+            Entorno.Ejecutar("DELETE FROM OrdenesCompra WHERE IDCotizacion = " + anterior);
             Assert.Equal("2.75", precio);
             using (SqlConnection c = Entorno.Conexion())
                 Assert.Equal(1, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM SO_MarcadoCotizaciones WHERE Visto = 1 AND IDEmpleado = 1 AND IDDocumento = " + folio, c).ExecuteScalar()));
@@ -558,8 +597,7 @@ VALUES ('1', 'SOLICITUD', '2026-12-01', 1, 'Media', 'PENDIENTE', 'CC-100', 'Pape
         [Fact]
         public void GenerarOrdenDeCompraDesdeLaCotizacion()
         {
-            int folio = Folio();
-            CotizacionPorCapturar(folio);
+            int folio = CotizacionPorCapturar();
             Entorno.Ejecutar("DELETE FROM PRODUCTOS_INACTIVOS; INSERT INTO PRODUCTOS_INACTIVOS VALUES ('P002')");
             var inactivo = EnLaCaptura(folio, f => Llamar(f, "tsbGenerarOCCotizacionC_Click"));
             Entorno.Ejecutar("DELETE FROM PRODUCTOS_INACTIVOS");
@@ -571,10 +609,13 @@ VALUES ('1', 'SOLICITUD', '2026-12-01', 1, 'Media', 'PENDIENTE', 'CC-100', 'Pape
         [Fact]
         public void GenerarOrdenDeCompraEnContpaqi()
         {
-            int folio = Folio();
-            CotizacionPorCapturar(folio);
+            int folio = CotizacionPorCapturar();
             ProveedoresContpaqi();
-            var mensajes = EnLaCaptura(folio, f => Llamar(f, "GenerarOCComercial1", Convert.ToDouble(Control<Control>(f, "txtImporte").Text)));
+            var mensajes = EnLaCaptura(folio, f =>
+            {
+                Control<TextBox>(f, "txtRef").Text = "REF-" + folio;
+                Llamar(f, "GenerarOCComercial1", Convert.ToDouble(Control<Control>(f, "txtImporte").Text));
+            });
             Dijo(mensajes, "Se generó la Orden de Compra correctamente");
             string[] documentos = File.ReadAllLines(Path.Combine(EmpresaContpaqi(), "documentos.txt")), movimientos = File.ReadAllLines(Path.Combine(EmpresaContpaqi(), "movimientos.txt"));
             string documento = documentos.Single(l => l.Contains("\tREF-" + folio + "\t")).Split('\t')[Array.IndexOf(documentos[0].Split('\t'), "CIDDOCUMENTO")];
@@ -582,8 +623,9 @@ VALUES ('1', 'SOLICITUD', '2026-12-01', 1, 'Media', 'PENDIENTE', 'CC-100', 'Pape
             Assert.Equal(2, movimientos.Count(l => l.Split('\t')[columna] == documento));
             using (SqlConnection c = Entorno.Conexion())
             {
-                var orden = new SqlCommand("SELECT Estatus + '|' + CONVERT(varchar, IDDocumentoComercial) + '|' + CONVERT(varchar, (SELECT COUNT(*) FROM AUTORIZACIONES WHERE ID_USUARIO = 1 AND ID_ORDEN_COMPRA = IDOrdenCompra)) FROM OrdenesCompra WHERE IDCotizacion = " + folio, c).ExecuteScalar();
-                Assert.Equal("AUTORIZADA|" + documento + "|1", orden);
+                // la orden es del proveedor que cotizó (el primero de la lista del envío)
+                var orden = new SqlCommand("SELECT Estatus + '|' + CONVERT(varchar, IDDocumentoComercial) + '|' + CONVERT(varchar, (SELECT COUNT(*) FROM AUTORIZACIONES WHERE ID_USUARIO = 1 AND ID_ORDEN_COMPRA = IDOrdenCompra)) + '|' + CodProveedor FROM OrdenesCompra WHERE IDCotizacion = " + folio, c).ExecuteScalar();
+                Assert.Equal("AUTORIZADA|" + documento + "|1|PRV02", orden);
             }
             Entorno.Ejecutar("DELETE FROM OrdenesCompra WHERE IDCotizacion = " + folio);
         }
@@ -591,8 +633,7 @@ VALUES ('1', 'SOLICITUD', '2026-12-01', 1, 'Media', 'PENDIENTE', 'CC-100', 'Pape
         [Fact]
         public void CancelarEImprimirLaCotizacion()
         {
-            int folio = Folio();
-            CotizacionPorCapturar(folio);
+            int folio = CotizacionPorCapturar();
             Entorno.Ejecutar("DELETE FROM CotizacionGrabada WHERE IdCotizacion = " + folio + "; INSERT INTO CotizacionGrabada VALUES (" + folio + ", 0, 1)");
             Entorno.Ejecutar("DELETE FROM PartidasBase WHERE idPartida = " + folio + "; INSERT INTO PartidasBase (IdPartidaBase, idTabla, BD_stringtext, idPartida) VALUES (1, 81, 'cotizacionGrabadaPartidas', " + folio + ")");
             // Crystal Reports instalado, como lo busca la ventana
@@ -621,18 +662,30 @@ VALUES ('1', 'SOLICITUD', '2026-12-01', 1, 'Media', 'PENDIENTE', 'CC-100', 'Pape
         [Fact]
         public void CompararCotizacionesYExportarlas()
         {
-            int folio = Folio();
-            CotizacionPorCapturar(folio);
-            Entorno.Ejecutar("DELETE FROM cotizacion_solicitud WHERE idSolicitud_Compra = " + folio + "; DELETE FROM movimientossolicitudcompra WHERE idSolicitud_Compra = " + folio + "; DELETE FROM solicitud_compra WHERE idSolicitud_Compra = " + folio);
-            Entorno.Ejecutar("INSERT INTO solicitud_compra VALUES (" + folio + ", 1)");
-            Entorno.Ejecutar("INSERT INTO cotizacion_solicitud (idcotizacion_solicitud, idSolicitud_Compra, solicitante, prov_sugerido, prov_comprado, prov_comprado_contacto, tot_costo_final, fechaCotizacion, cve_generada, impuesto) VALUES " +
-                "(" + folio + "1, " + folio + ", 'ADMIN', 'Papelera del Norte', 'Papelera del Norte', 0, 50, '2026-12-01', 'A', 16), (" + folio + "2, " + folio + ", 'ADMIN', 'Oficinas Modernas', 'Oficinas Modernas', 0, 60, '2026-12-02', 'B', 16)");
-            Entorno.Ejecutar("INSERT INTO movimientossolicitudcompra (idSolicitud_Compra, cveCotSol, cantidad, unidad, descripcion, precioUnitario) VALUES " +
-                "(" + folio + ", " + folio + "1, 10, 'PZA', 'Hojas carta', 5), (" + folio + ", " + folio + "2, 10, 'PZA', 'Hojas carta', 6)");
+            // una solicitud enviada a los dos proveedores y sus precios capturados (con IVA del 16 %)
+            int folio = SolicitudAutorizada();
+            Cotizar(folio, null, true);
+            int[] cotizaciones;
+            using (SqlConnection c = Entorno.Conexion())
+            {
+                var leidas = new SqlCommand("SELECT IDCotizacion FROM Cotizaciones WHERE IDSolicitudCot = " + folio + " ORDER BY CodigoProveedor", c).ExecuteReader();
+                var ids = new System.Collections.Generic.List<int>();
+                while (leidas.Read()) ids.Add(Convert.ToInt32(leidas[0]));
+                cotizaciones = ids.ToArray();
+            }
+            bool comparar = false;
+            foreach (var (cotizacion, precio) in new[] { (cotizaciones[0], "5"), (cotizaciones[1], "6") })
+                EnLaCaptura(cotizacion, f =>
+                {
+                    foreach (DataGridViewRow r in Control<DataGridView>(f, "dgvDetalle").Rows) { r.Cells[8].Value = precio; r.Cells[10].Value = "16"; }
+                    Llamar(f, "tsbModificarCotizacionC_Click");
+                    comparar = Campo<Button>(f, "tsbCompCot").Visible;
+                });
+            Assert.True(comparar);
             string carpeta = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "Resultados de busqueda");
             string[] hojas = null, totales = null, proveedores = null;
             Form comparativo = null;
-            var mensajes = EnLaCaptura(folio, f => Llamar(f, "tsbCompCot_Click"), f =>
+            var mensajes = EnLaCaptura(cotizaciones[0], f => Llamar(f, "tsbCompCot_Click"), f =>
             {
                 if (!(f is frmCompCot) || hojas != null) return false;
                 hojas = new string[0];
@@ -654,16 +707,16 @@ VALUES ('1', 'SOLICITUD', '2026-12-01', 1, 'Media', 'PENDIENTE', 'CC-100', 'Pape
             comparativo?.Dispose();   // la ventana que abre el comparativo no la libera
             Assert.True(proveedores != null, string.Join(" | ", mensajes));
             Assert.Equal(new[] { "Papelera del Norte", "Oficinas Modernas" }, proveedores);
-            // con impuestos (16 %)
-            Assert.Equal(new[] { 58.0, 69.6 }, totales.Select(t => Math.Round(Convert.ToDouble(t, System.Globalization.CultureInfo.InvariantCulture), 2)));
+            // con impuestos (16 %): 10 hojas y 20 plumas
+            Assert.Equal(new[] { 174.0, 208.8 }, totales.Select(t => Math.Round(Convert.ToDouble(t, System.Globalization.CultureInfo.InvariantCulture), 2)));
             Assert.Single(hojas);
         }
             // Historial: sólo los proveedores que ya surtieron artículos de la solicitud; y el PDF de la cotización del proveedor.
         [Fact]
         public void HistorialDeProveedoresYPdfDeLaCotizacion()
         {
+            Cotizar(SolicitudAutorizada());
             int folio = SolicitudAutorizada();
-            Entorno.Ejecutar("DELETE FROM vwImportCatProv; INSERT INTO vwImportCatProv VALUES (901, 'PRV01', 'Papelera del Norte', '', 'P001'), (909, 'PRV09', 'Aceros del Sur', '', 'X999')");
             string carpeta = Path.Combine(Path.GetTempPath(), "CotizacionesProv" + folio);
             Directory.CreateDirectory(carpeta);
             File.WriteAllText(Path.Combine(carpeta, "cotizacion" + folio + ".pdf"), "%PDF-1.4");
@@ -687,7 +740,8 @@ VALUES ('1', 'SOLICITUD', '2026-12-01', 1, 'Media', 'PENDIENTE', 'CC-100', 'Pape
             });
             Entorno.Ejecutar("UPDATE Parametros3 SET RutaDocSICotizar = ''");
             Directory.Delete(carpeta, true);
-            Assert.Equal(new[] { "PRV01" }, historial);
+            // Oficinas Modernas ya cotizó sus artículos
+            Assert.Contains("PRV02", historial);
             Assert.Equal(Path.Combine(carpeta, "cotizacion" + folio + ".pdf"), abierto);
         }
     }

@@ -385,6 +385,7 @@ DELETE FROM M_ADQ_OrdenCompraD WHERE Con_folioOC LIKE 'OC-MM%'; DELETE FROM M_AD
             };
             var abiertas = new List<string>();
             var fallas = new List<string>();
+            CotizacionesTests.CotizacionPorCapturar();
             using (var dialogos = new Dialogos(DialogResult.Cancel, Anotar(f =>
             {
                 if (!Mostrada(f) || Application.OpenForms.Cast<Form>().Last() != f) return false;
@@ -394,7 +395,6 @@ DELETE FROM M_ADQ_OrdenCompraD WHERE Con_folioOC LIKE 'OC-MM%'; DELETE FROM M_AD
                 return true;
             })))
             {
-                CotizacionesTests.CotizacionPorCapturar(1);
                 var menu = AbrirMenu();
                 ThreadExceptionEventHandler error = (s, e) => dialogos.Mensajes.Add(e.Exception.Message);
                 Application.ThreadException += error;
@@ -700,7 +700,7 @@ INSERT INTO Solicitud (IDSOLICND, SOLICITUD, USUARIO, IDPROVEED, CODFAM_P1, CC, 
 INSERT INTO Solicitud (IDSOLICND, SOLICITUD, USUARIO, IDPROVEED, CODFAM_P1, CC, NOMBRE, STATUS_AUT, FEC_COM) VALUES (4, 'S-004', 'U2', 'P02', 'F2', 'CC2', 'P-02 Oficinas', 1, '" + dia(4) + @"');
 INSERT INTO cotizacion (DOCUMENTO, IDPROVEED, IDSOLIC, REFCOMPRA, IDPROYECTO, CODFAM_G2, NOMBRE, FEC_COT) VALUES ('C-001', 'P01', 1, 1, '1', 'F1', 'Hojas', '" + dia(2) + @"');
 INSERT INTO cotizacion (DOCUMENTO, IDPROVEED, IDSOLIC, REFCOMPRA, IDPROYECTO, CODFAM_G2, NOMBRE, FEC_COT) VALUES ('C-002', 'P02', 3, 0, '2', 'F2', 'Vigas', '" + dia(1) + @"');
-INSERT INTO Cotizaciones (IDCotizacion, Estatus) VALUES (1, 'CAPTURADA');
+INSERT INTO Cotizaciones (IDCotizacion, IDSolicitudCot, CodigoProveedor, Fecha, Estatus) SELECT 1, MAX(idSolicitud), 'PRV01', GETDATE(), 'CAPTURADA' FROM SolM;
 INSERT INTO COMPRAS (FOLIO, Solicitud, IDPROVEED, CODFAM_G2, pagado, FECHA) VALUES ('100', 'S-001', 'P01', 'F1', 'Pagada', '" + dia(2) + @"');
 INSERT INTO COMPRAS (FOLIO, Solicitud, IDPROVEED, CODFAM_G2, pagado, FECHA) VALUES ('101', 'S-003', 'P02', 'F2', 'Pendiente', '" + dia(1) + @"');
 INSERT INTO compraD (IDORDEN, IDPROYECTO, NOMDOLAR, CANT_OC) VALUES (1, '1', 'Hojas', 10);

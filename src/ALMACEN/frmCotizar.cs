@@ -111,11 +111,11 @@ namespace Sistema_Presupuesto
         {
             string tabla, campo, indice;
             SqlConnection conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
-            tabla = "SolicitudCot";
-            campo = "UsuarioAutorizado=" + usrAutorizado;
-            indice = "Where IDSolicitudCot=" + id;
+            tabla = "SolM";
+            campo = "ITEstatus = 'Rechazado', ITUsuarioIDAutoriza=" + usrAutorizado;
+            indice = "Where idSolicitud=" + id;
             objFunciones.setUpdateQuery(tabla, campo, indice, conexion);
-            objFunciones.setDeleteQuery("Cotizaciones", "IDCotizacion=" + id, conexion);
+            objFunciones.setDeleteQuery("Cotizaciones", "IDSolicitudCot=" + id, conexion);
             objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
         }
 
@@ -123,9 +123,9 @@ namespace Sistema_Presupuesto
         {
             string tabla, campo, indice;
             SqlConnection conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
-            tabla = "SolicitudCot";
-            campo = "Observaciones='" + observaciones + "', UsuarioRechazo=" + usrAutorizado;
-            indice = "Where IDSolicitudCot=" + id;
+            tabla = "SolM";
+            campo = "observ1='" + observaciones + "', ITUsuarioIDAutoriza=" + usrAutorizado;
+            indice = "Where idSolicitud=" + id;
             objFunciones.setUpdateQuery(tabla, campo, indice, conexion);
             objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
         }

@@ -204,7 +204,7 @@ namespace Sistema_Presupuesto
             string observaciones = dgvCotizaciones.CurrentRow.Cells[7].Value.ToString();
             idDepartDoc = objFunciones.getSelectQueryString("COTIZACION_C", "ID_DEPARTAMENTO", "ID_COT_C = " + idTemp, conn1);
             int numCotizaciones = 0;
-            numCotizaciones = objFunciones.getSelectQueryInt("COTIZACION_C", "count(*)", "ID_COT_C = " + solicitud, conn1);
+            numCotizaciones = objFunciones.getSelectQueryInt("ORDENCOMPRA_Cliente", "count(*)", "NUMERO = " + solicitud, conn1);
             if (!(numCotizaciones > 1))
             {
               tsbCompCot.Visible = false;
@@ -221,7 +221,7 @@ namespace Sistema_Presupuesto
             dtpConsulta.Value = fechaCot;
             DataTable dtDatosCot = objFunciones.getSelectQueryBusquedaGrid("COTIZACION_C",
                 "REFERENCIA, CAMPO_EXT_1, CAMPO_EXT_2, CAMPO_EXT_3, CAMPO_EXT_4, CAMPO_EXT_5, CAMPO_EXT_6, FORMAT(CAMPO_EXT_7, '" + formFecPC
-                + "'), CAMPO_EXT_8, FORMAT(FECHA_ENTREGA, '" + formFecPC + "')",
+                + "'), FORMAT(CAMPO_EXT_8, '" + formFecPC + "'), FORMAT(FECHA_ENTREGA, '" + formFecPC + "')",
                 " where ID_COT_C = " + idTemp, conn1);
             if (dtDatosCot != null && dtDatosCot.Rows.Count > 0)
             {
@@ -278,7 +278,7 @@ namespace Sistema_Presupuesto
 
           sqlTemp = "COTIZACION_C_DET";
           sqlTempDet = "COTIZACION_C_DET.ID_COT_C_DET, COTIZACION_C_DET.SOL_COMP_NO, COTIZACION_C_DET.ID_PRODUCTO, COTIZACION_C_DET.CANTIDAD_SOLICITADA, FORMAT(COTIZACION_C_DET.FECHA_ENTREGA_SOLICITADA, '" + formFecPC + "'), ";
-          sqlTempDet = sqlTempDet + "COTIZACION_C_DET.CANTIDAD_OFERTADA, COTIZACION_C_DET.CONDICION, COTIZACION_C_DET.CLAVE_SAT, COTIZACION_C_DET.COSTO_UNITARIO, COTIZACION_C_DET.ID_IVA, COTIZACION_C_DET.IVA, "
+          sqlTempDet = sqlTempDet + "COTIZACION_C_DET.CANTIDAD_OFERTADA, COTIZACION_C_DET.CONDICION, COTIZACION_C_DET.CLAVE_SAT, ISNULL(NULLIF(COTIZACION_C_DET.IMPORTE, 0), COTIZACION_C_DET.COSTO_UNITARIO), COTIZACION_C_DET.ID_IVA, COTIZACION_C_DET.IVA, "
                           + camposImpRetDesc(1, 1, "COTIZACION_C_DET", "ID_COT_C_DET") + ", 0, "
                           + camposImpRetDesc(1, 2, "COTIZACION_C_DET", "ID_COT_C_DET") + ", 0, "
                           + camposImpRetDesc(1, 3, "COTIZACION_C_DET", "ID_COT_C_DET") + ", 0, "

@@ -141,13 +141,13 @@ namespace Sistema_Presupuesto
                             "cotizacion_solicitud AS cs",
                             "cs.idcotizacion_solicitud, CAST((SUM(((m.precioUnitario + ((m.precioUnitario * (cs.impuesto / 100)) + (m.precioUnitario * cs.retencion / 100))) * (m.cantidad + m.cantidadExtra)) - m.descuento)) AS NUMERIC(18, 2)) AS total",
                             "left outer join movimientossolicitudcompra as m on m.idSolicitud_Compra = cs.idSolicitud_Compra and m.cveCotSol = cs.idcotizacion_solicitud AND m.estatus <> 2 where cs.idSolicitud_Compra = " +
-                            idSol.ToString() + " and cs.estatusSol = 0 and cs.idSolicitud_Compra = " + idSol.ToString() + " group by cs.idcotizacion_solicitud order by cs.idcotizacion_solicitud", conCompCot);
+                            idSol.ToString() + " and cs.estatusSol = 0 and cs.idSolicitud_Compra = " + idSol.ToString() + " group by cs.idcotizacion_solicitud, cs.fechaCotizacion, cs.cve_generada order by cs.fechaCotizacion, cs.cve_generada, cs.idcotizacion_solicitud", conCompCot);
                     else
                         dtTotales = objFunSQL.getSelectQueryBusquedaGrid(
                             "cotizacion_solicitud AS cs",
                             "cs.idcotizacion_solicitud, CAST(SUM(((m.precioUnitario) * (m.cantidad + m.cantidadExtra)) - m.descuento) AS NUMERIC(18, 2)) AS total",
                             "left outer join movimientossolicitudcompra as m on m.idSolicitud_Compra = cs.idSolicitud_Compra and m.cveCotSol = cs.idcotizacion_solicitud AND m.estatus <> 2 where cs.idSolicitud_Compra = " +
-                            idSol.ToString() + " and cs.estatusSol = 0 and cs.idSolicitud_Compra = " + idSol.ToString() + " group by cs.idcotizacion_solicitud order by cs.idcotizacion_solicitud", conCompCot);
+                            idSol.ToString() + " and cs.estatusSol = 0 and cs.idSolicitud_Compra = " + idSol.ToString() + " group by cs.idcotizacion_solicitud, cs.fechaCotizacion, cs.cve_generada order by cs.fechaCotizacion, cs.cve_generada, cs.idcotizacion_solicitud", conCompCot);
 
                     if (dtTotales == null || dtTotales.Rows.Count == 0)
                         return false;

@@ -83,7 +83,7 @@ namespace Sistema_Presupuesto
                         txtTipoCambio = txtTC.Text;
                         txtArchDirect = comillas(ArchDirectCotTemp);
                         txtMemoCot = "IMPORTE=" + importe.ToString() + ",ID_MONEDA=" + txtMoneda + ",IM_MO=" + importemone.ToString() + ",TIPO_CAMBIO=" + txtTipoCambio + ",CONCEPTO='" + TSCBConceptosOC.SelectedValue.ToString() + "',FECHA='" + System.DateTime.Today.ToString(formato) + "',ARCH_DIRECT='" + txtArchDirect + "',REFFACTOR='" + txtRef.Text.Replace("'", "''") + "',NOTAS='" + comillas(txtObservaciones.Text) + "', STATUS = '0',BITACOR=1,EXTRA1='" + comillas(camposExtras[0]) + "',EXTRA2='" + comillas(camposExtras[1]) + "',EXTRA3='" + comillas(camposExtras[2]) + "',EXTRA4='" + comillas(camposExtras[3]) + "',EXTRA5='" + comillas(camposExtras[4]) + "',EXTRA6='" + comillas(camposExtras[5]) + "',EXTRA7='" + comillas(camposExtras[6]) + "',EXTRA8='" + DateTime.ParseExact(camposExtras[7], formFecPC, null).ToString(formato) + "',FEC_ENT='" + dtpFechaEntrega.Value.ToString(formato) + "',AFE_CONTA=-1"; ;
-                        objFunciones.setUpdateQuery("COTIZACION_C", txtMemoCot, "ID_COT_C=" + idCotizacion.ToString(), cnn);
+                        objFunciones.setUpdateQuery("Cotizaciones", txtMemoCot, "IDCotizacion=" + idCotizacion.ToString(), cnn);
 
                         for (int i = 0; i < dgvDetalle.Rows.Count; i++)
                         {
@@ -145,7 +145,7 @@ namespace Sistema_Presupuesto
                             if (partidaID > 0)
                             {
                                 txtMemoCot = "CANTIDAD_OFERTADA=" + cantidad.ToString() + ",COSTO_UNITARIO=" + tpc2.ToString() + ",IMPORTE=" + costoMone.ToString() + ",FEC_ENT='" + DateTime.ParseExact(dgvDetalle.Rows[i].Cells[4].Value.ToString(), formFecPC, null).ToString(formato) + "',CVE='" + tipocot + "',NOTAS='" + txtCadenaMovtCotiza + "',IVA=" + iva.ToString() + ",IEPS=" + ieps.ToString() + ",IVARET=" + ivar.ToString() + ",IVARET_M=" + ivar_m.ToString() + ",IVA_M=" + iva_m.ToString() + ",IEPS_M=" + ieps_m.ToString() + ",RETEN=" + ret.ToString() + ",RETEN_M=" + ret_m.ToString() + ",ISR=" + isr.ToString() + ",ISR_M=" + isr_m.ToString() + ",IVA_FLETE=" + iva_flete.ToString() + ",IVA_FLETE_M=" + iva_flete_m.ToString() + ",DF=" + df.ToString() + ",DF_M=" + df_m.ToString() + ",FL=" + fl.ToString() + ",FL_M=" + fl_m.ToString() + ",OT=" + ot.ToString() + ",OT_M=" + ot_m.ToString() + ",X=" + dto.ToString() + ",X_M=" + dto_m.ToString();
-                                objFunciones.setUpdateQuery("COTIZACION_C_DET", txtMemoCot, "ID_COT_C_DET=" + partidaID.ToString(), cnn);
+                                objFunciones.setUpdateQuery("Cotizaciones_det", txtMemoCot, "ID_COT_C_DET=" + partidaID.ToString(), cnn);
                             }
                             else
                             {

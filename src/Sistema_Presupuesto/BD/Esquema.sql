@@ -307,7 +307,7 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'NumeroProv' AND object_id
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CotizarConProv' AND object_id = OBJECT_ID('Parametros3')) ALTER TABLE Parametros3 ADD CotizarConProv bit
 IF NOT EXISTS (SELECT * FROM Parametros3) INSERT INTO Parametros3 (actManejoPresProy, RutaDocSI, RutaDocSICotizar, NumeroProv, CotizarConProv) VALUES (0, '', '', 5, 0)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Destino' AND object_id = OBJECT_ID('Usuario')) ALTER TABLE Usuario ADD Destino varchar(10)
-IF OBJECT_ID('proyecto') IS NULL CREATE TABLE proyecto (IDProyecto int IDENTITY(1,1) PRIMARY KEY, tNumProy varchar(30), Descripcion varchar(150), tFecAlta datetime DEFAULT GETDATE(), tFecFin datetime, Activo bit DEFAULT 1)
+IF OBJECT_ID('proyecto') IS NULL CREATE TABLE proyecto (IDProyecto int IDENTITY(1,1) PRIMARY KEY, tNumProy varchar(30), Descripcion varchar(150), tFecAlta datetime DEFAULT GETDATE(), tFecFin datetime, Activo int DEFAULT 1)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Activo' AND object_id = OBJECT_ID('proyecto')) ALTER TABLE proyecto ADD Activo int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'NumeroDecimales' AND object_id = OBJECT_ID('Parametros')) ALTER TABLE Parametros ADD NumeroDecimales int
 IF OBJECT_ID('CuentasUsuario') IS NULL CREATE TABLE CuentasUsuario (CIDUSUARIO int PRIMARY KEY, CESTADOUSUARIO bit, CCOTIZAR bit)
@@ -323,12 +323,11 @@ IF OBJECT_ID('ADAMTables') IS NULL EXEC('CREATE VIEW ADAMTables AS SELECT M.idSo
 IF OBJECT_ID('tblDatosGenerales') IS NULL CREATE TABLE tblDatosGenerales (configSdk varchar(5))
 IF NOT EXISTS (SELECT * FROM tblDatosGenerales) INSERT INTO tblDatosGenerales (configSdk) VALUES ('0')
 IF OBJECT_ID('SolicitudesMat') IS NULL CREATE TABLE SolicitudesMat (IDSolicitud int, Estatus varchar(30))
-IF OBJECT_ID('tblTableCotizacion') IS NULL CREATE TABLE tblTableCotizacion (idCotizacion int, idSolicitud int, idProveedor varchar(30))
 IF OBJECT_ID('tblTableSolicitudes') IS NULL CREATE TABLE tblTableSolicitudes (idSolicitud int PRIMARY KEY, activo int)
 IF OBJECT_ID('tblTableCompra') IS NULL CREATE TABLE tblTableCompra (idCompra int IDENTITY(1,1) PRIMARY KEY, idSolicitud int)
 IF OBJECT_ID('tblTableSolicitudComentarios') IS NULL CREATE TABLE tblTableSolicitudComentarios (id int IDENTITY(1,1) PRIMARY KEY, idSolicitud int, comentario varchar(max))
 IF OBJECT_ID('Cotizaciones') IS NULL CREATE TABLE Cotizaciones (IDCotizacion int, IDSolicitudCot int, Departamento varchar(30), Fecha datetime, CodigoProveedor varchar(30), CodigoUsuario varchar(30), Prioridad varchar(100), Observaciones varchar(max), Estado int, FechaAutorizacion datetime, RutaArchivoSolicitud varchar(250), RutaArchivoCotizado varchar(250), CodigoUnimed varchar(30), Proveedor varchar(100), CodigoUnimed2 varchar(30), Proveedor2 varchar(100), ObsCotizacion1 varchar(250), ObsCotizacion2 varchar(250), ObsCotizacion3 varchar(250), MantenimientoOfertaHasta varchar(100), PlazoEntrega varchar(100), CondicionesPago varchar(100), FechaEntrega datetime, IDProyecto int, Estatus varchar(30))
-IF OBJECT_ID('Cotizaciones_det') IS NULL CREATE TABLE Cotizaciones_det (IDCotizacion int, CodigoProveedor varchar(30), IDDetSolicitudCot varchar(30), Precio varchar(30), Descripcion varchar(250), IDVersion varchar(30), Unidad varchar(30), Cantidad varchar(30), MonedaCotizacion varchar(30), MonedaCompra varchar(30), TipoCambio varchar(30))
+IF OBJECT_ID('Cotizaciones_det') IS NULL CREATE TABLE Cotizaciones_det (ID_COT_C_DET int IDENTITY(1,1) PRIMARY KEY, IDCotizacion int, CodigoProveedor varchar(30), IDDetSolicitudCot varchar(30), Precio varchar(30), Descripcion varchar(250), IDVersion varchar(30), Unidad varchar(30), Cantidad varchar(30), MonedaCotizacion varchar(30), MonedaCompra varchar(30), TipoCambio varchar(30))
 IF OBJECT_ID('Proveedores') IS NULL CREATE TABLE Proveedores (Id int NULL, Codigo varchar(30) NULL, Nombre varchar(200) NULL, Nit varchar(20) NULL, Direccion varchar(250) NULL, Telefono varchar(30) NULL, Correo varchar(150) NULL, Activo bit NULL DEFAULT 1, Ciudad varchar(100) NULL, Estado varchar(100) NULL, Pais varchar(100) NULL, CodigoPostal varchar(10) NULL, Contacto varchar(150) NULL, id_proveedor int IDENTITY(1,1) PRIMARY KEY, IDPROVEED varchar(30), PLAZOPAGO int DEFAULT 0, CodProveedor varchar(30))
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Departamento' AND object_id = OBJECT_ID('Proveedores')) ALTER TABLE Proveedores ADD Departamento varchar(30)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CodigoUnimed' AND object_id = OBJECT_ID('Proveedores')) ALTER TABLE Proveedores ADD CodigoUnimed varchar(30)
@@ -336,7 +335,9 @@ IF OBJECT_ID('Observaciones') IS NULL CREATE TABLE Observaciones (Id int IDENTIT
 IF OBJECT_ID('Articulos') IS NULL CREATE TABLE Articulos (IDArticulo varchar(30), Codigo varchar(30))
 IF OBJECT_ID('Unidades') IS NULL CREATE TABLE Unidades (UnidadCodigo varchar(30), UnidadMedida varchar(60), IDUNIDAD int NOT NULL PRIMARY KEY, NOMBRE varchar(60) NULL, ABREVIATURA varchar(10) NULL, IDUNIDADPAQ int NULL, Activo bit NULL DEFAULT 1)
 IF OBJECT_ID('UsuariosArchivos') IS NULL CREATE TABLE UsuariosArchivos (CodigoUsuario int, Ruta varchar(250), ConfiguracionCorreo int)
-IF OBJECT_ID('SolicitudCot') IS NULL CREATE TABLE SolicitudCot (IDSolicitudCot int, IDEncabezado int, CorreoUsuario varchar(100), UsuarioAutorizado int, UsuarioRechazo int, Observaciones varchar(max))
+-- la solicitud como la imprimen y la mandan por correo el envío y el surtido desde almacén, y quien la pidió
+IF OBJECT_ID('SolicitudCot') IS NULL EXEC('CREATE VIEW SolicitudCot AS SELECT M.idSolicitud AS IDSolicitudCot, 0 AS IDEncabezado, U.Correo AS CorreoUsuario, M.FechaSolicitud AS Fecha, M.observ1 AS Observaciones, M.idUsuario AS CodigoUsuario, M.Prioridad, M.observ1 AS MotivoCompra, M.idProyecto AS IDProyecto, M.idUsuario AS UsuarioGenero FROM SolM M LEFT JOIN Usuarios U ON U.IDUsuario = M.idUsuario')
+IF OBJECT_ID('Vendedores') IS NULL EXEC('CREATE VIEW Vendedores AS SELECT IDUsuario AS IDVendedor, nombre AS MostrarNombre, '''' AS RutaFoto FROM Usuarios')
 IF OBJECT_ID('Sys_GlobalConfigFormatos') IS NULL CREATE TABLE Sys_GlobalConfigFormatos (IDEncabezado int, IDFormatoReporte int)
 IF OBJECT_ID('ReporteEncabezado') IS NULL CREATE TABLE ReporteEncabezado (IDEncabezado int, CodigoUsuario int, Descripcion varchar(250))
 IF OBJECT_ID('UsuariosArchivosNotifiaciones') IS NULL CREATE TABLE UsuariosArchivosNotifiaciones (CorreoElectronico varchar(100))
@@ -368,9 +369,10 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EsSolicitudOrden' AND obj
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'ReferenciaOC' AND object_id = OBJECT_ID('DocumentoOCA')) ALTER TABLE DocumentoOCA ADD ReferenciaOC varchar(30)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'RefSolicitud' AND object_id = OBJECT_ID('DocumentoOCA')) ALTER TABLE DocumentoOCA ADD RefSolicitud varchar(30)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'NumRecepcionBien' AND object_id = OBJECT_ID('DocumentoOCA')) ALTER TABLE DocumentoOCA ADD NumRecepcionBien varchar(30)
-IF OBJECT_ID('vwImportCatProv') IS NULL CREATE TABLE vwImportCatProv (idProveedor int, Código varchar(30), Proveedor varchar(150), Documentos varchar(250), Solicitudes varchar(30))
+-- las cotizaciones enviadas (Cotizaciones y sus partidas) por solicitud y proveedor, y los proveedores que ya cotizaron cada artículo
+IF OBJECT_ID('tblTableCotizacion') IS NULL EXEC('CREATE VIEW tblTableCotizacion AS SELECT IDCotizacion AS idCotizacion, IDSolicitudCot AS idSolicitud, CodigoProveedor AS idProveedor FROM Cotizaciones')
+IF OBJECT_ID('vwImportCatProv') IS NULL EXEC('CREATE VIEW vwImportCatProv AS SELECT DISTINCT P.iCodigoProveedor AS idProveedor, d.CodigoProveedor AS Código, P.STRAZONSOCIAL01 AS Proveedor, CONVERT(varchar(30), d.IDCotizacion) AS Documentos, d.IDVersion AS Solicitudes FROM Cotizaciones_det d LEFT JOIN admCatalogoProveedores P ON P.STCODIGO01 = d.CodigoProveedor')
 -- Captura de cotizaciones (frmCapturaCotizacion)
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'idConcepto' AND object_id = OBJECT_ID('tblTableCotizacion')) ALTER TABLE tblTableCotizacion ADD idConcepto int
 IF OBJECT_ID('CONCEPTOS') IS NULL CREATE TABLE CONCEPTOS (CIDCONCEPTO varchar(10) PRIMARY KEY, CCODIGOCONCEPTO varchar(30), CNOMBRECONCEPTO varchar(100), CIDCONCEPTODOCUMENTO int)
 IF NOT EXISTS (SELECT * FROM CONCEPTOS WHERE CIDCONCEPTO = '13') INSERT INTO CONCEPTOS VALUES ('13', '13', 'Orden de compra', 13)
 IF OBJECT_ID('PRES_CONFCONCEPTOS_COTIZACIONES') IS NULL CREATE TABLE PRES_CONFCONCEPTOS_COTIZACIONES (ID int PRIMARY KEY, CONCEPTO int)
@@ -413,9 +415,6 @@ IF OBJECT_ID('PROVEEDOR') IS NULL CREATE TABLE PROVEEDOR (ID_PROVEEDOR int IDENT
 IF OBJECT_ID('CREDITOS') IS NULL CREATE TABLE CREDITOS (DESCRIPCION varchar(100), CREDITO_CXP varchar(30))
 IF OBJECT_ID('PARAM_GRAL') IS NULL CREATE TABLE PARAM_GRAL (TEXTO_DE_PARAMETRO varchar(100))
 IF OBJECT_ID('PARAM_CONTAB') IS NULL CREATE TABLE PARAM_CONTAB (MANEJO_PRES_PROY int)
-IF OBJECT_ID('ORDENCOMPRA_Cliente') IS NULL CREATE TABLE ORDENCOMPRA_Cliente (IDORDEN int PRIMARY KEY, NUMERO int, IDCLIENTE int, FECHA datetime, REFERENCIA varchar(100), CONCEPTOORDEN varchar(250), FECHASOLICITUD datetime, IMPORTE float, MONEDA varchar(10), DOCSOLICITUD varchar(250), DOCCOTIZACION varchar(250), IDPROYECTO int, CODPROYECTO varchar(30), MENSAJE varchar(250), NOMPROYECTO varchar(150), PRESCANCELADO bit, IDORDENCOMPRA int, TIPOORDENCOMPRA int, IDTIPOORDEN int, IDDEPARTAMENTO int, IDPROVEEDOR int, solicitante int, Estatus varchar(10), idPresupuesto int, idLista int)
-IF OBJECT_ID('ORDENCOMPRA_Requisicion') IS NULL CREATE TABLE ORDENCOMPRA_Requisicion (IDCLIENTE int, IDORDENCOMPRA int, TIPOORDENCOMPRA int, IDTIPOORDEN int, IDREQUISICION int)
-IF OBJECT_ID('REQUISICION_Cliente') IS NULL CREATE TABLE REQUISICION_Cliente (IDCLIENTE int, IDREQUISICION int)
 IF OBJECT_ID('ALMACEN') IS NULL CREATE TABLE ALMACEN (IDALMACEN int IDENTITY(1,1) NOT NULL PRIMARY KEY, INFORMACION varchar(100))
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CLAVE' AND object_id = OBJECT_ID('ALMACEN')) ALTER TABLE ALMACEN ADD CLAVE varchar(30)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'NOMBRE' AND object_id = OBJECT_ID('ALMACEN')) ALTER TABLE ALMACEN ADD NOMBRE varchar(100)
@@ -426,53 +425,63 @@ IF OBJECT_ID('Configuracion') IS NULL CREATE TABLE Configuracion (PresupuestoAct
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'valorInt' AND object_id = OBJECT_ID('Configuracion')) ALTER TABLE Configuracion ADD valorInt bit
 IF OBJECT_ID('Documento_Compra') IS NULL CREATE TABLE Documento_Compra (Cdocumento_Compra varchar(30), Estatus varchar(5), TipoDocumento int)
 IF OBJECT_ID('PRODUCTOS_INACTIVOS') IS NULL CREATE TABLE PRODUCTOS_INACTIVOS (CCODIGOPRODUCTO varchar(30))
-IF OBJECT_ID('ordencomprapartidas') IS NULL CREATE TABLE ordencomprapartidas (codigoProducto varchar(30), ValorUnitario float, cveProv varchar(100), TipoMoneda varchar(1))
+-- precios con que ya se compró: las partidas de las cotizaciones de las que se generó orden de compra, por proveedor y moneda
+IF OBJECT_ID('ordencomprapartidas') IS NULL EXEC('CREATE VIEW ordencomprapartidas AS SELECT D.IDVersion AS codigoProducto, CASE WHEN ISNULL(C.ID_MONEDA, 0) <> 0 THEN D.IMPORTE ELSE D.COSTO_UNITARIO END AS ValorUnitario, O.CodProveedor AS cveProv, CASE WHEN ISNULL(C.ID_MONEDA, 0) <> 0 THEN ''D'' ELSE ''P'' END AS TipoMoneda FROM OrdenesCompra O INNER JOIN Cotizaciones C ON C.IDCotizacion = O.IDCotizacion AND C.CodigoProveedor = O.CodProveedor INNER JOIN Cotizaciones_det D ON D.IDCotizacion = C.IDCotizacion AND D.CodigoProveedor = C.CodigoProveedor')
 IF OBJECT_ID('TC') IS NULL CREATE TABLE TC (Fecha datetime, TC float)
-IF OBJECT_ID('COTIZACION_C') IS NULL CREATE TABLE COTIZACION_C (ID_COT_C int PRIMARY KEY, ID_OC_CREADA int DEFAULT 0, ID_CLASIFICACION_PRES int DEFAULT 0, ID_DEPARTAMENTO int, REFERENCIA varchar(100), CAMPO_EXT_1 varchar(100), CAMPO_EXT_2 varchar(100), CAMPO_EXT_3 varchar(100), CAMPO_EXT_4 varchar(100), CAMPO_EXT_5 varchar(100), CAMPO_EXT_6 varchar(100), CAMPO_EXT_7 datetime, CAMPO_EXT_8 varchar(100), FECHA_ENTREGA datetime, ID_MONEDA bit DEFAULT 0, TIPO_CAMBIO float DEFAULT 0)
-IF OBJECT_ID('COTIZACION_C_DET') IS NULL CREATE TABLE COTIZACION_C_DET (ID_COT_C_DET int IDENTITY(1,1) PRIMARY KEY, ID_COT_C int, SOL_COMP_NO varchar(30), ID_PRODUCTO varchar(30), CANTIDAD_SOLICITADA float, FECHA_ENTREGA_SOLICITADA datetime, CANTIDAD_OFERTADA float, CONDICION varchar(100), CLAVE_SAT varchar(30), COSTO_UNITARIO float, ID_IVA float, IVA float, ID_ALMACEN varchar(30), OBSERVACIONES varchar(250), VISTO int DEFAULT 0)
--- lo que guarda la captura de la cotización
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IMPORTE' AND object_id = OBJECT_ID('COTIZACION_C')) ALTER TABLE COTIZACION_C ADD IMPORTE float
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IM_MO' AND object_id = OBJECT_ID('COTIZACION_C')) ALTER TABLE COTIZACION_C ADD IM_MO float
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CONCEPTO' AND object_id = OBJECT_ID('COTIZACION_C')) ALTER TABLE COTIZACION_C ADD CONCEPTO varchar(10)
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'FECHA' AND object_id = OBJECT_ID('COTIZACION_C')) ALTER TABLE COTIZACION_C ADD FECHA datetime
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'ARCH_DIRECT' AND object_id = OBJECT_ID('COTIZACION_C')) ALTER TABLE COTIZACION_C ADD ARCH_DIRECT varchar(250)
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'REFFACTOR' AND object_id = OBJECT_ID('COTIZACION_C')) ALTER TABLE COTIZACION_C ADD REFFACTOR varchar(100)
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'NOTAS' AND object_id = OBJECT_ID('COTIZACION_C')) ALTER TABLE COTIZACION_C ADD NOTAS varchar(max)
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'STATUS' AND object_id = OBJECT_ID('COTIZACION_C')) ALTER TABLE COTIZACION_C ADD STATUS varchar(5)
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'BITACOR' AND object_id = OBJECT_ID('COTIZACION_C')) ALTER TABLE COTIZACION_C ADD BITACOR int
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EXTRA1' AND object_id = OBJECT_ID('COTIZACION_C')) ALTER TABLE COTIZACION_C ADD EXTRA1 varchar(100)
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EXTRA2' AND object_id = OBJECT_ID('COTIZACION_C')) ALTER TABLE COTIZACION_C ADD EXTRA2 varchar(100)
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EXTRA3' AND object_id = OBJECT_ID('COTIZACION_C')) ALTER TABLE COTIZACION_C ADD EXTRA3 varchar(100)
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EXTRA4' AND object_id = OBJECT_ID('COTIZACION_C')) ALTER TABLE COTIZACION_C ADD EXTRA4 varchar(100)
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EXTRA5' AND object_id = OBJECT_ID('COTIZACION_C')) ALTER TABLE COTIZACION_C ADD EXTRA5 varchar(100)
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EXTRA6' AND object_id = OBJECT_ID('COTIZACION_C')) ALTER TABLE COTIZACION_C ADD EXTRA6 varchar(100)
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EXTRA7' AND object_id = OBJECT_ID('COTIZACION_C')) ALTER TABLE COTIZACION_C ADD EXTRA7 varchar(100)
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EXTRA8' AND object_id = OBJECT_ID('COTIZACION_C')) ALTER TABLE COTIZACION_C ADD EXTRA8 datetime
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'FEC_ENT' AND object_id = OBJECT_ID('COTIZACION_C')) ALTER TABLE COTIZACION_C ADD FEC_ENT datetime
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'AFE_CONTA' AND object_id = OBJECT_ID('COTIZACION_C')) ALTER TABLE COTIZACION_C ADD AFE_CONTA int
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IMPORTE' AND object_id = OBJECT_ID('COTIZACION_C_DET')) ALTER TABLE COTIZACION_C_DET ADD IMPORTE float
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'FEC_ENT' AND object_id = OBJECT_ID('COTIZACION_C_DET')) ALTER TABLE COTIZACION_C_DET ADD FEC_ENT datetime
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CVE' AND object_id = OBJECT_ID('COTIZACION_C_DET')) ALTER TABLE COTIZACION_C_DET ADD CVE varchar(30)
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'NOTAS' AND object_id = OBJECT_ID('COTIZACION_C_DET')) ALTER TABLE COTIZACION_C_DET ADD NOTAS varchar(max)
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IEPS' AND object_id = OBJECT_ID('COTIZACION_C_DET')) ALTER TABLE COTIZACION_C_DET ADD IEPS float
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IVARET' AND object_id = OBJECT_ID('COTIZACION_C_DET')) ALTER TABLE COTIZACION_C_DET ADD IVARET float
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IVARET_M' AND object_id = OBJECT_ID('COTIZACION_C_DET')) ALTER TABLE COTIZACION_C_DET ADD IVARET_M float
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IVA_M' AND object_id = OBJECT_ID('COTIZACION_C_DET')) ALTER TABLE COTIZACION_C_DET ADD IVA_M float
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IEPS_M' AND object_id = OBJECT_ID('COTIZACION_C_DET')) ALTER TABLE COTIZACION_C_DET ADD IEPS_M float
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'RETEN' AND object_id = OBJECT_ID('COTIZACION_C_DET')) ALTER TABLE COTIZACION_C_DET ADD RETEN float
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'RETEN_M' AND object_id = OBJECT_ID('COTIZACION_C_DET')) ALTER TABLE COTIZACION_C_DET ADD RETEN_M float
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'ISR' AND object_id = OBJECT_ID('COTIZACION_C_DET')) ALTER TABLE COTIZACION_C_DET ADD ISR float
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'ISR_M' AND object_id = OBJECT_ID('COTIZACION_C_DET')) ALTER TABLE COTIZACION_C_DET ADD ISR_M float
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IVA_FLETE' AND object_id = OBJECT_ID('COTIZACION_C_DET')) ALTER TABLE COTIZACION_C_DET ADD IVA_FLETE float
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IVA_FLETE_M' AND object_id = OBJECT_ID('COTIZACION_C_DET')) ALTER TABLE COTIZACION_C_DET ADD IVA_FLETE_M float
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'DF' AND object_id = OBJECT_ID('COTIZACION_C_DET')) ALTER TABLE COTIZACION_C_DET ADD DF float
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'DF_M' AND object_id = OBJECT_ID('COTIZACION_C_DET')) ALTER TABLE COTIZACION_C_DET ADD DF_M float
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'FL' AND object_id = OBJECT_ID('COTIZACION_C_DET')) ALTER TABLE COTIZACION_C_DET ADD FL float
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'FL_M' AND object_id = OBJECT_ID('COTIZACION_C_DET')) ALTER TABLE COTIZACION_C_DET ADD FL_M float
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'OT' AND object_id = OBJECT_ID('COTIZACION_C_DET')) ALTER TABLE COTIZACION_C_DET ADD OT float
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'OT_M' AND object_id = OBJECT_ID('COTIZACION_C_DET')) ALTER TABLE COTIZACION_C_DET ADD OT_M float
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'X' AND object_id = OBJECT_ID('COTIZACION_C_DET')) ALTER TABLE COTIZACION_C_DET ADD X float
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'X_M' AND object_id = OBJECT_ID('COTIZACION_C_DET')) ALTER TABLE COTIZACION_C_DET ADD X_M float
+-- lo que guarda la captura de la cotización, en la cotización enviada y sus partidas
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'ID_MONEDA' AND object_id = OBJECT_ID('Cotizaciones')) ALTER TABLE Cotizaciones ADD ID_MONEDA bit
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'TIPO_CAMBIO' AND object_id = OBJECT_ID('Cotizaciones')) ALTER TABLE Cotizaciones ADD TIPO_CAMBIO float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CANTIDAD_OFERTADA' AND object_id = OBJECT_ID('Cotizaciones_det')) ALTER TABLE Cotizaciones_det ADD CANTIDAD_OFERTADA float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'COSTO_UNITARIO' AND object_id = OBJECT_ID('Cotizaciones_det')) ALTER TABLE Cotizaciones_det ADD COSTO_UNITARIO float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IVA' AND object_id = OBJECT_ID('Cotizaciones_det')) ALTER TABLE Cotizaciones_det ADD IVA float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IMPORTE' AND object_id = OBJECT_ID('Cotizaciones')) ALTER TABLE Cotizaciones ADD IMPORTE float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IM_MO' AND object_id = OBJECT_ID('Cotizaciones')) ALTER TABLE Cotizaciones ADD IM_MO float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CONCEPTO' AND object_id = OBJECT_ID('Cotizaciones')) ALTER TABLE Cotizaciones ADD CONCEPTO varchar(10)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'FECHA' AND object_id = OBJECT_ID('Cotizaciones')) ALTER TABLE Cotizaciones ADD FECHA datetime
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'ARCH_DIRECT' AND object_id = OBJECT_ID('Cotizaciones')) ALTER TABLE Cotizaciones ADD ARCH_DIRECT varchar(250)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'REFFACTOR' AND object_id = OBJECT_ID('Cotizaciones')) ALTER TABLE Cotizaciones ADD REFFACTOR varchar(100)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'NOTAS' AND object_id = OBJECT_ID('Cotizaciones')) ALTER TABLE Cotizaciones ADD NOTAS varchar(max)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'STATUS' AND object_id = OBJECT_ID('Cotizaciones')) ALTER TABLE Cotizaciones ADD STATUS varchar(5)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'BITACOR' AND object_id = OBJECT_ID('Cotizaciones')) ALTER TABLE Cotizaciones ADD BITACOR int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EXTRA1' AND object_id = OBJECT_ID('Cotizaciones')) ALTER TABLE Cotizaciones ADD EXTRA1 varchar(100)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EXTRA2' AND object_id = OBJECT_ID('Cotizaciones')) ALTER TABLE Cotizaciones ADD EXTRA2 varchar(100)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EXTRA3' AND object_id = OBJECT_ID('Cotizaciones')) ALTER TABLE Cotizaciones ADD EXTRA3 varchar(100)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EXTRA4' AND object_id = OBJECT_ID('Cotizaciones')) ALTER TABLE Cotizaciones ADD EXTRA4 varchar(100)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EXTRA5' AND object_id = OBJECT_ID('Cotizaciones')) ALTER TABLE Cotizaciones ADD EXTRA5 varchar(100)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EXTRA6' AND object_id = OBJECT_ID('Cotizaciones')) ALTER TABLE Cotizaciones ADD EXTRA6 varchar(100)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EXTRA7' AND object_id = OBJECT_ID('Cotizaciones')) ALTER TABLE Cotizaciones ADD EXTRA7 varchar(100)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EXTRA8' AND object_id = OBJECT_ID('Cotizaciones')) ALTER TABLE Cotizaciones ADD EXTRA8 datetime
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'FEC_ENT' AND object_id = OBJECT_ID('Cotizaciones')) ALTER TABLE Cotizaciones ADD FEC_ENT datetime
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'AFE_CONTA' AND object_id = OBJECT_ID('Cotizaciones')) ALTER TABLE Cotizaciones ADD AFE_CONTA int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IMPORTE' AND object_id = OBJECT_ID('Cotizaciones_det')) ALTER TABLE Cotizaciones_det ADD IMPORTE float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'FEC_ENT' AND object_id = OBJECT_ID('Cotizaciones_det')) ALTER TABLE Cotizaciones_det ADD FEC_ENT datetime
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CVE' AND object_id = OBJECT_ID('Cotizaciones_det')) ALTER TABLE Cotizaciones_det ADD CVE varchar(30)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'NOTAS' AND object_id = OBJECT_ID('Cotizaciones_det')) ALTER TABLE Cotizaciones_det ADD NOTAS varchar(max)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IEPS' AND object_id = OBJECT_ID('Cotizaciones_det')) ALTER TABLE Cotizaciones_det ADD IEPS float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IVARET' AND object_id = OBJECT_ID('Cotizaciones_det')) ALTER TABLE Cotizaciones_det ADD IVARET float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IVARET_M' AND object_id = OBJECT_ID('Cotizaciones_det')) ALTER TABLE Cotizaciones_det ADD IVARET_M float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IVA_M' AND object_id = OBJECT_ID('Cotizaciones_det')) ALTER TABLE Cotizaciones_det ADD IVA_M float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IEPS_M' AND object_id = OBJECT_ID('Cotizaciones_det')) ALTER TABLE Cotizaciones_det ADD IEPS_M float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'RETEN' AND object_id = OBJECT_ID('Cotizaciones_det')) ALTER TABLE Cotizaciones_det ADD RETEN float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'RETEN_M' AND object_id = OBJECT_ID('Cotizaciones_det')) ALTER TABLE Cotizaciones_det ADD RETEN_M float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'ISR' AND object_id = OBJECT_ID('Cotizaciones_det')) ALTER TABLE Cotizaciones_det ADD ISR float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'ISR_M' AND object_id = OBJECT_ID('Cotizaciones_det')) ALTER TABLE Cotizaciones_det ADD ISR_M float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IVA_FLETE' AND object_id = OBJECT_ID('Cotizaciones_det')) ALTER TABLE Cotizaciones_det ADD IVA_FLETE float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IVA_FLETE_M' AND object_id = OBJECT_ID('Cotizaciones_det')) ALTER TABLE Cotizaciones_det ADD IVA_FLETE_M float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'DF' AND object_id = OBJECT_ID('Cotizaciones_det')) ALTER TABLE Cotizaciones_det ADD DF float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'DF_M' AND object_id = OBJECT_ID('Cotizaciones_det')) ALTER TABLE Cotizaciones_det ADD DF_M float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'FL' AND object_id = OBJECT_ID('Cotizaciones_det')) ALTER TABLE Cotizaciones_det ADD FL float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'FL_M' AND object_id = OBJECT_ID('Cotizaciones_det')) ALTER TABLE Cotizaciones_det ADD FL_M float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'OT' AND object_id = OBJECT_ID('Cotizaciones_det')) ALTER TABLE Cotizaciones_det ADD OT float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'OT_M' AND object_id = OBJECT_ID('Cotizaciones_det')) ALTER TABLE Cotizaciones_det ADD OT_M float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'X' AND object_id = OBJECT_ID('Cotizaciones_det')) ALTER TABLE Cotizaciones_det ADD X float
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'X_M' AND object_id = OBJECT_ID('Cotizaciones_det')) ALTER TABLE Cotizaciones_det ADD X_M float
+-- la captura lee la cotización enviada (con la solicitud, su departamento y quién la pidió) y sus partidas bajo sus nombres
+IF OBJECT_ID('ORDENCOMPRA_Cliente') IS NULL EXEC('CREATE VIEW ORDENCOMPRA_Cliente AS SELECT C.IDCotizacion AS IDORDEN, C.IDSolicitudCot AS NUMERO, 1 AS IDCLIENTE, C.Fecha AS FECHA, ISNULL(C.REFFACTOR, '''') AS REFERENCIA, ISNULL(M.observ1, '''') AS CONCEPTOORDEN, M.FechaSolicitud AS FECHASOLICITUD, ISNULL(C.IMPORTE, 0) AS IMPORTE, CASE WHEN ISNULL(C.ID_MONEDA, 0) <> 0 THEN ''dolares'' ELSE ''pesos'' END AS MONEDA, ISNULL(C.RutaArchivoSolicitud, '''') AS DOCSOLICITUD, ISNULL(C.RutaArchivoCotizado, '''') AS DOCCOTIZACION, ISNULL(C.IDProyecto, 0) AS IDPROYECTO, '''' AS CODPROYECTO, '''' AS MENSAJE, '''' AS NOMPROYECTO, ''False'' AS PRESCANCELADO, C.IDCotizacion AS IDORDENCOMPRA, 1 AS TIPOORDENCOMPRA, 1 AS IDTIPOORDEN, M.idDepartamento AS IDDEPARTAMENTO, C.CodigoProveedor AS IDPROVEEDOR, M.idUsuario AS solicitante, ''OC'' AS Estatus, NULL AS idPresupuesto, NULL AS idLista FROM Cotizaciones C INNER JOIN SolM M ON M.idSolicitud = C.IDSolicitudCot')
+IF OBJECT_ID('ORDENCOMPRA_Requisicion') IS NULL EXEC('CREATE VIEW ORDENCOMPRA_Requisicion AS SELECT 1 AS IDCLIENTE, IDCotizacion AS IDORDENCOMPRA, 1 AS TIPOORDENCOMPRA, 1 AS IDTIPOORDEN, IDSolicitudCot AS IDREQUISICION FROM Cotizaciones')
+IF OBJECT_ID('REQUISICION_Cliente') IS NULL EXEC('CREATE VIEW REQUISICION_Cliente AS SELECT 1 AS IDCLIENTE, idSolicitud AS IDREQUISICION FROM SolM')
+IF OBJECT_ID('COTIZACION_C') IS NULL EXEC('CREATE VIEW COTIZACION_C AS SELECT C.IDCotizacion AS ID_COT_C, ISNULL((SELECT MAX(O.IDOrdenCompra) FROM OrdenesCompra O WHERE O.IDCotizacion = C.IDCotizacion), 0) AS ID_OC_CREADA, 0 AS ID_CLASIFICACION_PRES, M.idDepartamento AS ID_DEPARTAMENTO, C.REFFACTOR AS REFERENCIA, ISNULL(C.EXTRA1, C.Proveedor2) AS CAMPO_EXT_1, ISNULL(C.EXTRA2, C.ObsCotizacion1) AS CAMPO_EXT_2, ISNULL(C.EXTRA3, C.ObsCotizacion2) AS CAMPO_EXT_3, ISNULL(C.EXTRA4, C.ObsCotizacion3) AS CAMPO_EXT_4, ISNULL(C.EXTRA5, C.MantenimientoOfertaHasta) AS CAMPO_EXT_5, ISNULL(C.EXTRA6, C.PlazoEntrega) AS CAMPO_EXT_6, CAST(NULL AS datetime) AS CAMPO_EXT_7, ISNULL(C.EXTRA8, C.FechaEntrega) AS CAMPO_EXT_8, ISNULL(C.FEC_ENT, C.FechaEntrega) AS FECHA_ENTREGA, C.ID_MONEDA, C.TIPO_CAMBIO, C.IMPORTE, C.IM_MO, C.CONCEPTO FROM Cotizaciones C LEFT JOIN SolM M ON M.idSolicitud = C.IDSolicitudCot')
+IF OBJECT_ID('COTIZACION_C_DET') IS NULL EXEC('CREATE VIEW COTIZACION_C_DET AS SELECT D.ID_COT_C_DET, D.IDCotizacion AS ID_COT_C, D.IDDetSolicitudCot AS SOL_COMP_NO, D.IDVersion AS ID_PRODUCTO, D.Cantidad AS CANTIDAD_SOLICITADA, ISNULL(D.FEC_ENT, C.FechaEntrega) AS FECHA_ENTREGA_SOLICITADA, ISNULL(D.CANTIDAD_OFERTADA, D.Cantidad) AS CANTIDAD_OFERTADA, '''' AS CONDICION, '''' AS CLAVE_SAT, ISNULL(D.COSTO_UNITARIO, 0) AS COSTO_UNITARIO, D.IMPORTE, ISNULL(D.IVA, 0) AS ID_IVA, ISNULL(D.IEPS, 0) AS IVA, D.CVE AS ID_ALMACEN, ISNULL(D.NOTAS, '''') AS OBSERVACIONES, 0 AS VISTO FROM Cotizaciones_det D INNER JOIN Cotizaciones C ON C.IDCotizacion = D.IDCotizacion AND C.CodigoProveedor = D.CodigoProveedor')
 IF OBJECT_ID('SO_MarcadoCotizaciones') IS NULL CREATE TABLE SO_MarcadoCotizaciones (IDMarCot int PRIMARY KEY, IDDocumento int, IDEmpleado int, Visto int, Fecha datetime)
 IF OBJECT_ID('clsCotizacion') IS NULL CREATE TABLE clsCotizacion (NCotizacionID int, NTipoPartidaID int, IdCliente int, IdOperacion int, Fecha datetime, UsuarioID int, FechaAlta datetime, Hora varchar(10))
 IF OBJECT_ID('mtoTipoPartida') IS NULL CREATE TABLE mtoTipoPartida (NTipoPartidaID int, Descripcion varchar(100))
@@ -486,10 +495,11 @@ IF OBJECT_ID('CotizacionPartidasView') IS NULL CREATE TABLE CotizacionPartidasVi
 IF OBJECT_ID('PartidasBase') IS NULL CREATE TABLE PartidasBase (IdB int IDENTITY(1,1) PRIMARY KEY, IdPartidaBase int, idTabla int, BD_stringtext varchar(50), idPartida int)
 IF OBJECT_ID('pcproveedores') IS NULL CREATE TABLE pcproveedores (IdProveedor int, cveProv varchar(30))
 -- Comparativo de cotizaciones (frmCompCot)
-IF OBJECT_ID('cotizacion_solicitud') IS NULL CREATE TABLE cotizacion_solicitud (idcotizacion_solicitud int PRIMARY KEY, idSolicitud_Compra int, solicitante varchar(100), prov_sugerido varchar(100), prov_comprado varchar(100), prov_comprado_contacto int, tot_costo_final float, estatusSol int DEFAULT 0, fechaCotizacion datetime, cve_generada varchar(30), impuesto float DEFAULT 0, retencion float DEFAULT 0)
+-- las cotizaciones de una solicitud (Cotizaciones, con su proveedor y quién pidió) y sus partidas con los precios capturados
+IF OBJECT_ID('cotizacion_solicitud') IS NULL EXEC('CREATE VIEW cotizacion_solicitud AS SELECT C.IDCotizacion AS idcotizacion_solicitud, C.IDSolicitudCot AS idSolicitud_Compra, U.nombre AS solicitante, P.STRAZONSOCIAL01 AS prov_sugerido, P.STRAZONSOCIAL01 AS prov_comprado, 0 AS prov_comprado_contacto, ISNULL(C.IMPORTE, 0) AS tot_costo_final, 0 AS estatusSol, C.Fecha AS fechaCotizacion, C.CodigoProveedor AS cve_generada, ISNULL((SELECT MAX(D.IVA) FROM Cotizaciones_det D WHERE D.IDCotizacion = C.IDCotizacion AND D.CodigoProveedor = C.CodigoProveedor), 0) AS impuesto, 0 AS retencion FROM Cotizaciones C LEFT JOIN SolM M ON M.idSolicitud = C.IDSolicitudCot LEFT JOIN Usuarios U ON U.IDUsuario = M.idUsuario LEFT JOIN admCatalogoProveedores P ON P.STCODIGO01 = C.CodigoProveedor')
 IF OBJECT_ID('OrdenCompraTexto') IS NULL CREATE TABLE OrdenCompraTexto (idOrdenCompraTexto int PRIMARY KEY, orden_compra_texto varchar(250))
-IF OBJECT_ID('solicitud_compra') IS NULL CREATE TABLE solicitud_compra (idSolicitud_Compra int PRIMARY KEY, estatus int)
-IF OBJECT_ID('movimientossolicitudcompra') IS NULL CREATE TABLE movimientossolicitudcompra (id int IDENTITY(1,1) PRIMARY KEY, idSolicitud_Compra int, cveCotSol int, cantidad float, cantidadExtra float DEFAULT 0, unidad varchar(20), descripcion varchar(250), precioUnitario float, descuento float DEFAULT 0, estatus int DEFAULT 1)
+IF OBJECT_ID('solicitud_compra') IS NULL EXEC('CREATE VIEW solicitud_compra AS SELECT idSolicitud AS idSolicitud_Compra, 0 AS estatus FROM SolM')
+IF OBJECT_ID('movimientossolicitudcompra') IS NULL EXEC('CREATE VIEW movimientossolicitudcompra AS SELECT C.IDSolicitudCot AS idSolicitud_Compra, D.IDCotizacion AS cveCotSol, ISNULL(D.CANTIDAD_OFERTADA, D.Cantidad) AS cantidad, 0 AS cantidadExtra, D.Unidad AS unidad, D.Descripcion AS descripcion, ISNULL(D.COSTO_UNITARIO, 0) AS precioUnitario, 0 AS descuento, 1 AS estatus FROM Cotizaciones_det D INNER JOIN Cotizaciones C ON C.IDCotizacion = D.IDCotizacion AND C.CodigoProveedor = D.CodigoProveedor')
 IF OBJECT_ID('camposempresa') IS NULL CREATE TABLE camposempresa (NombreEmpresa varchar(150))
 IF NOT EXISTS (SELECT * FROM camposempresa) INSERT INTO camposempresa VALUES ('Empresa de prueba')
 -- Editar una partida de la cotización (frmEditarProducto): productos y sus costos ponderados

@@ -494,9 +494,9 @@ namespace Sistema_Presupuesto
                                         if (intRes == 0)//Si se realiza de forma correcta movimiento entonces se cambia el estatus
                                         {
                                             conn = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
-                                            strQuery = "ITEstatus = 'COTIZADA'";
-                                            strTable = "SolM";
-                                            strWhere = "idSolicitud=" + intIdSolicitud.ToString();
+                                            strQuery = "Estatus = 'COTIZADA'";
+                                            strTable = "SolicitudesMat";
+                                            strWhere = "IDSolicitud=" + intIdSolicitud.ToString();
                                             objFunciones.setUpdateQuery(strTable, strQuery, strWhere, conn);
                                             MessageBox.Show("Intelisis GERENTES     Se realizó cotización correctamente.", "JallaNo", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                         }
@@ -510,9 +510,9 @@ namespace Sistema_Presupuesto
                                         if (dtIntelisisEsModulo.Rows[0][0].ToString().Equals("2"))//si el intelisis instalado es un servidor
                                         {
                                             conn = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
-                                            strQuery = "ITEstatus = 'COTIZADA'";
-                                            strTable = "SolM";
-                                            strWhere = "idSolicitud=" + intIdSolicitud.ToString();
+                                            strQuery = "Estatus = 'COTIZADA'";
+                                            strTable = "SolicitudesMat";
+                                            strWhere = "IDSolicitud=" + intIdSolicitud.ToString();
                                             objFunciones.setUpdateQuery(strTable, strQuery, strWhere, conn);
                                             MessageBox.Show("Intelisis GERENTES     Se realizó cotización correctamente.", "JallaNo", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                         }

@@ -90,7 +90,7 @@ namespace Sistema_Presupuesto
                     ///////////********VALIDAR ACCION EN PRESUPUESTOS DE PROYECTOS********////////////////
                     SqlConnection conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
                     
-                    ocCreada = objFunciones.getSelectQueryInt("COUNT", "id_oc", "c_01.dbo.inserccc WHERE id_ofer = " + dgvCotizaciones.CurrentRow.Cells[1].Value.ToString(), conexion);
+                    ocCreada = objFunciones.getSelectQueryInt("c_01.dbo.inserccc", "COUNT(id_oc)", "id_ofer = " + dgvCotizaciones.CurrentRow.Cells[1].Value.ToString(), conexion);
                     if (ocCreada == 0)
                     {
                         tsbReaCot.Enabled = true;
@@ -100,7 +100,7 @@ namespace Sistema_Presupuesto
                         tsbReaCot.Enabled = false;
                     }
 
-                    actManejoPresProy = objFunciones.getSelectQueryInt("manejoPresProy", "ConfigPresupuestos", "", conexion);
+                    actManejoPresProy = objFunciones.getSelectQueryInt("ConfigPresupuestos", "manejoPresProy", "", conexion);
                     
                     if (!(dgvCotizaciones.CurrentRow.Cells[16].Value.ToString().Equals("")))
                     {
@@ -111,11 +111,11 @@ namespace Sistema_Presupuesto
                         //validar que sea una cotizacion de un proyecto
                         if (idProy > 0 && actManejoPresProy == 1)
                         {                            
-                            proyTieneMov = objFunciones.getSelectQueryInt("COUNT", "idProy_P", "PresupuestoP WITH(NOLOCK) WHERE idProy_P = " + idProy.ToString() + " and (productoExtra_P = 0 or productoExtra_P is null) ", conexion);
+                            proyTieneMov = objFunciones.getSelectQueryInt("PresupuestoP WITH(NOLOCK)", "COUNT(idProy_P)", "idProy_P = " + idProy.ToString() + " and (productoExtra_P = 0 or productoExtra_P is null) ", conexion);
                             if (proyTieneMov > 0)
                             {
                                 //verificar que tipo de presupuesto del proyecto se usó
-                                tipoProy = objFunciones.getSelectQueryInt("tipo", "Proyectos WITH(NOLOCK)", "id = " + idProy.ToString(), conexion);
+                                tipoProy = objFunciones.getSelectQueryInt("Proyectos WITH(NOLOCK)", "tipo", "id = " + idProy.ToString(), conexion);
                                 //si es un presupuesto directo
                                 if (tipoProy == 1)
                                 {
@@ -123,10 +123,10 @@ namespace Sistema_Presupuesto
                                 }//si es un presupuesto por clasificacion
                                 else if (tipoProy == 2) 
                                 {
-                                    idClasSelec = objFunciones.getSelectQueryInt("idClasificacion", "Req_Servicio_PC", "volumOferta_C = " + dgvCotizaciones.CurrentRow.Cells[1].Value.ToString(), conexion);
+                                    idClasSelec = objFunciones.getSelectQueryInt("Req_Servicio_PC", "idClasificacion", "volumOferta_C = " + dgvCotizaciones.CurrentRow.Cells[1].Value.ToString(), conexion);
                                     if (idClasSelec > 0)
                                     {
-                                        nomClas = objFunciones.getSelectQueryString("vista", "wsClasificacionProy", "id_proyecto = " + idClasSelec.ToString(), conexion);
+                                        nomClas = objFunciones.getSelectQueryString("wsClasificacionProy", "vista", "id_proyecto = " + idClasSelec.ToString(), conexion);
                                     }
                                 }
                                 presAct = 0;
@@ -162,14 +162,14 @@ namespace Sistema_Presupuesto
                     almacenPred = "";
                     if (actManejoPresProy == 1 && proyTieneMov > 0)
                     {
-                        almacenPred = objFunciones.getSelectQueryString("id_Almacen", "ofertas_partida", "idProy =  " + idProy.ToString(), conexion);
+                        almacenPred = objFunciones.getSelectQueryString("ofertas_partida", "id_Almacen", "idProy =  " + idProy.ToString(), conexion);
                     }
                     else
                     {
-                        almacenPred = objFunciones.getSelectQueryString("id_Almacen", "ofertas_partida", "ofertas = " + dgvCotizaciones.CurrentRow.Cells[0].Value.ToString(), conexion);
+                        almacenPred = objFunciones.getSelectQueryString("ofertas_partida", "id_Almacen", "ofertas = " + dgvCotizaciones.CurrentRow.Cells[0].Value.ToString(), conexion);
                         if (almacenPred.Trim().Equals(""))
                         {
-                            almacenPred = objFunciones.getSelectQueryString("almacenPred", "ConfigPresupuestos", "", conexion);
+                            almacenPred = objFunciones.getSelectQueryString("ConfigPresupuestos", "almacenPred", "", conexion);
                         }
                     }
 
