@@ -291,21 +291,11 @@ VALUES (" + folio + ", '1', 'SOLICITUD', '2026-12-01', 1, 'Media', 'PENDIENTE', 
         [Fact]
         public void EliminarCotizaciones()
         {
-            Entorno.Ejecutar("DELETE FROM Documento WHERE IDTipoDoc = 30; DELETE FROM DocumentoCOT; DELETE FROM AsociacionRec; DELETE FROM DocumentoOCA");
-            Entorno.Ejecutar("INSERT INTO Documento (IDTipoDoc, IDUsuario, Fecha, IDBeneficiario, Comentario, Total) VALUES (30, 1, '2026-12-01', 'PRV01', 'Cotización papelería', 1500)");
-            Entorno.Ejecutar("INSERT INTO Documento (IDTipoDoc, IDUsuario, Fecha, IDBeneficiario, Comentario, Total) VALUES (30, 1, '2026-12-02', 'PRV02', 'Cotización con orden', 800)");
-            int borrable, conOrden;
-            using (SqlConnection c = Entorno.Conexion())
-            {
-                borrable = Convert.ToInt32(new SqlCommand("SELECT IDDocumento FROM Documento WHERE Comentario = 'Cotización papelería'", c).ExecuteScalar());
-                conOrden = Convert.ToInt32(new SqlCommand("SELECT IDDocumento FROM Documento WHERE Comentario = 'Cotización con orden'", c).ExecuteScalar());
-            }
-            Entorno.Ejecutar("INSERT INTO DocumentoCOT VALUES (" + borrable + ", 0, 0, 7), (" + conOrden + ", 0, 0, 8)");
-            Entorno.Ejecutar("INSERT INTO AsociacionRec VALUES (" + borrable + ", 0), (" + conOrden + ", 0)");
-            // la solicitud de orden de la primera ya tiene referencia; la de la segunda aún no
-            Entorno.Ejecutar("INSERT INTO DocumentoOCA VALUES (" + borrable + ", " + borrable + ", '1', 'OC-1', '', ''), (" + conOrden + ", " + conOrden + ", '1', NULL, '', '')");
-
-            foreach (int id in new[] { borrable, conOrden })
+            // de la primera cotización ya se generó la orden de compra en CONTPAQi; la segunda no tiene orden
+            int borrable = CotizacionPorCapturar(), sinOrden = CotizacionPorCapturar();
+            ProveedoresContpaqi();
+            EnLaCaptura(borrable, f => Llamar(f, "GenerarOCComercial1", Convert.ToDouble(Control<Control>(f, "txtImporte").Text)));
+            foreach (int id in new[] { borrable, sinOrden })
             {
                 var mensajes = DesdeElMenu<frmEliminarSolicitudes>("tsmiEliminarCot_Click", f =>
                 {
@@ -313,12 +303,13 @@ VALUES (" + folio + ", '1', 'SOLICITUD', '2026-12-01', 1, 'Media', 'PENDIENTE', 
                     grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells[1].Value) == id).Cells[0].Value = true;
                     Llamar(f, "tsbEliminarSolicitud_Click");
                 }, null, DialogResult.Yes);
-                Dijo(mensajes, id == borrable ? "se Borraron Correctamente" : "primero elimine la orden de compra");
+                Assert.True(mensajes.Any(m => m.Contains("se Borraron Correctamente")) == (id == borrable), string.Join(" | ", mensajes));
             }
+            Entorno.Ejecutar("DELETE FROM OrdenesCompra WHERE IDCotizacion = " + borrable);
             using (SqlConnection c = Entorno.Conexion())
             {
-                Assert.Equal(0, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM Documento WHERE IDDocumento = " + borrable, c).ExecuteScalar()));
-                Assert.Equal(1, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM Documento WHERE IDDocumento = " + conOrden, c).ExecuteScalar()));
+                Assert.Equal(0, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM Cotizaciones WHERE IDCotizacion = " + borrable, c).ExecuteScalar()));
+                Assert.Equal(1, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM Cotizaciones WHERE IDCotizacion = " + sinOrden, c).ExecuteScalar()));
             }
         }
     

@@ -137,12 +137,12 @@ namespace Sistema_Presupuesto
                 if (eliminarCotizacion)
                 {
                     sqlCommand.Clear();
-                    sqlCommand.AppendLine("Select doc.IDDocumento IDCotizacion");
-                    sqlCommand.AppendLine(",doc.IDUsuario IDUsuarioCot");
+                    sqlCommand.AppendLine("Select doc.IDCotizacion IDCotizacion");
+                    sqlCommand.AppendLine(",doc.CodigoUsuario IDUsuarioCot");
                     sqlCommand.AppendLine(",doc.Fecha FechaElaboracion");
-                    sqlCommand.AppendLine(",doc.IDBeneficiario IDProveedor");
-                    sqlCommand.AppendLine(",doc.Comentario");
-                    sqlCommand.AppendLine(",doc.Total TotalDoc");
+                    sqlCommand.AppendLine(",doc.CodigoProveedor IDProveedor");
+                    sqlCommand.AppendLine(",doc.Observaciones Comentario");
+                    sqlCommand.AppendLine(",doc.IMPORTE TotalDoc");
                     sqlCommand.AppendLine(",Case");
                     sqlCommand.AppendLine(" When cot.EsCotizREF is null then 0");
                     sqlCommand.AppendLine(" Else cot.EsCotizREF");
@@ -156,14 +156,14 @@ namespace Sistema_Presupuesto
                     sqlCommand.AppendLine(" Else ca.DocOrigen");
                     sqlCommand.AppendLine(" End DocOrigen");
                     sqlCommand.AppendLine(",Case");
-                    sqlCommand.AppendLine(" When doa.IDDocumento is null then 0");
+                    sqlCommand.AppendLine(" When doa.IDOrdenCompra is null then 0");
                     sqlCommand.AppendLine(" Else 1");
                     sqlCommand.AppendLine(" End TieneOrden");
-                    sqlCommand.AppendLine("From Documento doc");
-                    sqlCommand.AppendLine("Left Join DocumentoCOT cot On (doc.IDDocumento = cot.IDDocumento)");
-                    sqlCommand.AppendLine("Left Join AsociacionRec ca On (ca.DocOrigen = doc.IDDocumento)");
-                    sqlCommand.AppendLine("Left Join DocumentoOCA doa on (doa.IDSolicitudCompraServicio = doc.IDDocumento)");
-                    sqlCommand.AppendLine("Where doc.IDTipoDoc = 30");
+                    sqlCommand.AppendLine("From Cotizaciones doc");
+                    sqlCommand.AppendLine("Left Join DocumentoCOT cot On (doc.IDCotizacion = cot.IDDocumento)");
+                    sqlCommand.AppendLine("Left Join AsociacionRec ca On (ca.DocOrigen = doc.IDCotizacion)");
+                    sqlCommand.AppendLine("Left Join OrdenesCompra doa on (doa.IDCotizacion = doc.IDCotizacion)");
+                    sqlCommand.AppendLine("Where doc.IDSolicitudCot is not null");
 
                     dt = objFunciones.getSelectQueryBusquedaGrid(sqlCommand.ToString(), conn);
                 }
@@ -445,8 +445,8 @@ namespace Sistema_Presupuesto
             ventanaEspera(false);
             if (msg.Trim().Length > 0)
             {
-                objFunciones.setDeleteQuery("DocumentoCOT", "Where  IDDocumento in (" + msg + ")", conEliDoc);
-                objFunciones.setDeleteQuery("Documento", "Where  IDDocumento in (" + msg + ")", conEliDoc);
+                objFunciones.setDeleteQuery("Cotizaciones_det", "Where  IDCotizacion in (" + msg + ")", conEliDoc);
+                objFunciones.setDeleteQuery("Cotizaciones", "Where  IDCotizacion in (" + msg + ")", conEliDoc);
 
                 MessageBox.Show("Las cotizaciones se Borraron Correctamente", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
@@ -478,17 +478,11 @@ namespace Sistema_Presupuesto
                     conn = objConexion.doConexionSQLContabilidad(empresa);
                     if (conn != null && conn.State == ConnectionState.Open)
                     {
-                        sqlCommand.AppendLine("Select doa.IDDocumento");
-                        sqlCommand.AppendLine(",doa.ReferenciaOC");
-                        sqlCommand.AppendLine(",Case");
-                        sqlCommand.AppendLine(" When coti.EsCotizREF = '1' Then doa.RefSolicitud");
-                        sqlCommand.AppendLine(" Else doa.NumRecepcionBien");
-                        sqlCommand.AppendLine(" End NumRecepcionBien");
-                        sqlCommand.AppendLine("From DocumentoOCA doa");
-                        sqlCommand.AppendLine("Inner Join DocumentoCOT coti");
-                        sqlCommand.AppendLine("On (coti.IDDocumento = doa.IDSolicitudCompraServicio)");
-                        sqlCommand.AppendLine("Where doa.EsSolicitudOrden = '1'");
-                        sqlCommand.AppendLine("And doa.IDSolicitudCompraServicio in (" + IDCoti + "')");
+                        sqlCommand.AppendLine("Select doa.IDCotizacion IDDocumento");
+                        sqlCommand.AppendLine(",NULLIF(doa.IDDocumentoComercial, 0) ReferenciaOC");
+                        sqlCommand.AppendLine(",doa.IDOrdenCompra NumRecepcionBien");
+                        sqlCommand.AppendLine("From OrdenesCompra doa");
+                        sqlCommand.AppendLine("Where doa.IDCotizacion in (" + IDCoti + "')");
                         dt = fn.getSelectQueryBusquedaGrid(sqlCommand.ToString(), conn);
 
                         if (dt != null && dt.Rows.Count > 0)

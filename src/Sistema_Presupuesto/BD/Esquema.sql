@@ -362,8 +362,8 @@ IF OBJECT_ID('DocumentoCOT') IS NULL CREATE TABLE DocumentoCOT (IDDocumento int)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EsCotizREF' AND object_id = OBJECT_ID('DocumentoCOT')) ALTER TABLE DocumentoCOT ADD EsCotizREF int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EsEntregado' AND object_id = OBJECT_ID('DocumentoCOT')) ALTER TABLE DocumentoCOT ADD EsEntregado int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDCotizacion' AND object_id = OBJECT_ID('DocumentoCOT')) ALTER TABLE DocumentoCOT ADD IDCotizacion int
-IF OBJECT_ID('AsociacionRec') IS NULL CREATE TABLE AsociacionRec (DocOrigen int)
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'DocDestino' AND object_id = OBJECT_ID('AsociacionRec')) ALTER TABLE AsociacionRec ADD DocDestino int
+-- la cotización asociada a la orden de compra que se generó de ella
+IF OBJECT_ID('AsociacionRec') IS NULL EXEC('CREATE VIEW AsociacionRec AS SELECT IDCotizacion AS DocOrigen, IDOrdenCompra AS DocDestino FROM OrdenesCompra')
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDSolicitudCompraServicio' AND object_id = OBJECT_ID('DocumentoOCA')) ALTER TABLE DocumentoOCA ADD IDSolicitudCompraServicio int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EsSolicitudOrden' AND object_id = OBJECT_ID('DocumentoOCA')) ALTER TABLE DocumentoOCA ADD EsSolicitudOrden varchar(1)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'ReferenciaOC' AND object_id = OBJECT_ID('DocumentoOCA')) ALTER TABLE DocumentoOCA ADD ReferenciaOC varchar(30)

@@ -10,27 +10,27 @@ namespace Sistema_Presupuesto
 
             if (txtCod1.Visible && txtCod1.Text != "")
             {
-                doEnviarCotizacionPorCorreo(System.Convert.ToInt16(formato), 2, txtCod1.Text, correoPrv1, CCcorreoPrv1, asunto);
+                doEnviarCotizacionPorCorreo(System.Convert.ToInt32(idCot), 2, txtCod1.Text, correoPrv1, CCcorreoPrv1, asunto);
             }
 
             if (txtCod2.Visible && txtCod2.Text != "")
             {
-                doEnviarCotizacionPorCorreo(System.Convert.ToInt16(formato), 2, txtCod2.Text, correoPrv2, CCcorreoPrv2, asunto);
+                doEnviarCotizacionPorCorreo(System.Convert.ToInt32(idCot), 2, txtCod2.Text, correoPrv2, CCcorreoPrv2, asunto);
             }
 
             if (txtCod3.Visible && txtCod3.Text != "")
             {
-                doEnviarCotizacionPorCorreo(System.Convert.ToInt16(formato), 2, txtCod3.Text, correoPrv3, CCcorreoPrv3, asunto);
+                doEnviarCotizacionPorCorreo(System.Convert.ToInt32(idCot), 2, txtCod3.Text, correoPrv3, CCcorreoPrv3, asunto);
             }
 
             if (txtCod4.Visible && txtCod4.Text != "")
             {
-                doEnviarCotizacionPorCorreo(System.Convert.ToInt16(formato), 2, txtCod4.Text, correoPrv4, CCcorreoPrv4, asunto);
+                doEnviarCotizacionPorCorreo(System.Convert.ToInt32(idCot), 2, txtCod4.Text, correoPrv4, CCcorreoPrv4, asunto);
             }
 
             if (txtCod5.Visible && txtCod5.Text != "")
             {
-                doEnviarCotizacionPorCorreo(System.Convert.ToInt16(formato), 2, txtCod5.Text, correoPrv5, CCcorreoPrv5, asunto);
+                doEnviarCotizacionPorCorreo(System.Convert.ToInt32(idCot), 2, txtCod5.Text, correoPrv5, CCcorreoPrv5, asunto);
             }
 
             System.Windows.Forms.MessageBox.Show("¡Se envió correctamente la cotización!", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);

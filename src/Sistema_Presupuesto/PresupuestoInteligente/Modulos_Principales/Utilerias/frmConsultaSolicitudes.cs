@@ -256,7 +256,7 @@ namespace Sistema_Presupuesto
                     frmCotizar form = new frmCotizar(formatoFechaSQL, empresa, "", idUsuario, this.dgvCotizacion.CurrentRow.Cells[8].Value.ToString());
                     form.tsbCotizar.Visible = false;
                     form.tsbImprimirCotizar.Visible = true;
-                    form.tsbImprimirCotizar.Visible = true;
+                    form.tsbReenviarCotizar.Visible = true;
                     form.ShowDialog();
                     form.Dispose();
                 }
