@@ -625,15 +625,15 @@ VALUES (" + folio + ", '1', 'SOLICITUD', '2026-12-01', 1, 'Media', 'PENDIENTE', 
         public void CancelarEImprimirLaCotizacion()
         {
             int folio = CotizacionPorCapturar();
-            Entorno.Ejecutar("DELETE FROM CotizacionGrabada WHERE IdCotizacion = " + folio + "; INSERT INTO CotizacionGrabada VALUES (" + folio + ", 0, 1)");
-            Entorno.Ejecutar("DELETE FROM PartidasBase WHERE idPartida = " + folio + "; INSERT INTO PartidasBase (IdPartidaBase, idTabla, BD_stringtext, idPartida) VALUES (1, 81, 'cotizacionGrabadaPartidas', " + folio + ")");
             // Crystal Reports instalado, como lo busca la ventana
             Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Business Objects\Suite XI 3.1").Dispose();
             int lineas = -1;
             bool lista = false;
-            string reporte = null;
+            string reporte = null, pdf = Path.Combine(Path.GetTempPath(), "cotizacion" + folio + ".pdf");
             var mensajes = EnLaCaptura(folio, f =>
             {
+                Control<DataGridView>(f, "dgvDetalle").Rows[0].Cells[8].Value = "4.5";
+                Llamar(f, "tsbModificarCotizacionC_Click");
                 Llamar(f, "tsbCancelarCotizacionC_Click");
                 lineas = Control<DataGridView>(f, "dgvDetalle").Rows.Count;
                 var cotizaciones = Control<DataGridView>(f, "dgvCotizaciones");
@@ -643,11 +643,21 @@ VALUES (" + folio + ", '1', 'SOLICITUD', '2026-12-01', 1, 'Media', 'PENDIENTE', 
                 Llamar(f, "tsbImprimirCotizacionC_Click");
                 var abierto = Application.OpenForms.OfType<frmReporte>().FirstOrDefault();
                 reporte = abierto == null ? null : Campo<string>(abierto, "reporte");
+                abierto?.generarPDF(pdf);
                 abierto?.Close();
             }, f => f is frmBotImp);
             Assert.Equal(0, lineas);
             Assert.True(lista);
             Assert.True(reporte == "r63_modCotizacion.rpt", reporte + " | " + string.Join(" | ", mensajes));
+            // la plantilla lleva las partidas de la cotización grabada
+            var texto = new System.Diagnostics.Process { StartInfo = new System.Diagnostics.ProcessStartInfo("pdftotext", "-layout " + pdf + " -") { RedirectStandardOutput = true, UseShellExecute = false } };
+            texto.Start();
+            string contenido = texto.StandardOutput.ReadToEnd();
+            texto.WaitForExit();
+            File.Delete(pdf);
+            Assert.Contains("Hojas carta", contenido);
+            Assert.Contains("Plumas azules", contenido);
+            Assert.Contains("45", contenido);
         }
             // Comparativo: las cotizaciones de la solicitud lado a lado, con sus totales, y su exportación a Excel.
         [Fact]

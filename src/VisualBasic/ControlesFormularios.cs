@@ -207,7 +207,7 @@ namespace Sistema_Presupuesto {
             DataTable dtpDatos = new DataTable();
             SqlConnection con = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
             strTabla = "CotizacionGrabada";
-            strCadenaColumnas = "IdCotizacion";
+            strCadenaColumnas = "*";
             strCondicion = "FirmaParticular = 0 AND EstatusCotizacion = 1 AND IdCotizacion = " + idCot;
             dtpDatos = objFunciones.getSelectQueryBusquedaGrid(strTabla, strCadenaColumnas, strCondicion, con);
             if (dtpDatos != null) {
