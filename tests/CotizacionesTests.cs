@@ -16,7 +16,7 @@ namespace Sistema_Presupuesto.Tests
         // y la consulta de documentos de otras pruebas abre la cotización 1.
         public void Dispose()
         {
-            Entorno.Ejecutar("DELETE FROM Cotizaciones_det WHERE IDCotizacion IN (SELECT IDCotizacion FROM Cotizaciones WHERE IDSolicitudCot >= 1000000); DELETE FROM Cotizaciones WHERE IDSolicitudCot >= 1000000");
+            Entorno.Ejecutar("DELETE FROM Cotizaciones_det WHERE IDDetSolicitudCot IN (SELECT CONVERT(varchar, idSolicitudDetalle) FROM Solicitudes WHERE idSolicitud >= 1000000); DELETE FROM Cotizaciones WHERE IDSolicitudCot >= 1000000");
         }
 
         const string Fmt = "yyyy/MM/dd";
@@ -584,6 +584,42 @@ VALUES (" + folio + ", '1', 'SOLICITUD', '2026-12-01', 1, 'Media', 'PENDIENTE', 
                 Assert.Equal(1, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM SO_MarcadoCotizaciones WHERE Visto = 1 AND IDEmpleado = 1 AND IDDocumento = " + folio, c).ExecuteScalar()));
         }
 
+        // La cotización capturada se envía por correo (con su PDF) desde la cuenta de salida de la empresa, y queda por aprobar.
+        [Fact]
+        public void EnviarLaCotizacionCapturadaPorCorreo()
+        {
+            int folio = CotizacionPorCapturar();
+            var buzon = new BuzonSmtp();
+            Entorno.Ejecutar("DELETE FROM tConfiguracionCorreos; INSERT INTO tConfiguracionCorreos (SMTPHost, SMTPPort, mailEnvio, passEnvio) VALUES ('127.0.0.1', " + buzon.Puerto + ", 'compras@empresa.mx', 'secreto')\n" +
+                "IF NOT EXISTS (SELECT * FROM tbDetConfigECorreoRepArchivos WHERE idUsuario = 1) INSERT INTO tbDetConfigECorreoRepArchivos VALUES (1, 'OCA')\n" +
+                "IF NOT EXISTS (SELECT * FROM tbUsuario WHERE IdUsuario = 1) INSERT INTO tbUsuario (IdUsuario, nombre) VALUES (1, 'ANA LÓPEZ')");
+            Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Business Objects\Suite XI 3.1").Dispose();
+            string estado = null;
+            using (buzon)
+            {
+                var mensajes = EnLaCaptura(folio, f =>
+                {
+                    Llamar(f, "tsbReEnvioCorreo_Click");
+                    estado = Control<Label>(f, "lblMenEstCorr").Text;
+                }, f =>
+                {
+                    if (!(f is FrmCorreosEnvio)) return false;
+                    Campo<TextBox>(f, "txtPara").Text = "ventas@oficinas.mx";
+                    Llamar(f, "btnAceptar_Click");
+                    return false;
+                });
+                Entorno.Ejecutar("DELETE FROM tConfiguracionCorreos");
+                string correo = buzon.Recibidos.SingleOrDefault();
+                Assert.True(correo != null, string.Join(" | ", mensajes));
+                Assert.Contains("To: ventas@oficinas.mx", correo);
+                Assert.Contains("From: compras@empresa.mx", correo);
+                Assert.Contains("filename=Cotizacion_" + folio + "_", correo);
+            }
+            Assert.Equal("POR APROBAR", estado);
+            using (SqlConnection c = Entorno.Conexion())
+                Assert.Equal("POR APROBAR", new SqlCommand("SELECT MENSAJE FROM ORDENCOMPRA_Cliente WHERE IDORDEN = " + folio, c).ExecuteScalar());
+        }
+
         // De cotización a orden de compra: no con artículos inactivos, y sin licencia vigente tampoco.
         [Fact]
         public void GenerarOrdenDeCompraDesdeLaCotizacion()
@@ -744,6 +780,52 @@ VALUES (" + folio + ", '1', 'SOLICITUD', '2026-12-01', 1, 'Media', 'PENDIENTE', 
             // Oficinas Modernas ya cotizó sus artículos
             Assert.Contains("PRV02", historial);
             Assert.Equal(Path.Combine(carpeta, "cotizacion" + folio + ".pdf"), abierto);
+        }
+    }
+
+    // Un buzón SMTP mínimo que guarda cada mensaje que recibe (netDumbster corta la conexión con los adjuntos que arma Mono).
+    sealed class BuzonSmtp : IDisposable
+    {
+        readonly System.Net.Sockets.TcpListener escucha = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+        public readonly System.Collections.Concurrent.ConcurrentQueue<string> Recibidos = new System.Collections.Concurrent.ConcurrentQueue<string>();
+        public int Puerto => ((System.Net.IPEndPoint)escucha.LocalEndpoint).Port;
+
+        public BuzonSmtp()
+        {
+            escucha.Start();
+            escucha.BeginAcceptTcpClient(Atender, null);
+        }
+
+        void Atender(IAsyncResult r)
+        {
+            System.Net.Sockets.TcpClient cliente;
+            try { cliente = escucha.EndAcceptTcpClient(r); } catch (ObjectDisposedException) { return; }
+            escucha.BeginAcceptTcpClient(Atender, null);
+            using (cliente)
+            using (var lector = new StreamReader(cliente.GetStream()))
+            using (var escritor = new StreamWriter(cliente.GetStream()) { AutoFlush = true, NewLine = "\r\n" })
+            {
+                escritor.WriteLine("220 buzon");
+                string linea, mensaje = null;
+                while ((linea = lector.ReadLine()) != null)
+                {
+                    if (mensaje != null)
+                    {
+                        if (linea != ".") { mensaje += linea + "\n"; continue; }
+                        Recibidos.Enqueue(mensaje);
+                        mensaje = null;
+                        escritor.WriteLine("250 OK");
+                    }
+                    else if (linea.StartsWith("DATA")) { mensaje = ""; escritor.WriteLine("354 datos"); }
+                    else if (linea.StartsWith("QUIT")) { escritor.WriteLine("221 adios"); break; }
+                    else escritor.WriteLine("250 OK");
+                }
+            }
+        }
+
+        public void Dispose()
+        {
+            escucha.Stop();
         }
     }
 }

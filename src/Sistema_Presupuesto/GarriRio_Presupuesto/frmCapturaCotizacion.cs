@@ -83,6 +83,7 @@ namespace Sistema_Presupuesto
                         string pathDLL = System.IO.Path.GetDirectoryName(Application.ExecutablePath);
                         string fecha = DateTime.Now.ToString("ddMMyyyy_hhmmss");
                         string rutaDLL = pathDLL + "/Reportes/Cotizacion_" + idCotizacion + "_" + fecha + ".pdf";
+                        System.IO.Directory.CreateDirectory(pathDLL + "/Reportes");
 
                         //// abrir crystal report para generar el pdf
                         frmReporte frmReporteCoti = new frmReporte(correoOrigen, tbCotCorreo, sqlConCoti, "RCotizacion", empresa);
@@ -92,9 +93,9 @@ namespace Sistema_Presupuesto
 
                         objFunciones.IDUsuarioSesion = "";
                         objFunciones.empresaConexion = empresa;
-                        strConfCorreo = "Usuario.Nombre + ' ' + Usuario.Apellido AS NombreCompleto, Usuario.CorreoElectronico";
+                        strConfCorreo = "Usuario.Nombre + ' ' + Usuario.Apellido AS NombreCompleto, Usuario.CorreoElectronico, ISNULL(D.CALLE, ''), ISNULL(D.MUNICIPIO, ''), ''";
                         strCorreoConfig = "Usuario.IDUsuario = " + idUsuario;
-                        DataTable tbCorreoDest = objFunciones.getSelectQueryBusquedaGrid("Usuario", strConfCorreo, strCorreoConfig, myConnSOLCO);
+                        DataTable tbCorreoDest = objFunciones.getSelectQueryBusquedaGrid("Usuario LEFT JOIN DIRECCION_EMISOR D ON 1 = 1", strConfCorreo, strCorreoConfig, myConnSOLCO);
 
                         DataTable tbCorreoPlant = ObtenerConfiguracionCorreo(idUsuario);
                         enviado = objFunciones.doEnviarCorreoCotizacion(dgvCotizaciones[1, dgvCotizaciones.CurrentCell.RowIndex].Value.ToString(), strSQl, rutaAdmJuntas, correoConCopia, rutaDLL, tbCorreoPlant, tbCorreoDest, proyectoMandar);
@@ -107,7 +108,7 @@ namespace Sistema_Presupuesto
 
                             if (tbCorreoPlant != null && tbCorreoPlant.Rows.Count > 0)
                             {
-                                correoDe = tbCorreoPlant.Rows[0]["IDCorreo"].ToString();
+                                correoDe = tbCorreoPlant.Rows[0]["Correo"].ToString();
                             }
 
                             result = rutaAdmJuntas.Trim().Split(stringSeparators, StringSplitOptions.None);
@@ -127,7 +128,7 @@ namespace Sistema_Presupuesto
                         ////  REDBICAR A MENSAJE ESTATUS CORREO EN EL GRID
                         if (lblMenEstCorr.Text.Equals("REENVIADO"))
                         {
-                            objFunciones.setUpdateQuery("StatusEnv", "7", "IDDocumento = " + idCotizacion + "", myConnSOLCO);
+                            objFunciones.setUpdateQuery("Cotizaciones", "StatusEnv = 7", "IDCotizacion = " + idCotizacion + "", myConnSOLCO);
                             lblMenEstCorr.Text = "NO APROBADO";
 
                         }
@@ -135,12 +136,12 @@ namespace Sistema_Presupuesto
                         {
                             if (enviado && tipoEnvio == 2)
                             {
-                                objFunciones.setUpdateQuery("StatusEnv", "3", "IDDocumento = " + idCotizacion + "", myConnSOLCO);
+                                objFunciones.setUpdateQuery("Cotizaciones", "StatusEnv = 3", "IDCotizacion = " + idCotizacion + "", myConnSOLCO);
                                 lblMenEstCorr.Text = "POR APROBAR";
                             }
                             else if (!enviado && tipoEnvio == 2)
                             {
-                                objFunciones.setUpdateQuery("StatusEnv", "4", "IDDocumento = " + idCotizacion + "", myConnSOLCO);
+                                objFunciones.setUpdateQuery("Cotizaciones", "StatusEnv = 4", "IDCotizacion = " + idCotizacion + "", myConnSOLCO);
                                 lblMenEstCorr.Text = "APROBADO";
                             }
                         }

@@ -101,13 +101,13 @@ namespace Sistema_Presupuesto
             }
             else
             {
-                sqlWhere = "idUsuario in (  SELECT JfHataqKTu4e9Ehи9sH5WMYWA57QcQguениmr0XUVρWOhQbHc4Cф5HPVUijhXX8sYeGAcDLBpfMiOτEvkXNq4рfFhKR1qk4 AS a0zLocc5tAкM234s96EOoIYmbOHסALRн9 FROM  tbDetConfigECorreoRepArchivos AS b WHERE  (Categoria = 'OCA') AND idUsuario = " + idUsuario.ToString() + ") AND idUsuario in (SELECT  idUsuario FROM tbUsuario WHERE idUsuario = " + idUsuario.ToString() + ")";
+                sqlWhere = "idUsuario in (  SELECT idUsuario FROM  tbDetConfigECorreoRepArchivos AS b WHERE  (Categoria = 'OCA') AND idUsuario = " + idUsuario.ToString() + ") AND idUsuario in (SELECT  idUsuario FROM tbUsuario WHERE idUsuario = " + idUsuario.ToString() + ")";
             }
 
             sqlTabla = "tbUsuarioConfigECorreo";
             sqlOrder = "";
 
-            DT = this.objFunciones.getSelectQueryBusquedaGrid(sqlTabla, sqlWhere, sqlOrder, conn);
+            DT = this.objFunciones.getSelectQueryBusquedaGrid(sqlTabla, "*", sqlWhere + sqlOrder, conn);
             this.objFuncionesConexionSQL.doCerrarConexionSQL(conn);
             return DT;
 
