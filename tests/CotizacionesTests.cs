@@ -404,6 +404,32 @@ VALUES (" + folio + ", '1', 'SOLICITUD', '2026-12-01', 1, 'Media', 'PENDIENTE', 
                 Assert.Equal(10.0, Convert.ToDouble(new SqlCommand("SELECT d.RetDetCantidadConsumoInterno FROM FAC_CotOrdenRetiroAlmaceDetalle d JOIN FAC_CotOrdenRetiroAlmacen o ON o.IdCotOrdenRetiroAlmacen = d.IdCotOrdenRetiroAlmacen WHERE o.IdCotSolicitudCot = " + folio + " AND d.Codigo = '1'", c).ExecuteScalar()));
         }
     
+        // Surtir desde almacén: la nota queda en la solicitud y se imprime la solicitud con quien la pidió.
+        [Fact]
+        public void SurtirDesdeAlmacenEImprimirLaSolicitud()
+        {
+            int folio = SolicitudAutorizada();
+            DataTable impresa = null;
+            var mensajes = DesdeElMenu<frmCotizar>("envíoDeCotizacionesToolStripMenuItem_Click", f =>
+            {
+                var solicitudes = Control<DataGridView>(f, "dgvSolicitudes");
+                solicitudes.CurrentCell = Renglon(solicitudes, folio).Cells[1];
+                Llamar(f, "dgvSolicitudes_DoubleClick");
+                Llamar(f, "tsbSurtirAlmacenCotizar_Click");
+            }, f =>
+            {
+                // sin formatos de reporte configurados el programa ofrece buscar uno: se cierra la búsqueda
+                if (f is frmResultadoConsulta) return true;
+                if (!(f is frmReporte) || impresa != null) return false;
+                impresa = Campo<DataTable>(f, "dt");
+                return true;
+            }, DialogResult.Yes);
+            Assert.True(impresa != null, string.Join(" | ", mensajes));
+            Assert.Equal(folio + "|ANA LÓPEZ", impresa.Rows[0]["IDSolicitudCot"] + "|" + impresa.Rows[0]["MostrarNombre"]);
+            using (SqlConnection c = Entorno.Conexion())
+                Assert.StartsWith("SE SURTIO DE ALMACEN.", (string)new SqlCommand("SELECT observ1 FROM SolM WHERE idSolicitud = " + folio, c).ExecuteScalar());
+        }
+
         [Fact]
         public void RechazarSolicitudDeCotizacion()
         {
