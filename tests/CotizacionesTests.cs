@@ -617,24 +617,27 @@ VALUES (" + folio + ", '1', 'SOLICITUD', '2026-12-01', 1, 'Media', 'PENDIENTE', 
             int folio = CotizacionPorCapturar();
             var buzon = new BuzonSmtp();
             Entorno.Ejecutar("DELETE FROM tConfiguracionCorreos; INSERT INTO tConfiguracionCorreos (SMTPHost, SMTPPort, mailEnvio, passEnvio) VALUES ('127.0.0.1', " + buzon.Puerto + ", 'compras@empresa.mx', 'secreto')\n" +
-                "IF NOT EXISTS (SELECT * FROM tbDetConfigECorreoRepArchivos WHERE idUsuario = 1) INSERT INTO tbDetConfigECorreoRepArchivos VALUES (1, 'OCA')\n" +
-                "IF NOT EXISTS (SELECT * FROM tbUsuario WHERE IdUsuario = 1) INSERT INTO tbUsuario (IdUsuario, nombre) VALUES (1, 'ANA LÓPEZ')");
+                "INSERT INTO tbDetConfigECorreoRepArchivos VALUES (1, 'OCA'); INSERT INTO tbUsuario (IdUsuario, nombre) VALUES (1, 'ANA LÓPEZ')");
             Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Business Objects\Suite XI 3.1").Dispose();
             string estado = null;
+            var mensajes = new System.Collections.Generic.List<string>();
             using (buzon)
             {
-                var mensajes = EnLaCaptura(folio, f =>
+                try
                 {
-                    Llamar(f, "tsbReEnvioCorreo_Click");
-                    estado = Control<Label>(f, "lblMenEstCorr").Text;
-                }, f =>
-                {
-                    if (!(f is FrmCorreosEnvio)) return false;
-                    Campo<TextBox>(f, "txtPara").Text = "ventas@oficinas.mx";
-                    Llamar(f, "btnAceptar_Click");
-                    return false;
-                });
-                Entorno.Ejecutar("DELETE FROM tConfiguracionCorreos");
+                    mensajes = EnLaCaptura(folio, f =>
+                    {
+                        Llamar(f, "tsbReEnvioCorreo_Click");
+                        estado = Control<Label>(f, "lblMenEstCorr").Text;
+                    }, f =>
+                    {
+                        if (!(f is FrmCorreosEnvio)) return false;
+                        Campo<TextBox>(f, "txtPara").Text = "ventas@oficinas.mx";
+                        Llamar(f, "btnAceptar_Click");
+                        return false;
+                    });
+                }
+                finally { Entorno.Ejecutar("DELETE FROM tConfiguracionCorreos; DELETE FROM tbDetConfigECorreoRepArchivos WHERE idUsuario = 1; DELETE FROM tbUsuario WHERE IdUsuario = 1"); }
                 string correo = buzon.Recibidos.SingleOrDefault();
                 Assert.True(correo != null, string.Join(" | ", mensajes));
                 Assert.Contains("To: ventas@oficinas.mx", correo);
