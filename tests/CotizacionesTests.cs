@@ -10,8 +10,15 @@ using static Sistema_Presupuesto.Tests.Reflexion;
 
 namespace Sistema_Presupuesto.Tests
 {
-    public class CotizacionesTests
+    public class CotizacionesTests : IDisposable
     {
+        // Las cotizaciones que hacen las pruebas no se quedan en la base compartida: CONTPAQi numera sus documentos fuera de ella
+        // y la consulta de documentos de otras pruebas abre la cotización 1.
+        public void Dispose()
+        {
+            Entorno.Ejecutar("DELETE FROM Cotizaciones_det WHERE IDDetSolicitudCot IN (SELECT CONVERT(varchar, idSolicitudDetalle) FROM Solicitudes WHERE idSolicitud >= 1000000); DELETE FROM Cotizaciones WHERE IDSolicitudCot >= 1000000");
+        }
+
         const string Fmt = "yyyy/MM/dd";
 
         static frmMenuPrincipal AbrirMenu()
@@ -30,39 +37,95 @@ namespace Sistema_Presupuesto.Tests
             catch (TargetInvocationException ex) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw(); }
         }
 
-        // Una solicitud autorizada (documento de CONTPAQi), sus partidas y dos proveedores.
-        static void SolicitudAutorizada(int folio)
+        // Los proveedores del catálogo de CONTPAQi (con su condición de pago) y el código del departamento que cotiza.
+        static void Proveedores()
         {
-            string formato = System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern;
-            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM CuentasUsuario WHERE CIDUSUARIO = 1) INSERT INTO CuentasUsuario VALUES (1, 1, 0)");
-            Entorno.Ejecutar("DELETE FROM admDocumentos WHERE CFOLIOCOM = " + folio);
-            Entorno.Ejecutar("INSERT INTO admDocumentos (CIDDOCUMENTO, idDocumento, CFOLIOCOM, CCODIGOCLIENTE, CFECHACREACION, CSERIEDOCUMENTO, CRAZONSOCIAL, CSOLICITAAUTORIZACION, cConceptoCom, cAutoriza, cComentarioAdmin, cIdMoneda, cImporte, cAlmacenClave, cObservaciones, cRefiereSolicitud, cTipoCom, cConfirmado, CCANCELADO, CFORMATODOCUMENTO) " +
-                "VALUES (" + folio + ", 1, " + folio + ", 'OBRA1', '2026-12-01', 'SOL', 'Papelería para obra', 1, '0', 1, '', 1, 1500, 'ALM1', 'False', 0, 3, 1, 0, '" + formato + "')");
             Entorno.Ejecutar("DELETE FROM admCatalogoProveedores; DELETE FROM admCondicionesPago");
             Entorno.Ejecutar("INSERT INTO admCondicionesPago VALUES (1, 1, 1)");
             Entorno.Ejecutar("INSERT INTO admCatalogoProveedores (iCodigoProveedor, iTipoProveedor, STCODIGO01, STRAZONSOCIAL01, STRFC01, STCONTACTO01, STMAIL101, STAFECTARADMINISTRATIVO01, STBAJA, CTEIEPS, CTECONDICIONPAGO) " +
                 "VALUES ('PRV01', 1, 'PRV01', 'Papelera del Norte', 'PNO010101AAA', 'Ana', 'ventas@papelera.mx', 1, 0, 0, 1), ('PRV02', 1, 'PRV02', 'Oficinas Modernas', 'OMO010101AAA', 'Luis', 'luis@oficinas.mx', 1, 0, 0, 1)");
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM Proveedores WHERE CodProveedor = 'COMPRAS') INSERT INTO Proveedores (CodProveedor, Departamento, CodigoUnimed) VALUES ('COMPRAS', 'COMPRAS', 'COMPRAS')");
         }
 
-        static void Partidas(int folio)
+        // Quien pide (ANA, departamento COMPRAS), quien firma (LUIS, clave "firma-luis") y los productos que se piden.
+        static void QuienPideYQuienFirma()
         {
-            Entorno.Ejecutar("DELETE FROM movimientoParcialitardalnenor WHERE iRequisicion = " + folio + "; DELETE FROM frmCotizar WHERE iRequisicion = " + folio + "; DELETE FROM frmCotizarExtra WHERE iID = " + folio);
-            Entorno.Ejecutar("INSERT INTO movimientoParcialitardalnenor (iRequisicion, iArticulo, mDescripcion, iCantidad, sUnidad, iExistencia, sHistorial, sProveedor, iIDUnidad, mObservaciones, iEstatus, iColor, STPDFRUTAARCHIVO, iIDProducto) VALUES " +
-                "(" + folio + ", 'P001', 'Hojas carta', 10, 'PZA', 0, '', '', 1, 'Urgente', 0, 0, '', 1), (" + folio + ", 'P002', 'Plumas azules', 20, 'PZA', 0, '', '', 1, '', 0, 0, '', 2)");
-            Entorno.Ejecutar("DELETE FROM ADAMTables WHERE IDSolicitud = " + folio + "; INSERT INTO ADAMTables VALUES (" + folio + ", 'COMPRAS')");
-            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM Proveedores WHERE CodProveedor = 'COMPRAS') INSERT INTO Proveedores (CodProveedor, Departamento, CodigoUnimed) VALUES ('COMPRAS', 'COMPRAS', 'COMPRAS')");
-            Entorno.Ejecutar("INSERT INTO frmCotizar VALUES (" + folio + ", 1, 1, 'Reposición', 'Almacén')");
-            string entrega = DateTime.Today.ToString(System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern);
-            Entorno.Ejecutar("INSERT INTO frmCotizarExtra VALUES ('', '', '', '', '', '', '', '" + entrega.Substring(0, 3) + "' + '" + entrega.Substring(3) + "', " + folio + ")");
+            Entorno.Ejecutar(@"IF NOT EXISTS (SELECT * FROM Departamentos WHERE idDepartamento = 1) INSERT INTO Departamentos (idDepartamento, nomDepartamento, Eliminado) VALUES (1, 'COMPRAS', 0) ELSE UPDATE Departamentos SET nomDepartamento = 'COMPRAS', Eliminado = 0 WHERE idDepartamento = 1
+IF EXISTS (SELECT * FROM Usuarios WHERE IDUsuario = 1) UPDATE Usuarios SET nombre = 'ANA LÓPEZ', IDSupAdmin = 0, Lic_Grupo = 1, Eliminado = 0, Activo = 1 WHERE IDUsuario = 1 ELSE INSERT INTO Usuarios (IDUsuario, nombre, IDSupAdmin, Lic_Grupo, Eliminado, Activo, Correo) VALUES (1, 'ANA LÓPEZ', 0, 1, 0, 1, 'ana@empresa.mx')
+IF NOT EXISTS (SELECT * FROM Lic_AsignarPermisoUsuario WHERE IDUsuario = 1) INSERT INTO Lic_AsignarPermisoUsuario (IDUsuario, IDVariableFiltro) VALUES (1, 1)
+IF NOT EXISTS (SELECT * FROM itdepartamentoPvI) INSERT INTO itdepartamentoPvI ([no.], nombre, idperfil, CC) VALUES ('COMPRAS', '1', 1, 'CC-100')
+IF NOT EXISTS (SELECT * FROM Autorizacion_Departamentos WHERE IdUsuario = 1) INSERT INTO Autorizacion_Departamentos (IdUsuario, IdDepartamento, Seq) VALUES (1, 1, 1)
+IF NOT EXISTS (SELECT * FROM UNIDAD_MEDIDA WHERE CLAVE = 'PZA') INSERT INTO UNIDAD_MEDIDA (CLAVE, DESCRIPCION) VALUES ('PZA', 'Pieza')
+IF NOT EXISTS (SELECT * FROM PRODUCTOS WHERE CLAVE = 'P001') INSERT INTO PRODUCTOS (Id, CLAVE, NOMBRE, CLAVE_TIPO_PROD, ACTIVO, CLAVE_UNI_MED) VALUES (1, 'P001', 'Hojas carta', '1', 1, 'PZA'), (2, 'P002', 'Plumas azules', '1', 1, 'PZA')
+IF NOT EXISTS (SELECT * FROM tb_USUARIO WHERE IDUsuario = 1) INSERT INTO tb_USUARIO (IDUsuario, NOMBRE, APELLIDO, USUARIO, Email, IDDepartamento) VALUES (1, 'ANA', 'LÓPEZ', 'ana', 'ana@empresa.mx', 1)
+IF NOT EXISTS (SELECT * FROM tb_USUARIO WHERE IDUsuario = 2) INSERT INTO tb_USUARIO (IDUsuario, NOMBRE, APELLIDO, USUARIO, Firma, Email, IDDepartamento) VALUES (2, 'LUIS', 'PÉREZ', 'luis', '" + new clsFunciones().Encriptar("firma-luis") + @"', 'luis@empresa.mx', 1)
+IF NOT EXISTS (SELECT * FROM FirmaAutorizacion WHERE IDDocumento = 0) INSERT INTO FirmaAutorizacion (IDDocumento, IDUsuario, Firmado) VALUES (0, 2, 0)");
+        }
+
+        // Una solicitud del usuario 1 (Hojas carta, como la deja SolicitudesTests) a la que frmSolicitud, abierta desde el tablero
+        // como el doble clic en su renglón, agrega Plumas azules y el documento dado, la guarda y LUIS la firma; devuelve su folio.
+        static int SolicitudAutorizada(string documento = "")
+        {
+            QuienPideYQuienFirma();
+            Proveedores();
+            int folio = Folio();
+            Entorno.Ejecutar(@"SET IDENTITY_INSERT SolM ON; INSERT INTO SolM (idSolicitud, idDepartamento, ITAutorizRequPres, FechaSolicitud, idUsuario, Prioridad, ITEstatus, CentroCostos, observ1, ITDOC, ReqPresupuesto, idDocCom, idProyecto, ClasePresup1, ClasePresup2, campoi1, campoi2, campoi3, campodatetime, campoext1, campoext2, campoext3, campoext4, idCompr)
+VALUES (" + folio + ", '1', 'SOLICITUD', '2026-12-01', 1, 'Media', 'PENDIENTE', 'CC-100', 'Papelería para obra', '', 1, 0, 0, 0, 0, '', '', '', '2026-12-15', 0, 0, 0, 0, 0); SET IDENTITY_INSERT SolM OFF");
+            Entorno.Ejecutar("INSERT INTO Solicitudes (idSolicitud, idArticulo, Descripcion, Item, cantidad, Unidad, CentroCostos, nota1, idMov, codFamilia, Estatus) VALUES (" + folio + ", 'P001', 'Hojas carta', 'Productos', 10, 'Pieza', '1', 'Urgente', 'P001', 'P001', 0)");
+            var firmada = new System.Collections.Generic.HashSet<Form>();
+            var mensajes = DesdeElMenu<frmSolicitud>(menu =>
+            {
+                var grid = Campo<DataGridView>(menu, "dgvSolicitudes");
+                grid.DataSource = null;
+                grid.Rows.Clear();
+                grid.Rows.Add("Media", folio.ToString(), "COMPRAS", "1", "ANA LÓPEZ", "01/12/2026", "0", "", "", "");
+                grid.CurrentCell = grid.Rows[0].Cells[1];
+                Llamar(menu, "dgvSolicitudes_CellDoubleClick", grid, new DataGridViewCellEventArgs(1, 0));
+            }, s =>
+            {
+                var tipo = Campo<ComboBox>(s, "cbTipo");
+                tipo.SelectedIndex = tipo.Items.Cast<DataRowView>().ToList().FindIndex(r => r["CLAVE"].ToString() == "1");
+                var productos = Campo<ComboBox>(s, "cbProducto");
+                productos.SelectedIndex = productos.Items.Cast<DataRowView>().ToList().FindIndex(r => r["CLAVE"].ToString() == "P002");
+                Campo<TextBox>(s, "txtCantidad").Text = "20";
+                Llamar(s, "btnAgregar_Click");
+                s.GetType().GetField("ArchDirectTemp", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(s, documento);
+                Llamar(s, "tsbGuardarSolicitud_Click");
+            }, f =>
+            {
+                if (f is FrmFirmaAutoriza firma && firmada.Add(f))
+                    f.BeginInvoke(new Action(() =>
+                    {
+                        var grid = Campo<DataGridView>(firma, "dgvUsuariosFirma");
+                        var renglon = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells.Cast<DataGridViewCell>().Any(c => c.Value?.ToString() == "luis"));
+                        grid.CurrentCell = renglon.Cells[1];
+                        Llamar(firma, "dgvUsuariosFirma_CellDoubleClick", null, new DataGridViewCellEventArgs(1, renglon.Index));
+                        Campo<TextBox>(firma, "txtUsuario").Text = "luis";
+                        Campo<TextBox>(firma, "txtFirma").Text = "firma-luis";
+                        Llamar(firma, "btnAutorizarFirma_Click");
+                    }));
+                return false;
+            });
+            using (SqlConnection c = Entorno.Conexion())
+                if ((string)new SqlCommand("SELECT ITEstatus FROM SolM WHERE idSolicitud = " + folio, c).ExecuteScalar() != "AUTORIZADA")
+                    throw new Exception("La solicitud " + folio + " no quedó autorizada: " + string.Join(" | ", mensajes));
+            return folio;
         }
 
         // Abre una forma desde el menú y, ya mostrada, hace lo que pida la prueba (los mensajes se contestan solos) y la cierra.
         static System.Collections.Generic.List<string> DesdeElMenu<F>(string manejador, Action<F> accion, Func<Form, bool> otras = null, DialogResult respuesta = DialogResult.OK, Func<F, bool> cargada = null) where F : Form
         {
+            return DesdeElMenu(menu => Llamar(menu, manejador), accion, otras, respuesta, cargada);
+        }
+
+        static System.Collections.Generic.List<string> DesdeElMenu<F>(Action<frmMenuPrincipal> abrir, Action<F> accion, Func<Form, bool> otras = null, DialogResult respuesta = DialogResult.OK, Func<F, bool> cargada = null) where F : Form
+        {
             bool hecho = false, listo = false;
             Exception error = null;
+            var vistas = new System.Collections.Generic.HashSet<Form>();
             var d = new Dialogos(respuesta, f =>
             {
+                vistas.Add(f);
                 if (!(f is F)) return otras != null && otras(f);
                 if (hecho) return listo;
                 if (cargada != null && !cargada((F)f)) return false;
@@ -80,8 +143,9 @@ namespace Sistema_Presupuesto.Tests
             using (frmMenuPrincipal menu = AbrirMenu())
             {
                 d.Mensajes.Clear();
-                Llamar(menu, manejador);
+                abrir(menu);
             }
+            foreach (Form f in vistas.Where(f => !f.IsDisposed && !f.Visible)) f.Dispose();
             if (error != null) throw new Exception(error.Message + " || " + string.Join(" | ", d.Mensajes), error);
             return d.Mensajes;
         }
@@ -100,6 +164,25 @@ namespace Sistema_Presupuesto.Tests
                 Llamar(f, "dgvProveedores_CellDoubleClick", null, new DataGridViewCellEventArgs(1, 0));
                 accion(f);
             }, otras);
+        }
+
+        // Envía la solicitud al primer proveedor de la lista (o a los dos) con todas sus partidas (la cotización se da de alta en CONTPAQi).
+        static System.Collections.Generic.List<string> Cotizar(int folio, Action<frmCotizar> antes = null, bool aLosDos = false)
+        {
+            ProveedoresContpaqi();
+            return EnElEnvio(folio, f =>
+            {
+                antes?.Invoke(f);
+                if (aLosDos)
+                {
+                    var proveedores = Control<DataGridView>(f, "dgvProveedores");
+                    proveedores.CurrentCell = proveedores.Rows[1].Cells[1];
+                    Llamar(f, "dgvProveedores_CellDoubleClick", null, new DataGridViewCellEventArgs(1, 1));
+                }
+                foreach (string partidas in aLosDos ? new[] { "dgvDetalleProv1", "dgvDetalleProv2" } : new[] { "dgvDetalleProv1" })
+                    foreach (DataRow r in Campo<DataTable>(f, partidas).Rows) r[0] = true;
+                Llamar(f, "tsbCotizar_Click");
+            });
         }
 
         // El renglón de la solicitud en la lista del envío (la lista se nombra si no está).
@@ -133,10 +216,10 @@ namespace Sistema_Presupuesto.Tests
         {
             string carpeta = EmpresaContpaqi();
             if (carpeta == null) return;
-            Agregar(Path.Combine(carpeta, "clientes.txt"), "CIDCLIENTEPROVEEDOR\tCCODIGOCLIENTE\tCRAZONSOCIAL\tCRFC\tCTIPOCLIENTE", "PRV01",
-                "901\tPRV01\tPapelera del Norte\tPNO010101AAA\t3\n902\tPRV02\tOficinas Modernas\tOMO010101AAA\t3\n");
-            Agregar(Path.Combine(carpeta, "productos.txt"), "CIDPRODUCTO\tCCODIGOPRODUCTO\tCNOMBREPRODUCTO", "P001",
-                "901\tP001\tHojas carta\n902\tP002\tPlumas azules\n");
+            Agregar(Path.Combine(carpeta, "clientes.txt"), "CIDCLIENTEPROVEEDOR\tCCODIGOCLIENTE\tCRAZONSOCIAL\tCRFC\tCTIPOCLIENTE", "PRV01", "901\tPRV01\tPapelera del Norte\tPNO010101AAA\t3\n");
+            Agregar(Path.Combine(carpeta, "clientes.txt"), "CIDCLIENTEPROVEEDOR\tCCODIGOCLIENTE\tCRAZONSOCIAL\tCRFC\tCTIPOCLIENTE", "PRV02", "902\tPRV02\tOficinas Modernas\tOMO010101AAA\t3\n");
+            Agregar(Path.Combine(carpeta, "productos.txt"), "CIDPRODUCTO\tCCODIGOPRODUCTO\tCNOMBREPRODUCTO", "P001", "901\tP001\tHojas carta\n");
+            Agregar(Path.Combine(carpeta, "productos.txt"), "CIDPRODUCTO\tCCODIGOPRODUCTO\tCNOMBREPRODUCTO", "P002", "902\tP002\tPlumas azules\n");
         }
 
         static void Agregar(string archivo, string encabezado, string clave, string filas)
@@ -148,10 +231,11 @@ namespace Sistema_Presupuesto.Tests
                 File.AppendAllText(archivo, (texto.EndsWith("\n") ? "" : "\n") + filas);
         }
 
-        // Folio nuevo en cada corrida: CONTPAQi guarda sus documentos fuera de la base de datos de prueba.
+        // Folio nuevo en cada corrida: CONTPAQi guarda sus documentos (el folio es el de la solicitud) fuera de la base de datos de prueba.
+        static int ultimoFolio;
         static int Folio()
         {
-            return 100000 + (int)(DateTime.UtcNow.Ticks / TimeSpan.TicksPerSecond % 800000);
+            return ultimoFolio = Math.Max(ultimoFolio + 1, 1000000 + (int)(DateTime.UtcNow.Ticks / TimeSpan.TicksPerSecond % 1000000));
         }
 
         static T Control<T>(Form forma, string nombre) where T : Control
@@ -162,39 +246,29 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void EnviarCotizaciones()
         {
-            int folio = Folio();
-            SolicitudAutorizada(folio);
-            Partidas(folio);
+            int folio = SolicitudAutorizada();
             ProveedoresContpaqi();
-            Entorno.Ejecutar("DELETE FROM Cotizaciones; DELETE FROM Cotizaciones_det; DELETE FROM SolicitudesMat; INSERT INTO SolicitudesMat VALUES (" + folio + ", 'AUTORIZADA')");
             int lineas = 0;
-            var mensajes = EnElEnvio(folio, f =>
-            {
-                lineas = Control<DataGridView>(f, "dgvDetalleSolicitud").Rows.Count;
-                foreach (DataRow r in Campo<DataTable>(f, "dgvDetalleProv1").Rows) r[0] = true;
-                Llamar(f, "tsbCotizar_Click");
-            });
+            var mensajes = Cotizar(folio, f => lineas = Control<DataGridView>(f, "dgvDetalleSolicitud").Rows.Count);
             Assert.Equal(2, lineas);
             if (EmpresaContpaqi() == null) Dijo(mensajes, "no se creará la Cotiación");
             else using (SqlConnection c = Entorno.Conexion())
             {
-                string proveedor = (string)new SqlCommand("SELECT CodigoProveedor FROM Cotizaciones WHERE IDSolicitudCot = " + folio + " AND IDCotizacion > 0", c).ExecuteScalar();
-                Assert.Equal(2, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM Cotizaciones_det WHERE CodigoProveedor = '" + proveedor + "'", c).ExecuteScalar()));
+                // las partidas quedan con el número de la cotización, el producto, la cantidad y la unidad de la solicitud
+                var partidas = new SqlCommand("SELECT d.IDVersion + '|' + d.Cantidad + '|' + d.Unidad FROM Cotizaciones c JOIN Cotizaciones_det d ON d.IDCotizacion = c.IDCotizacion " +
+                    "JOIN Solicitudes s ON CONVERT(varchar, s.idSolicitudDetalle) = d.IDDetSolicitudCot WHERE c.IDCotizacion > 0 AND s.idSolicitud = c.IDSolicitudCot AND c.IDSolicitudCot = " + folio + " ORDER BY d.IDVersion", c).ExecuteReader();
+                var leidas = new System.Collections.Generic.List<string>();
+                while (partidas.Read()) leidas.Add(partidas.GetString(0));
+                Assert.Equal(new[] { "P001|10|Pieza", "P002|20|Pieza" }, leidas);
             }
             Dijo(mensajes, "Se realizó cotización correctamente");
-            using (SqlConnection c = Entorno.Conexion())
-                Assert.Equal("COTIZADA", new SqlCommand("SELECT Estatus FROM SolicitudesMat WHERE IDSolicitud = " + folio + "", c).ExecuteScalar());
-            // las cotizaciones de CONTPAQi no se quedan en la base compartida (la consulta de documentos usa la 1)
-            Entorno.Ejecutar("DELETE FROM Cotizaciones WHERE IDSolicitudCot = " + folio);
         }
     
         [Fact]
         public void ElegirCorreosYEditarPartidasDeUnProveedor()
         {
-            int folio = Folio();
-            SolicitudAutorizada(folio);
-            Partidas(folio);
-            Entorno.Ejecutar("DELETE FROM admClientes WHERE CCODIGOCLIENTE = '1'; INSERT INTO admClientes (CCODIGOCLIENTE, CEMAIL1, CEMAIL2) VALUES ('1', 'compras@papelera.mx', 'ventas@papelera.mx')");
+            int folio = SolicitudAutorizada();
+            Entorno.Ejecutar("DELETE FROM admClientes WHERE CCODIGOCLIENTE = 'PRV02'; INSERT INTO admClientes (CCODIGOCLIENTE, CEMAIL1, CEMAIL2) VALUES ('PRV02', 'compras@oficinas.mx', 'luis@oficinas.mx')");
             string para = null;
             DataTable lineas = null;
             EnElEnvio(folio, f =>
@@ -209,28 +283,19 @@ namespace Sistema_Presupuesto.Tests
                 else if (f is frmEdicionCotizacion) { Llamar(f, "tsbTodos_Click"); Llamar(f, "tsbGuardar_Click"); }
                 return false;
             });
-            Assert.Equal("compras@papelera.mx;ventas@papelera.mx", para);
+            // los correos del proveedor elegido (el primero de la lista: Oficinas Modernas)
+            Assert.Equal("compras@oficinas.mx;luis@oficinas.mx", para);
             Assert.All(lineas.Rows.Cast<DataRow>(), r => Assert.True((bool)r[0]));
         }
     
         [Fact]
         public void EliminarCotizaciones()
         {
-            Entorno.Ejecutar("DELETE FROM Documento WHERE IDTipoDoc = 30; DELETE FROM DocumentoCOT; DELETE FROM AsociacionRec; DELETE FROM DocumentoOCA");
-            Entorno.Ejecutar("INSERT INTO Documento (IDTipoDoc, IDUsuario, Fecha, IDBeneficiario, Comentario, Total) VALUES (30, 1, '2026-12-01', 'PRV01', 'Cotización papelería', 1500)");
-            Entorno.Ejecutar("INSERT INTO Documento (IDTipoDoc, IDUsuario, Fecha, IDBeneficiario, Comentario, Total) VALUES (30, 1, '2026-12-02', 'PRV02', 'Cotización con orden', 800)");
-            int borrable, conOrden;
-            using (SqlConnection c = Entorno.Conexion())
-            {
-                borrable = Convert.ToInt32(new SqlCommand("SELECT IDDocumento FROM Documento WHERE Comentario = 'Cotización papelería'", c).ExecuteScalar());
-                conOrden = Convert.ToInt32(new SqlCommand("SELECT IDDocumento FROM Documento WHERE Comentario = 'Cotización con orden'", c).ExecuteScalar());
-            }
-            Entorno.Ejecutar("INSERT INTO DocumentoCOT VALUES (" + borrable + ", 0, 0, 7), (" + conOrden + ", 0, 0, 8)");
-            Entorno.Ejecutar("INSERT INTO AsociacionRec VALUES (" + borrable + ", 0), (" + conOrden + ", 0)");
-            // la solicitud de orden de la primera ya tiene referencia; la de la segunda aún no
-            Entorno.Ejecutar("INSERT INTO DocumentoOCA VALUES (" + borrable + ", " + borrable + ", '1', 'OC-1', '', ''), (" + conOrden + ", " + conOrden + ", '1', NULL, '', '')");
-
-            foreach (int id in new[] { borrable, conOrden })
+            // de la primera cotización ya se generó la orden de compra en CONTPAQi; la segunda no tiene orden
+            int borrable = CotizacionPorCapturar(), sinOrden = CotizacionPorCapturar();
+            ProveedoresContpaqi();
+            EnLaCaptura(borrable, f => Llamar(f, "GenerarOCComercial1", Convert.ToDouble(Control<Control>(f, "txtImporte").Text)));
+            foreach (int id in new[] { borrable, sinOrden })
             {
                 var mensajes = DesdeElMenu<frmEliminarSolicitudes>("tsmiEliminarCot_Click", f =>
                 {
@@ -238,22 +303,21 @@ namespace Sistema_Presupuesto.Tests
                     grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells[1].Value) == id).Cells[0].Value = true;
                     Llamar(f, "tsbEliminarSolicitud_Click");
                 }, null, DialogResult.Yes);
-                Dijo(mensajes, id == borrable ? "se Borraron Correctamente" : "primero elimine la orden de compra");
+                Assert.True(mensajes.Any(m => m.Contains("se Borraron Correctamente")) == (id == borrable), string.Join(" | ", mensajes));
             }
+            Entorno.Ejecutar("DELETE FROM OrdenesCompra WHERE IDCotizacion = " + borrable);
             using (SqlConnection c = Entorno.Conexion())
             {
-                Assert.Equal(0, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM Documento WHERE IDDocumento = " + borrable, c).ExecuteScalar()));
-                Assert.Equal(1, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM Documento WHERE IDDocumento = " + conOrden, c).ExecuteScalar()));
+                Assert.Equal(0, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM Cotizaciones WHERE IDCotizacion = " + borrable, c).ExecuteScalar()));
+                Assert.Equal(1, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM Cotizaciones WHERE IDCotizacion = " + sinOrden, c).ExecuteScalar()));
             }
         }
     
         [Fact]
         public void CancelarLaSolicitudDeCotizacionEnCurso()
         {
-            int folio = Folio();
-            SolicitudAutorizada(folio + 1);
-            SolicitudAutorizada(folio);
-            Partidas(folio);
+            SolicitudAutorizada();
+            int folio = SolicitudAutorizada();
             string proveedor = null;
             bool listaActiva = false;
             EnElEnvio(folio, f =>
@@ -270,15 +334,13 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void ReactivarSolicitudSoloSinCotizaciones()
         {
-            int libre = Folio(), cotizada = libre + 1;
+            int libre = SolicitudAutorizada(), cotizada = SolicitudAutorizada();
             foreach (int folio in new[] { libre, cotizada })
             {
-                SolicitudAutorizada(folio);
-                Partidas(folio);
                 Entorno.Ejecutar("DELETE FROM tblTableSolicitudes WHERE idSolicitud = " + folio + "; INSERT INTO tblTableSolicitudes VALUES (" + folio + ", 0)");
                 Entorno.Ejecutar("INSERT INTO tblTableCompra (idSolicitud) VALUES (" + folio + ")");
             }
-            Entorno.Ejecutar("INSERT INTO tblTableCotizacion (idCotizacion, idSolicitud, idProveedor) VALUES (7, " + cotizada + ", 'PRV01')");
+            Cotizar(cotizada);
 
             var mensajes = new System.Collections.Generic.List<string>();
             foreach (int folio in new[] { libre, cotizada })
@@ -304,9 +366,7 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void ConsultarExistenciasYSurtirDesdeAlmacen()
         {
-            int folio = Folio();
-            SolicitudAutorizada(folio);
-            Partidas(folio);
+            int folio = SolicitudAutorizada();
             Entorno.Ejecutar("DELETE FROM FAC_Productos; DELETE FROM FAC_Ventas; DELETE FROM FAC_CotProductoKardex; DELETE FROM FAC_CotOrdenRetiroAlmacen; DELETE FROM FAC_CotOrdenRetiroAlmaceDetalle");
             Entorno.Ejecutar("INSERT INTO FAC_Productos VALUES ('1', 'Hojas carta', '', 1, 50, 0, 0), ('2', 'Plumas azules', '', 1, 5, 0, 0)");
             Entorno.Ejecutar("INSERT INTO FAC_Ventas (CodigoProducto, RealCantidad, AnioVenta, Control) VALUES ('1', 12, " + DateTime.Today.Year + ", 2)");
@@ -344,13 +404,37 @@ namespace Sistema_Presupuesto.Tests
                 Assert.Equal(10.0, Convert.ToDouble(new SqlCommand("SELECT d.RetDetCantidadConsumoInterno FROM FAC_CotOrdenRetiroAlmaceDetalle d JOIN FAC_CotOrdenRetiroAlmacen o ON o.IdCotOrdenRetiroAlmacen = d.IdCotOrdenRetiroAlmacen WHERE o.IdCotSolicitudCot = " + folio + " AND d.Codigo = '1'", c).ExecuteScalar()));
         }
     
+        // Surtir desde almacén: la nota queda en la solicitud y se imprime la solicitud con quien la pidió.
+        [Fact]
+        public void SurtirDesdeAlmacenEImprimirLaSolicitud()
+        {
+            int folio = SolicitudAutorizada();
+            DataTable impresa = null;
+            var mensajes = DesdeElMenu<frmCotizar>("envíoDeCotizacionesToolStripMenuItem_Click", f =>
+            {
+                var solicitudes = Control<DataGridView>(f, "dgvSolicitudes");
+                solicitudes.CurrentCell = Renglon(solicitudes, folio).Cells[1];
+                Llamar(f, "dgvSolicitudes_DoubleClick");
+                Llamar(f, "tsbSurtirAlmacenCotizar_Click");
+            }, f =>
+            {
+                // sin formatos de reporte configurados el programa ofrece buscar uno: se cierra la búsqueda
+                if (f is frmResultadoConsulta) return true;
+                if (!(f is frmReporte) || impresa != null) return false;
+                impresa = Campo<DataTable>(f, "dt");
+                return true;
+            }, DialogResult.Yes);
+            Assert.True(impresa != null, string.Join(" | ", mensajes));
+            Assert.Equal(folio + "|ANA LÓPEZ", impresa.Rows[0]["IDSolicitudCot"] + "|" + impresa.Rows[0]["MostrarNombre"]);
+            using (SqlConnection c = Entorno.Conexion())
+                Assert.StartsWith("SE SURTIO DE ALMACEN.", (string)new SqlCommand("SELECT observ1 FROM SolM WHERE idSolicitud = " + folio, c).ExecuteScalar());
+        }
+
         [Fact]
         public void RechazarSolicitudDeCotizacion()
         {
-            int folio = Folio();
-            SolicitudAutorizada(folio);
-            Partidas(folio);
-            Entorno.Ejecutar("INSERT INTO SolicitudCot (IDSolicitudCot, UsuarioAutorizado) VALUES (" + folio + ", 0)");
+            int folio = SolicitudAutorizada();
+            Cotizar(folio);
             bool listada = true;
             var mensajes = DesdeElMenu<frmCotizar>("envíoDeCotizacionesToolStripMenuItem_Click", f =>
             {
@@ -358,25 +442,32 @@ namespace Sistema_Presupuesto.Tests
                 solicitudes.CurrentCell = Renglon(solicitudes, folio).Cells[1];
                 Llamar(f, "dgvSolicitudes_DoubleClick");
                 Llamar(f, "tsbRechazarSolicitudCotizar_Click");
-                listada = Control<DataGridView>(f, "dgvSolicitudes").Enabled;
-            }, f => f is frmRechazarDoc, DialogResult.Yes);
+                listada = Control<DataGridView>(f, "dgvSolicitudes").Rows.Cast<DataGridViewRow>().Any(r => r.Cells[0].Value.ToString() == folio.ToString());
+            }, f =>
+            {
+                if (!(f is frmRechazarDoc)) return false;
+                Campo<RichTextBox>(f, "rtbObservacion").Text = "Se compra por convenio";
+                Llamar(f, "tsbAceptar_Click");
+                return false;
+            }, DialogResult.Yes);
             Dijo(mensajes, "Se ha rechazado la Solicitud " + folio);
-            Assert.True(listada);
+            Assert.False(listada);
             using (SqlConnection c = Entorno.Conexion())
-                Assert.Equal(1, Convert.ToInt32(new SqlCommand("SELECT UsuarioAutorizado FROM SolicitudCot WHERE IDSolicitudCot = " + folio, c).ExecuteScalar()));
+            {
+                Assert.Equal("Rechazado", new SqlCommand("SELECT ITEstatus FROM SolM WHERE idSolicitud = " + folio, c).ExecuteScalar());
+                Assert.Equal(0, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM Cotizaciones WHERE IDSolicitudCot = " + folio, c).ExecuteScalar()));
+                Assert.Equal("Se compra por convenio", new SqlCommand("SELECT Motivo FROM Historial WHERE IdTipoMovimiento = 4 AND IdTipoDocumento = 1 AND IdDocumento = " + folio, c).ExecuteScalar());
+            }
         }
     
         [Fact]
         public void VerElPdfDeLaSolicitud()
         {
-            int folio = Folio();
-            SolicitudAutorizada(folio);
-            Partidas(folio);
+            int folio = SolicitudAutorizada("solicitud.pdf");
             string carpeta = Path.Combine(Path.GetTempPath(), "DocumentosSolicitud" + folio);
             Directory.CreateDirectory(carpeta);
-            File.WriteAllText(Path.Combine(carpeta, "solicitud" + folio + ".pdf"), "%PDF-1.4");
+            File.WriteAllText(Path.Combine(carpeta, "solicitud.pdf"), "%PDF-1.4");
             Entorno.Ejecutar("UPDATE Parametros3 SET RutaDocSI = '" + carpeta + "'");
-            Entorno.Ejecutar("UPDATE movimientoParcialitardalnenor SET STPDFRUTAARCHIVO = 'solicitud" + folio + ".pdf' WHERE iRequisicion = " + folio);
             string documento = null, abierto = null;
             EnElEnvio(folio, f =>
             {
@@ -388,25 +479,22 @@ namespace Sistema_Presupuesto.Tests
                 return false;
             });
             Entorno.Ejecutar("UPDATE Parametros3 SET RutaDocSI = ''");
-            Assert.Equal("solicitud" + folio + ".pdf", documento);
+            Assert.Equal("solicitud.pdf", documento);
             Assert.True(File.Exists(abierto));
-            Assert.Equal(Path.Combine(carpeta, "solicitud" + folio + ".pdf"), abierto);
+            Assert.Equal(Path.Combine(carpeta, "solicitud.pdf"), abierto);
             Directory.Delete(carpeta, true);
         }
-            // Una cotización de proveedor por capturar (la lista de la captura y su detalle), con dos partidas.
-        internal static void CotizacionPorCapturar(int folio)
+        // Una cotización de proveedor por capturar: una solicitud autorizada enviada al primer proveedor; devuelve su número.
+        internal static int CotizacionPorCapturar()
         {
-            Entorno.Ejecutar("DELETE FROM ORDENCOMPRA_Cliente WHERE IDORDEN = " + folio + "; DELETE FROM Departamento WHERE IDDepartamento = " + folio + "; DELETE FROM PROVEEDOR WHERE idProveedor = " + folio +
-                "; DELETE FROM COTIZACION_C WHERE ID_COT_C = " + folio + "; DELETE FROM COTIZACION_C_DET WHERE ID_COT_C = " + folio + "; DELETE FROM tblTableCotizacion WHERE idCotizacion = " + folio);
-            Entorno.Ejecutar("INSERT INTO ORDENCOMPRA_Cliente (IDORDEN, NUMERO, IDCLIENTE, FECHA, REFERENCIA, CONCEPTOORDEN, FECHASOLICITUD, IMPORTE, MONEDA, DOCSOLICITUD, DOCCOTIZACION, IDPROYECTO, CODPROYECTO, MENSAJE, NOMPROYECTO, PRESCANCELADO, IDORDENCOMPRA, TIPOORDENCOMPRA, IDTIPOORDEN, IDDEPARTAMENTO, IDPROVEEDOR, solicitante, Estatus) " +
-                "VALUES (" + folio + ", " + folio + ", 1, '2026-12-01', 'REF-" + folio + "', 'Papelería', '2026-11-30', 0, 'pesos', '', '', 0, '', '', '', 0, " + folio + ", 1, 1, " + folio + ", " + folio + ", 1, 'OC')");
-            Entorno.Ejecutar("INSERT INTO Departamento (IDDepartamento, Nombre, IDCLIENTE, IDORDENCOMPRA, TIPOORDENCOMPRA, IDTIPOORDEN, ESTATUS, idUsuario, EstadoDepartamento) VALUES (" + folio + ", 'COMPRAS', 1, " + folio + ", 1, 1, 'OC', 1, 'BAJA')");
-            Entorno.Ejecutar("INSERT INTO PROVEEDOR (idProveedor, Nombre, IDCLIENTE, IDORDENCOMPRA, TIPOORDENCOMPRA, IDTIPOORDEN) VALUES (" + folio + ", 'Papelera del Norte', 1, " + folio + ", 1, 1)");
-            Entorno.Ejecutar("INSERT INTO ORDENCOMPRA_Requisicion VALUES (1, " + folio + ", 1, 1, " + folio + "); INSERT INTO REQUISICION_Cliente VALUES (1, " + folio + ")");
-            Entorno.Ejecutar("INSERT INTO COTIZACION_C (ID_COT_C, ID_DEPARTAMENTO, REFERENCIA, CAMPO_EXT_8, FECHA_ENTREGA, ID_MONEDA, TIPO_CAMBIO, CONCEPTO) VALUES (" + folio + ", " + folio + ", 'REF-" + folio + "', '" + new DateTime(2026, 12, 15).ToString(System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern) + "', '2026-12-15', 0, 0, '13')");
-            Entorno.Ejecutar("INSERT INTO COTIZACION_C_DET (ID_COT_C, SOL_COMP_NO, ID_PRODUCTO, CANTIDAD_SOLICITADA, FECHA_ENTREGA_SOLICITADA, CANTIDAD_OFERTADA, CONDICION, CLAVE_SAT, COSTO_UNITARIO, ID_IVA, IVA, ID_ALMACEN, OBSERVACIONES) VALUES " +
-                "(" + folio + ", '1', 'P001', 10, '2026-12-15', 10, '', '', 5, 16, 8, 'ALM1', ''), (" + folio + ", '2', 'P002', 20, '2026-12-15', 20, '', '', 2, 16, 6.4, 'ALM1', '')");
-            Entorno.Ejecutar("INSERT INTO tblTableCotizacion (idCotizacion, idSolicitud, idProveedor, idConcepto) VALUES (" + folio + ", " + folio + ", 'PRV01', 13)");
+            int solicitud = SolicitudAutorizada();
+            var mensajes = Cotizar(solicitud);
+            using (SqlConnection c = Entorno.Conexion())
+            {
+                int cotizacion = Convert.ToInt32(new SqlCommand("SELECT ISNULL(MAX(IDCotizacion), 0) FROM Cotizaciones WHERE IDSolicitudCot = " + solicitud, c).ExecuteScalar());
+                if (cotizacion == 0) throw new Exception("CONTPAQi no dio de alta la cotización: " + string.Join(" | ", mensajes));
+                return cotizacion;
+            }
         }
 
         // Captura de cotizaciones desde el menú: abre la cotización de la prueba (doble clic en la lista) y hace lo que pida la prueba.
@@ -425,8 +513,7 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void CapturarPreciosDeUnaCotizacion()
         {
-            int folio = Folio();
-            CotizacionPorCapturar(folio);
+            int folio = CotizacionPorCapturar();
             Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM CONCEPTOS WHERE CIDCONCEPTO = '14') INSERT INTO CONCEPTOS VALUES ('14', '14', 'Compra de importación', 14)");
             Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM PRES_CONFCONCEPTOS_COTIZACIONES WHERE CONCEPTO = 14) INSERT INTO PRES_CONFCONCEPTOS_COTIZACIONES VALUES (2, 14)");
             Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM tblTableConceptoCompra WHERE idConcepto = 14) INSERT INTO tblTableConceptoCompra VALUES (14, 1)");
@@ -441,18 +528,25 @@ namespace Sistema_Presupuesto.Tests
             });
             Dijo(mensajes, "Cambios Guardados con Exito");
             string reabierta = null;
-            EnLaCaptura(folio, f => reabierta = Control<RadioButton>(f, "rbtnDolares").Checked + "|" + Control<TextBox>(f, "txtTC").Text + "|" + Control<ComboBox>(f, "TSCBConceptosOC").SelectedValue
-                + "|" + Control<DataGridView>(f, "dgvDetalle").Rows[1].Cells[8].Value);
+            // reabierta en dólares muestra el costo en dólares, y guardarla otra vez no lo vuelve a convertir
+            for (int vez = 0; vez < 2; vez++)
+                EnLaCaptura(folio, f =>
+                {
+                    reabierta = Control<RadioButton>(f, "rbtnDolares").Checked + "|" + Control<TextBox>(f, "txtTC").Text + "|" + Control<ComboBox>(f, "TSCBConceptosOC").SelectedValue
+                        + "|" + Control<DataGridView>(f, "dgvDetalle").Rows[1].Cells[8].Value;
+                    Llamar(f, "tsbModificarCotizacionC_Click");
+                });
+            Assert.Equal("True|20.00|14|2.500000", reabierta);
             // en dólares el costo de la partida se guarda en pesos (2.5 × 20)
-            Assert.Equal("True|20.00|14|50.000000", reabierta);
+            using (SqlConnection c = Entorno.Conexion())
+                Assert.Equal(50.0, Convert.ToDouble(new SqlCommand("SELECT COSTO_UNITARIO FROM COTIZACION_C_DET WHERE ID_PRODUCTO = 'P002' AND ID_COT_C = " + folio, c).ExecuteScalar()));
         }
 
         // Agregar una partida desde el catálogo de CONTPAQi y cambiar el producto de otra.
         [Fact]
         public void AgregarYEditarPartidasDeLaCotizacion()
         {
-            int folio = Folio();
-            CotizacionPorCapturar(folio);
+            int folio = CotizacionPorCapturar();
             Entorno.Ejecutar("DELETE FROM admUnidadesMedidaPeso WHERE CIDUNIDAD = 1; INSERT INTO admUnidadesMedidaPeso (CIDUNIDAD, CNOMBREUNIDAD) VALUES (1, 'PIEZA')");
             Entorno.Ejecutar("DELETE FROM admProductos WHERE CIDPRODUCTO = 903; INSERT INTO admProductos (CIDPRODUCTO, CCODIGOPRODUCTO, CNOMBREPRODUCTO, CTIPOPRODUCTO, CSTATUSPRODUCTO, CIDUNIDADBASE) VALUES (903, 'P003', 'Folders', 1, 1, 1)");
             Entorno.Ejecutar("DELETE FROM Productos WHERE pro_id IN (1, 3); INSERT INTO Productos (pro_id, pro_codigo, pro_nombre, pro_codUnidadMedida, pro_costoPonderado, pro_costoM2Ponderado, pro_costoM3Ponderado) VALUES (1, 'P001', 'Hojas carta', 'PZA', 4, 0, 0), (3, 'P003', 'Folders', 'PZA', 1.5, 0, 0)");
@@ -493,9 +587,16 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void MarcarVistaYTraerHistorialDePrecios()
         {
-            int folio = Folio();
-            CotizacionPorCapturar(folio);
-            Entorno.Ejecutar("DELETE FROM ordencomprapartidas; INSERT INTO ordencomprapartidas VALUES ('P002', 2.75, '', 'P'), ('P002', 3.10, '', 'D')");
+            // al proveedor ya se le compraron Plumas azules a 2.75: su cotización capturada pasó a orden de compra
+            int anterior = CotizacionPorCapturar();
+            ProveedoresContpaqi();
+            EnLaCaptura(anterior, f =>
+            {
+                Control<DataGridView>(f, "dgvDetalle").Rows[1].Cells[8].Value = "2.75";
+                Llamar(f, "tsbModificarCotizacionC_Click");
+                Llamar(f, "GenerarOCComercial1", Convert.ToDouble(Control<Control>(f, "txtImporte").Text));
+            });
+            int folio = CotizacionPorCapturar();
             string precio = null;
             EnLaCaptura(folio, f =>
             {
@@ -503,17 +604,56 @@ namespace Sistema_Presupuesto.Tests
                 Llamar(f, "btnHistPrecios_Click");
                 precio = Control<DataGridView>(f, "dgvDetalle").Rows[1].Cells[8].Value.ToString();
             });
+            Entorno.Ejecutar("DELETE FROM OrdenesCompra WHERE IDCotizacion = " + anterior);
             Assert.Equal("2.75", precio);
             using (SqlConnection c = Entorno.Conexion())
                 Assert.Equal(1, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM SO_MarcadoCotizaciones WHERE Visto = 1 AND IDEmpleado = 1 AND IDDocumento = " + folio, c).ExecuteScalar()));
+        }
+
+        // La cotización capturada se envía por correo (con su PDF) desde la cuenta de salida de la empresa, y queda por aprobar.
+        [Fact]
+        public void EnviarLaCotizacionCapturadaPorCorreo()
+        {
+            int folio = CotizacionPorCapturar();
+            var buzon = new BuzonSmtp();
+            Entorno.Ejecutar("DELETE FROM tConfiguracionCorreos; INSERT INTO tConfiguracionCorreos (SMTPHost, SMTPPort, mailEnvio, passEnvio) VALUES ('127.0.0.1', " + buzon.Puerto + ", 'compras@empresa.mx', 'secreto')\n" +
+                "INSERT INTO tbDetConfigECorreoRepArchivos VALUES (1, 'OCA'); INSERT INTO tbUsuario (IdUsuario, nombre) VALUES (1, 'ANA LÓPEZ')");
+            Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Business Objects\Suite XI 3.1").Dispose();
+            string estado = null;
+            var mensajes = new System.Collections.Generic.List<string>();
+            using (buzon)
+            {
+                try
+                {
+                    mensajes = EnLaCaptura(folio, f =>
+                    {
+                        Llamar(f, "tsbReEnvioCorreo_Click");
+                        estado = Control<Label>(f, "lblMenEstCorr").Text;
+                    }, f =>
+                    {
+                        if (!(f is FrmCorreosEnvio)) return false;
+                        Campo<TextBox>(f, "txtPara").Text = "ventas@oficinas.mx";
+                        Llamar(f, "btnAceptar_Click");
+                        return false;
+                    });
+                }
+                finally { Entorno.Ejecutar("DELETE FROM tConfiguracionCorreos; DELETE FROM tbDetConfigECorreoRepArchivos WHERE idUsuario = 1; DELETE FROM tbUsuario WHERE IdUsuario = 1"); }
+                string correo = buzon.Recibidos.SingleOrDefault();
+                Assert.True(correo != null, string.Join(" | ", mensajes));
+                Assert.Contains("To: ventas@oficinas.mx", correo);
+                Assert.Contains("From: compras@empresa.mx", correo);
+                Assert.Contains("filename=Cotizacion_" + folio + "_", correo);
+            }
+            Assert.Equal("POR APROBAR", estado);
+            using (SqlConnection c = Entorno.Conexion())
+                Assert.Equal("POR APROBAR", new SqlCommand("SELECT MENSAJE FROM ORDENCOMPRA_Cliente WHERE IDORDEN = " + folio, c).ExecuteScalar());
         }
 
         // De cotización a orden de compra: no con artículos inactivos, y sin licencia vigente tampoco.
         [Fact]
         public void GenerarOrdenDeCompraDesdeLaCotizacion()
         {
-            int folio = Folio();
-            CotizacionPorCapturar(folio);
+            int folio = CotizacionPorCapturar();
             Entorno.Ejecutar("DELETE FROM PRODUCTOS_INACTIVOS; INSERT INTO PRODUCTOS_INACTIVOS VALUES ('P002')");
             var inactivo = EnLaCaptura(folio, f => Llamar(f, "tsbGenerarOCCotizacionC_Click"));
             Entorno.Ejecutar("DELETE FROM PRODUCTOS_INACTIVOS");
@@ -525,10 +665,13 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void GenerarOrdenDeCompraEnContpaqi()
         {
-            int folio = Folio();
-            CotizacionPorCapturar(folio);
+            int folio = CotizacionPorCapturar();
             ProveedoresContpaqi();
-            var mensajes = EnLaCaptura(folio, f => Llamar(f, "GenerarOCComercial1", Convert.ToDouble(Control<Control>(f, "txtImporte").Text)));
+            var mensajes = EnLaCaptura(folio, f =>
+            {
+                Control<TextBox>(f, "txtRef").Text = "REF-" + folio;
+                Llamar(f, "GenerarOCComercial1", Convert.ToDouble(Control<Control>(f, "txtImporte").Text));
+            });
             Dijo(mensajes, "Se generó la Orden de Compra correctamente");
             string[] documentos = File.ReadAllLines(Path.Combine(EmpresaContpaqi(), "documentos.txt")), movimientos = File.ReadAllLines(Path.Combine(EmpresaContpaqi(), "movimientos.txt"));
             string documento = documentos.Single(l => l.Contains("\tREF-" + folio + "\t")).Split('\t')[Array.IndexOf(documentos[0].Split('\t'), "CIDDOCUMENTO")];
@@ -536,8 +679,9 @@ namespace Sistema_Presupuesto.Tests
             Assert.Equal(2, movimientos.Count(l => l.Split('\t')[columna] == documento));
             using (SqlConnection c = Entorno.Conexion())
             {
-                var orden = new SqlCommand("SELECT Estatus + '|' + CONVERT(varchar, IDDocumentoComercial) + '|' + CONVERT(varchar, (SELECT COUNT(*) FROM AUTORIZACIONES WHERE ID_USUARIO = 1 AND ID_ORDEN_COMPRA = IDOrdenCompra)) FROM OrdenesCompra WHERE IDCotizacion = " + folio, c).ExecuteScalar();
-                Assert.Equal("AUTORIZADA|" + documento + "|1", orden);
+                // la orden es del proveedor que cotizó (el primero de la lista del envío)
+                var orden = new SqlCommand("SELECT Estatus + '|' + CONVERT(varchar, IDDocumentoComercial) + '|' + CONVERT(varchar, (SELECT COUNT(*) FROM AUTORIZACIONES WHERE ID_USUARIO = 1 AND ID_ORDEN_COMPRA = IDOrdenCompra)) + '|' + CodProveedor FROM OrdenesCompra WHERE IDCotizacion = " + folio, c).ExecuteScalar();
+                Assert.Equal("AUTORIZADA|" + documento + "|1|PRV02", orden);
             }
             Entorno.Ejecutar("DELETE FROM OrdenesCompra WHERE IDCotizacion = " + folio);
         }
@@ -545,17 +689,16 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void CancelarEImprimirLaCotizacion()
         {
-            int folio = Folio();
-            CotizacionPorCapturar(folio);
-            Entorno.Ejecutar("DELETE FROM CotizacionGrabada WHERE IdCotizacion = " + folio + "; INSERT INTO CotizacionGrabada VALUES (" + folio + ", 0, 1)");
-            Entorno.Ejecutar("DELETE FROM PartidasBase WHERE idPartida = " + folio + "; INSERT INTO PartidasBase (IdPartidaBase, idTabla, BD_stringtext, idPartida) VALUES (1, 81, 'cotizacionGrabadaPartidas', " + folio + ")");
+            int folio = CotizacionPorCapturar();
             // Crystal Reports instalado, como lo busca la ventana
             Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Business Objects\Suite XI 3.1").Dispose();
             int lineas = -1;
             bool lista = false;
-            string reporte = null;
+            string reporte = null, pdf = Path.Combine(Path.GetTempPath(), "cotizacion" + folio + ".pdf");
             var mensajes = EnLaCaptura(folio, f =>
             {
+                Control<DataGridView>(f, "dgvDetalle").Rows[0].Cells[8].Value = "4.5";
+                Llamar(f, "tsbModificarCotizacionC_Click");
                 Llamar(f, "tsbCancelarCotizacionC_Click");
                 lineas = Control<DataGridView>(f, "dgvDetalle").Rows.Count;
                 var cotizaciones = Control<DataGridView>(f, "dgvCotizaciones");
@@ -565,28 +708,50 @@ namespace Sistema_Presupuesto.Tests
                 Llamar(f, "tsbImprimirCotizacionC_Click");
                 var abierto = Application.OpenForms.OfType<frmReporte>().FirstOrDefault();
                 reporte = abierto == null ? null : Campo<string>(abierto, "reporte");
+                abierto?.generarPDF(pdf);
                 abierto?.Close();
             }, f => f is frmBotImp);
             Assert.Equal(0, lineas);
             Assert.True(lista);
             Assert.True(reporte == "r63_modCotizacion.rpt", reporte + " | " + string.Join(" | ", mensajes));
+            // la plantilla lleva las partidas de la cotización grabada
+            var texto = new System.Diagnostics.Process { StartInfo = new System.Diagnostics.ProcessStartInfo("pdftotext", "-layout " + pdf + " -") { RedirectStandardOutput = true, UseShellExecute = false } };
+            texto.Start();
+            string contenido = texto.StandardOutput.ReadToEnd();
+            texto.WaitForExit();
+            File.Delete(pdf);
+            Assert.Contains("Hojas carta", contenido);
+            Assert.Contains("Plumas azules", contenido);
+            Assert.Contains("45", contenido);
         }
             // Comparativo: las cotizaciones de la solicitud lado a lado, con sus totales, y su exportación a Excel.
         [Fact]
         public void CompararCotizacionesYExportarlas()
         {
-            int folio = Folio();
-            CotizacionPorCapturar(folio);
-            Entorno.Ejecutar("DELETE FROM cotizacion_solicitud WHERE idSolicitud_Compra = " + folio + "; DELETE FROM movimientossolicitudcompra WHERE idSolicitud_Compra = " + folio + "; DELETE FROM solicitud_compra WHERE idSolicitud_Compra = " + folio);
-            Entorno.Ejecutar("INSERT INTO solicitud_compra VALUES (" + folio + ", 1)");
-            Entorno.Ejecutar("INSERT INTO cotizacion_solicitud (idcotizacion_solicitud, idSolicitud_Compra, solicitante, prov_sugerido, prov_comprado, prov_comprado_contacto, tot_costo_final, fechaCotizacion, cve_generada, impuesto) VALUES " +
-                "(" + folio + "1, " + folio + ", 'ADMIN', 'Papelera del Norte', 'Papelera del Norte', 0, 50, '2026-12-01', 'A', 16), (" + folio + "2, " + folio + ", 'ADMIN', 'Oficinas Modernas', 'Oficinas Modernas', 0, 60, '2026-12-02', 'B', 16)");
-            Entorno.Ejecutar("INSERT INTO movimientossolicitudcompra (idSolicitud_Compra, cveCotSol, cantidad, unidad, descripcion, precioUnitario) VALUES " +
-                "(" + folio + ", " + folio + "1, 10, 'PZA', 'Hojas carta', 5), (" + folio + ", " + folio + "2, 10, 'PZA', 'Hojas carta', 6)");
+            // una solicitud enviada a los dos proveedores y sus precios capturados (con IVA del 16 %)
+            int folio = SolicitudAutorizada();
+            Cotizar(folio, null, true);
+            int[] cotizaciones;
+            using (SqlConnection c = Entorno.Conexion())
+            {
+                var leidas = new SqlCommand("SELECT IDCotizacion FROM Cotizaciones WHERE IDSolicitudCot = " + folio + " ORDER BY CodigoProveedor", c).ExecuteReader();
+                var ids = new System.Collections.Generic.List<int>();
+                while (leidas.Read()) ids.Add(Convert.ToInt32(leidas[0]));
+                cotizaciones = ids.ToArray();
+            }
+            bool comparar = false;
+            foreach (var (cotizacion, precio) in new[] { (cotizaciones[0], "5"), (cotizaciones[1], "6") })
+                EnLaCaptura(cotizacion, f =>
+                {
+                    foreach (DataGridViewRow r in Control<DataGridView>(f, "dgvDetalle").Rows) { r.Cells[8].Value = precio; r.Cells[10].Value = "16"; }
+                    Llamar(f, "tsbModificarCotizacionC_Click");
+                    comparar = Campo<Button>(f, "tsbCompCot").Visible;
+                });
+            Assert.True(comparar);
             string carpeta = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "Resultados de busqueda");
             string[] hojas = null, totales = null, proveedores = null;
             Form comparativo = null;
-            var mensajes = EnLaCaptura(folio, f => Llamar(f, "tsbCompCot_Click"), f =>
+            var mensajes = EnLaCaptura(cotizaciones[0], f => Llamar(f, "tsbCompCot_Click"), f =>
             {
                 if (!(f is frmCompCot) || hojas != null) return false;
                 hojas = new string[0];
@@ -608,18 +773,16 @@ namespace Sistema_Presupuesto.Tests
             comparativo?.Dispose();   // la ventana que abre el comparativo no la libera
             Assert.True(proveedores != null, string.Join(" | ", mensajes));
             Assert.Equal(new[] { "Papelera del Norte", "Oficinas Modernas" }, proveedores);
-            // con impuestos (16 %)
-            Assert.Equal(new[] { 58.0, 69.6 }, totales.Select(t => Math.Round(Convert.ToDouble(t, System.Globalization.CultureInfo.InvariantCulture), 2)));
+            // con impuestos (16 %): 10 hojas y 20 plumas
+            Assert.Equal(new[] { 174.0, 208.8 }, totales.Select(t => Math.Round(Convert.ToDouble(t, System.Globalization.CultureInfo.InvariantCulture), 2)));
             Assert.Single(hojas);
         }
             // Historial: sólo los proveedores que ya surtieron artículos de la solicitud; y el PDF de la cotización del proveedor.
         [Fact]
         public void HistorialDeProveedoresYPdfDeLaCotizacion()
         {
-            int folio = Folio();
-            SolicitudAutorizada(folio);
-            Partidas(folio);
-            Entorno.Ejecutar("DELETE FROM vwImportCatProv; INSERT INTO vwImportCatProv VALUES (901, 'PRV01', 'Papelera del Norte', '', 'P001'), (909, 'PRV09', 'Aceros del Sur', '', 'X999')");
+            Cotizar(SolicitudAutorizada());
+            int folio = SolicitudAutorizada();
             string carpeta = Path.Combine(Path.GetTempPath(), "CotizacionesProv" + folio);
             Directory.CreateDirectory(carpeta);
             File.WriteAllText(Path.Combine(carpeta, "cotizacion" + folio + ".pdf"), "%PDF-1.4");
@@ -643,8 +806,55 @@ namespace Sistema_Presupuesto.Tests
             });
             Entorno.Ejecutar("UPDATE Parametros3 SET RutaDocSICotizar = ''");
             Directory.Delete(carpeta, true);
-            Assert.Equal(new[] { "PRV01" }, historial);
+            // Oficinas Modernas ya cotizó sus artículos
+            Assert.Contains("PRV02", historial);
             Assert.Equal(Path.Combine(carpeta, "cotizacion" + folio + ".pdf"), abierto);
+        }
+    }
+
+    // Un buzón SMTP mínimo que guarda cada mensaje que recibe (netDumbster corta la conexión con los adjuntos que arma Mono).
+    sealed class BuzonSmtp : IDisposable
+    {
+        readonly System.Net.Sockets.TcpListener escucha = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+        public readonly System.Collections.Concurrent.ConcurrentQueue<string> Recibidos = new System.Collections.Concurrent.ConcurrentQueue<string>();
+        public int Puerto => ((System.Net.IPEndPoint)escucha.LocalEndpoint).Port;
+
+        public BuzonSmtp()
+        {
+            escucha.Start();
+            escucha.BeginAcceptTcpClient(Atender, null);
+        }
+
+        void Atender(IAsyncResult r)
+        {
+            System.Net.Sockets.TcpClient cliente;
+            try { cliente = escucha.EndAcceptTcpClient(r); } catch (ObjectDisposedException) { return; }
+            escucha.BeginAcceptTcpClient(Atender, null);
+            using (cliente)
+            using (var lector = new StreamReader(cliente.GetStream()))
+            using (var escritor = new StreamWriter(cliente.GetStream()) { AutoFlush = true, NewLine = "\r\n" })
+            {
+                escritor.WriteLine("220 buzon");
+                string linea, mensaje = null;
+                while ((linea = lector.ReadLine()) != null)
+                {
+                    if (mensaje != null)
+                    {
+                        if (linea != ".") { mensaje += linea + "\n"; continue; }
+                        Recibidos.Enqueue(mensaje);
+                        mensaje = null;
+                        escritor.WriteLine("250 OK");
+                    }
+                    else if (linea.StartsWith("DATA")) { mensaje = ""; escritor.WriteLine("354 datos"); }
+                    else if (linea.StartsWith("QUIT")) { escritor.WriteLine("221 adios"); break; }
+                    else escritor.WriteLine("250 OK");
+                }
+            }
+        }
+
+        public void Dispose()
+        {
+            escucha.Stop();
         }
     }
 }

@@ -402,6 +402,7 @@ namespace Sistema_Presupuesto.Tests
             };
             var abiertas = new List<string>();
             var fallas = new List<string>();
+            CotizacionesTests.CotizacionPorCapturar();
             using (var dialogos = new Dialogos(DialogResult.Cancel, Anotar(f =>
             {
                 if (!Mostrada(f) || Application.OpenForms.Cast<Form>().Last() != f) return false;
@@ -411,7 +412,6 @@ namespace Sistema_Presupuesto.Tests
                 return true;
             })))
             {
-                CotizacionesTests.CotizacionPorCapturar(1);
                 var menu = AbrirMenu();
                 ThreadExceptionEventHandler error = (s, e) => dialogos.Mensajes.Add(e.Exception.Message);
                 Application.ThreadException += error;
