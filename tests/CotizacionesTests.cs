@@ -638,7 +638,7 @@ VALUES (" + folio + ", '1', 'SOLICITUD', '2026-12-01', 1, 'Media', 'PENDIENTE', 
                     });
                 }
                 finally { Entorno.Ejecutar("DELETE FROM tConfiguracionCorreos; DELETE FROM tbDetConfigECorreoRepArchivos WHERE idUsuario = 1; DELETE FROM tbUsuario WHERE IdUsuario = 1"); }
-                string correo = buzon.Recibidos.SingleOrDefault();
+                string correo = buzon.Correos.SingleOrDefault();
                 Assert.True(correo != null, string.Join(" | ", mensajes));
                 Assert.Contains("To: ventas@oficinas.mx", correo);
                 Assert.Contains("From: compras@empresa.mx", correo);
@@ -809,52 +809,6 @@ VALUES (" + folio + ", '1', 'SOLICITUD', '2026-12-01', 1, 'Media', 'PENDIENTE', 
             // Oficinas Modernas ya cotizó sus artículos
             Assert.Contains("PRV02", historial);
             Assert.Equal(Path.Combine(carpeta, "cotizacion" + folio + ".pdf"), abierto);
-        }
-    }
-
-    // Un buzón SMTP mínimo que guarda cada mensaje que recibe (netDumbster corta la conexión con los adjuntos que arma Mono).
-    sealed class BuzonSmtp : IDisposable
-    {
-        readonly System.Net.Sockets.TcpListener escucha = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-        public readonly System.Collections.Concurrent.ConcurrentQueue<string> Recibidos = new System.Collections.Concurrent.ConcurrentQueue<string>();
-        public int Puerto => ((System.Net.IPEndPoint)escucha.LocalEndpoint).Port;
-
-        public BuzonSmtp()
-        {
-            escucha.Start();
-            escucha.BeginAcceptTcpClient(Atender, null);
-        }
-
-        void Atender(IAsyncResult r)
-        {
-            System.Net.Sockets.TcpClient cliente;
-            try { cliente = escucha.EndAcceptTcpClient(r); } catch (ObjectDisposedException) { return; }
-            escucha.BeginAcceptTcpClient(Atender, null);
-            using (cliente)
-            using (var lector = new StreamReader(cliente.GetStream()))
-            using (var escritor = new StreamWriter(cliente.GetStream()) { AutoFlush = true, NewLine = "\r\n" })
-            {
-                escritor.WriteLine("220 buzon");
-                string linea, mensaje = null;
-                while ((linea = lector.ReadLine()) != null)
-                {
-                    if (mensaje != null)
-                    {
-                        if (linea != ".") { mensaje += linea + "\n"; continue; }
-                        Recibidos.Enqueue(mensaje);
-                        mensaje = null;
-                        escritor.WriteLine("250 OK");
-                    }
-                    else if (linea.StartsWith("DATA")) { mensaje = ""; escritor.WriteLine("354 datos"); }
-                    else if (linea.StartsWith("QUIT")) { escritor.WriteLine("221 adios"); break; }
-                    else escritor.WriteLine("250 OK");
-                }
-            }
-        }
-
-        public void Dispose()
-        {
-            escucha.Stop();
         }
     }
 }

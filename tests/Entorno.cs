@@ -92,6 +92,52 @@ namespace Sistema_Presupuesto.Tests
 
 namespace Sistema_Presupuesto.Tests
 {
+    // Un servidor SMTP en este equipo que acepta cada correo y guarda su texto: netDumbster cierra la conexión ante los correos con
+    // adjuntos que arma SmtpClient en Mono.
+    sealed class BuzonSmtp : IDisposable
+    {
+        private readonly System.Net.Sockets.TcpListener escucha = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+        public readonly List<string> Correos = new List<string>();
+        public int Puerto => ((System.Net.IPEndPoint)escucha.LocalEndpoint).Port;
+
+        public BuzonSmtp()
+        {
+            escucha.Start();
+            new System.Threading.Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                        using (var cliente = escucha.AcceptTcpClient())
+                        {
+                            var lector = new System.IO.StreamReader(cliente.GetStream());
+                            var escritor = new System.IO.StreamWriter(cliente.GetStream()) { AutoFlush = true, NewLine = "\r\n" };
+                            escritor.WriteLine("220 buzon");
+                            var correo = new System.Text.StringBuilder();
+                            bool enDatos = false;
+                            for (string linea; (linea = lector.ReadLine()) != null && !linea.StartsWith("QUIT");)
+                            {
+                                if (enDatos && linea != ".") correo.AppendLine(linea);
+                                else if (enDatos) { enDatos = false; lock (Correos) Correos.Add(correo.ToString()); escritor.WriteLine("250 recibido"); }
+                                else if (linea.StartsWith("DATA")) { enDatos = true; escritor.WriteLine("354 termine con ."); }
+                                else escritor.WriteLine("250 bien");
+                            }
+                            escritor.WriteLine("221 adios");
+                        }
+                }
+                catch (Exception) { }   // se detuvo
+            }) { IsBackground = true }.Start();
+        }
+
+        public void Dispose()
+        {
+            escucha.Stop();
+        }
+    }
+}
+
+namespace Sistema_Presupuesto.Tests
+{
     // The test classes share one company database in a run: they run in this fixed order, so that a run is
     // repeatable.
     public class OrdenDeClases : Xunit.ITestCollectionOrderer
