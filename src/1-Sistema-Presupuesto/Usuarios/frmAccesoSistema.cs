@@ -361,6 +361,22 @@ namespace Sistema_Presupuesto
                             {
                                 if (actualizarTablas(empresaSeleccionada))
                                 {
+                                    validarAcceso(Conx, objRecuperarDato);
+                                }
+                                else
+                                {
+                                    MessageBox.Show("Aún no es actualizada la base de datos, espere un momento.", "Acceso al Sistema", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+        }
+
+        //Acceso del usuario, una vez validadas la licencia, la versión y las tablas de la empresa seleccionada
+        private void validarAcceso(SqlConnection Conx, clsFunciones objRecuperarDato)
+        {
                                     #region validandoAcceso
                                     //Al iniciar el sistema, buscamos que el usuario y contraseña sean correctos. Regresamos el ID del usuario
 
@@ -689,16 +705,6 @@ namespace Sistema_Presupuesto
                                         }
                                         #endregion
                                     }
-                                }
-                                else
-                                {
-                                    MessageBox.Show("Aún no es actualizada la base de datos, espere un momento.", "Acceso al Sistema", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                                }
-                            }
-                        }
-                    }
-                }
-            }
         }
 
         private void frmAccesoSistema_FormClosing(object sender, FormClosingEventArgs e)
