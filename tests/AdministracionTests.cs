@@ -519,6 +519,7 @@ namespace Sistema_Presupuesto.Tests
         // ---- 57. Permisos de un usuario; el menú respeta los permisos de botones del usuario que entra ----
 
         // Los permisos de un usuario dado de alta en la ventana; guardarlos lo permite el registro BAJA del administrador que entró.
+        // Cuando ese usuario entra, el acceso (lo que sigue a la revisión de licencia) le muestra lo permitido y le oculta lo demás.
         [Fact]
         public void PermisosDeUnUsuario()
         {
@@ -538,9 +539,21 @@ namespace Sistema_Presupuesto.Tests
                 });
             });
             Assert.True(guardar);
-            object id = Valor("SELECT idUsuario FROM Presupuesto_Usuario WHERE Usuario = 'lvega'");
-            Assert.Equal("0|1|0|0|0|0", Valor("SELECT Crear FROM UsuariosPermisos WHERE UsuarioId = " + id));
-            Assert.Equal("0|0|0|1|0", Valor("SELECT ActFirmas FROM UsuariosPermisos WHERE UsuarioId = " + id));
+
+            var antes = Application.OpenForms.OfType<frmMenuPrincipal>().ToList();
+            using (new Dialogos())
+            using (SqlConnection conexion = Entorno.Conexion())
+            {
+                var acceso = new frmAccesoSistema();
+                Campo<TextBox>(acceso, "txtUsuario").Text = "lvega";
+                Campo<TextBox>(acceso, "txtPassword").Text = "Luis.57";
+                typeof(frmAccesoSistema).GetField("empresaSeleccionada", Miembros).SetValue(acceso, Entorno.Empresa);
+                Invocar(acceso, "validarAcceso", conexion, new clsFunciones());
+            }
+            using var entrada = Application.OpenForms.OfType<frmMenuPrincipal>().Except(antes).Single();
+            Assert.True(entrada.departamentosToolStripMenuItem1.Available && entrada.tsmiMontos.Available);
+            Assert.False(entrada.usuariosToolStripMenuItem1.Available);
+            Assert.False(entrada.firmasDeAutorizaciónToolStripMenuItem1.Available);
         }
 
         [Fact]

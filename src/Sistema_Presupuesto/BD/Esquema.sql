@@ -16,18 +16,9 @@ IF OBJECT_ID('SPS_Licencia') IS NULL CREATE TABLE SPS_Licencia (ID int IDENTITY(
 IF OBJECT_ID('ModuleVersionHistory') IS NULL CREATE TABLE ModuleVersionHistory (Id int IDENTITY(1,1) PRIMARY KEY, Version nvarchar(20) NULL)
 IF OBJECT_ID('ConfiguracionFechaAlmacenes') IS NULL CREATE TABLE ConfiguracionFechaAlmacenes (IdDatosEmpresa int, Campo1 nvarchar(10) NULL)
 IF NOT EXISTS (SELECT * FROM ConfiguracionFechaAlmacenes WHERE IdDatosEmpresa = 1) INSERT INTO ConfiguracionFechaAlmacenes (IdDatosEmpresa, Campo1) VALUES (1, '2')
--- Permisos del menú: una lista "-1|-2|…" por grupo (-2 visible, -1 oculto), por IDUsuario.
-IF OBJECT_ID('Permisos') IS NULL CREATE TABLE Permisos (IDUsuario int, Usuario nvarchar(100) NULL, Procesos nvarchar(100) NULL, Otros nvarchar(100) NULL, Configuraciones nvarchar(100) NULL, Movimientos nvarchar(100) NULL, MenuPresyProy nvarchar(100) NULL, presyproyClas nvarchar(100) NULL, presEjercido nvarchar(100) NULL, IDPermiso int IDENTITY(1,1) PRIMARY KEY)
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDUsuario' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD IDUsuario int NULL
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Usuario' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD Usuario nvarchar(100) NULL
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Procesos' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD Procesos nvarchar(100) NULL
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Otros' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD Otros nvarchar(100) NULL
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Configuraciones' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD Configuraciones nvarchar(100) NULL
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Movimientos' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD Movimientos nvarchar(100) NULL
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'MenuPresyProy' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD MenuPresyProy nvarchar(100) NULL
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'presyproyClas' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD presyproyClas nvarchar(100) NULL
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'presEjercido' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD presEjercido nvarchar(100) NULL
-IF NOT EXISTS (SELECT * FROM Permisos WHERE IDUsuario = 1) INSERT INTO Permisos (IDUsuario, Usuario, Procesos, Otros, Configuraciones, Movimientos, MenuPresyProy, presyproyClas, presEjercido) VALUES (1, '-2|-2|-2|-2|-2|-2', '-2|-2|-2|-2|-2|-2|-2|-2|-2|-2', '-2|-2', '-2|-2|-2|-2|-2', '-2|-2|-2', '-2|-2|-2', '-2|-2|-2', '-2')
+-- Permisos de cada usuario por apartado y módulo (captura de cotizaciones; ver órdenes de compra al cancelar líneas). Se leen,
+-- con los del menú que guarda la ventana de permisos, en la vista Permisos (Administración).
+IF OBJECT_ID('PermisosApartados') IS NULL CREATE TABLE PermisosApartados (IDUsuario int, IDPermiso int IDENTITY(1,1) PRIMARY KEY)
 -- Contraseñas de seguridad de cada usuario (frmModPass): pwdF va cifrada por el programa.
 IF OBJECT_ID('UsuarioSeguridad') IS NULL CREATE TABLE UsuarioSeguridad (IDUsuario int NOT NULL, pwdSis nvarchar(100) NULL, pwdF nvarchar(200) NULL, pwdC nvarchar(100) NULL)
 IF NOT EXISTS (SELECT * FROM UsuarioSeguridad WHERE IDUsuario = 1) INSERT INTO UsuarioSeguridad (IDUsuario, pwdSis, pwdF, pwdC) VALUES (1, 'admin', '', 'admin')
@@ -375,10 +366,10 @@ IF NOT EXISTS (SELECT * FROM SISTEMA_CONFIGURACION_GENERAL) INSERT INTO SISTEMA_
 IF OBJECT_ID('PRES_CAMPOSCONSULTAS') IS NULL CREATE TABLE PRES_CAMPOSCONSULTAS (CUR_ObjID varchar(100), CS_Nombre varchar(100), IDModulo int)
 IF OBJECT_ID('RETENCIONES_DESCUENTOS') IS NULL CREATE TABLE RETENCIONES_DESCUENTOS (ID int PRIMARY KEY, NombreIR_D varchar(30))
 IF NOT EXISTS (SELECT * FROM RETENCIONES_DESCUENTOS) INSERT INTO RETENCIONES_DESCUENTOS VALUES (1, 'IVA'), (2, 'IEPS'), (3, 'Impuesto 3'), (4, 'Ret. ISR'), (5, 'Ret. IVA'), (6, 'Descuento 1'), (7, 'Descuento 2'), (8, 'Descuento 3'), (9, 'Descuento 4'), (10, 'Descuento 5')
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDApartado' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD IDApartado int
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Modulo' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD Modulo int
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Permisos' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD Permisos varchar(100)
-IF NOT EXISTS (SELECT * FROM Permisos WHERE IDApartado = 46 AND Modulo = 2 AND IDUsuario = 1) INSERT INTO Permisos (IDUsuario, IDApartado, Modulo, Permisos) VALUES (1, 46, 2, '11111111111')
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDApartado' AND object_id = OBJECT_ID('PermisosApartados')) ALTER TABLE PermisosApartados ADD IDApartado int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Modulo' AND object_id = OBJECT_ID('PermisosApartados')) ALTER TABLE PermisosApartados ADD Modulo int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Permisos' AND object_id = OBJECT_ID('PermisosApartados')) ALTER TABLE PermisosApartados ADD Permisos varchar(100)
+IF NOT EXISTS (SELECT * FROM PermisosApartados WHERE IDApartado = 46 AND Modulo = 2 AND IDUsuario = 1) INSERT INTO PermisosApartados (IDUsuario, IDApartado, Modulo, Permisos) VALUES (1, 46, 2, '11111111111')
 IF OBJECT_ID('USUARIOS_DEPTOS') IS NULL CREATE TABLE USUARIOS_DEPTOS (IDUsuario int, IDDepartamento int, Principal int, Active int)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'leer' AND object_id = OBJECT_ID('Departamentos')) ALTER TABLE Departamentos ADD leer bit
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'consultar' AND object_id = OBJECT_ID('Departamentos')) ALTER TABLE Departamentos ADD consultar bit
@@ -564,9 +555,9 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'ConsultaTodos' AND object
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'VistoBuenoCompras' AND object_id = OBJECT_ID('usuarios')) ALTER TABLE usuarios ADD VistoBuenoCompras int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'NombreCompleto' AND object_id = OBJECT_ID('usuarios')) ALTER TABLE usuarios ADD NombreCompleto varchar(150)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Cotizador' AND object_id = OBJECT_ID('usuarios')) ALTER TABLE usuarios ADD Cotizador int
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDUsuario' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD IDUsuario int
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Activo' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD Activo int
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CadenaPermisos' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD CadenaPermisos varchar(50)
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDUsuario' AND object_id = OBJECT_ID('PermisosApartados')) ALTER TABLE PermisosApartados ADD IDUsuario int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Activo' AND object_id = OBJECT_ID('PermisosApartados')) ALTER TABLE PermisosApartados ADD Activo int
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CadenaPermisos' AND object_id = OBJECT_ID('PermisosApartados')) ALTER TABLE PermisosApartados ADD CadenaPermisos varchar(50)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDProv' AND object_id = OBJECT_ID('proveedores')) ALTER TABLE proveedores ADD IDProv int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Nombre' AND object_id = OBJECT_ID('proveedores')) ALTER TABLE proveedores ADD Nombre varchar(150)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Activo' AND object_id = OBJECT_ID('proveedores')) ALTER TABLE proveedores ADD Activo int
@@ -932,30 +923,24 @@ IF NOT EXISTS (SELECT * FROM Presupuesto_Depto WHERE idDepartamento = 1) INSERT 
 IF NOT EXISTS (SELECT * FROM Presupuesto_Puestos WHERE ID_PUESTO = 1) INSERT INTO Presupuesto_Puestos (ID_PUESTO, NOMBRE_PUESTO, ACTIVO) VALUES (1, 'Administrador', 1)
 IF NOT EXISTS (SELECT * FROM Presupuesto_Usuario WHERE idUsuario = 1) INSERT INTO Presupuesto_Usuario (idUsuario, Usuario, Nombre, Palabra_Secreta, idDepartamento, idPuesto, Activo, TodosDepartamentos, FIRMA_AUT) VALUES (1, 'admin', 'Administrador', 'djPnw17oF4U=', 1, 1, 1, 1, 0)
 IF NOT EXISTS (SELECT * FROM GralPermisoUsuario WHERE IdUsuario = 1) INSERT INTO GralPermisoUsuario (IdUsuario, IdPermiso, NuevoActivo, BorrarActivo, CambiosActivo, ImprimirActivo) VALUES (1, 1, 1, 1, 1, 1)
-IF NOT EXISTS (SELECT * FROM UsuariosPermisos WHERE UsuarioId = 1) INSERT INTO UsuariosPermisos (UsuarioId) VALUES (1)
+IF NOT EXISTS (SELECT * FROM UsuariosPermisos WHERE UsuarioId = 1) INSERT INTO UsuariosPermisos (UsuarioId, Crear, SolicitudesPermisos, MovimientosPresPermisos, ActFirmas, ActSeg, PresupuestosPermisos, PresProyect, PresProyectClas, Ejercido) VALUES (1, '1|1|1|1|1|1', '1|1|1|1|1|1|1|1|1|1', '1|1', '1|1|1|1|1', '1|1|1|1|1|1|1|1|1', '1|1|1', '1|1|1', '1|1|1', 1)
 IF NOT EXISTS (SELECT * FROM BAJA WHERE ID_USUARIO = 1) INSERT INTO BAJA (ID_USUARIO, BAJAS) VALUES (1, '1')
 GO
 IF OBJECT_ID('Tbl_Usuarios') IS NULL EXEC('CREATE VIEW Tbl_Usuarios AS SELECT idUsuario AS Id, Usuario, Palabra_Secreta AS Contrasenia, Activo AS Estatus FROM Presupuesto_Usuario')
+-- Los permisos del menú que lee el acceso (una lista "-1|-2|…" por grupo, -2 visible) son los que guarda la ventana de permisos
+-- ("0|1|…", 1 permitido), casilla por casilla en el mismo orden (los Movimientos del menú son los Presupuestos de la ventana);
+-- cada fila lleva además los permisos por apartado del usuario.
+IF OBJECT_ID('Permisos') IS NULL EXEC('CREATE VIEW Permisos AS SELECT U.UsuarioId AS IDUsuario, '
+ + 'REPLACE(REPLACE(U.Crear, ''1'', ''-2''), ''0'', ''-1'') AS Usuario, '
+ + 'REPLACE(REPLACE(U.SolicitudesPermisos, ''1'', ''-2''), ''0'', ''-1'') AS Procesos, '
+ + 'REPLACE(REPLACE(U.MovimientosPresPermisos, ''1'', ''-2''), ''0'', ''-1'') AS Otros, '
+ + 'REPLACE(REPLACE(U.ActFirmas, ''1'', ''-2''), ''0'', ''-1'') AS Configuraciones, '
+ + 'REPLACE(REPLACE(U.PresupuestosPermisos, ''1'', ''-2''), ''0'', ''-1'') AS Movimientos, '
+ + 'REPLACE(REPLACE(U.PresProyect, ''1'', ''-2''), ''0'', ''-1'') AS MenuPresyProy, '
+ + 'REPLACE(REPLACE(U.PresProyectClas, ''1'', ''-2''), ''0'', ''-1'') AS presyproyClas, '
+ + 'CASE U.Ejercido WHEN 1 THEN ''-2'' ELSE ''-1'' END AS presEjercido, '
+ + 'A.IDPermiso, A.IDApartado, A.Modulo, A.Permisos, A.Activo, A.CadenaPermisos FROM UsuariosPermisos U LEFT JOIN PermisosApartados A ON A.IDUsuario = U.UsuarioId')
 GO
--- Permisos de los usuarios que se cargan desde Excel
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDUSUARIO' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD IDUSUARIO int NULL
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDPERMISO' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD IDPERMISO int NULL
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CATALOGOS' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD CATALOGOS varchar(100) NULL
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'USUARIO' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD USUARIO varchar(100) NULL
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'PERMISOS' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD PERMISOS varchar(100) NULL
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'MODULOS' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD MODULOS varchar(100) NULL
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'MOVIMIENTOS' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD MOVIMIENTOS varchar(100) NULL
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'AVANZADAS' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD AVANZADAS varchar(100) NULL
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CONFIGURACION' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD CONFIGURACION varchar(100) NULL
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CONFIGMOD' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD CONFIGMOD varchar(100) NULL
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'EDICIONCOMPRA' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD EDICIONCOMPRA varchar(100) NULL
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'BORRARSOLICITUDES' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD BORRARSOLICITUDES varchar(100) NULL
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'SOLICITUDORDENCOMPRA' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD SOLICITUDORDENCOMPRA varchar(100) NULL
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CONFIGPRESUPUESTO' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD CONFIGPRESUPUESTO varchar(100) NULL
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'PRESPROY' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD PRESPROY varchar(100) NULL
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'PRESPROYCLAS' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD PRESPROYCLAS varchar(100) NULL
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'PRESEJERCIDO' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD PRESEJERCIDO varchar(100) NULL
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'AUTORIZARCREARCOTIZACIONSOLICITUD' AND object_id = OBJECT_ID('Permisos')) ALTER TABLE Permisos ADD AUTORIZARCREARCOTIZACIONSOLICITUD varchar(100) NULL
 
 -- Quién firma las solicitudes (S) y las órdenes de compra (OC); la forma las consulta por estos nombres
 IF OBJECT_ID('sp_DeleteFirmaUsuarioOC') IS NULL CREATE TABLE sp_DeleteFirmaUsuarioOC (id int IDENTITY(1,1) NOT NULL PRIMARY KEY, usuarioId int NOT NULL)
