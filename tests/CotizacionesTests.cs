@@ -47,69 +47,26 @@ namespace Sistema_Presupuesto.Tests
             Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM Proveedores WHERE CodProveedor = 'COMPRAS') INSERT INTO Proveedores (CodProveedor, Departamento, CodigoUnimed) VALUES ('COMPRAS', 'COMPRAS', 'COMPRAS')");
         }
 
-        // Quien pide (ANA, departamento COMPRAS), quien firma (LUIS, clave "firma-luis") y los productos que se piden.
+        // Quien pide (ANA, departamento COMPRAS) y quien firma (LUIS, clave "firma-luis"), como en SolicitudesTests, y los productos que se piden.
         static void QuienPideYQuienFirma()
         {
-            Entorno.Ejecutar(@"IF NOT EXISTS (SELECT * FROM Departamentos WHERE idDepartamento = 1) INSERT INTO Departamentos (idDepartamento, nomDepartamento, Eliminado) VALUES (1, 'COMPRAS', 0) ELSE UPDATE Departamentos SET nomDepartamento = 'COMPRAS', Eliminado = 0 WHERE idDepartamento = 1
-IF EXISTS (SELECT * FROM Usuarios WHERE IDUsuario = 1) UPDATE Usuarios SET nombre = 'ANA LÓPEZ', IDSupAdmin = 0, Lic_Grupo = 1, Eliminado = 0, Activo = 1 WHERE IDUsuario = 1 ELSE INSERT INTO Usuarios (IDUsuario, nombre, IDSupAdmin, Lic_Grupo, Eliminado, Activo, Correo) VALUES (1, 'ANA LÓPEZ', 0, 1, 0, 1, 'ana@empresa.mx')
-IF NOT EXISTS (SELECT * FROM Lic_AsignarPermisoUsuario WHERE IDUsuario = 1) INSERT INTO Lic_AsignarPermisoUsuario (IDUsuario, IDVariableFiltro) VALUES (1, 1)
-IF NOT EXISTS (SELECT * FROM itdepartamentoPvI) INSERT INTO itdepartamentoPvI ([no.], nombre, idperfil, CC) VALUES ('COMPRAS', '1', 1, 'CC-100')
-IF NOT EXISTS (SELECT * FROM Autorizacion_Departamentos WHERE IdUsuario = 1) INSERT INTO Autorizacion_Departamentos (IdUsuario, IdDepartamento, Seq) VALUES (1, 1, 1)
-IF NOT EXISTS (SELECT * FROM UNIDAD_MEDIDA WHERE CLAVE = 'PZA') INSERT INTO UNIDAD_MEDIDA (CLAVE, DESCRIPCION) VALUES ('PZA', 'Pieza')
-IF NOT EXISTS (SELECT * FROM PRODUCTOS WHERE CLAVE = 'P001') INSERT INTO PRODUCTOS (Id, CLAVE, NOMBRE, CLAVE_TIPO_PROD, ACTIVO, CLAVE_UNI_MED) VALUES (1, 'P001', 'Hojas carta', '1', 1, 'PZA'), (2, 'P002', 'Plumas azules', '1', 1, 'PZA')
-IF NOT EXISTS (SELECT * FROM tb_USUARIO WHERE IDUsuario = 1) INSERT INTO tb_USUARIO (IDUsuario, NOMBRE, APELLIDO, USUARIO, Email, IDDepartamento) VALUES (1, 'ANA', 'LÓPEZ', 'ana', 'ana@empresa.mx', 1)
-IF NOT EXISTS (SELECT * FROM tb_USUARIO WHERE IDUsuario = 2) INSERT INTO tb_USUARIO (IDUsuario, NOMBRE, APELLIDO, USUARIO, Firma, Email, IDDepartamento) VALUES (2, 'LUIS', 'PÉREZ', 'luis', '" + new clsFunciones().Encriptar("firma-luis") + @"', 'luis@empresa.mx', 1)
-IF NOT EXISTS (SELECT * FROM FirmaAutorizacion WHERE IDDocumento = 0) INSERT INTO FirmaAutorizacion (IDDocumento, IDUsuario, Firmado) VALUES (0, 2, 0)");
+            SolicitudesTests.Datos();
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM PRODUCTOS WHERE CLAVE = 'P001') INSERT INTO PRODUCTOS (Id, CLAVE, NOMBRE, CLAVE_TIPO_PROD, ACTIVO, CLAVE_UNI_MED) VALUES (1, 'P001', 'Hojas carta', '1', 1, 'PZA')\n" +
+                "IF NOT EXISTS (SELECT * FROM PRODUCTOS WHERE CLAVE = 'P002') INSERT INTO PRODUCTOS (Id, CLAVE, NOMBRE, CLAVE_TIPO_PROD, ACTIVO, CLAVE_UNI_MED) VALUES (2, 'P002', 'Plumas azules', '1', 1, 'PZA')");
         }
 
-        // Una solicitud del usuario 1 (Hojas carta, como la deja SolicitudesTests) a la que frmSolicitud, abierta desde el tablero
-        // como el doble clic en su renglón, agrega Plumas azules y el documento dado, la guarda y LUIS la firma; devuelve su folio.
+        // Una solicitud del usuario 1 (10 Hojas carta y 20 Plumas azules, con el documento dado) guardada en frmSolicitud y firmada
+        // por LUIS; devuelve su folio.
         static int SolicitudAutorizada(string documento = "")
         {
             QuienPideYQuienFirma();
             Proveedores();
-            int folio = Folio();
-            Entorno.Ejecutar(@"SET IDENTITY_INSERT SolM ON; INSERT INTO SolM (idSolicitud, idDepartamento, ITAutorizRequPres, FechaSolicitud, idUsuario, Prioridad, ITEstatus, CentroCostos, observ1, ITDOC, ReqPresupuesto, idDocCom, idProyecto, ClasePresup1, ClasePresup2, campoi1, campoi2, campoi3, campodatetime, campoext1, campoext2, campoext3, campoext4, idCompr)
-VALUES (" + folio + ", '1', 'SOLICITUD', '2026-12-01', 1, 'Media', 'PENDIENTE', 'CC-100', 'Papelería para obra', '', 1, 0, 0, 0, 0, '', '', '', '2026-12-15', 0, 0, 0, 0, 0); SET IDENTITY_INSERT SolM OFF");
-            Entorno.Ejecutar("INSERT INTO Solicitudes (idSolicitud, idArticulo, Descripcion, Item, cantidad, Unidad, CentroCostos, nota1, idMov, codFamilia, Estatus) VALUES (" + folio + ", 'P001', 'Hojas carta', 'Productos', 10, 'Pieza', '1', 'Urgente', 'P001', 'P001', 0)");
-            var firmada = new System.Collections.Generic.HashSet<Form>();
-            var mensajes = DesdeElMenu<frmSolicitud>(menu =>
+            Foliar();
+            return SolicitudesTests.SolicitudGuardada("P001", "Hojas carta", "Papelería para obra", true, cantidad: "10", antes: s =>
             {
-                var grid = Campo<DataGridView>(menu, "dgvSolicitudes");
-                grid.DataSource = null;
-                grid.Rows.Clear();
-                grid.Rows.Add("Media", folio.ToString(), "COMPRAS", "1", "ANA LÓPEZ", "01/12/2026", "0", "", "", "");
-                grid.CurrentCell = grid.Rows[0].Cells[1];
-                Llamar(menu, "dgvSolicitudes_CellDoubleClick", grid, new DataGridViewCellEventArgs(1, 0));
-            }, s =>
-            {
-                var tipo = Campo<ComboBox>(s, "cbTipo");
-                tipo.SelectedIndex = tipo.Items.Cast<DataRowView>().ToList().FindIndex(r => r["CLAVE"].ToString() == "1");
-                var productos = Campo<ComboBox>(s, "cbProducto");
-                productos.SelectedIndex = productos.Items.Cast<DataRowView>().ToList().FindIndex(r => r["CLAVE"].ToString() == "P002");
-                Campo<TextBox>(s, "txtCantidad").Text = "20";
-                Llamar(s, "btnAgregar_Click");
+                SolicitudesTests.AgregarPartida(s, "P002", "20");
                 s.GetType().GetField("ArchDirectTemp", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(s, documento);
-                Llamar(s, "tsbGuardarSolicitud_Click");
-            }, f =>
-            {
-                if (f is FrmFirmaAutoriza firma && firmada.Add(f))
-                    f.BeginInvoke(new Action(() =>
-                    {
-                        var grid = Campo<DataGridView>(firma, "dgvUsuariosFirma");
-                        var renglon = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells.Cast<DataGridViewCell>().Any(c => c.Value?.ToString() == "luis"));
-                        grid.CurrentCell = renglon.Cells[1];
-                        Llamar(firma, "dgvUsuariosFirma_CellDoubleClick", null, new DataGridViewCellEventArgs(1, renglon.Index));
-                        Campo<TextBox>(firma, "txtUsuario").Text = "luis";
-                        Campo<TextBox>(firma, "txtFirma").Text = "firma-luis";
-                        Llamar(firma, "btnAutorizarFirma_Click");
-                    }));
-                return false;
             });
-            using (SqlConnection c = Entorno.Conexion())
-                if ((string)new SqlCommand("SELECT ITEstatus FROM SolM WHERE idSolicitud = " + folio, c).ExecuteScalar() != "AUTORIZADA")
-                    throw new Exception("La solicitud " + folio + " no quedó autorizada: " + string.Join(" | ", mensajes));
-            return folio;
         }
 
         // Abre una forma desde el menú y, ya mostrada, hace lo que pida la prueba (los mensajes se contestan solos) y la cierra.
@@ -222,7 +179,7 @@ VALUES (" + folio + ", '1', 'SOLICITUD', '2026-12-01', 1, 'Media', 'PENDIENTE', 
             Agregar(Path.Combine(carpeta, "productos.txt"), "CIDPRODUCTO\tCCODIGOPRODUCTO\tCNOMBREPRODUCTO", "P002", "902\tP002\tPlumas azules\n");
         }
 
-        static void Agregar(string archivo, string encabezado, string clave, string filas)
+        internal static void Agregar(string archivo, string encabezado, string clave, string filas)
         {
             if (!File.Exists(archivo))
                 File.WriteAllText(archivo, encabezado + "\n");
@@ -231,11 +188,15 @@ VALUES (" + folio + ", '1', 'SOLICITUD', '2026-12-01', 1, 'Media', 'PENDIENTE', 
                 File.AppendAllText(archivo, (texto.EndsWith("\n") ? "" : "\n") + filas);
         }
 
-        // Folio nuevo en cada corrida: CONTPAQi guarda sus documentos (el folio es el de la solicitud) fuera de la base de datos de prueba.
-        static int ultimoFolio;
-        static int Folio()
+        // Folios nuevos en cada corrida para las solicitudes que se cotizan: CONTPAQi guarda las cotizaciones (con el folio de su
+        // solicitud) fuera de la base de datos de prueba; las solicitudes que guarda frmSolicitud siguen la numeración de SolM desde el primero.
+        static bool foliado;
+        internal static void Foliar()
         {
-            return ultimoFolio = Math.Max(ultimoFolio + 1, 1000000 + (int)(DateTime.UtcNow.Ticks / TimeSpan.TicksPerSecond % 1000000));
+            if (foliado) return;
+            foliado = true;
+            int folio = 1000000 + (int)(DateTime.UtcNow.Ticks / TimeSpan.TicksPerSecond % 1000000);
+            Entorno.Ejecutar("SET IDENTITY_INSERT SolM ON; INSERT INTO SolM (idSolicitud) VALUES (" + folio + "); SET IDENTITY_INSERT SolM OFF; DELETE FROM SolM WHERE idSolicitud = " + folio);
         }
 
         static T Control<T>(Form forma, string nombre) where T : Control
@@ -484,10 +445,11 @@ VALUES (" + folio + ", '1', 'SOLICITUD', '2026-12-01', 1, 'Media', 'PENDIENTE', 
             Assert.Equal(Path.Combine(carpeta, "solicitud.pdf"), abierto);
             Directory.Delete(carpeta, true);
         }
-        // Una cotización de proveedor por capturar: una solicitud autorizada enviada al primer proveedor; devuelve su número.
-        internal static int CotizacionPorCapturar()
+        // Una cotización de proveedor por capturar: la solicitud autorizada dada (o una nueva) enviada al primer proveedor; devuelve su número.
+        internal static int CotizacionPorCapturar(int solicitud = 0)
         {
-            int solicitud = SolicitudAutorizada();
+            if (solicitud == 0) solicitud = SolicitudAutorizada();
+            else Proveedores();
             var mensajes = Cotizar(solicitud);
             using (SqlConnection c = Entorno.Conexion())
             {
@@ -498,7 +460,7 @@ VALUES (" + folio + ", '1', 'SOLICITUD', '2026-12-01', 1, 'Media', 'PENDIENTE', 
         }
 
         // Captura de cotizaciones desde el menú: abre la cotización de la prueba (doble clic en la lista) y hace lo que pida la prueba.
-        static System.Collections.Generic.List<string> EnLaCaptura(int folio, Action<frmCapturaCotizacion> accion, Func<Form, bool> otras = null, DialogResult respuesta = DialogResult.OK)
+        internal static System.Collections.Generic.List<string> EnLaCaptura(int folio, Action<frmCapturaCotizacion> accion, Func<Form, bool> otras = null, DialogResult respuesta = DialogResult.OK)
         {
             return DesdeElMenu<frmCapturaCotizacion>("capturaDeCotizacionesToolStripMenuItem_Click", f =>
             {
@@ -507,6 +469,26 @@ VALUES (" + folio + ", '1', 'SOLICITUD', '2026-12-01', 1, 'Media', 'PENDIENTE', 
                 Llamar(f, "dgvCotizaciones_DoubleClick");
                 accion(f);
             }, otras, respuesta, f => Campo<bool>(f, "inicio"));
+        }
+
+        // Captura los precios dados de las partidas de la cotización (con IVA de 16 %) y la referencia dada, y la guarda; luego hace en la
+        // captura lo que siga.
+        internal static System.Collections.Generic.List<string> CapturarPrecios(int cotizacion, string[] precios, Action<frmCapturaCotizacion> despues = null, string referencia = null)
+        {
+            ProveedoresContpaqi();
+            return EnLaCaptura(cotizacion, f =>
+            {
+                var detalle = Control<DataGridView>(f, "dgvDetalle");
+                for (int i = 0; i < precios.Length; i++)
+                {
+                    detalle.Rows[i].Cells[8].Value = precios[i];
+                    detalle.Rows[i].Cells[10].Value = "16";
+                    Llamar(f, "dgvDetalle_CellEndEdit", detalle, new DataGridViewCellEventArgs(8, i));
+                }
+                if (referencia != null) Control<TextBox>(f, "txtRef").Text = referencia;
+                Llamar(f, "tsbModificarCotizacionC_Click");
+                despues?.Invoke(f);
+            });
         }
 
         // Lo que se guarda en la captura (precio, moneda, tipo de cambio y concepto) vuelve al abrir de nuevo la cotización.

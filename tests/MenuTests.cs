@@ -155,7 +155,7 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void Job11_CotizacionesCapturadasSusFiltrosYAbrirUna()
         {
-            int papel = Datos.Folios["papel"], tornillos = Datos.Folios["tornillos"], parcial = Datos.Folios["parcial"];
+            int papel = Datos.Folios["cotización papel"], tornillos = Datos.Folios["cotización tornillos"], parcial = Datos.Folios["parcial"];
             using (var dialogos = new Dialogos())
             {
                 var menu = AbrirMenu();
@@ -166,7 +166,7 @@ namespace Sistema_Presupuesto.Tests
                 var todas = Solo(Visibles(dgv, "cIDCotizacion"), papel, tornillos, parcial);
                 Assert.Equal(Folios(papel, tornillos, parcial).OrderBy(f => f), todas.OrderBy(f => f));
                 var fila = dgv.Rows[Fila(dgv, "cIDCotizacion", tornillos)];
-                Assert.Equal(new[] { "Papelera del Norte", tornillos.ToString(), "201" }, new[] { "cProveedor", "cSolicitud", "cEstatusCaptura" }.Select(c => fila.Cells[c].Value.ToString()));
+                Assert.Equal(new[] { "Oficinas Modernas", Datos.Folios["tornillos"].ToString(), "201" }, new[] { "cProveedor", "cSolicitud", "cEstatusCaptura" }.Select(c => fila.Cells[c].Value.ToString()));
                 // the one captured with a line without price has partials
                 Marcar(menu, "chkbConParcialesCC", true, "chkbConParcialesCC_Click");
                 Assert.Equal(Folios(parcial), Solo(Visibles(dgv, "cIDCotizacion"), papel, tornillos, parcial));
@@ -196,7 +196,7 @@ namespace Sistema_Presupuesto.Tests
                 // newest first, with the supplier and the amount that the capture saved for the quote
                 Assert.Equal(Folios(deBeto, deAna), Solo(Visibles(dgv, "No_OC"), deAna, deBeto));
                 var fila = dgv.Rows[Fila(dgv, "No_OC", deAna)];
-                Assert.EndsWith("-Papelera del Norte", fila.Cells["cProveedorOCPA"].Value.ToString());
+                Assert.EndsWith("-Oficinas Modernas", fila.Cells["cProveedorOCPA"].Value.ToString());
                 Assert.Equal(Datos.Importe("papel"), Convert.ToDecimal(fila.Cells["TOTAL"].Value));
                 Marcar(menu, "chkMisOCPorAut", true);
                 Assert.Equal(Folios(deAna), Solo(Visibles(dgv, "No_OC"), deAna, deBeto));
@@ -250,7 +250,7 @@ namespace Sistema_Presupuesto.Tests
                 var mias = Folios(deAna, deBeto).OrderBy(f => f).ToArray();
                 Assert.Equal(mias, Solo(Visibles(dgv, "No_OC"), deAna, deBeto).OrderBy(f => f));
                 var fila = dgv.Rows[Fila(dgv, "No_OC", deAna)];
-                Assert.Equal(new[] { "Papelera del Norte", "AUTORIZADA" }, new[] { "cProveedorOCA", "Stado_oc" }.Select(c => fila.Cells[c].Value.ToString()));
+                Assert.Equal(new[] { "Oficinas Modernas", "AUTORIZADA" }, new[] { "cProveedorOCA", "Stado_oc" }.Select(c => fila.Cells[c].Value.ToString()));
                 Marcar(menu, "chkFSurtidos", true);
                 Assert.Empty(Solo(Visibles(dgv, "No_OC"), deAna, deBeto));
                 Marcar(menu, "chkFTodos", true);
@@ -564,117 +564,33 @@ INSERT INTO codfam_p1 (CODFAM_P1, DESCRIPCIO) VALUES ('F2', 'Acero');
 UPDATE PROYECTOS SET CODIGOINTERNO = CAST(IDPROYECTO AS varchar(10)), CODIGOPROY = CODIGO;
 INSERT INTO Proyecto (tNumProy, Descripcion) VALUES ('P-01', 'Nave industrial');
 INSERT INTO Proyecto (tNumProy, Descripcion) VALUES ('P-02', 'Oficinas');
-IF NOT EXISTS (SELECT * FROM Departamentos WHERE idDepartamento = 1) INSERT INTO Departamentos (idDepartamento, nomDepartamento, Eliminado) VALUES (1, 'COMPRAS', 0) ELSE UPDATE Departamentos SET nomDepartamento = 'COMPRAS', Eliminado = 0 WHERE idDepartamento = 1;
-IF NOT EXISTS (SELECT * FROM Lic_AsignarPermisoUsuario WHERE IDUsuario = 1) INSERT INTO Lic_AsignarPermisoUsuario (IDUsuario, IDVariableFiltro) VALUES (1, 1);
-IF NOT EXISTS (SELECT * FROM Autorizacion_Departamentos WHERE IdUsuario = 1) INSERT INTO Autorizacion_Departamentos (IdUsuario, IdDepartamento, Seq) VALUES (1, 1, 1);
-IF NOT EXISTS (SELECT * FROM tb_USUARIO WHERE IDUsuario = 1) INSERT INTO tb_USUARIO (IDUsuario, NOMBRE, APELLIDO, USUARIO, Email, IDDepartamento) VALUES (1, 'ANA', 'LÓPEZ', 'ana', 'ana@empresa.mx', 1);
-IF NOT EXISTS (SELECT * FROM itdepartamentoPvI) INSERT INTO itdepartamentoPvI ([no.], nombre, idperfil, CC) VALUES ('COMPRAS', '1', 1, 'CC-100');
-IF NOT EXISTS (SELECT * FROM UNIDAD_MEDIDA WHERE CLAVE = 'PZA') INSERT INTO UNIDAD_MEDIDA (CLAVE, DESCRIPCION) VALUES ('PZA', 'Pieza');
-IF NOT EXISTS (SELECT * FROM PRODUCTOS WHERE CLAVE = 'TON-002') INSERT INTO PRODUCTOS (CLAVE, NOMBRE, CLAVE_TIPO_PROD, ACTIVO, CLAVE_UNI_MED) VALUES ('TON-002', 'Tóner negro', '1', 1, 'PZA');
-IF NOT EXISTS (SELECT * FROM tb_USUARIO WHERE IDUsuario = 2) INSERT INTO tb_USUARIO (IDUsuario, NOMBRE, APELLIDO, USUARIO, Firma, Email, IDDepartamento) VALUES (2, 'LUIS', 'PÉREZ', 'luis', '" + new clsFunciones().Encriptar("firma-luis") + @"', 'luis@empresa.mx', 1);
-IF NOT EXISTS (SELECT * FROM FirmaAutorizacion WHERE IDDocumento = 0) INSERT INTO FirmaAutorizacion (IDDocumento, IDUsuario, Firmado) VALUES (0, 2, 0);
 ");
+            CotizacionesTests.Foliar();
             Folios["material"] = SolicitudGuardada(1, "P-01", "Material de oficina del menú", false);
             Folios["acero"] = SolicitudGuardada(2, "P-02", "Acero estructural del menú", false);
             Folios["papel"] = SolicitudGuardada(1, "P-02", "Papel bond del menú", true);
             Folios["tornillos"] = SolicitudGuardada(2, "P-01", "Tornillería del menú", true);
-            Folios["orden papel"] = Capturar(Folios["papel"], null, true);
-            Folios["orden tornillos"] = Capturar(Folios["tornillos"], "3", true);
-            Folios["parcial"] = 990000 + (int)(DateTime.UtcNow.Ticks / TimeSpan.TicksPerSecond % 9000);
-            Capturar(Folios["parcial"], "0", false);
+            foreach (var (solicitud, precio) in new[] { ("papel", "5"), ("tornillos", "6") })
+            {
+                Folios["orden " + solicitud] = OrdenesTests.OrdenDeCotizacion(true, Folios[solicitud], precio);
+                using (var conexion = Entorno.Conexion())
+                    Folios["cotización " + solicitud] = new clsFunciones().getSelectQueryInt("OrdenesCompra", "IDCotizacion", "IDOrdenCompra = " + Folios["orden " + solicitud], conexion);
+            }
+            // a quote captured with a line without price
+            Folios["parcial"] = CotizacionesTests.CotizacionPorCapturar();
+            CotizacionesTests.CapturarPrecios(Folios["parcial"], new[] { "5", "0" });
         }
 
         // The amount that the capture saved for the quote of the request.
         public static decimal Importe(string solicitud)
         {
             using (var conexion = Entorno.Conexion())
-                return Convert.ToDecimal(new System.Data.SqlClient.SqlCommand("SELECT IMPORTE FROM COTIZACION_C WHERE ID_COT_C = " + Folios[solicitud], conexion).ExecuteScalar());
+                return Convert.ToDecimal(new System.Data.SqlClient.SqlCommand("SELECT IMPORTE FROM COTIZACION_C WHERE ID_COT_C = " + Folios["cotización " + solicitud], conexion).ExecuteScalar());
         }
 
-        // A request saved as the user saves it in frmSolicitud's window from Crear solicitud. Its Load checks the licence
-        // and closes the window without one: the test starts behind that check with what the Load fills (product types,
-        // departments), then picks the project in frmConsultaPaginado, adds one line, writes the remark and saves; signed
-        // by Luis in FrmFirmaAutoriza when firmar (AUTORIZADA), else that window is closed (PENDIENTE). Returns the folio.
-        public static int SolicitudGuardada(int usuario, string proyecto, string observaciones, bool firmar)
-        {
-            var atendidas = new HashSet<Form>();
-            var vistas = new HashSet<Form>();
-            using (var d = new Dialogos(DialogResult.OK, f =>
-            {
-                vistas.Add(f);
-                if (f is frmConsultaPaginado && MenuTests.Mostrada(f) && atendidas.Add(f))
-                {
-                    var dgv = Campo<DataGridView>(f, "dgvDatos");
-                    dgv.CurrentCell = dgv.Rows.Cast<DataGridViewRow>().First(r => r.Cells[1].Value.ToString() == proyecto).Cells[1];
-                    MenuTests.Llamar(f, "tsbAceptar_Click", null, EventArgs.Empty);
-                }
-                if (f is FrmFirmaAutoriza firma && firmar && MenuTests.Mostrada(f) && atendidas.Add(f))
-                    firma.BeginInvoke(new Action(() =>
-                    {
-                        var grid = Campo<DataGridView>(firma, "dgvUsuariosFirma");
-                        var fila = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells[1].Value.ToString() == "2");
-                        grid.CurrentCell = fila.Cells[1];
-                        MenuTests.Llamar(firma, "dgvUsuariosFirma_CellClick", grid, new DataGridViewCellEventArgs(1, fila.Index));
-                        Campo<TextBox>(firma, "txtUsuario").Text = "luis";
-                        Campo<TextBox>(firma, "txtFirma").Text = "firma-luis";
-                        MenuTests.Llamar(firma, "btnAutorizarFirma_Click", null, EventArgs.Empty);
-                    }));
-                return f is FrmFirmaAutoriza && !firmar && MenuTests.Mostrada(f);
-            }))
-            using (var s = new frmSolicitud(usuario, "yyyy-MM-dd", Entorno.Empresa, "", false, false))
-            {
-                MenuTests.Llamar(s, "llenarTiposProducto");
-                MenuTests.Llamar(s, "btnProyecto_Click", null, EventArgs.Empty);
-                var departamentos = Campo<ComboBox>(s, "cbDepartamento");
-                departamentos.DisplayMember = "nomDepartamento";
-                departamentos.ValueMember = "idDepartamento";
-                using (var conexion = Entorno.Conexion())
-                    departamentos.DataSource = new clsFunciones().getSelectQueryBusquedaGrid("Departamentos", "idDepartamento, nomDepartamento", "Eliminado = 0", conexion);
-                departamentos.SelectedIndex = departamentos.Items.Cast<DataRowView>().ToList().FindIndex(r => r["nomDepartamento"].ToString() == "COMPRAS");
-                Campo<ComboBox>(s, "cmbPrioridad").SelectedItem = "Media";
-                s.GetType().GetField("departamento", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(s, "COMPRAS");
-                s.GetType().GetField("cbCargado", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(s, true);
-                var tipo = Campo<ComboBox>(s, "cbTipo");
-                tipo.SelectedIndex = -1;
-                tipo.SelectedIndex = tipo.Items.Cast<DataRowView>().ToList().FindIndex(r => r["CLAVE"].ToString() == "1");
-                var productos = Campo<ComboBox>(s, "cbProducto");
-                productos.SelectedIndex = productos.Items.Cast<DataRowView>().ToList().FindIndex(r => r["CLAVE"].ToString() == "TON-002");
-                Campo<TextBox>(s, "txtCantidad").Text = "5";
-                MenuTests.Llamar(s, "btnAgregar_Click", null, EventArgs.Empty);
-                Campo<RichTextBox>(s, "rtxtObservacionesS").Text = observaciones;
-                MenuTests.Llamar(s, "tsbGuardarSolicitud_Click", null, EventArgs.Empty);
-                // the windows that the save shows and never disposes: disposed here, while the display is still there
-                foreach (var v in vistas.Where(v => !v.IsDisposed)) v.Dispose();
-                string guardada = d.Mensajes.FirstOrDefault(m => m.Contains("Se generó la Solicitud No.")) ?? throw new Exception("frmSolicitud: " + string.Join(" | ", d.Mensajes));
-                return int.Parse(System.Text.RegularExpressions.Regex.Match(guardada, "No. ([0-9]+)").Groups[1].Value);
-            }
-        }
-
-        // A supplier's quote for the request, captured in frmCapturaCotizacion as CotizacionesTests captures it (the
-        // second line's price changed to precio when given) and, when orden, turned there into a purchase order in
-        // CONTPAQi; returns that order.
-        static int Capturar(int folio, string precio, bool orden)
-        {
-            var privado = BindingFlags.NonPublic | BindingFlags.Static;
-            CotizacionesTests.CotizacionPorCapturar(folio);
-            typeof(CotizacionesTests).GetMethod("ProveedoresContpaqi", privado).Invoke(null, null);
-            Action<frmCapturaCotizacion> capturar = f =>
-            {
-                if (precio != null)
-                {
-                    var detalle = Campo<DataGridView>(f, "dgvDetalle");
-                    detalle.Rows[1].Cells[8].Value = precio;
-                    MenuTests.Llamar(f, "dgvDetalle_CellEndEdit", detalle, new DataGridViewCellEventArgs(8, 1));
-                }
-                MenuTests.Llamar(f, "tsbModificarCotizacionC_Click", null, EventArgs.Empty);
-                if (orden)
-                    MenuTests.Llamar(f, "GenerarOCComercial1", Convert.ToDouble(Campo<Control>(f, "txtImporte").Text));
-            };
-            var mensajes = (List<string>)typeof(CotizacionesTests).GetMethod("EnLaCaptura", privado).Invoke(null, new object[] { folio, capturar, null, DialogResult.OK });
-            if (!orden) return 0;
-            using (var conexion = Entorno.Conexion())
-                return new clsFunciones().getSelectQueryInt("OrdenesCompra", "MAX(IDOrdenCompra)", "IDCotizacion = " + folio, conexion) is int id && id > 0 ? id
-                    : throw new Exception("frmCapturaCotizacion: " + string.Join(" | ", mensajes));
-        }
+        // A request of 20 packs of paper saved in frmSolicitud (SolicitudesTests), for the project picked; signed by Luis when firmar
+        // (AUTORIZADA), else PENDIENTE. Returns the folio.
+        public static int SolicitudGuardada(int usuario, string proyecto, string observaciones, bool firmar) =>
+            SolicitudesTests.SolicitudGuardada("P001", "Hojas carta", observaciones, firmar, usuario, proyecto, "20");
     }
 }

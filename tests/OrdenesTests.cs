@@ -151,74 +151,68 @@ namespace Sistema_Presupuesto.Tests
         }
 
         // La empresa del sistema contable que abre el programa: una carpeta con el nombre de la base de datos de la
-        // empresa, con el proveedor y el producto dados de alta.
+        // empresa, con el proveedor y el producto dados de alta (se agregan a lo que otras pruebas dejaron en ella).
         static string CarpetaContable() => System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "Contpaqi", Entorno.Empresa);
 
         static string EmpresaContable()
         {
             string carpeta = CarpetaContable();
-            if (System.IO.Directory.Exists(carpeta)) System.IO.Directory.Delete(carpeta, true);
             System.IO.Directory.CreateDirectory(carpeta);
-            System.IO.File.WriteAllText(System.IO.Path.Combine(carpeta, "clientes.txt"), "CIDCLIENTEPROVEEDOR\tCCODIGOCLIENTE\tCRAZONSOCIAL\tCRFC\tCTIPOCLIENTE\n1\tP001\tTornillería del Norte\tTNO010101AAA\t3\n");
-            System.IO.File.WriteAllText(System.IO.Path.Combine(carpeta, "productos.txt"), "CIDPRODUCTO\tCCODIGOPRODUCTO\tCNOMBREPRODUCTO\n1\tPROD1\tTornillo 1/4\n");
+            CotizacionesTests.Agregar(System.IO.Path.Combine(carpeta, "clientes.txt"), "CIDCLIENTEPROVEEDOR\tCCODIGOCLIENTE\tCRAZONSOCIAL\tCRFC\tCTIPOCLIENTE", "P001", "1\tP001\tTornillería del Norte\tTNO010101AAA\t3\n");
+            CotizacionesTests.Agregar(System.IO.Path.Combine(carpeta, "productos.txt"), "CIDPRODUCTO\tCCODIGOPRODUCTO\tCNOMBREPRODUCTO", "PROD1", "1\tPROD1\tTornillo 1/4\n");
             return carpeta;
         }
 
-        // Una orden que hace el programa: la cotización capturada de Papelera del Norte (10 hojas a 5 y 20 plumas a 2) se vuelve
-        // orden de compra en CONTPAQi desde su captura, abierta desde el menú (el trabajo 32, tras la licencia de la ventana).
-        internal static int OrdenDeCotizacion()
+        // Una orden que hace el programa desde una cotización capturada, abierta desde el menú (el trabajo 32, lo que sigue a la revisión
+        // de la licencia de la captura): la cotización de Oficinas Modernas (de la solicitud autorizada dada, o de una nueva de 10 hojas y
+        // 20 plumas) se captura a los precios dados (5 y 2, con IVA de 16 %) con la referencia de su solicitud y, autorizada, se da de alta
+        // en CONTPAQi (GenerarOCComercial1); si no, queda por autorizar, como cuando le faltan firmas (GenerarOrdendeCompraSQL(0, "DOC01")).
+        internal static int OrdenDeCotizacion(bool autorizada = true, int solicitud = 0, params string[] precios)
         {
-            int folio;
+            int cotizacion = CotizacionesTests.CotizacionPorCapturar(solicitud);
             using (SqlConnection con = Entorno.Conexion())
-                folio = 1 + Convert.ToInt32(new SqlCommand("SELECT MAX(n) FROM (SELECT ISNULL(MAX(IDSolicitud), 0) AS n FROM Solicitudes UNION ALL SELECT ISNULL(MAX(IDSolicitud), 0) FROM OrdenesCompra UNION ALL SELECT ISNULL(MAX(idOrigen), 0) FROM OT_CONCEPTO_ORIGEN) X", con).ExecuteScalar());
-            string carpeta = EmpresaContable();
-            System.IO.File.AppendAllText(System.IO.Path.Combine(carpeta, "clientes.txt"), "901\tPRV01\tPapelera del Norte\tPNO010101AAA\t3\n");
-            System.IO.File.AppendAllText(System.IO.Path.Combine(carpeta, "productos.txt"), "901\tP001\tHojas carta\n902\tP002\tPlumas azules\n");
-            CotizacionesTests.CotizacionPorCapturar(folio);
-            Exception falla = null;
-            bool hecha = false;
-            using (var d = new Dialogos(DialogResult.OK, f =>
+                solicitud = Convert.ToInt32(new SqlCommand("SELECT IDSolicitudCot FROM Cotizaciones WHERE IDCotizacion = " + cotizacion, con).ExecuteScalar());
+            var mensajes = CotizacionesTests.CapturarPrecios(cotizacion, precios.Length > 0 ? precios : new[] { "5", "2" }, f =>
             {
-                if (!(f is frmCapturaCotizacion)) return true;
-                if (hecha || !Campo<bool>(f, "inicio")) return false;
-                hecha = true;
-                f.BeginInvoke((Action)(() =>
-                {
-                    try
-                    {
-                        var cotizaciones = Campo<DataGridView>(f, "dgvCotizaciones");
-                        cotizaciones.CurrentCell = cotizaciones.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == folio.ToString()).Cells[1];
-                        Clic(f, "dgvCotizaciones_DoubleClick");
-                        Llamar(f, "GenerarOCComercial1", Convert.ToDouble(Campo<Control>(f, "txtImporte").Text));
-                    }
-                    catch (Exception ex) { falla = ex; }
-                    f.Close();
-                }));
-                return false;
-            }))
-            using (var menu = AbrirMenu())
-            {
-                d.Mensajes.Clear();
-                Clic(menu, "capturaDeCotizacionesToolStripMenuItem_Click");
-                if (falla != null) throw falla;
-                Assert.Contains("Se generó la Orden de Compra correctamente.", d.Mensajes);
-            }
-            // CONTPAQi guarda sus productos y los movimientos del documento en sus tablas de la base de la empresa, donde los lee el
-            // programa; su sustituto los deja en archivos: se copian a esas tablas.
+                if (autorizada) Llamar(f, "GenerarOCComercial1", Convert.ToDouble(Campo<Control>(f, "txtImporte").Text));
+                else Llamar(f, "GenerarOrdendeCompraSQL", 0, "DOC01");
+            }, "REF-" + solicitud);
             int oc, documento;
             using (SqlConnection con = Entorno.Conexion())
+            using (var lector = new SqlCommand("SELECT IDOrdenCompra, ISNULL(IDDocumentoComercial, 0) FROM OrdenesCompra WHERE IDCotizacion = " + cotizacion, con).ExecuteReader())
             {
-                var orden = new SqlCommand("SELECT IDOrdenCompra, IDDocumentoComercial FROM OrdenesCompra WHERE IDCotizacion = " + folio, con).ExecuteReader();
-                orden.Read();
-                oc = orden.GetInt32(0);
-                documento = orden.GetInt32(1);
+                if (!lector.Read()) throw new Exception("La captura no hizo la orden de la cotización " + cotizacion + ": " + string.Join(" | ", mensajes));
+                oc = lector.GetInt32(0);
+                documento = lector.GetInt32(1);
             }
-            Entorno.Ejecutar("DELETE FROM admProductos WHERE CIDPRODUCTO IN (901, 902); INSERT INTO admProductos (CIDPRODUCTO, CCODIGOPRODUCTO, CNOMBREPRODUCTO, CUNIDADBASE, CIDUNIDADBASE) VALUES (901, 'P001', 'Hojas carta', 'PIEZA', 1), (902, 'P002', 'Plumas azules', 'PIEZA', 1)");
-            Entorno.Ejecutar("DELETE FROM admMovimientos WHERE CIDDOCUM01 = " + documento);
-            string[] movimientos = System.IO.File.ReadAllLines(System.IO.Path.Combine(carpeta, "movimientos.txt"));
-            var columna = movimientos[0].Split('\t').ToList();
-            foreach (string[] m in movimientos.Skip(1).Select(l => l.Split('\t')).Where(m => m[columna.IndexOf("CIDDOCUMENTO")] == documento.ToString()))
-                Entorno.Ejecutar("INSERT INTO admMovimientos (CIDMOVIMIENTO, CIDDOCUM01, idProducto) VALUES (" + m[columna.IndexOf("CIDMOVIMIENTO")] + ", " + documento + ", " + m[columna.IndexOf("CIDPRODUCTO")] + ")");
+            if (autorizada)
+            {
+                // CONTPAQi guarda sus productos y los movimientos del documento en sus tablas de la base de la empresa, donde los lee el
+                // programa; su sustituto los deja en archivos: se copian a esas tablas.
+                string[] movimientos = System.IO.File.ReadAllLines(System.IO.Path.Combine(CarpetaContable(), "movimientos.txt"));
+                string[] productos = System.IO.File.ReadAllLines(System.IO.Path.Combine(CarpetaContable(), "productos.txt"));
+                var columna = movimientos[0].Split('\t').ToList();
+                var columnaProducto = productos[0].Split('\t').ToList();
+                Entorno.Ejecutar("DELETE FROM admMovimientos WHERE CIDDOCUM01 = " + documento);
+                foreach (string[] m in movimientos.Skip(1).Select(l => l.Split('\t')).Where(m => m[columna.IndexOf("CIDDOCUMENTO")] == documento.ToString()))
+                {
+                    string producto = m[columna.IndexOf("CIDPRODUCTO")];
+                    string[] p = productos.Select(l => l.Split('\t')).Last(x => x[columnaProducto.IndexOf("CIDPRODUCTO")] == producto);
+                    Entorno.Ejecutar("DELETE FROM admProductos WHERE CIDPRODUCTO = " + producto + "; INSERT INTO admProductos (CIDPRODUCTO, CCODIGOPRODUCTO, CNOMBREPRODUCTO, CUNIDADBASE, CIDUNIDADBASE) VALUES (" + producto + ", '" + p[columnaProducto.IndexOf("CCODIGOPRODUCTO")] + "', '" + p[columnaProducto.IndexOf("CNOMBREPRODUCTO")] + "', 'PIEZA', 1)");
+                    Entorno.Ejecutar("INSERT INTO admMovimientos (CIDMOVIMIENTO, CIDDOCUM01, idProducto) VALUES (" + m[columna.IndexOf("CIDMOVIMIENTO")] + ", " + documento + ", " + producto + ")");
+                }
+                return oc;
+            }
+            // La ventana de la orden lee su solicitud (departamento, prioridad, solicitante) de Solicitudes y sus partidas de
+            // OT_CONCEPTO_ORIGEN/MOV, que ningún trabajo del programa escribe así: van por SQL, con el proveedor en el catálogo.
+            Entorno.Ejecutar("INSERT INTO proveedores (Nombre, CodProveedor, Activo) SELECT P.STRAZONSOCIAL01, O.CodProveedor, 1 FROM OrdenesCompra O INNER JOIN admCatalogoProveedores P ON P.STCODIGO01 = O.CodProveedor WHERE O.IDOrdenCompra = " + oc + " AND O.CodProveedor NOT IN (SELECT ISNULL(CodProveedor, '') FROM proveedores)");
+            SolicitudDeLaOrden(oc);
+            // una partida de la solicitud: 2 piezas a 100 con IVA de 16 %; el último campo extra es una fecha
+            string hoy = DateTime.Today.ToString(System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern);
+            Entorno.Ejecutar("SET IDENTITY_INSERT OT_CONCEPTO_ORIGEN ON; INSERT INTO OT_CONCEPTO_ORIGEN (idOrigen, cantidad, codProdServ, referencia, observaciones, campoExtra8, fechaCreacion) VALUES (" + solicitud + ", 2, 'P001', 'Ref " + oc + "', 'Hojas carta', '" + hoy + "', GETDATE()); SET IDENTITY_INSERT OT_CONCEPTO_ORIGEN OFF");
+            Entorno.Ejecutar("INSERT INTO OT_CONCEPTO_MOV (idDocumento, idOrigen, codigoProveedor, impPrecioUnitario, impTipoCambio, impMoneda, impTasaIVA, fechaCreacion) SELECT " + oc + ", " + solicitud + ", CodProveedor, 100, 1, 1, 16, GETDATE() FROM OrdenesCompra WHERE IDOrdenCompra = " + oc);
+            // la ficha de la orden lleva el concepto con que se da de alta en el sistema contable
+            Entorno.Ejecutar("INSERT INTO SG_Ficha_Ord_Com (cIdFicha, mObserva) VALUES (" + oc + ", '17')");
             return oc;
         }
 
@@ -255,7 +249,7 @@ namespace Sistema_Presupuesto.Tests
             Entorno.Ejecutar("INSERT INTO cXcmontoAut (cpclsidcla, ccmtomin, ccmtomax, ccact) VALUES (2, 0, 5000, 1)");
             Entorno.Ejecutar("INSERT INTO COTIZAR (cpclsidcla, cpclssol) VALUES (2, '1|1|1|true')");
             Entorno.Ejecutar("INSERT INTO formulario26 (cUsuario, Departamento, cMenu, cveMenu, cveSubMenu) VALUES (2, '5', 0, '', 0)");
-            int oc1 = OrdenDeLaCotizacion(), oc2 = OrdenDeLaCotizacion();
+            int oc1 = OrdenDeCotizacion(false), oc2 = OrdenDeCotizacion(false);
             var abiertas = new List<int>();
             using (var d = new Dialogos(DialogResult.OK, f =>
             {
@@ -280,81 +274,20 @@ namespace Sistema_Presupuesto.Tests
             Assert.Equal(new[] { oc1 }, abiertas);
         }
 
-        // Una orden de compra capturada: su solicitud, departamento, solicitante y proveedor.
+        // Una orden de compra capturada de una solicitud guardada en frmSolicitud: su solicitud, departamento, solicitante y proveedor.
         static int OrdenCapturada(string estatus = "CREADA")
         {
-            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM Departamentos WHERE IDDepartamento = 5) INSERT INTO Departamentos (IDDepartamento, Descripcion, Activo) VALUES (5, 'Compras', 1)");
-            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM formulario26 WHERE cUsuario = 1) INSERT INTO formulario26 (cUsuario, Departamento, cMenu, cveMenu, cveSubMenu) VALUES (1, '5', 0, '', 0)");
             Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM proveedores WHERE CodProveedor = 'P001') INSERT INTO proveedores (Nombre, CodProveedor, Activo) VALUES ('Tornillería del Norte', 'P001', 1)");
-            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM usuarios WHERE IDUsuario = 1) INSERT INTO usuarios (IDUsuario, NombreCompleto, Activo) VALUES (1, 'Administrador', 1)");
-            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM ENCOCNA) INSERT INTO ENCOCNA (IdOCNA, HabilitarOCNA, ConceptoActivo) VALUES (0, 1, 1)");
-            int oc, solicitud;
-            using (SqlConnection con = Entorno.Conexion())
-                solicitud = 1 + Convert.ToInt32(new SqlCommand("SELECT MAX(n) FROM (SELECT ISNULL(MAX(IDSolicitud), 0) AS n FROM Solicitudes UNION ALL SELECT ISNULL(MAX(idOrigen), 0) FROM OT_CONCEPTO_ORIGEN) X", con).ExecuteScalar());
-            Entorno.Ejecutar("INSERT INTO Solicitudes (IDSolicitud, Activa, IDDepartamento, Prioridad, IDUsuario) VALUES (" + solicitud + ", 1, 5, 'ALTA', 1)");
+            int oc, solicitud = SolicitudesTests.SolicitudGuardada("TON-002", "Tóner negro");
             Entorno.Ejecutar("INSERT INTO OrdenesCompra (IDSolicitud, CodProveedor, FechaGeneracion, Estatus, CodigoConcepto) VALUES (" + solicitud + ", 'P001', GETDATE(), '" + estatus + "', '17')");
             using (SqlConnection con = Entorno.Conexion())
                 oc = Convert.ToInt32(new SqlCommand("SELECT MAX(IDOrdenCompra) FROM OrdenesCompra", con).ExecuteScalar());
+            SolicitudDeLaOrden(oc);
             // Un renglón de la solicitud: 2 piezas a 100 con IVA de 16 %; el último campo extra es una fecha
             string hoy = DateTime.Today.ToString(System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern);
             Entorno.Ejecutar("SET IDENTITY_INSERT OT_CONCEPTO_ORIGEN ON; INSERT INTO OT_CONCEPTO_ORIGEN (idOrigen, cantidad, codProdServ, referencia, observaciones, campoExtra8, fechaCreacion) VALUES (" + solicitud + ", 2, 'PROD1', 'Ref " + solicitud + "', 'Tornillos', '" + hoy + "', GETDATE()); SET IDENTITY_INSERT OT_CONCEPTO_ORIGEN OFF");
             Entorno.Ejecutar("INSERT INTO OT_CONCEPTO_MOV (idDocumento, idOrigen, codigoProveedor, impPrecioUnitario, impTipoCambio, impMoneda, impTasaIVA, fechaCreacion) VALUES (" + oc + ", " + solicitud + ", 'P001', 100, 1, 1, 16, GETDATE())");
             return oc;
-        }
-
-        // Una orden de compra que hace el programa desde una cotización capturada (job 32, lo que sigue a la revisión de la
-        // licencia de la captura), por autorizar, como queda cuando le faltan firmas (GenerarOrdendeCompraSQL(0, "DOC01")).
-        // Su solicitud (departamento, prioridad, solicitante) y sus partidas van por SQL: la ventana de la orden las lee de
-        // Solicitudes y de OT_CONCEPTO_ORIGEN/MOV, que ningún trabajo del programa escribe así.
-        static int OrdenDeLaCotizacion()
-        {
-            int folio = 100000 + (int)(DateTime.UtcNow.Ticks / TimeSpan.TicksPerMillisecond % 800000);
-            CotizacionesTests.CotizacionPorCapturar(folio);
-            Exception falla = null;
-            var atender = Atender<frmCapturaCotizacion>(f =>
-            {
-                var cotizaciones = Campo<DataGridView>(f, "dgvCotizaciones");
-                cotizaciones.CurrentCell = cotizaciones.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == folio.ToString()).Cells[1];
-                Llamar(f, "dgvCotizaciones_DoubleClick", null, EventArgs.Empty);
-                Llamar(f, "GenerarOrdendeCompraSQL", 0, "DOC01");
-            }, ex => falla = ex);
-            using (new Dialogos(DialogResult.OK, f => !(f is frmCapturaCotizacion) || Campo<bool>(f, "inicio") && atender(f)))
-            using (var menu = AbrirMenu())
-                Clic(menu, "capturaDeCotizacionesToolStripMenuItem_Click");
-            if (falla != null) throw falla;
-            int oc, solicitud;
-            using (SqlConnection con = Entorno.Conexion())
-            using (var lector = new SqlCommand("SELECT IDOrdenCompra, IDSolicitud FROM OrdenesCompra WHERE IDCotizacion = " + folio, con).ExecuteReader())
-            {
-                Assert.True(lector.Read(), "La captura no hizo la orden de la cotización " + folio);
-                oc = lector.GetInt32(0);
-                solicitud = lector.GetInt32(1);
-            }
-            // la captura aún no pasa a la orden el código del proveedor de la cotización (lo atienden las cotizaciones): el de la cotización
-            Entorno.Ejecutar("UPDATE OrdenesCompra SET CodProveedor = 'PRV01' WHERE ISNULL(CodProveedor, '') = '' AND IDOrdenCompra = " + oc);
-            Entorno.Ejecutar("INSERT INTO proveedores (Nombre, CodProveedor, Activo) SELECT 'Papelera del Norte', CodProveedor, 1 FROM OrdenesCompra WHERE IDOrdenCompra = " + oc + " AND CodProveedor NOT IN (SELECT ISNULL(CodProveedor, '') FROM proveedores)");
-            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM Departamentos WHERE IDDepartamento = 5) INSERT INTO Departamentos (IDDepartamento, Descripcion, Activo) VALUES (5, 'Compras', 1)");
-            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM formulario26 WHERE cUsuario = 1) INSERT INTO formulario26 (cUsuario, Departamento, cMenu, cveMenu, cveSubMenu) VALUES (1, '5', 0, '', 0)");
-            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM usuarios WHERE IDUsuario = 1) INSERT INTO usuarios (IDUsuario, NombreCompleto, Activo) VALUES (1, 'Administrador', 1)");
-            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM ENCOCNA) INSERT INTO ENCOCNA (IdOCNA, HabilitarOCNA, ConceptoActivo) VALUES (0, 1, 1)");
-            Entorno.Ejecutar("INSERT INTO Solicitudes (IDSolicitud, Activa, IDDepartamento, Prioridad, IDUsuario) VALUES (" + solicitud + ", 1, 5, 'ALTA', 1)");
-            // una partida de la solicitud: 2 piezas a 100 con IVA de 16 %; el último campo extra es una fecha
-            string hoy = DateTime.Today.ToString(System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern);
-            Entorno.Ejecutar("SET IDENTITY_INSERT OT_CONCEPTO_ORIGEN ON; INSERT INTO OT_CONCEPTO_ORIGEN (idOrigen, cantidad, codProdServ, referencia, observaciones, campoExtra8, fechaCreacion) VALUES (" + solicitud + ", 2, 'P001', 'Ref " + oc + "', 'Hojas carta', '" + hoy + "', GETDATE()); SET IDENTITY_INSERT OT_CONCEPTO_ORIGEN OFF");
-            Entorno.Ejecutar("INSERT INTO OT_CONCEPTO_MOV (idDocumento, idOrigen, codigoProveedor, impPrecioUnitario, impTipoCambio, impMoneda, impTasaIVA, fechaCreacion) VALUES (" + oc + ", " + solicitud + ", 'PRV01', 100, 1, 1, 16, GETDATE())");
-            // la ficha de la orden lleva el concepto con que se da de alta en el sistema contable
-            Entorno.Ejecutar("INSERT INTO SG_Ficha_Ord_Com (cIdFicha, mObserva) VALUES (" + oc + ", '17')");
-            return oc;
-        }
-
-        // La empresa contable con el proveedor de la orden dada y el producto de su partida.
-        static string EmpresaContableDeLaOrden(int oc)
-        {
-            string carpeta = EmpresaContable();
-            using (SqlConnection con = Entorno.Conexion())
-                System.IO.File.AppendAllText(System.IO.Path.Combine(carpeta, "clientes.txt"), "2\t" + new SqlCommand("SELECT CodProveedor FROM OrdenesCompra WHERE IDOrdenCompra = " + oc, con).ExecuteScalar() + "\tPapelera del Norte\tPNO010101AAA\t3\n");
-            System.IO.File.AppendAllText(System.IO.Path.Combine(carpeta, "productos.txt"), "2\tP001\tHojas carta\n");
-            return carpeta;
         }
 
         // La orden dentro del sistema de firmas: su monto (232) pasa del mínimo con firmas y pide una firma. Se quita al terminar.
@@ -374,7 +307,6 @@ namespace Sistema_Presupuesto.Tests
         // Autoriza la orden en su ventana el usuario 1, autorizador de prioridad 1: sin pasar por la ventana de firmas.
         static List<string> AutorizarPorPrioridad(int oc)
         {
-            EmpresaContableDeLaOrden(oc);
             return ConFirmas(oc, () =>
             {
                 Entorno.Ejecutar("INSERT INTO tb_FlujoUsuario (IDUsuario, IDDepartamento, Monto, DPC_Prioridad) VALUES (1, 5, '0', 1)");
@@ -393,9 +325,8 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void ReglaFirmas_ElFirmanteFirmaYLaOrdenSeAutoriza()
         {
-            int oc = OrdenDeLaCotizacion();
-            string carpeta = EmpresaContableDeLaOrden(oc);
-            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM tb_USUARIO WHERE IDUsuario = 1) INSERT INTO tb_USUARIO (IDUsuario, NOMBRE, APELLIDO, USUARIO, Email, IDDepartamento) VALUES (1, 'ANA', 'LÓPEZ', 'ana', 'ana@empresa.mx', 1)");
+            int oc = OrdenDeCotizacion(false);
+            string carpeta = CarpetaContable();
             Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM tb_USUARIO WHERE IDUsuario = 903) INSERT INTO tb_USUARIO (IDUsuario, NOMBRE, APELLIDO, USUARIO, Firma, Email, IDDepartamento) VALUES (903, 'RAÚL', 'SOTO', 'raul', '" + new clsFunciones().Encriptar("firma-raul") + "', 'raul@empresa.mx', 5)");
             string firmantes = null;
             Exception falla = null;
@@ -490,11 +421,11 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void J36_LaVentanaDeLaOrdenCargaLaOrdenElegida()
         {
-            int oc = OrdenDeLaCotizacion();
+            int oc = OrdenDeCotizacion(false);
             string datos = null;
             var mensajes = AbrirOrden(oc, f => datos = Texto(f, "txtIDOrdenCompra") + "|" + Texto(f, "txtProveedor") + "|" + Texto(f, "txtEstatus") + "|" + Texto(f, "lblCantST") + "|" + Texto(f, "lblCantIVA") + "|" + Texto(f, "txtImporteMXN"));
             Assert.Equal(new string[0], mensajes);
-            Assert.Equal(oc + "|Papelera del Norte|POR AUTORIZAR|$200.00|$32.00|232.00", datos);
+            Assert.Equal(oc + "|Oficinas Modernas|POR AUTORIZAR|$200.00|$32.00|232.00", datos);
         }
 
         // Rechaza la orden desde su ventana, con el motivo dado.
@@ -524,7 +455,7 @@ namespace Sistema_Presupuesto.Tests
         public void J36_RechazarEnLaVentana_GuardaElMotivoYLaOrdenQuedaRechazada()
         {
             Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM OCR_Autorizacion) INSERT INTO OCR_Autorizacion (OCR_IDOrdenCompra, OCR_Monto, OCR_NoAutorizadores, OCR_IDEstatus) VALUES (0, 100000, 0, '')");
-            int oc = OrdenDeLaCotizacion();
+            int oc = OrdenDeCotizacion(false);
             RechazarEnVentana(oc);
             Assert.Equal("RECHAZADA", Estatus(oc));
             using (SqlConnection con = Entorno.Conexion())
@@ -535,8 +466,8 @@ namespace Sistema_Presupuesto.Tests
         public void J36_AutorizarEnLaVentana_CreaLaOrdenEnCONTPAQiYQuedaAutorizada()
         {
             Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM OCR_Autorizacion) INSERT INTO OCR_Autorizacion (OCR_IDOrdenCompra, OCR_Monto, OCR_NoAutorizadores, OCR_IDEstatus) VALUES (0, 100000, 0, '')");
-            int oc = OrdenDeLaCotizacion();
-            string carpeta = EmpresaContableDeLaOrden(oc);
+            int oc = OrdenDeCotizacion(false);
+            string carpeta = CarpetaContable();
             var mensajes = AbrirOrden(oc, f => Clic(f, "tsbAutorizarOC_Click"), DialogResult.Yes);
             Assert.Contains("La OC se generó exitosamente", mensajes);
             Assert.Equal("Autorizada", Estatus(oc));
@@ -548,7 +479,7 @@ namespace Sistema_Presupuesto.Tests
         public void J43_AutorizacionesDeLaOrden()
         {
             // la orden autorizada en su ventana (job 36) por el usuario 1
-            int oc = OrdenDeLaCotizacion();
+            int oc = OrdenDeCotizacion(false);
             Assert.Contains("La OC se generó exitosamente", AutorizarPorPrioridad(oc));
             Entorno.Ejecutar("INSERT INTO tbUsuario (IdUsuario, nombre) VALUES (1, 'compras@papelera.mx')");
             DataTable elaboro = null, autorizo = null;
@@ -575,7 +506,7 @@ namespace Sistema_Presupuesto.Tests
             string carpeta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "evidencias_" + Guid.NewGuid().ToString("N"));
             System.IO.Directory.CreateDirectory(carpeta);
             System.IO.File.WriteAllText(System.IO.Path.Combine(carpeta, "solicitud.pdf"), "%PDF-1.4\n%%EOF\n");
-            int oc = OrdenDeLaCotizacion();
+            int oc = OrdenDeCotizacion(false);
             Entorno.Ejecutar("UPDATE Solicitudes SET DocumentoSolicitud = 'solicitud.pdf' WHERE IDSolicitud = (SELECT IDSolicitud FROM OrdenesCompra WHERE IDOrdenCompra = " + oc + ")");
             Entorno.Ejecutar("UPDATE consultas SET valorParametro = '" + carpeta + "' WHERE nombreParametro = 'pathEvidenciasCompras'");
             string documento = null, visto = null;
@@ -604,7 +535,7 @@ namespace Sistema_Presupuesto.Tests
         // Revisión del presupuesto en la ventana de la orden (presupuesto activo, mensual): 2 piezas a 100 contra lo que queda del mes.
         static List<string> RevisarPresupuesto(double presupuestoDelMes, double ejercido)
         {
-            int oc = OrdenDeLaCotizacion();
+            int oc = OrdenDeCotizacion(false);
             int tipo = 100 + oc;
             Entorno.Ejecutar("INSERT INTO TipoCompraOC (IdOrdenCompraP, IdTipoCompraOC) VALUES (" + oc + ", " + tipo + ")");
             Entorno.Ejecutar("INSERT INTO Presupuesto (AnioPre, IdTipoComOC, Mes" + DateTime.Today.Month + ") VALUES (" + DateTime.Today.Year + ", " + tipo + ", " + presupuestoDelMes + ")");
@@ -703,7 +634,7 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void ReglaFirmas_ElAutorizadorPorPrioridadAutorizaSinFirmarDeNuevo()
         {
-            int oc = OrdenDeLaCotizacion();
+            int oc = OrdenDeCotizacion(false);
             var mensajes = AutorizarPorPrioridad(oc);
             Assert.Equal(new[] { "La OC se generó exitosamente" }, mensajes);
             Assert.Equal("Autorizada", Estatus(oc));
@@ -717,14 +648,14 @@ namespace Sistema_Presupuesto.Tests
         public void ReglaFirmas_SinSistemaDeFirmasNoSeRechaza()
         {
             Entorno.Ejecutar("DELETE FROM OCR_Autorizacion");
-            int oc = OrdenDeLaCotizacion();
+            int oc = OrdenDeCotizacion(false);
             var mensajes = RechazarEnVentana(oc);
             Assert.Contains("La Orden de Compra no esta autorizada dentro del Sistema de Firma ", mensajes);
             Assert.Equal("POR AUTORIZAR", Estatus(oc));
         }
 
-        // La solicitud de la orden, activa, del departamento del usuario 1, como la guarda la captura de solicitudes (la captura de la
-        // cotización de la que sale la orden aún no la toma de una solicitud guardada).
+        // La solicitud de la orden, activa, del departamento del usuario 1, con las columnas de Solicitudes en que la lee la ventana de la
+        // orden (frmSolicitud guarda su departamento, prioridad y solicitante en SolM).
         static void SolicitudDeLaOrden(int oc)
         {
             Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM Departamentos WHERE IDDepartamento = 5) INSERT INTO Departamentos (IDDepartamento, Descripcion, Activo) VALUES (5, 'Compras', 1)");
@@ -850,7 +781,7 @@ namespace Sistema_Presupuesto.Tests
         public void J45_VolverACotizarDesdeUnaOrdenAutorizada()
         {
             // una orden autorizada en su ventana (job 36)
-            int oc = OrdenDeLaCotizacion();
+            int oc = OrdenDeCotizacion(false);
             Assert.Contains("La OC se generó exitosamente", AutorizarPorPrioridad(oc));
             Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM proveedores WHERE CodigoProveedor = 'P002') INSERT INTO proveedores (Nombre, CodProveedor, CodigoProveedor, ProveedorLK, Tipo, Status, Activo) VALUES ('Ferretera del Bajío', 'P002', 'P002', 2, 'Proveedor', 'Alta', 1)");
             string permiso;
@@ -903,8 +834,8 @@ namespace Sistema_Presupuesto.Tests
         public void J35_OrdenDeUnProveedorDesdeElMenu_SeDaDeAltaEnCONTPAQi()
         {
             Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM OCR_Autorizacion) INSERT INTO OCR_Autorizacion (OCR_IDOrdenCompra, OCR_Monto, OCR_NoAutorizadores, OCR_IDEstatus) VALUES (0, 100000, 0, '')");
-            int oc = OrdenDeLaCotizacion();
-            string carpeta = EmpresaContableDeLaOrden(oc);
+            int oc = OrdenDeCotizacion(false);
+            string carpeta = CarpetaContable();
             string estatusEnLista = null;
             Exception falla = null;
             using (var d = new Dialogos(DialogResult.Yes, Atender<frmOrdenCompra>(f =>
