@@ -107,14 +107,23 @@ namespace Sistema_Presupuesto.Tests
             return d.Mensajes;
         }
 
-        // Envío de cotizaciones: toma la solicitud y el primer proveedor.
-        static System.Collections.Generic.List<string> EnElEnvio(int folio, Action<frmCotizar> accion, Func<Form, bool> otras = null)
+        // Envío de cotizaciones desde el menú: abre la solicitud (doble clic en la lista) y hace lo que pida la prueba.
+        static System.Collections.Generic.List<string> EnLaSolicitud(int folio, Action<frmCotizar> accion, Func<Form, bool> otras = null, DialogResult respuesta = DialogResult.OK)
         {
             return DesdeElMenu<frmCotizar>("envíoDeCotizacionesToolStripMenuItem_Click", f =>
             {
                 var solicitudes = Control<DataGridView>(f, "dgvSolicitudes");
                 solicitudes.CurrentCell = Renglon(solicitudes, folio).Cells[1];
                 Llamar(f, "dgvSolicitudes_DoubleClick");
+                accion(f);
+            }, otras, respuesta);
+        }
+
+        // Envío de cotizaciones: toma la solicitud y el primer proveedor.
+        static System.Collections.Generic.List<string> EnElEnvio(int folio, Action<frmCotizar> accion, Func<Form, bool> otras = null)
+        {
+            return EnLaSolicitud(folio, f =>
+            {
                 Control<TabControl>(f, "tcOpcionesSP").SelectedTab = Control<TabPage>(f, "tpProveedor");
                 var proveedores = Control<DataGridView>(f, "dgvProveedores");
                 proveedores.CurrentCell = proveedores.Rows[0].Cells[1];
@@ -305,13 +314,7 @@ namespace Sistema_Presupuesto.Tests
 
             var mensajes = new System.Collections.Generic.List<string>();
             foreach (int folio in new[] { libre, cotizada })
-                mensajes.AddRange(DesdeElMenu<frmCotizar>("envíoDeCotizacionesToolStripMenuItem_Click", f =>
-                {
-                    var solicitudes = Control<DataGridView>(f, "dgvSolicitudes");
-                    solicitudes.CurrentCell = Renglon(solicitudes, folio).Cells[1];
-                    Llamar(f, "dgvSolicitudes_DoubleClick");
-                    Llamar(f, "TSBReactivatS_Click");
-                }, null, DialogResult.Yes));
+                mensajes.AddRange(EnLaSolicitud(folio, f => Llamar(f, "TSBReactivatS_Click"), null, DialogResult.Yes));
 
             Dijo(mensajes, "Imposible reactivar la solicitud");
             using (SqlConnection c = Entorno.Conexion())
@@ -335,13 +338,7 @@ namespace Sistema_Presupuesto.Tests
             Entorno.Ejecutar("DELETE FROM FAC_CotSolicitudCot WHERE IdCotSolicitudCot = " + folio + "; INSERT INTO FAC_CotSolicitudCot VALUES (" + folio + ", 'Material')");
 
             double existencia = -1;
-            var mensajes = DesdeElMenu<frmCotizar>("envíoDeCotizacionesToolStripMenuItem_Click", f =>
-            {
-                var solicitudes = Control<DataGridView>(f, "dgvSolicitudes");
-                solicitudes.CurrentCell = Renglon(solicitudes, folio).Cells[1];
-                Llamar(f, "dgvSolicitudes_DoubleClick");
-                Llamar(f, "tsbExistencia_Click");
-            }, f =>
+            var mensajes = EnLaSolicitud(folio, f => Llamar(f, "tsbExistencia_Click"), f =>
             {
                 if (!(f is FrmExistencias) || existencia >= 0) return false;
                 var datos = Campo<DataTable>(f, "dtDatos");
@@ -371,13 +368,7 @@ namespace Sistema_Presupuesto.Tests
         {
             int folio = SolicitudAutorizada();
             DataTable impresa = null;
-            var mensajes = DesdeElMenu<frmCotizar>("envíoDeCotizacionesToolStripMenuItem_Click", f =>
-            {
-                var solicitudes = Control<DataGridView>(f, "dgvSolicitudes");
-                solicitudes.CurrentCell = Renglon(solicitudes, folio).Cells[1];
-                Llamar(f, "dgvSolicitudes_DoubleClick");
-                Llamar(f, "tsbSurtirAlmacenCotizar_Click");
-            }, f =>
+            var mensajes = EnLaSolicitud(folio, f => Llamar(f, "tsbSurtirAlmacenCotizar_Click"), f =>
             {
                 // sin formatos de reporte configurados el programa ofrece buscar uno: se cierra la búsqueda
                 if (f is frmResultadoConsulta) return true;
@@ -397,11 +388,8 @@ namespace Sistema_Presupuesto.Tests
             int folio = SolicitudAutorizada();
             Cotizar(folio);
             bool listada = true;
-            var mensajes = DesdeElMenu<frmCotizar>("envíoDeCotizacionesToolStripMenuItem_Click", f =>
+            var mensajes = EnLaSolicitud(folio, f =>
             {
-                var solicitudes = Control<DataGridView>(f, "dgvSolicitudes");
-                solicitudes.CurrentCell = Renglon(solicitudes, folio).Cells[1];
-                Llamar(f, "dgvSolicitudes_DoubleClick");
                 Llamar(f, "tsbRechazarSolicitudCotizar_Click");
                 listada = Control<DataGridView>(f, "dgvSolicitudes").Rows.Cast<DataGridViewRow>().Any(r => r.Cells[0].Value.ToString() == folio.ToString());
             }, f =>
@@ -771,11 +759,8 @@ namespace Sistema_Presupuesto.Tests
             Entorno.Ejecutar("UPDATE Parametros3 SET RutaDocSICotizar = '" + carpeta + "'");
             string[] historial = null;
             string abierto = null;
-            DesdeElMenu<frmCotizar>("envíoDeCotizacionesToolStripMenuItem_Click", f =>
+            EnLaSolicitud(folio, f =>
             {
-                var solicitudes = Control<DataGridView>(f, "dgvSolicitudes");
-                solicitudes.CurrentCell = Renglon(solicitudes, folio).Cells[1];
-                Llamar(f, "dgvSolicitudes_DoubleClick");
                 Control<CheckBox>(f, "chklHistorialProv").Checked = true;
                 historial = Control<DataGridView>(f, "dgvProveedores").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value?.ToString()).ToArray();
                 // el archivo que se eligió en la carpeta de cotizaciones
