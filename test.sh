@@ -10,7 +10,9 @@ SALIDA=tests/bin/Debug/net48
 PKGS=${NUGET_PACKAGES:-$HOME/.nuget/packages}
 cp "$PKGS"/xunit.runner.console/2.9.3/tools/net48/* "$SALIDA"/
 cp bin/Debug/net48/Sistema_Presupuesto.exe.config bin/Debug/net48/*.so "$SALIDA"/
-export SP_DATOS=$(mktemp -d) SP_SERVIDOR=127.0.0.1,${SP_PUERTO:-14330} SP_USUARIO=sa SP_CLAVE=Prueba.123 SP_EMPRESA=EmpresaPrueba
+export SP_DATOS=$(mktemp -d) SP_SERVIDOR=127.0.0.1,${SP_PUERTO:-14330} SP_USUARIO=sa SP_CLAVE=Prueba.123 SP_EMPRESA=${SP_EMPRESA:-EmpresaPrueba}
+# the test company's folder in the accounting system's stand-in starts empty, as its database does
+rm -rf "$HOME/Contpaqi/$SP_EMPRESA"
 iniciar_servidor "${SP_SERVIDOR#*,}" "$SP_DATOS" "$SP_USUARIO" "$SP_CLAVE"
 trap 'kill $SP_SERVIDOR_PID 2>/dev/null' EXIT
 crear_empresa "$SP_DATOS" "$SP_EMPRESA"
