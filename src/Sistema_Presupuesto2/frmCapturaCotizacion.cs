@@ -492,7 +492,7 @@ namespace Sistema_Presupuesto
             SqlConnection conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
             if (conexion == null) return 0;
             bool error = objFunciones.setInsertQuery("OrdenesCompra", "IDSolicitud, IDCotizacion, CodProveedor, FechaGeneracion, Estatus, IDComercial, IDDocumentoComercial, CodigoConcepto, EstatusAprobacionEPC",
-                idSolicitud.ToString() + ", " + idCotizacion.ToString() + ", '" + comillas(codProv) + "', GETDATE(), '" + (idDocumentoComercial > 0 ? "AUTORIZADA" : "POR AUTORIZAR") + "', " + idDocumentoComercial.ToString() + ", " + idDocumentoComercial.ToString()
+                idSolicitud.ToString() + ", " + idCotizacion.ToString() + ", '" + comillas(codProv) + "', GETDATE(), '" + (idDocumentoComercial > 0 ? "AUTORIZADA" : "POR AUTORIZAR") + "', '" + (idDocumentoComercial > 0 ? comillas(objSDK.serieFolio) : "0") + "', " + idDocumentoComercial.ToString()
                 + ", '" + comillas(Convert.ToString(TSCBConceptosOC.SelectedValue)) + "', '" + comillas(estado) + "'", conexion);
             int idOrden = objFunciones.doObtenerMaximo("OrdenesCompra", "IDOrdenCompra", conexion);
             objFuncionesConexionSQL.doCerrarConexionSQL(conexion);

@@ -14,6 +14,7 @@ namespace Sistema_Presupuesto
     {
         public string patharchivo;
         public int idCliente;
+        public string serieFolio;
 
         clsFuncionesConexionSQL objConexionSQL;
         clsFunciones objFunciones;
@@ -493,6 +494,7 @@ namespace Sistema_Presupuesto
                 docOrdenCom.aReferencia = "";
                 SDKC.fSiguienteFolio(conceptoOC, lSerieDocumento, ref lFolio);
                 docOrdenCom.aSerie = lSerieDocumento.ToString();
+                docOrdenCom.aFolio = lFolio;
 
 
                 //Alta Documento
@@ -504,6 +506,7 @@ namespace Sistema_Presupuesto
                 else
                 {
                     idDocCom = id;
+                    serieFolio = docOrdenCom.aSerie + lFolio;
                     SDKC.fEditarDocumento();
                     SDKC.lError = SDKC.fSetDatoDocumento("COBSERVACIONES", obsDoc);
                     SDKC.lError = SDKC.fSetDatoDocumento("CREFERENCIA", refer);
