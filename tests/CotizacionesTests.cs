@@ -57,7 +57,7 @@ namespace Sistema_Presupuesto.Tests
 
         // Una solicitud del usuario 1 (10 Hojas carta y 20 Plumas azules, con el documento dado) guardada en frmSolicitud y firmada
         // por LUIS; devuelve su folio.
-        static int SolicitudAutorizada(string documento = "")
+        internal static int SolicitudAutorizada(string documento = "")
         {
             QuienPideYQuienFirma();
             Proveedores();

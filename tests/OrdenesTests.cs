@@ -169,6 +169,7 @@ namespace Sistema_Presupuesto.Tests
         // en CONTPAQi (GenerarOCComercial1); si no, queda por autorizar, como cuando le faltan firmas (GenerarOrdendeCompraSQL(0, "DOC01")).
         internal static int OrdenDeCotizacion(bool autorizada = true, int solicitud = 0, params string[] precios)
         {
+            UsuarioDeCompras();
             int cotizacion = CotizacionesTests.CotizacionPorCapturar(solicitud);
             using (SqlConnection con = Entorno.Conexion())
                 solicitud = Convert.ToInt32(new SqlCommand("SELECT IDSolicitudCot FROM Cotizaciones WHERE IDCotizacion = " + cotizacion, con).ExecuteScalar());
@@ -203,10 +204,9 @@ namespace Sistema_Presupuesto.Tests
                 }
                 return oc;
             }
-            // La ventana de la orden lee su solicitud (departamento, prioridad, solicitante) de Solicitudes y sus partidas de
-            // OT_CONCEPTO_ORIGEN/MOV, que ningún trabajo del programa escribe así: van por SQL, con el proveedor en el catálogo.
+            // La ventana de la orden lee sus partidas de OT_CONCEPTO_ORIGEN/MOV, que ningún trabajo del programa escribe así: van por SQL,
+            // con el proveedor en el catálogo.
             Entorno.Ejecutar("INSERT INTO proveedores (Nombre, CodProveedor, Activo) SELECT P.STRAZONSOCIAL01, O.CodProveedor, 1 FROM OrdenesCompra O INNER JOIN admCatalogoProveedores P ON P.STCODIGO01 = O.CodProveedor WHERE O.IDOrdenCompra = " + oc + " AND O.CodProveedor NOT IN (SELECT ISNULL(CodProveedor, '') FROM proveedores)");
-            SolicitudDeLaOrden(oc);
             // una partida de la solicitud: 2 piezas a 100 con IVA de 16 %; el último campo extra es una fecha
             string hoy = DateTime.Today.ToString(System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern);
             Entorno.Ejecutar("SET IDENTITY_INSERT OT_CONCEPTO_ORIGEN ON; INSERT INTO OT_CONCEPTO_ORIGEN (idOrigen, cantidad, codProdServ, referencia, observaciones, campoExtra8, fechaCreacion) VALUES (" + solicitud + ", 2, 'P001', 'Ref " + oc + "', 'Hojas carta', '" + hoy + "', GETDATE()); SET IDENTITY_INSERT OT_CONCEPTO_ORIGEN OFF");
@@ -248,7 +248,7 @@ namespace Sistema_Presupuesto.Tests
         {
             Entorno.Ejecutar("INSERT INTO cXcmontoAut (cpclsidcla, ccmtomin, ccmtomax, ccact) VALUES (2, 0, 5000, 1)");
             Entorno.Ejecutar("INSERT INTO COTIZAR (cpclsidcla, cpclssol) VALUES (2, '1|1|1|true')");
-            Entorno.Ejecutar("INSERT INTO formulario26 (cUsuario, Departamento, cMenu, cveMenu, cveSubMenu) VALUES (2, '5', 0, '', 0)");
+            Entorno.Ejecutar("INSERT INTO formulario26 (cUsuario, Departamento, cMenu, cveMenu, cveSubMenu) VALUES (2, '1', 0, '', 0)");
             int oc1 = OrdenDeCotizacion(false), oc2 = OrdenDeCotizacion(false);
             var abiertas = new List<int>();
             using (var d = new Dialogos(DialogResult.OK, f =>
@@ -278,11 +278,11 @@ namespace Sistema_Presupuesto.Tests
         static int OrdenCapturada(string estatus = "CREADA")
         {
             Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM proveedores WHERE CodProveedor = 'P001') INSERT INTO proveedores (Nombre, CodProveedor, Activo) VALUES ('Tornillería del Norte', 'P001', 1)");
+            UsuarioDeCompras();
             int oc, solicitud = SolicitudesTests.SolicitudGuardada("TON-002", "Tóner negro");
             Entorno.Ejecutar("INSERT INTO OrdenesCompra (IDSolicitud, CodProveedor, FechaGeneracion, Estatus, CodigoConcepto) VALUES (" + solicitud + ", 'P001', GETDATE(), '" + estatus + "', '17')");
             using (SqlConnection con = Entorno.Conexion())
                 oc = Convert.ToInt32(new SqlCommand("SELECT MAX(IDOrdenCompra) FROM OrdenesCompra", con).ExecuteScalar());
-            SolicitudDeLaOrden(oc);
             // Un renglón de la solicitud: 2 piezas a 100 con IVA de 16 %; el último campo extra es una fecha
             string hoy = DateTime.Today.ToString(System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern);
             Entorno.Ejecutar("SET IDENTITY_INSERT OT_CONCEPTO_ORIGEN ON; INSERT INTO OT_CONCEPTO_ORIGEN (idOrigen, cantidad, codProdServ, referencia, observaciones, campoExtra8, fechaCreacion) VALUES (" + solicitud + ", 2, 'PROD1', 'Ref " + solicitud + "', 'Tornillos', '" + hoy + "', GETDATE()); SET IDENTITY_INSERT OT_CONCEPTO_ORIGEN OFF");
@@ -309,7 +309,7 @@ namespace Sistema_Presupuesto.Tests
         {
             return ConFirmas(oc, () =>
             {
-                Entorno.Ejecutar("INSERT INTO tb_FlujoUsuario (IDUsuario, IDDepartamento, Monto, DPC_Prioridad) VALUES (1, 5, '0', 1)");
+                Entorno.Ejecutar("INSERT INTO tb_FlujoUsuario (IDUsuario, IDDepartamento, Monto, DPC_Prioridad) VALUES (1, 1, '0', 1)");
                 return AbrirOrden(oc, f => Clic(f, "tsbAutorizarOC_Click"), DialogResult.Yes, f => !(f is FrmFirmaAutoriza));
             });
         }
@@ -320,14 +320,13 @@ namespace Sistema_Presupuesto.Tests
                 return Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM tb_OrdenCompraAutorizacion WHERE IDUsuario = " + usuario + " AND IDOrdenCompra = " + oc, con).ExecuteScalar());
         }
 
-        // Quien no es autorizador de prioridad manda la orden a firmar: el firmante del departamento de la orden firma en la
+        // Quien no es autorizador de prioridad manda la orden a firmar: un firmante del departamento de la orden firma en la
         // ventana de firmas y, con la firma que pide el monto, la orden se da de alta en CONTPAQi.
         [Fact]
         public void ReglaFirmas_ElFirmanteFirmaYLaOrdenSeAutoriza()
         {
             int oc = OrdenDeCotizacion(false);
             string carpeta = CarpetaContable();
-            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM tb_USUARIO WHERE IDUsuario = 903) INSERT INTO tb_USUARIO (IDUsuario, NOMBRE, APELLIDO, USUARIO, Firma, Email, IDDepartamento) VALUES (903, 'RAÚL', 'SOTO', 'raul', '" + new clsFunciones().Encriptar("firma-raul") + "', 'raul@empresa.mx', 5)");
             string firmantes = null;
             Exception falla = null;
             Form ventanaFirmas = null;
@@ -336,18 +335,19 @@ namespace Sistema_Presupuesto.Tests
                 ventanaFirmas = f;
                 var usuarios = Campo<DataGridView>(f, "dgvUsuariosFirma");
                 firmantes = string.Join(",", usuarios.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["USUARIO"].Value));
-                usuarios.CurrentCell = usuarios.Rows[0].Cells[2];
-                Llamar(f, "dgvUsuariosFirma_CellClick", usuarios, new DataGridViewCellEventArgs(2, 0));
-                Campo<TextBox>(f, "txtUsuario").Text = "raul";
-                Campo<TextBox>(f, "txtFirma").Text = "firma-raul";
+                int luis = usuarios.Rows.Cast<DataGridViewRow>().First(r => "luis".Equals(r.Cells["USUARIO"].Value)).Index;
+                usuarios.CurrentCell = usuarios.Rows[luis].Cells[2];
+                Llamar(f, "dgvUsuariosFirma_CellClick", usuarios, new DataGridViewCellEventArgs(2, luis));
+                Campo<TextBox>(f, "txtUsuario").Text = "luis";
+                Campo<TextBox>(f, "txtFirma").Text = "firma-luis";
                 Clic(f, "btnAutorizarFirma_Click");
             }, ex => falla = ex);
             var mensajes = ConFirmas(oc, () => AbrirOrden(oc, f => Clic(f, "tsbAutorizarOC_Click"), DialogResult.Yes, firmar));
             ventanaFirmas.Dispose();   // la ventana de la orden no libera la de firmas
             if (falla != null) throw falla;
-            Assert.Equal("raul", firmantes);
+            Assert.Equal("ana,luis", firmantes);   // los del departamento de la solicitud, COMPRAS
             Assert.Equal(new[] { "Se remitió la orden de compra.", "La OC se generó exitosamente" }, mensajes);
-            Assert.True(Firmas(oc, 903) > 0);
+            Assert.True(Firmas(oc, 2) > 0);
             Assert.Equal("Autorizada", Estatus(oc));
             Assert.Contains("Ref " + oc, System.IO.File.ReadAllText(System.IO.Path.Combine(carpeta, "documentos.txt")));
         }
@@ -422,10 +422,17 @@ namespace Sistema_Presupuesto.Tests
         public void J36_LaVentanaDeLaOrdenCargaLaOrdenElegida()
         {
             int oc = OrdenDeCotizacion(false);
-            string datos = null;
-            var mensajes = AbrirOrden(oc, f => datos = Texto(f, "txtIDOrdenCompra") + "|" + Texto(f, "txtProveedor") + "|" + Texto(f, "txtEstatus") + "|" + Texto(f, "lblCantST") + "|" + Texto(f, "lblCantIVA") + "|" + Texto(f, "txtImporteMXN"));
+            string datos = null, solicitud = null;
+            var mensajes = AbrirOrden(oc, f =>
+            {
+                datos = Texto(f, "txtIDOrdenCompra") + "|" + Texto(f, "txtProveedor") + "|" + Texto(f, "txtEstatus") + "|" + Texto(f, "lblCantST") + "|" + Texto(f, "lblCantIVA") + "|" + Texto(f, "txtImporteMXN");
+                // el departamento, la prioridad y el solicitante con que frmSolicitud guardó la solicitud
+                var orden = Campo<DataGridView>(f, "dgvOrdenCompra").CurrentRow;
+                solicitud = orden.Cells[2].Value + "|" + orden.Cells[4].Value + "|" + orden.Cells[6].Value;
+            });
             Assert.Equal(new string[0], mensajes);
             Assert.Equal(oc + "|Oficinas Modernas|POR AUTORIZAR|$200.00|$32.00|232.00", datos);
+            Assert.Equal("COMPRAS|Media|Administrador", solicitud);
         }
 
         // Rechaza la orden desde su ventana, con el motivo dado.
@@ -506,8 +513,8 @@ namespace Sistema_Presupuesto.Tests
             string carpeta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "evidencias_" + Guid.NewGuid().ToString("N"));
             System.IO.Directory.CreateDirectory(carpeta);
             System.IO.File.WriteAllText(System.IO.Path.Combine(carpeta, "solicitud.pdf"), "%PDF-1.4\n%%EOF\n");
-            int oc = OrdenDeCotizacion(false);
-            Entorno.Ejecutar("UPDATE Solicitudes SET DocumentoSolicitud = 'solicitud.pdf' WHERE IDSolicitud = (SELECT IDSolicitud FROM OrdenesCompra WHERE IDOrdenCompra = " + oc + ")");
+            // la solicitud se guardó con su documento en frmSolicitud
+            int oc = OrdenDeCotizacion(false, CotizacionesTests.SolicitudAutorizada("solicitud.pdf"));
             Entorno.Ejecutar("UPDATE consultas SET valorParametro = '" + carpeta + "' WHERE nombreParametro = 'pathEvidenciasCompras'");
             string documento = null, visto = null;
             // sin visor de PDF en el equipo de pruebas
@@ -560,7 +567,6 @@ namespace Sistema_Presupuesto.Tests
             // Crystal Reports instalado, como lo busca la ventana
             Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Business Objects\Crystal Reports").Dispose();
             int oc = OrdenDeCotizacion();
-            SolicitudDeLaOrden(oc);
             DataTable partidas = null;
             var mensajes = AbrirOrden(oc, f => Clic(f, "tsbImprimirOrdenCompra_Click"), DialogResult.OK, f =>
             {
@@ -601,7 +607,6 @@ namespace Sistema_Presupuesto.Tests
             Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Business Objects\Crystal Reports").Dispose();
             System.IO.Directory.CreateDirectory(System.IO.Path.Combine(Entorno.Carpeta, "PDF"));   // la carpeta de los PDF junto al programa
             int oc = OrdenDeCotizacion();
-            SolicitudDeLaOrden(oc);
             using (var buzon = new BuzonSmtp())
             {
                 ServidorDeCorreo(buzon.Puerto);
@@ -654,16 +659,13 @@ namespace Sistema_Presupuesto.Tests
             Assert.Equal("POR AUTORIZAR", Estatus(oc));
         }
 
-        // La solicitud de la orden, activa, del departamento del usuario 1, con las columnas de Solicitudes en que la lee la ventana de la
-        // orden (frmSolicitud guarda su departamento, prioridad y solicitante en SolM).
-        static void SolicitudDeLaOrden(int oc)
+        // El usuario 1 ve en las ventanas de las órdenes las de su departamento: el de COMPRAS (1), con que frmSolicitud guarda las
+        // solicitudes de las pruebas.
+        static void UsuarioDeCompras()
         {
-            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM Departamentos WHERE IDDepartamento = 5) INSERT INTO Departamentos (IDDepartamento, Descripcion, Activo) VALUES (5, 'Compras', 1)");
-            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM formulario26 WHERE cUsuario = 1) INSERT INTO formulario26 (cUsuario, Departamento, cMenu, cveMenu, cveSubMenu) VALUES (1, '5', 0, '', 0)");
-            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM usuarios WHERE IDUsuario = 1) INSERT INTO usuarios (IDUsuario, NombreCompleto, Activo) VALUES (1, 'Administrador', 1)");
-            Entorno.Ejecutar("UPDATE usuarios SET NivelUsuario = 1, IDDepartamento = 5, DeptoGlobal = 0, ConsultaTodos = 0, VistoBuenoCompras = 0 WHERE IDUsuario = 1");
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM formulario26 WHERE cUsuario = 1) INSERT INTO formulario26 (cUsuario, Departamento, cMenu, cveMenu, cveSubMenu) VALUES (1, '1', 0, '', 0)");
+            Entorno.Ejecutar("UPDATE usuarios SET NivelUsuario = 1, IDDepartamento = 1, DeptoGlobal = 0, ConsultaTodos = 0, VistoBuenoCompras = 0 WHERE IDUsuario = 1");
             Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM ENCOCNA) INSERT INTO ENCOCNA (IdOCNA, HabilitarOCNA, ConceptoActivo) VALUES (0, 1, 1)");
-            Entorno.Ejecutar("INSERT INTO Solicitudes (IDSolicitud, Activa, IDDepartamento, Prioridad, IDUsuario) SELECT IDSolicitud, 1, 5, 'ALTA', 1 FROM OrdenesCompra WHERE IDOrdenCompra = " + oc);
         }
 
         // Una ventana modal ya cargada se atiende fuera del reloj de los diálogos, que así sigue contestando sus mensajes.
@@ -719,8 +721,6 @@ namespace Sistema_Presupuesto.Tests
         public void J42_CancelarLineaDeOrden_ListaLasOrdenesVigentes()
         {
             int vigente = OrdenDeCotizacion(), cancelada = OrdenDeCotizacion();
-            SolicitudDeLaOrden(vigente);
-            SolicitudDeLaOrden(cancelada);
             Entorno.Ejecutar("UPDATE OrdenesCompra SET Cancelada = 1 WHERE IDOrdenCompra = " + cancelada);
             List<string> ordenes = null;
             var mensajes = EnCancelacion(vigente, f => ordenes = Campo<DataGridView>(f, "dgvCotizaciones").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()).ToList());
@@ -734,7 +734,6 @@ namespace Sistema_Presupuesto.Tests
         public void J42_CancelarUnaLineaDeLaOrdenEnCONTPAQi()
         {
             int oc = OrdenDeCotizacion();
-            SolicitudDeLaOrden(oc);
             List<string> partidas = null;
             var mensajes = EnCancelacion(oc, f =>
             {
@@ -759,7 +758,6 @@ namespace Sistema_Presupuesto.Tests
         {
             Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM Tbl_Compras_RutasPDF WHERE Descripcion = '13') INSERT INTO Tbl_Compras_RutasPDF (Descripcion, Ruta, Principal) VALUES ('13', 'Plantillas/OrdenCompra.rdl', 1)");
             int oc = OrdenDeCotizacion();
-            SolicitudDeLaOrden(oc);
             string visto = null, documento, referencia;
             using (SqlConnection con = Entorno.Conexion())
             {
@@ -870,7 +868,7 @@ namespace Sistema_Presupuesto.Tests
         {
             int oc = OrdenCapturada();
             // el usuario autoriza órdenes de su departamento por el monto: la ventana le muestra el botón
-            Entorno.Ejecutar("INSERT INTO AUTORIZACION_DET (IDUSUARIO, ESTADO, IDTIPODOC, IDDEPARTAMENTO, MONTO_MAX) VALUES (1, 1, 1, 5, 100000)");
+            Entorno.Ejecutar("INSERT INTO AUTORIZACION_DET (IDUSUARIO, ESTADO, IDTIPODOC, IDDEPARTAMENTO, MONTO_MAX) VALUES (1, 1, 1, 1, 100000)");
             bool visible = false;
             Form motivo = null;
             List<string> mensajes;
