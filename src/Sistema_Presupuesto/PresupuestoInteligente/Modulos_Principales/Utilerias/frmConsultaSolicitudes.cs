@@ -249,7 +249,7 @@ namespace Sistema_Presupuesto
                 int idCotizacionConsulta;
                 int.TryParse(Convert.ToString(this.dgvCotizacion.CurrentRow.Cells[8].Value), out idCotizacionConsulta);
                 conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
-                bool capturar = objFunciones.getSelectQueryReporte("Cotizaciones", "Estatus", "WHERE IDCotizacion = " + idCotizacionConsulta.ToString(), conexion);
+                bool capturar = objFunciones.getSelectQueryReporte("Cotizaciones", "STATUS", "WHERE IDCotizacion = " + idCotizacionConsulta.ToString(), conexion);
                 objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
                 if (!capturar)
                 {                    
