@@ -22,7 +22,7 @@ namespace Sistema_Presupuesto.Tests
         const BindingFlags Miembros = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
 
         // El menú como lo abre el acceso al sistema, con el usuario 1.
-        static frmMenuPrincipal AbrirMenu(int idUsuario = 1)
+        internal static frmMenuPrincipal AbrirMenu(int idUsuario = 1)
         {
             Entorno.ConfigurarAcceso();
             SembrarUsuarios();
@@ -360,7 +360,7 @@ namespace Sistema_Presupuesto.Tests
 
         // Alta de un usuario en frmUsuarios desde el menú: nombre, usuario, contraseña, departamento Compras y puesto Comprador,
         // lo que haga `mas` y Aceptar. Devuelve los mensajes mostrados.
-        static List<string> AgregarUsuario(frmMenuPrincipal menu, string usuario, string nombre, string clave, Action<frmUsuarios> mas = null)
+        internal static List<string> AgregarUsuario(frmMenuPrincipal menu, string usuario, string nombre, string clave, Action<frmUsuarios> mas = null)
         {
             return EnForma<frmUsuarios>(() => Invocar(menu, "usuariosToolStripMenuItem_Click"), forma =>
             {

@@ -44,7 +44,7 @@ namespace Sistema_Presupuesto.Tests
         };
 
         // As frmAccesoSistema.btnAceptar_Click opens it, with the totals shown and automatic refresh (Aviso={1}, Refresh={1}).
-        static frmMenuPrincipal AbrirMenu()
+        static frmMenuPrincipal AbrirMenu(int idUsuario = IdUsuario)
         {
             string titulo;
             using (var conexion = Entorno.Conexion())
@@ -52,8 +52,8 @@ namespace Sistema_Presupuesto.Tests
             var conexionSQL = new clsFuncionesConexionSQL();
             conexionSQL.setParametrosConexionSistema(Entorno.Servidor, Entorno.Usuario, Entorno.Clave, Entorno.Usuario, Entorno.Clave, Entorno.Usuario, Entorno.Clave, true, true);
             conexionSQL.setParametrosConexionEmpresa(Entorno.Empresa, Entorno.Empresa);
-            var menu = new frmMenuPrincipal(IdUsuario, FormatoFecha, Entorno.Empresa, "", titulo, conexionSQL.getRefresh(), conexionSQL.getAviso());
-            menu.setDatosUsuario("ana", IdUsuario);
+            var menu = new frmMenuPrincipal(idUsuario, FormatoFecha, Entorno.Empresa, "", titulo, conexionSQL.getRefresh(), conexionSQL.getAviso());
+            menu.setDatosUsuario("ana", idUsuario);
             menu.Show();
             Application.DoEvents();
             return menu;
@@ -107,6 +107,18 @@ namespace Sistema_Presupuesto.Tests
 
         static int Fila(DataGridView dgv, string columna, int folio) =>
             dgv.Rows.Cast<DataGridViewRow>().First(r => r.Cells[columna].Value.ToString() == folio.ToString()).Index;
+
+        // Job 4: the menu's Load reads the user that frmUsuarios made (name, department, mail) with no error.
+        [Fact]
+        public void Job04_ElMenuAbreConUnUsuarioDadoDeAltaEnUsuarios()
+        {
+            using (var dialogos = new Dialogos())
+            {
+                var menu = AbrirMenu(Datos.Beto);
+                SinMensajes(dialogos);
+                Assert.EndsWith("Beto Almacén", Campo<ToolStripStatusLabel>(menu, "lblLogin").Text);
+            }
+        }
 
         [Fact]
         public void Job09_SolicitudesEnAutorizacionMisSolicitudesYAbrirUna()
@@ -507,6 +519,7 @@ namespace Sistema_Presupuesto.Tests
     {
         static bool sembrado;
         public static readonly Dictionary<string, int> Folios = new Dictionary<string, int>();
+        public static int Beto;
 
         public static void Sembrar()
         {
@@ -514,9 +527,11 @@ namespace Sistema_Presupuesto.Tests
             sembrado = true;
             string hoy = DateTime.Today.ToString("yyyy-MM-dd");
             Func<int, string> dia = n => DateTime.Today.AddDays(-n).ToString("yyyy-MM-dd");
+            using (var menu = AdministracionTests.AbrirMenu())
+                AdministracionTests.AgregarUsuario(menu, "beto", "Beto Almacén", "Beto.123");
+            using (var conexion = Entorno.Conexion())
+                Beto = new clsFunciones().getSelectQueryInt("Presupuesto_Usuario", "idUsuario", "Usuario = 'beto'", conexion);
             Entorno.Ejecutar(@"
-INSERT INTO CB_Usuario (CB_Nombre, CB_IdDepartamento, CB_Correo, VerOCSinImporte, EliminarComp) VALUES ('Ana Compras', 10, 'ana@empresa.mx', 1, 1);
-INSERT INTO CB_Usuario (CB_Nombre, CB_IdDepartamento, CB_Correo, VerOCSinImporte, EliminarComp) VALUES ('Beto Almacén', 10, 'beto@empresa.mx', 1, 0);
 INSERT INTO PROYECTOS (IDPROYECTO, CODIGO, NOMBRE) VALUES (1, 'P-01', 'Nave industrial');
 INSERT INTO PROYECTOS (IDPROYECTO, CODIGO, NOMBRE) VALUES (2, 'P-02', 'Oficinas');
 INSERT INTO tblAlta_usuario (Con_usuario, Con_nombreCompleto, Con_departamento, Cod_departamento, Cod_AdmConstPerfiles, Con_usuarios) VALUES (1, 'Ana Compras', 10, 10, 'NO', '1,2');
