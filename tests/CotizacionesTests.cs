@@ -587,7 +587,7 @@ namespace Sistema_Presupuesto.Tests
             int folio = CotizacionPorCapturar();
             var buzon = new BuzonSmtp();
             Entorno.Ejecutar("DELETE FROM tConfiguracionCorreos; INSERT INTO tConfiguracionCorreos (SMTPHost, SMTPPort, mailEnvio, passEnvio) VALUES ('127.0.0.1', " + buzon.Puerto + ", 'compras@empresa.mx', 'secreto')\n" +
-                "INSERT INTO tbDetConfigECorreoRepArchivos VALUES (1, 'OCA'); INSERT INTO tbUsuario (IdUsuario, nombre) VALUES (1, 'ANA LÓPEZ')");
+                "INSERT INTO tbDetConfigECorreoRepArchivos VALUES (1, 'OCA')");
             Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Business Objects\Suite XI 3.1").Dispose();
             string estado = null;
             var mensajes = new System.Collections.Generic.List<string>();
@@ -607,7 +607,7 @@ namespace Sistema_Presupuesto.Tests
                         return false;
                     });
                 }
-                finally { Entorno.Ejecutar("DELETE FROM tConfiguracionCorreos; DELETE FROM tbDetConfigECorreoRepArchivos WHERE idUsuario = 1; DELETE FROM tbUsuario WHERE IdUsuario = 1"); }
+                finally { Entorno.Ejecutar("DELETE FROM tConfiguracionCorreos; DELETE FROM tbDetConfigECorreoRepArchivos WHERE idUsuario = 1"); }
                 string correo = buzon.Correos.SingleOrDefault();
                 Assert.True(correo != null, string.Join(" | ", mensajes));
                 Assert.Contains("To: ventas@oficinas.mx", correo);

@@ -140,7 +140,7 @@ namespace Sistema_Presupuesto.Tests
                 Marcar(menu, "chkMisSol", false);
                 var solicitud = DobleClic<frmSolicitud>(menu, "dgvSolicitudes", "dgvSolicitudes_CellDoubleClick", Fila(dgv, "cSolicitudS", acero), out _);
                 Assert.Equal(acero.ToString(), solicitud.solicitudConsultar);
-                Assert.Equal("2", solicitud.usuarioCreoSolicitud);
+                Assert.Equal(Datos.Beto.ToString(), solicitud.usuarioCreoSolicitud);
             }
         }
 
@@ -311,7 +311,7 @@ namespace Sistema_Presupuesto.Tests
                 SinMensajes(dialogos);
             }
             // F5 refreshes the tab on screen
-            int otra = Datos.SolicitudGuardada(2, "P-01", "Grava del menú", false);
+            int otra = Datos.SolicitudGuardada(Datos.Beto, "P-01", "Grava del menú", false);
             using (var dialogos = new Dialogos(DialogResult.OK, Anotar(ElegirProyectoOBuscar)))
             {
                 menu.lblCantidadSA.SelectedIndex = 0;
@@ -511,8 +511,8 @@ namespace Sistema_Presupuesto.Tests
         }
     }
 
-    // Rows of the menu's tabs: two users of one department (Ana, the main user, and Beto) and two projects, with the
-    // catalogs that the tabs join (users, department, projects, and the request type and package of the other system);
+    // Rows of the menu's tabs: two users (Ana, the main user, and Beto, made in frmUsuarios) and two projects, with the
+    // catalogs of other systems that some tabs join;
     // the documents are made by the program's own jobs: requests saved in frmSolicitud (pending, or signed and so
     // authorized), quotes for the authorized ones captured in frmCapturaCotizacion and turned into orders in CONTPAQi.
     static class Datos
@@ -534,30 +534,15 @@ namespace Sistema_Presupuesto.Tests
             Entorno.Ejecutar(@"
 INSERT INTO PROYECTOS (IDPROYECTO, CODIGO, NOMBRE) VALUES (1, 'P-01', 'Nave industrial');
 INSERT INTO PROYECTOS (IDPROYECTO, CODIGO, NOMBRE) VALUES (2, 'P-02', 'Oficinas');
-INSERT INTO tblAlta_usuario (Con_usuario, Con_nombreCompleto, Con_departamento, Cod_departamento, Cod_AdmConstPerfiles, Con_usuarios) VALUES (1, 'Ana Compras', 10, 10, 'NO', '1,2');
-INSERT INTO tblAlta_usuario (Con_usuario, Con_nombreCompleto, Con_departamento, Cod_departamento, Cod_AdmConstPerfiles, Con_usuarios) VALUES (2, 'Beto Almacén', 10, 10, 'NO', '2');
-INSERT INTO M_CON_PreRequisitosCapSol_Detalle (Con_descripcion, Con_estatus) VALUES ('Cotización anexa', 'A');
-INSERT INTO tblCONT_tipoSolicitud (Pp_tipoSol, Pp_solicitud, Pp_ocultarSol, TA_folioactividad) VALUES ('SOLICITUD', 'Solicitud de compra', 0, 'ACT1');
-INSERT INTO tblProyecto (Id_proyecto, Pro_descripcion, Pre_asignado, Pro_folioPresupuesto) VALUES (1, 'Nave industrial', 'P-01', 'P-01');
-INSERT INTO tblProyecto (Id_proyecto, Pro_descripcion, Pre_asignado, Pro_folioPresupuesto) VALUES (2, 'Oficinas', 'P-02', 'P-02');
-INSERT INTO tblPaquete_adq (Id_paquete, Cod_proyectopla) VALUES (0, 'PL1');
-INSERT INTO [tblProyecto_Planeación] (Cod_proyectopla, Cod_actividad) VALUES ('PL1', 'ACT1');
-INSERT INTO tblPlan_Actividades (Cod_actividad, Descripcion) VALUES ('ACT1', 'Obra civil');
-INSERT INTO tbUsuario (IdUsuario, MasterId, departmentId, nombre) VALUES (1, 1, 1, 'Ana Compras');
-INSERT INTO MSP_USR_DPTO (idUsuario, idDepartamento) VALUES (1, 1);
-INSERT INTO MSP_DEPARTMENT (depart_id, departament) VALUES (1, 'COMPRAS');
-INSERT INTO MSP_PROYECTO (pry_id, Descripcion) VALUES (1, 'Nave industrial');
-INSERT INTO MSP_PROYECTO (pry_id, Descripcion) VALUES (2, 'Oficinas');
-INSERT INTO MSP_USUARIO (usr_id, Nombre_Usuario, MasterId) VALUES (1, 'Ana Compras', 1);
-INSERT INTO MSP_USUARIO (usr_id, Nombre_Usuario, MasterId) VALUES (2, 'Beto Almacén', 2);
 DELETE FROM COTIZAR WHERE cpclsidcla = 1; INSERT INTO COTIZAR (cpclsidcla, cpclssol) VALUES (1, 'SOL|OC|true|true|VER|true');
 INSERT INTO cpusua (idup, nOMup) VALUES (1, 'Ana Compras');
-INSERT INTO cpusua (idup, nOMup) VALUES (2, 'Beto Almacén');
+INSERT INTO cpusua (idup, nOMup) VALUES (" + Beto + @", 'Beto Almacén');
 INSERT INTO Sis_Usuarios (ID_Usuario, nombre, apellido1) VALUES (1, 'Ana', 'Compras');
-INSERT INTO Sis_Usuarios (ID_Usuario, nombre, apellido1) VALUES (2, 'Beto', 'Almacén');
+INSERT INTO Sis_Usuarios (ID_Usuario, nombre, apellido1) VALUES (" + Beto + @", 'Beto', 'Almacén');
 INSERT INTO To_Usuarios_Autorizados (ID_UsuarioAutorizado, ID_UsuarioAutoriza, Montos) VALUES (1, 1, 100);
 INSERT INTO CatUsuario (idUsuario, NOMBRE) VALUES (1, 'Ana Compras');
-INSERT INTO CatUsuario (idUsuario, NOMBRE) VALUES (2, 'Beto Almacén');
+INSERT INTO CatUsuario (idUsuario, NOMBRE) VALUES (" + Beto + @", 'Beto Almacén');
+INSERT INTO tb_USUARIO (IDUsuario, NOMBRE, APELLIDO, USUARIO, Email, IDDepartamento) VALUES (" + Beto + @", 'BETO', 'ALMACÉN', 'beto', 'beto@empresa.mx', 1);
 INSERT INTO To_Verificar_Permiso (Usuario, Numero_Solicitante) VALUES (1, 'SOL|OC|VER|COTIZACION');
 INSERT INTO GralPermisos (Descripcion) VALUES ('Usuarios');
 INSERT INTO GralPermisoUsuario (IdUsuario, IdPermiso, NuevoActivo, BorrarActivo, CambiosActivo, ImprimirActivo) VALUES (1, 1, 1, 1, 1, 1);
@@ -582,9 +567,9 @@ INSERT INTO Proyecto (tNumProy, Descripcion) VALUES ('P-02', 'Oficinas');
 ");
             CotizacionesTests.Foliar();
             Folios["material"] = SolicitudGuardada(1, "P-01", "Material de oficina del menú", false);
-            Folios["acero"] = SolicitudGuardada(2, "P-02", "Acero estructural del menú", false);
+            Folios["acero"] = SolicitudGuardada(Beto, "P-02", "Acero estructural del menú", false);
             Folios["papel"] = SolicitudGuardada(1, "P-02", "Papel bond del menú", true);
-            Folios["tornillos"] = SolicitudGuardada(2, "P-01", "Tornillería del menú", true);
+            Folios["tornillos"] = SolicitudGuardada(Beto, "P-01", "Tornillería del menú", true);
             foreach (var (solicitud, precio) in new[] { ("papel", "5"), ("tornillos", "6") })
             {
                 Folios["orden " + solicitud] = OrdenesTests.OrdenDeCotizacion(true, Folios[solicitud], precio);

@@ -481,23 +481,18 @@ namespace Sistema_Presupuesto.Tests
             // la orden autorizada en su ventana (job 36) por el usuario 1
             int oc = OrdenDeCotizacion(false);
             Assert.Contains("La OC se generó exitosamente", AutorizarPorPrioridad(oc));
-            Entorno.Ejecutar("INSERT INTO tbUsuario (IdUsuario, nombre) VALUES (1, 'compras@papelera.mx')");
             DataTable elaboro = null, autorizo = null;
             Form ventana = null;
-            List<string> mensajes;
-            try
+            var mensajes = AbrirOrden(oc, f => Clic(f, "btnAutorizaciones_Click"), DialogResult.OK, f =>
             {
-                mensajes = AbrirOrden(oc, f => Clic(f, "btnAutorizaciones_Click"), DialogResult.OK, f =>
-                {
-                    if (f is frmAutorizo) { ventana = f; elaboro = Campo<DataTable>(f, "dtOrdenCompra"); autorizo = Campo<DataTable>(f, "dtAutorizaciones"); }
-                    return true;
-                });
-            }
-            finally { Entorno.Ejecutar("DELETE FROM tbUsuario WHERE IdUsuario = 1"); }
+                if (f is frmAutorizo) { ventana = f; elaboro = Campo<DataTable>(f, "dtOrdenCompra"); autorizo = Campo<DataTable>(f, "dtAutorizaciones"); }
+                return true;
+            });
             ventana.Dispose();   // la ventana de la orden no libera la de autorizaciones
             Assert.Equal(new string[0], mensajes);
-            Assert.Equal("compras", elaboro.Rows[0]["nombre"]);
-            Assert.Equal("compras", autorizo.Rows[0]["nombre"]);
+            // el nombre del usuario 1 como lo guarda frmUsuarios
+            Assert.Equal("Administrador", elaboro.Rows[0]["nombre"]);
+            Assert.Equal("Administrador", autorizo.Rows[0]["nombre"]);
         }
 
         [Fact]
