@@ -487,6 +487,7 @@ namespace Sistema_Presupuesto.Tests
             Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM CONCEPTOS WHERE CIDCONCEPTO = '14') INSERT INTO CONCEPTOS VALUES ('14', '14', 'Compra de importación', 14)");
             Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM PRES_CONFCONCEPTOS_COTIZACIONES WHERE CONCEPTO = 14) INSERT INTO PRES_CONFCONCEPTOS_COTIZACIONES VALUES (2, 14)");
             Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM tblTableConceptoCompra WHERE idConcepto = 14) INSERT INTO tblTableConceptoCompra VALUES (14, 1)");
+            string guardada = null;
             var mensajes = EnLaCaptura(folio, f =>
             {
                 var detalle = Control<DataGridView>(f, "dgvDetalle");
@@ -495,8 +496,11 @@ namespace Sistema_Presupuesto.Tests
                 Control<TextBox>(f, "txtTC").Text = "20";
                 Control<ComboBox>(f, "TSCBConceptosOC").SelectedValue = "14";
                 Llamar(f, "tsbModificarCotizacionC_Click");
+                guardada = detalle.Rows.Count + "|" + detalle.Rows[1].Cells[8].Value;
             });
-            Dijo(mensajes, "Cambios Guardados con Exito");
+            // al guardar, la captura vuelve a leer la cotización guardada sin ningún error (al abrirla sólo avisa que aún no tiene concepto)
+            Assert.Equal(new[] { "Cambios Guardados con Exito" }, mensajes.Where(m => !m.StartsWith("No se ha asignado al proyecto un concepto")));
+            Assert.Equal("2|2.50", guardada);
             string reabierta = null;
             // reabierta en dólares muestra el costo en dólares, y guardarla otra vez no lo vuelve a convertir
             for (int vez = 0; vez < 2; vez++)

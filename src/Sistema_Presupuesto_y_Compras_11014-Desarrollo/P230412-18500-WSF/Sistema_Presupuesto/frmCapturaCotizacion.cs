@@ -90,7 +90,7 @@ namespace Sistema_Presupuesto
                     ///////////********VALIDAR ACCION EN PRESUPUESTOS DE PROYECTOS********////////////////
                     SqlConnection conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
                     
-                    ocCreada = objFunciones.getSelectQueryInt("c_01.dbo.inserccc", "COUNT(id_oc)", "id_ofer = " + dgvCotizaciones.CurrentRow.Cells[1].Value.ToString(), conexion);
+                    ocCreada = objFunciones.getSelectQueryInt("OrdenesCompra", "COUNT(IDOrdenCompra)", "IDCotizacion = " + dgvCotizaciones.CurrentRow.Cells[0].Value.ToString(), conexion);
                     if (ocCreada == 0)
                     {
                         tsbReaCot.Enabled = true;
@@ -100,7 +100,7 @@ namespace Sistema_Presupuesto
                         tsbReaCot.Enabled = false;
                     }
 
-                    actManejoPresProy = objFunciones.getSelectQueryInt("ConfigPresupuestos", "manejoPresProy", "", conexion);
+                    actManejoPresProy = objFunciones.getSelectQueryInt("PARAM_CONTAB", "MANEJO_PRES_PROY", "", conexion);
                     
                     if (!(dgvCotizaciones.CurrentRow.Cells[16].Value.ToString().Equals("")))
                     {
@@ -166,10 +166,10 @@ namespace Sistema_Presupuesto
                     }
                     else
                     {
-                        almacenPred = objFunciones.getSelectQueryString("ofertas_partida", "id_Almacen", "ofertas = " + dgvCotizaciones.CurrentRow.Cells[0].Value.ToString(), conexion);
+                        almacenPred = objFunciones.getSelectQueryString("COTIZACION_C_DET", "ID_ALMACEN", "ID_COT_C = " + dgvCotizaciones.CurrentRow.Cells[0].Value.ToString(), conexion);
                         if (almacenPred.Trim().Equals(""))
                         {
-                            almacenPred = objFunciones.getSelectQueryString("ConfigPresupuestos", "almacenPred", "", conexion);
+                            almacenPred = objFunciones.getSelectQueryString("PARAM_GRAL", "TEXTO_DE_PARAMETRO", "", conexion);
                         }
                     }
 
@@ -203,11 +203,11 @@ namespace Sistema_Presupuesto
                             string codSol = dgvCotizaciones.CurrentRow.Cells[1].Value.ToString();
                             string prov = dgvCotizaciones.CurrentRow.Cells[5].Value.ToString();
                             string obs = dgvCotizaciones.CurrentRow.Cells[7].Value.ToString();
-                            idDepartDoc = objFunciones.getSelectQueryString("ofertas", "depart", "ofertas = " + cons, conexion);
+                            idDepartDoc = objFunciones.getSelectQueryString("COTIZACION_C", "ID_DEPARTAMENTO", "ID_COT_C = " + cons, conexion);
 
                             int contSol = 0;
                             //proceso para sacar numero de cotizaciones
-                            contSol = objFunciones.getSelectQueryInt("ofertas", "ofertas", "volumOferta_C = " + codSol, conexion);
+                            contSol = objFunciones.getSelectQueryInt("ORDENCOMPRA_Cliente", "count(*)", "NUMERO = " + codSol, conexion);
                             if (contSol > 1)
                             {
                                 tsbCompCot.Visible = true;
@@ -222,8 +222,8 @@ namespace Sistema_Presupuesto
                             txtCotizacion.Text = codSol;
                             txtProveedor.Text = prov;
                             txtObservaciones.Text = obs;
-                            dtpConsulta.Text = fechaCon.ToString();
-                            DataTable proveYC = objFunciones.getSelectQueryBusquedaGrid("ofertas", "ReferenciaProve + ',' + ContactoProveedor + ',' + caja02 + ',' + caja03 + ',' + caja04 + ',' + caja05 + ',' + caja06 + ',' + caja07 + ',' + caja08 + ',' + CONVERT(VARCHAR," + formFecPC + " ,10) + ',' +CONVERT(VARCHAR,fechaEntregaOferta," + formFecPC + ",10)", "ofertas = " + cons, conexion);
+                            dtpConsulta.Value = fechaCon;
+                            DataTable proveYC = objFunciones.getSelectQueryBusquedaGrid("COTIZACION_C", "REFERENCIA, CAMPO_EXT_1, CAMPO_EXT_2, CAMPO_EXT_3, CAMPO_EXT_4, CAMPO_EXT_5, CAMPO_EXT_6, FORMAT(CAMPO_EXT_7, '" + formFecPC + "'), FORMAT(CAMPO_EXT_8, '" + formFecPC + "'), FORMAT(FECHA_ENTREGA, '" + formFecPC + "')", "ID_COT_C = " + cons, conexion);
                             if (!(proveYC == null))
                             {
                                 if (proveYC.Rows.Count > 0)
@@ -256,12 +256,12 @@ namespace Sistema_Presupuesto
                     cam = "";
                     TSCBConceptosOC.SelectedValue = asignarConceptoOC(cons, conexion);
 
-                    bool blRequiCMRA = objFunciones.getSelectQueryPermiso("ofertas", "selCMRA", "ofertas = " + cons, conexion);
+                    bool blRequiCMRA = objFunciones.getSelectQueryPermiso("COTIZACION_C", "ID_MONEDA", "ID_COT_C = " + cons, conexion);
                     if (blRequiCMRA)
                     {
                         cam = "idLocPar";
                         rbtnDolares.Checked = true;
-                        string tipCame = objFunciones.getSelectQueryString("ofertas", "tipCamOferta", "ofertas = " + cons, conexion);
+                        string tipCame = objFunciones.getSelectQueryString("COTIZACION_C", "TIPO_CAMBIO", "ID_COT_C = " + cons, conexion);
                         if (tipCame.Trim().Equals("1.00"))
                         {
                             txtTC.Text = "0.00";
@@ -278,50 +278,32 @@ namespace Sistema_Presupuesto
                     }
 
                     //COMANDOS DEL DATAGRID
-                    cam = "c_Almacenes";
+                    cam = "ALMACEN";
 
-                    condOC = "almacenD, id_almacen";
+                    condOC = "CLAVE, NOMBRE";
 
-                    almacenes = objFunciones.getSelectQueryBusquedaGrid(cam, condOC, @"SELECT almacenD, id_Almacen FROM c_Almacenes WHERE almacenD <> 'Redimido'", conexion);
+                    almacenes = objFunciones.getSelectQueryBusquedaGrid(cam, condOC, "ESTATUS = 1", conexion);
                     cbAlmacenes = new DataGridViewComboBoxColumn();
                     cbAlmacenes.DataSource = almacenes;
-                    cbAlmacenes.DisplayMember = "almacenD";
-                    cbAlmacenes.ValueMember = "id_almacen";
+                    cbAlmacenes.DisplayMember = "NOMBRE";
+                    cbAlmacenes.ValueMember = "CLAVE";
 
                     ConfiguracionTablaDGVCotizacionDetalle();
 
                     //Identificar si realmente tiene detalle la cotizacion
-                    cam = "ofertas_partida INNER JOIN c_inventario ON ofertas_partida.id_producto = c_inventario.id_inventario";
-                    condOC = @" id_oferpart, id_producto, cantidad, Pais_Origen, CONVERT(VARCHAR, fechaReg, " + formFecPC + @") AS fechaReg, 
-                                (select costo from c_inventario WHERE c_inventario.id_inventario = id_producto " + 
-                                       "and IdSucursal = (SELECT id_Almacen FROM ofertas_partida WHERE ofertas_partida.ID = id_oferpart)),0.0  " +
-                            @",IIF(c_inventario.materiaExtraIn = 0,EsProveedorIn,0) AS EsProveedorIn
-                            ,c_inventario.inventario AS idInsumo
-                            ,c_inventario.almEx03 as almEx03
-                            ,ofertas_partida.PrecioUnSinIMpuestoOferta
-                            ,parPorM, pcaa, ppcaa
-                            ,NivelP_Clasificacion
-                            ,idDepartamentoCodigo
-                            , Departamentos.ClasAlmacen 
-                            , Departamentos.ClasAlmacenM  
-                            , Departamentos.ClasAlmacenFL 
-                            , almacen_final   
-                            , ofertas_partida.ofertas_partida AS Ordenofspartida    
-                            , ISNULL(cotizaMaterial,0) AS cotizaMaterial    
-                            , ISNULL(suministra,0) AS suministra," +
-                            camposImpRetDesc(1, 1, "ofertas_partida", "_Numero") + @",
-                            " + camposImpRetDesc(1, 2, "ofertas_partida", "_Numero") + @",
-                            ofertas_partida.ret_isrP_Numero as ret_isrP_Numero,
-                            " + camposImpRetDesc(1, 3, "ofertas_partida", "_Numero") + @",  
-                            ofertas_partida.impuesto2P_Numero as impuesto2P_Numero, "                        
-                            + camposImpRetDesc(2, 1, "ofertas_partida", "_Numero") + @",
-                            " + camposImpRetDesc(2, 2, "ofertas_partida", "_Numero") + @",
-                            ofertas_partida.ret_isrP_Numero as ret_isrP_Numero,
-                            ofertas_partida.impuesto2P_Numero as impuesto2P_Numero, " + seleccionClasificacion();
-                    cond = "ofertas = " + cons + " AND inventario <> '' order by ofertas_partida.ID";
+                    cam = "COTIZACION_C_DET";
+                    condOC = @"ID_COT_C_DET, SOL_COMP_NO, ID_PRODUCTO, CANTIDAD_SOLICITADA, FORMAT(FECHA_ENTREGA_SOLICITADA, '" + formFecPC + @"'), 
+                                CANTIDAD_OFERTADA, CONDICION, CLAVE_SAT, ISNULL(NULLIF(IMPORTE, 0), COSTO_UNITARIO), ID_IVA, IVA, " +
+                            camposImpRetDesc(1, 1, "COTIZACION_C_DET", "ID_COT_C_DET") + @", 0,
+                            " + camposImpRetDesc(1, 2, "COTIZACION_C_DET", "ID_COT_C_DET") + @", 0,
+                            " + camposImpRetDesc(1, 3, "COTIZACION_C_DET", "ID_COT_C_DET") + @", 0, "
+                            + camposImpRetDesc(2, 1, "COTIZACION_C_DET", "ID_COT_C_DET") + @", 0,
+                            " + camposImpRetDesc(2, 2, "COTIZACION_C_DET", "ID_COT_C_DET") + @", 0, 0, 0, 0, 0, 0, 0, 0, 0,
+                            ID_ALMACEN, OBSERVACIONES, 0, 0 " + seleccionClasificacion();
+                    cond = "ID_COT_C = " + cons + " order by ID_COT_C_DET";
                     ofert = objFunciones.getSelectQueryBusquedaGrid(cam, condOC, cond, conexion);
 
-                    DataTable rendOferta = objFunciones.getSelectQueryBusquedaGrid(cam, "Rendimientosdos", "ofertas = " + cons, conexion);
+                    DataTable rendOferta = objFunciones.getSelectQueryBusquedaGrid(cam, "VISTO", "ID_COT_C = " + cons, conexion);
                     string rendimiento = "";
                     if (rendOferta != null)
                     {
@@ -338,7 +320,7 @@ namespace Sistema_Presupuesto
                     {
                         conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
                         int mon = 0;
-                        string tpc = objFunciones.getSelectQueryString("ofertas", "tipCamOferta", "ofertas = " + cons, conexion);
+                        string tpc = objFunciones.getSelectQueryString("COTIZACION_C", "TIPO_CAMBIO", "ID_COT_C = " + cons, conexion);
                         if (rbtnPesos.Checked)
                         {
                             mon = 1;
