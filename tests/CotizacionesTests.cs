@@ -132,8 +132,9 @@ namespace Sistema_Presupuesto.Tests
             }, otras);
         }
 
-        // Envía la solicitud al primer proveedor de la lista (o a los dos) con todas sus partidas (la cotización se da de alta en CONTPAQi).
-        static System.Collections.Generic.List<string> Cotizar(int folio, Action<frmCotizar> antes = null, bool aLosDos = false)
+        // Envía la solicitud al primer proveedor de la lista (o a los dos) con todas sus partidas (la cotización se da de alta en CONTPAQi);
+        // el reporte de la cotización que muestra el envío se cierra, y la búsqueda de formato de reporte que ofrece antes (no hay formatos configurados).
+        static System.Collections.Generic.List<string> Cotizar(int folio, Action<frmCotizar> antes = null, bool aLosDos = false, Func<Form, bool> otras = null)
         {
             ProveedoresContpaqi();
             return EnElEnvio(folio, f =>
@@ -148,7 +149,7 @@ namespace Sistema_Presupuesto.Tests
                 foreach (string partidas in aLosDos ? new[] { "dgvDetalleProv1", "dgvDetalleProv2" } : new[] { "dgvDetalleProv1" })
                     foreach (DataRow r in Campo<DataTable>(f, partidas).Rows) r[0] = true;
                 Llamar(f, "tsbCotizar_Click");
-            });
+            }, f => f is frmReporte || f is frmResultadoConsulta || otras != null && otras(f));
         }
 
         // El renglón de la solicitud en la lista del envío (la lista se nombra si no está).

@@ -266,9 +266,9 @@ namespace Sistema_Presupuesto
             conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
 
             //Pestaña Cotizaciones
-            tabla = "Cotizaciones c, Cotizaciones_det d, Articulos a, Unidades u";
-            indice = " c.IDCotizacion,d.CodigoProveedor,c.Proveedor,u.UnidadCodigo,u.UnidadMedida,a.Codigo,d.Cantidad,d.Descripcion,d.Precio";
-            consulta = "c.IDCotizacion=d.IDCotizacion and d.Unidad=u.UnidadCodigo and d.IDVersion=a.IDArticulo and c.IDCotizacion = " + idCotizacion.ToString();
+            tabla = "Cotizaciones c, Cotizaciones_det d, PRODUCTOS a, UNIDAD_MEDIDA u";
+            indice = " c.IDCotizacion,d.CodigoProveedor,c.Proveedor,u.CLAVE AS UnidadCodigo,u.DESCRIPCION AS UnidadMedida,a.CLAVE AS Codigo,d.Cantidad,d.Descripcion,d.Precio";
+            consulta = "c.IDCotizacion=d.IDCotizacion and d.Unidad=u.DESCRIPCION and d.IDVersion=a.CLAVE and c.IDCotizacion = " + idCotizacion.ToString();
             dtGlobal = objFunciones.getSelectQueryBusquedaGrid(tabla, indice, consulta, conexion);
 
             if (dtGlobal != null && dtGlobal.Rows.Count > 0)
@@ -288,7 +288,8 @@ namespace Sistema_Presupuesto
                 string nombreArchivoReporte = Path.GetDirectoryName(Application.ExecutablePath);
                 string fechaArchivo = DateTime.Now.ToString("dd_MM_yyyy");
 
-                filePath = nombreArchivoReporte + @"\Local\Cotización_" + idCotizacion.ToString() + "_Aprobada_" + fechaArchivo + ".pdf";
+                filePath = nombreArchivoReporte + "/Local/Cotización_" + idCotizacion.ToString() + "_Aprobada_" + fechaArchivo + ".pdf";
+                Directory.CreateDirectory(nombreArchivoReporte + "/Local");
 
                 frmReporte frmReporteRequi = new frmReporte(rutaReporte, dtGlobal, depto, "", empresa);
                 frmReporteRequi.ShowDialog();

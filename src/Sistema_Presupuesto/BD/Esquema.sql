@@ -308,7 +308,6 @@ IF OBJECT_ID('Proveedores') IS NULL CREATE TABLE Proveedores (Id int NULL, Codig
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Departamento' AND object_id = OBJECT_ID('Proveedores')) ALTER TABLE Proveedores ADD Departamento varchar(30)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CodigoUnimed' AND object_id = OBJECT_ID('Proveedores')) ALTER TABLE Proveedores ADD CodigoUnimed varchar(30)
 IF OBJECT_ID('Observaciones') IS NULL CREATE TABLE Observaciones (Id int IDENTITY(1,1) PRIMARY KEY, Tabla varchar(30), Observaciones varchar(max), FechaLocal datetime, IDDoc int)
-IF OBJECT_ID('Articulos') IS NULL CREATE TABLE Articulos (IDArticulo varchar(30), Codigo varchar(30))
 IF OBJECT_ID('Unidades') IS NULL CREATE TABLE Unidades (UnidadCodigo varchar(30), UnidadMedida varchar(60), IDUNIDAD int NOT NULL PRIMARY KEY, NOMBRE varchar(60) NULL, ABREVIATURA varchar(10) NULL, IDUNIDADPAQ int NULL, Activo bit NULL DEFAULT 1)
 IF OBJECT_ID('UsuariosArchivos') IS NULL CREATE TABLE UsuariosArchivos (CodigoUsuario int, Ruta varchar(250), ConfiguracionCorreo int)
 -- la solicitud como la imprimen y la mandan por correo el envío y el surtido desde almacén, y quien la pidió
