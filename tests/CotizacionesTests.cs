@@ -214,14 +214,44 @@ namespace Sistema_Presupuesto.Tests
             return (T)forma.Controls.Find(nombre, true).Single();
         }
 
+        // Envío por correo: la cotización va al correo elegido del proveedor, desde la cuenta de salida de la empresa, con su PDF.
         [Fact]
         public void EnviarCotizaciones()
         {
             int folio = SolicitudAutorizada();
             ProveedoresContpaqi();
+            var buzon = new BuzonSmtp();
+            Entorno.Ejecutar("DELETE FROM admClientes WHERE CCODIGOCLIENTE = 'PRV02'; INSERT INTO admClientes (CCODIGOCLIENTE, CEMAIL1, CEMAIL2) VALUES ('PRV02', 'compras@oficinas.mx', '')\n" +
+                "DELETE FROM tConfiguracionCorreos; INSERT INTO tConfiguracionCorreos (SMTPHost, SMTPPort, mailEnvio, passEnvio) VALUES ('127.0.0.1', " + buzon.Puerto + ", 'compras@empresa.mx', 'secreto')");
+            // Crystal Reports instalado, como lo busca el envío
+            Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Crystal Decisions\11.5").Dispose();
             int lineas = 0;
-            var mensajes = Cotizar(folio, f => lineas = Control<DataGridView>(f, "dgvDetalleSolicitud").Rows.Count);
+            var mensajes = new System.Collections.Generic.List<string>();
+            using (buzon)
+                try
+                {
+                    mensajes = Cotizar(folio, f =>
+                    {
+                        lineas = Control<DataGridView>(f, "dgvDetalleSolicitud").Rows.Count;
+                        Control<CheckBox>(f, "cbCorreo1").Checked = true;
+                    }, otras: f =>
+                    {
+                        if (f is FrmCorreosEnvio) Llamar(f, "btnAceptar_Click");
+                        return false;
+                    });
+                }
+                finally { Entorno.Ejecutar("DELETE FROM tConfiguracionCorreos"); }
             Assert.Equal(2, lineas);
+            string correo = buzon.Correos.SingleOrDefault();
+            Assert.True(correo != null, string.Join(" | ", mensajes));
+            Assert.Contains("To: compras@oficinas.mx", correo);
+            Assert.Contains("From: compras@empresa.mx", correo);
+            // el PDF adjunto lleva las partidas de la cotización
+            string pdf = Path.GetTempFileName();
+            File.WriteAllBytes(pdf, Convert.FromBase64String(System.Text.RegularExpressions.Regex.Match(correo, "content-type: application/pdf.*\n.*\ncontent-disposition: attachment.*\n\n([A-Za-z0-9+/=\n]+)").Groups[1].Value));
+            string contenido = SolicitudesTests.TextoDelPdf(pdf);
+            Assert.Contains("Hojas carta", contenido);
+            Assert.Contains("Plumas azules", contenido);
             if (EmpresaContpaqi() == null) Dijo(mensajes, "no se creará la Cotiación");
             else using (SqlConnection c = Entorno.Conexion())
             {

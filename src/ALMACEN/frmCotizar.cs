@@ -149,7 +149,7 @@ namespace Sistema_Presupuesto
                     DataTable dtCorreo = objFunciones.getSelectQueryBusquedaGrid("UsuariosArchivos", " * ", "ConfiguracionCorreo = 1 AND CodigoUsuario =" + idUsuario.ToString(), conexion);
                     // Obtiene la configuración de correo
                     DataTable dtUsuariosNotificacionCOmpras = ObtenerConfiguracionCorreo();
-                    enviado = objFunciones.doEnviarCorreoCotizacion(idSolicitud.ToString(), CorreoUsuario, correo, CCcorreo, archivoFuente, dtUsuariosNotificacionCOmpras, dtCorreo, proyectoMandar);
+                    enviado = objFunciones.doEnviarCorreoCotizacion(idSolicitud.ToString(), CorreoUsuario, correo, CCcorreo, archivoFuente, dtCorreo, dtUsuariosNotificacionCOmpras, proyectoMandar);
                     if (enviado == true)
                     {
                         string tipoDocumentoNotificacion = "";

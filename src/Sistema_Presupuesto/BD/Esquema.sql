@@ -309,7 +309,8 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Departamento' AND object_
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CodigoUnimed' AND object_id = OBJECT_ID('Proveedores')) ALTER TABLE Proveedores ADD CodigoUnimed varchar(30)
 IF OBJECT_ID('Observaciones') IS NULL CREATE TABLE Observaciones (Id int IDENTITY(1,1) PRIMARY KEY, Tabla varchar(30), Observaciones varchar(max), FechaLocal datetime, IDDoc int)
 IF OBJECT_ID('Unidades') IS NULL CREATE TABLE Unidades (UnidadCodigo varchar(30), UnidadMedida varchar(60), IDUNIDAD int NOT NULL PRIMARY KEY, NOMBRE varchar(60) NULL, ABREVIATURA varchar(10) NULL, IDUNIDADPAQ int NULL, Activo bit NULL DEFAULT 1)
-IF OBJECT_ID('UsuariosArchivos') IS NULL CREATE TABLE UsuariosArchivos (CodigoUsuario int, Ruta varchar(250), ConfiguracionCorreo int)
+-- la cuenta de correo de cada usuario con que el envío manda la cotización al proveedor y el logo de su PDF: la configuración de correo de la empresa
+IF OBJECT_ID('UsuariosArchivos') IS NULL EXEC('CREATE VIEW UsuariosArchivos AS SELECT U.IDUsuario AS CodigoUsuario, T.SMTPHost AS Servidor, T.SMTPPort AS Puerto, ''False'' AS SSL, T.mailEnvio AS Correo, T.passEnvio AS Contrasena, ISNULL(T.imgCorreo, '''') AS Ruta, 1 AS ConfiguracionCorreo FROM tConfiguracionCorreos T CROSS JOIN Usuarios U')
 -- la solicitud como la imprimen y la mandan por correo el envío y el surtido desde almacén, y quien la pidió
 IF OBJECT_ID('SolicitudCot') IS NULL EXEC('CREATE VIEW SolicitudCot AS SELECT M.idSolicitud AS IDSolicitudCot, 0 AS IDEncabezado, U.Correo AS CorreoUsuario, M.FechaSolicitud AS Fecha, M.observ1 AS Observaciones, M.idUsuario AS CodigoUsuario, M.Prioridad, M.observ1 AS MotivoCompra, M.idProyecto AS IDProyecto, M.idUsuario AS UsuarioGenero FROM SolM M LEFT JOIN Usuarios U ON U.IDUsuario = M.idUsuario')
 IF OBJECT_ID('Vendedores') IS NULL EXEC('CREATE VIEW Vendedores AS SELECT IDUsuario AS IDVendedor, nombre AS MostrarNombre, '''' AS RutaFoto FROM Usuarios')
