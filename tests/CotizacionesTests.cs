@@ -132,8 +132,9 @@ namespace Sistema_Presupuesto.Tests
             }, otras);
         }
 
-        // Envía la solicitud al primer proveedor de la lista (o a los dos) con todas sus partidas (la cotización se da de alta en CONTPAQi).
-        static System.Collections.Generic.List<string> Cotizar(int folio, Action<frmCotizar> antes = null, bool aLosDos = false)
+        // Envía la solicitud al primer proveedor de la lista (o a los dos) con todas sus partidas (la cotización se da de alta en CONTPAQi);
+        // el reporte de la cotización que muestra el envío se cierra, y la búsqueda de formato de reporte que ofrece antes (no hay formatos configurados).
+        static System.Collections.Generic.List<string> Cotizar(int folio, Action<frmCotizar> antes = null, bool aLosDos = false, Func<Form, bool> otras = null)
         {
             ProveedoresContpaqi();
             return EnElEnvio(folio, f =>
@@ -148,7 +149,7 @@ namespace Sistema_Presupuesto.Tests
                 foreach (string partidas in aLosDos ? new[] { "dgvDetalleProv1", "dgvDetalleProv2" } : new[] { "dgvDetalleProv1" })
                     foreach (DataRow r in Campo<DataTable>(f, partidas).Rows) r[0] = true;
                 Llamar(f, "tsbCotizar_Click");
-            });
+            }, f => f is frmReporte || f is frmResultadoConsulta || otras != null && otras(f));
         }
 
         // El renglón de la solicitud en la lista del envío (la lista se nombra si no está).
@@ -213,14 +214,44 @@ namespace Sistema_Presupuesto.Tests
             return (T)forma.Controls.Find(nombre, true).Single();
         }
 
+        // Envío por correo: la cotización va al correo elegido del proveedor, desde la cuenta de salida de la empresa, con su PDF.
         [Fact]
         public void EnviarCotizaciones()
         {
             int folio = SolicitudAutorizada();
             ProveedoresContpaqi();
+            var buzon = new BuzonSmtp();
+            Entorno.Ejecutar("DELETE FROM admClientes WHERE CCODIGOCLIENTE = 'PRV02'; INSERT INTO admClientes (CCODIGOCLIENTE, CEMAIL1, CEMAIL2) VALUES ('PRV02', 'compras@oficinas.mx', '')\n" +
+                "DELETE FROM tConfiguracionCorreos; INSERT INTO tConfiguracionCorreos (SMTPHost, SMTPPort, mailEnvio, passEnvio) VALUES ('127.0.0.1', " + buzon.Puerto + ", 'compras@empresa.mx', 'secreto')");
+            // Crystal Reports instalado, como lo busca el envío
+            Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Crystal Decisions\11.5").Dispose();
             int lineas = 0;
-            var mensajes = Cotizar(folio, f => lineas = Control<DataGridView>(f, "dgvDetalleSolicitud").Rows.Count);
+            var mensajes = new System.Collections.Generic.List<string>();
+            using (buzon)
+                try
+                {
+                    mensajes = Cotizar(folio, f =>
+                    {
+                        lineas = Control<DataGridView>(f, "dgvDetalleSolicitud").Rows.Count;
+                        Control<CheckBox>(f, "cbCorreo1").Checked = true;
+                    }, otras: f =>
+                    {
+                        if (f is FrmCorreosEnvio) Llamar(f, "btnAceptar_Click");
+                        return false;
+                    });
+                }
+                finally { Entorno.Ejecutar("DELETE FROM tConfiguracionCorreos"); }
             Assert.Equal(2, lineas);
+            string correo = buzon.Correos.SingleOrDefault();
+            Assert.True(correo != null, string.Join(" | ", mensajes));
+            Assert.Contains("To: compras@oficinas.mx", correo);
+            Assert.Contains("From: compras@empresa.mx", correo);
+            // el PDF adjunto lleva las partidas de la cotización
+            string pdf = Path.GetTempFileName();
+            File.WriteAllBytes(pdf, Convert.FromBase64String(System.Text.RegularExpressions.Regex.Match(correo, "content-type: application/pdf.*\n.*\ncontent-disposition: attachment.*\n\n([A-Za-z0-9+/=\n]+)").Groups[1].Value));
+            string contenido = SolicitudesTests.TextoDelPdf(pdf);
+            Assert.Contains("Hojas carta", contenido);
+            Assert.Contains("Plumas azules", contenido);
             if (EmpresaContpaqi() == null) Dijo(mensajes, "no se creará la Cotiación");
             else using (SqlConnection c = Entorno.Conexion())
             {
@@ -487,6 +518,7 @@ namespace Sistema_Presupuesto.Tests
             Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM CONCEPTOS WHERE CIDCONCEPTO = '14') INSERT INTO CONCEPTOS VALUES ('14', '14', 'Compra de importación', 14)");
             Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM PRES_CONFCONCEPTOS_COTIZACIONES WHERE CONCEPTO = 14) INSERT INTO PRES_CONFCONCEPTOS_COTIZACIONES VALUES (2, 14)");
             Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM tblTableConceptoCompra WHERE idConcepto = 14) INSERT INTO tblTableConceptoCompra VALUES (14, 1)");
+            string guardada = null;
             var mensajes = EnLaCaptura(folio, f =>
             {
                 var detalle = Control<DataGridView>(f, "dgvDetalle");
@@ -495,8 +527,11 @@ namespace Sistema_Presupuesto.Tests
                 Control<TextBox>(f, "txtTC").Text = "20";
                 Control<ComboBox>(f, "TSCBConceptosOC").SelectedValue = "14";
                 Llamar(f, "tsbModificarCotizacionC_Click");
+                guardada = detalle.Rows.Count + "|" + detalle.Rows[1].Cells[8].Value;
             });
-            Dijo(mensajes, "Cambios Guardados con Exito");
+            // al guardar, la captura vuelve a leer la cotización guardada sin ningún error (al abrirla sólo avisa que aún no tiene concepto)
+            Assert.Equal(new[] { "Cambios Guardados con Exito" }, mensajes.Where(m => !m.StartsWith("No se ha asignado al proyecto un concepto")));
+            Assert.Equal("2|2.50", guardada);
             string reabierta = null;
             // reabierta en dólares muestra el costo en dólares, y guardarla otra vez no lo vuelve a convertir
             for (int vez = 0; vez < 2; vez++)
