@@ -1026,15 +1026,6 @@ namespace Sistema_Presupuesto
                 // Ya existe
                 if (dtTemp != null && dtTemp.Rows.Count > 0)
                 {
-                    queryT.Clear();
-                    queryT.AppendLine("UPDATE");
-                    queryT.AppendLine("PROYECTOS");
-                    queryT.AppendLine("SET tienePresupuesto = 1,");
-                    queryT.AppendLine(string.Format("VALIDAR = {0}", Convert.ToInt32(chkbValidarPresupuesto.Checked)));
-                    queryT.AppendLine("WHERE");
-                    queryT.AppendLine("IDPROYECTO = " + idProy.ToString());
-                    objFunSQL.setUpdateQuery(queryT.ToString(), conSQL);
-
                     idPreProy = Convert.ToInt32(dtTemp.Rows[0][0]);
                 }
                 else // Pendiente (Falta guardar cabecera)
@@ -1062,8 +1053,16 @@ namespace Sistema_Presupuesto
                     queryT.AppendLine(string.Format("{0})", Convert.ToInt32(chkbValidarPresupuesto.Checked)));
 
                     objFunSQL.setUpdateQuery(queryT.ToString(), conSQL);
-                    objFunSQL.setUpdateQuery("PROYECTOS", string.Format("tienePresupuesto = 1, VALIDAR = {0}", Convert.ToInt32(chkbValidarPresupuesto.Checked)), "IDPROYECTO = " + idProy.ToString(), conSQL);
                 }
+
+                queryT.Clear();
+                queryT.AppendLine("UPDATE");
+                queryT.AppendLine("PROYECTOS");
+                queryT.AppendLine("SET tienePresupuesto = 1,");
+                queryT.AppendLine(string.Format("VALIDAR = {0}", Convert.ToInt32(chkbValidarPresupuesto.Checked)));
+                queryT.AppendLine("WHERE");
+                queryT.AppendLine("IDPROYECTO = " + idProy.ToString());
+                objFunSQL.setUpdateQuery(queryT.ToString(), conSQL);
 
                 idDet = objFunSQL.getSelectQueryInt("DETALLEMOV", "MAX(IDDET)", "", conSQL);
 
