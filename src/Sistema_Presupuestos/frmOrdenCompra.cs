@@ -80,16 +80,10 @@ namespace Sistema_Presupuesto
                         if (cotizacion!=0)
                         {
                             tipoOrden = "ORDEN DE COMPRA EXTRANJERA";
-                            selectQuery = PARTIDAS_OC;
-                            tablas = "DetalleOrdenCompra";
-                            condiciones = "N_cNumeroInternoOC=" + idOrdenCompra.ToString();
                         }
-                        else
-                        {
-                            selectQuery = PARTIDAS_OC;
-                            tablas = "DetalleOrdenCompra";
-                            condiciones = "N_cNumeroInternoOC=" + idOrdenCompra.ToString();
-                        }
+                        selectQuery = PARTIDAS_OC;
+                        tablas = "DetalleOrdenCompra";
+                        condiciones = "N_cNumeroInternoOC=" + idOrdenCompra.ToString();
 
                         dtListaOrden = objFunciones.getSelectQueryBusquedaGrid(tablas, selectQuery, condiciones, cn);
                         if (dtListaOrden != null && dtListaOrden.Rows.Count > 0)
@@ -108,7 +102,7 @@ namespace Sistema_Presupuesto
                             string[] arrayCE = new string[8];
                             vendedor = objFunciones.getSelectQueryString("usuarios w", "w.Correo", "w.IDUsuario = " + idUsuario.ToString(), cn);
                             firmaOC = objFunciones.getSelectQueryStringFirma("Presupuesto_Usuario", "ISNULL(Firma, '')", "idUsuario = " + idUsuario.ToString(), cn);
-                            departamento = objFunciones.getSelectQueryStringFirma("Presupuesto_Usuario", "ISNULL(Firma, '')", "idUsuario = " + idUsuario.ToString(), cn);
+                            departamento = firmaOC;
                             contenidoCorreo = objFunciones.getSelectQueryString("ord_compra", "user_name_autoriza", "id_orden_compra=" + idOrdenCompra.ToString(), cn);
                             fechaActual = System.DateTime.Now.ToString("dd-MM-yyyy");
                             objFunciones.getSelectQueryStringArray("nombre", "proveedores", "id_proveedor=" + idOrdenCompra.ToString(), cn, ref proArray); // Extrae los datos del proveedor
@@ -331,22 +325,16 @@ namespace Sistema_Presupuesto
             if (cotizacion!=0)
             {
                 tipoOrden = "ORDEN DE COMPRA EXTRANJERA";
-                selectQuery = PARTIDAS_OC;
-                tablas = "DetalleOrdenCompra";
-                condiciones = "N_cNumeroInternoOC=" + System.Convert.ToInt32(txtIDOrdenCompra.Text).ToString();
             }
-            else
-            {
-                selectQuery = PARTIDAS_OC;
-                tablas = "DetalleOrdenCompra";
-                condiciones = "N_cNumeroInternoOC=" + System.Convert.ToInt32(txtIDOrdenCompra.Text).ToString();
-            }
+            selectQuery = PARTIDAS_OC;
+            tablas = "DetalleOrdenCompra";
+            condiciones = "N_cNumeroInternoOC=" + System.Convert.ToInt32(txtIDOrdenCompra.Text).ToString();
 
             dtListaOrden = objFunciones.getSelectQueryBusquedaGrid(tablas, selectQuery, condiciones, cn);
 
             vendedor = objFunciones.getSelectQueryString("usuarios w", "w.Correo", "w.IDUsuario = " + idUsuario.ToString(), cn);
             firmaOC = objFunciones.getSelectQueryStringFirma("Presupuesto_Usuario", "ISNULL(Firma, '')", "idUsuario = " + idUsuario.ToString(), cn);
-            departamento = objFunciones.getSelectQueryStringFirma("Presupuesto_Usuario", "ISNULL(Firma, '')", "idUsuario = " + idUsuario.ToString(), cn);
+            departamento = firmaOC;
             objConexionSQL.doCerrarConexionSQL(cn);
 
 
