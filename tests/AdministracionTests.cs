@@ -253,6 +253,17 @@ namespace Sistema_Presupuesto.Tests
 
         // ---- 62. Servidor de correo (probado contra un servidor SMTP local) y asunto de las notificaciones ----
 
+        // Guarda en la ventana de correo de la empresa el servidor de este equipo en el puerto dado, con la cuenta de compras.
+        internal static void GuardarServidorDeCorreo(Form forma, int puerto)
+        {
+            Campo<TextBox>(forma, "txtServidor").Text = "127.0.0.1";
+            Campo<TextBox>(forma, "txtPuerto").Text = puerto.ToString();
+            Campo<TextBox>(forma, "txtCorreoEnvio").Text = "compras@empresa.mx";
+            Campo<TextBox>(forma, "txtPasswordEnvio").Text = "secreto";
+            Campo<CheckBox>(forma, "chkSSL").Checked = false;
+            Invocar(forma, "tsbGuardar_Click");
+        }
+
         // El correo de prueba incrusta Img/logo.jpg e Img/baner.jpg, que van con el programa.
         [Fact]
         public void ServidorDeCorreoSeGuardaYSePrueba()
@@ -266,12 +277,7 @@ namespace Sistema_Presupuesto.Tests
                 using var menu = AbrirMenu();
                 var mensajes = EnForma<FrmConfigCorreo>(() => Invocar(menu, "tsmiCorreo_Click"), forma =>
                 {
-                    Campo<TextBox>(forma, "txtServidor").Text = "127.0.0.1";
-                    Campo<TextBox>(forma, "txtPuerto").Text = puerto.ToString();
-                    Campo<TextBox>(forma, "txtCorreoEnvio").Text = "compras@empresa.mx";
-                    Campo<TextBox>(forma, "txtPasswordEnvio").Text = "secreto";
-                    Campo<CheckBox>(forma, "chkSSL").Checked = false;
-                    Invocar(forma, "tsbGuardar_Click");
+                    GuardarServidorDeCorreo(forma, puerto);
                     Invocar(forma, "tsbProbar_Click");
                 });
                 Assert.Contains("Se envió un correo de prueba a compras@empresa.mx.", mensajes);

@@ -580,12 +580,7 @@ namespace Sistema_Presupuesto.Tests
             using (var d = new Dialogos(DialogResult.OK, Atender<FrmConfigCorreo>(f =>
             {
                 ventana = f;
-                Campo<TextBox>(f, "txtServidor").Text = "127.0.0.1";
-                Campo<TextBox>(f, "txtPuerto").Text = puerto.ToString();
-                Campo<TextBox>(f, "txtCorreoEnvio").Text = "compras@empresa.mx";
-                Campo<TextBox>(f, "txtPasswordEnvio").Text = "secreto";
-                Campo<CheckBox>(f, "chkSSL").Checked = false;
-                Clic(f, "tsbGuardar_Click");
+                AdministracionTests.GuardarServidorDeCorreo(f, puerto);
             }, ex => falla = ex)))
             using (var menu = AbrirMenu())
             {
