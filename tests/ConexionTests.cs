@@ -107,6 +107,7 @@ static class Lanzador
                     ((TextBox)Campo(f, ""txtServidor"")).Text = args[0];
                     ((TextBox)Campo(f, ""txtUsuario"")).Text = args[1];
                     ((TextBox)Campo(f, ""txtPass"")).Text = args[2];
+                    ((TextBox)Campo(f, ""txtUsuarioComercial"")).Text = ((TextBox)Campo(f, ""txtUsuarioConta"")).Text = args[1];
                     f.BeginInvoke(new Action(() => Llamar(f, ""tsbGuardarProducto_Click"")));
                 }
                 else if (f.GetType().Name == ""frmAccesoSistema"" && reiniciado && !hecho && f.Visible && ((DataGridView)Campo(f, ""dgvEmpresas"")).Rows.Count > 0)
@@ -122,7 +123,7 @@ static class Lanzador
     }
 }";
 
-        // Job 1 on a first start: saving the access settings restarts the program for real; the first process ends
+        // Job 1 on a first start: saving the access settings (its Comercial and Contabilidad users filled in) restarts the program for real; the first process ends
         // and the new one lists the server's databases.
         [Fact]
         public void Job01_GuardarElAccesoReiniciaElProgramaYTerminaElAnterior()

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Sistema_Presupuesto
@@ -16,8 +17,8 @@ namespace Sistema_Presupuesto
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             // Application.Exit dentro de una ventana modal (el de Application.Restart al guardar el acceso) deja el ciclo de
-            // esa ventana esperando sin ninguna ventana abierta: sin ventanas, el programa termina.
-            Application.Idle += (s, e) => { if (Application.OpenForms.Count == 0) Environment.Exit(0); };
+            // esa ventana esperando sin ninguna ventana abierta (el acceso ya desechado sigue contado): sin ventanas vivas, el programa termina.
+            Application.Idle += (s, e) => { if (Application.OpenForms.Cast<Form>().All(f => f.IsDisposed)) Environment.Exit(0); };
             new frmAccesoSistema().Show();
             Application.Run();
         }
