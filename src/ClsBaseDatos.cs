@@ -13,6 +13,7 @@ namespace Sistema_Presupuesto
         {
             StringBuilder createTabla = new StringBuilder();
 
+            createTabla.AppendLine("IF OBJECT_ID('PresupuestoEjercido') IS NULL");
             createTabla.AppendLine("CREATE TABLE [dbo].[PresupuestoEjercido](");
             createTabla.AppendLine("	[id] [int] IDENTITY(1,1) NOT NULL,");
             createTabla.AppendLine("	[Partida] [varchar](30) NOT NULL,");
@@ -52,6 +53,7 @@ namespace Sistema_Presupuesto
         {
             StringBuilder createTabla = new StringBuilder();
 
+            createTabla.AppendLine("IF OBJECT_ID('MovimientosPresupuestoEjercido') IS NULL");
             createTabla.AppendLine("CREATE TABLE [dbo].[MovimientosPresupuestoEjercido](");
             createTabla.AppendLine("	[id] [int] IDENTITY(1,1) NOT NULL,");
             createTabla.AppendLine("	[Partida] [varchar](30) NOT NULL,");

@@ -164,8 +164,8 @@ static class Lanzador
             }
         }
 
-        // Job 3: on a company database without the program's tables the login creates them, and seeds the
-        // permissions (PermisosDORRIMEX, whose users are those of usuarios_sp_dorrimex).
+        // Job 3: on a company database (the accounting system's) without the program's tables the login creates them, and seeds the
+        // permissions (PermisosDORRIMEX, whose users are those of usuarios_sp_dorrimex); the login then reads it.
         [Fact]
         public void Job03_CrearLaBaseDeLaEmpresaSiembraLosPermisos()
         {
@@ -173,10 +173,17 @@ static class Lanzador
             Entorno.ConfigurarAcceso();
             using (SqlConnection master = new clsFuncionesConexionSQL().doConexionArchivoAcceso("master"))
                 new SqlCommand("CREATE DATABASE " + nueva, master).ExecuteNonQuery();
+            using (SqlConnection conexion = new clsFuncionesConexionSQL().doConexionArchivoAcceso(nueva))
+                new SqlCommand(File.ReadAllText(Path.Combine(Entorno.Carpeta, "../../../../stubs/Contpaqi/adm.sql")), conexion).ExecuteNonQuery();
             using (var dialogos = new Dialogos())
+            using (var acceso = new frmAccesoSistema())
             {
                 new ClsBaseDatos().CrearBaseDatos(nueva);
-                Assert.DoesNotContain(dialogos.Mensajes, m => m.Contains("PermisosDORRIMEX"));
+                Assert.Empty(dialogos.Mensajes);
+                // the login can go on in it: its licence check and the update read the created tables
+                Assert.False(acceso.hayLicencia(nueva));
+                Assert.True(acceso.actualizarTablas(nueva));
+                Assert.StartsWith("La licencia existente no es válida.", Assert.Single(dialogos.Mensajes));
             }
             using (SqlConnection conexion = new clsFuncionesConexionSQL().doConexionArchivoAcceso(nueva))
                 Assert.Equal("16", new clsFunciones().getSelectQueryStringA("SELECT COUNT(*) FROM PermisosDORRIMEX", conexion));

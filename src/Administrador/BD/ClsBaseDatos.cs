@@ -64,6 +64,10 @@ namespace Sistema_Presupuesto
                 objFunciones.CrearBaseD(ALTER_PROCEDURE_paginacionProveedores(), cnn_sql_server);
                 objFunciones.CrearBaseD(CREATE_PROCEDURE_borradoSolicitudes(), cnn_sql_server);
                 objFunciones.CrearBaseD(ALTER_PROCEDURE_borradoSolicitudes(), cnn_sql_server);
+                // Las tablas que leen el acceso y la actualización (usuarios, Licencias, Empresas, ...): el esquema de la empresa, lote por lote.
+                using (var esquema = new System.IO.StreamReader(typeof(ClsBaseDatos).Assembly.GetManifestResourceStream("Sistema_Presupuesto.Esquema.sql")))
+                    foreach (string lote in System.Text.RegularExpressions.Regex.Split(esquema.ReadToEnd(), @"^GO\r?$", System.Text.RegularExpressions.RegexOptions.Multiline))
+                        objFunciones.CrearBaseD(lote, cnn_sql_server);
                 objFunciones.CrearBaseD(INSERT_TABLE_DepartamentosDORRIMEX(), cnn_sql_server);
                 objFunciones.CrearBaseD(INSERT_TABLE_PermisosDORRIMEX(), cnn_sql_server);
                 objFunciones.CrearBaseD(INSERT_TABLE_PuestosDORRIMEX(), cnn_sql_server);

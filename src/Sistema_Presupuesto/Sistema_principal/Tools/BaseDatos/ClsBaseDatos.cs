@@ -131,6 +131,7 @@ namespace Sistema_Presupuesto
             // Create a StringBuilder instance.
             StringBuilder strBuilder = new StringBuilder();
 
+            strBuilder.AppendLine("IF OBJECT_ID('dorrimex_vo_bo') IS NULL");
             strBuilder.AppendLine("CREATE TABLE [dbo].[dorrimex_vo_bo](");
             strBuilder.AppendLine("    [id_vobo] [int] IDENTITY(1,1) NOT NULL,");
             strBuilder.AppendLine("    [nombre] [nvarchar](50) NULL,");
@@ -152,6 +153,7 @@ namespace Sistema_Presupuesto
             // Create a StringBuilder instance.
             StringBuilder strBuilder = new StringBuilder();
 
+            strBuilder.AppendLine("IF OBJECT_ID('dorrimex_presupuestos') IS NULL");
             strBuilder.AppendLine("CREATE TABLE[dbo].[dorrimex_presupuestos](");
             strBuilder.AppendLine("    [id_presupuesto] [int] IDENTITY(1, 1) NOT NULL,");
             strBuilder.AppendLine("    [numero_presupuesto] [nvarchar](30) NULL,"); //Este se asigna cuando se crea el presupuesto en ese momento genera un numero que es igual a año-mes-primary_key por ejemplo: 201805-119
@@ -219,6 +221,7 @@ namespace Sistema_Presupuesto
             // Create a StringBuilder instance.
             StringBuilder strBuilder = new StringBuilder();
 
+            strBuilder.AppendLine("IF OBJECT_ID('dorrimex_movimientos_presupuesto') IS NULL");
             strBuilder.AppendLine("CREATE TABLE [dbo].[dorrimex_movimientos_presupuesto](");
             strBuilder.AppendLine(" [id_movimiento_presupuesto] [int] IDENTITY(1, 1) NOT NULL,");
             strBuilder.AppendLine(" [id_presupuesto] [int] NOT NULL,");
@@ -247,6 +250,7 @@ namespace Sistema_Presupuesto
             // Create a StringBuilder instance.
             StringBuilder strBuilder = new StringBuilder();
 
+            strBuilder.AppendLine("IF OBJECT_ID('dorrimex_departamentos_usuario') IS NULL");
             strBuilder.AppendLine("CREATE TABLE [dbo].[dorrimex_departamentos_usuario](");
             strBuilder.AppendLine("    [id_departamento] [int] identity NOT NULL,");
             strBuilder.AppendLine("    [nombre] [nvarchar](50) NULL,");
@@ -273,6 +277,7 @@ namespace Sistema_Presupuesto
             // Create a StringBuilder instance.
             StringBuilder strBuilder = new StringBuilder();
 
+            strBuilder.AppendLine("IF OBJECT_ID('dorrimex_docs_rechazados') IS NULL");
             strBuilder.AppendLine("CREATE TABLE [dbo].[dorrimex_docs_rechazados](");
             strBuilder.AppendLine("    [id_doc] [int] IDENTITY(1,1) NOT NULL,");
             strBuilder.AppendLine("    [id_movimiento_presupuesto] [int] NULL,");
@@ -299,6 +304,7 @@ namespace Sistema_Presupuesto
             // Create a StringBuilder instance.
             StringBuilder strBuilder = new StringBuilder();
 
+            strBuilder.AppendLine("IF OBJECT_ID('dorrimex_etiquetas_extras') IS NULL");
             strBuilder.AppendLine("CREATE TABLE [dbo].[dorrimex_etiquetas_extras](");
             strBuilder.AppendLine("    [id_etiqueta_extra] [int] NOT NULL,");
             strBuilder.AppendLine("    [nombre_etiqueta] [nvarchar](150) NULL,");
