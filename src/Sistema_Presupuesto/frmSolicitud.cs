@@ -69,10 +69,10 @@ namespace Sistema_Presupuesto {
 
                     PrecioUnitario = Convert.ToDecimal(objGenerar.detalle.Rows[i][5].ToString());
                     Iva = Convert.ToDecimal(objGenerar.detalle.Rows[i][12].ToString());
-                    IvaRetenidoPorcentaje = Convert.ToDecimal(objGenerar.detalle.Rows[i][9].ToString());
-                    impuesto3 = Convert.ToDecimal(objGenerar.detalle.Rows[i][10].ToString());
-                    impuesto3Porcentaje = Convert.ToDecimal(objGenerar.detalle.Rows[i][11].ToString());
-                    IvaRetenido = Convert.ToDecimal(objGenerar.detalle.Rows[i][12].ToString());
+                    IvaRetenidoPorcentaje = Convert.ToDecimal(objGenerar.detalle.Rows[i][11].ToString());
+                    impuesto3 = 0;
+                    impuesto3Porcentaje = 0;
+                    IvaRetenido = Convert.ToDecimal(objGenerar.detalle.Rows[i][13].ToString());
                     fletes = Convert.ToDecimal(objGenerar.detalle.Rows[i][13].ToString());
                     precioNeto = Convert.ToDecimal(objGenerar.detalle.Rows[i][6].ToString()) - Convert.ToDecimal(objGenerar.detalle.Rows[i][14].ToString());
                     decimal cantidad = Convert.ToDecimal(objGenerar.detalle.Rows[i][3].ToString());
@@ -352,7 +352,12 @@ namespace Sistema_Presupuesto {
 
             if (objOrdenCompra.generarOrdenCompra) {
                 string obser = rtxtObservacionesS.Text;
-                movID = doGuardar("AUTORIZADA", "SOLICITUD", prioridad, iduser);
+                if (!modificar) {
+                    movID = doGuardar("AUTORIZADA", "SOLICITUD", prioridad, iduser);
+                } else {
+                    movID = int.Parse(solicitudConsultar);
+                    doActualizar(solicitudConsultar, "AUTORIZADA", "SOLICITUD", prioridad, iduser);
+                }
 
                 actualizarEstadoCorreoSolicitud(movID, "ACTUALIZAR");
 

@@ -307,7 +307,15 @@ namespace Sistema_Presupuesto
             {
                 string observaciones;
                 observaciones = rtxtObservacionesS.Text;
-                idSolicitudCompra = doGuardar("AUTORIZADA", "SOLICITUD", Priori, iduser);
+                if (!modificar)
+                {
+                    idSolicitudCompra = doGuardar("AUTORIZADA", "SOLICITUD", Priori, iduser);
+                }
+                else
+                {
+                    idSolicitudCompra = int.Parse(solicitudConsultar);
+                    doActualizar(solicitudConsultar, "AUTORIZADA", "SOLICITUD", Priori, iduser);
+                }
                 actualizarEstadoCorreoSolicitud(idSolicitudCompra, "Autorizado");
                 doGuardarCotizacion(frmGenerarOrdenCompra, idSolicitudCompra, observaciones);
                 doGuardarOrdenCompra(frmGenerarOrdenCompra, idSolicitudCompra);                
