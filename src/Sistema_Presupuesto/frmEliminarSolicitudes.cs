@@ -85,14 +85,14 @@ namespace Sistema_Presupuesto
                 string texto = txtReferencia.Text.Replace("'", "''");
                 if(tipoDoc == 1)
                 {
-                    condicion = "IDSolicitud LIKE '%" + texto + "%' Or IDUsuarioSolicita LIKE '%" + texto + "%' " +
-                  "Or IDProveedor LIKE '%" + texto + "%' Or Comentario LIKE '%" + texto + "%'";
+                    condicion = "Convert(IDSolicitud, 'System.String') LIKE '%" + texto + "%' Or Convert(IDUsuarioSolicita, 'System.String') LIKE '%" + texto + "%' " +
+                  "Or Convert(IDProveedor, 'System.String') LIKE '%" + texto + "%' Or Comentario LIKE '%" + texto + "%'";
                 }
                 else
                 {
-                    condicion = "IDSolicitud LIKE '%" + texto + "%' Or IDUsuarioCotiza LIKE '%" + texto + "%' " +
-                  "Or IDProveedorCotiza LIKE '%" + texto + "%' Or IDCotizacion LIKE '%" + texto +
-                  "%' Or Comentario LIKE '%" + texto + "%' Or IDSolicitudCotizacion LIKE '%" + texto + "%'";
+                    condicion = "Convert(IDSolicitud, 'System.String') LIKE '%" + texto + "%' Or Convert(IDUsuarioCotiza, 'System.String') LIKE '%" + texto + "%' " +
+                  "Or Convert(IDProveedorCotiza, 'System.String') LIKE '%" + texto + "%' Or Convert(IDCotizacion, 'System.String') LIKE '%" + texto +
+                  "%' Or Comentario LIKE '%" + texto + "%' Or Convert(IDSolicitudCotizacion, 'System.String') LIKE '%" + texto + "%'";
                 }
                 
             }
