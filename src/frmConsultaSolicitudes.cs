@@ -70,7 +70,7 @@ namespace Sistema_Presupuesto
                             querySB.AppendLine(@"     , DATEDIFF(dd, solicitudd.FEC_COM, '" + DateTime.ParseExact("09/04/2018", "dd/MM/yyyy", null).ToString(formatoFechaSQL) + "') AS Holgura");
                             querySB.AppendLine("     , (SELECT TOP 1 cotizacion.documento FROM " + tablaCotizacion + " cotizacion WHERE cotizacion.IDSOLIC = solicitudd.IDSOLICND ORDER BY cotizacion.SERIE DESC) AS Cotizacio");
                             querySB.AppendLine(@"     , COALESCE((SELECT TOP 1 CONVERT(int, FOLIO) FROM " + tablaCompras + " compras WHERE compras.ID = (SELECT TOP 1 cotizacion.REFCOMPRA FROM " + tablaCotizacion + " cotizacion WHERE cotizacion.IDSOLIC = solicitudd.IDSOLICND ORDER BY cotizacion.SERIE DESC)), 0) AS OrdenCompra");
-                            querySB.AppendLine("     , (SELECT proveedores.NOMBRE FROM proveedores WHERE proveedores.CodProveedor COLLATE SQL_Latin1_General_BIN = solicitudd.IDPROVEED) AS Proveedor");
+                            querySB.AppendLine("     , (SELECT cpprov.ccnomprov FROM cpprov WHERE cpprov.ccidprov COLLATE SQL_Latin1_General_BIN = solicitudd.IDPROVEED) AS Proveedor");
                             querySB.AppendLine("     , (SELECT codfam_p1.DESCRIPCIO FROM codfam_p1 WHERE codfam_p1.CODFAM_P1 = solicitudd.CODFAM_P1) AS Partida");
                             querySB.AppendLine("     , SolicitudD.Codigo_Fo + ' ' + SolicitudD.Codigo_P1 + ' ' + CASE WHEN SolicitudD.Codigo_P2 IS NULL THEN '' ELSE SolicitudD.Codigo_P2 END + ' ' + CASE WHEN SolicitudD.Codigo_P3 IS NULL THEN '' ELSE SolicitudD.Codigo_P3 END AS Codigo");
                             querySB.AppendLine("     , (SELECT users.NOMBRE FROM " + tablaUsuarios + " users WHERE users.IDUSUARIO = max(solicitudd.USUARIO COLLATE SQL_Latin1_General_BIN)) AS Usuario");
@@ -133,7 +133,7 @@ namespace Sistema_Presupuesto
                     querySB.Clear();
                     querySB.AppendLine("SELECT TOP (10) cotizacion.DOCUMENTO AS COTIZACION");
                     querySB.AppendLine("     , CAST(FEC_COT AS DATE) AS FECHA_COT");
-                    querySB.AppendLine("     , IDPROVEED + ' - ' + (SELECT proveedores.NOMBRE FROM proveedores WHERE proveedores.CodProveedor COLLATE sql_latin1_general_bin = cotizacion.IDPROVEED) AS IDPROVEED");
+                    querySB.AppendLine("     , IDPROVEED + ' - ' + (SELECT cpprov.ccnomprov FROM cpprov WHERE cpprov.ccidprov COLLATE sql_latin1_general_bin = cotizacion.IDPROVEED) AS IDPROVEED");
                     querySB.AppendLine("     , (SELECT PLAZOPAGO FROM proveedores WHERE proveedores.CodProveedor COLLATE sql_latin1_general_bin = cotizacion.IDPROVEED) AS PLAZO_PAGO");
                     querySB.AppendLine("     , REFCOMPRA AS COMPRA");
                     querySB.AppendLine("     , (SELECT FOLIO FROM " + tablaCompras + " COMPRAS WHERE COMPRAS.ID = cotizacion.REFCOMPRA) AS ORDEN_COMPRA");
@@ -203,7 +203,7 @@ namespace Sistema_Presupuesto
                         querySB.AppendLine("     , CAST(Fecha AS date) AS Fecha");
                         querySB.AppendLine("     , Solicitud");
                         querySB.AppendLine("     , CodPart AS CCosto");
-                        querySB.AppendLine("     , proveedores.IDPROVEED + ' - ' + proveedores.NOMBRE AS Proveedor");
+                        querySB.AppendLine("     , COMPRAS.IDPROVEED + ' - ' + cpprov.ccnomprov AS Proveedor");
                         querySB.AppendLine("     , COMPRAS.CONDPAGO AS Condiciones");
                         querySB.AppendLine("     , (SELECT codfam_p1.DESCRIPCIO FROM codfam_p1 WHERE codfam_p1.CODFAM_P1 COLLATE sql_latin1_general_bin = COMPRAS.CODFAM_G2) AS Partida");
                         querySB.AppendLine("     , compraD.AUTORIZADO");
@@ -225,7 +225,7 @@ namespace Sistema_Presupuesto
                         querySB.AppendLine("FROM " + tablaCompras + " COMPRAS");
                         querySB.AppendLine("     INNER JOIN " + tablaCompraD + " compraD ON COMPRAS.ID = compraD.IDORDEN");
                         querySB.AppendLine("     LEFT JOIN codfam_p1 WITH (NOLOCK) ON codfam_p1.CODFAM_P1 COLLATE sql_latin1_general_bin = COMPRAS.CODFAM_G2");
-                        querySB.AppendLine("     LEFT JOIN proveedores ON proveedores.CodProveedor COLLATE SQL_Latin1_General_BIN = COMPRAS.IDPROVEED");
+                        querySB.AppendLine("     LEFT JOIN cpprov ON cpprov.ccidprov COLLATE SQL_Latin1_General_BIN = COMPRAS.IDPROVEED");
                         querySB.AppendLine("     LEFT OUTER JOIN mone on mone.IDTIPOMON = COMPRAS.IDTIPOMONEDA");
                         querySB.AppendLine("     LEFT OUTER JOIN proyectos on proyectos.CODIGOINTERNO = compraD.IDPROYECTO");
                         querySB.AppendLine("WHERE CAST(FOLIO AS INT) > 0");

@@ -289,7 +289,7 @@ namespace Sistema_Presupuesto
                 {
                     f = new frmOrdenCompra(idCompra, empresa, formatoFechaSQL, periodoPresupuesto, idUsuario);
                 }
-                f.modoInicio = "consulta";
+                f.modoInicio = "Solo Uno";
                 f.ShowDialog();
                 f.Dispose();
                 if (this.dgvOrdenCompra.CurrentRow.Cells[9].Value.ToString().Equals("Pendiente"))
