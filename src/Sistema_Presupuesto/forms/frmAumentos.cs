@@ -120,7 +120,7 @@ namespace Sistema_Presupuesto
             fldCierre = objFunciones.getSelectQueryFloat2("numero", "montolocal", "tipidpresupuestoplantilla=2 and idpresupuestocuentas=" + Cuenta.ToString() + " and idpresupuestosegmento=" + txtIdSeg1.Text + " and estid=9 and idpresupuesto=" + presupuesto.ToString() + " and idmonedacuenta=" + IdMoneda.ToString(), conexion);
             fldAumentado = objFunciones.getSelectQueryFloat2("numero", "montolocal", "tipidpresupuestoplantilla=2 and idpresupuestocuentas=" + Cuenta.ToString() + " and idpresupuestosegmento=" + txtIdSeg1.Text + " and IdTipTraslado=3 and idpresupuesto=" + presupuesto.ToString() + " and idmonedacuenta=" + IdMoneda.ToString(), conexion);           
             fldReducido = objFunciones.getSelectQueryFloat2("numero", "montolocal", "tipidpresupuestoplantilla=2 and idpresupuestocuentas=" + Cuenta.ToString() + " and idpresupuestosegmento=" + txtIdSeg1.Text + " and IdTipTraslado=4 and idpresupuesto=" + presupuesto.ToString() + " and idmonedacuenta=" + IdMoneda.ToString(), conexion);
-            fldTrasladado = objFunciones.getSelectQueryFloat2("numero", "montolocal", "tipidpresupuestoplantilla=2 and idpresupuestocuentas=" + Cuenta.ToString() + " and idpresupuestosegmento=" + txtIdSeg1.Text + " and IdTipTraslado=3 and idpresupuesto=" + presupuesto.ToString() + " and idmonedacuenta=" + IdMoneda.ToString(), conexion);
+            fldTrasladado = objFunciones.getSelectQueryFloat2("numero", "montolocal", "tipidpresupuestoplantilla=2 and idpresupuestocuentas=" + Cuenta.ToString() + " and idpresupuestosegmento=" + txtIdSeg1.Text + " and IdTipTraslado=1 and idpresupuesto=" + presupuesto.ToString() + " and idmonedacuenta=" + IdMoneda.ToString(), conexion);
 
             //Disponible Temp                        
             string tipoPresTemp;
@@ -128,7 +128,7 @@ namespace Sistema_Presupuesto
             string where;
 
             montolocalTemp = "case moneID when 1 then montolocal else monto * 1 end";
-            where = "tipidpresupuestoplantilla=2 and estid not in (4,6) and idmonedacuenta=" + IdMoneda.ToString() + " and idpresupuestocuentas=" + Cuenta.ToString();
+            where = "tipidpresupuestoplantilla=2 and estid not in (4,6) and IdTipTraslado not in (3,4) and idmonedacuenta=" + IdMoneda.ToString() + " and idpresupuestocuentas=" + Cuenta.ToString();
             if (!EsSegmento())
             {
                 montolocalTemp = "case moneID when 1 then montolocal else monto * 1 end";
