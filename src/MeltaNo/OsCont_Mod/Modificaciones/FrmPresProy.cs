@@ -242,8 +242,8 @@ namespace Sistema_Presupuesto
                             "d.IDMOV = (SELECT IDPRESUPUESTOPROY FROM PRESUPUESTOPROY WHERE IDPROYECTO = " + idProy.ToString() + ")", conGPP);
                     else if (tipoPres == 2)
                         dtPres = objFunSQL.getSelectQueryBusquedaGrid(
-                            "DETALLEMOV[d] left join CAROASPECTOSCONC[c] on d.IDPRODUCTO = c.IDCARACTCONCLISTA left join LISTACARACTERISTICAS [l] on d.IDPRODUCTO = l.IDLISTACARACT left join UNIDAD[u] on d.IDUNIDAD = u.IDUNIDAD",
-                            "d.IDDET[idRegMov],d.IDPRODUCTO[idProd],c.DATO[Codigo], l.INFORMACION[Descripción], d.CANTIDAD_TOTAL_PEND[Total],d.CANTIDAD_TOTAL_PEND[CantPend],d.IDUNIDAD[idUn],u.CODIGO[CodUn],u.INFORMACION[Unidad], d.MONTO_TOTAL_PEND[MontoTotal], d.MONTO_TOTAL[MontTtlPend]",
+                            "DETALLEMOV[d] left join LISTACARACTERISTICAS [l] on d.IDPRODUCTO = l.IDLISTACARACT left join UNIDAD[u] on d.IDUNIDAD = u.IDUNIDAD",
+                            "d.IDDET[idRegMov],d.IDPRODUCTO[idProd],l.INFORMACION[Codigo], l.INFORMACION[Descripción], d.CANTIDAD_TOTAL_PEND[Total],d.CANTIDAD_TOTAL_PEND[CantPend],d.IDUNIDAD[idUn],u.CODIGO[CodUn],u.INFORMACION[Unidad], d.MONTO_TOTAL_PEND[MontoTotal], d.MONTO_TOTAL[MontTtlPend]",
                             "d.IDMOV = (SELECT IDPRESUPUESTOPROY FROM PRESUPUESTOPROY WHERE IDPROYECTO = " + idProy.ToString() + ")", conGPP);
 
                     if (dtPres != null && dtPres.Rows.Count > 0)
@@ -273,7 +273,7 @@ namespace Sistema_Presupuesto
                         if (totPend > 0)
                         {
                             totales = totales + totPend;
-                            lblTotalPre.Text = Math.Round(totales, decimalesCant).ToString("#,##0." + decimalesCant.ToString());
+                            lblTotalPre.Text = Math.Round(totales, 2).ToString("$ #,##0.00");
                         }
 
                         tsbAgregar.Enabled = false;
