@@ -490,6 +490,10 @@ namespace Sistema_Presupuesto.Tests
             Assert.Equal(51, Convert.ToInt32(dt.Rows[0]["idDepartamento"]));
             Assert.Equal(50, Convert.ToInt32(dt.Rows[0]["idPuesto"]));
             Assert.Equal("rdiaz@empresa.mx", dt.Rows[0]["Correo"]);
+            Assert.DoesNotContain(mensajes, m => m.StartsWith("Error"));
+            // la usuaria cargada entra al sistema
+            using var entrada = Entrar("rdiaz", "Rosa.1");
+            Assert.False(entrada.usuariosToolStripMenuItem1.Available);
         }
 
         // ---- 56. Lista de usuarios a Excel (un .xlsx real, leído con EPPlus) ----
@@ -546,20 +550,30 @@ namespace Sistema_Presupuesto.Tests
             });
             Assert.True(guardar);
 
+            using var entrada = Entrar("lvega", "Luis.57");
+            Assert.True(entrada.departamentosToolStripMenuItem1.Available && entrada.tsmiMontos.Available);
+            Assert.False(entrada.usuariosToolStripMenuItem1.Available);
+            Assert.False(entrada.firmasDeAutorizaciónToolStripMenuItem1.Available);
+            // el elemento permitido se abre con los botones que el alta le dio
+            bool guardarMontos = false;
+            EnForma<frmMontos>(() => Invocar(entrada, "tsmiMontos_Click"), f => guardarMontos = f.tsbAceptarConfiguraciones.Visible);
+            Assert.True(guardarMontos);
+        }
+
+        // El acceso al sistema con ese usuario y contraseña (lo que sigue a la revisión de licencia); devuelve el menú que abre.
+        static frmMenuPrincipal Entrar(string usuario, string clave)
+        {
             var antes = Application.OpenForms.OfType<frmMenuPrincipal>().ToList();
             using (new Dialogos())
             using (SqlConnection conexion = Entorno.Conexion())
             {
                 var acceso = new frmAccesoSistema();
-                Campo<TextBox>(acceso, "txtUsuario").Text = "lvega";
-                Campo<TextBox>(acceso, "txtPassword").Text = "Luis.57";
+                Campo<TextBox>(acceso, "txtUsuario").Text = usuario;
+                Campo<TextBox>(acceso, "txtPassword").Text = clave;
                 typeof(frmAccesoSistema).GetField("empresaSeleccionada", Miembros).SetValue(acceso, Entorno.Empresa);
                 Invocar(acceso, "validarAcceso", conexion, new clsFunciones());
             }
-            using var entrada = Application.OpenForms.OfType<frmMenuPrincipal>().Except(antes).Single();
-            Assert.True(entrada.departamentosToolStripMenuItem1.Available && entrada.tsmiMontos.Available);
-            Assert.False(entrada.usuariosToolStripMenuItem1.Available);
-            Assert.False(entrada.firmasDeAutorizaciónToolStripMenuItem1.Available);
+            return Application.OpenForms.OfType<frmMenuPrincipal>().Except(antes).Single();
         }
 
         [Fact]

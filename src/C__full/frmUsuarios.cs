@@ -217,19 +217,10 @@ namespace Sistema_Presupuesto
 
                         if (!objFunciones.setInsertQuery(SQL, oQueryUpdate, oWhere, conection))
                         {
-                            SQL = clsChar.decodeChar(664192);
-                            oQueryUpdate = clsChar.decodeChar(664220);
-
-                            oWhere = (intUsuario + 1).ToString() + clsChar.decodeChar(176216) + (intPuestId + 1).ToString() + clsChar.decodeChar(145034) + Catalogos + clsChar.decodeChar(416552) +
-                                Usuarios + clsChar.decodeChar(112136) + Permisos + clsChar.decodeChar(416552) + Modulos + clsChar.decodeChar(416552) +
-                                Movimientos + clsChar.decodeChar(416552) + Avanzadas + clsChar.decodeChar(416552) + Configuracion + clsChar.decodeChar(416552) +
-                                ConfigMod + clsChar.decodeChar(416552) + EdicionCompra + clsChar.decodeChar(416552) +
-                                borrarSolicitudes + clsChar.decodeChar(112136) + solicitudOrdenCompra + clsChar.decodeChar(112136) + ConfigPres + clsChar.decodeChar(112136) +
-                                ConfigPresProy + clsChar.decodeChar(112136) + ConfigPresProyClas + clsChar.decodeChar(416552) +
-                                presEjercido + clsChar.decodeChar(416552) + autorizarCrearCotizacionSolicitud + clsChar.decodeChar(4694);
-
-
-                            if (objFunciones.setInsertQuery(SQL, oQueryUpdate, oWhere, conection))
+                            // los registros que da el alta de la ventana: permisos, baja y botones de la ventana de usuarios
+                            objFunciones.setInsertQuery("UsuariosPermisos", "UsuarioId", (intUsuario + 1).ToString(), conection);
+                            objFunciones.setInsertQuery("BAJA", "ID_USUARIO", (intUsuario + 1).ToString(), conection);
+                            if (objFunciones.setInsertQuery("GralPermisoUsuario", "IdUsuario, IdPermiso", (intUsuario + 1).ToString() + ", 1", conection))
                             {
                                 msg = clsChar.decodeChar(664790) + usuario + clsChar.decodeChar(664816) + nombre + clsChar.decodeChar(664844);
                             }

@@ -63,6 +63,7 @@ namespace Sistema_Presupuesto
                             objFunciones.setInsertQuery(dbName, script, where, objConM);
                             objFunciones.setInsertQuery("UsuariosPermisos", "UsuarioId", (maximo + 1).ToString(), objConM);
                             objFunciones.setInsertQuery("BAJA", "ID_USUARIO", (maximo + 1).ToString(), objConM);
+                            objFunciones.setInsertQuery("GralPermisoUsuario", "IdUsuario, IdPermiso", (maximo + 1).ToString() + ", 1", objConM);
                             insertDeptosUsuario(rbSeleccionar.Checked, maximo + 1, objConM);
 
                             limpiar();
@@ -107,6 +108,7 @@ namespace Sistema_Presupuesto
                                         objFunciones.setInsertQuery(dbName, script, where, objConM);
                                         objFunciones.setInsertQuery("UsuariosPermisos", "UsuarioId", (maximo + 1).ToString(), objConM);
                                         objFunciones.setInsertQuery("BAJA", "ID_USUARIO", (maximo + 1).ToString(), objConM);
+                                        objFunciones.setInsertQuery("GralPermisoUsuario", "IdUsuario, IdPermiso", (maximo + 1).ToString() + ", 1", objConM);
 
                                         insertDeptosUsuario(rbSeleccionar.Checked, maximo + 1, objConM);
 
