@@ -344,9 +344,9 @@ namespace Sistema_Presupuesto
             string campo = "";
             string tabla = "";
             string grupo = "";
-            campo = "Descripcion";
-            tabla = "GRUPOSSEGURIDAD";
-            grupo = objFunciones.getSelectQueryString(tabla, campo, "IdCategoria in (Select GrupoFirma from GrupoSeguridad where IdCategoria = GrupoFirma);", conexion);
+            campo = "CodigoFirma";
+            tabla = "Montos_Grupo";
+            grupo = objFunciones.getSelectQueryString(tabla, campo, "TipoFirma = 1", conexion);
             if (!grupo.Equals(""))
             {
                 // El grupo devuelto se asigna al ComboBox
@@ -535,22 +535,15 @@ namespace Sistema_Presupuesto
             {
                 // Si no existe la firma principal, inserta una nueva
                 string campos = "CodigoFirma, TipoFirma";
-                string valores = "(select CodJefe from Jefe where Nombre = ''), 1";
+                string valores = "(select CodJefe from Jefe where CodJefe = '" + cmbFirmas.Text.Replace("'", "''") + "'), 1";
                 objFunciones.setInsertQuery("Montos_Grupo", campos, valores, conexion);
-
-                // Inserta el grupo de la firma principal con el siguiente número de monto
-                int maximo = objFunciones.doObtenerMaximo("Montos_Grupo", "NumMonto", conexion);
-                maximo++;
-                int codJefe = objFunciones.getSelectQueryId("Jefe", "CodJefe", "CodJefe = '" + cmbFirmas.Text.Replace("'", "''") + @"';", conexion);
-                string insert = maximo.ToString() + @",'1'," + codJefe.ToString();
-                objFunciones.setInsertQuery("Montos_Grupo", "NumMonto, Grupo, CodJefe", insert, conexion);
             }
             else
             {
                 // Si la firma principal ya existe, actualiza sus datos
                 int codJefe = objFunciones.getSelectQueryId("Jefe", "CodJefe", "CodJefe = '" + cmbFirmas.Text.Replace("'", "''") + @"';", conexion);
                 string update = "TipoFirma = 1, CodigoFirma = " + codJefe.ToString();
-                objFunciones.setUpdateQuery("Montos_Grupo", update, @"CodigoFirma = 1;", conexion);
+                objFunciones.setUpdateQuery("Montos_Grupo", update, @"TipoFirma = 1;", conexion);
             }
         }
 

@@ -652,12 +652,19 @@ namespace Sistema_Presupuesto.Tests
         }
             // ---- 60. Rangos de montos y sus firmas; control de montos ----
 
-        static void SembrarFirmasDeMontos()
+        // Dos usuarios con firma, dados de alta en la ventana de usuarios; devuelve sus códigos de firma (sus id).
+        internal static string[] SembrarFirmasDeMontos(frmMenuPrincipal menu)
         {
-            if (Convert.ToInt32(Valor("SELECT COUNT(*) FROM Jefe")) > 0) return;
-            Entorno.Ejecutar("INSERT INTO Jefe (CodJefe, Nombre, Grupo) VALUES (1, 'Ana Pérez', 'G1')");
-            Entorno.Ejecutar("INSERT INTO FirmasMonto (CodigoFirma) VALUES (1)");
-            Entorno.Ejecutar("INSERT INTO GrupoSeguridad (Grupo, CodJefe, GrupoFirma, IdCategoria) VALUES ('G1', 1, 1, 1)");
+            foreach (var (usuario, nombre) in new[] { ("aperez", "Ana Pérez"), ("lgomez", "Luis Gómez") })
+                if (Convert.ToInt32(Valor("SELECT COUNT(*) FROM Presupuesto_Usuario WHERE Usuario = '" + usuario + "'")) == 0)
+                    AgregarUsuario(menu, usuario, nombre, "Clave.60", forma =>
+                    {
+                        Campo<CheckBox>(forma, "chkFirma").Checked = true;
+                        Campo<TextBox>(forma, "txtFirma").Text = "firma60";
+                        Campo<TextBox>(forma, "txtCorreo").Text = usuario + "@empresa.mx";
+                        Campo<TextBox>(forma, "txtPassCorreo").Text = "correo.60";
+                    });
+            return new[] { "aperez", "lgomez" }.Select(u => Valor("SELECT idUsuario FROM Presupuesto_Usuario WHERE Usuario = '" + u + "'").ToString()).ToArray();
         }
 
         static void Rango(frmMontos forma, int n, string inicio, string fin)
@@ -671,7 +678,7 @@ namespace Sistema_Presupuesto.Tests
         public void RangosDeMontos()
         {
             using var menu = AbrirMenu();
-            SembrarFirmasDeMontos();
+            SembrarFirmasDeMontos(menu);
             Entorno.Ejecutar("DELETE FROM Montos");
             var mensajes = EnForma<frmMontos>(() => Invocar(menu, "tsmiMontos_Click"), forma =>
             {
@@ -705,27 +712,33 @@ namespace Sistema_Presupuesto.Tests
             Assert.Equal(50000.0, Convert.ToDouble(Valor("SELECT MontoLimite FROM Montos WHERE NumMonto = 3")));
         }
 
-        // La firma principal elegida en el combo (que lista los códigos de las firmas) es la que se guarda.
+        // La firma principal elegida en el combo (que lista los códigos de quienes firman) se guarda, se muestra al volver a abrir
+        // la ventana y se cambia por otra.
         [Fact]
         public void FirmaPrincipalDeLosMontos()
         {
             using var menu = AbrirMenu();
-            SembrarFirmasDeMontos();
+            string[] firmas = SembrarFirmasDeMontos(menu);
             Entorno.Ejecutar("DELETE FROM Montos_Grupo");
-            EnForma<frmMontos>(() => Invocar(menu, "tsmiMontos_Click"), forma =>
-            {
-                Campo<ComboBox>(forma, "cmbFirmas").SelectedIndex = 0;
-                using (SqlConnection conexion = Entorno.Conexion())
-                    Invocar(forma, "doGuardarFirmaPrincipal", conexion);
-            });
-            Assert.Equal(1, Convert.ToInt32(Valor("SELECT CodJefe FROM Montos_Grupo WHERE Grupo = '1'")));
+            var elegidas = new List<string>();
+            foreach (string firma in firmas)
+                EnForma<frmMontos>(() => Invocar(menu, "tsmiMontos_Click"), forma =>
+                {
+                    var combo = Campo<ComboBox>(forma, "cmbFirmas");
+                    elegidas.Add(combo.Text);
+                    combo.SelectedIndex = combo.FindStringExact(firma);
+                    Invocar(forma, "tsbAceptarConfiguraciones_Click");
+                });
+            EnForma<frmMontos>(() => Invocar(menu, "tsmiMontos_Click"), forma => elegidas.Add(Campo<ComboBox>(forma, "cmbFirmas").Text));
+            Assert.Equal(new[] { "", firmas[0], firmas[1] }, elegidas);
+            Assert.Equal(firmas[1], Valor("SELECT CodigoFirma FROM Montos_Grupo WHERE TipoFirma = 1").ToString());
         }
 
         [Fact]
         public void RangosDeMontosQueSeEnciman()
         {
             using var menu = AbrirMenu();
-            SembrarFirmasDeMontos();
+            SembrarFirmasDeMontos(menu);
             Entorno.Ejecutar("DELETE FROM Montos");
             var mensajes = EnForma<frmMontos>(() => Invocar(menu, "tsmiMontos_Click"), forma =>
             {

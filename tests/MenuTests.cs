@@ -529,6 +529,9 @@ namespace Sistema_Presupuesto.Tests
             Func<int, string> dia = n => DateTime.Today.AddDays(-n).ToString("yyyy-MM-dd");
             using (var menu = AdministracionTests.AbrirMenu())
                 AdministracionTests.AgregarUsuario(menu, "beto", "Beto Almacén", "Beto.123");
+            // quienes firman los rangos de montos (frmMontos no abre sin ellos)
+            using (var menu = AdministracionTests.AbrirMenu())
+                AdministracionTests.SembrarFirmasDeMontos(menu);
             using (var conexion = Entorno.Conexion())
                 Beto = new clsFunciones().getSelectQueryInt("Presupuesto_Usuario", "idUsuario", "Usuario = 'beto'", conexion);
             Entorno.Ejecutar(@"
@@ -551,7 +554,6 @@ INSERT INTO tt_budget (tt_id, Cost, Budget, yr) VALUES (9039, 'M1', 'Menú', 203
 IF NOT EXISTS (SELECT * FROM PARAusuario WHERE IdUsuario = 1) INSERT INTO PARAusuario (IdUsuario, CodDepartamento) VALUES (1, 'CMP');
 INSERT INTO COMCOTcabecera (CotSOLNUM, CotPROVEEDOR, CotFECHA, ObsAnalistaCom, CotDESCRIPCION, IDESTATUS, CotSTATUS, CodDEPARTAMENTO) VALUES (71, 'Papelería del Centro', GETDATE(), '', 'Hojas', 1, 1, 'CMP');
 INSERT INTO COMCOTdetalle (CotNUM, CotIMPORTE) VALUES ((SELECT MAX(CotNUM) FROM COMCOTcabecera), 120);
-IF NOT EXISTS (SELECT * FROM Jefe) BEGIN INSERT INTO Jefe (CodJefe, Nombre, Grupo) VALUES (1, 'Ana Pérez', 'G1'); INSERT INTO FirmasMonto (CodigoFirma) VALUES (1); INSERT INTO GrupoSeguridad (Grupo, CodJefe, GrupoFirma, IdCategoria) VALUES ('G1', 1, 1, 1) END;
 IF EXISTS (SELECT * FROM Usuarios WHERE IDUsuario = 1) UPDATE Usuarios SET Acceso_Departamentos = 1, Acceso_RequisicionSolicituds = 0, Acceso_CodRequisicionSolicitud_Permiso = 1 WHERE IDUsuario = 1
 ELSE INSERT INTO Usuarios (IDUsuario, Acceso_Departamentos, Acceso_RequisicionSolicituds, Acceso_CodRequisicionSolicitud_Permiso) VALUES (1, 1, 0, 1);
 INSERT INTO Config_Usuarios (IDUsuario, bMostrarTodasCotizaciones, bSinCapturar) VALUES (1, 'Si', 'Si');

@@ -959,10 +959,11 @@ GO
 -- Rangos de montos (hasta 6) y quién firma en cada uno; firmas que pueden autorizar
 IF OBJECT_ID('Montos') IS NULL CREATE TABLE Montos (NumMonto int NOT NULL PRIMARY KEY, MontoInicio float NULL, MontoLimite float NULL, Autorizacion bit NULL, Firmas int NULL, TipoFirma int NULL)
 IF OBJECT_ID('Montos_Grupo') IS NULL CREATE TABLE Montos_Grupo (NumMonto int NULL, Grupo varchar(20) NULL, CodJefe int NULL, TipoFirma int NULL, CodigoFirma int NULL)
-IF OBJECT_ID('Jefe') IS NULL CREATE TABLE Jefe (CodJefe int NOT NULL PRIMARY KEY, Nombre varchar(150) NULL, Grupo varchar(20) NULL)
-IF OBJECT_ID('FirmasMonto') IS NULL CREATE TABLE FirmasMonto (CodigoFirma int NOT NULL PRIMARY KEY)
-IF OBJECT_ID('GrupoSeguridad') IS NULL CREATE TABLE GrupoSeguridad (Grupo varchar(20) NULL, CodJefe int NULL, GrupoFirma int NULL, IdCategoria int NULL)
-IF OBJECT_ID('GRUPOSSEGURIDAD') IS NULL CREATE TABLE GRUPOSSEGURIDAD (IdCategoria int NULL, Descripcion varchar(100) NULL)
+-- quienes firman son los usuarios con firma de la ventana de usuarios (cada uno en su grupo, su usuario); la firma principal
+-- es el renglón TipoFirma 1 de Montos_Grupo
+IF OBJECT_ID('Jefe') IS NULL EXEC('CREATE VIEW Jefe AS SELECT idUsuario AS CodJefe, Nombre, Usuario AS Grupo FROM Presupuesto_Usuario WHERE FIRMA_AUT = 1')
+IF OBJECT_ID('FirmasMonto') IS NULL EXEC('CREATE VIEW FirmasMonto AS SELECT CodJefe AS CodigoFirma FROM Jefe')
+IF OBJECT_ID('GrupoSeguridad') IS NULL EXEC('CREATE VIEW GrupoSeguridad AS SELECT Grupo, CodJefe, 1 AS GrupoFirma, 1 AS IdCategoria FROM Jefe')
 
 -- Partes de las otras configuraciones que cada usuario puede cambiar (S/N separados por |)
 IF NOT EXISTS (SELECT * FROM CON_SP_ConfigAvanzados WHERE Con_usuario = 1) INSERT INTO CON_SP_ConfigAvanzados (Con_usuario, resultado) VALUES (1, 'S|S|S|S|S|S|S|S|S')
