@@ -70,6 +70,11 @@ namespace Sistema_Presupuesto
             formulario.IDUsuario = idUs;
             formulario.empresa = empresa;
             formulario.ShowDialog();
+
+            if (formulario.estatus_INSERT_UPDATE)
+            {
+                SELECT_PresupuestoEjercido();
+            }
         }
 
         /// <summary>

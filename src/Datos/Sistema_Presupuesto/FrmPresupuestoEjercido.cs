@@ -336,22 +336,13 @@ namespace Sistema_Presupuesto
                         {
                             querySB.AppendLine("");
                             querySB.AppendLine("SELECT");
-                            querySB.AppendLine("u.IDUsuario AS 'ID',");
-                            querySB.AppendLine("RTRIM(u.Nombre) + ' ' + RTRIM(u.Apellidos) AS 'Nombre',");
-                            querySB.AppendLine("d.IDDepartamento AS 'IDDepartamento',");
-                            querySB.AppendLine("d.Nombre AS 'Departamento',");
-                            querySB.AppendLine("ut.IDTipo AS 'IDTipo',");
-                            querySB.AppendLine("ut.Nombre AS 'Tipo',");
-                            querySB.AppendLine("ISNULL(u.EnvioEmailMovimientos, 0) AS 'EnvioEmail',");
-                            querySB.AppendLine("u.EMail,");
-                            querySB.AppendLine("ISNULL(u.SupervisorGlobal, 'NO') AS 'Supervisor',");
-                            querySB.AppendLine("ISNULL(u.AutorizaPresupuestosGastos, 0) AS 'AutorizaPresupuestosGastos',");
-                            querySB.AppendLine("ISNULL(u.AutorizaPresupuestosGastos_Importe, '0') AS 'AutorizaPresupuestosGastos_Importe',");
-                            querySB.AppendLine("u.Reportes_Impresión");
-                            querySB.AppendLine("FROM Usuario u");
-                            querySB.AppendLine("INNER JOIN Departamento d ON d.IDDepartamento = u.IDDepartamento");
-                            querySB.AppendLine("LEFT JOIN UsuariosTipo ut ON ut.IDTipo = u.TipoUsuario");
-                            querySB.AppendLine("WHERE u.IDUsuario = " + GET_IDUsuarioSQL());
+                            querySB.AppendLine("u.idUsuario AS 'ID',");
+                            querySB.AppendLine("RTRIM(u.Nombre) AS 'Nombre',");
+                            querySB.AppendLine("d.idDepartamento AS 'IDDepartamento',");
+                            querySB.AppendLine("d.Nombre_Departamento AS 'Departamento'");
+                            querySB.AppendLine("FROM Presupuesto_Usuario u");
+                            querySB.AppendLine("INNER JOIN Presupuesto_Depto d ON d.idDepartamento = u.idDepartamento");
+                            querySB.AppendLine("WHERE u.idUsuario = " + GET_IDUsuarioSQL());
 
                             dtDatosUsuarioSolicitante = objFunciones.getSelectQueryBusquedaGrid(querySB.ToString(), conexionSQL);
                             if (dtDatosUsuarioSolicitante != null)
@@ -395,14 +386,14 @@ namespace Sistema_Presupuesto
                     {
                         if (conexionSQL.State == ConnectionState.Open)
                         {
-                            querySB.AppendLine("SELECT u.IDDepartamento, d.Nombre AS 'Nombre' FROM Departamento d INNER JOIN Usuario u ON d.IDDepartamento = u.IDDepartamento WHERE u.IDUsuario = " + GET_IDUsuarioSQL() + "");
+                            querySB.AppendLine("SELECT u.idDepartamento AS IDDepartamento, d.Nombre_Departamento AS 'Nombre' FROM Presupuesto_Depto d INNER JOIN Presupuesto_Usuario u ON d.idDepartamento = u.idDepartamento WHERE u.idUsuario = " + GET_IDUsuarioSQL() + "");
                             querySB.AppendLine("UNION");
                             querySB.AppendLine("SELECT");
-                            querySB.AppendLine("IDDepartamento,");
-                            querySB.AppendLine("Nombre");
-                            querySB.AppendLine("FROM Departamento");
-                            querySB.AppendLine("WHERE IDDepartamento <> (SELECT d.IDDepartamento FROM Departamento d INNER JOIN Usuario u ON d.IDDepartamento = u.IDDepartamento WHERE u.IDUsuario = " + GET_IDUsuarioSQL() + ")");
-                            querySB.AppendLine("AND EstadoDepartamento = 'ACTIVO'");
+                            querySB.AppendLine("idDepartamento,");
+                            querySB.AppendLine("Nombre_Departamento");
+                            querySB.AppendLine("FROM Presupuesto_Depto");
+                            querySB.AppendLine("WHERE idDepartamento <> (SELECT u.idDepartamento FROM Presupuesto_Usuario u WHERE u.idUsuario = " + GET_IDUsuarioSQL() + ")");
+                            querySB.AppendLine("AND Activo = 1");
                             querySB.AppendLine("ORDER BY Nombre");
 
                             dtDepartamentos = objFunciones.getSelectQueryBusquedaGrid(querySB.ToString(), conexionSQL);

@@ -60,7 +60,7 @@ namespace Sistema_Presupuesto
 
                     if (cbNombreMovimiento.Visible)
                     {
-                        tipoMovimientoClasificacionGasto = Convert.ToInt32(cbNombreMovimiento.SelectedValue);
+                        int.TryParse(Convert.ToString(cbNombreMovimiento.SelectedValue), out tipoMovimientoClasificacionGasto);
                         nombreTipoMovimientoClasificacionGasto = cbNombreMovimiento.Text.Split('|')[0];
                         nombreTipoMovimientoClasificacionGastoFinanzas = cbNombreMovimiento.Text.Split('|')[1];
                     }
@@ -88,7 +88,7 @@ namespace Sistema_Presupuesto
 
                     clasificacionProducto = "";
                     IDClasificacionProducto = "";
-                    SELECT_ClasificacionProducto(tipoMovimientoClasificacionGasto.ToString());
+                    SELECT_ClasificacionProducto(Convert.ToString(cbNombreMovimiento.SelectedValue));
 
                     INSERT_TABLE_Movtos(IDMovimientoNuevo, IDPresupuestoEjercidoMovimiento,
                                         tipoMovimientoClasificacionGasto, 
@@ -123,7 +123,7 @@ namespace Sistema_Presupuesto
 
                     if (cbNombreMovimiento.Visible)
                     {
-                        tipoMovimientoClasificacionGasto = Convert.ToInt32(cbNombreMovimiento.SelectedValue);
+                        int.TryParse(Convert.ToString(cbNombreMovimiento.SelectedValue), out tipoMovimientoClasificacionGasto);
                         nombreTipoMovimientoClasificacionGasto = cbNombreMovimiento.Text.Split('|')[0];
                         nombreTipoMovimientoClasificacionGastoFinanzas = cbNombreMovimiento.Text.Split('|')[1];
                     }
@@ -148,7 +148,7 @@ namespace Sistema_Presupuesto
 
                     observacionesMovimiento = rtbObservacionesMovimiento.Text;                    
 
-                    SELECT_ClasificacionProducto(tipoMovimientoClasificacionGasto.ToString());
+                    SELECT_ClasificacionProducto(Convert.ToString(cbNombreMovimiento.SelectedValue));
 
                     dgvMovimientos.CurrentRow.Cells[Constantes.colDataGridViewMovimientosPE_Clasificacion].Value = tipoMovimientoClasificacionGasto;
                     dgvMovimientos.CurrentRow.Cells[Constantes.colDataGridViewMovimientosPE_Movimiento].Value = nombreTipoMovimientoClasificacionGasto;

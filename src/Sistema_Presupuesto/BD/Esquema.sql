@@ -798,8 +798,9 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Tipo' AND object_id = OBJ
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Status' AND object_id = OBJECT_ID('Productos')) ALTER TABLE Productos ADD Status varchar(30) DEFAULT ''
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Nivel' AND object_id = OBJECT_ID('Productos')) ALTER TABLE Productos ADD Nivel int DEFAULT 1
 IF OBJECT_ID('PreProyectosConceptos') IS NULL CREATE TABLE PreProyectosConceptos (proyecto varchar(30), producto varchar(30), cantidad decimal(18,4), costo decimal(18,4))
-IF OBJECT_ID('Presupuestos_Catalogo_PreCatUnidadesMedidaPrecio') IS NULL CREATE TABLE Presupuestos_Catalogo_PreCatUnidadesMedidaPrecio (UnidadU int NOT NULL PRIMARY KEY, Nombre varchar(50), ClaveClasificacion varchar(30))
-IF OBJECT_ID('Presupuestos_Catalogo_PreCatProductosServiciosUnidades') IS NULL CREATE TABLE Presupuestos_Catalogo_PreCatProductosServiciosUnidades (producto varchar(30), unidadu int)
+-- las unidades son las de la ventana de unidades, y cada producto de la ventana de productos se ofrece en cualquiera de ellas
+IF OBJECT_ID('Presupuestos_Catalogo_PreCatUnidadesMedidaPrecio') IS NULL EXEC('CREATE VIEW Presupuestos_Catalogo_PreCatUnidadesMedidaPrecio AS SELECT IDUNIDAD AS UnidadU, ABREVIATURA AS Nombre, CAST(NULL AS varchar(30)) AS ClaveClasificacion FROM UNIDADES WHERE ISNULL(Activo, 1) = 1')
+IF OBJECT_ID('Presupuestos_Catalogo_PreCatProductosServiciosUnidades') IS NULL EXEC('CREATE VIEW Presupuestos_Catalogo_PreCatProductosServiciosUnidades AS SELECT P.Producto AS producto, U.UnidadU AS unidadu FROM Productos P CROSS JOIN Presupuestos_Catalogo_PreCatUnidadesMedidaPrecio U')
 IF OBJECT_ID('PreCfgCategoriasMayor') IS NULL CREATE TABLE PreCfgCategoriasMayor (Categoria varchar(30), Nombre varchar(150))
 IF OBJECT_ID('VISTA_CLASIFICACION_CONTPAQi') IS NULL CREATE TABLE VISTA_CLASIFICACION_CONTPAQi (ID varchar(30), [Clasificación] varchar(100), [Tipo (clasificación)] int)
 IF OBJECT_ID('TAB_HERRAMIENTAS') IS NULL CREATE TABLE TAB_HERRAMIENTAS (IDHERRAMIENTA int)
@@ -808,7 +809,8 @@ IF NOT EXISTS (SELECT * FROM PAR_Parametros WHERE IDParametro = '02') INSERT INT
 IF OBJECT_ID('PAR_Departamentos') IS NULL CREATE TABLE PAR_Departamentos (IDDepartamento int, Nombre varchar(100), IDPadre int, TipoDepartamento int, SegmentoContable varchar(50))
 -- Tipo de departamento (de PAR_Departamentos) con que el guardado de una modificación busca el departamento padre.
 IF OBJECT_ID('dbo.FN_SELEC_TipoDepartamento') IS NULL EXEC('CREATE FUNCTION dbo.FN_SELEC_TipoDepartamento(@TipoDepartamento int) RETURNS int AS BEGIN RETURN (SELECT MAX(TipoDepartamento) FROM PAR_Departamentos WHERE TipoDepartamento = @TipoDepartamento) END')
-IF OBJECT_ID('Produccion_Presupuestos_Resultados') IS NULL CREATE TABLE Produccion_Presupuestos_Resultados (IDPeriodo int)
+-- el año tiene presupuesto cuando frmPresupuestos lo cargó
+IF OBJECT_ID('Produccion_Presupuestos_Resultados') IS NULL EXEC('CREATE VIEW Produccion_Presupuestos_Resultados AS SELECT DISTINCT yr AS IDPeriodo FROM tt_budget')
 IF OBJECT_ID('MRP_ClasificacionProducto') IS NULL CREATE TABLE MRP_ClasificacionProducto (ID int, Estado int, [AñoEjercicio] varchar(4), Departmentid varchar(20))
 IF OBJECT_ID('Presupuesto_Ejercido_Movimientos') IS NULL CREATE TABLE Presupuesto_Ejercido_Movimientos (IDMovimiento int IDENTITY(1,1) PRIMARY KEY, IDPresupuestoEjercido int, ArticuloID varchar(30), ArticuloClave varchar(30), ArticuloNombre varchar(250), PersonaClave varchar(30), Unidad varchar(50), Cantidad decimal(18,4), PrecioUnitario decimal(18,4), SubTotal decimal(18,2), ImporteTotal decimal(18,2), IDProyecto int, CantidadSurtida decimal(18,4), PorcentajeImpuesto decimal(18,4), Impuesto decimal(18,2), Observaciones varchar(max))
 IF OBJECT_ID('proyectosMeses') IS NULL CREATE TABLE proyectosMeses (id int IDENTITY(1,1) PRIMARY KEY, IDPE int, multiplicadorMeses int)

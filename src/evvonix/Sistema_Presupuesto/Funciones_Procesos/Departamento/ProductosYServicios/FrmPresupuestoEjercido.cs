@@ -138,7 +138,7 @@ namespace Sistema_Presupuesto
                         querySB.AppendLine("       P.Producto,");
                         querySB.AppendLine("   (CASE WHEN P.Nombre IS NOT NULL THEN P.Producto + '|' + P.Nombre ELSE P.Producto END) AS 'Nombre'");
                         querySB.AppendLine("	   FROM Productos AS P WITH(NOLOCK)");
-                        querySB.AppendLine("       WHERE P.Tipo = @tipo");
+                        querySB.AppendLine("       WHERE (P.Tipo = @tipo OR @nombreTipo LIKE P.Tipo + '%')");
                         querySB.AppendLine("       AND P.Status <> @clasificacion");
                         querySB.AppendLine("       AND P.Producto NOT IN (SELECT producto FROM PreProyectosConceptos WHERE proyecto = '" + IDProyecto + "')");
 
@@ -158,6 +158,7 @@ namespace Sistema_Presupuesto
 
                         dtProductos_Paquetes_Servicios = getSelectQueryParametros(querySB.ToString(), conexionSQL,
                             new SqlParameter("@tipo", Convert.ToString(cbTipo.SelectedValue)),
+                            new SqlParameter("@nombreTipo", cbTipo.Text),
                             new SqlParameter("@clasificacion", clasificacion ?? ""));
 
                         if (dtProductos_Paquetes_Servicios.Rows.Count > 0)
