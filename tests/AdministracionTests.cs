@@ -328,18 +328,16 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void FirmasPorCategoria()
         {
-            Entorno.Ejecutar("INSERT INTO Administrativo (Codigo, descripci) VALUES ('A01', 'Ana Pérez')");
-            Entorno.Ejecutar("INSERT INTO Administrativo (Codigo, descripci) VALUES ('A02', 'Luis Gómez')");
-            Entorno.Ejecutar("INSERT INTO Sistema_Administracion_Usuario_Firmas (Administrativo, categoria) VALUES ('A01', 1)");
-            Entorno.Ejecutar("INSERT INTO Sistema_Administracion_Usuario_Firmas (Administrativo, categoria) VALUES ('A02', 1)");
-            // quien firma los incrementos (categoría 2, que la ventana no muestra)
-            Entorno.Ejecutar("INSERT INTO Sistema_Administracion_Usuario_Firmas (Administrativo, categoria) VALUES ('A01', 2)");
-            Entorno.Ejecutar("INSERT INTO Sistema_Administracion_Configuracion_Firmas (id, Administrativo, Administrativo_usuario_firma, Categoria) VALUES (90, 'A01', (SELECT MAX(id) FROM Sistema_Administracion_Usuario_Firmas), 2)");
+            // quienes firman son los usuarios con firma de la ventana de usuarios; quien firma los incrementos (categoría 2, que la
+            // ventana no muestra) ya está asignado
             using var menu = AbrirMenu();
+            SembrarFirmasDeMontos(menu);
+            Entorno.Ejecutar("DELETE FROM Sistema_Administracion_Configuracion_Firmas; INSERT INTO Sistema_Administracion_Configuracion_Firmas (id, Administrativo, Administrativo_usuario_firma, Categoria) "
+                + "VALUES (90, 'aperez', (SELECT id FROM Sistema_Administracion_Usuario_Firmas WHERE Administrativo = 'aperez' AND categoria = 2), 2)");
             EnForma<frmFirmas>(() => Invocar(menu, "tsmiFirmas_Click"), forma =>
             {
                 var disponibles = Campo<DataGridView>(forma, "dgUsuariosDisponiblesSolicitud");
-                Seleccionar(forma, disponibles, Fila(disponibles, 0, "A02"));
+                Seleccionar(forma, disponibles, Fila(disponibles, 0, "lgomez"));
                 Invocar(forma, "dgUsuariosDisponiblesSolicitud_DoubleClick");
                 Invocar(forma, "tsbGuardarFormasAutorizacion_Click");
             });
@@ -348,7 +346,7 @@ namespace Sistema_Presupuesto.Tests
             EnForma<frmFirmas>(() => Invocar(menu, "tsmiFirmas_Click"), forma =>
                 asignadas = Campo<DataGridView>(forma, "dgFirmasAsignadasSolicitud").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value.ToString()).ToList());
             Assert.Equal(new[] { "Luis Gómez" }, asignadas);
-            Assert.Equal("A01", Valor("SELECT Administrativo FROM Sistema_Administracion_Configuracion_Firmas WHERE Categoria = 2"));
+            Assert.Equal("aperez", Valor("SELECT Administrativo FROM Sistema_Administracion_Configuracion_Firmas WHERE Categoria = 2"));
         }
             // ---- 55. Usuarios: alta con departamentos e imagen de firma, cambio y baja; carga desde Excel ----
 

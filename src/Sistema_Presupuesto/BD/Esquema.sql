@@ -883,8 +883,7 @@ IF OBJECT_ID('tipo_cambioDORRIMEX') IS NULL CREATE TABLE tipo_cambioDORRIMEX (id
 IF OBJECT_ID('tb_ConfiguracionNotificacion') IS NULL CREATE TABLE tb_ConfiguracionNotificacion (Asunto1 varchar(200) NULL, Texto1 varchar(1000) NULL, Asunto2 varchar(200) NULL, Texto2 varchar(1000) NULL, Asunto3 varchar(200) NULL, Texto3 varchar(1000) NULL, ColorHeader varchar(20) NULL, LogoTitulo varchar(260) NULL)
 
 -- Firmas por categoría (1 solicitudes, 2 incrementos, 3 traspasos, 4 disminuciones): personal administrativo y quién firma
-IF OBJECT_ID('Administrativo') IS NULL CREATE TABLE Administrativo (Codigo varchar(20) NOT NULL PRIMARY KEY, descripci varchar(150) NULL)
-IF OBJECT_ID('Sistema_Administracion_Usuario_Firmas') IS NULL CREATE TABLE Sistema_Administracion_Usuario_Firmas (id int IDENTITY(1,1) NOT NULL PRIMARY KEY, Administrativo varchar(20) NULL, categoria int NULL)
+-- (el personal administrativo y quién puede firmar en cada categoría son vistas sobre los usuarios con firma, más abajo)
 IF OBJECT_ID('Sistema_Administracion_Configuracion_Firmas') IS NULL CREATE TABLE Sistema_Administracion_Configuracion_Firmas (id int NOT NULL PRIMARY KEY, Administrativo varchar(20) NULL, Administrativo_usuario_firma int NULL, Categoria int NULL)
 
 -- Usuarios del sistema (alta, cambios, baja lógica, firma e imagen de firma), sus departamentos y permisos
@@ -966,6 +965,10 @@ IF OBJECT_ID('Montos_Grupo') IS NULL CREATE TABLE Montos_Grupo (NumMonto int NUL
 IF OBJECT_ID('Jefe') IS NULL EXEC('CREATE VIEW Jefe AS SELECT idUsuario AS CodJefe, Nombre, Usuario AS Grupo FROM Presupuesto_Usuario WHERE FIRMA_AUT = 1')
 IF OBJECT_ID('FirmasMonto') IS NULL EXEC('CREATE VIEW FirmasMonto AS SELECT CodJefe AS CodigoFirma FROM Jefe')
 IF OBJECT_ID('GrupoSeguridad') IS NULL EXEC('CREATE VIEW GrupoSeguridad AS SELECT Grupo, CodJefe, 1 AS GrupoFirma, 1 AS IdCategoria FROM Jefe')
+-- firmas por categoría (frmFirmas): el personal administrativo son los usuarios con firma, cada uno puede firmar en las 4 categorías
+IF OBJECT_ID('Administrativo') IS NULL EXEC('CREATE VIEW Administrativo AS SELECT Usuario AS Codigo, Nombre AS descripci FROM Presupuesto_Usuario WHERE FIRMA_AUT = 1')
+IF OBJECT_ID('Sistema_Administracion_Usuario_Firmas') IS NULL EXEC('CREATE VIEW Sistema_Administracion_Usuario_Firmas AS SELECT U.idUsuario * 10 + C.categoria AS id, U.Usuario AS Administrativo, C.categoria FROM Presupuesto_Usuario U '
+ + 'CROSS JOIN (SELECT 1 AS categoria UNION ALL SELECT 2 UNION ALL SELECT 3 UNION ALL SELECT 4) C WHERE U.FIRMA_AUT = 1')
 
 -- Partes de las otras configuraciones que cada usuario puede cambiar (S/N separados por |)
 IF NOT EXISTS (SELECT * FROM CON_SP_ConfigAvanzados WHERE Con_usuario = 1) INSERT INTO CON_SP_ConfigAvanzados (Con_usuario, resultado) VALUES (1, 'S|S|S|S|S|S|S|S|S')
