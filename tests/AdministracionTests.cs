@@ -328,18 +328,16 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void FirmasPorCategoria()
         {
-            Entorno.Ejecutar("INSERT INTO Administrativo (Codigo, descripci) VALUES ('A01', 'Ana Pérez')");
-            Entorno.Ejecutar("INSERT INTO Administrativo (Codigo, descripci) VALUES ('A02', 'Luis Gómez')");
-            Entorno.Ejecutar("INSERT INTO Sistema_Administracion_Usuario_Firmas (Administrativo, categoria) VALUES ('A01', 1)");
-            Entorno.Ejecutar("INSERT INTO Sistema_Administracion_Usuario_Firmas (Administrativo, categoria) VALUES ('A02', 1)");
-            // quien firma los incrementos (categoría 2, que la ventana no muestra)
-            Entorno.Ejecutar("INSERT INTO Sistema_Administracion_Usuario_Firmas (Administrativo, categoria) VALUES ('A01', 2)");
-            Entorno.Ejecutar("INSERT INTO Sistema_Administracion_Configuracion_Firmas (id, Administrativo, Administrativo_usuario_firma, Categoria) VALUES (90, 'A01', (SELECT MAX(id) FROM Sistema_Administracion_Usuario_Firmas), 2)");
+            // quienes firman son los usuarios con firma de la ventana de usuarios; quien firma los incrementos (categoría 2, que la
+            // ventana no muestra) ya está asignado
             using var menu = AbrirMenu();
+            SembrarFirmasDeMontos(menu);
+            Entorno.Ejecutar("DELETE FROM Sistema_Administracion_Configuracion_Firmas; INSERT INTO Sistema_Administracion_Configuracion_Firmas (id, Administrativo, Administrativo_usuario_firma, Categoria) "
+                + "VALUES (90, 'aperez', (SELECT id FROM Sistema_Administracion_Usuario_Firmas WHERE Administrativo = 'aperez' AND categoria = 2), 2)");
             EnForma<frmFirmas>(() => Invocar(menu, "tsmiFirmas_Click"), forma =>
             {
                 var disponibles = Campo<DataGridView>(forma, "dgUsuariosDisponiblesSolicitud");
-                Seleccionar(forma, disponibles, Fila(disponibles, 0, "A02"));
+                Seleccionar(forma, disponibles, Fila(disponibles, 0, "lgomez"));
                 Invocar(forma, "dgUsuariosDisponiblesSolicitud_DoubleClick");
                 Invocar(forma, "tsbGuardarFormasAutorizacion_Click");
             });
@@ -348,7 +346,7 @@ namespace Sistema_Presupuesto.Tests
             EnForma<frmFirmas>(() => Invocar(menu, "tsmiFirmas_Click"), forma =>
                 asignadas = Campo<DataGridView>(forma, "dgFirmasAsignadasSolicitud").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value.ToString()).ToList());
             Assert.Equal(new[] { "Luis Gómez" }, asignadas);
-            Assert.Equal("A01", Valor("SELECT Administrativo FROM Sistema_Administracion_Configuracion_Firmas WHERE Categoria = 2"));
+            Assert.Equal("aperez", Valor("SELECT Administrativo FROM Sistema_Administracion_Configuracion_Firmas WHERE Categoria = 2"));
         }
             // ---- 55. Usuarios: alta con departamentos e imagen de firma, cambio y baja; carga desde Excel ----
 
@@ -490,6 +488,10 @@ namespace Sistema_Presupuesto.Tests
             Assert.Equal(51, Convert.ToInt32(dt.Rows[0]["idDepartamento"]));
             Assert.Equal(50, Convert.ToInt32(dt.Rows[0]["idPuesto"]));
             Assert.Equal("rdiaz@empresa.mx", dt.Rows[0]["Correo"]);
+            Assert.DoesNotContain(mensajes, m => m.StartsWith("Error"));
+            // la usuaria cargada entra al sistema
+            using var entrada = Entrar("rdiaz", "Rosa.1");
+            Assert.False(entrada.usuariosToolStripMenuItem1.Available);
         }
 
         // ---- 56. Lista de usuarios a Excel (un .xlsx real, leído con EPPlus) ----
@@ -546,20 +548,30 @@ namespace Sistema_Presupuesto.Tests
             });
             Assert.True(guardar);
 
+            using var entrada = Entrar("lvega", "Luis.57");
+            Assert.True(entrada.departamentosToolStripMenuItem1.Available && entrada.tsmiMontos.Available);
+            Assert.False(entrada.usuariosToolStripMenuItem1.Available);
+            Assert.False(entrada.firmasDeAutorizaciónToolStripMenuItem1.Available);
+            // el elemento permitido se abre con los botones que el alta le dio
+            bool guardarMontos = false;
+            EnForma<frmMontos>(() => Invocar(entrada, "tsmiMontos_Click"), f => guardarMontos = f.tsbAceptarConfiguraciones.Visible);
+            Assert.True(guardarMontos);
+        }
+
+        // El acceso al sistema con ese usuario y contraseña (lo que sigue a la revisión de licencia); devuelve el menú que abre.
+        static frmMenuPrincipal Entrar(string usuario, string clave)
+        {
             var antes = Application.OpenForms.OfType<frmMenuPrincipal>().ToList();
             using (new Dialogos())
             using (SqlConnection conexion = Entorno.Conexion())
             {
                 var acceso = new frmAccesoSistema();
-                Campo<TextBox>(acceso, "txtUsuario").Text = "lvega";
-                Campo<TextBox>(acceso, "txtPassword").Text = "Luis.57";
+                Campo<TextBox>(acceso, "txtUsuario").Text = usuario;
+                Campo<TextBox>(acceso, "txtPassword").Text = clave;
                 typeof(frmAccesoSistema).GetField("empresaSeleccionada", Miembros).SetValue(acceso, Entorno.Empresa);
                 Invocar(acceso, "validarAcceso", conexion, new clsFunciones());
             }
-            using var entrada = Application.OpenForms.OfType<frmMenuPrincipal>().Except(antes).Single();
-            Assert.True(entrada.departamentosToolStripMenuItem1.Available && entrada.tsmiMontos.Available);
-            Assert.False(entrada.usuariosToolStripMenuItem1.Available);
-            Assert.False(entrada.firmasDeAutorizaciónToolStripMenuItem1.Available);
+            return Application.OpenForms.OfType<frmMenuPrincipal>().Except(antes).Single();
         }
 
         [Fact]
@@ -638,12 +650,19 @@ namespace Sistema_Presupuesto.Tests
         }
             // ---- 60. Rangos de montos y sus firmas; control de montos ----
 
-        static void SembrarFirmasDeMontos()
+        // Dos usuarios con firma, dados de alta en la ventana de usuarios; devuelve sus códigos de firma (sus id).
+        internal static string[] SembrarFirmasDeMontos(frmMenuPrincipal menu)
         {
-            if (Convert.ToInt32(Valor("SELECT COUNT(*) FROM Jefe")) > 0) return;
-            Entorno.Ejecutar("INSERT INTO Jefe (CodJefe, Nombre, Grupo) VALUES (1, 'Ana Pérez', 'G1')");
-            Entorno.Ejecutar("INSERT INTO FirmasMonto (CodigoFirma) VALUES (1)");
-            Entorno.Ejecutar("INSERT INTO GrupoSeguridad (Grupo, CodJefe, GrupoFirma, IdCategoria) VALUES ('G1', 1, 1, 1)");
+            foreach (var (usuario, nombre) in new[] { ("aperez", "Ana Pérez"), ("lgomez", "Luis Gómez") })
+                if (Convert.ToInt32(Valor("SELECT COUNT(*) FROM Presupuesto_Usuario WHERE Usuario = '" + usuario + "'")) == 0)
+                    AgregarUsuario(menu, usuario, nombre, "Clave.60", forma =>
+                    {
+                        Campo<CheckBox>(forma, "chkFirma").Checked = true;
+                        Campo<TextBox>(forma, "txtFirma").Text = "firma60";
+                        Campo<TextBox>(forma, "txtCorreo").Text = usuario + "@empresa.mx";
+                        Campo<TextBox>(forma, "txtPassCorreo").Text = "correo.60";
+                    });
+            return new[] { "aperez", "lgomez" }.Select(u => Valor("SELECT idUsuario FROM Presupuesto_Usuario WHERE Usuario = '" + u + "'").ToString()).ToArray();
         }
 
         static void Rango(frmMontos forma, int n, string inicio, string fin)
@@ -657,7 +676,7 @@ namespace Sistema_Presupuesto.Tests
         public void RangosDeMontos()
         {
             using var menu = AbrirMenu();
-            SembrarFirmasDeMontos();
+            SembrarFirmasDeMontos(menu);
             Entorno.Ejecutar("DELETE FROM Montos");
             var mensajes = EnForma<frmMontos>(() => Invocar(menu, "tsmiMontos_Click"), forma =>
             {
@@ -691,27 +710,33 @@ namespace Sistema_Presupuesto.Tests
             Assert.Equal(50000.0, Convert.ToDouble(Valor("SELECT MontoLimite FROM Montos WHERE NumMonto = 3")));
         }
 
-        // La firma principal elegida en el combo (que lista los códigos de las firmas) es la que se guarda.
+        // La firma principal elegida en el combo (que lista los códigos de quienes firman) se guarda, se muestra al volver a abrir
+        // la ventana y se cambia por otra.
         [Fact]
         public void FirmaPrincipalDeLosMontos()
         {
             using var menu = AbrirMenu();
-            SembrarFirmasDeMontos();
+            string[] firmas = SembrarFirmasDeMontos(menu);
             Entorno.Ejecutar("DELETE FROM Montos_Grupo");
-            EnForma<frmMontos>(() => Invocar(menu, "tsmiMontos_Click"), forma =>
-            {
-                Campo<ComboBox>(forma, "cmbFirmas").SelectedIndex = 0;
-                using (SqlConnection conexion = Entorno.Conexion())
-                    Invocar(forma, "doGuardarFirmaPrincipal", conexion);
-            });
-            Assert.Equal(1, Convert.ToInt32(Valor("SELECT CodJefe FROM Montos_Grupo WHERE Grupo = '1'")));
+            var elegidas = new List<string>();
+            foreach (string firma in firmas)
+                EnForma<frmMontos>(() => Invocar(menu, "tsmiMontos_Click"), forma =>
+                {
+                    var combo = Campo<ComboBox>(forma, "cmbFirmas");
+                    elegidas.Add(combo.Text);
+                    combo.SelectedIndex = combo.FindStringExact(firma);
+                    Invocar(forma, "tsbAceptarConfiguraciones_Click");
+                });
+            EnForma<frmMontos>(() => Invocar(menu, "tsmiMontos_Click"), forma => elegidas.Add(Campo<ComboBox>(forma, "cmbFirmas").Text));
+            Assert.Equal(new[] { "", firmas[0], firmas[1] }, elegidas);
+            Assert.Equal(firmas[1], Valor("SELECT CodigoFirma FROM Montos_Grupo WHERE TipoFirma = 1").ToString());
         }
 
         [Fact]
         public void RangosDeMontosQueSeEnciman()
         {
             using var menu = AbrirMenu();
-            SembrarFirmasDeMontos();
+            SembrarFirmasDeMontos(menu);
             Entorno.Ejecutar("DELETE FROM Montos");
             var mensajes = EnForma<frmMontos>(() => Invocar(menu, "tsmiMontos_Click"), forma =>
             {

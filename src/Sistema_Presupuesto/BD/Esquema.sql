@@ -724,11 +724,11 @@ IF NOT EXISTS (SELECT * FROM DATOSEMPRESA) INSERT INTO DATOSEMPRESA (DECIMALCANT
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDUsuario' AND object_id = OBJECT_ID('USUARIOS')) ALTER TABLE USUARIOS ADD IDUsuario int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'PERMISOS' AND object_id = OBJECT_ID('USUARIOS')) ALTER TABLE USUARIOS ADD PERMISOS varchar(100)
 IF NOT EXISTS (SELECT * FROM USUARIOS WHERE IDUsuario = 1) INSERT INTO USUARIOS (IDUsuario, Nombre, NombreCompleto, Activo, PERMISOS) VALUES (1, 'Administrador', 'Administrador', 1, '1|1|1')
-IF OBJECT_ID('UNIDAD') IS NULL CREATE TABLE UNIDAD (IDUNIDAD int NOT NULL PRIMARY KEY, CODIGO varchar(20), INFORMACION varchar(100))
-IF OBJECT_ID('PRODUCTOS_MATERIALES') IS NULL CREATE TABLE PRODUCTOS_MATERIALES (IDPRODUCTOMATERIAL int NOT NULL PRIMARY KEY, CODIGO varchar(30), NOMBRE varchar(150))
-IF OBJECT_ID('CARACTERISTICASPROD') IS NULL CREATE TABLE CARACTERISTICASPROD (IDCARPROD int NOT NULL PRIMARY KEY, INFORMACION varchar(100))
-IF OBJECT_ID('LISTACARACTERISTICAS') IS NULL CREATE TABLE LISTACARACTERISTICAS (IDLISTACARACT int NOT NULL PRIMARY KEY, IDCARPROD int, INFORMACION varchar(150))
-IF OBJECT_ID('CAROASPECTOSCONC') IS NULL CREATE TABLE CAROASPECTOSCONC (IDCARACTCONCLISTA int NOT NULL PRIMARY KEY, DATO varchar(50))
+-- las unidades y los productos son los de sus ventanas (UNIDADES, Productos); las clasificaciones y sus elementos, los de frmCatalogos
+IF OBJECT_ID('UNIDAD') IS NULL EXEC('CREATE VIEW UNIDAD AS SELECT IDUNIDAD, ABREVIATURA AS CODIGO, NOMBRE AS INFORMACION FROM UNIDADES')
+IF OBJECT_ID('PRODUCTOS_MATERIALES') IS NULL EXEC('CREATE VIEW PRODUCTOS_MATERIALES AS SELECT Id AS IDPRODUCTOMATERIAL, Producto AS CODIGO, Nombre AS NOMBRE FROM Productos')
+IF OBJECT_ID('CARACTERISTICASPROD') IS NULL EXEC('CREATE VIEW CARACTERISTICASPROD AS SELECT folio_clasificador AS IDCARPROD, nombre_clasificador AS INFORMACION FROM clasificador')
+IF OBJECT_ID('LISTACARACTERISTICAS') IS NULL EXEC('CREATE VIEW LISTACARACTERISTICAS AS SELECT folio AS IDLISTACARACT, folio_clasificador AS IDCARPROD, nombre_elemento_clasificador AS INFORMACION FROM elementos_clasificador')
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CODIGO' AND object_id = OBJECT_ID('PROYECTOS')) ALTER TABLE PROYECTOS ADD CODIGO varchar(30)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'NOMBRE' AND object_id = OBJECT_ID('PROYECTOS')) ALTER TABLE PROYECTOS ADD NOMBRE varchar(150)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'FECHAINICIO' AND object_id = OBJECT_ID('PROYECTOS')) ALTER TABLE PROYECTOS ADD FECHAINICIO datetime
@@ -797,8 +797,9 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Tipo' AND object_id = OBJ
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Status' AND object_id = OBJECT_ID('Productos')) ALTER TABLE Productos ADD Status varchar(30) DEFAULT ''
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Nivel' AND object_id = OBJECT_ID('Productos')) ALTER TABLE Productos ADD Nivel int DEFAULT 1
 IF OBJECT_ID('PreProyectosConceptos') IS NULL CREATE TABLE PreProyectosConceptos (proyecto varchar(30), producto varchar(30), cantidad decimal(18,4), costo decimal(18,4))
-IF OBJECT_ID('Presupuestos_Catalogo_PreCatUnidadesMedidaPrecio') IS NULL CREATE TABLE Presupuestos_Catalogo_PreCatUnidadesMedidaPrecio (UnidadU int NOT NULL PRIMARY KEY, Nombre varchar(50), ClaveClasificacion varchar(30))
-IF OBJECT_ID('Presupuestos_Catalogo_PreCatProductosServiciosUnidades') IS NULL CREATE TABLE Presupuestos_Catalogo_PreCatProductosServiciosUnidades (producto varchar(30), unidadu int)
+-- las unidades son las de la ventana de unidades, y cada producto de la ventana de productos se ofrece en cualquiera de ellas
+IF OBJECT_ID('Presupuestos_Catalogo_PreCatUnidadesMedidaPrecio') IS NULL EXEC('CREATE VIEW Presupuestos_Catalogo_PreCatUnidadesMedidaPrecio AS SELECT IDUNIDAD AS UnidadU, ABREVIATURA AS Nombre, CAST(NULL AS varchar(30)) AS ClaveClasificacion FROM UNIDADES WHERE ISNULL(Activo, 1) = 1')
+IF OBJECT_ID('Presupuestos_Catalogo_PreCatProductosServiciosUnidades') IS NULL EXEC('CREATE VIEW Presupuestos_Catalogo_PreCatProductosServiciosUnidades AS SELECT P.Producto AS producto, U.UnidadU AS unidadu FROM Productos P CROSS JOIN Presupuestos_Catalogo_PreCatUnidadesMedidaPrecio U')
 IF OBJECT_ID('PreCfgCategoriasMayor') IS NULL CREATE TABLE PreCfgCategoriasMayor (Categoria varchar(30), Nombre varchar(150))
 IF OBJECT_ID('VISTA_CLASIFICACION_CONTPAQi') IS NULL CREATE TABLE VISTA_CLASIFICACION_CONTPAQi (ID varchar(30), [Clasificación] varchar(100), [Tipo (clasificación)] int)
 IF OBJECT_ID('TAB_HERRAMIENTAS') IS NULL CREATE TABLE TAB_HERRAMIENTAS (IDHERRAMIENTA int)
@@ -807,7 +808,8 @@ IF NOT EXISTS (SELECT * FROM PAR_Parametros WHERE IDParametro = '02') INSERT INT
 IF OBJECT_ID('PAR_Departamentos') IS NULL CREATE TABLE PAR_Departamentos (IDDepartamento int, Nombre varchar(100), IDPadre int, TipoDepartamento int, SegmentoContable varchar(50))
 -- Tipo de departamento (de PAR_Departamentos) con que el guardado de una modificación busca el departamento padre.
 IF OBJECT_ID('dbo.FN_SELEC_TipoDepartamento') IS NULL EXEC('CREATE FUNCTION dbo.FN_SELEC_TipoDepartamento(@TipoDepartamento int) RETURNS int AS BEGIN RETURN (SELECT MAX(TipoDepartamento) FROM PAR_Departamentos WHERE TipoDepartamento = @TipoDepartamento) END')
-IF OBJECT_ID('Produccion_Presupuestos_Resultados') IS NULL CREATE TABLE Produccion_Presupuestos_Resultados (IDPeriodo int)
+-- el año tiene presupuesto cuando frmPresupuestos lo cargó
+IF OBJECT_ID('Produccion_Presupuestos_Resultados') IS NULL EXEC('CREATE VIEW Produccion_Presupuestos_Resultados AS SELECT DISTINCT yr AS IDPeriodo FROM tt_budget')
 IF OBJECT_ID('MRP_ClasificacionProducto') IS NULL CREATE TABLE MRP_ClasificacionProducto (ID int, Estado int, [AñoEjercicio] varchar(4), Departmentid varchar(20))
 IF OBJECT_ID('Presupuesto_Ejercido_Movimientos') IS NULL CREATE TABLE Presupuesto_Ejercido_Movimientos (IDMovimiento int IDENTITY(1,1) PRIMARY KEY, IDPresupuestoEjercido int, ArticuloID varchar(30), ArticuloClave varchar(30), ArticuloNombre varchar(250), PersonaClave varchar(30), Unidad varchar(50), Cantidad decimal(18,4), PrecioUnitario decimal(18,4), SubTotal decimal(18,2), ImporteTotal decimal(18,2), IDProyecto int, CantidadSurtida decimal(18,4), PorcentajeImpuesto decimal(18,4), Impuesto decimal(18,2), Observaciones varchar(max))
 IF OBJECT_ID('proyectosMeses') IS NULL CREATE TABLE proyectosMeses (id int IDENTITY(1,1) PRIMARY KEY, IDPE int, multiplicadorMeses int)
@@ -880,8 +882,7 @@ IF OBJECT_ID('tipo_cambioDORRIMEX') IS NULL CREATE TABLE tipo_cambioDORRIMEX (id
 IF OBJECT_ID('tb_ConfiguracionNotificacion') IS NULL CREATE TABLE tb_ConfiguracionNotificacion (Asunto1 varchar(200) NULL, Texto1 varchar(1000) NULL, Asunto2 varchar(200) NULL, Texto2 varchar(1000) NULL, Asunto3 varchar(200) NULL, Texto3 varchar(1000) NULL, ColorHeader varchar(20) NULL, LogoTitulo varchar(260) NULL)
 
 -- Firmas por categoría (1 solicitudes, 2 incrementos, 3 traspasos, 4 disminuciones): personal administrativo y quién firma
-IF OBJECT_ID('Administrativo') IS NULL CREATE TABLE Administrativo (Codigo varchar(20) NOT NULL PRIMARY KEY, descripci varchar(150) NULL)
-IF OBJECT_ID('Sistema_Administracion_Usuario_Firmas') IS NULL CREATE TABLE Sistema_Administracion_Usuario_Firmas (id int IDENTITY(1,1) NOT NULL PRIMARY KEY, Administrativo varchar(20) NULL, categoria int NULL)
+-- (el personal administrativo y quién puede firmar en cada categoría son vistas sobre los usuarios con firma, más abajo)
 IF OBJECT_ID('Sistema_Administracion_Configuracion_Firmas') IS NULL CREATE TABLE Sistema_Administracion_Configuracion_Firmas (id int NOT NULL PRIMARY KEY, Administrativo varchar(20) NULL, Administrativo_usuario_firma int NULL, Categoria int NULL)
 
 -- Usuarios del sistema (alta, cambios, baja lógica, firma e imagen de firma), sus departamentos y permisos
@@ -958,10 +959,15 @@ GO
 -- Rangos de montos (hasta 6) y quién firma en cada uno; firmas que pueden autorizar
 IF OBJECT_ID('Montos') IS NULL CREATE TABLE Montos (NumMonto int NOT NULL PRIMARY KEY, MontoInicio float NULL, MontoLimite float NULL, Autorizacion bit NULL, Firmas int NULL, TipoFirma int NULL)
 IF OBJECT_ID('Montos_Grupo') IS NULL CREATE TABLE Montos_Grupo (NumMonto int NULL, Grupo varchar(20) NULL, CodJefe int NULL, TipoFirma int NULL, CodigoFirma int NULL)
-IF OBJECT_ID('Jefe') IS NULL CREATE TABLE Jefe (CodJefe int NOT NULL PRIMARY KEY, Nombre varchar(150) NULL, Grupo varchar(20) NULL)
-IF OBJECT_ID('FirmasMonto') IS NULL CREATE TABLE FirmasMonto (CodigoFirma int NOT NULL PRIMARY KEY)
-IF OBJECT_ID('GrupoSeguridad') IS NULL CREATE TABLE GrupoSeguridad (Grupo varchar(20) NULL, CodJefe int NULL, GrupoFirma int NULL, IdCategoria int NULL)
-IF OBJECT_ID('GRUPOSSEGURIDAD') IS NULL CREATE TABLE GRUPOSSEGURIDAD (IdCategoria int NULL, Descripcion varchar(100) NULL)
+-- quienes firman son los usuarios con firma de la ventana de usuarios (cada uno en su grupo, su usuario); la firma principal
+-- es el renglón TipoFirma 1 de Montos_Grupo
+IF OBJECT_ID('Jefe') IS NULL EXEC('CREATE VIEW Jefe AS SELECT idUsuario AS CodJefe, Nombre, Usuario AS Grupo FROM Presupuesto_Usuario WHERE FIRMA_AUT = 1')
+IF OBJECT_ID('FirmasMonto') IS NULL EXEC('CREATE VIEW FirmasMonto AS SELECT CodJefe AS CodigoFirma FROM Jefe')
+IF OBJECT_ID('GrupoSeguridad') IS NULL EXEC('CREATE VIEW GrupoSeguridad AS SELECT Grupo, CodJefe, 1 AS GrupoFirma, 1 AS IdCategoria FROM Jefe')
+-- firmas por categoría (frmFirmas): el personal administrativo son los usuarios con firma, cada uno puede firmar en las 4 categorías
+IF OBJECT_ID('Administrativo') IS NULL EXEC('CREATE VIEW Administrativo AS SELECT Usuario AS Codigo, Nombre AS descripci FROM Presupuesto_Usuario WHERE FIRMA_AUT = 1')
+IF OBJECT_ID('Sistema_Administracion_Usuario_Firmas') IS NULL EXEC('CREATE VIEW Sistema_Administracion_Usuario_Firmas AS SELECT U.idUsuario * 10 + C.categoria AS id, U.Usuario AS Administrativo, C.categoria FROM Presupuesto_Usuario U '
+ + 'CROSS JOIN (SELECT 1 AS categoria UNION ALL SELECT 2 UNION ALL SELECT 3 UNION ALL SELECT 4) C WHERE U.FIRMA_AUT = 1')
 
 -- Partes de las otras configuraciones que cada usuario puede cambiar (S/N separados por |)
 IF NOT EXISTS (SELECT * FROM CON_SP_ConfigAvanzados WHERE Con_usuario = 1) INSERT INTO CON_SP_ConfigAvanzados (Con_usuario, resultado) VALUES (1, 'S|S|S|S|S|S|S|S|S')
