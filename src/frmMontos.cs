@@ -362,7 +362,7 @@ namespace Sistema_Presupuesto
                                 J.Nombre
                                 from GrupoSeguridad as G
                                 inner join Jefe as J ON G.CodJefe = J.CodJefe
-                                where G.CodJefe in (Select CodJefe from Montos_Grupo where NumMonto = " + numMonto.ToString() + @") order by J.Nombre;";
+                                where G.CodJefe not in (Select CodJefe from Montos_Grupo where NumMonto = " + numMonto.ToString() + @") order by J.Nombre;";
             SqlCommand cmd = new SqlCommand(query, conexion);
             SqlDataReader dr = cmd.ExecuteReader();
             SqlDataAdapter da = new SqlDataAdapter(cmd);
@@ -383,8 +383,8 @@ namespace Sistema_Presupuesto
         private void doObtenerConfiguracionFirmas(SqlConnection conexion, int numMonto)
         {
             string query = @"   Select
-                                J.Nombre,
-                                FA.Grupo
+                                FA.Grupo,
+                                J.Nombre
                                 from Montos_Grupo as FA
                                 inner join GrupoSeguridad as G ON FA.Grupo = G.Grupo
                                 inner join Jefe as J ON FA.CodJefe = J.CodJefe

@@ -732,6 +732,36 @@ namespace Sistema_Presupuesto.Tests
             Assert.Equal(firmas[1], Valor("SELECT CodigoFirma FROM Montos_Grupo WHERE TipoFirma = 1").ToString());
         }
 
+        // Quien firma en un rango se elige de los usuarios con firma disponibles, se guarda y aparece al volver a abrir la ventana.
+        [Fact]
+        public void FirmasDeUnRangoDeMontos()
+        {
+            using var menu = AbrirMenu();
+            string[] firmas = SembrarFirmasDeMontos(menu);
+            Entorno.Ejecutar("DELETE FROM Montos; DELETE FROM Montos_Grupo");
+            var mensajes = EnForma<frmMontos>(() => Invocar(menu, "tsmiMontos_Click"), forma =>
+            {
+                var combo = Campo<ComboBox>(forma, "cmbFirmas");
+                combo.SelectedIndex = combo.FindStringExact(firmas[0]);
+                Rango(forma, 1, "0", "2000");
+                Campo<CheckBox>(forma, "chkAutorizacion1").Checked = true;
+                Campo<TextBox>(forma, "txtFirmas1").Text = "1";
+                var disponibles = Campo<DataGridView>(forma, "dgDisponibles1");
+                Seleccionar(forma, disponibles, Fila(disponibles, 1, "Luis Gómez"));
+                Invocar(forma, "dgDisponibles1_DoubleClick");
+                Invocar(forma, "tsbAceptarConfiguraciones_Click");
+            });
+            Assert.Contains("Configuración Realizada con Éxito!", mensajes);
+            List<string> autorizados = null, disponiblesDespues = null;
+            EnForma<frmMontos>(() => Invocar(menu, "tsmiMontos_Click"), forma =>
+            {
+                autorizados = Campo<DataGridView>(forma, "dgAutorizados1").Rows.Cast<DataGridViewRow>().Where(r => r.Cells[1].Visible).Select(r => r.Cells[1].Value.ToString()).ToList();
+                disponiblesDespues = Campo<DataGridView>(forma, "dgDisponibles1").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()).ToList();
+            });
+            Assert.Equal(new[] { "Luis Gómez" }, autorizados);
+            Assert.DoesNotContain("Luis Gómez", disponiblesDespues);
+        }
+
         [Fact]
         public void RangosDeMontosQueSeEnciman()
         {

@@ -960,6 +960,8 @@ GO
 -- Rangos de montos (hasta 6) y quién firma en cada uno; firmas que pueden autorizar
 IF OBJECT_ID('Montos') IS NULL CREATE TABLE Montos (NumMonto int NOT NULL PRIMARY KEY, MontoInicio float NULL, MontoLimite float NULL, Autorizacion bit NULL, Firmas int NULL, TipoFirma int NULL)
 IF OBJECT_ID('Montos_Grupo') IS NULL CREATE TABLE Montos_Grupo (NumMonto int NULL, Grupo varchar(20) NULL, CodJefe int NULL, TipoFirma int NULL, CodigoFirma int NULL)
+-- la secuencia que consulta el guardado de las firmas de cada rango
+IF OBJECT_ID('tbl_ag_montos_autorizados') IS NULL CREATE TABLE tbl_ag_montos_autorizados (id_secuencia int NULL)
 -- quienes firman son los usuarios con firma de la ventana de usuarios (cada uno en su grupo, su usuario); la firma principal
 -- es el renglón TipoFirma 1 de Montos_Grupo
 IF OBJECT_ID('Jefe') IS NULL EXEC('CREATE VIEW Jefe AS SELECT idUsuario AS CodJefe, Nombre, Usuario AS Grupo FROM Presupuesto_Usuario WHERE FIRMA_AUT = 1')
