@@ -199,9 +199,9 @@ namespace Sistema_Presupuesto
 
             if (dgv.Rows.Count > 0) {
                 foreach (DataGridViewRow dr in (IEnumerable)dgv.Rows) {
-                    returnTable.Rows.Add(dr.Cells[2].Value.ToString(),
+                    returnTable.Rows.Add(dr.Cells[4].Value.ToString(),
+                                     dr.Cells[2].Value.ToString(),
                                      dr.Cells[3].Value.ToString(),
-                                     dr.Cells[4].Value.ToString(),
                                      dr.Cells[5].Value.ToString(),
                                      dr.Cells[7].Value.ToString());
                 }
