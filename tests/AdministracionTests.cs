@@ -382,6 +382,24 @@ namespace Sistema_Presupuesto.Tests
             });
         }
 
+        // Un usuario dado de alta en frmUsuarios con las casillas dadas marcadas en su ventana de permisos; devuelve su id.
+        internal static int UsuarioConPermisos(string usuario, string nombre, params string[] casillas)
+        {
+            using var menu = AbrirMenu();
+            AgregarUsuario(menu, usuario, nombre, "Clave.123");
+            EnForma<frmUsuarios>(() => Invocar(menu, "usuariosToolStripMenuItem_Click"), forma =>
+            {
+                AbrirUsuario(forma, usuario);
+                EnForma<frmPermisos>(() => Invocar(forma, "tsbPermisos_Click"), permisos =>
+                {
+                    foreach (string casilla in casillas) Campo<CheckBox>(permisos, casilla).Checked = true;
+                    Invocar(permisos, "tsbAceptar_Click");
+                });
+            });
+            using (SqlConnection conexion = Entorno.Conexion())
+                return new clsFunciones().getSelectQueryInt("Presupuesto_Usuario", "idUsuario", "Usuario = '" + usuario + "'", conexion);
+        }
+
         [Fact]
         public void AltaDeUsuarioConDepartamentosYFirma()
         {

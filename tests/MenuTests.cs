@@ -76,13 +76,13 @@ namespace Sistema_Presupuesto.Tests
                 Llamar(menu, manejador, null, EventArgs.Empty);
         }
 
-        // Double-clicks a row and returns the form that the handler opened (closed at once) and the texts shown.
-        T DobleClic<T>(frmMenuPrincipal menu, string grid, string manejador, int fila, out List<string> mensajes) where T : Form
+        // Double-clicks a row and returns the form that the handler opened (closed at once, after `visto` looks at it) and the texts shown.
+        T DobleClic<T>(frmMenuPrincipal menu, string grid, string manejador, int fila, out List<string> mensajes, Action<T> visto = null) where T : Form
         {
             var dgv = Campo<DataGridView>(menu, grid);
             dgv.CurrentCell = dgv.Rows[fila].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
             T abierto = null;
-            using (var dialogos = new Dialogos(DialogResult.OK, Anotar(f => { if (f is T t) { abierto = t; return Mostrada(t) && Application.OpenForms.Cast<Form>().Last() == t; } return false; })))
+            using (var dialogos = new Dialogos(DialogResult.OK, Anotar(f => { if (f is T t && Mostrada(t) && Application.OpenForms.Cast<Form>().Last() == t) { abierto = t; visto?.Invoke(t); return true; } return false; })))
             {
                 // an error in the document's own Load is that form's matter: as on Windows, it is reported and the form stays
                 ThreadExceptionEventHandler error = (s, e) => dialogos.Mensajes.Add(e.Exception.Message);
@@ -179,6 +179,9 @@ namespace Sistema_Presupuesto.Tests
                 Assert.Equal(Folios(papel, tornillos, parcial).OrderBy(f => f), todas.OrderBy(f => f));
                 var fila = dgv.Rows[Fila(dgv, "cIDCotizacion", tornillos)];
                 Assert.Equal(new[] { "Oficinas Modernas", Datos.Folios["tornillos"].ToString(), "201" }, new[] { "cProveedor", "cSolicitud", "cEstatusCaptura" }.Select(c => fila.Cells[c].Value.ToString()));
+                // with the request's priority and department, who made it, and the currency and amount of the capture
+                Assert.All(new[] { "cPrioridadCotizacion", "cDepartamento", "cComprador", "cMoneda" }, c => Assert.NotEqual("", fila.Cells[c].Value?.ToString() ?? ""));
+                Assert.Equal(Datos.Importe("tornillos"), Convert.ToDecimal(fila.Cells["cImporte"].Value));
                 // the one captured with a line without price has partials
                 Marcar(menu, "chkbConParcialesCC", true, "chkbConParcialesCC_Click");
                 Assert.Equal(Folios(parcial), Solo(Visibles(dgv, "cIDCotizacion"), papel, tornillos, parcial));
@@ -190,8 +193,11 @@ namespace Sistema_Presupuesto.Tests
                 Assert.All(dgv.Rows.Cast<DataGridViewRow>(), r => Assert.Equal("1", r.Cells["cIDUsuarioSolicitanteCotizado"].Value.ToString()));
                 Marcar(menu, "chkbMisCotizacionesCapturadas", false, "chkbMisCotizacionesCapturadas_Click");
                 SinMensajes(dialogos);
-                var captura = DobleClic<frmCapturaCotizacion>(menu, "dgvCotizacionesCapturadas", "dgvCotizacionesCapturadas_CellDoubleClick", Fila(dgv, "cIDCotizacion", papel), out _);
+                int lineas = -1;
+                var captura = DobleClic<frmCapturaCotizacion>(menu, "dgvCotizacionesCapturadas", "dgvCotizacionesCapturadas_CellDoubleClick", Fila(dgv, "cIDCotizacion", papel), out _,
+                    c => lineas = Campo<DataGridView>(c, "dgvDetalle").Rows.Count);
                 Assert.Equal(papel, captura.idCotizacion);
+                Assert.Equal(1, lineas);
             }
         }
 
@@ -534,9 +540,6 @@ namespace Sistema_Presupuesto.Tests
             Entorno.Ejecutar(@"
 INSERT INTO PROYECTOS (IDPROYECTO, CODIGO, NOMBRE) VALUES (1, 'P-01', 'Nave industrial');
 INSERT INTO PROYECTOS (IDPROYECTO, CODIGO, NOMBRE) VALUES (2, 'P-02', 'Oficinas');
-DELETE FROM COTIZAR WHERE cpclsidcla = 1; INSERT INTO COTIZAR (cpclsidcla, cpclssol) VALUES (1, 'SOL|OC|true|true|VER|true');
-INSERT INTO cpusua (idup, nOMup) VALUES (1, 'Ana Compras');
-INSERT INTO cpusua (idup, nOMup) VALUES (" + Beto + @", 'Beto Almacén');
 INSERT INTO Sis_Usuarios (ID_Usuario, nombre, apellido1) VALUES (1, 'Ana', 'Compras');
 INSERT INTO Sis_Usuarios (ID_Usuario, nombre, apellido1) VALUES (" + Beto + @", 'Beto', 'Almacén');
 INSERT INTO To_Usuarios_Autorizados (ID_UsuarioAutorizado, ID_UsuarioAutoriza, Montos) VALUES (1, 1, 100);

@@ -246,9 +246,10 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void J36_RevisarUnaOrden_SoloDentroDelMontoDelUsuario()
         {
-            Entorno.Ejecutar("INSERT INTO cXcmontoAut (cpclsidcla, ccmtomin, ccmtomax, ccact) VALUES (2, 0, 5000, 1)");
-            Entorno.Ejecutar("INSERT INTO COTIZAR (cpclsidcla, cpclssol) VALUES (2, '1|1|1|true')");
-            Entorno.Ejecutar("INSERT INTO formulario26 (cUsuario, Departamento, cMenu, cveMenu, cveSubMenu) VALUES (2, '1', 0, '', 0)");
+            // quien revisa: un usuario con permiso de órdenes de compra en la ventana de permisos
+            int revisa = AdministracionTests.UsuarioConPermisos("jrevisa", "Julia Revisa", "chkOrdenCompra");
+            Entorno.Ejecutar("INSERT INTO cXcmontoAut (cpclsidcla, ccmtomin, ccmtomax, ccact) VALUES (" + revisa + ", 0, 5000, 1)");
+            Entorno.Ejecutar("INSERT INTO formulario26 (cUsuario, Departamento, cMenu, cveMenu, cveSubMenu) VALUES (" + revisa + ", '1', 0, '', 0)");
             int oc1 = OrdenDeCotizacion(false), oc2 = OrdenDeCotizacion(false);
             var abiertas = new List<int>();
             using (var d = new Dialogos(DialogResult.OK, f =>
@@ -256,7 +257,7 @@ namespace Sistema_Presupuesto.Tests
                 if (f is frmOrdenCompra) abiertas.Add(Campo<int>(f, "idOrdenCompra"));
                 return true;
             }))
-            using (var menu = AbrirMenu(2))
+            using (var menu = AbrirMenu(revisa))
             {
                 var dt = new DataTable();
                 foreach (string c in new[] { "No_OC", "Total", "Conimptos", "factor", "IdCotizacion", "idProveedor", "EmpresaGASFECOM", "DigitoVerificador" })
@@ -405,7 +406,6 @@ namespace Sistema_Presupuesto.Tests
                     fila[columnas[i]] = valores[i];
                 }
                 dt.Rows.Add(fila);
-                Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM COTIZAR WHERE cpclsidcla = 1) INSERT INTO COTIZAR (cpclsidcla, cpclssol) VALUES (1, '1|1|1|true')");
                 grid.DataSource = dt;
                 grid.CurrentCell = grid.Rows[0].Cells["No_OC"];
                 d.Mensajes.Clear();

@@ -72,6 +72,7 @@ namespace Sistema_Presupuesto
                         sbQuery.AppendLine("  , '' as OCaprobada, c.idsolicitud, cs.CSSODescrip ");
                         sbQuery.AppendLine("  , Case when LternaXProv = 1 then '** '+cs.CSSODescrip+' **' ELSE CSSODescrip END as DescCotiXSoliXProv ");
                         sbQuery.AppendLine("   , (Select Top 1 Case When Capturada_Parcial = '2' THEN '201' When Capturada_Parcial = '1' THEN '200' ELSE '100' END From CPPARCIAL WITH(NOLOCK) WHERE CPCOVidCoti = c.Cpvidcoti) AS COEstatusCaptura ");
+                        sbQuery.AppendLine("   , cs.CSSOPrioridad AS Prioridad, cs.CSSODepartamento AS Departamento, c.CPMoneda AS Moneda, c.CPImporte AS Importe ");
                         sbQuery.AppendLine("   , c.Cpcreaop, cs.CSSOIdProyecto AS IdProyecto From dbo.cpcoti c WITH(NOLOCK) LEFT JOIN dbo.cpprov M WITH(NOLOCK) ON M.ccidprov = c.ccidprov LEFT JOIN dbo.cpusua CU WITH(NOLOCK) ON CU.idup = c.Cpcreaop LEFT JOIN dbo.cssoli cs WITH(NOLOCK) ON cs.CSSOIdSoli = c.idsolicitud Where (c.Cpcopotliber = 1 ");
                         if (validarFecha.Trim().Length > 0)
                         {
@@ -405,7 +406,7 @@ namespace Sistema_Presupuesto
                     {
                         if (dgvCotizacionesCapturadas.RowCount > 0)
                         {
-                            frmCapturaCotizacion frm = new frmCapturaCotizacion(formatoFecha, empresa, "Presupuesto", idUsuario, "", false);
+                            frmCapturaCotizacion frm = new frmCapturaCotizacion(formatoFecha, empresa, "notificacion", idUsuario, "", false);
                             int currentRow = dgvCotizacionesCapturadas.CurrentCell.RowIndex;
                             int idCoti = Convert.ToInt32(dgvCotizacionesCapturadas.Rows[currentRow].Cells[0].Value.ToString());
                             frm.idCotizacion = idCoti;

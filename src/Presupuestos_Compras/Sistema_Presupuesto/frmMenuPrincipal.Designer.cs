@@ -1789,11 +1789,13 @@ namespace Sistema_Presupuesto
             // 
             this.cPrioridadCotizacion.HeaderText = "Prioridad";
             this.cPrioridadCotizacion.Name = "cPrioridadCotizacion";
+            this.cPrioridadCotizacion.DataPropertyName = "Prioridad";
             // 
             // cDepartamento
             // 
             this.cDepartamento.HeaderText = "Departamento";
             this.cDepartamento.Name = "cDepartamento";
+            this.cDepartamento.DataPropertyName = "Departamento";
             // 
             // cComprador
             // 
@@ -1817,11 +1819,13 @@ namespace Sistema_Presupuesto
             // 
             this.cMoneda.HeaderText = "Moneda";
             this.cMoneda.Name = "cMoneda";
+            this.cMoneda.DataPropertyName = "Moneda";
             // 
             // cImporte
             // 
             this.cImporte.HeaderText = "Importe";
             this.cImporte.Name = "cImporte";
+            this.cImporte.DataPropertyName = "Importe";
             // 
             // cEstatusCorreoCotizacion
             // 

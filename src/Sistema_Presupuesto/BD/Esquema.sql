@@ -104,7 +104,6 @@ IF OBJECT_ID('PVTAAcomodoPerfilesRelCampos') IS NULL CREATE TABLE PVTAAcomodoPer
 IF NOT EXISTS (SELECT * FROM PVTAAcomodoPerfilesRelCampos WHERE CPPVIdPerf = 113) INSERT INTO PVTAAcomodoPerfilesRelCampos (CPPVIdPerf, ACPFe_Con001, ACPFv_Con001) VALUES (113, '0', '')
 IF NOT EXISTS (SELECT * FROM PVTAAcomodoPerfilesRelCampos WHERE CPPVIdPerf = 114) INSERT INTO PVTAAcomodoPerfilesRelCampos (CPPVIdPerf, ACPFe_Con001, ACPFv_Con001) VALUES (114, '0', '')
 IF NOT EXISTS (SELECT * FROM PVTAAcomodoPerfilesRelCampos WHERE CPPVIdPerf = 115) INSERT INTO PVTAAcomodoPerfilesRelCampos (CPPVIdPerf, ACPFe_Con001, ACPFv_Con001) VALUES (115, '0', '')
-IF OBJECT_ID('cpusua') IS NULL CREATE TABLE cpusua (idup int PRIMARY KEY, nOMup varchar(150))
 IF OBJECT_ID('CPCOTCONCEP') IS NULL CREATE TABLE CPCOTCONCEP (Id int IDENTITY(1,1) PRIMARY KEY, cpvidcoti int, CPCOVConsPre int, CPCODiasLibera int DEFAULT 0, CPCODiasEntrega datetime)
 -- Órdenes de compra por autorizar
 IF OBJECT_ID('Sis_Parametros') IS NULL CREATE TABLE Sis_Parametros (Id int IDENTITY(1,1) PRIMARY KEY, ACTIVAR_RANGO_DIAS bit DEFAULT 0, ACTIVAR_MONTO bit DEFAULT 0, MAXIMO_DIAS_ORDENES_COMPRA int DEFAULT 30)
@@ -530,7 +529,6 @@ IF OBJECT_ID('BDEPARTAMENTOS') IS NULL CREATE TABLE BDEPARTAMENTOS (DEPA_ID int 
 IF OBJECT_ID('BUSUARIOS') IS NULL CREATE TABLE BUSUARIOS (BUSU_IDUSUARIO int IDENTITY(1,1) PRIMARY KEY, BUSU_PRIMER_NOMBRE varchar(100), DEPA_ID int, CUN int, Cliente_ID int)
 -- Límites de monto por usuario para revisar órdenes de compra, permisos de visto y de cotizar
 IF OBJECT_ID('Permisos1') IS NULL CREATE TABLE Permisos1 (usuario int, idPantalla int, usVisto bit)
-IF OBJECT_ID('COTIZAR') IS NULL CREATE TABLE COTIZAR (cpclsidcla int, cpclssol varchar(100))
 -- Cancelación de líneas de órdenes de compra: órdenes, solicitudes, usuarios, departamentos y parámetros que consulta
 IF OBJECT_ID('ParametrosCompras') IS NULL CREATE TABLE ParametrosCompras (RutaDocSolicitud varchar(500), RutaDocCotizacion varchar(500))
 IF OBJECT_ID('CamposExtras') IS NULL CREATE TABLE CamposExtras (IDCampoExtra int IDENTITY(1,1) PRIMARY KEY, Nombre varchar(100))
@@ -940,6 +938,10 @@ IF OBJECT_ID('Permisos') IS NULL EXEC('CREATE VIEW Permisos AS SELECT U.UsuarioI
  + 'CASE U.Ejercido WHEN 1 THEN ''-2'' ELSE ''-1'' END AS presEjercido, '
  + 'A.IDPermiso, A.IDApartado, A.Modulo, A.Permisos, A.Activo, A.CadenaPermisos FROM UsuariosPermisos U LEFT JOIN PermisosApartados A ON A.IDUsuario = U.UsuarioId')
 GO
+-- Los permisos de procesos que leen las pestañas del menú al abrir un documento ("…|true|…": 2 envío de cotizaciones,
+-- 3 órdenes de compra, 5 captura de cotizaciones) son los que guarda la ventana de permisos para el usuario.
+IF OBJECT_ID('COTIZAR') IS NULL EXEC('CREATE VIEW COTIZAR AS SELECT UsuarioId AS cpclsidcla, REPLACE(REPLACE(SolicitudesPermisos, ''1'', ''true''), ''0'', ''false'') AS cpclssol FROM UsuariosPermisos')
+GO
 
 -- Quién firma las solicitudes (S) y las órdenes de compra (OC); la forma las consulta por estos nombres
 IF OBJECT_ID('sp_DeleteFirmaUsuarioOC') IS NULL CREATE TABLE sp_DeleteFirmaUsuarioOC (id int IDENTITY(1,1) NOT NULL PRIMARY KEY, usuarioId int NOT NULL)
@@ -1132,11 +1134,13 @@ IF OBJECT_ID('M_ADQ_SOLICITUDD') IS NULL EXEC('CREATE VIEW M_ADQ_SOLICITUDD AS S
 IF OBJECT_ID('MSP_PRESUPUESTO_EJERCIDO') IS NULL EXEC('CREATE VIEW MSP_PRESUPUESTO_EJERCIDO AS SELECT M.idSolicitud AS con_consecuti, M.idUsuario AS usr_id, ISNULL(M.idProyecto, 0) AS pry_id, ISNULL(D.idDepartamento, 0) AS mst_id, ISNULL(D.nomDepartamento, '''') AS Departamento, '''' AS EMPRESA, CONVERT(varchar(20), YEAR(M.FechaSolicitud)) AS PresupuestoPeriodo, CONVERT(money, 0) AS Ppto_Disponible, CONVERT(money, NULL) AS Monto_XAutorizar, ISNULL(M.FechaAutorizacion, M.FechaSolicitud) AS FechaEmision, ISNULL(CONVERT(varchar(300), M.observ1), '''') AS ppto_comentario, CASE M.ITEstatus WHEN ''AUTORIZADA'' THEN ''AUTORIZADO'' ELSE M.ITEstatus END AS estatus, '''' AS Cadena FROM SolM M LEFT JOIN Departamentos D ON CONVERT(varchar(100), D.idDepartamento) = M.idDepartamento')
 -- Cotizaciones capturadas: las de la captura (COTIZACION_C con su encabezado ORDENCOMPRA_Cliente: proveedor, solicitud,
 -- solicitante y fechas), liberadas; la solicitud de cada una como la guarda frmSolicitud y su proveedor (el catálogo del envío).
-IF OBJECT_ID('cssoli') IS NULL EXEC('CREATE VIEW cssoli AS SELECT idSolicitud AS CSSOIdSoli, ISNULL(CONVERT(varchar(200), observ1), '''') AS CSSODescrip, ISNULL(idProyecto, 0) AS CSSOIdProyecto FROM SolM')
+IF OBJECT_ID('cssoli') IS NULL EXEC('CREATE VIEW cssoli AS SELECT idSolicitud AS CSSOIdSoli, ISNULL(CONVERT(varchar(200), observ1), '''') AS CSSODescrip, ISNULL(idProyecto, 0) AS CSSOIdProyecto, Prioridad AS CSSOPrioridad, (SELECT MAX(D.nomDepartamento) FROM Departamentos D WHERE CONVERT(varchar(100), D.idDepartamento) = SolM.idDepartamento) AS CSSODepartamento FROM SolM')
+-- quien hizo la cotización, de los usuarios de la ventana de usuarios
+IF OBJECT_ID('cpusua') IS NULL EXEC('CREATE VIEW cpusua AS SELECT idUsuario AS idup, Nombre AS nOMup FROM Presupuesto_Usuario')
 IF OBJECT_ID('cpprov') IS NULL EXEC('CREATE VIEW cpprov AS SELECT STCODIGO01 AS ccidprov, MAX(STRAZONSOCIAL01) AS ccnomprov FROM admCatalogoProveedores GROUP BY STCODIGO01')
 -- estatus de captura de cada cotización en cada partida: '2' todas con precio, '1' algunas, '0' ninguna
 IF OBJECT_ID('CPPARCIAL') IS NULL EXEC('CREATE VIEW CPPARCIAL AS SELECT D.ID_COT_C_DET AS Id, D.ID_COT_C AS CPCOVidCoti, D.ID_COT_C_DET AS CPCOVConsPre, CONVERT(int, NULL) AS CSCVFPartida, D.FEC_ENT AS CSCVFEntrega, CASE WHEN NOT EXISTS (SELECT * FROM COTIZACION_C_DET X WHERE X.ID_COT_C = D.ID_COT_C AND ISNULL(X.COSTO_UNITARIO, 0) = 0) THEN ''2'' WHEN EXISTS (SELECT * FROM COTIZACION_C_DET X WHERE X.ID_COT_C = D.ID_COT_C AND ISNULL(X.COSTO_UNITARIO, 0) <> 0) THEN ''1'' ELSE ''0'' END AS Capturada_Parcial FROM COTIZACION_C_DET D')
-IF OBJECT_ID('cpcoti') IS NULL EXEC('CREATE VIEW cpcoti AS SELECT C.ID_COT_C AS Cpvidcoti, O.IDPROVEEDOR AS ccidprov, O.NUMERO AS idsolicitud, O.solicitante AS Cpcreaop, ISNULL(C.REFERENCIA, '''') AS Ccote1reng, CONVERT(bit, 1) AS Cpcopotliber, C.FECHA_ENTREGA AS CPCOVigPres, ISNULL(CONVERT(varchar(300), C.NOTAS), '''') AS CSCVDTexCom, CONVERT(bit, 0) AS LternaXProv, O.FECHA AS Cpcotope FROM COTIZACION_C C INNER JOIN ORDENCOMPRA_Cliente O ON O.IDORDEN = C.ID_COT_C')
+IF OBJECT_ID('cpcoti') IS NULL EXEC('CREATE VIEW cpcoti AS SELECT C.ID_COT_C AS Cpvidcoti, O.IDPROVEEDOR AS ccidprov, O.NUMERO AS idsolicitud, O.solicitante AS Cpcreaop, ISNULL(C.REFERENCIA, '''') AS Ccote1reng, CONVERT(bit, 1) AS Cpcopotliber, C.FECHA_ENTREGA AS CPCOVigPres, ISNULL(CONVERT(varchar(300), C.NOTAS), '''') AS CSCVDTexCom, CONVERT(bit, 0) AS LternaXProv, O.FECHA AS Cpcotope, O.MONEDA AS CPMoneda, O.IMPORTE AS CPImporte FROM COTIZACION_C C INNER JOIN ORDENCOMPRA_Cliente O ON O.IDORDEN = C.ID_COT_C')
 -- Órdenes de compra por autorizar y autorizadas: las de OrdenesCompra (POR AUTORIZAR: pendiente en orden de compra;
 -- AUTORIZADA: estatus 8), con el importe que la captura guardó en su cotización (y el de sus partidas sin impuestos),
 -- quién la autorizó (AUTORIZACIONES), el
