@@ -139,13 +139,13 @@ namespace Sistema_Presupuesto.Tests
             ProveedoresContpaqi();
             return EnElEnvio(folio, f =>
             {
-                antes?.Invoke(f);
                 if (aLosDos)
                 {
                     var proveedores = Control<DataGridView>(f, "dgvProveedores");
                     proveedores.CurrentCell = proveedores.Rows[1].Cells[1];
                     Llamar(f, "dgvProveedores_CellDoubleClick", null, new DataGridViewCellEventArgs(1, 1));
                 }
+                antes?.Invoke(f);
                 foreach (string partidas in aLosDos ? new[] { "dgvDetalleProv1", "dgvDetalleProv2" } : new[] { "dgvDetalleProv1" })
                     foreach (DataRow r in Campo<DataTable>(f, partidas).Rows) r[0] = true;
                 Llamar(f, "tsbCotizar_Click");
@@ -416,26 +416,31 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void RechazarSolicitudDeCotizacion()
         {
-            int folio = SolicitudAutorizada();
-            Cotizar(folio);
-            bool listada = true;
+            int folio = SolicitudAutorizada(), cotizacion = CotizacionPorCapturar(folio);
+            bool listada = true, sinMotivo = false, cerrada = false;
             var mensajes = EnLaSolicitud(folio, f =>
             {
+                // cerrar la ventana del motivo sin motivo no rechaza
+                Llamar(f, "tsbRechazarSolicitudCotizar_Click");
+                sinMotivo = Control<DataGridView>(f, "dgvSolicitudes").Rows.Cast<DataGridViewRow>().Any(r => r.Cells[0].Value.ToString() == folio.ToString());
                 Llamar(f, "tsbRechazarSolicitudCotizar_Click");
                 listada = Control<DataGridView>(f, "dgvSolicitudes").Rows.Cast<DataGridViewRow>().Any(r => r.Cells[0].Value.ToString() == folio.ToString());
             }, f =>
             {
                 if (!(f is frmRechazarDoc)) return false;
+                if (!cerrada) return cerrada = true;
                 Campo<RichTextBox>(f, "rtbObservacion").Text = "Se compra por convenio";
                 Llamar(f, "tsbAceptar_Click");
                 return false;
             }, DialogResult.Yes);
             Dijo(mensajes, "Se ha rechazado la Solicitud " + folio);
+            Assert.True(sinMotivo);
             Assert.False(listada);
             using (SqlConnection c = Entorno.Conexion())
             {
                 Assert.Equal("Rechazado", new SqlCommand("SELECT ITEstatus FROM SolM WHERE idSolicitud = " + folio, c).ExecuteScalar());
                 Assert.Equal(0, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM Cotizaciones WHERE IDSolicitudCot = " + folio, c).ExecuteScalar()));
+                Assert.Equal(0, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM Cotizaciones_det WHERE IDCotizacion = " + cotizacion, c).ExecuteScalar()));
                 Assert.Equal("Se compra por convenio", new SqlCommand("SELECT Motivo FROM Historial WHERE IdTipoMovimiento = 4 AND IdTipoDocumento = 1 AND IdDocumento = " + folio, c).ExecuteScalar());
             }
         }
@@ -733,12 +738,19 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void CompararCotizacionesYExportarlas()
         {
-            // una solicitud enviada a los dos proveedores y sus precios capturados (con IVA del 16 %)
+            // una solicitud enviada a los dos proveedores (las partidas del segundo vistas antes en su edición, que nombra al otro
+            // proveedor) y sus precios capturados (con IVA del 16 %)
             int folio = SolicitudAutorizada();
-            Cotizar(folio, null, true);
+            Cotizar(folio, f => Llamar(f, "btnEditar2_Click"), true, f =>
+            {
+                if (f is frmEdicionCotizacion) Llamar(f, "tsbGuardar_Click");
+                return false;
+            });
             int[] cotizaciones;
             using (SqlConnection c = Entorno.Conexion())
             {
+                // el envío no guarda como precio el nombre del otro proveedor
+                Assert.Equal(0, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM Cotizaciones_det d JOIN Cotizaciones q ON q.IDCotizacion = d.IDCotizacion WHERE q.IDSolicitudCot = " + folio + " AND d.Precio <> ''", c).ExecuteScalar()));
                 var leidas = new SqlCommand("SELECT IDCotizacion FROM Cotizaciones WHERE IDSolicitudCot = " + folio + " ORDER BY CodigoProveedor", c).ExecuteReader();
                 var ids = new System.Collections.Generic.List<int>();
                 while (leidas.Read()) ids.Add(Convert.ToInt32(leidas[0]));

@@ -87,7 +87,7 @@ namespace Sistema_Presupuesto
                 {
                     string articulo = dgvDetalleProv.Rows[i][2].ToString();
                     string cantidad = dgvDetalleProv.Rows[i][3].ToString();
-                    string prec = dgvDetalleProv.Rows[i][6].ToString();
+                    string prec = "";
                     string idDet = dgvDetalleProv.Rows[i][1].ToString();
                     string desc = dgvDetalleProv.Rows[i][4].ToString();
                     string unidad = dgvDetalleProv.Rows[i][8].ToString();
@@ -115,6 +115,7 @@ namespace Sistema_Presupuesto
             campo = "ITEstatus = 'Rechazado', ITUsuarioIDAutoriza=" + usrAutorizado;
             indice = "Where idSolicitud=" + id;
             objFunciones.setUpdateQuery(tabla, campo, indice, conexion);
+            objFunciones.setDeleteQuery("Cotizaciones_det", "IDCotizacion IN (SELECT IDCotizacion FROM Cotizaciones WHERE IDSolicitudCot=" + id + ")", conexion);
             objFunciones.setDeleteQuery("Cotizaciones", "IDSolicitudCot=" + id, conexion);
             objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
         }

@@ -66,7 +66,7 @@ namespace Sistema_Presupuesto
                     int doc = System.Convert.ToInt32(txtSolicitud.Text);
 
                     frmRechazarDoc fRechDoc = new frmRechazarDoc(empresa, formatoFecha, idUsuario, 1, doc, 2, false);
-                    fRechDoc.ShowDialog();
+                    if (fRechDoc.ShowDialog() != System.Windows.Forms.DialogResult.OK) return;
 
                     doUpdate(idUsuario, doc);
                     doCargarSolicitudes();
