@@ -469,6 +469,34 @@ namespace Sistema_Presupuesto.Tests
             Assert.Equal(Path.Combine(carpeta, "solicitud.pdf"), abierto);
             Directory.Delete(carpeta, true);
         }
+        // Imprimir la solicitud de cotización enviada, abierta desde la consulta de documentos: el reporte lleva sus partidas.
+        [Fact]
+        public void ImprimirLaSolicitudDeCotizacionDesdeLaConsulta()
+        {
+            int cotizacion = CotizacionPorCapturar();
+            Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Crystal Decisions\11.5").Dispose();
+            DataTable impresa = null;
+            bool abierta = false;
+            var mensajes = DesdeElMenu<frmConsultaSolicitudes>("consultaDeDocumentosToolStripMenuItem_Click", c =>
+            {
+                var grid = Control<DataGridView>(c, "dgvCotizacion");
+                var fila = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Column27"].Value.ToString() == cotizacion.ToString());
+                grid.CurrentCell = fila.Cells[0];
+                Llamar(c, "dgvCotizacion_CellDoubleClick", grid, new DataGridViewCellEventArgs(0, fila.Index));
+            }, f =>
+            {
+                if (f is frmCotizar && !abierta)
+                {
+                    abierta = true;
+                    f.BeginInvoke(new Action(() => { Llamar(f, "tsbImprimirCotizar_Click"); f.Close(); }));
+                }
+                if (f is frmReporte && impresa == null) impresa = Campo<DataTable>(f, "dt");
+                return f is frmReporte || f is frmResultadoConsulta;
+            });
+            Assert.True(impresa != null, string.Join(" | ", mensajes));
+            Assert.Equal(new[] { "Hojas carta", "Plumas azules" }, impresa.Rows.Cast<DataRow>().Select(r => r["Descripcion"].ToString()));
+        }
+
         // Una cotización de proveedor por capturar: la solicitud autorizada dada (o una nueva) enviada al primer proveedor; devuelve su número.
         internal static int CotizacionPorCapturar(int solicitud = 0)
         {

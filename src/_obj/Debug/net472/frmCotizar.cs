@@ -197,29 +197,7 @@ namespace Sistema_Presupuesto
         {
             if (crystalInstalado())
             {
-                System.Data.DataTable dtDatos = new System.Data.DataTable();
-                string campos;
-                int folioRep;
-                string encabezado;
-
-                System.Data.SqlClient.SqlConnection conn = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
-
-                string from = "CM_CotizacionEnc";
-                string where = "Fecha >= '2020-01-01'";
-                string _and = "IdFormato = " + System.Convert.ToInt16(formato).ToString();
-                dtDatos = objFunciones.getSelectQueryBusquedaGrid(from, where, _and, conn);
-
-                campos = objFunciones.getSelectQueryString("TRIM( Campo)", "CM_CamposRepSol", "", conn);
-
-                folioRep = objFunciones.getSelectQueryId("Orden", "CatFiltrosRep", "WHERE IdFormato = " + System.Convert.ToInt16(formato).ToString() + " ORDER BY Posicion", conn);
-                if (folioRep == 0)
-                    folioRep = objFunciones.getSelectQueryBusqueda("IdReporte", "CatReportes", "WHERE Ruta = 'CartaCotizacionAC.rpt'", conn);
-                encabezado = objFunciones.getSelectQueryString("Encabezado", "CatFiltrosRepSol", "WHERE FolioEncabezado = " + folioRep.ToString(), conn);
-
-                objFuncionesConexionSQL.doCerrarConexionSQL(conn);
-
-                frmReporte frmReporte = new frmReporte(campos, dtDatos, encabezado, "CartaCotizacionAC.rpt", empresa);
-                frmReporte.ShowDialog();
+                crearReporte(System.Convert.ToInt32(idCot));
             }
             else
             {
