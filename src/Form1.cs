@@ -33,7 +33,7 @@ namespace Sistema_Presupuesto
                 {
                     x = x + dgvDetalleSolicitud.Rows[i].Cells[10].Value.ToString().Replace("'", "''") + "','";
                     CotCodigosProdCant[0, i] = dgvDetalleSolicitud.Rows[i].Cells[10].Value.ToString();
-                    CotCodigosProdCant[1, i] = dgvDetalleSolicitud.Rows[i].Cells[9].Value.ToString();
+                    CotCodigosProdCant[1, i] = dgvDetalleSolicitud.Rows[i].Cells[11].Value.ToString();
                 }
 
                 if (!x.Equals(""))

@@ -209,6 +209,17 @@ namespace Sistema_Presupuesto.Tests
             Entorno.Ejecutar("SET IDENTITY_INSERT SolM ON; INSERT INTO SolM (idSolicitud) VALUES (" + folio + "); SET IDENTITY_INSERT SolM OFF; DELETE FROM SolM WHERE idSolicitud = " + folio);
         }
 
+        // Las carpetas de los documentos de las solicitudes y de las cotizaciones, guardadas en la ventana de otras configuraciones.
+        static void Carpetas(string solicitudes, string cotizaciones)
+        {
+            Dijo(DesdeElMenu<frmOtrasConfiguraciones>("tsmiOtrasConfiguraciones_Click", f =>
+            {
+                Campo<TextBox>(f, "txtRutaDocumentos").Text = solicitudes;
+                Campo<TextBox>(f, "txtRutaDocCot").Text = cotizaciones;
+                Llamar(f, "tsbGuardarOtrasConfig_Click");
+            }), "Configuración Guardada");
+        }
+
         static T Control<T>(Form forma, string nombre) where T : Control
         {
             return (T)forma.Controls.Find(nombre, true).Single();
@@ -368,13 +379,14 @@ namespace Sistema_Presupuesto.Tests
             Entorno.Ejecutar("INSERT INTO FAC_CotProductoKardex (CodigoProducto, Cantidad, TipoMovimiento) VALUES ('1', 8, 2)");
             Entorno.Ejecutar("DELETE FROM FAC_CotSolicitudCot WHERE IdCotSolicitudCot = " + folio + "; INSERT INTO FAC_CotSolicitudCot VALUES (" + folio + ", 'Material')");
 
-            double existencia = -1;
+            double existencia = -1, solicitado = -1;
             var mensajes = EnLaSolicitud(folio, f => Llamar(f, "tsbExistencia_Click"), f =>
             {
                 if (!(f is FrmExistencias) || existencia >= 0) return false;
                 var datos = Campo<DataTable>(f, "dtDatos");
                 DataRow hojas = datos.Rows.Cast<DataRow>().First(r => r[0].ToString() == "1");
                 existencia = Convert.ToDouble(hojas[5]);
+                solicitado = Convert.ToDouble(hojas["Solicitado"]);
                 f.BeginInvoke(new Action(() =>
                 {
                     hojas["Retirar"] = existencia + 1;   // más de lo que hay: se rechaza
@@ -387,6 +399,7 @@ namespace Sistema_Presupuesto.Tests
             }, DialogResult.Yes);
 
             Assert.Equal(30, existencia);
+            Assert.Equal(10, solicitado);
             Dijo(mensajes, "no puede ser mayor a la existencia");
             Dijo(mensajes, "Se registró la orden de retiro");
             using (SqlConnection c = Entorno.Conexion())
@@ -399,7 +412,12 @@ namespace Sistema_Presupuesto.Tests
         {
             int folio = SolicitudAutorizada();
             DataTable impresa = null;
-            var mensajes = EnLaSolicitud(folio, f => Llamar(f, "tsbSurtirAlmacenCotizar_Click"), f =>
+            bool visible = false;
+            var mensajes = EnLaSolicitud(folio, f =>
+            {
+                visible = Control<Button>(f, "tsbSurtirAlmacenCotizar").Visible;
+                Llamar(f, "tsbSurtirAlmacenCotizar_Click");
+            }, f =>
             {
                 // sin formatos de reporte configurados el programa ofrece buscar uno: se cierra la búsqueda
                 if (f is frmResultadoConsulta) return true;
@@ -407,10 +425,16 @@ namespace Sistema_Presupuesto.Tests
                 impresa = Campo<DataTable>(f, "dt");
                 return true;
             }, DialogResult.Yes);
+            Assert.True(visible);
             Assert.True(impresa != null, string.Join(" | ", mensajes));
             Assert.Equal(folio + "|ANA LÓPEZ", impresa.Rows[0]["IDSolicitudCot"] + "|" + impresa.Rows[0]["MostrarNombre"]);
             using (SqlConnection c = Entorno.Conexion())
-                Assert.StartsWith("SE SURTIO DE ALMACEN.", (string)new SqlCommand("SELECT observ1 FROM SolM WHERE idSolicitud = " + folio, c).ExecuteScalar());
+            {
+                // la nota se agrega al motivo de la solicitud
+                string observaciones = (string)new SqlCommand("SELECT observ1 FROM SolM WHERE idSolicitud = " + folio, c).ExecuteScalar();
+                Assert.StartsWith("SE SURTIO DE ALMACEN.", observaciones);
+                Assert.EndsWith("Papelería para obra", observaciones);
+            }
         }
 
         [Fact]
@@ -452,7 +476,7 @@ namespace Sistema_Presupuesto.Tests
             string carpeta = Path.Combine(Path.GetTempPath(), "DocumentosSolicitud" + folio);
             Directory.CreateDirectory(carpeta);
             File.WriteAllText(Path.Combine(carpeta, "solicitud.pdf"), "%PDF-1.4");
-            Entorno.Ejecutar("UPDATE Parametros3 SET RutaDocSI = '" + carpeta + "'");
+            Carpetas(carpeta, "");
             string documento = null, abierto = null;
             EnElEnvio(folio, f =>
             {
@@ -463,7 +487,7 @@ namespace Sistema_Presupuesto.Tests
                 if (f is FrmVerPDF) { abierto = ((FrmVerPDF)f).rutaDocPDF; return true; }
                 return false;
             });
-            Entorno.Ejecutar("UPDATE Parametros3 SET RutaDocSI = ''");
+            Carpetas("", "");
             Assert.Equal("solicitud.pdf", documento);
             Assert.True(File.Exists(abierto));
             Assert.Equal(Path.Combine(carpeta, "solicitud.pdf"), abierto);
@@ -831,7 +855,7 @@ namespace Sistema_Presupuesto.Tests
             string carpeta = Path.Combine(Path.GetTempPath(), "CotizacionesProv" + folio);
             Directory.CreateDirectory(carpeta);
             File.WriteAllText(Path.Combine(carpeta, "cotizacion" + folio + ".pdf"), "%PDF-1.4");
-            Entorno.Ejecutar("UPDATE Parametros3 SET RutaDocSICotizar = '" + carpeta + "'");
+            Carpetas("", carpeta);
             string[] historial = null;
             string abierto = null;
             EnLaSolicitud(folio, f =>
@@ -846,7 +870,7 @@ namespace Sistema_Presupuesto.Tests
                 if (f is FrmVerPDF) { abierto = ((FrmVerPDF)f).rutaDocPDF; return true; }
                 return false;
             });
-            Entorno.Ejecutar("UPDATE Parametros3 SET RutaDocSICotizar = ''");
+            Carpetas("", "");
             Directory.Delete(carpeta, true);
             // Oficinas Modernas ya cotizó sus artículos
             Assert.Contains("PRV02", historial);

@@ -125,7 +125,7 @@ namespace Sistema_Presupuesto
             string tabla, campo, indice;
             SqlConnection conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
             tabla = "SolM";
-            campo = "observ1='" + observaciones + "', ITUsuarioIDAutoriza=" + usrAutorizado;
+            campo = "observ1='" + observaciones + " ' + ISNULL(observ1, ''), ITUsuarioIDAutoriza=" + usrAutorizado;
             indice = "Where idSolicitud=" + id;
             objFunciones.setUpdateQuery(tabla, campo, indice, conexion);
             objFuncionesConexionSQL.doCerrarConexionSQL(conexion);

@@ -267,7 +267,7 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'RutaDocSI' AND object_id 
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'RutaDocSICotizar' AND object_id = OBJECT_ID('Parametros3')) ALTER TABLE Parametros3 ADD RutaDocSICotizar varchar(250)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'NumeroProv' AND object_id = OBJECT_ID('Parametros3')) ALTER TABLE Parametros3 ADD NumeroProv int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CotizarConProv' AND object_id = OBJECT_ID('Parametros3')) ALTER TABLE Parametros3 ADD CotizarConProv bit
-IF NOT EXISTS (SELECT * FROM Parametros3) INSERT INTO Parametros3 (actManejoPresProy, RutaDocSI, RutaDocSICotizar, NumeroProv, CotizarConProv) VALUES (0, '', '', 5, 0)
+IF NOT EXISTS (SELECT * FROM Parametros3) INSERT INTO Parametros3 (actManejoPresProy, RutaDocSI, RutaDocSICotizar, NumeroProv, CotizarConProv) VALUES (0, '', '', 5, 1)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Destino' AND object_id = OBJECT_ID('Usuario')) ALTER TABLE Usuario ADD Destino varchar(10)
 IF OBJECT_ID('proyecto') IS NULL CREATE TABLE proyecto (IDProyecto int IDENTITY(1,1) PRIMARY KEY, tNumProy varchar(30), Descripcion varchar(150), tFecAlta datetime DEFAULT GETDATE(), tFecFin datetime, Activo int DEFAULT 1)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Activo' AND object_id = OBJECT_ID('proyecto')) ALTER TABLE proyecto ADD Activo int

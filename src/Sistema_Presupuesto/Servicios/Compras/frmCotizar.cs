@@ -400,8 +400,8 @@ namespace Sistema_Presupuesto
         private void CargarDirDocumentos()
         {
             SqlConnection conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
-            rutaDocSol = objFunciones.getSelectQueryString("Parametros3", "RutaDocSI", "", conexion);
-            rutaDocCot = objFunciones.getSelectQueryString("Parametros3", "RutaDocSICotizar", "", conexion);
+            rutaDocSol = objFunciones.getSelectQueryString("EMPRESA", "RUTA_DOCUMENTOS", "", conexion);
+            rutaDocCot = objFunciones.getSelectQueryString("EMPRESA", "RUTA_DOCUMENTOS_COTIZACION", "", conexion);
             objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
         }
 
