@@ -678,8 +678,7 @@ namespace Sistema_Presupuesto.Tests
         {
             int folio = CotizacionPorCapturar();
             var buzon = new BuzonSmtp();
-            Entorno.Ejecutar("DELETE FROM tConfiguracionCorreos; INSERT INTO tConfiguracionCorreos (SMTPHost, SMTPPort, mailEnvio, passEnvio) VALUES ('127.0.0.1', " + buzon.Puerto + ", 'compras@empresa.mx', 'secreto')\n" +
-                "INSERT INTO tbDetConfigECorreoRepArchivos VALUES (1, 'OCA')");
+            Entorno.Ejecutar("DELETE FROM tConfiguracionCorreos; INSERT INTO tConfiguracionCorreos (SMTPHost, SMTPPort, mailEnvio, passEnvio) VALUES ('127.0.0.1', " + buzon.Puerto + ", 'compras@empresa.mx', 'secreto')");
             Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Business Objects\Suite XI 3.1").Dispose();
             string estado = null;
             var mensajes = new System.Collections.Generic.List<string>();
@@ -694,17 +693,20 @@ namespace Sistema_Presupuesto.Tests
                     }, f =>
                     {
                         if (!(f is FrmCorreosEnvio)) return false;
-                        Campo<TextBox>(f, "txtPara").Text = "ventas@oficinas.mx";
                         Llamar(f, "btnAceptar_Click");
                         return false;
                     });
                 }
-                finally { Entorno.Ejecutar("DELETE FROM tConfiguracionCorreos; DELETE FROM tbDetConfigECorreoRepArchivos WHERE idUsuario = 1"); }
+                finally { Entorno.Ejecutar("DELETE FROM tConfiguracionCorreos"); }
                 string correo = buzon.Correos.SingleOrDefault();
                 Assert.True(correo != null, string.Join(" | ", mensajes));
-                Assert.Contains("To: ventas@oficinas.mx", correo);
+                // a quien hizo la solicitud, con el PDF de la cotización y sus partidas
+                Assert.Contains("To: ana@empresa.mx", correo);
                 Assert.Contains("From: compras@empresa.mx", correo);
                 Assert.Contains("filename=Cotizacion_" + folio + "_", correo);
+                string pdf = Path.GetTempFileName();
+                File.WriteAllBytes(pdf, Convert.FromBase64String(System.Text.RegularExpressions.Regex.Match(correo, "content-type: application/pdf.*\n.*\ncontent-disposition: attachment.*\n\n([A-Za-z0-9+/=\n]+)").Groups[1].Value));
+                Assert.Contains("Plumas azules", SolicitudesTests.TextoDelPdf(pdf));
             }
             Assert.Equal("POR APROBAR", estado);
             using (SqlConnection c = Entorno.Conexion())
@@ -716,9 +718,18 @@ namespace Sistema_Presupuesto.Tests
         public void GenerarOrdenDeCompraDesdeLaCotizacion()
         {
             int folio = CotizacionPorCapturar();
-            Entorno.Ejecutar("DELETE FROM PRODUCTOS_INACTIVOS; INSERT INTO PRODUCTOS_INACTIVOS VALUES ('P002')");
-            var inactivo = EnLaCaptura(folio, f => Llamar(f, "tsbGenerarOCCotizacionC_Click"));
-            Entorno.Ejecutar("DELETE FROM PRODUCTOS_INACTIVOS");
+            // las Plumas azules se desactivan en la ventana de productos
+            DesdeElMenu<frmAdministracionProductos>("productosToolStripMenuItem_Click", f =>
+            {
+                var productos = Control<DataGridView>(f, "dgvDatos");
+                var fila = productos.Rows.Cast<DataGridViewRow>().First(r => r.Cells[2].Value?.ToString() == "Plumas azules");
+                productos.CurrentCell = fila.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                Llamar(f, "dgvDatos_CellClick", productos, new DataGridViewCellEventArgs(0, fila.Index));
+                Llamar(f, "tsbDesactivar_Click");
+            }, null, DialogResult.Yes);
+            System.Collections.Generic.List<string> inactivo;
+            try { inactivo = EnLaCaptura(folio, f => Llamar(f, "tsbGenerarOCCotizacionC_Click")); }
+            finally { Entorno.Ejecutar("UPDATE PRODUCTOS SET Activo = 1 WHERE NOMBRE = 'Plumas azules'"); }
             var sinLicencia = EnLaCaptura(folio, f => Llamar(f, "tsbGenerarOCCotizacionC_Click"));
             Dijo(inactivo, "El artículo: P002 seleccionado está inactivo");
             Dijo(sinLicencia, "Se encontraron errores al momento de afectar la Compra-Venta");

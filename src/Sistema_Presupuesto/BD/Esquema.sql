@@ -386,7 +386,8 @@ IF NOT EXISTS (SELECT * FROM ALMACEN WHERE CLAVE = 'ALM1') INSERT INTO ALMACEN (
 IF OBJECT_ID('Configuracion') IS NULL CREATE TABLE Configuracion (PresupuestoActivo int, CAMPO1_TAB_ENT varchar(50) NULL)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'valorInt' AND object_id = OBJECT_ID('Configuracion')) ALTER TABLE Configuracion ADD valorInt bit
 IF OBJECT_ID('Documento_Compra') IS NULL CREATE TABLE Documento_Compra (Cdocumento_Compra varchar(30), Estatus varchar(5), TipoDocumento int)
-IF OBJECT_ID('PRODUCTOS_INACTIVOS') IS NULL CREATE TABLE PRODUCTOS_INACTIVOS (CCODIGOPRODUCTO varchar(30))
+-- artículos inactivos: los que la ventana de productos desactiva
+IF OBJECT_ID('PRODUCTOS_INACTIVOS') IS NULL EXEC('CREATE VIEW PRODUCTOS_INACTIVOS AS SELECT COALESCE(CLAVE, Producto) AS CCODIGOPRODUCTO FROM PRODUCTOS WHERE Activo = 0')
 -- precios con que ya se compró: las partidas de las cotizaciones de las que se generó orden de compra, por proveedor y moneda
 IF OBJECT_ID('ordencomprapartidas') IS NULL EXEC('CREATE VIEW ordencomprapartidas AS SELECT D.IDVersion AS codigoProducto, CASE WHEN ISNULL(C.ID_MONEDA, 0) <> 0 THEN D.IMPORTE ELSE D.COSTO_UNITARIO END AS ValorUnitario, O.CodProveedor AS cveProv, CASE WHEN ISNULL(C.ID_MONEDA, 0) <> 0 THEN ''D'' ELSE ''P'' END AS TipoMoneda FROM OrdenesCompra O INNER JOIN Cotizaciones C ON C.IDCotizacion = O.IDCotizacion AND C.CodigoProveedor = O.CodProveedor INNER JOIN Cotizaciones_det D ON D.IDCotizacion = C.IDCotizacion AND D.CodigoProveedor = C.CodigoProveedor')
 IF OBJECT_ID('TC') IS NULL CREATE TABLE TC (Fecha datetime, TC float)
@@ -475,7 +476,8 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'pro_costoPonderado' AND o
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'pro_costoM2Ponderado' AND object_id = OBJECT_ID('Productos')) ALTER TABLE Productos ADD pro_costoM2Ponderado float
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'pro_costoM3Ponderado' AND object_id = OBJECT_ID('Productos')) ALTER TABLE Productos ADD pro_costoM3Ponderado float
 -- Envío de la cotización capturada por correo (doEnviarCotizacionPorCorreo)
-IF OBJECT_ID('CorreoSalida') IS NULL CREATE TABLE CorreoSalida (IDDocumento int, Correo varchar(250))
+-- a quien se propone enviarla: quien hizo la solicitud de la cotización
+IF OBJECT_ID('CorreoSalida') IS NULL EXEC('CREATE VIEW CorreoSalida AS SELECT C.IDCotizacion AS IDDocumento, U.Correo FROM Cotizaciones C INNER JOIN SolM M ON M.idSolicitud = C.IDSolicitudCot INNER JOIN Usuarios U ON U.IDUsuario = M.idUsuario')
 -- la cuenta de salida de las cotizaciones y de cada usuario: la configuración de correo que guarda la empresa
 IF OBJECT_ID('Correo') IS NULL EXEC('CREATE VIEW Correo AS SELECT 1 AS IDCorreo, T.mailEnvio AS CorreoSalida, C.IDCotizacion AS CIDDOCUMENTO FROM tConfiguracionCorreos T CROSS JOIN Cotizaciones C')
 IF OBJECT_ID('ConfCorreosUsuario') IS NULL CREATE TABLE ConfCorreosUsuario (IDConfCorreo int, CIDDOCUMENTO int, World int, IDCorreo int)
@@ -484,7 +486,8 @@ IF OBJECT_ID('SO_Cotizaciones_Campos_Extras') IS NULL CREATE TABLE SO_Cotizacion
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Apellido' AND object_id = OBJECT_ID('Usuario')) ALTER TABLE Usuario ADD Apellido varchar(200)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CorreoElectronico' AND object_id = OBJECT_ID('Usuario')) ALTER TABLE Usuario ADD CorreoElectronico varchar(250)
 IF OBJECT_ID('tbUsuarioConfigECorreo') IS NULL EXEC('CREATE VIEW tbUsuarioConfigECorreo AS SELECT U.IDUsuario AS idUsuario, T.SMTPHost AS Servidor, T.SMTPPort AS Puerto, ''False'' AS SSL, T.mailEnvio AS Correo, T.passEnvio AS Contrasena, ISNULL(T.imgCorreo, '''') AS Logo FROM tConfiguracionCorreos T CROSS JOIN Usuarios U')
-IF OBJECT_ID('tbDetConfigECorreoRepArchivos') IS NULL CREATE TABLE tbDetConfigECorreoRepArchivos (idUsuario int, Categoria varchar(10))
+-- todo usuario de la ventana de usuarios envía las cotizaciones capturadas (categoría OCA) con la cuenta de la empresa
+IF OBJECT_ID('tbDetConfigECorreoRepArchivos') IS NULL EXEC('CREATE VIEW tbDetConfigECorreoRepArchivos AS SELECT idUsuario, ''OCA'' AS Categoria FROM Presupuesto_Usuario')
 IF OBJECT_ID('NotificacionCorreo') IS NULL CREATE TABLE NotificacionCorreo (ID int IDENTITY(1,1) PRIMARY KEY, Encabezado varchar(100), BotonLigaDireccion varchar(100), TextoMensaje varchar(250), Asunto varchar(250), banner varchar(100), TipoDocumentoNotificacion varchar(20), CopiaOcultaCorreoO int, IDSolicitud varchar(30), IDUsuario varchar(30), Fecha datetime, CorreoO varchar(250), CorreoD varchar(250))
 
 -- ==== fin [cotizaciones] ====

@@ -86,7 +86,7 @@ namespace Sistema_Presupuesto
                         System.IO.Directory.CreateDirectory(pathDLL + "/Reportes");
 
                         //// abrir crystal report para generar el pdf
-                        frmReporte frmReporteCoti = new frmReporte(correoOrigen, tbCotCorreo, sqlConCoti, "RCotizacion", empresa);
+                        frmReporte frmReporteCoti = new frmReporte(correoOrigen, objFunciones.getSelectQueryBusquedaGrid("CotizacionGrabada", "*", "IdCotizacion = " + idCotizacion, myConnSOLCO), sqlConCoti, "RCotizacion", empresa);
                         frmReporteCoti.Show();
                         frmReporteCoti.generarPDF(rutaDLL);
                         frmReporteCoti.Close();

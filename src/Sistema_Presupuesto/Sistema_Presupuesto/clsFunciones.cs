@@ -1227,7 +1227,7 @@ namespace Sistema_Presupuesto
             private bool EnviarCorreoCliente(string mailDirection, string CCmailDirection, string mailSubject, string mailContent, string prioridad, string archivo, DataTable datosCorreo)
         {
             bool sendMailResult = false;
-            bool retorno = true;
+            bool retorno = false;
             string line = "";
             string usuariosCorreo = "";
             string contrasCorreo = "";
