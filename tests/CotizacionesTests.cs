@@ -303,7 +303,7 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void EliminarCotizaciones()
         {
-            // de la primera cotización ya se generó la orden de compra en CONTPAQi; la segunda no tiene orden
+            // de la primera cotización ya se generó la orden de compra en CONTPAQi; la segunda no tiene orden: las dos se borran
             int borrable = CotizacionPorCapturar(), sinOrden = CotizacionPorCapturar();
             ProveedoresContpaqi();
             EnLaCaptura(borrable, f => Llamar(f, "GenerarOCComercial1", Convert.ToDouble(Control<Control>(f, "txtImporte").Text)));
@@ -315,13 +315,14 @@ namespace Sistema_Presupuesto.Tests
                     grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells[1].Value) == id).Cells[0].Value = true;
                     Llamar(f, "tsbEliminarSolicitud_Click");
                 }, null, DialogResult.Yes);
-                Assert.True(mensajes.Any(m => m.Contains("se Borraron Correctamente")) == (id == borrable), string.Join(" | ", mensajes));
+                Dijo(mensajes, "se Borraron Correctamente");
             }
             Entorno.Ejecutar("DELETE FROM OrdenesCompra WHERE IDCotizacion = " + borrable);
             using (SqlConnection c = Entorno.Conexion())
             {
                 Assert.Equal(0, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM Cotizaciones WHERE IDCotizacion = " + borrable, c).ExecuteScalar()));
-                Assert.Equal(1, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM Cotizaciones WHERE IDCotizacion = " + sinOrden, c).ExecuteScalar()));
+                Assert.Equal(0, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM Cotizaciones_det WHERE IDCotizacion IN (" + borrable + ", " + sinOrden + ")", c).ExecuteScalar()));
+                Assert.Equal(0, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM Cotizaciones WHERE IDCotizacion = " + sinOrden, c).ExecuteScalar()));
             }
         }
     

@@ -442,7 +442,7 @@ namespace Sistema_Presupuesto
                 }
             }
 
-            msg = SELECT_IDCotizacionEliminar(IDSolsDel);
+            msg = SELECT_IDCotizacionEliminar(IDSols);
             ventanaEspera(false);
             if (msg.Trim().Length > 0)
             {
@@ -479,11 +479,11 @@ namespace Sistema_Presupuesto
                     conn = objConexion.doConexionSQLContabilidad(empresa);
                     if (conn != null && conn.State == ConnectionState.Open)
                     {
-                        sqlCommand.AppendLine("Select doa.IDCotizacion IDDocumento");
-                        sqlCommand.AppendLine(",NULLIF(doa.IDDocumentoComercial, 0) ReferenciaOC");
+                        sqlCommand.AppendLine("Select c.IDCotizacion IDDocumento");
+                        sqlCommand.AppendLine(",CASE WHEN doa.IDOrdenCompra IS NULL THEN 0 ELSE NULLIF(doa.IDDocumentoComercial, 0) END ReferenciaOC");
                         sqlCommand.AppendLine(",doa.IDOrdenCompra NumRecepcionBien");
-                        sqlCommand.AppendLine("From OrdenesCompra doa");
-                        sqlCommand.AppendLine("Where doa.IDCotizacion in (" + IDCoti + "')");
+                        sqlCommand.AppendLine("From Cotizaciones c LEFT JOIN OrdenesCompra doa ON doa.IDCotizacion = c.IDCotizacion");
+                        sqlCommand.AppendLine("Where c.IDCotizacion in (" + IDCoti + "')");
                         dt = fn.getSelectQueryBusquedaGrid(sqlCommand.ToString(), conn);
 
                         if (dt != null && dt.Rows.Count > 0)
