@@ -139,13 +139,13 @@ namespace Sistema_Presupuesto.Tests
             ProveedoresContpaqi();
             return EnElEnvio(folio, f =>
             {
-                antes?.Invoke(f);
                 if (aLosDos)
                 {
                     var proveedores = Control<DataGridView>(f, "dgvProveedores");
                     proveedores.CurrentCell = proveedores.Rows[1].Cells[1];
                     Llamar(f, "dgvProveedores_CellDoubleClick", null, new DataGridViewCellEventArgs(1, 1));
                 }
+                antes?.Invoke(f);
                 foreach (string partidas in aLosDos ? new[] { "dgvDetalleProv1", "dgvDetalleProv2" } : new[] { "dgvDetalleProv1" })
                     foreach (DataRow r in Campo<DataTable>(f, partidas).Rows) r[0] = true;
                 Llamar(f, "tsbCotizar_Click");
@@ -207,6 +207,17 @@ namespace Sistema_Presupuesto.Tests
             foliado = true;
             int folio = 1000000 + (int)(DateTime.UtcNow.Ticks / TimeSpan.TicksPerSecond % 1000000);
             Entorno.Ejecutar("SET IDENTITY_INSERT SolM ON; INSERT INTO SolM (idSolicitud) VALUES (" + folio + "); SET IDENTITY_INSERT SolM OFF; DELETE FROM SolM WHERE idSolicitud = " + folio);
+        }
+
+        // Las carpetas de los documentos de las solicitudes y de las cotizaciones, guardadas en la ventana de otras configuraciones.
+        static void Carpetas(string solicitudes, string cotizaciones)
+        {
+            Dijo(DesdeElMenu<frmOtrasConfiguraciones>("tsmiOtrasConfiguraciones_Click", f =>
+            {
+                Campo<TextBox>(f, "txtRutaDocumentos").Text = solicitudes;
+                Campo<TextBox>(f, "txtRutaDocCot").Text = cotizaciones;
+                Llamar(f, "tsbGuardarOtrasConfig_Click");
+            }), "Configuración Guardada");
         }
 
         static T Control<T>(Form forma, string nombre) where T : Control
@@ -292,7 +303,7 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void EliminarCotizaciones()
         {
-            // de la primera cotización ya se generó la orden de compra en CONTPAQi; la segunda no tiene orden
+            // de la primera cotización ya se generó la orden de compra en CONTPAQi; la segunda no tiene orden: las dos se borran
             int borrable = CotizacionPorCapturar(), sinOrden = CotizacionPorCapturar();
             ProveedoresContpaqi();
             EnLaCaptura(borrable, f => Llamar(f, "GenerarOCComercial1", Convert.ToDouble(Control<Control>(f, "txtImporte").Text)));
@@ -304,13 +315,14 @@ namespace Sistema_Presupuesto.Tests
                     grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells[1].Value) == id).Cells[0].Value = true;
                     Llamar(f, "tsbEliminarSolicitud_Click");
                 }, null, DialogResult.Yes);
-                Assert.True(mensajes.Any(m => m.Contains("se Borraron Correctamente")) == (id == borrable), string.Join(" | ", mensajes));
+                Dijo(mensajes, "se Borraron Correctamente");
             }
             Entorno.Ejecutar("DELETE FROM OrdenesCompra WHERE IDCotizacion = " + borrable);
             using (SqlConnection c = Entorno.Conexion())
             {
                 Assert.Equal(0, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM Cotizaciones WHERE IDCotizacion = " + borrable, c).ExecuteScalar()));
-                Assert.Equal(1, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM Cotizaciones WHERE IDCotizacion = " + sinOrden, c).ExecuteScalar()));
+                Assert.Equal(0, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM Cotizaciones_det WHERE IDCotizacion IN (" + borrable + ", " + sinOrden + ")", c).ExecuteScalar()));
+                Assert.Equal(0, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM Cotizaciones WHERE IDCotizacion = " + sinOrden, c).ExecuteScalar()));
             }
         }
     
@@ -368,13 +380,14 @@ namespace Sistema_Presupuesto.Tests
             Entorno.Ejecutar("INSERT INTO FAC_CotProductoKardex (CodigoProducto, Cantidad, TipoMovimiento) VALUES ('1', 8, 2)");
             Entorno.Ejecutar("DELETE FROM FAC_CotSolicitudCot WHERE IdCotSolicitudCot = " + folio + "; INSERT INTO FAC_CotSolicitudCot VALUES (" + folio + ", 'Material')");
 
-            double existencia = -1;
+            double existencia = -1, solicitado = -1;
             var mensajes = EnLaSolicitud(folio, f => Llamar(f, "tsbExistencia_Click"), f =>
             {
                 if (!(f is FrmExistencias) || existencia >= 0) return false;
                 var datos = Campo<DataTable>(f, "dtDatos");
                 DataRow hojas = datos.Rows.Cast<DataRow>().First(r => r[0].ToString() == "1");
                 existencia = Convert.ToDouble(hojas[5]);
+                solicitado = Convert.ToDouble(hojas["Solicitado"]);
                 f.BeginInvoke(new Action(() =>
                 {
                     hojas["Retirar"] = existencia + 1;   // más de lo que hay: se rechaza
@@ -387,6 +400,7 @@ namespace Sistema_Presupuesto.Tests
             }, DialogResult.Yes);
 
             Assert.Equal(30, existencia);
+            Assert.Equal(10, solicitado);
             Dijo(mensajes, "no puede ser mayor a la existencia");
             Dijo(mensajes, "Se registró la orden de retiro");
             using (SqlConnection c = Entorno.Conexion())
@@ -399,7 +413,12 @@ namespace Sistema_Presupuesto.Tests
         {
             int folio = SolicitudAutorizada();
             DataTable impresa = null;
-            var mensajes = EnLaSolicitud(folio, f => Llamar(f, "tsbSurtirAlmacenCotizar_Click"), f =>
+            bool visible = false;
+            var mensajes = EnLaSolicitud(folio, f =>
+            {
+                visible = Control<Button>(f, "tsbSurtirAlmacenCotizar").Visible;
+                Llamar(f, "tsbSurtirAlmacenCotizar_Click");
+            }, f =>
             {
                 // sin formatos de reporte configurados el programa ofrece buscar uno: se cierra la búsqueda
                 if (f is frmResultadoConsulta) return true;
@@ -407,35 +426,46 @@ namespace Sistema_Presupuesto.Tests
                 impresa = Campo<DataTable>(f, "dt");
                 return true;
             }, DialogResult.Yes);
+            Assert.True(visible);
             Assert.True(impresa != null, string.Join(" | ", mensajes));
             Assert.Equal(folio + "|ANA LÓPEZ", impresa.Rows[0]["IDSolicitudCot"] + "|" + impresa.Rows[0]["MostrarNombre"]);
             using (SqlConnection c = Entorno.Conexion())
-                Assert.StartsWith("SE SURTIO DE ALMACEN.", (string)new SqlCommand("SELECT observ1 FROM SolM WHERE idSolicitud = " + folio, c).ExecuteScalar());
+            {
+                // la nota se agrega al motivo de la solicitud
+                string observaciones = (string)new SqlCommand("SELECT observ1 FROM SolM WHERE idSolicitud = " + folio, c).ExecuteScalar();
+                Assert.StartsWith("SE SURTIO DE ALMACEN.", observaciones);
+                Assert.EndsWith("Papelería para obra", observaciones);
+            }
         }
 
         [Fact]
         public void RechazarSolicitudDeCotizacion()
         {
-            int folio = SolicitudAutorizada();
-            Cotizar(folio);
-            bool listada = true;
+            int folio = SolicitudAutorizada(), cotizacion = CotizacionPorCapturar(folio);
+            bool listada = true, sinMotivo = false, cerrada = false;
             var mensajes = EnLaSolicitud(folio, f =>
             {
+                // cerrar la ventana del motivo sin motivo no rechaza
+                Llamar(f, "tsbRechazarSolicitudCotizar_Click");
+                sinMotivo = Control<DataGridView>(f, "dgvSolicitudes").Rows.Cast<DataGridViewRow>().Any(r => r.Cells[0].Value.ToString() == folio.ToString());
                 Llamar(f, "tsbRechazarSolicitudCotizar_Click");
                 listada = Control<DataGridView>(f, "dgvSolicitudes").Rows.Cast<DataGridViewRow>().Any(r => r.Cells[0].Value.ToString() == folio.ToString());
             }, f =>
             {
                 if (!(f is frmRechazarDoc)) return false;
+                if (!cerrada) return cerrada = true;
                 Campo<RichTextBox>(f, "rtbObservacion").Text = "Se compra por convenio";
                 Llamar(f, "tsbAceptar_Click");
                 return false;
             }, DialogResult.Yes);
             Dijo(mensajes, "Se ha rechazado la Solicitud " + folio);
+            Assert.True(sinMotivo);
             Assert.False(listada);
             using (SqlConnection c = Entorno.Conexion())
             {
                 Assert.Equal("Rechazado", new SqlCommand("SELECT ITEstatus FROM SolM WHERE idSolicitud = " + folio, c).ExecuteScalar());
                 Assert.Equal(0, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM Cotizaciones WHERE IDSolicitudCot = " + folio, c).ExecuteScalar()));
+                Assert.Equal(0, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM Cotizaciones_det WHERE IDCotizacion = " + cotizacion, c).ExecuteScalar()));
                 Assert.Equal("Se compra por convenio", new SqlCommand("SELECT Motivo FROM Historial WHERE IdTipoMovimiento = 4 AND IdTipoDocumento = 1 AND IdDocumento = " + folio, c).ExecuteScalar());
             }
         }
@@ -447,7 +477,7 @@ namespace Sistema_Presupuesto.Tests
             string carpeta = Path.Combine(Path.GetTempPath(), "DocumentosSolicitud" + folio);
             Directory.CreateDirectory(carpeta);
             File.WriteAllText(Path.Combine(carpeta, "solicitud.pdf"), "%PDF-1.4");
-            Entorno.Ejecutar("UPDATE Parametros3 SET RutaDocSI = '" + carpeta + "'");
+            Carpetas(carpeta, "");
             string documento = null, abierto = null;
             EnElEnvio(folio, f =>
             {
@@ -458,12 +488,40 @@ namespace Sistema_Presupuesto.Tests
                 if (f is FrmVerPDF) { abierto = ((FrmVerPDF)f).rutaDocPDF; return true; }
                 return false;
             });
-            Entorno.Ejecutar("UPDATE Parametros3 SET RutaDocSI = ''");
+            Carpetas("", "");
             Assert.Equal("solicitud.pdf", documento);
             Assert.True(File.Exists(abierto));
             Assert.Equal(Path.Combine(carpeta, "solicitud.pdf"), abierto);
             Directory.Delete(carpeta, true);
         }
+        // Imprimir la solicitud de cotización enviada, abierta desde la consulta de documentos: el reporte lleva sus partidas.
+        [Fact]
+        public void ImprimirLaSolicitudDeCotizacionDesdeLaConsulta()
+        {
+            int cotizacion = CotizacionPorCapturar();
+            Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Crystal Decisions\11.5").Dispose();
+            DataTable impresa = null;
+            bool abierta = false;
+            var mensajes = DesdeElMenu<frmConsultaSolicitudes>("consultaDeDocumentosToolStripMenuItem_Click", c =>
+            {
+                var grid = Control<DataGridView>(c, "dgvCotizacion");
+                var fila = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Column27"].Value.ToString() == cotizacion.ToString());
+                grid.CurrentCell = fila.Cells[0];
+                Llamar(c, "dgvCotizacion_CellDoubleClick", grid, new DataGridViewCellEventArgs(0, fila.Index));
+            }, f =>
+            {
+                if (f is frmCotizar && !abierta)
+                {
+                    abierta = true;
+                    f.BeginInvoke(new Action(() => { Llamar(f, "tsbImprimirCotizar_Click"); f.Close(); }));
+                }
+                if (f is frmReporte && impresa == null) impresa = Campo<DataTable>(f, "dt");
+                return f is frmReporte || f is frmResultadoConsulta;
+            });
+            Assert.True(impresa != null, string.Join(" | ", mensajes));
+            Assert.Equal(new[] { "Hojas carta", "Plumas azules" }, impresa.Rows.Cast<DataRow>().Select(r => r["Descripcion"].ToString()));
+        }
+
         // Una cotización de proveedor por capturar: la solicitud autorizada dada (o una nueva) enviada al primer proveedor; devuelve su número.
         internal static int CotizacionPorCapturar(int solicitud = 0)
         {
@@ -621,8 +679,7 @@ namespace Sistema_Presupuesto.Tests
         {
             int folio = CotizacionPorCapturar();
             var buzon = new BuzonSmtp();
-            Entorno.Ejecutar("DELETE FROM tConfiguracionCorreos; INSERT INTO tConfiguracionCorreos (SMTPHost, SMTPPort, mailEnvio, passEnvio) VALUES ('127.0.0.1', " + buzon.Puerto + ", 'compras@empresa.mx', 'secreto')\n" +
-                "INSERT INTO tbDetConfigECorreoRepArchivos VALUES (1, 'OCA')");
+            Entorno.Ejecutar("DELETE FROM tConfiguracionCorreos; INSERT INTO tConfiguracionCorreos (SMTPHost, SMTPPort, mailEnvio, passEnvio) VALUES ('127.0.0.1', " + buzon.Puerto + ", 'compras@empresa.mx', 'secreto')");
             Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Business Objects\Suite XI 3.1").Dispose();
             string estado = null;
             var mensajes = new System.Collections.Generic.List<string>();
@@ -637,17 +694,20 @@ namespace Sistema_Presupuesto.Tests
                     }, f =>
                     {
                         if (!(f is FrmCorreosEnvio)) return false;
-                        Campo<TextBox>(f, "txtPara").Text = "ventas@oficinas.mx";
                         Llamar(f, "btnAceptar_Click");
                         return false;
                     });
                 }
-                finally { Entorno.Ejecutar("DELETE FROM tConfiguracionCorreos; DELETE FROM tbDetConfigECorreoRepArchivos WHERE idUsuario = 1"); }
+                finally { Entorno.Ejecutar("DELETE FROM tConfiguracionCorreos"); }
                 string correo = buzon.Correos.SingleOrDefault();
                 Assert.True(correo != null, string.Join(" | ", mensajes));
-                Assert.Contains("To: ventas@oficinas.mx", correo);
+                // a quien hizo la solicitud, con el PDF de la cotización y sus partidas
+                Assert.Contains("To: ana@empresa.mx", correo);
                 Assert.Contains("From: compras@empresa.mx", correo);
                 Assert.Contains("filename=Cotizacion_" + folio + "_", correo);
+                string pdf = Path.GetTempFileName();
+                File.WriteAllBytes(pdf, Convert.FromBase64String(System.Text.RegularExpressions.Regex.Match(correo, "content-type: application/pdf.*\n.*\ncontent-disposition: attachment.*\n\n([A-Za-z0-9+/=\n]+)").Groups[1].Value));
+                Assert.Contains("Plumas azules", SolicitudesTests.TextoDelPdf(pdf));
             }
             Assert.Equal("POR APROBAR", estado);
             using (SqlConnection c = Entorno.Conexion())
@@ -659,9 +719,18 @@ namespace Sistema_Presupuesto.Tests
         public void GenerarOrdenDeCompraDesdeLaCotizacion()
         {
             int folio = CotizacionPorCapturar();
-            Entorno.Ejecutar("DELETE FROM PRODUCTOS_INACTIVOS; INSERT INTO PRODUCTOS_INACTIVOS VALUES ('P002')");
-            var inactivo = EnLaCaptura(folio, f => Llamar(f, "tsbGenerarOCCotizacionC_Click"));
-            Entorno.Ejecutar("DELETE FROM PRODUCTOS_INACTIVOS");
+            // las Plumas azules se desactivan en la ventana de productos
+            DesdeElMenu<frmAdministracionProductos>("productosToolStripMenuItem_Click", f =>
+            {
+                var productos = Control<DataGridView>(f, "dgvDatos");
+                var fila = productos.Rows.Cast<DataGridViewRow>().First(r => r.Cells[2].Value?.ToString() == "Plumas azules");
+                productos.CurrentCell = fila.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                Llamar(f, "dgvDatos_CellClick", productos, new DataGridViewCellEventArgs(0, fila.Index));
+                Llamar(f, "tsbDesactivar_Click");
+            }, null, DialogResult.Yes);
+            System.Collections.Generic.List<string> inactivo;
+            try { inactivo = EnLaCaptura(folio, f => Llamar(f, "tsbGenerarOCCotizacionC_Click")); }
+            finally { Entorno.Ejecutar("UPDATE PRODUCTOS SET Activo = 1 WHERE NOMBRE = 'Plumas azules'"); }
             var sinLicencia = EnLaCaptura(folio, f => Llamar(f, "tsbGenerarOCCotizacionC_Click"));
             Dijo(inactivo, "El artículo: P002 seleccionado está inactivo");
             Dijo(sinLicencia, "Se encontraron errores al momento de afectar la Compra-Venta");
@@ -733,12 +802,19 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void CompararCotizacionesYExportarlas()
         {
-            // una solicitud enviada a los dos proveedores y sus precios capturados (con IVA del 16 %)
+            // una solicitud enviada a los dos proveedores (las partidas del segundo vistas antes en su edición, que nombra al otro
+            // proveedor) y sus precios capturados (con IVA del 16 %)
             int folio = SolicitudAutorizada();
-            Cotizar(folio, null, true);
+            Cotizar(folio, f => Llamar(f, "btnEditar2_Click"), true, f =>
+            {
+                if (f is frmEdicionCotizacion) Llamar(f, "tsbGuardar_Click");
+                return false;
+            });
             int[] cotizaciones;
             using (SqlConnection c = Entorno.Conexion())
             {
+                // el envío no guarda como precio el nombre del otro proveedor
+                Assert.Equal(0, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM Cotizaciones_det d JOIN Cotizaciones q ON q.IDCotizacion = d.IDCotizacion WHERE q.IDSolicitudCot = " + folio + " AND d.Precio <> ''", c).ExecuteScalar()));
                 var leidas = new SqlCommand("SELECT IDCotizacion FROM Cotizaciones WHERE IDSolicitudCot = " + folio + " ORDER BY CodigoProveedor", c).ExecuteReader();
                 var ids = new System.Collections.Generic.List<int>();
                 while (leidas.Read()) ids.Add(Convert.ToInt32(leidas[0]));
@@ -791,7 +867,7 @@ namespace Sistema_Presupuesto.Tests
             string carpeta = Path.Combine(Path.GetTempPath(), "CotizacionesProv" + folio);
             Directory.CreateDirectory(carpeta);
             File.WriteAllText(Path.Combine(carpeta, "cotizacion" + folio + ".pdf"), "%PDF-1.4");
-            Entorno.Ejecutar("UPDATE Parametros3 SET RutaDocSICotizar = '" + carpeta + "'");
+            Carpetas("", carpeta);
             string[] historial = null;
             string abierto = null;
             EnLaSolicitud(folio, f =>
@@ -806,7 +882,7 @@ namespace Sistema_Presupuesto.Tests
                 if (f is FrmVerPDF) { abierto = ((FrmVerPDF)f).rutaDocPDF; return true; }
                 return false;
             });
-            Entorno.Ejecutar("UPDATE Parametros3 SET RutaDocSICotizar = ''");
+            Carpetas("", "");
             Directory.Delete(carpeta, true);
             // Oficinas Modernas ya cotizó sus artículos
             Assert.Contains("PRV02", historial);

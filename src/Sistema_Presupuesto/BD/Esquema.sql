@@ -104,7 +104,6 @@ IF OBJECT_ID('PVTAAcomodoPerfilesRelCampos') IS NULL CREATE TABLE PVTAAcomodoPer
 IF NOT EXISTS (SELECT * FROM PVTAAcomodoPerfilesRelCampos WHERE CPPVIdPerf = 113) INSERT INTO PVTAAcomodoPerfilesRelCampos (CPPVIdPerf, ACPFe_Con001, ACPFv_Con001) VALUES (113, '0', '')
 IF NOT EXISTS (SELECT * FROM PVTAAcomodoPerfilesRelCampos WHERE CPPVIdPerf = 114) INSERT INTO PVTAAcomodoPerfilesRelCampos (CPPVIdPerf, ACPFe_Con001, ACPFv_Con001) VALUES (114, '0', '')
 IF NOT EXISTS (SELECT * FROM PVTAAcomodoPerfilesRelCampos WHERE CPPVIdPerf = 115) INSERT INTO PVTAAcomodoPerfilesRelCampos (CPPVIdPerf, ACPFe_Con001, ACPFv_Con001) VALUES (115, '0', '')
-IF OBJECT_ID('cpusua') IS NULL CREATE TABLE cpusua (idup int PRIMARY KEY, nOMup varchar(150))
 IF OBJECT_ID('CPCOTCONCEP') IS NULL CREATE TABLE CPCOTCONCEP (Id int IDENTITY(1,1) PRIMARY KEY, cpvidcoti int, CPCOVConsPre int, CPCODiasLibera int DEFAULT 0, CPCODiasEntrega datetime)
 -- Órdenes de compra por autorizar
 IF OBJECT_ID('Sis_Parametros') IS NULL CREATE TABLE Sis_Parametros (Id int IDENTITY(1,1) PRIMARY KEY, ACTIVAR_RANGO_DIAS bit DEFAULT 0, ACTIVAR_MONTO bit DEFAULT 0, MAXIMO_DIAS_ORDENES_COMPRA int DEFAULT 30)
@@ -267,7 +266,7 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'RutaDocSI' AND object_id 
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'RutaDocSICotizar' AND object_id = OBJECT_ID('Parametros3')) ALTER TABLE Parametros3 ADD RutaDocSICotizar varchar(250)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'NumeroProv' AND object_id = OBJECT_ID('Parametros3')) ALTER TABLE Parametros3 ADD NumeroProv int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CotizarConProv' AND object_id = OBJECT_ID('Parametros3')) ALTER TABLE Parametros3 ADD CotizarConProv bit
-IF NOT EXISTS (SELECT * FROM Parametros3) INSERT INTO Parametros3 (actManejoPresProy, RutaDocSI, RutaDocSICotizar, NumeroProv, CotizarConProv) VALUES (0, '', '', 5, 0)
+IF NOT EXISTS (SELECT * FROM Parametros3) INSERT INTO Parametros3 (actManejoPresProy, RutaDocSI, RutaDocSICotizar, NumeroProv, CotizarConProv) VALUES (0, '', '', 5, 1)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Destino' AND object_id = OBJECT_ID('Usuario')) ALTER TABLE Usuario ADD Destino varchar(10)
 IF OBJECT_ID('proyecto') IS NULL CREATE TABLE proyecto (IDProyecto int IDENTITY(1,1) PRIMARY KEY, tNumProy varchar(30), Descripcion varchar(150), tFecAlta datetime DEFAULT GETDATE(), tFecFin datetime, Activo int DEFAULT 1)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Activo' AND object_id = OBJECT_ID('proyecto')) ALTER TABLE proyecto ADD Activo int
@@ -386,7 +385,8 @@ IF NOT EXISTS (SELECT * FROM ALMACEN WHERE CLAVE = 'ALM1') INSERT INTO ALMACEN (
 IF OBJECT_ID('Configuracion') IS NULL CREATE TABLE Configuracion (PresupuestoActivo int, CAMPO1_TAB_ENT varchar(50) NULL)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'valorInt' AND object_id = OBJECT_ID('Configuracion')) ALTER TABLE Configuracion ADD valorInt bit
 IF OBJECT_ID('Documento_Compra') IS NULL CREATE TABLE Documento_Compra (Cdocumento_Compra varchar(30), Estatus varchar(5), TipoDocumento int)
-IF OBJECT_ID('PRODUCTOS_INACTIVOS') IS NULL CREATE TABLE PRODUCTOS_INACTIVOS (CCODIGOPRODUCTO varchar(30))
+-- artículos inactivos: los que la ventana de productos desactiva
+IF OBJECT_ID('PRODUCTOS_INACTIVOS') IS NULL EXEC('CREATE VIEW PRODUCTOS_INACTIVOS AS SELECT COALESCE(CLAVE, Producto) AS CCODIGOPRODUCTO FROM PRODUCTOS WHERE Activo = 0')
 -- precios con que ya se compró: las partidas de las cotizaciones de las que se generó orden de compra, por proveedor y moneda
 IF OBJECT_ID('ordencomprapartidas') IS NULL EXEC('CREATE VIEW ordencomprapartidas AS SELECT D.IDVersion AS codigoProducto, CASE WHEN ISNULL(C.ID_MONEDA, 0) <> 0 THEN D.IMPORTE ELSE D.COSTO_UNITARIO END AS ValorUnitario, O.CodProveedor AS cveProv, CASE WHEN ISNULL(C.ID_MONEDA, 0) <> 0 THEN ''D'' ELSE ''P'' END AS TipoMoneda FROM OrdenesCompra O INNER JOIN Cotizaciones C ON C.IDCotizacion = O.IDCotizacion AND C.CodigoProveedor = O.CodProveedor INNER JOIN Cotizaciones_det D ON D.IDCotizacion = C.IDCotizacion AND D.CodigoProveedor = C.CodigoProveedor')
 IF OBJECT_ID('TC') IS NULL CREATE TABLE TC (Fecha datetime, TC float)
@@ -475,7 +475,8 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'pro_costoPonderado' AND o
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'pro_costoM2Ponderado' AND object_id = OBJECT_ID('Productos')) ALTER TABLE Productos ADD pro_costoM2Ponderado float
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'pro_costoM3Ponderado' AND object_id = OBJECT_ID('Productos')) ALTER TABLE Productos ADD pro_costoM3Ponderado float
 -- Envío de la cotización capturada por correo (doEnviarCotizacionPorCorreo)
-IF OBJECT_ID('CorreoSalida') IS NULL CREATE TABLE CorreoSalida (IDDocumento int, Correo varchar(250))
+-- a quien se propone enviarla: quien hizo la solicitud de la cotización
+IF OBJECT_ID('CorreoSalida') IS NULL EXEC('CREATE VIEW CorreoSalida AS SELECT C.IDCotizacion AS IDDocumento, U.Correo FROM Cotizaciones C INNER JOIN SolM M ON M.idSolicitud = C.IDSolicitudCot INNER JOIN Usuarios U ON U.IDUsuario = M.idUsuario')
 -- la cuenta de salida de las cotizaciones y de cada usuario: la configuración de correo que guarda la empresa
 IF OBJECT_ID('Correo') IS NULL EXEC('CREATE VIEW Correo AS SELECT 1 AS IDCorreo, T.mailEnvio AS CorreoSalida, C.IDCotizacion AS CIDDOCUMENTO FROM tConfiguracionCorreos T CROSS JOIN Cotizaciones C')
 IF OBJECT_ID('ConfCorreosUsuario') IS NULL CREATE TABLE ConfCorreosUsuario (IDConfCorreo int, CIDDOCUMENTO int, World int, IDCorreo int)
@@ -484,7 +485,8 @@ IF OBJECT_ID('SO_Cotizaciones_Campos_Extras') IS NULL CREATE TABLE SO_Cotizacion
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Apellido' AND object_id = OBJECT_ID('Usuario')) ALTER TABLE Usuario ADD Apellido varchar(200)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CorreoElectronico' AND object_id = OBJECT_ID('Usuario')) ALTER TABLE Usuario ADD CorreoElectronico varchar(250)
 IF OBJECT_ID('tbUsuarioConfigECorreo') IS NULL EXEC('CREATE VIEW tbUsuarioConfigECorreo AS SELECT U.IDUsuario AS idUsuario, T.SMTPHost AS Servidor, T.SMTPPort AS Puerto, ''False'' AS SSL, T.mailEnvio AS Correo, T.passEnvio AS Contrasena, ISNULL(T.imgCorreo, '''') AS Logo FROM tConfiguracionCorreos T CROSS JOIN Usuarios U')
-IF OBJECT_ID('tbDetConfigECorreoRepArchivos') IS NULL CREATE TABLE tbDetConfigECorreoRepArchivos (idUsuario int, Categoria varchar(10))
+-- todo usuario de la ventana de usuarios envía las cotizaciones capturadas (categoría OCA) con la cuenta de la empresa
+IF OBJECT_ID('tbDetConfigECorreoRepArchivos') IS NULL EXEC('CREATE VIEW tbDetConfigECorreoRepArchivos AS SELECT idUsuario, ''OCA'' AS Categoria FROM Presupuesto_Usuario')
 IF OBJECT_ID('NotificacionCorreo') IS NULL CREATE TABLE NotificacionCorreo (ID int IDENTITY(1,1) PRIMARY KEY, Encabezado varchar(100), BotonLigaDireccion varchar(100), TextoMensaje varchar(250), Asunto varchar(250), banner varchar(100), TipoDocumentoNotificacion varchar(20), CopiaOcultaCorreoO int, IDSolicitud varchar(30), IDUsuario varchar(30), Fecha datetime, CorreoO varchar(250), CorreoD varchar(250))
 
 -- ==== fin [cotizaciones] ====
@@ -529,7 +531,6 @@ IF OBJECT_ID('BDEPARTAMENTOS') IS NULL CREATE TABLE BDEPARTAMENTOS (DEPA_ID int 
 IF OBJECT_ID('BUSUARIOS') IS NULL CREATE TABLE BUSUARIOS (BUSU_IDUSUARIO int IDENTITY(1,1) PRIMARY KEY, BUSU_PRIMER_NOMBRE varchar(100), DEPA_ID int, CUN int, Cliente_ID int)
 -- Límites de monto por usuario para revisar órdenes de compra, permisos de visto y de cotizar
 IF OBJECT_ID('Permisos1') IS NULL CREATE TABLE Permisos1 (usuario int, idPantalla int, usVisto bit)
-IF OBJECT_ID('COTIZAR') IS NULL CREATE TABLE COTIZAR (cpclsidcla int, cpclssol varchar(100))
 -- Cancelación de líneas de órdenes de compra: órdenes, solicitudes, usuarios, departamentos y parámetros que consulta
 IF OBJECT_ID('ParametrosCompras') IS NULL CREATE TABLE ParametrosCompras (RutaDocSolicitud varchar(500), RutaDocCotizacion varchar(500))
 IF OBJECT_ID('CamposExtras') IS NULL CREATE TABLE CamposExtras (IDCampoExtra int IDENTITY(1,1) PRIMARY KEY, Nombre varchar(100))
@@ -940,6 +941,10 @@ IF OBJECT_ID('Permisos') IS NULL EXEC('CREATE VIEW Permisos AS SELECT U.UsuarioI
  + 'CASE U.Ejercido WHEN 1 THEN ''-2'' ELSE ''-1'' END AS presEjercido, '
  + 'A.IDPermiso, A.IDApartado, A.Modulo, A.Permisos, A.Activo, A.CadenaPermisos FROM UsuariosPermisos U LEFT JOIN PermisosApartados A ON A.IDUsuario = U.UsuarioId')
 GO
+-- Los permisos de procesos que leen las pestañas del menú al abrir un documento ("…|true|…": 2 envío de cotizaciones,
+-- 3 órdenes de compra, 5 captura de cotizaciones) son los que guarda la ventana de permisos para el usuario.
+IF OBJECT_ID('COTIZAR') IS NULL EXEC('CREATE VIEW COTIZAR AS SELECT UsuarioId AS cpclsidcla, REPLACE(REPLACE(SolicitudesPermisos, ''1'', ''true''), ''0'', ''false'') AS cpclssol FROM UsuariosPermisos')
+GO
 
 -- Quién firma las solicitudes (S) y las órdenes de compra (OC); la forma las consulta por estos nombres
 IF OBJECT_ID('sp_DeleteFirmaUsuarioOC') IS NULL CREATE TABLE sp_DeleteFirmaUsuarioOC (id int IDENTITY(1,1) NOT NULL PRIMARY KEY, usuarioId int NOT NULL)
@@ -1141,11 +1146,13 @@ IF OBJECT_ID('M_ADQ_SOLICITUDD') IS NULL EXEC('CREATE VIEW M_ADQ_SOLICITUDD AS S
 IF OBJECT_ID('MSP_PRESUPUESTO_EJERCIDO') IS NULL EXEC('CREATE VIEW MSP_PRESUPUESTO_EJERCIDO AS SELECT M.idSolicitud AS con_consecuti, M.idUsuario AS usr_id, ISNULL(M.idProyecto, 0) AS pry_id, ISNULL(D.idDepartamento, 0) AS mst_id, ISNULL(D.nomDepartamento, '''') AS Departamento, '''' AS EMPRESA, CONVERT(varchar(20), YEAR(M.FechaSolicitud)) AS PresupuestoPeriodo, CONVERT(money, 0) AS Ppto_Disponible, CONVERT(money, NULL) AS Monto_XAutorizar, ISNULL(M.FechaAutorizacion, M.FechaSolicitud) AS FechaEmision, ISNULL(CONVERT(varchar(300), M.observ1), '''') AS ppto_comentario, CASE M.ITEstatus WHEN ''AUTORIZADA'' THEN ''AUTORIZADO'' ELSE M.ITEstatus END AS estatus, '''' AS Cadena FROM SolM M LEFT JOIN Departamentos D ON CONVERT(varchar(100), D.idDepartamento) = M.idDepartamento')
 -- Cotizaciones capturadas: las de la captura (COTIZACION_C con su encabezado ORDENCOMPRA_Cliente: proveedor, solicitud,
 -- solicitante y fechas), liberadas; la solicitud de cada una como la guarda frmSolicitud y su proveedor (el catálogo del envío).
-IF OBJECT_ID('cssoli') IS NULL EXEC('CREATE VIEW cssoli AS SELECT idSolicitud AS CSSOIdSoli, ISNULL(CONVERT(varchar(200), observ1), '''') AS CSSODescrip, ISNULL(idProyecto, 0) AS CSSOIdProyecto FROM SolM')
+IF OBJECT_ID('cssoli') IS NULL EXEC('CREATE VIEW cssoli AS SELECT idSolicitud AS CSSOIdSoli, ISNULL(CONVERT(varchar(200), observ1), '''') AS CSSODescrip, ISNULL(idProyecto, 0) AS CSSOIdProyecto, Prioridad AS CSSOPrioridad, (SELECT MAX(D.nomDepartamento) FROM Departamentos D WHERE CONVERT(varchar(100), D.idDepartamento) = SolM.idDepartamento) AS CSSODepartamento FROM SolM')
+-- quien hizo la cotización, de los usuarios de la ventana de usuarios
+IF OBJECT_ID('cpusua') IS NULL EXEC('CREATE VIEW cpusua AS SELECT idUsuario AS idup, Nombre AS nOMup FROM Presupuesto_Usuario')
 IF OBJECT_ID('cpprov') IS NULL EXEC('CREATE VIEW cpprov AS SELECT STCODIGO01 AS ccidprov, MAX(STRAZONSOCIAL01) AS ccnomprov FROM admCatalogoProveedores GROUP BY STCODIGO01')
 -- estatus de captura de cada cotización en cada partida: '2' todas con precio, '1' algunas, '0' ninguna
 IF OBJECT_ID('CPPARCIAL') IS NULL EXEC('CREATE VIEW CPPARCIAL AS SELECT D.ID_COT_C_DET AS Id, D.ID_COT_C AS CPCOVidCoti, D.ID_COT_C_DET AS CPCOVConsPre, CONVERT(int, NULL) AS CSCVFPartida, D.FEC_ENT AS CSCVFEntrega, CASE WHEN NOT EXISTS (SELECT * FROM COTIZACION_C_DET X WHERE X.ID_COT_C = D.ID_COT_C AND ISNULL(X.COSTO_UNITARIO, 0) = 0) THEN ''2'' WHEN EXISTS (SELECT * FROM COTIZACION_C_DET X WHERE X.ID_COT_C = D.ID_COT_C AND ISNULL(X.COSTO_UNITARIO, 0) <> 0) THEN ''1'' ELSE ''0'' END AS Capturada_Parcial FROM COTIZACION_C_DET D')
-IF OBJECT_ID('cpcoti') IS NULL EXEC('CREATE VIEW cpcoti AS SELECT C.ID_COT_C AS Cpvidcoti, O.IDPROVEEDOR AS ccidprov, O.NUMERO AS idsolicitud, O.solicitante AS Cpcreaop, ISNULL(C.REFERENCIA, '''') AS Ccote1reng, CONVERT(bit, 1) AS Cpcopotliber, C.FECHA_ENTREGA AS CPCOVigPres, ISNULL(CONVERT(varchar(300), C.NOTAS), '''') AS CSCVDTexCom, CONVERT(bit, 0) AS LternaXProv, O.FECHA AS Cpcotope FROM COTIZACION_C C INNER JOIN ORDENCOMPRA_Cliente O ON O.IDORDEN = C.ID_COT_C')
+IF OBJECT_ID('cpcoti') IS NULL EXEC('CREATE VIEW cpcoti AS SELECT C.ID_COT_C AS Cpvidcoti, O.IDPROVEEDOR AS ccidprov, O.NUMERO AS idsolicitud, O.solicitante AS Cpcreaop, ISNULL(C.REFERENCIA, '''') AS Ccote1reng, CONVERT(bit, 1) AS Cpcopotliber, C.FECHA_ENTREGA AS CPCOVigPres, ISNULL(CONVERT(varchar(300), C.NOTAS), '''') AS CSCVDTexCom, CONVERT(bit, 0) AS LternaXProv, O.FECHA AS Cpcotope, O.MONEDA AS CPMoneda, O.IMPORTE AS CPImporte FROM COTIZACION_C C INNER JOIN ORDENCOMPRA_Cliente O ON O.IDORDEN = C.ID_COT_C')
 -- Órdenes de compra por autorizar y autorizadas: las de OrdenesCompra (POR AUTORIZAR: pendiente en orden de compra;
 -- AUTORIZADA: estatus 8), con el importe que la captura guardó en su cotización (y el de sus partidas sin impuestos),
 -- quién la autorizó (AUTORIZACIONES), el
