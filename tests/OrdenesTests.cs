@@ -202,17 +202,7 @@ namespace Sistema_Presupuesto.Tests
                     Entorno.Ejecutar("DELETE FROM admProductos WHERE CIDPRODUCTO = " + producto + "; INSERT INTO admProductos (CIDPRODUCTO, CCODIGOPRODUCTO, CNOMBREPRODUCTO, CUNIDADBASE, CIDUNIDADBASE) VALUES (" + producto + ", '" + p[columnaProducto.IndexOf("CCODIGOPRODUCTO")] + "', '" + p[columnaProducto.IndexOf("CNOMBREPRODUCTO")] + "', 'PIEZA', 1)");
                     Entorno.Ejecutar("INSERT INTO admMovimientos (CIDMOVIMIENTO, CIDDOCUM01, idProducto) VALUES (" + m[columna.IndexOf("CIDMOVIMIENTO")] + ", " + documento + ", " + producto + ")");
                 }
-                return oc;
             }
-            // La ventana de la orden lee sus partidas de OT_CONCEPTO_ORIGEN/MOV, que ningún trabajo del programa escribe así: van por SQL,
-            // con el proveedor en el catálogo.
-            Entorno.Ejecutar("INSERT INTO proveedores (Nombre, CodProveedor, Activo) SELECT P.STRAZONSOCIAL01, O.CodProveedor, 1 FROM OrdenesCompra O INNER JOIN admCatalogoProveedores P ON P.STCODIGO01 = O.CodProveedor WHERE O.IDOrdenCompra = " + oc + " AND O.CodProveedor NOT IN (SELECT ISNULL(CodProveedor, '') FROM proveedores)");
-            // una partida de la solicitud: 2 piezas a 100 con IVA de 16 %; el último campo extra es una fecha
-            string hoy = DateTime.Today.ToString(System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern);
-            Entorno.Ejecutar("SET IDENTITY_INSERT OT_CONCEPTO_ORIGEN ON; INSERT INTO OT_CONCEPTO_ORIGEN (idOrigen, cantidad, codProdServ, referencia, observaciones, campoExtra8, fechaCreacion) VALUES (" + solicitud + ", 2, 'P001', 'Ref " + oc + "', 'Hojas carta', '" + hoy + "', GETDATE()); SET IDENTITY_INSERT OT_CONCEPTO_ORIGEN OFF");
-            Entorno.Ejecutar("INSERT INTO OT_CONCEPTO_MOV (idDocumento, idOrigen, codigoProveedor, impPrecioUnitario, impTipoCambio, impMoneda, impTasaIVA, fechaCreacion) SELECT " + oc + ", " + solicitud + ", CodProveedor, 100, 1, 1, 16, GETDATE() FROM OrdenesCompra WHERE IDOrdenCompra = " + oc);
-            // la ficha de la orden lleva el concepto con que se da de alta en el sistema contable
-            Entorno.Ejecutar("INSERT INTO SG_Ficha_Ord_Com (cIdFicha, mObserva) VALUES (" + oc + ", '17')");
             return oc;
         }
 
@@ -274,23 +264,7 @@ namespace Sistema_Presupuesto.Tests
             Assert.Equal(new[] { oc1 }, abiertas);
         }
 
-        // Una orden de compra capturada de una solicitud guardada en frmSolicitud: su solicitud, departamento, solicitante y proveedor.
-        static int OrdenCapturada(string estatus = "CREADA")
-        {
-            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM proveedores WHERE CodProveedor = 'P001') INSERT INTO proveedores (Nombre, CodProveedor, Activo) VALUES ('Tornillería del Norte', 'P001', 1)");
-            UsuarioDeCompras();
-            int oc, solicitud = SolicitudesTests.SolicitudGuardada("TON-002", "Tóner negro");
-            Entorno.Ejecutar("INSERT INTO OrdenesCompra (IDSolicitud, CodProveedor, FechaGeneracion, Estatus, CodigoConcepto) VALUES (" + solicitud + ", 'P001', GETDATE(), '" + estatus + "', '17')");
-            using (SqlConnection con = Entorno.Conexion())
-                oc = Convert.ToInt32(new SqlCommand("SELECT MAX(IDOrdenCompra) FROM OrdenesCompra", con).ExecuteScalar());
-            // Un renglón de la solicitud: 2 piezas a 100 con IVA de 16 %; el último campo extra es una fecha
-            string hoy = DateTime.Today.ToString(System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern);
-            Entorno.Ejecutar("SET IDENTITY_INSERT OT_CONCEPTO_ORIGEN ON; INSERT INTO OT_CONCEPTO_ORIGEN (idOrigen, cantidad, codProdServ, referencia, observaciones, campoExtra8, fechaCreacion) VALUES (" + solicitud + ", 2, 'PROD1', 'Ref " + solicitud + "', 'Tornillos', '" + hoy + "', GETDATE()); SET IDENTITY_INSERT OT_CONCEPTO_ORIGEN OFF");
-            Entorno.Ejecutar("INSERT INTO OT_CONCEPTO_MOV (idDocumento, idOrigen, codigoProveedor, impPrecioUnitario, impTipoCambio, impMoneda, impTasaIVA, fechaCreacion) VALUES (" + oc + ", " + solicitud + ", 'P001', 100, 1, 1, 16, GETDATE())");
-            return oc;
-        }
-
-        // La orden dentro del sistema de firmas: su monto (232) pasa del mínimo con firmas y pide una firma. Se quita al terminar.
+        // La orden dentro del sistema de firmas: su monto (104.40) pasa del mínimo con firmas y pide una firma. Se quita al terminar.
         static List<string> ConFirmas(int oc, Func<List<string>> accion)
         {
             Entorno.Ejecutar("INSERT INTO OCR_Autorizacion (OCR_IDOrdenCompra, OCR_Monto, OCR_NoAutorizadores, OCR_IDEstatus) VALUES (" + oc + ", 100, 0, '')");
@@ -349,7 +323,7 @@ namespace Sistema_Presupuesto.Tests
             Assert.Equal(new[] { "Se remitió la orden de compra.", "La OC se generó exitosamente" }, mensajes);
             Assert.True(Firmas(oc, 2) > 0);
             Assert.Equal("Autorizada", Estatus(oc));
-            Assert.Contains("Ref " + oc, System.IO.File.ReadAllText(System.IO.Path.Combine(carpeta, "documentos.txt")));
+            Assert.Contains(Referencia(oc), System.IO.File.ReadAllText(System.IO.Path.Combine(carpeta, "documentos.txt")));
         }
 
         // Una orden marcada cuyo borrador no se pudo crear en CONTPAQi: el aviso nombra su folio y su serie.
@@ -431,7 +405,7 @@ namespace Sistema_Presupuesto.Tests
                 solicitud = orden.Cells[2].Value + "|" + orden.Cells[4].Value + "|" + orden.Cells[6].Value;
             });
             Assert.Equal(new string[0], mensajes);
-            Assert.Equal(oc + "|Oficinas Modernas|POR AUTORIZAR|$200.00|$32.00|232.00", datos);
+            Assert.Equal(oc + "|Oficinas Modernas|POR AUTORIZAR|$90.00|$14.40|104.40", datos);
             Assert.Equal("COMPRAS|Media|Administrador", solicitud);
         }
 
@@ -450,6 +424,13 @@ namespace Sistema_Presupuesto.Tests
                 }
                 return false;
             });
+        }
+
+        // La referencia con que se capturó la cotización de la orden
+        static string Referencia(int oc)
+        {
+            using (SqlConnection con = Entorno.Conexion())
+                return "REF-" + new SqlCommand("SELECT IDSolicitud FROM OrdenesCompra WHERE IDOrdenCompra = " + oc, con).ExecuteScalar();
         }
 
         static string Estatus(int oc)
@@ -478,7 +459,7 @@ namespace Sistema_Presupuesto.Tests
             var mensajes = AbrirOrden(oc, f => Clic(f, "tsbAutorizarOC_Click"), DialogResult.Yes);
             Assert.Contains("La OC se generó exitosamente", mensajes);
             Assert.Equal("Autorizada", Estatus(oc));
-            Assert.Contains("Ref " + oc, System.IO.File.ReadAllText(System.IO.Path.Combine(carpeta, "documentos.txt")));
+            Assert.Contains(Referencia(oc), System.IO.File.ReadAllText(System.IO.Path.Combine(carpeta, "documentos.txt")));
             Assert.Contains("P001", System.IO.File.ReadAllText(System.IO.Path.Combine(carpeta, "movimientos.txt")));
         }
 
@@ -534,7 +515,7 @@ namespace Sistema_Presupuesto.Tests
             Assert.Equal(carpeta + "/solicitud.pdf", visto);
         }
 
-        // Revisión del presupuesto en la ventana de la orden (presupuesto activo, mensual): 2 piezas a 100 contra lo que queda del mes.
+        // Revisión del presupuesto en la ventana de la orden (presupuesto activo, mensual): 10 hojas a 5 y 20 plumas a 2 contra lo que queda del mes.
         static List<string> RevisarPresupuesto(double presupuestoDelMes, double ejercido)
         {
             int oc = OrdenDeCotizacion(false);
@@ -552,8 +533,8 @@ namespace Sistema_Presupuesto.Tests
         {
             // el presupuesto del mes en curso, con su nombre
             string mes = new System.Globalization.CultureInfo("es-MX").DateTimeFormat.GetMonthName(DateTime.Today.Month);
-            Assert.Equal(new[] { "Presupuesto disponible:  Total de presupuesto de " + mes + " es: 1,000.00 Lo utilizado es: 300.00 El monto de reservar es: 200.00 Restante: Presupuesto500.00" }, RevisarPresupuesto(1000, 300));
-            Assert.Equal(new[] { "El monto a reservar excede lo disponible:  Total de presupuesto de " + mes + " es: 450.00 Lo utilizado es: 300.00 El monto de reservar es: 200.00 Restante:  (negativo)-50.00" }, RevisarPresupuesto(450, 300));
+            Assert.Equal(new[] { "Presupuesto disponible:  Total de presupuesto de " + mes + " es: 1,000.00 Lo utilizado es: 300.00 El monto de reservar es: 90.00 Restante: Presupuesto610.00" }, RevisarPresupuesto(1000, 300));
+            Assert.Equal(new[] { "El monto a reservar excede lo disponible:  Total de presupuesto de " + mes + " es: 350.00 Lo utilizado es: 300.00 El monto de reservar es: 90.00 Restante:  (negativo)-40.00" }, RevisarPresupuesto(350, 300));
         }
 
         [Fact]
@@ -748,12 +729,9 @@ namespace Sistema_Presupuesto.Tests
         {
             Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM Tbl_Compras_RutasPDF WHERE Descripcion = '13') INSERT INTO Tbl_Compras_RutasPDF (Descripcion, Ruta, Principal) VALUES ('13', 'Plantillas/OrdenCompra.rdl', 1)");
             int oc = OrdenDeCotizacion();
-            string visto = null, documento, referencia;
+            string visto = null, documento, referencia = Referencia(oc);
             using (SqlConnection con = Entorno.Conexion())
-            {
                 documento = new SqlCommand("SELECT IDComercial FROM OrdenesCompra WHERE IDOrdenCompra = " + oc, con).ExecuteScalar().ToString();
-                referencia = "REF-" + new SqlCommand("SELECT IDSolicitud FROM OrdenesCompra WHERE IDOrdenCompra = " + oc, con).ExecuteScalar();
-            }
             string ruta = Environment.GetEnvironmentVariable("PATH");
             Environment.SetEnvironmentVariable("PATH", "");   // sin visor de PDF en el equipo de pruebas
             List<string> mensajes;
@@ -846,17 +824,17 @@ namespace Sistema_Presupuesto.Tests
             }
             Assert.Equal("Autorizada", estatusEnLista);
             Assert.Equal("Autorizada", Estatus(oc));
-            // la partida llega con su precio: 2 piezas a 100
+            // las partidas llegan con su precio: la última, 20 plumas a 2
             string[] movimientos = System.IO.File.ReadAllLines(System.IO.Path.Combine(carpeta, "movimientos.txt"));
             var columnas = movimientos[0].Split('\t').ToList();
             string[] partida = movimientos.Last().Split('\t');
-            Assert.Equal("P001|2|100|200", string.Join("|", new[] { "CCODIGOPRODUCTO", "CUNIDADES", "CPRECIO", "CNETO" }.Select(c => partida[columnas.IndexOf(c)])));
+            Assert.Equal("P002|20|2|40", string.Join("|", new[] { "CCODIGOPRODUCTO", "CUNIDADES", "CPRECIO", "CNETO" }.Select(c => partida[columnas.IndexOf(c)])));
         }
 
         [Fact]
         public void J41_ReactivarLaCotizacion_BorraLaOrdenYSusPartidas()
         {
-            int oc = OrdenCapturada();
+            int oc = OrdenDeCotizacion(false);
             // el usuario autoriza órdenes de su departamento por el monto: la ventana le muestra el botón
             Entorno.Ejecutar("INSERT INTO AUTORIZACION_DET (IDUSUARIO, ESTADO, IDTIPODOC, IDDEPARTAMENTO, MONTO_MAX) VALUES (1, 1, 1, 1, 100000)");
             bool visible = false;
@@ -892,7 +870,7 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void J41_CancelarEnLaVentanaDeUnaOrden_LaCierra()
         {
-            int oc = OrdenCapturada();
+            int oc = OrdenDeCotizacion(false);
             bool cerrada = false;
             var mensajes = AbrirOrden(oc, f =>
             {

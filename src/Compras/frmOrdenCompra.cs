@@ -56,7 +56,6 @@ namespace Sistema_Presupuesto
                     
                 
                 objFunciones.setDeleteQuery("OrdenesCompra", "idOrdenCompra =" + idOrdenCompra.ToString(), conBPC);
-                objFunciones.setDeleteQuery("OT_CONCEPTO_MOV", "idDocumento =" + idOrdenCompra.ToString() , conBPC);
                 objFunciones.setDeleteQuery("OrdenCompra_Ctrl", "idOrdenCompra =" + idOrdenCompra.ToString(), conBPC);
                 objConexionSQL.doCerrarConexionSQL(conBPC);
                 TSBCotizacion.Enabled = false;

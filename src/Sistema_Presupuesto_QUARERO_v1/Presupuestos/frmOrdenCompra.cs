@@ -160,7 +160,7 @@ namespace Sistema_Presupuesto
             {
                 foreach (DataRow dr in ordCom.Rows)
                 {
-                    proveedor = objFunciones.getSelectQueryString("Proveedores", "Nombre", "CodProveedor = '" + dr[5].ToString() + "'", connectionString);
+                    proveedor = objFunciones.getSelectQueryString("admCatalogoProveedores", "STRAZONSOCIAL01", "STCODIGO01 = '" + dr[5].ToString() + "'", connectionString);
 
                     dgvOrdenCompra.Rows.Add(dr[0].ToString(), int.Parse(dr[1].ToString()), dr[2].ToString(), dr[3].ToString(), dr[4].ToString(), proveedor, dr[6].ToString(), dr[7].ToString(), dr[8].ToString(), dr[9].ToString(), dr[10].ToString(), dr[11].ToString(), dr[12].ToString(), dr[13].ToString(), dr[14].ToString(), dr[15].ToString(), dr[16].ToString());
 
