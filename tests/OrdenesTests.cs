@@ -236,9 +236,14 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void J36_RevisarUnaOrden_SoloDentroDelMontoDelUsuario()
         {
-            Entorno.Ejecutar("INSERT INTO cXcmontoAut (cpclsidcla, ccmtomin, ccmtomax, ccact) VALUES (2, 0, 5000, 1)");
-            Entorno.Ejecutar("INSERT INTO COTIZAR (cpclsidcla, cpclssol) VALUES (2, '1|1|1|true')");
-            Entorno.Ejecutar("INSERT INTO formulario26 (cUsuario, Departamento, cMenu, cveMenu, cveSubMenu) VALUES (2, '1', 0, '', 0)");
+            // un revisor de Compras dado de alta en la ventana de usuarios
+            int revisor;
+            using (var menu = AdministracionTests.AbrirMenu())
+                AdministracionTests.AgregarUsuario(menu, "revisor", "Revisor de Compras", "Revisor.1");
+            using (SqlConnection con = Entorno.Conexion())
+                revisor = Convert.ToInt32(new SqlCommand("SELECT idUsuario FROM Presupuesto_Usuario WHERE Usuario = 'revisor'", con).ExecuteScalar());
+            Entorno.Ejecutar("INSERT INTO cXcmontoAut (cpclsidcla, ccmtomin, ccmtomax, ccact) VALUES (" + revisor + ", 0, 5000, 1)");
+            Entorno.Ejecutar("INSERT INTO COTIZAR (cpclsidcla, cpclssol) VALUES (" + revisor + ", '1|1|1|true')");
             int oc1 = OrdenDeCotizacion(false), oc2 = OrdenDeCotizacion(false);
             var abiertas = new List<int>();
             using (var d = new Dialogos(DialogResult.OK, f =>
@@ -246,7 +251,7 @@ namespace Sistema_Presupuesto.Tests
                 if (f is frmOrdenCompra) abiertas.Add(Campo<int>(f, "idOrdenCompra"));
                 return true;
             }))
-            using (var menu = AbrirMenu(2))
+            using (var menu = AbrirMenu(revisor))
             {
                 var dt = new DataTable();
                 foreach (string c in new[] { "No_OC", "Total", "Conimptos", "factor", "IdCotizacion", "idProveedor", "EmpresaGASFECOM", "DigitoVerificador" })
@@ -254,9 +259,10 @@ namespace Sistema_Presupuesto.Tests
                 dt.Rows.Add(oc1.ToString(), "4000", true, "1.16", "3", "900", "", "");   // 4,640 con impuestos: dentro del límite
                 dt.Rows.Add(oc2.ToString(), "4500", true, "1.16", "3", "900", "", "");   // 5,220 con impuestos: fuera del límite
                 var grid = Campo<DataGridView>(menu, "dgvOrdenesCompraPorAutorizar");
-                grid.DataSource = dt;
                 foreach (int renglon in new[] { 0, 1 })
                 {
+                    grid.DataSource = null;   // la pestaña se vuelve a leer al cerrar la ventana de la orden
+                    grid.DataSource = dt;
                     grid.CurrentCell = grid.Rows[renglon].Cells["No_OC"];
                     Llamar(menu, "dgvOrdenesCompraPorAutorizar_CellDoubleClick", grid, new DataGridViewCellEventArgs(0, renglon));
                 }
@@ -481,6 +487,15 @@ namespace Sistema_Presupuesto.Tests
             // el nombre del usuario 1 como lo guarda frmUsuarios
             Assert.Equal("Administrador", elaboro.Rows[0]["nombre"]);
             Assert.Equal("Administrador", autorizo.Rows[0]["nombre"]);
+            // una orden que la captura dio de alta autorizada: la autorizó quien capturó la cotización
+            int capturada = OrdenDeCotizacion();
+            AbrirOrden(capturada, f => Clic(f, "btnAutorizaciones_Click"), DialogResult.OK, f =>
+            {
+                if (f is frmAutorizo) { ventana = f; autorizo = Campo<DataTable>(f, "dtAutorizaciones"); }
+                return true;
+            });
+            ventana.Dispose();
+            Assert.Equal("Administrador", autorizo.Rows[0]["nombre"]);
         }
 
         [Fact]
@@ -599,7 +614,7 @@ namespace Sistema_Presupuesto.Tests
                 Assert.Contains("To: ventas@papelera.mx", buzon.Correos[0]);
                 Assert.Contains("filename=REPORTE_OC_", buzon.Correos[0].Replace("\"", ""));
             }
-            string pdf = new System.IO.DirectoryInfo(System.IO.Path.Combine(Entorno.Carpeta, "PDF")).GetFiles("REPORTE_OC_*.pdf").OrderBy(a => a.LastWriteTime).Last().FullName;
+            string pdf = new System.IO.DirectoryInfo(System.IO.Path.Combine(Entorno.Carpeta, "PDF")).GetFiles("REPORTE_OC_" + oc + "_Oficinas Modernas_*.pdf").Single().FullName;   // el de esta orden, con su proveedor
             var texto = new System.Diagnostics.Process { StartInfo = new System.Diagnostics.ProcessStartInfo("pdftotext", "-layout \"" + pdf + "\" -") { RedirectStandardOutput = true, UseShellExecute = false } };
             texto.Start();
             Assert.Contains("Hojas carta", texto.StandardOutput.ReadToEnd());
@@ -634,9 +649,7 @@ namespace Sistema_Presupuesto.Tests
         // solicitudes de las pruebas.
         static void UsuarioDeCompras()
         {
-            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM formulario26 WHERE cUsuario = 1) INSERT INTO formulario26 (cUsuario, Departamento, cMenu, cveMenu, cveSubMenu) VALUES (1, '1', 0, '', 0)");
             Entorno.Ejecutar("UPDATE usuarios SET NivelUsuario = 1, IDDepartamento = 1, DeptoGlobal = 0, ConsultaTodos = 0, VistoBuenoCompras = 0 WHERE IDUsuario = 1");
-            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM ENCOCNA) INSERT INTO ENCOCNA (IdOCNA, HabilitarOCNA, ConceptoActivo) VALUES (0, 1, 1)");
         }
 
         // Una ventana modal ya cargada se atiende fuera del reloj de los diálogos, que así sigue contestando sus mensajes.

@@ -610,7 +610,7 @@ namespace Sistema_Presupuesto
                                                                             "(SUBSTRING(tbUsuario.nombre, 1, CHARINDEX('@',tbUsuario.nombre + '@') -1)) as nombre, convert(varchar, tbFolioOrdenCompra.fecha, 113) as fecha",
                                                                             "IDOrdenCompra = " + dgvOrdenCompra.CurrentRow.Cells[0].Value.ToString(), objCon);
 
-            objDataTable1 = objFunciones.getSelectQueryBusquedaGrid("tbAutorizaOrdenCompra INNER JOIN tbFolioOrdenCompra ON tbFolioOrdenCompra.IDOrdenCompra = tbAutorizaOrdenCompra.IDOrdenCompra INNER JOIN tbUsuario ON tbUsuario.IDUsuario = tbFolioOrdenCompra.IDUsuario",
+            objDataTable1 = objFunciones.getSelectQueryBusquedaGrid("tbAutorizaOrdenCompra LEFT JOIN tbFolioOrdenCompra ON tbFolioOrdenCompra.IDOrdenCompra = tbAutorizaOrdenCompra.IDOrdenCompra AND tbFolioOrdenCompra.IDUsuario = tbAutorizaOrdenCompra.IDUsuario INNER JOIN tbUsuario ON tbUsuario.IDUsuario = tbAutorizaOrdenCompra.IDUsuario",
                                                                     "(SUBSTRING(tbUsuario.nombre, 1, CHARINDEX('@',tbUsuario.nombre + '@') -1)) as nombre, convert(varchar, tbFolioOrdenCompra.fecha, 113) as fecha",
                                                                     "tbAutorizaOrdenCompra.IDOrdenCompra = " + dgvOrdenCompra.CurrentRow.Cells[0].Value.ToString(), objCon);
 

@@ -105,7 +105,7 @@ namespace Sistema_Presupuesto
                             departamento = firmaOC;
                             contenidoCorreo = objFunciones.getSelectQueryString("ord_compra", "user_name_autoriza", "id_orden_compra=" + idOrdenCompra.ToString(), cn);
                             fechaActual = System.DateTime.Now.ToString("dd-MM-yyyy");
-                            objFunciones.getSelectQueryStringArray("nombre", "proveedores", "id_proveedor=" + idOrdenCompra.ToString(), cn, ref proArray); // Extrae los datos del proveedor
+                            objFunciones.getSelectQueryStringArray("OrdenesCompra O INNER JOIN SolM S ON S.idSolicitud = O.IDSolicitud LEFT JOIN Presupuesto_Usuario U ON U.idUsuario = S.idUsuario LEFT JOIN admCatalogoProveedores P ON P.STCODIGO01 = O.CodProveedor", "P.STRAZONSOCIAL01, U.Nombre, O.IDSolicitud, O.IDComercial, P.STRAZONSOCIAL01, FORMAT(O.FechaGeneracion, N'" + sysFormat + "'), O.IDOrdenCompra", "O.IDOrdenCompra=" + idOrdenCompra.ToString(), cn, ref proArray); // Extrae los datos del proveedor
 
                             if (idProyA != 0)
                                 blProyecto = true;
@@ -121,9 +121,9 @@ namespace Sistema_Presupuesto
                                 FrmOpcsContenidoCorreo fooc = new FrmOpcsContenidoCorreo(blProyecto, blClas, blCE);
                                 fooc.ShowDialog();
                                 if (fooc.getBlProyecto())
-                                    contenidoAdicional = objFunciones.getSelectQueryString("nombre_proyecto", "proyecto_x_control", "id_proyecto=" + idProyA.ToString(), cn);
+                                    contenidoAdicional = objFunciones.getSelectQueryString("proyecto_x_control", "nombre_proyecto", "id_proyecto=" + idProyA.ToString(), cn);
                                 if (fooc.getBlClas())
-                                    objFunciones.getSelectQueryStringArray("finalidad_instalacion", "clas_doc", "id_cotizacion=" + idSolicitud.ToString(), cn, ref arrayClas);
+                                    objFunciones.getSelectQueryStringArray("clas_doc", "finalidad_instalacion", "id_cotizacion=" + idSolicitud.ToString(), cn, ref arrayClas);
                                 if (fooc.getBlCE())
                                     objFunciones.getSelectQueryStringArray("co_cantidad as 'CANTIDAD',cu_codigoc as 'CUENTA',ccc_codigoc+' - '+cc_descripcio as 'CENTRO_COSTOS'", sysFormat + "_cocompram", "co_folio=" + idOrdenCompra.ToString() + " and " + escaparComillasSQL(vendCodigo), cn, ref arrayCE);
                                 fooc.Dispose();
