@@ -690,6 +690,34 @@ namespace Sistema_Presupuesto.Tests
             Campo<TextBox>(forma, "txtMontoFin" + n).Text = fin;
         }
 
+        // El usuario dado (su nombre en la ventana de usuarios), con firma dada en esa ventana, firma el primer rango de montos,
+        // guardado en frmMontos de inicio a fin: es su rango de montos.
+        internal static void RangoDelUsuario(string usuario, string nombre, string inicio, string fin)
+        {
+            using var menu = AbrirMenu();
+            EnForma<frmUsuarios>(() => Invocar(menu, "usuariosToolStripMenuItem_Click"), forma =>
+            {
+                AbrirUsuario(forma, usuario);
+                Campo<CheckBox>(forma, "chkFirma").Checked = true;
+                Campo<TextBox>(forma, "txtFirma").Text = "firma60";
+                Campo<TextBox>(forma, "txtCorreo").Text = usuario + "@empresa.mx";
+                Campo<TextBox>(forma, "txtPassCorreo").Text = "correo.60";
+                Invocar(forma, "tsbAceptar_Click");
+            });
+            var mensajes = EnForma<frmMontos>(() => Invocar(menu, "tsmiMontos_Click"), forma =>
+            {
+                Campo<ComboBox>(forma, "cmbFirmas").SelectedIndex = 0;
+                Rango(forma, 1, inicio, fin);
+                Campo<CheckBox>(forma, "chkAutorizacion1").Checked = true;
+                Campo<TextBox>(forma, "txtFirmas1").Text = "1";
+                var disponibles = Campo<DataGridView>(forma, "dgDisponibles1");
+                Seleccionar(forma, disponibles, Fila(disponibles, 1, nombre));
+                Invocar(forma, "dgDisponibles1_DoubleClick");
+                Invocar(forma, "tsbAceptarConfiguraciones_Click");
+            });
+            Assert.Contains("Configuración Realizada con Éxito!", mensajes);
+        }
+
         [Fact]
         public void RangosDeMontos()
         {

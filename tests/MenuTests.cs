@@ -225,33 +225,26 @@ namespace Sistema_Presupuesto.Tests
             }
         }
 
-        // "Mis montos": of the OCs to authorize, only those within the user's amount range (cXcmontoAut, the range that
-        // the double-click on an OC checks) stay on screen; the top one among those that go.
+        // "Mis montos": of the OCs to authorize, only those within the user's amount range (the range he signs in frmMontos,
+        // that the double-click on an OC checks) stay on screen; the top one among those that go.
         [Fact]
         public void Job12_MisMontosDejaLasOrdenesDentroDeSuRango()
         {
             int deAna = Datos.Folios["orden papel"], deBeto = Datos.Folios["orden tornillos"];
             decimal papel = Datos.Importe("papel"), tornillos = Datos.Importe("tornillos");
-            Assert.NotEqual(papel, tornillos);
-            Entorno.Ejecutar("INSERT INTO cXcmontoAut (cpclsidcla, ccmtomin, ccmtomax, ccact) VALUES (1, " + papel.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + papel.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", 1)");
-            try
+            Assert.True(papel < tornillos);
+            AdministracionTests.RangoDelUsuario("admin", "Administrador", papel.ToString(System.Globalization.CultureInfo.InvariantCulture), (papel + 1).ToString(System.Globalization.CultureInfo.InvariantCulture));
+            using (var dialogos = new Dialogos())
             {
-                using (var dialogos = new Dialogos())
-                {
-                    var menu = AbrirMenu();
-                    var dgv = Campo<DataGridView>(menu, "dgvOrdenesCompraPorAutorizar");
-                    Assert.Equal(Folios(deBeto, deAna), Solo(Visibles(dgv, "No_OC"), deAna, deBeto));
-                    Marcar(menu, "chkbMisMontos", true, "chkbMisMontos_Click");
-                    Assert.Equal(Folios(deAna), Solo(Visibles(dgv, "No_OC"), deAna, deBeto));
-                    Assert.All(Visibles(dgv, "TOTAL").Select(decimal.Parse), t => Assert.Equal(papel, t));
-                    Marcar(menu, "chkbMisMontos", false, "chkbMisMontos_Click");
-                    Assert.Equal(Folios(deBeto, deAna), Solo(Visibles(dgv, "No_OC"), deAna, deBeto));
-                    SinMensajes(dialogos);
-                }
-            }
-            finally
-            {
-                Entorno.Ejecutar("DELETE FROM cXcmontoAut WHERE cpclsidcla = 1");
+                var menu = AbrirMenu();
+                var dgv = Campo<DataGridView>(menu, "dgvOrdenesCompraPorAutorizar");
+                Assert.Equal(Folios(deBeto, deAna), Solo(Visibles(dgv, "No_OC"), deAna, deBeto));
+                Marcar(menu, "chkbMisMontos", true, "chkbMisMontos_Click");
+                Assert.Equal(Folios(deAna), Solo(Visibles(dgv, "No_OC"), deAna, deBeto));
+                Assert.All(Visibles(dgv, "TOTAL").Select(decimal.Parse), t => Assert.Equal(papel, t));
+                Marcar(menu, "chkbMisMontos", false, "chkbMisMontos_Click");
+                Assert.Equal(Folios(deBeto, deAna), Solo(Visibles(dgv, "No_OC"), deAna, deBeto));
+                SinMensajes(dialogos);
             }
         }
 
@@ -545,7 +538,6 @@ INSERT INTO PROYECTOS (IDPROYECTO, CODIGO, NOMBRE) VALUES (1, 'P-01', 'Nave indu
 INSERT INTO PROYECTOS (IDPROYECTO, CODIGO, NOMBRE) VALUES (2, 'P-02', 'Oficinas');
 INSERT INTO Sis_Usuarios (ID_Usuario, nombre, apellido1) VALUES (1, 'Ana', 'Compras');
 INSERT INTO Sis_Usuarios (ID_Usuario, nombre, apellido1) VALUES (" + Beto + @", 'Beto', 'Almacén');
-INSERT INTO To_Usuarios_Autorizados (ID_UsuarioAutorizado, ID_UsuarioAutoriza, Montos) VALUES (1, 1, 100);
 INSERT INTO CatUsuario (idUsuario, NOMBRE) VALUES (1, 'Ana Compras');
 INSERT INTO CatUsuario (idUsuario, NOMBRE) VALUES (" + Beto + @", 'Beto Almacén');
 INSERT INTO tb_USUARIO (IDUsuario, NOMBRE, APELLIDO, USUARIO, Email, IDDepartamento) VALUES (" + Beto + @", 'BETO', 'ALMACÉN', 'beto', 'beto@empresa.mx', 1);

@@ -238,7 +238,7 @@ namespace Sistema_Presupuesto.Tests
         {
             // quien revisa: un usuario con permiso de órdenes de compra en la ventana de permisos
             int revisa = AdministracionTests.UsuarioConPermisos("jrevisa", "Julia Revisa", "chkOrdenCompra");
-            Entorno.Ejecutar("INSERT INTO cXcmontoAut (cpclsidcla, ccmtomin, ccmtomax, ccact) VALUES (" + revisa + ", 0, 5000, 1)");
+            AdministracionTests.RangoDelUsuario("jrevisa", "Julia Revisa", "0", "5000");   // su rango de montos, en frmMontos
             int oc1 = OrdenDeCotizacion(false), oc2 = OrdenDeCotizacion(false);
             var abiertas = new List<int>();
             using (var d = new Dialogos(DialogResult.OK, f =>

@@ -112,8 +112,6 @@ IF OBJECT_ID('Sis_Usuarios') IS NULL CREATE TABLE Sis_Usuarios (ID_Usuario int P
 IF OBJECT_ID('Sis_Categorias') IS NULL CREATE TABLE Sis_Categorias (Codigo_C varchar(20), Descripcion_C varchar(100), Tipo_Categoria varchar(50), Codigo_Prioridad int)
 IF NOT EXISTS (SELECT * FROM Sis_Categorias WHERE Tipo_Categoria = 'Prioridades') INSERT INTO Sis_Categorias (Codigo_C, Descripcion_C, Tipo_Categoria, Codigo_Prioridad) VALUES ('ALTA', 'Alta', 'Prioridades', 1)
 IF NOT EXISTS (SELECT * FROM Sis_Categorias WHERE Codigo_C = 'MEDIA') INSERT INTO Sis_Categorias (Codigo_C, Descripcion_C, Tipo_Categoria, Codigo_Prioridad) VALUES ('MEDIA', 'Media', 'Prioridades', 2)
-IF OBJECT_ID('To_Usuarios_Autorizados') IS NULL CREATE TABLE To_Usuarios_Autorizados (Id int IDENTITY(1,1) PRIMARY KEY, ID_UsuarioAutorizado int, ID_UsuarioAutoriza int, Montos money DEFAULT 0)
-IF OBJECT_ID('cXcmontoAut') IS NULL CREATE TABLE cXcmontoAut (Id int IDENTITY(1,1) PRIMARY KEY, cpclsidcla int, ccmtomin money, ccmtomax money, ccact bit DEFAULT 1)
 -- Órdenes de compra autorizadas
 IF OBJECT_ID('MFN_ORDENCOMPRA_DESTINOS') IS NULL CREATE TABLE MFN_ORDENCOMPRA_DESTINOS (Id int IDENTITY(1,1) PRIMARY KEY, OD_IdOrdenCompraCaptura int, OD_IdUsuarioOrdenesCompraAutorizadas int, OD_CampoLibre_1 varchar(100), OD_CampoLibre_2 varchar(100), OD_CampoLibre_3 varchar(100))
 IF OBJECT_ID('MF_Proveedor') IS NULL CREATE TABLE MF_Proveedor (PROVEEDOR varchar(30) PRIMARY KEY, NOMBRE varchar(150))
@@ -972,6 +970,10 @@ IF OBJECT_ID('Montos') IS NULL CREATE TABLE Montos (NumMonto int NOT NULL PRIMAR
 IF OBJECT_ID('Montos_Grupo') IS NULL CREATE TABLE Montos_Grupo (NumMonto int NULL, Grupo varchar(20) NULL, CodJefe int NULL, TipoFirma int NULL, CodigoFirma int NULL)
 -- la secuencia que consulta el guardado de las firmas de cada rango
 IF OBJECT_ID('tbl_ag_montos_autorizados') IS NULL CREATE TABLE tbl_ag_montos_autorizados (id_secuencia int NULL)
+-- el rango de montos de cada usuario (el que revisa el doble clic en una orden por autorizar y el filtro "mis montos"): los rangos
+-- en que firma; el usuario principal revisa las órdenes que autorizan los usuarios desde el menor monto de los rangos
+IF OBJECT_ID('cXcmontoAut') IS NULL EXEC('CREATE VIEW cXcmontoAut AS SELECT G.CodJefe AS cpclsidcla, M.MontoInicio AS ccmtomin, M.MontoLimite AS ccmtomax, 1 AS ccact FROM Montos_Grupo G INNER JOIN Montos M ON M.NumMonto = G.NumMonto')
+IF OBJECT_ID('To_Usuarios_Autorizados') IS NULL EXEC('CREATE VIEW To_Usuarios_Autorizados AS SELECT U.idUsuario AS ID_UsuarioAutorizado, P.Cb_UsuarioSolicitudPrin AS ID_UsuarioAutoriza, ISNULL((SELECT MIN(MontoInicio) FROM Montos), 0) AS Montos FROM Presupuesto_Usuario U INNER JOIN GralParametros P ON P.Cb_id = 1')
 -- quienes firman son los usuarios con firma de la ventana de usuarios (cada uno en su grupo, su usuario); la firma principal
 -- es el renglón TipoFirma 1 de Montos_Grupo
 IF OBJECT_ID('Jefe') IS NULL EXEC('CREATE VIEW Jefe AS SELECT idUsuario AS CodJefe, Nombre, Usuario AS Grupo FROM Presupuesto_Usuario WHERE FIRMA_AUT = 1')
