@@ -691,10 +691,11 @@ namespace Sistema_Presupuesto.Tests
         }
 
         // El usuario dado (su nombre en la ventana de usuarios), con firma dada en esa ventana, firma el primer rango de montos,
-        // guardado en frmMontos de inicio a fin: es su rango de montos.
+        // guardado en frmMontos de inicio a fin (el único rango): es su rango de montos.
         internal static void RangoDelUsuario(string usuario, string nombre, string inicio, string fin)
         {
             using var menu = AbrirMenu();
+            Entorno.Ejecutar("DELETE FROM Montos");
             EnForma<frmUsuarios>(() => Invocar(menu, "usuariosToolStripMenuItem_Click"), forma =>
             {
                 AbrirUsuario(forma, usuario);
