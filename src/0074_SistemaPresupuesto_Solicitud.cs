@@ -229,9 +229,9 @@ namespace Sistema_Presupuesto
                 }             
                      
             }
-                cmp = "CLAVE, CLAVE+'|'+ NOMBRE AS NOMBRE";
+                cmp = "Producto AS CLAVE, Producto+'|'+ NOMBRE AS NOMBRE";
                 tbl = "PRODUCTOS";
-                wh = "CLAVE_TIPO_PROD = '" +comillas(tipoPrd)+ "'" + " AND ACTIVO = 1" + where_proy + " ORDER BY NOMBRE";
+                wh = "Tipo = '" +comillas(tipoPrd)+ "'" + " AND ACTIVO = 1" + where_proy + " ORDER BY NOMBRE";
                 if (tipoPrd.Equals("1")) {
                     if (productos == null || productos.Rows.Count ==0) {
                         Cursor.Current = wCursor;
@@ -389,7 +389,7 @@ namespace Sistema_Presupuesto
                 SqlConnection conCC = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
                     tbl = "PRODUCTOS, UNIDAD_MEDIDA";
                     cmp = "UNIDAD_MEDIDA.CLAVE, UNIDAD_MEDIDA.DESCRIPCION AS DESCRIPCION";
-                    wh = "PRODUCTOS.CLAVE_UNI_MED = UNIDAD_MEDIDA.CLAVE AND PRODUCTOS.CLAVE='" +comillas(cbProducto.SelectedValue.ToString()) + "'";
+                    wh = "ISNULL(PRODUCTOS.CLAVE_UNI_MED, UNIDAD_MEDIDA.CLAVE) = UNIDAD_MEDIDA.CLAVE AND PRODUCTOS.Producto='" +comillas(cbProducto.SelectedValue.ToString()) + "'";
                     dtUmd = objFunciones.getSelectQueryBusquedaGrid(tbl, cmp, wh, conCC);
                     if (dtUmd != null && dtUmd.Rows.Count > 0) {
                         tbl = "UNIDADES_MEDIDA_ADIC, UNIDAD_MEDIDA";

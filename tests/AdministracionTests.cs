@@ -35,7 +35,7 @@ namespace Sistema_Presupuesto.Tests
         static void SembrarUsuarios()
         {
             if (Convert.ToInt32(Valor("SELECT COUNT(*) FROM Presupuesto_Usuario WHERE idUsuario = 70")) > 0) return;
-            Entorno.Ejecutar("INSERT INTO Presupuesto_Depto (idDepartamento, Nombre_Departamento, Activo) VALUES (50, 'Compras', 1)");
+            Entorno.Ejecutar("INSERT INTO Presupuesto_Depto (idDepartamento, Nombre_Departamento, Activo) VALUES (50, 'Adquisiciones', 1)");
             Entorno.Ejecutar("INSERT INTO Presupuesto_Depto (idDepartamento, Nombre_Departamento, Activo) VALUES (51, 'Almacén', 1)");
             Entorno.Ejecutar("INSERT INTO Presupuesto_Puestos (ID_PUESTO, NOMBRE_PUESTO, ACTIVO) VALUES (50, 'Comprador', 1)");
             Entorno.Ejecutar("INSERT INTO Presupuesto_Roles (idRol, roles, descripcion, activo) VALUES (50, 'ADM', 'Administrador', 1)");
@@ -52,7 +52,7 @@ namespace Sistema_Presupuesto.Tests
                 id + ", '" + usuario + "', '" + nombre + "', '" + new clsFunciones().Encriptar(clave) + "', 50, 50, '" + usuario + "@empresa.mx', 1, 1, 0)");
         }
 
-        static object Invocar(object o, string metodo, params object[] args)
+        internal static object Invocar(object o, string metodo, params object[] args)
         {
             if (args.Length == 0) args = new object[] { null, EventArgs.Empty };
             MethodInfo m = o.GetType().GetMethods(Miembros).First(x => x.Name == metodo && x.GetParameters().Length == args.Length);
@@ -63,7 +63,7 @@ namespace Sistema_Presupuesto.Tests
 
         // Corre la acción del menú; cuando se abre como diálogo la forma T, hace en ella `accion` y la cierra.
         // Devuelve los mensajes que el programa mostró mientras tanto.
-        static List<string> EnForma<T>(Action abrir, Action<T> accion) where T : Form
+        internal static List<string> EnForma<T>(Action abrir, Action<T> accion) where T : Form
         {
             bool iniciado = false, hecho = false;
             Exception error = null;
@@ -98,7 +98,7 @@ namespace Sistema_Presupuesto.Tests
             return mensajes;
         }
 
-        static void Seleccionar(object forma, DataGridView dgv, int fila, string manejador = null)
+        internal static void Seleccionar(object forma, DataGridView dgv, int fila, string manejador = null)
         {
             int columna = dgv.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index;
             dgv.CurrentCell = dgv.Rows[fila].Cells[columna];
@@ -106,7 +106,7 @@ namespace Sistema_Presupuesto.Tests
                 Invocar(forma, manejador, dgv, new DataGridViewCellEventArgs(columna, fila));
         }
 
-        static int Fila(DataGridView dgv, int columna, string texto)
+        internal static int Fila(DataGridView dgv, int columna, string texto)
         {
             return dgv.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells[columna].Value).Trim() == texto).Index;
         }
@@ -364,9 +364,9 @@ namespace Sistema_Presupuesto.Tests
             Assert.True(cb.SelectedIndex >= 0, texto);
         }
 
-        // Alta de un usuario en frmUsuarios desde el menú: nombre, usuario, contraseña, departamento Compras y puesto Comprador,
+        // Alta de un usuario en frmUsuarios desde el menú: nombre, usuario, contraseña, departamento (Adquisiciones) y puesto (Comprador),
         // lo que haga `mas` y Aceptar. Devuelve los mensajes mostrados.
-        internal static List<string> AgregarUsuario(frmMenuPrincipal menu, string usuario, string nombre, string clave, Action<frmUsuarios> mas = null)
+        internal static List<string> AgregarUsuario(frmMenuPrincipal menu, string usuario, string nombre, string clave, Action<frmUsuarios> mas = null, string departamento = "Adquisiciones", string puesto = "Comprador")
         {
             return EnForma<frmUsuarios>(() => Invocar(menu, "usuariosToolStripMenuItem_Click"), forma =>
             {
@@ -375,8 +375,8 @@ namespace Sistema_Presupuesto.Tests
                 Campo<TextBox>(forma, "txtUsuario").Text = usuario;
                 Campo<TextBox>(forma, "txtPassword").Text = clave;
                 Campo<TextBox>(forma, "txtConfirmarPassword").Text = clave;
-                Elegir(Campo<ComboBox>(forma, "cbDepartamento"), "Compras");
-                Elegir(Campo<ComboBox>(forma, "cbPuesto"), "Comprador");
+                Elegir(Campo<ComboBox>(forma, "cbDepartamento"), departamento);
+                Elegir(Campo<ComboBox>(forma, "cbPuesto"), puesto);
                 mas?.Invoke(forma);
                 Invocar(forma, "tsbAceptar_Click");
             });
@@ -423,7 +423,7 @@ namespace Sistema_Presupuesto.Tests
             EnForma<frmUsuarios>(() => Invocar(menu, "usuariosToolStripMenuItem_Click"), forma =>
             {
                 AbrirUsuario(forma, "mlopez");
-                Assert.Equal("Compras", Campo<ComboBox>(forma, "cbDepartamento").Text);
+                Assert.Equal("Adquisiciones", Campo<ComboBox>(forma, "cbDepartamento").Text);
                 Assert.NotNull(Campo<PictureBox>(forma, "pbFirmaDigital").Image);
                 Assert.Equal(new[] { "Almacén" }, Campo<DataGridView>(forma, "dgvDepartamento2").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()));
             });
@@ -514,7 +514,7 @@ namespace Sistema_Presupuesto.Tests
                 Assert.Equal("admin", hoja.Cells[admin, 9].Text);
                 int usuario = filas.Single(f => hoja.Cells[f, 3].Text == "gsanchez");
                 Assert.Equal("Gabriela Sánchez", hoja.Cells[usuario, 1].Text);
-                Assert.Equal("Compras", hoja.Cells[usuario, 4].Text);
+                Assert.Equal("Adquisiciones", hoja.Cells[usuario, 4].Text);
                 Assert.Equal("Comprador", hoja.Cells[usuario, 5].Text);
                 Assert.Equal("Activo", hoja.Cells[usuario, 8].Text);
                 Assert.Equal("Gab.73", hoja.Cells[usuario, 9].Text);

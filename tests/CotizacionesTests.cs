@@ -47,12 +47,12 @@ namespace Sistema_Presupuesto.Tests
             Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM Proveedores WHERE CodProveedor = 'COMPRAS') INSERT INTO Proveedores (CodProveedor, Departamento, CodigoUnimed) VALUES ('COMPRAS', 'COMPRAS', 'COMPRAS')");
         }
 
-        // Quien pide (ANA, departamento COMPRAS) y quien firma (LUIS, clave "firma-luis"), como en SolicitudesTests, y los productos que se piden.
+        // Quien pide (el administrador, departamento COMPRAS) y quien firma (LUIS, firma "luis24"), como en SolicitudesTests, y los productos que se piden.
         static void QuienPideYQuienFirma()
         {
             SolicitudesTests.Datos();
-            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM PRODUCTOS WHERE CLAVE = 'P001') INSERT INTO PRODUCTOS (Id, CLAVE, NOMBRE, CLAVE_TIPO_PROD, ACTIVO, CLAVE_UNI_MED) VALUES (1, 'P001', 'Hojas carta', '1', 1, 'PZA')\n" +
-                "IF NOT EXISTS (SELECT * FROM PRODUCTOS WHERE CLAVE = 'P002') INSERT INTO PRODUCTOS (Id, CLAVE, NOMBRE, CLAVE_TIPO_PROD, ACTIVO, CLAVE_UNI_MED) VALUES (2, 'P002', 'Plumas azules', '1', 1, 'PZA')");
+            SolicitudesTests.Producto("P001", "Hojas carta");
+            SolicitudesTests.Producto("P002", "Plumas azules");
         }
 
         // Una solicitud del usuario 1 (10 Hojas carta y 20 Plumas azules, con el documento dado) guardada en frmSolicitud y firmada

@@ -528,7 +528,7 @@ namespace Sistema_Presupuesto.Tests
             string hoy = DateTime.Today.ToString("yyyy-MM-dd");
             Func<int, string> dia = n => DateTime.Today.AddDays(-n).ToString("yyyy-MM-dd");
             using (var menu = AdministracionTests.AbrirMenu())
-                AdministracionTests.AgregarUsuario(menu, "beto", "Beto Almacén", "Beto.123");
+                AdministracionTests.AgregarUsuario(menu, "beto", "Beto Almacén", "Beto.123", null, "COMPRAS");
             using (var conexion = Entorno.Conexion())
                 Beto = new clsFunciones().getSelectQueryInt("Presupuesto_Usuario", "idUsuario", "Usuario = 'beto'", conexion);
             Entorno.Ejecutar(@"
@@ -542,7 +542,6 @@ INSERT INTO Sis_Usuarios (ID_Usuario, nombre, apellido1) VALUES (" + Beto + @", 
 INSERT INTO To_Usuarios_Autorizados (ID_UsuarioAutorizado, ID_UsuarioAutoriza, Montos) VALUES (1, 1, 100);
 INSERT INTO CatUsuario (idUsuario, NOMBRE) VALUES (1, 'Ana Compras');
 INSERT INTO CatUsuario (idUsuario, NOMBRE) VALUES (" + Beto + @", 'Beto Almacén');
-INSERT INTO tb_USUARIO (IDUsuario, NOMBRE, APELLIDO, USUARIO, Email, IDDepartamento) VALUES (" + Beto + @", 'BETO', 'ALMACÉN', 'beto', 'beto@empresa.mx', 1);
 INSERT INTO To_Verificar_Permiso (Usuario, Numero_Solicitante) VALUES (1, 'SOL|OC|VER|COTIZACION');
 INSERT INTO GralPermisos (Descripcion) VALUES ('Usuarios');
 INSERT INTO GralPermisoUsuario (IdUsuario, IdPermiso, NuevoActivo, BorrarActivo, CambiosActivo, ImprimirActivo) VALUES (1, 1, 1, 1, 1, 1);

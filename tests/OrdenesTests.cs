@@ -339,13 +339,13 @@ namespace Sistema_Presupuesto.Tests
                 usuarios.CurrentCell = usuarios.Rows[luis].Cells[2];
                 Llamar(f, "dgvUsuariosFirma_CellClick", usuarios, new DataGridViewCellEventArgs(2, luis));
                 Campo<TextBox>(f, "txtUsuario").Text = "luis";
-                Campo<TextBox>(f, "txtFirma").Text = "firma-luis";
+                Campo<TextBox>(f, "txtFirma").Text = "luis24";
                 Clic(f, "btnAutorizarFirma_Click");
             }, ex => falla = ex);
             var mensajes = ConFirmas(oc, () => AbrirOrden(oc, f => Clic(f, "tsbAutorizarOC_Click"), DialogResult.Yes, firmar));
             ventanaFirmas.Dispose();   // la ventana de la orden no libera la de firmas
             if (falla != null) throw falla;
-            Assert.Equal("ana,luis", firmantes);   // los del departamento de la solicitud, COMPRAS
+            Assert.Equal("admin,luis", firmantes);   // los del departamento de la solicitud, COMPRAS
             Assert.Equal(new[] { "Se remitió la orden de compra.", "La OC se generó exitosamente" }, mensajes);
             Assert.True(Firmas(oc, 2) > 0);
             Assert.Equal("Autorizada", Estatus(oc));

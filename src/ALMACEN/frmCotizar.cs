@@ -267,8 +267,8 @@ namespace Sistema_Presupuesto
 
             //Pestaña Cotizaciones
             tabla = "Cotizaciones c, Cotizaciones_det d, PRODUCTOS a, UNIDAD_MEDIDA u";
-            indice = " c.IDCotizacion,d.CodigoProveedor,c.Proveedor,u.CLAVE AS UnidadCodigo,u.DESCRIPCION AS UnidadMedida,a.CLAVE AS Codigo,d.Cantidad,d.Descripcion,d.Precio";
-            consulta = "c.IDCotizacion=d.IDCotizacion and d.Unidad=u.DESCRIPCION and d.IDVersion=a.CLAVE and c.IDCotizacion = " + idCotizacion.ToString();
+            indice = " c.IDCotizacion,d.CodigoProveedor,c.Proveedor,u.CLAVE AS UnidadCodigo,u.DESCRIPCION AS UnidadMedida,a.Producto AS Codigo,d.Cantidad,d.Descripcion,d.Precio";
+            consulta = "c.IDCotizacion=d.IDCotizacion and d.Unidad=u.DESCRIPCION and d.IDVersion=a.Producto and c.IDCotizacion = " + idCotizacion.ToString();
             dtGlobal = objFunciones.getSelectQueryBusquedaGrid(tabla, indice, consulta, conexion);
 
             if (dtGlobal != null && dtGlobal.Rows.Count > 0)

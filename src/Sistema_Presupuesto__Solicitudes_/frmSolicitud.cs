@@ -139,7 +139,7 @@ namespace Sistema_Presupuesto
                 q = objFunciones.getSelectQueryString("Usuario", "Nombre", "", cone);
                 if (activarImpr)
                 {
-                    tableName = "SolM SM inner join Solicitudes S on S.idSolicitud = SM.idSolicitud left join Usuarios U on U.IDUsuario = SM.idUsuario left join Departamentos D on D.idDepartamento = SM.idDepartamento";
+                    tableName = "SolM SM inner join Solicitudes S on S.idSolicitud = SM.idSolicitud left join Presupuesto_Usuario U on U.idUsuario = SM.idUsuario left join Departamentos D on D.idDepartamento = SM.idDepartamento";
                     campoBuscar = "U.nombre AS Nombre, D.nomDepartamento AS Departamento, SM.FechaSolicitud AS Fecha, SM.idSolicitud AS Numero_Solicitud, SM.Prioridad, U.nombre AS Solicitado_Por, S.cantidad AS Cantidad, S.idArticulo AS Codigo, S.Descripcion, 0 AS Precio, 0 AS Importe, 0 AS Impuestos, '' AS Autorizado_Por, SM.observ1 AS Observaciones, S.Unidad, '' AS Codigo_Proyecto, '' AS Nombre_Proyecto, '' AS Clas1, '' AS Clas2, '' AS Lbl_Clas1, '' AS Lbl_Clas2";
                     valorBuscar = " WHERE SM.idSolicitud = " + Convert.ToInt16(solicitudConsultar).ToString();
                     reporte = objFunciones.getSelectQueryBusquedaGrid(tableName, campoBuscar, valorBuscar, cone);

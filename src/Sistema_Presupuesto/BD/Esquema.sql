@@ -188,30 +188,35 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Lic_Grupo' AND object_id 
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Eliminado' AND object_id = OBJECT_ID('Usuarios')) ALTER TABLE Usuarios ADD Eliminado int DEFAULT 0
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Activo' AND object_id = OBJECT_ID('Usuarios')) ALTER TABLE Usuarios ADD Activo int DEFAULT 1
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Correo' AND object_id = OBJECT_ID('Usuarios')) ALTER TABLE Usuarios ADD Correo varchar(100)
-IF OBJECT_ID('Departamentos') IS NULL CREATE TABLE Departamentos (idDepartamento int IDENTITY(1,1) PRIMARY KEY)
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'nomDepartamento' AND object_id = OBJECT_ID('Departamentos')) ALTER TABLE Departamentos ADD nomDepartamento varchar(100)
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Eliminado' AND object_id = OBJECT_ID('Departamentos')) ALTER TABLE Departamentos ADD Eliminado int DEFAULT 0
-IF OBJECT_ID('Lic_AsignarPermisoUsuario') IS NULL CREATE TABLE Lic_AsignarPermisoUsuario (ID int IDENTITY(1,1) PRIMARY KEY, IDUsuario int, IDVariableFiltro int)
+-- Departamentos: los del catálogo (frmDepartamentos), el dado de baja como eliminado; y, por usuario de frmUsuarios, si en la captura
+-- de cotizaciones (apartado 46) consulta todos los departamentos (leer) y si consulta (consultar).
+IF OBJECT_ID('Departamentos') IS NULL EXEC('CREATE VIEW Departamentos AS SELECT NULL AS idDepartamento, NULL AS nomDepartamento, NULL AS Eliminado, NULL AS Descripcion, NULL AS Encargado, NULL AS Activo, 46 AS IDApartado, idUsuario AS IDUsuario, TodosDepartamentos AS leer, Consulta AS consultar FROM Presupuesto_Usuario '
+ + 'UNION ALL SELECT idDepartamento, Nombre_Departamento, CASE WHEN Activo = 0 THEN 1 ELSE 0 END, Nombre_Departamento, NULL, CASE WHEN Activo = 0 THEN 0 ELSE 1 END, NULL, NULL, NULL, NULL FROM Presupuesto_Depto')
+-- Departamentos de cada usuario: el suyo y los que le asigna frmUsuarios (UsuariosDeptos); primero el suyo (Seq).
+IF OBJECT_ID('Autorizacion_Departamentos') IS NULL EXEC('CREATE VIEW Autorizacion_Departamentos AS SELECT idUsuario AS IdUsuario, idDepartamento AS IdDepartamento, 1 AS Seq FROM Presupuesto_Usuario WHERE idDepartamento IS NOT NULL UNION SELECT Id_Usuario, Id_Departamento, 2 FROM UsuariosDeptos')
+IF OBJECT_ID('Lic_AsignarPermisoUsuario') IS NULL EXEC('CREATE VIEW Lic_AsignarPermisoUsuario AS SELECT DISTINCT IdUsuario AS IDUsuario, IdDepartamento AS IDVariableFiltro FROM Autorizacion_Departamentos')
 IF OBJECT_ID('Lic_fdm_PermisosUsuario') IS NULL CREATE TABLE Lic_fdm_PermisosUsuario (ID int IDENTITY(1,1) PRIMARY KEY, IDUsuario int, IDVariableFiltro int)
 IF OBJECT_ID('nomDepsXUs') IS NULL CREATE TABLE nomDepsXUs (ID int IDENTITY(1,1) PRIMARY KEY, idUsuario int, nomDepartamento varchar(100))
 IF OBJECT_ID('TBL_CAMPOS_EXTRAS') IS NULL CREATE TABLE TBL_CAMPOS_EXTRAS (id_camposextras int IDENTITY(1,1) PRIMARY KEY, c_te_campo1 varchar(50), t_te_campo1 varchar(20), c_te_campo2 varchar(50), t_te_campo2 varchar(20), c_te_campo3 varchar(50), t_te_campo3 varchar(20), c_ie_campo1 varchar(50), t_ie_campo1 varchar(20), c_ie_campo2 varchar(50), t_ie_campo2 varchar(20), c_ie_campo3 varchar(50), t_ie_campo3 varchar(20), c_ie_campo4 varchar(50), t_ie_campo4 varchar(20), c_fe_campo1 varchar(50), t_fe_campo1 varchar(20))
 IF NOT EXISTS (SELECT * FROM TIPOS_PRODUCTO WHERE CLAVE = 'D') INSERT INTO TIPOS_PRODUCTO (CLAVE, NOMBRE, ESTATUS) VALUES ('D', 'Descripción libre', 'A')
-IF OBJECT_ID('itdepartamentoPvI') IS NULL CREATE TABLE itdepartamentoPvI ([no.] varchar(100), nombre varchar(100), idperfil int, CC varchar(30))
+-- Lo que guarda una solicitud de su departamento (por nombre): su clave, que pide presupuesto y su centro de costos.
+IF OBJECT_ID('itdepartamentoPvI') IS NULL EXEC('CREATE VIEW itdepartamentoPvI AS SELECT Nombre_Departamento AS [no.], CONVERT(varchar(100), idDepartamento) AS nombre, 1 AS idperfil, '''' AS CC FROM Presupuesto_Depto')
 IF OBJECT_ID('SolM') IS NULL CREATE TABLE SolM (idSolicitud int IDENTITY(1,1) PRIMARY KEY, idDepartamento varchar(100), ITAutorizRequPres varchar(30), FechaSolicitud datetime, idUsuario int, Prioridad varchar(20), ITEstatus varchar(20), CentroCostos varchar(30), ITUsuarioIDAutoriza int, observ1 varchar(max), ITDOC varchar(500), ReqPresupuesto int, idDocCom int, idProyecto int, ClasePresup1 int, ClasePresup2 int, campoi1 varchar(100), campoi2 varchar(100), campoi3 varchar(100), campodatetime datetime, campoext1 float, campoext2 float, campoext3 float, campoext4 float, idCompr int, FechaAutorizacion datetime)
 IF OBJECT_ID('Solicitudes') IS NULL CREATE TABLE Solicitudes (idSolicitudDetalle int IDENTITY(1,1) PRIMARY KEY, IDSolicitud int, idArticulo varchar(50), Descripcion varchar(500), Item varchar(100), cantidad float, Unidad varchar(30), CentroCostos varchar(30), nota1 varchar(500), idMov varchar(50), codFamilia varchar(50), Estatus int, Usuario int, referencia int, referencia2 int, observaciones varchar(max), AUTORIZADA bit DEFAULT 0)
-IF OBJECT_ID('FirmaAutorizacion') IS NULL CREATE TABLE FirmaAutorizacion (ID int IDENTITY(1,1) PRIMARY KEY, IDDocumento int, IDUsuario int, Firmado int DEFAULT 0)
-IF OBJECT_ID('tb_USUARIO') IS NULL CREATE TABLE tb_USUARIO (IDUsuario int PRIMARY KEY, NOMBRE varchar(60), APELLIDO varchar(60), USUARIO varchar(30), Firma varchar(100), Email varchar(100), IDDepartamento int)
+-- Quién firma las solicitudes (FrmConfiguracionFirmas) y los usuarios de frmUsuarios con su firma, como los lee FrmFirmaAutoriza.
+IF OBJECT_ID('FirmaAutorizacion') IS NULL EXEC('CREATE VIEW FirmaAutorizacion AS SELECT id AS ID, 0 AS IDDocumento, usuarioId AS IDUsuario, 0 AS Firmado FROM sp_DeleteFirmaUsuarioS')
+IF OBJECT_ID('tb_USUARIO') IS NULL EXEC('CREATE VIEW tb_USUARIO AS SELECT idUsuario AS IDUsuario, Nombre AS NOMBRE, '''' AS APELLIDO, Usuario AS USUARIO, Firma, Correo AS Email, idDepartamento AS IDDepartamento FROM Presupuesto_Usuario WHERE Activo = 1')
 IF OBJECT_ID('tb_SolicitudTemporalEstado') IS NULL CREATE TABLE tb_SolicitudTemporalEstado (ID int IDENTITY(1,1) PRIMARY KEY, IDUsuario int, IDSolicitudTemporal int, Estado int)
 IF OBJECT_ID('PRODUCTOS') IS NULL CREATE TABLE PRODUCTOS (CLAVE varchar(30), Producto varchar(30) NULL, Id int NULL, Codigo varchar(30) NULL, Nombre varchar(200) NULL, Tipo varchar(30) NULL, PorcentajeIva decimal(9,2) NULL, Activo bit NULL DEFAULT 1)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CLAVE' AND object_id = OBJECT_ID('PRODUCTOS')) ALTER TABLE PRODUCTOS ADD CLAVE varchar(30)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'NOMBRE' AND object_id = OBJECT_ID('PRODUCTOS')) ALTER TABLE PRODUCTOS ADD NOMBRE varchar(200)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CLAVE_TIPO_PROD' AND object_id = OBJECT_ID('PRODUCTOS')) ALTER TABLE PRODUCTOS ADD CLAVE_TIPO_PROD varchar(5)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'ACTIVO' AND object_id = OBJECT_ID('PRODUCTOS')) ALTER TABLE PRODUCTOS ADD ACTIVO int DEFAULT 1
-IF OBJECT_ID('Autorizacion_Departamentos') IS NULL CREATE TABLE Autorizacion_Departamentos (ID int IDENTITY(1,1) PRIMARY KEY, IdUsuario int, IdDepartamento int, Seq int)
 IF OBJECT_ID('SolicitudesNotificacion') IS NULL CREATE TABLE SolicitudesNotificacion (IDNotificacion int IDENTITY(1,1) PRIMARY KEY, IDSolicitud int, idUsuario int, CorreoElectronicoUsuario varchar(100), Fecha datetime, CorreoElectronico varchar(100), Eliminado int DEFAULT 0)
 IF OBJECT_ID('hflujoSolicitud') IS NULL CREATE TABLE hflujoSolicitud (ID int IDENTITY(1,1) PRIMARY KEY, ACEwsDoto int, ACEwsEmail int)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CLAVE_UNI_MED' AND object_id = OBJECT_ID('PRODUCTOS')) ALTER TABLE PRODUCTOS ADD CLAVE_UNI_MED varchar(10)
-IF OBJECT_ID('UNIDAD_MEDIDA') IS NULL CREATE TABLE UNIDAD_MEDIDA (CLAVE varchar(10) PRIMARY KEY, DESCRIPCION varchar(60))
+-- Unidades: las del catálogo (frmAdministracionUM), por su abreviatura.
+IF OBJECT_ID('UNIDAD_MEDIDA') IS NULL EXEC('CREATE VIEW UNIDAD_MEDIDA AS SELECT ABREVIATURA AS CLAVE, NOMBRE AS DESCRIPCION FROM UNIDADES WHERE ISNULL(Activo, 1) = 1')
 IF OBJECT_ID('UNIDADES_MEDIDA_ADIC') IS NULL CREATE TABLE UNIDADES_MEDIDA_ADIC (ID int IDENTITY(1,1) PRIMARY KEY, CLAVE varchar(30), CLAVE_UNI_ADIC varchar(10))
 IF NOT EXISTS (SELECT * FROM ConfiguracionFechaAlmacenes WHERE IdDatosEmpresa = 1) INSERT INTO ConfiguracionFechaAlmacenes (IdDatosEmpresa, Campo1) VALUES (1, '0')
 IF OBJECT_ID('Usuario') IS NULL CREATE TABLE Usuario (ID int IDENTITY(1,1) PRIMARY KEY, Nombre varchar(200), IdUsuario int)
@@ -352,11 +357,6 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Modulo' AND object_id = O
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Permisos' AND object_id = OBJECT_ID('PermisosApartados')) ALTER TABLE PermisosApartados ADD Permisos varchar(100)
 IF NOT EXISTS (SELECT * FROM PermisosApartados WHERE IDApartado = 46 AND Modulo = 2 AND IDUsuario = 1) INSERT INTO PermisosApartados (IDUsuario, IDApartado, Modulo, Permisos) VALUES (1, 46, 2, '11111111111')
 IF OBJECT_ID('USUARIOS_DEPTOS') IS NULL CREATE TABLE USUARIOS_DEPTOS (IDUsuario int, IDDepartamento int, Principal int, Active int)
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'leer' AND object_id = OBJECT_ID('Departamentos')) ALTER TABLE Departamentos ADD leer bit
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'consultar' AND object_id = OBJECT_ID('Departamentos')) ALTER TABLE Departamentos ADD consultar bit
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDApartado' AND object_id = OBJECT_ID('Departamentos')) ALTER TABLE Departamentos ADD IDApartado int
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDUsuario' AND object_id = OBJECT_ID('Departamentos')) ALTER TABLE Departamentos ADD IDUsuario int
-IF NOT EXISTS (SELECT * FROM Departamentos WHERE IDApartado = 46 AND IDUsuario = 1) INSERT INTO Departamentos (IDApartado, IDUsuario, leer, consultar) VALUES (46, 1, 1, 0)
 IF OBJECT_ID('Cat_Notificaciones') IS NULL CREATE TABLE Cat_Notificaciones (IDApartado int, IDUsuario int, permitirVisto bit)
 IF OBJECT_ID('cotizacion_configuracion') IS NULL CREATE TABLE cotizacion_configuracion (rutaDocSolicitud varchar(250), rutaDocCotizacion varchar(250), idTipoRequisicion int, empresa varchar(100))
 IF NOT EXISTS (SELECT * FROM cotizacion_configuracion) INSERT INTO cotizacion_configuracion (rutaDocSolicitud, rutaDocCotizacion) VALUES ('', '')
@@ -555,10 +555,6 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Nombre' AND object_id = O
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Activo' AND object_id = OBJECT_ID('proveedores')) ALTER TABLE proveedores ADD Activo int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Eliminado' AND object_id = OBJECT_ID('proveedores')) ALTER TABLE proveedores ADD Eliminado int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CodProveedor' AND object_id = OBJECT_ID('proveedores')) ALTER TABLE proveedores ADD CodProveedor varchar(30)
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDDepartamento' AND object_id = OBJECT_ID('Departamentos')) ALTER TABLE Departamentos ADD IDDepartamento int
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Descripcion' AND object_id = OBJECT_ID('Departamentos')) ALTER TABLE Departamentos ADD Descripcion varchar(100)
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Encargado' AND object_id = OBJECT_ID('Departamentos')) ALTER TABLE Departamentos ADD Encargado varchar(100)
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Activo' AND object_id = OBJECT_ID('Departamentos')) ALTER TABLE Departamentos ADD Activo int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDSolicitud' AND object_id = OBJECT_ID('Solicitudes')) ALTER TABLE Solicitudes ADD IDSolicitud int
 IF OBJECT_ID('OrdenesCompra') IS NULL CREATE TABLE OrdenesCompra (IDOrdenCompra int IDENTITY(1,1) PRIMARY KEY, IDSolicitud int, IDCotizacion int, IDProveedor int, CodProveedor varchar(30), FechaGeneracion datetime, Estatus varchar(30), IDComercial varchar(30), DocumentoCotizacion varchar(500), IDDocumentoComercial int, CodigoConcepto varchar(30), Cancelada int DEFAULT 0, IDUsuarioCotizo int)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IdDatosEmpresa' AND object_id = OBJECT_ID('DatosEmpresas')) ALTER TABLE DatosEmpresas ADD IdDatosEmpresa int

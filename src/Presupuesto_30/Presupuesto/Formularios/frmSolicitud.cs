@@ -468,7 +468,7 @@ namespace Sistema_Presupuesto
 						}
 					}
 					cbTipo.SelectedIndex = -1;
-					tabla = "Departamentos PS inner join Lic_AsignarPermisoUsuario PU on PU.IDVariableFiltro = PS.idDepartamento inner join Usuarios U on U.IDUsuario = PU.IDUsuario";
+					tabla = "Departamentos PS inner join Lic_AsignarPermisoUsuario PU on PU.IDVariableFiltro = PS.idDepartamento inner join Presupuesto_Usuario U on U.idUsuario = PU.IDUsuario";
 					cmdText = "PS.idDepartamento,nomDepartamento,U.IDUsuario";
 					int num = objFunciones.getSelectQueryInt("Usuarios", "IDSupAdmin", "where IDUsuario = " + iduser.ToString(), objSQLConnection);
 					if (num == 2)
@@ -493,7 +493,7 @@ namespace Sistema_Presupuesto
 						departamento = objFunciones.getSelectQueryString(tabla, cmdText, where, objSQLConnection);
 						cbDepartamento.Text = departamento;
 					}
-					tabla = "Usuarios";
+					tabla = "Presupuesto_Usuario";
 					cmdText = "nombre";
 					where = "where IDUsuario = " + iduser.ToString();
 					user = objFunciones.getSelectQueryString(tabla, cmdText, where, objSQLConnection);
@@ -544,7 +544,7 @@ namespace Sistema_Presupuesto
 							noIgnorarPresProy = true;
 						}
 					}
-					dt = objFunciones.getSelectQueryBusquedaGrid("SolM SM inner join Solicitudes S on S.idSolicitud = SM.idSolicitud left join Usuarios U on U.IDUsuario = SM.idUsuario left join Departamentos D on D.idDepartamento = SM.idDepartamento", "U.nombre, D.nomDepartamento, SM.FechaSolicitud, SM.ITEstatus, SM.Prioridad, S.Item, S.idArticulo, S.Descripcion, S.cantidad, S.Unidad, S.idSolicitud, SM.observ1, SM.ITDOC, S.nota1, S.idSolicitudDetalle, S.CentroCostos, S.Estatus, SM.idDocCom, SM.idProyecto, '', 0, S.codFamilia, ''", "where SM.idSolicitud = " + idSolicitudSQL + " order by S.idSolicitudDetalle", objSQLConnection);
+					dt = objFunciones.getSelectQueryBusquedaGrid("SolM SM inner join Solicitudes S on S.idSolicitud = SM.idSolicitud left join Presupuesto_Usuario U on U.idUsuario = SM.idUsuario left join Departamentos D on D.idDepartamento = SM.idDepartamento left join PROYECTOS P on P.IDPROYECTO = SM.idProyecto", "U.nombre, D.nomDepartamento, SM.FechaSolicitud, SM.ITEstatus, SM.Prioridad, S.Item, S.idArticulo, S.Descripcion, S.cantidad, S.Unidad, S.idSolicitud, SM.observ1, SM.ITDOC, S.nota1, S.idSolicitudDetalle, S.CentroCostos, S.Estatus, SM.idDocCom, SM.idProyecto, ISNULL(P.CODIGO, ''), 0, S.codFamilia, ISNULL(P.NOMBRE, '')", "where SM.idSolicitud = " + idSolicitudSQL + " order by S.idSolicitudDetalle", objSQLConnection);
 					int num3 = objFunciones.getSelectQueryInt("SolM", "idUsuario", "where idSolicitud = " + idSolicitudSQL, objSQLConnection);
 					DataTable dataTable4 = new DataTable();
 					dataTable4 = objFunciones.getSelectQueryBusquedaGrid("Parametros", "IDManejaPresupuestoSolicitudProyecto, PresupuestoActivo, IDCaracteristicaProducto, IDTipoPresupuesto", "", objSQLConnection);

@@ -278,7 +278,7 @@ namespace Sistema_Presupuesto
                 clsFunciones objFunc = new clsFunciones();
                 SqlConnection cnn = objConexion.doConexionSQLContabilidad(empresa);
                 cad = cad.TrimEnd(',');
-                DataTable dtBusqProd = objFunc.getSelectQueryBusquedaGrid("PRODUCTOS P inner join UNIDAD_MEDIDA U on U.CLAVE = P.CLAVE_UNI_MED", "P.CLAVE, P.NOMBRE, U.CLAVE, U.DESCRIPCION, P.CLAVE", "P.CLAVE IN (" + cad + ") order by P.CLAVE", cnn);
+                DataTable dtBusqProd = objFunc.getSelectQueryBusquedaGrid("PRODUCTOS P inner join UNIDAD_MEDIDA U on U.CLAVE = ISNULL(P.CLAVE_UNI_MED, U.CLAVE)", "P.Producto, P.NOMBRE, U.CLAVE, U.DESCRIPCION, P.Producto", "P.Producto IN (" + cad + ") order by P.Producto", cnn);
                 objConexion.doCerrarConexionSQL(cnn);
                 if (dtBusqProd != null && dtBusqProd.Rows.Count > 0)
                 {
