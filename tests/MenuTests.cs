@@ -141,6 +141,8 @@ namespace Sistema_Presupuesto.Tests
                 var solicitud = DobleClic<frmSolicitud>(menu, "dgvSolicitudes", "dgvSolicitudes_CellDoubleClick", Fila(dgv, "cSolicitudS", acero), out _);
                 Assert.Equal(acero.ToString(), solicitud.solicitudConsultar);
                 Assert.Equal(Datos.Beto.ToString(), solicitud.usuarioCreoSolicitud);
+                // with its requester (frmUsuarios) and project
+                Assert.Equal(new[] { "Beto Almacén", "P-02", "Oficinas" }, new[] { "txtNombre", "txtCodProy", "lblNomProy" }.Select(c => Campo<Control>(solicitud, c).Text));
             }
         }
 
