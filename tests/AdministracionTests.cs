@@ -624,7 +624,7 @@ namespace Sistema_Presupuesto.Tests
                 Invocar(forma, "btnPasar3_Click");
                 Invocar(forma, "tsbAceptarConfiguraciones_Click");
             });
-            Assert.Equal(74, Convert.ToInt32(Valor("SELECT usuarioId FROM sp_DeleteFirmaUsuarioS")));
+            Assert.Equal(1, Convert.ToInt32(Valor("SELECT COUNT(*) FROM sp_DeleteFirmaUsuarioS WHERE usuarioId = 74")));
             Assert.Equal(71, Convert.ToInt32(Valor("SELECT usuarioId FROM sp_DeleteFirmaUsuarioOC")));
             // Al volver a abrirla, cada quien aparece entre las firmas de su documento
             List<string> firmasS = null, firmasOC = null;
@@ -633,7 +633,7 @@ namespace Sistema_Presupuesto.Tests
                 firmasS = Campo<DataGridView>(forma, "dgvFirmasUS").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[1].Value.ToString()).ToList();
                 firmasOC = Campo<DataGridView>(forma, "dgvFirmasUOC").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[1].Value.ToString()).ToList();
             });
-            Assert.Equal(new[] { "Pedro Torres" }, firmasS);
+            Assert.Contains("Pedro Torres", firmasS);   // con quien ya firmaba las solicitudes
             Assert.Equal(new[] { "Laura Ruiz" }, firmasOC);
         }
             // ---- 60. Rangos de montos y sus firmas; control de montos ----

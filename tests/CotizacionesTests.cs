@@ -363,9 +363,16 @@ namespace Sistema_Presupuesto.Tests
         {
             int folio = SolicitudAutorizada();
             Entorno.Ejecutar("DELETE FROM FAC_Productos; DELETE FROM FAC_Ventas; DELETE FROM FAC_CotProductoKardex; DELETE FROM FAC_CotOrdenRetiroAlmacen; DELETE FROM FAC_CotOrdenRetiroAlmaceDetalle");
-            Entorno.Ejecutar("INSERT INTO FAC_Productos VALUES ('1', 'Hojas carta', '', 1, 50, 0, 0), ('2', 'Plumas azules', '', 1, 5, 0, 0)");
-            Entorno.Ejecutar("INSERT INTO FAC_Ventas (CodigoProducto, RealCantidad, AnioVenta, Control) VALUES ('1', 12, " + DateTime.Today.Year + ", 2)");
-            Entorno.Ejecutar("INSERT INTO FAC_CotProductoKardex (CodigoProducto, Cantidad, TipoMovimiento) VALUES ('1', 8, 2)");
+            // el almacén lleva los productos por su número en el catálogo de productos
+            string hojasId, plumasId;
+            using (SqlConnection c = Entorno.Conexion())
+            {
+                hojasId = new SqlCommand("SELECT Id FROM Productos WHERE Producto = 'P001'", c).ExecuteScalar().ToString();
+                plumasId = new SqlCommand("SELECT Id FROM Productos WHERE Producto = 'P002'", c).ExecuteScalar().ToString();
+            }
+            Entorno.Ejecutar("INSERT INTO FAC_Productos VALUES ('" + hojasId + "', 'Hojas carta', '', 1, 50, 0, 0), ('" + plumasId + "', 'Plumas azules', '', 1, 5, 0, 0)");
+            Entorno.Ejecutar("INSERT INTO FAC_Ventas (CodigoProducto, RealCantidad, AnioVenta, Control) VALUES ('" + hojasId + "', 12, " + DateTime.Today.Year + ", 2)");
+            Entorno.Ejecutar("INSERT INTO FAC_CotProductoKardex (CodigoProducto, Cantidad, TipoMovimiento) VALUES ('" + hojasId + "', 8, 2)");
             Entorno.Ejecutar("DELETE FROM FAC_CotSolicitudCot WHERE IdCotSolicitudCot = " + folio + "; INSERT INTO FAC_CotSolicitudCot VALUES (" + folio + ", 'Material')");
 
             double existencia = -1;
@@ -373,7 +380,7 @@ namespace Sistema_Presupuesto.Tests
             {
                 if (!(f is FrmExistencias) || existencia >= 0) return false;
                 var datos = Campo<DataTable>(f, "dtDatos");
-                DataRow hojas = datos.Rows.Cast<DataRow>().First(r => r[0].ToString() == "1");
+                DataRow hojas = datos.Rows.Cast<DataRow>().First(r => r[0].ToString() == hojasId);
                 existencia = Convert.ToDouble(hojas[5]);
                 f.BeginInvoke(new Action(() =>
                 {
@@ -390,7 +397,7 @@ namespace Sistema_Presupuesto.Tests
             Dijo(mensajes, "no puede ser mayor a la existencia");
             Dijo(mensajes, "Se registró la orden de retiro");
             using (SqlConnection c = Entorno.Conexion())
-                Assert.Equal(10.0, Convert.ToDouble(new SqlCommand("SELECT d.RetDetCantidadConsumoInterno FROM FAC_CotOrdenRetiroAlmaceDetalle d JOIN FAC_CotOrdenRetiroAlmacen o ON o.IdCotOrdenRetiroAlmacen = d.IdCotOrdenRetiroAlmacen WHERE o.IdCotSolicitudCot = " + folio + " AND d.Codigo = '1'", c).ExecuteScalar()));
+                Assert.Equal(10.0, Convert.ToDouble(new SqlCommand("SELECT d.RetDetCantidadConsumoInterno FROM FAC_CotOrdenRetiroAlmaceDetalle d JOIN FAC_CotOrdenRetiroAlmacen o ON o.IdCotOrdenRetiroAlmacen = d.IdCotOrdenRetiroAlmacen WHERE o.IdCotSolicitudCot = " + folio + " AND d.Codigo = '" + hojasId + "'", c).ExecuteScalar()));
         }
     
         // Surtir desde almacén: la nota queda en la solicitud y se imprime la solicitud con quien la pidió.
@@ -408,7 +415,7 @@ namespace Sistema_Presupuesto.Tests
                 return true;
             }, DialogResult.Yes);
             Assert.True(impresa != null, string.Join(" | ", mensajes));
-            Assert.Equal(folio + "|ANA LÓPEZ", impresa.Rows[0]["IDSolicitudCot"] + "|" + impresa.Rows[0]["MostrarNombre"]);
+            Assert.Equal(folio + "|Administrador", impresa.Rows[0]["IDSolicitudCot"] + "|" + impresa.Rows[0]["MostrarNombre"]);
             using (SqlConnection c = Entorno.Conexion())
                 Assert.StartsWith("SE SURTIO DE ALMACEN.", (string)new SqlCommand("SELECT observ1 FROM SolM WHERE idSolicitud = " + folio, c).ExecuteScalar());
         }

@@ -347,7 +347,10 @@ namespace Sistema_Presupuesto.Tests
             if (falla != null) throw falla;
             Assert.Equal("admin,luis", firmantes);   // los del departamento de la solicitud, COMPRAS
             Assert.Equal(new[] { "Se remitió la orden de compra.", "La OC se generó exitosamente" }, mensajes);
-            Assert.True(Firmas(oc, 2) > 0);
+            int luis;
+            using (SqlConnection con = Entorno.Conexion())
+                luis = Convert.ToInt32(new SqlCommand("SELECT idUsuario FROM Presupuesto_Usuario WHERE Usuario = 'luis'", con).ExecuteScalar());
+            Assert.True(Firmas(oc, luis) > 0);
             Assert.Equal("Autorizada", Estatus(oc));
             Assert.Contains("Ref " + oc, System.IO.File.ReadAllText(System.IO.Path.Combine(carpeta, "documentos.txt")));
         }
