@@ -47,12 +47,12 @@ namespace Sistema_Presupuesto.Tests
             Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM Proveedores WHERE CodProveedor = 'COMPRAS') INSERT INTO Proveedores (CodProveedor, Departamento, CodigoUnimed) VALUES ('COMPRAS', 'COMPRAS', 'COMPRAS')");
         }
 
-        // Quien pide (ANA, departamento COMPRAS) y quien firma (LUIS, clave "firma-luis"), como en SolicitudesTests, y los productos que se piden.
+        // Quien pide (el administrador, departamento COMPRAS) y quien firma (LUIS, firma "luis24"), como en SolicitudesTests, y los productos que se piden.
         static void QuienPideYQuienFirma()
         {
             SolicitudesTests.Datos();
-            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM PRODUCTOS WHERE CLAVE = 'P001') INSERT INTO PRODUCTOS (Id, CLAVE, NOMBRE, CLAVE_TIPO_PROD, ACTIVO, CLAVE_UNI_MED) VALUES (1, 'P001', 'Hojas carta', '1', 1, 'PZA')\n" +
-                "IF NOT EXISTS (SELECT * FROM PRODUCTOS WHERE CLAVE = 'P002') INSERT INTO PRODUCTOS (Id, CLAVE, NOMBRE, CLAVE_TIPO_PROD, ACTIVO, CLAVE_UNI_MED) VALUES (2, 'P002', 'Plumas azules', '1', 1, 'PZA')");
+            SolicitudesTests.Producto("P001", "Hojas carta");
+            SolicitudesTests.Producto("P002", "Plumas azules");
         }
 
         // Una solicitud del usuario 1 (10 Hojas carta y 20 Plumas azules, con el documento dado) guardada en frmSolicitud y firmada
@@ -375,9 +375,16 @@ namespace Sistema_Presupuesto.Tests
         {
             int folio = SolicitudAutorizada();
             Entorno.Ejecutar("DELETE FROM FAC_Productos; DELETE FROM FAC_Ventas; DELETE FROM FAC_CotProductoKardex; DELETE FROM FAC_CotOrdenRetiroAlmacen; DELETE FROM FAC_CotOrdenRetiroAlmaceDetalle");
-            Entorno.Ejecutar("INSERT INTO FAC_Productos VALUES ('1', 'Hojas carta', '', 1, 50, 0, 0), ('2', 'Plumas azules', '', 1, 5, 0, 0)");
-            Entorno.Ejecutar("INSERT INTO FAC_Ventas (CodigoProducto, RealCantidad, AnioVenta, Control) VALUES ('1', 12, " + DateTime.Today.Year + ", 2)");
-            Entorno.Ejecutar("INSERT INTO FAC_CotProductoKardex (CodigoProducto, Cantidad, TipoMovimiento) VALUES ('1', 8, 2)");
+            // el almacén lleva los productos por su número en el catálogo de productos
+            string hojasId, plumasId;
+            using (SqlConnection c = Entorno.Conexion())
+            {
+                hojasId = new SqlCommand("SELECT Id FROM Productos WHERE Producto = 'P001'", c).ExecuteScalar().ToString();
+                plumasId = new SqlCommand("SELECT Id FROM Productos WHERE Producto = 'P002'", c).ExecuteScalar().ToString();
+            }
+            Entorno.Ejecutar("INSERT INTO FAC_Productos VALUES ('" + hojasId + "', 'Hojas carta', '', 1, 50, 0, 0), ('" + plumasId + "', 'Plumas azules', '', 1, 5, 0, 0)");
+            Entorno.Ejecutar("INSERT INTO FAC_Ventas (CodigoProducto, RealCantidad, AnioVenta, Control) VALUES ('" + hojasId + "', 12, " + DateTime.Today.Year + ", 2)");
+            Entorno.Ejecutar("INSERT INTO FAC_CotProductoKardex (CodigoProducto, Cantidad, TipoMovimiento) VALUES ('" + hojasId + "', 8, 2)");
             Entorno.Ejecutar("DELETE FROM FAC_CotSolicitudCot WHERE IdCotSolicitudCot = " + folio + "; INSERT INTO FAC_CotSolicitudCot VALUES (" + folio + ", 'Material')");
 
             double existencia = -1, solicitado = -1;
@@ -385,7 +392,7 @@ namespace Sistema_Presupuesto.Tests
             {
                 if (!(f is FrmExistencias) || existencia >= 0) return false;
                 var datos = Campo<DataTable>(f, "dtDatos");
-                DataRow hojas = datos.Rows.Cast<DataRow>().First(r => r[0].ToString() == "1");
+                DataRow hojas = datos.Rows.Cast<DataRow>().First(r => r[0].ToString() == hojasId);
                 existencia = Convert.ToDouble(hojas[5]);
                 solicitado = Convert.ToDouble(hojas["Solicitado"]);
                 f.BeginInvoke(new Action(() =>
@@ -404,7 +411,7 @@ namespace Sistema_Presupuesto.Tests
             Dijo(mensajes, "no puede ser mayor a la existencia");
             Dijo(mensajes, "Se registró la orden de retiro");
             using (SqlConnection c = Entorno.Conexion())
-                Assert.Equal(10.0, Convert.ToDouble(new SqlCommand("SELECT d.RetDetCantidadConsumoInterno FROM FAC_CotOrdenRetiroAlmaceDetalle d JOIN FAC_CotOrdenRetiroAlmacen o ON o.IdCotOrdenRetiroAlmacen = d.IdCotOrdenRetiroAlmacen WHERE o.IdCotSolicitudCot = " + folio + " AND d.Codigo = '1'", c).ExecuteScalar()));
+                Assert.Equal(10.0, Convert.ToDouble(new SqlCommand("SELECT d.RetDetCantidadConsumoInterno FROM FAC_CotOrdenRetiroAlmaceDetalle d JOIN FAC_CotOrdenRetiroAlmacen o ON o.IdCotOrdenRetiroAlmacen = d.IdCotOrdenRetiroAlmacen WHERE o.IdCotSolicitudCot = " + folio + " AND d.Codigo = '" + hojasId + "'", c).ExecuteScalar()));
         }
     
         // Surtir desde almacén: la nota queda en la solicitud y se imprime la solicitud con quien la pidió.
@@ -428,7 +435,7 @@ namespace Sistema_Presupuesto.Tests
             }, DialogResult.Yes);
             Assert.True(visible);
             Assert.True(impresa != null, string.Join(" | ", mensajes));
-            Assert.Equal(folio + "|ANA LÓPEZ", impresa.Rows[0]["IDSolicitudCot"] + "|" + impresa.Rows[0]["MostrarNombre"]);
+            Assert.Equal(folio + "|Administrador", impresa.Rows[0]["IDSolicitudCot"] + "|" + impresa.Rows[0]["MostrarNombre"]);
             using (SqlConnection c = Entorno.Conexion())
             {
                 // la nota se agrega al motivo de la solicitud
@@ -681,6 +688,8 @@ namespace Sistema_Presupuesto.Tests
             var buzon = new BuzonSmtp();
             Entorno.Ejecutar("DELETE FROM tConfiguracionCorreos; INSERT INTO tConfiguracionCorreos (SMTPHost, SMTPPort, mailEnvio, passEnvio) VALUES ('127.0.0.1', " + buzon.Puerto + ", 'compras@empresa.mx', 'secreto')");
             Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Business Objects\Suite XI 3.1").Dispose();
+            // el correo de quien hizo la solicitud, como lo guarda la ventana de usuarios
+            Entorno.Ejecutar("UPDATE Presupuesto_Usuario SET Correo = 'ana@empresa.mx' WHERE idUsuario = 1");
             string estado = null;
             var mensajes = new System.Collections.Generic.List<string>();
             using (buzon)
@@ -698,7 +707,7 @@ namespace Sistema_Presupuesto.Tests
                         return false;
                     });
                 }
-                finally { Entorno.Ejecutar("DELETE FROM tConfiguracionCorreos"); }
+                finally { Entorno.Ejecutar("DELETE FROM tConfiguracionCorreos; UPDATE Presupuesto_Usuario SET Correo = NULL WHERE idUsuario = 1"); }
                 string correo = buzon.Correos.SingleOrDefault();
                 Assert.True(correo != null, string.Join(" | ", mensajes));
                 // a quien hizo la solicitud, con el PDF de la cotización y sus partidas

@@ -141,6 +141,8 @@ namespace Sistema_Presupuesto.Tests
                 var solicitud = DobleClic<frmSolicitud>(menu, "dgvSolicitudes", "dgvSolicitudes_CellDoubleClick", Fila(dgv, "cSolicitudS", acero), out _);
                 Assert.Equal(acero.ToString(), solicitud.solicitudConsultar);
                 Assert.Equal(Datos.Beto.ToString(), solicitud.usuarioCreoSolicitud);
+                // with its requester (frmUsuarios) and project
+                Assert.Equal(new[] { "Beto Almacén", "P-02", "Oficinas" }, new[] { "txtNombre", "txtCodProy", "lblNomProy" }.Select(c => Campo<Control>(solicitud, c).Text));
             }
         }
 
@@ -527,7 +529,7 @@ namespace Sistema_Presupuesto.Tests
             string hoy = DateTime.Today.ToString("yyyy-MM-dd");
             Func<int, string> dia = n => DateTime.Today.AddDays(-n).ToString("yyyy-MM-dd");
             using (var menu = AdministracionTests.AbrirMenu())
-                AdministracionTests.AgregarUsuario(menu, "beto", "Beto Almacén", "Beto.123");
+                AdministracionTests.AgregarUsuario(menu, "beto", "Beto Almacén", "Beto.123", null, "COMPRAS");
             // quienes firman los rangos de montos (frmMontos no abre sin ellos)
             using (var menu = AdministracionTests.AbrirMenu())
                 AdministracionTests.SembrarFirmasDeMontos(menu);
@@ -540,7 +542,6 @@ INSERT INTO Sis_Usuarios (ID_Usuario, nombre, apellido1) VALUES (1, 'Ana', 'Comp
 INSERT INTO Sis_Usuarios (ID_Usuario, nombre, apellido1) VALUES (" + Beto + @", 'Beto', 'Almacén');
 INSERT INTO CatUsuario (idUsuario, NOMBRE) VALUES (1, 'Ana Compras');
 INSERT INTO CatUsuario (idUsuario, NOMBRE) VALUES (" + Beto + @", 'Beto Almacén');
-INSERT INTO tb_USUARIO (IDUsuario, NOMBRE, APELLIDO, USUARIO, Email, IDDepartamento) VALUES (" + Beto + @", 'BETO', 'ALMACÉN', 'beto', 'beto@empresa.mx', 1);
 INSERT INTO To_Verificar_Permiso (Usuario, Numero_Solicitante) VALUES (1, 'SOL|OC|VER|COTIZACION');
 INSERT INTO GralPermisos (Descripcion) VALUES ('Usuarios');
 INSERT INTO GralPermisoUsuario (IdUsuario, IdPermiso, NuevoActivo, BorrarActivo, CambiosActivo, ImprimirActivo) VALUES (1, 1, 1, 1, 1, 1);

@@ -314,15 +314,18 @@ namespace Sistema_Presupuesto.Tests
                 usuarios.CurrentCell = usuarios.Rows[luis].Cells[2];
                 Llamar(f, "dgvUsuariosFirma_CellClick", usuarios, new DataGridViewCellEventArgs(2, luis));
                 Campo<TextBox>(f, "txtUsuario").Text = "luis";
-                Campo<TextBox>(f, "txtFirma").Text = "firma-luis";
+                Campo<TextBox>(f, "txtFirma").Text = "luis24";
                 Clic(f, "btnAutorizarFirma_Click");
             }, ex => falla = ex);
             var mensajes = ConFirmas(oc, () => AbrirOrden(oc, f => Clic(f, "tsbAutorizarOC_Click"), DialogResult.Yes, firmar));
             ventanaFirmas.Dispose();   // la ventana de la orden no libera la de firmas
             if (falla != null) throw falla;
-            Assert.Equal("ana,luis", firmantes);   // los del departamento de la solicitud, COMPRAS
+            Assert.Equal("admin,luis", firmantes);   // los del departamento de la solicitud, COMPRAS
             Assert.Equal(new[] { "Se remitió la orden de compra.", "La OC se generó exitosamente" }, mensajes);
-            Assert.True(Firmas(oc, 2) > 0);
+            int luis;
+            using (SqlConnection con = Entorno.Conexion())
+                luis = Convert.ToInt32(new SqlCommand("SELECT idUsuario FROM Presupuesto_Usuario WHERE Usuario = 'luis'", con).ExecuteScalar());
+            Assert.True(Firmas(oc, luis) > 0);
             Assert.Equal("Autorizada", Estatus(oc));
             Assert.Contains(Referencia(oc), System.IO.File.ReadAllText(System.IO.Path.Combine(carpeta, "documentos.txt")));
         }
