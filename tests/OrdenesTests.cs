@@ -169,7 +169,6 @@ namespace Sistema_Presupuesto.Tests
         // en CONTPAQi (GenerarOCComercial1); si no, queda por autorizar, como cuando le faltan firmas (GenerarOrdendeCompraSQL(0, "DOC01")).
         internal static int OrdenDeCotizacion(bool autorizada = true, int solicitud = 0, params string[] precios)
         {
-            UsuarioDeCompras();
             int cotizacion = CotizacionesTests.CotizacionPorCapturar(solicitud);
             using (SqlConnection con = Entorno.Conexion())
                 solicitud = Convert.ToInt32(new SqlCommand("SELECT IDSolicitudCot FROM Cotizaciones WHERE IDCotizacion = " + cotizacion, con).ExecuteScalar());
@@ -640,13 +639,6 @@ namespace Sistema_Presupuesto.Tests
             var mensajes = RechazarEnVentana(oc);
             Assert.Contains("La Orden de Compra no esta autorizada dentro del Sistema de Firma ", mensajes);
             Assert.Equal("POR AUTORIZAR", Estatus(oc));
-        }
-
-        // El usuario 1 ve en las ventanas de las órdenes las de su departamento: el de COMPRAS (1), con que frmSolicitud guarda las
-        // solicitudes de las pruebas.
-        static void UsuarioDeCompras()
-        {
-            Entorno.Ejecutar("UPDATE usuarios SET NivelUsuario = 1, IDDepartamento = 1, DeptoGlobal = 0, ConsultaTodos = 0, VistoBuenoCompras = 0 WHERE IDUsuario = 1");
         }
 
         // Una ventana modal ya cargada se atiende fuera del reloj de los diálogos, que así sigue contestando sus mensajes.

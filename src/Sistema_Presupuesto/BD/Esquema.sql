@@ -910,6 +910,11 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'idRol' AND object_id = OB
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'UsuarioCreacion' AND object_id = OBJECT_ID('Presupuesto_Usuario')) ALTER TABLE Presupuesto_Usuario ADD UsuarioCreacion int NULL
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDPERMISO' AND object_id = OBJECT_ID('Presupuesto_Usuario')) ALTER TABLE Presupuesto_Usuario ADD IDPERMISO int NULL
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'FechaAlta' AND object_id = OBJECT_ID('Presupuesto_Usuario')) ALTER TABLE Presupuesto_Usuario ADD FechaAlta datetime NULL
+-- usuarios sigue siendo tabla (el acceso la busca como tabla para saber si la empresa ya tiene su base): cada usuario que guarda
+-- la ventana de usuarios queda en ella con su nombre, departamento, si ve todos los departamentos, si consulta y su visto bueno
+IF OBJECT_ID('trUsuariosVentana') IS NULL EXEC('CREATE TRIGGER trUsuariosVentana ON Presupuesto_Usuario AFTER INSERT, UPDATE AS
+INSERT INTO usuarios (IDUsuario) SELECT I.idUsuario FROM inserted I WHERE NOT EXISTS (SELECT * FROM usuarios U WHERE U.IDUsuario = I.idUsuario);
+UPDATE usuarios SET Nombre = I.Nombre, NombreCompleto = I.Nombre, Activo = I.Activo, IDDepartamento = I.idDepartamento, DeptoGlobal = ISNULL(I.TodosDepartamentos, 0), ConsultaTodos = ISNULL(I.Consulta, 0), VistoBuenoCompras = ISNULL(I.VistoBueno, 0) FROM inserted I WHERE usuarios.IDUsuario = I.idUsuario')
 IF OBJECT_ID('UsuariosDeptos') IS NULL CREATE TABLE UsuariosDeptos (Id_Usuario int NOT NULL, Id_Departamento int NOT NULL)
 IF OBJECT_ID('UsuariosPermisosPuestos') IS NULL CREATE TABLE UsuariosPermisosPuestos (Id_Usuario int NOT NULL, Id_PermisoPuesto int NOT NULL)
 IF OBJECT_ID('BAJA') IS NULL CREATE TABLE BAJA (ID_USUARIO int NOT NULL, BAJAS varchar(20) NULL DEFAULT '0')
