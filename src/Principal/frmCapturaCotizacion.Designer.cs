@@ -643,7 +643,6 @@ namespace Sistema_Presupuesto
             // 
             // txtImporteDLLS
             // 
-            this.txtImporteDLLS.AutoSize = true;
             this.txtImporteDLLS.Location = new System.Drawing.Point(6, 9);
             this.txtImporteDLLS.Name = "txtImporteDLLS";
             this.txtImporteDLLS.Size = new System.Drawing.Size(260, 15);
@@ -679,7 +678,6 @@ namespace Sistema_Presupuesto
             // 
             // txtImporte
             // 
-            this.txtImporte.AutoSize = true;
             this.txtImporte.Location = new System.Drawing.Point(6, 9);
             this.txtImporte.Name = "txtImporte";
             this.txtImporte.Size = new System.Drawing.Size(260, 15);
@@ -1239,7 +1237,6 @@ namespace Sistema_Presupuesto
             // 
             // lblNombreP
             // 
-            this.lblNombreP.AutoSize = true;
             this.lblNombreP.Location = new System.Drawing.Point(6, 9);
             this.lblNombreP.Name = "lblNombreP";
             this.lblNombreP.Size = new System.Drawing.Size(260, 15);
@@ -1275,7 +1272,6 @@ namespace Sistema_Presupuesto
             // 
             // lblProy
             // 
-            this.lblProy.AutoSize = true;
             this.lblProy.Location = new System.Drawing.Point(6, 9);
             this.lblProy.Name = "lblProy";
             this.lblProy.Size = new System.Drawing.Size(260, 15);
@@ -1311,7 +1307,6 @@ namespace Sistema_Presupuesto
             // 
             // lblMenEstCorr
             // 
-            this.lblMenEstCorr.AutoSize = true;
             this.lblMenEstCorr.Location = new System.Drawing.Point(6, 9);
             this.lblMenEstCorr.Name = "lblMenEstCorr";
             this.lblMenEstCorr.Size = new System.Drawing.Size(260, 15);
@@ -1507,7 +1502,6 @@ namespace Sistema_Presupuesto
             // 
             // txtDocSolicitud
             // 
-            this.txtDocSolicitud.AutoSize = true;
             this.txtDocSolicitud.Location = new System.Drawing.Point(6, 9);
             this.txtDocSolicitud.Name = "txtDocSolicitud";
             this.txtDocSolicitud.Size = new System.Drawing.Size(260, 15);
@@ -1543,7 +1537,6 @@ namespace Sistema_Presupuesto
             // 
             // txtDocCot
             // 
-            this.txtDocCot.AutoSize = true;
             this.txtDocCot.Location = new System.Drawing.Point(6, 9);
             this.txtDocCot.Name = "txtDocCot";
             this.txtDocCot.Size = new System.Drawing.Size(260, 15);

@@ -1308,7 +1308,6 @@ namespace Sistema_Presupuesto
             // 
             // txtDocSolicitud
             // 
-            this.txtDocSolicitud.AutoSize = true;
             this.txtDocSolicitud.Location = new System.Drawing.Point(6, 9);
             this.txtDocSolicitud.Name = "txtDocSolicitud";
             this.txtDocSolicitud.Size = new System.Drawing.Size(260, 15);
@@ -1344,7 +1343,6 @@ namespace Sistema_Presupuesto
             // 
             // txtDocCoti
             // 
-            this.txtDocCoti.AutoSize = true;
             this.txtDocCoti.Location = new System.Drawing.Point(6, 9);
             this.txtDocCoti.Name = "txtDocCoti";
             this.txtDocCoti.Size = new System.Drawing.Size(260, 15);
@@ -1380,7 +1378,6 @@ namespace Sistema_Presupuesto
             // 
             // lblEstCorText
             // 
-            this.lblEstCorText.AutoSize = true;
             this.lblEstCorText.Location = new System.Drawing.Point(6, 9);
             this.lblEstCorText.Name = "lblEstCorText";
             this.lblEstCorText.Size = new System.Drawing.Size(260, 15);
@@ -1423,7 +1420,6 @@ namespace Sistema_Presupuesto
             // 
             // lblNombreP
             // 
-            this.lblNombreP.AutoSize = true;
             this.lblNombreP.Location = new System.Drawing.Point(6, 9);
             this.lblNombreP.Name = "lblNombreP";
             this.lblNombreP.Size = new System.Drawing.Size(260, 15);
@@ -1459,7 +1455,6 @@ namespace Sistema_Presupuesto
             // 
             // lblCodProy
             // 
-            this.lblCodProy.AutoSize = true;
             this.lblCodProy.Location = new System.Drawing.Point(6, 9);
             this.lblCodProy.Name = "lblCodProy";
             this.lblCodProy.Size = new System.Drawing.Size(260, 15);
@@ -1556,7 +1551,6 @@ namespace Sistema_Presupuesto
             // 
             // txtImporteDLLS
             // 
-            this.txtImporteDLLS.AutoSize = true;
             this.txtImporteDLLS.Location = new System.Drawing.Point(6, 9);
             this.txtImporteDLLS.Name = "txtImporteDLLS";
             this.txtImporteDLLS.Size = new System.Drawing.Size(260, 15);
@@ -1592,7 +1586,6 @@ namespace Sistema_Presupuesto
             // 
             // txtImporteMXN
             // 
-            this.txtImporteMXN.AutoSize = true;
             this.txtImporteMXN.Location = new System.Drawing.Point(6, 9);
             this.txtImporteMXN.Name = "txtImporteMXN";
             this.txtImporteMXN.Size = new System.Drawing.Size(260, 15);
@@ -1653,7 +1646,6 @@ namespace Sistema_Presupuesto
             // 
             // txtRef
             // 
-            this.txtRef.AutoSize = true;
             this.txtRef.Location = new System.Drawing.Point(6, 9);
             this.txtRef.Name = "txtRef";
             this.txtRef.Size = new System.Drawing.Size(260, 15);

@@ -659,7 +659,6 @@ namespace Sistema_Presupuesto
             // 
             // txtNombre
             // 
-            this.txtNombre.AutoSize = true;
             this.txtNombre.Location = new System.Drawing.Point(6, 9);
             this.txtNombre.Name = "txtNombre";
             this.txtNombre.Size = new System.Drawing.Size(260, 15);
@@ -713,7 +712,6 @@ namespace Sistema_Presupuesto
             // 
             // lblNomProy
             // 
-            this.lblNomProy.AutoSize = true;
             this.lblNomProy.Location = new System.Drawing.Point(6, 9);
             this.lblNomProy.Name = "lblNomProy";
             this.lblNomProy.Size = new System.Drawing.Size(260, 15);
@@ -748,7 +746,6 @@ namespace Sistema_Presupuesto
             // 
             // txtCodProy
             // 
-            this.txtCodProy.AutoSize = true;
             this.txtCodProy.Location = new System.Drawing.Point(6, 9);
             this.txtCodProy.Name = "txtCodProy";
             this.txtCodProy.Size = new System.Drawing.Size(260, 15);
@@ -1122,7 +1119,6 @@ namespace Sistema_Presupuesto
             // 
             // txtDocumentosSolicitud
             // 
-            this.txtDocumentosSolicitud.AutoSize = true;
             this.txtDocumentosSolicitud.Location = new System.Drawing.Point(6, 9);
             this.txtDocumentosSolicitud.Name = "txtDocumentosSolicitud";
             this.txtDocumentosSolicitud.Size = new System.Drawing.Size(260, 15);

@@ -768,7 +768,6 @@ namespace Sistema_Presupuesto
             // 
             // lblProyectoSolicitud
             // 
-            this.lblProyectoSolicitud.AutoSize = true;
             this.lblProyectoSolicitud.Location = new System.Drawing.Point(6, 9);
             this.lblProyectoSolicitud.Name = "lblProyectoSolicitud";
             this.lblProyectoSolicitud.Size = new System.Drawing.Size(250, 15);
@@ -846,7 +845,6 @@ namespace Sistema_Presupuesto
             // 
             // lblProyectoCotizaciones
             // 
-            this.lblProyectoCotizaciones.AutoSize = true;
             this.lblProyectoCotizaciones.Location = new System.Drawing.Point(6, 9);
             this.lblProyectoCotizaciones.Name = "lblProyectoCotizaciones";
             this.lblProyectoCotizaciones.Size = new System.Drawing.Size(250, 15);
@@ -917,7 +915,6 @@ namespace Sistema_Presupuesto
             // 
             // lblProyectoOrdenCompra
             // 
-            this.lblProyectoOrdenCompra.AutoSize = true;
             this.lblProyectoOrdenCompra.Location = new System.Drawing.Point(6, 9);
             this.lblProyectoOrdenCompra.Name = "lblProyectoOrdenCompra";
             this.lblProyectoOrdenCompra.Size = new System.Drawing.Size(250, 15);
