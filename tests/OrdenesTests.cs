@@ -696,10 +696,10 @@ namespace Sistema_Presupuesto.Tests
             int vigente = OrdenDeCotizacion(), cancelada = OrdenDeCotizacion();
             Entorno.Ejecutar("UPDATE OrdenesCompra SET Cancelada = 1 WHERE IDOrdenCompra = " + cancelada);
             List<string> ordenes = null;
-            var mensajes = EnCancelacion(vigente, f => ordenes = Campo<DataGridView>(f, "dgvCotizaciones").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()).ToList());
+            var mensajes = EnCancelacion(vigente, f => ordenes = Campo<DataGridView>(f, "dgvCotizaciones").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + "|" + r.Cells[5].Value + "|" + r.Cells[8].Value).ToList());
             Assert.Equal(new string[0], mensajes);
-            Assert.Contains(vigente.ToString(), ordenes);
-            Assert.DoesNotContain(cancelada.ToString(), ordenes);
+            Assert.Contains(vigente + "|Administrador|Oficinas Modernas", ordenes);   // quien pidió y el proveedor de CONTPAQi
+            Assert.DoesNotContain(ordenes, o => o.StartsWith(cancelada + "|"));
         }
 
         // Cancelar la primera partida (10 hojas a 5): el movimiento de la orden en CONTPAQi queda cancelado con la cantidad por pedir.
