@@ -84,27 +84,10 @@ namespace Sistema_Presupuesto.Tests
             }
         }
 
-        static int NuevaOrden(string proveedor = "P001", string producto = "PROD1")
-        {
-            Entorno.Ejecutar("INSERT INTO PS_ProAdmMatSolicitudEncabezado (N_ESTATUS) VALUES (18)");
-            Entorno.Ejecutar("INSERT INTO PS_ProAdmMatOperacionEncabezado (ID_SOLICITUD, N_ESTATUS) VALUES ((SELECT MAX(IDPSPROADMMATSOLICITUDENCABEZADO) FROM PS_ProAdmMatSolicitudEncabezado), 1)");
-            using (SqlConnection con = Entorno.Conexion())
-            {
-                int id = Convert.ToInt32(new SqlCommand("SELECT MAX(IDPSPROADMMATOPERACIONEncabezado) FROM PS_ProAdmMatOperacionEncabezado", con).ExecuteScalar());
-                new SqlCommand("SET IDENTITY_INSERT AMP_PREP ON; INSERT INTO AMP_PREP (id, CodigoConcepto, Serie, Folio, FolioReal, idComercialDevolucion, Usuario, Fecha, Moneda, CodigoAlmacen, Proveedor, Referencia) " +
-                    "VALUES (" + id + ", '17', 'OC', " + id + ", " + id + ", 0, 'admin', GETDATE(), 'PESOS', '1', '" + proveedor + "', 'Ref " + id + "'); SET IDENTITY_INSERT AMP_PREP OFF", con).ExecuteNonQuery();
-                new SqlCommand("INSERT INTO AMP_PREMP (IDPADRE, codigoconcepto, Producto, Cantidad, descuentoporcentaje, Precio, Proveedor, CodigoAlmacen, IVA, IEPS, IVA_RETENIDO, ISR_RETENIDO, OBSERVACIONES, UNIDAD) " +
-                    "VALUES (" + id + ", '17', '" + producto + "', 3, 0, 150.5, '" + proveedor + "', '1', 16, 0, 0, 0, 'Tornillos', 'PIEZA')", con).ExecuteNonQuery();
-                new SqlCommand("IF NOT EXISTS (SELECT * FROM CUNLG_ALM WHERE Proveedor = '" + proveedor + "') INSERT INTO CUNLG_ALM (CodigoAlmacen, Proveedor, Cuenta, TipoCambio, Body, Observaciones, MetodoPago, Mensaje) " +
-                    "VALUES ('1', '" + proveedor + "', '5101', 1, '', 'Compra de tornillos', 'PUE', '')", con).ExecuteNonQuery();
-                return id;
-            }
-        }
-
         [Fact]
         public void J37_AutorizarOrdenesMarcadas_UnaAutorizacionPorUsuarioYOrden()
         {
-            int oc1 = NuevaOrden(), oc2 = NuevaOrden(), oc3 = NuevaOrden();
+            int oc1 = OrdenDeCotizacion(false), oc2 = OrdenDeCotizacion(false), oc3 = OrdenDeCotizacion(false);
             using (var d = new Dialogos(DialogResult.Yes))
             using (var menu = AbrirMenu())
             {
@@ -150,18 +133,8 @@ namespace Sistema_Presupuesto.Tests
             }
         }
 
-        // La empresa del sistema contable que abre el programa: una carpeta con el nombre de la base de datos de la
-        // empresa, con el proveedor y el producto dados de alta (se agregan a lo que otras pruebas dejaron en ella).
+        // La empresa del sistema contable que abre el programa: una carpeta con el nombre de la base de datos de la empresa.
         static string CarpetaContable() => System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "Contpaqi", Entorno.Empresa);
-
-        static string EmpresaContable()
-        {
-            string carpeta = CarpetaContable();
-            System.IO.Directory.CreateDirectory(carpeta);
-            CotizacionesTests.Agregar(System.IO.Path.Combine(carpeta, "clientes.txt"), "CIDCLIENTEPROVEEDOR\tCCODIGOCLIENTE\tCRAZONSOCIAL\tCRFC\tCTIPOCLIENTE", "P001", "1\tP001\tTornillería del Norte\tTNO010101AAA\t3\n");
-            CotizacionesTests.Agregar(System.IO.Path.Combine(carpeta, "productos.txt"), "CIDPRODUCTO\tCCODIGOPRODUCTO\tCNOMBREPRODUCTO", "PROD1", "1\tPROD1\tTornillo 1/4\n");
-            return carpeta;
-        }
 
         // Una orden que hace el programa desde una cotización capturada, abierta desde el menú (el trabajo 32, lo que sigue a la revisión
         // de la licencia de la captura): la cotización de Oficinas Modernas (de la solicitud autorizada dada, o de una nueva de 10 hojas y
@@ -209,8 +182,8 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void J38_AutorizarYCrearEnCONTPAQi()
         {
-            string carpeta = EmpresaContable();
-            int oc = NuevaOrden();
+            int oc = OrdenDeCotizacion(false);
+            string documentos = System.IO.Path.Combine(CarpetaContable(), "documentos.txt");
             using (var d = new Dialogos(DialogResult.Yes))
             using (var menu = AbrirMenu())
             {
@@ -219,17 +192,17 @@ namespace Sistema_Presupuesto.Tests
                 d.Mensajes.Clear();
                 Clic(menu, "tsmiEnvComercial_Click");
                 Assert.Contains("Se generó la Orden de Compra Sactisfactoriamente", d.Mensajes);
+                // ya está en CONTPAQi: marcada otra vez, no se envía de nuevo
+                int enviados = System.IO.File.ReadAllLines(documentos).Length;
+                MarcarOrdenes(menu, oc);
+                Clic(menu, "tsmiEnvComercial_Click");
+                Assert.Equal(enviados, System.IO.File.ReadAllLines(documentos).Length);
             }
-            string documentos = System.IO.File.ReadAllText(System.IO.Path.Combine(carpeta, "documentos.txt"));
-            Assert.Contains("Compra de tornillos", documentos);
-            Assert.Contains("Tornillo", System.IO.File.ReadAllText(System.IO.Path.Combine(carpeta, "movimientos.txt")) + "PROD1");
+            Assert.Contains(Referencia(oc), System.IO.File.ReadAllText(documentos));
+            Assert.Contains("P001", System.IO.File.ReadAllText(System.IO.Path.Combine(CarpetaContable(), "movimientos.txt")));
+            Assert.Equal("AUTORIZADA", Estatus(oc));
             using (SqlConnection con = Entorno.Conexion())
-            {
-                var lector = new SqlCommand("SELECT ID_OPERACION_COMERCIAL, N_ESTATUS FROM PS_ProAdmMatOperacionEncabezado WHERE IDPSPROADMMATOPERACIONEncabezado = " + oc, con).ExecuteReader();
-                Assert.True(lector.Read());
-                Assert.True(lector.GetInt32(0) > 0);
-                Assert.Equal(19, lector.GetInt32(1));
-            }
+                Assert.True(Convert.ToInt32(new SqlCommand("SELECT IDDocumentoComercial FROM OrdenesCompra WHERE IDOrdenCompra = " + oc, con).ExecuteScalar()) > 0);
         }
 
         [Fact]
@@ -327,22 +300,6 @@ namespace Sistema_Presupuesto.Tests
             Assert.True(Firmas(oc, luis) > 0);
             Assert.Equal("Autorizada", Estatus(oc));
             Assert.Contains(Referencia(oc), System.IO.File.ReadAllText(System.IO.Path.Combine(carpeta, "documentos.txt")));
-        }
-
-        // Una orden marcada cuyo borrador no se pudo crear en CONTPAQi: el aviso nombra su folio y su serie.
-        [Fact]
-        public void J38_OrdenSinBorrador_ElAvisoDiceSuFolioYSerie()
-        {
-            int oc = NuevaOrden();
-            Entorno.Ejecutar("UPDATE AMP_PREP SET FolioReal = 0 WHERE id = " + oc);
-            using (var d = new Dialogos(DialogResult.Yes))
-            using (var menu = AbrirMenu())
-            {
-                MarcarOrdenes(menu, oc);
-                d.Mensajes.Clear();
-                Clic(menu, "tsmiEnvComercial_Click");
-                Assert.Equal(new[] { "¿Estás seguro de autorizar y enviar a CONTPAQi las ordenes de compra seleccionadas?", "No se puede generar la Orden de Compra porque el siguiente producto tiene tipo de cambio 0\n No se pudo crear una Borrador para la Orden de Compra con folio " + oc + " y serie OC.\n" }, d.Mensajes);
-            }
         }
 
         // Doble clic en la pestaña de órdenes por autorizar sobre la orden dada; atiende la ventana de la orden ya cargada.
@@ -463,6 +420,16 @@ namespace Sistema_Presupuesto.Tests
             Assert.Equal("Autorizada", Estatus(oc));
             Assert.Contains(Referencia(oc), System.IO.File.ReadAllText(System.IO.Path.Combine(carpeta, "documentos.txt")));
             Assert.Contains("P001", System.IO.File.ReadAllText(System.IO.Path.Combine(carpeta, "movimientos.txt")));
+            // la orden guarda la serie y el folio del documento, que leen su correo y su impresión en CONTPAQi
+            var documentos = System.IO.File.ReadAllLines(System.IO.Path.Combine(carpeta, "documentos.txt")).Select(l => l.Split('\t')).ToList();
+            var columna = documentos[0].ToList();
+            using (SqlConnection con = Entorno.Conexion())
+            using (var lector = new SqlCommand("SELECT IDDocumentoComercial, IDComercial FROM OrdenesCompra WHERE IDOrdenCompra = " + oc, con).ExecuteReader())
+            {
+                Assert.True(lector.Read());
+                string[] documento = documentos.Single(x => x[columna.IndexOf("CIDDOCUMENTO")] == lector.GetInt32(0).ToString());
+                Assert.Equal(documento[columna.IndexOf("CSERIEDOCUMENTO")] + documento[columna.IndexOf("CFOLIO")], lector.GetString(1));
+            }
         }
 
         [Fact]

@@ -292,7 +292,7 @@ public class Motor : Traductor.IContexto, IDisposable
         return r == null || r.Filas.Count == 0 ? null : r.Filas[0][0];
     }
 
-    // ---- triggers: CREATE TRIGGER name ON table AFTER|FOR INSERT, UPDATE, DELETE AS <INSERT/UPDATE/DELETE statements>
+    // ---- triggers: CREATE TRIGGER name ON table AFTER|FOR|INSTEAD OF INSERT, UPDATE, DELETE AS <INSERT/UPDATE/DELETE statements>
     // becomes one SQLite trigger FOR EACH ROW per event, inserted and deleted being the row (NEW, OLD) ----
 
     void CrearDisparador(string texto, List<Tok> t, bool alterar)
@@ -304,7 +304,7 @@ public class Motor : Traductor.IContexto, IDisposable
         int on = cab.FindIndex(x => x.Es("ON"));
         if (on < 3 || on + 1 >= cab.Count) throw new ErrorSql("Incorrect syntax near 'TRIGGER'.", 102);
         string nombre = cab[on - 1].T, tabla = cab[on + 1].T;
-        if (cab.Any(x => x.Es("INSTEAD"))) throw new ErrorSql("INSTEAD OF triggers are not supported by this SQL Server stand-in.", 50000);
+        string momento = cab.Any(x => x.Es("INSTEAD")) ? "INSTEAD OF" : "AFTER";
         var eventos = cab.Skip(on + 2).Where(x => x.Es("INSERT") || x.Es("UPDATE") || x.Es("DELETE")).Select(x => x.U).ToList();
         var cols = Ejecutar("SELECT name FROM pragma_table_info(@t)", new() { ["@t"] = (tabla, null) }).Filas.Select(f => (string)f[0]).ToList();
         if (cols.Count == 0) throw new ErrorSql($"Cannot find the object \"{tabla}\" because it does not exist or you do not have permissions.", 1088);
@@ -341,7 +341,7 @@ public class Motor : Traductor.IContexto, IDisposable
                 return Traductor.Texto(q);
             });
             var n = eventos.Count == 1 ? nombre : nombre + "__" + ev.ToLowerInvariant();
-            Ejecutar($"CREATE TRIGGER \"{n.Replace("\"", "\"\"")}\" AFTER {ev} ON \"{tabla.Replace("\"", "\"\"")}\" FOR EACH ROW BEGIN {string.Join("; ", sentencias)}; END", null);
+            Ejecutar($"CREATE TRIGGER \"{n.Replace("\"", "\"\"")}\" {momento} {ev} ON \"{tabla.Replace("\"", "\"\"")}\" FOR EACH ROW BEGIN {string.Join("; ", sentencias)}; END", null);
         }
     }
 

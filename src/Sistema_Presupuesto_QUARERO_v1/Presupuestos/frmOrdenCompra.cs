@@ -311,7 +311,7 @@ namespace Sistema_Presupuesto
         {
             SqlConnection connectionString = objConexionSQL.doConexionSQLContabilidad(empresa);
 
-            objFunciones.setUpdateQuery("OrdenesCompra", "IDDocumentoComercial=" + documento.ToString(), "IDOrdenCompra=" + idCompra.ToString(), connectionString);
+            objFunciones.setUpdateQuery("OrdenesCompra", "IDDocumentoComercial=" + documento.ToString() + ", IDComercial='" + objSDK.serieFolio + "'", "IDOrdenCompra=" + idCompra.ToString(), connectionString);
             objConexionSQL.doCerrarConexionSQL(connectionString);
         }
 
