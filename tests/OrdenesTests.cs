@@ -420,16 +420,6 @@ namespace Sistema_Presupuesto.Tests
             Assert.Equal("Autorizada", Estatus(oc));
             Assert.Contains(Referencia(oc), System.IO.File.ReadAllText(System.IO.Path.Combine(carpeta, "documentos.txt")));
             Assert.Contains("P001", System.IO.File.ReadAllText(System.IO.Path.Combine(carpeta, "movimientos.txt")));
-            // la orden guarda la serie y el folio del documento, que leen su correo y su impresión en CONTPAQi
-            var documentos = System.IO.File.ReadAllLines(System.IO.Path.Combine(carpeta, "documentos.txt")).Select(l => l.Split('\t')).ToList();
-            var columna = documentos[0].ToList();
-            using (SqlConnection con = Entorno.Conexion())
-            using (var lector = new SqlCommand("SELECT IDDocumentoComercial, IDComercial FROM OrdenesCompra WHERE IDOrdenCompra = " + oc, con).ExecuteReader())
-            {
-                Assert.True(lector.Read());
-                string[] documento = documentos.Single(x => x[columna.IndexOf("CIDDOCUMENTO")] == lector.GetInt32(0).ToString());
-                Assert.Equal(documento[columna.IndexOf("CSERIEDOCUMENTO")] + documento[columna.IndexOf("CFOLIO")], lector.GetString(1));
-            }
         }
 
         [Fact]
@@ -697,7 +687,9 @@ namespace Sistema_Presupuesto.Tests
         public void J39_ImprimirLaOrdenConElFormatoDelSistemaContable()
         {
             Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM Tbl_Compras_RutasPDF WHERE Descripcion = '13') INSERT INTO Tbl_Compras_RutasPDF (Descripcion, Ruta, Principal) VALUES ('13', 'Plantillas/OrdenCompra.rdl', 1)");
-            int oc = OrdenDeCotizacion();
+            // una orden autorizada en su ventana (job 36): su impresión busca el documento por la serie y el folio que guardó
+            int oc = OrdenDeCotizacion(false);
+            Assert.Contains("La OC se generó exitosamente", AutorizarPorPrioridad(oc));
             string visto = null, documento, referencia = Referencia(oc);
             using (SqlConnection con = Entorno.Conexion())
                 documento = new SqlCommand("SELECT IDComercial FROM OrdenesCompra WHERE IDOrdenCompra = " + oc, con).ExecuteScalar().ToString();

@@ -309,14 +309,14 @@ public class Tipos
         Destinos(t);
     }
 
-    // Date strings (and '') going into date columns: INSERT … VALUES / SELECT, UPDATE … SET.
+    // Date strings (yyyyMMdd and '' too) going into date columns: INSERT … VALUES / SELECT, UPDATE … SET.
     void Destinos(List<Tok> t)
     {
         if (t.Count < 3) return;
         void Poner(int a, int b, string tipo)
         {
             if (b - a == 1 && t[a].K == Clase.Cadena && !EsTexto(tipo) && Traductor.FechaIso(t[a].T) is string iso) t[a] = new Tok(Clase.Cadena, iso);
-            else if (b - a == 1 && t[a].K == Clase.Cadena && EsFecha(tipo) && t[a].T.Trim().Length == 0) t[a] = new Tok(Clase.Cadena, Motor.TextoFecha(Funciones.Vacia));
+            else if (b - a == 1 && t[a].K == Clase.Cadena && EsFecha(tipo) && Funciones.Fecha(t[a].T) is DateTime f) t[a] = new Tok(Clase.Cadena, Motor.TextoFecha(f));
         }
         if (t[0].Es("INSERT"))
         {
