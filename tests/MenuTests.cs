@@ -213,11 +213,14 @@ namespace Sistema_Presupuesto.Tests
                 SinMensajes(dialogos);
                 var dgv = Campo<DataGridView>(menu, "dgvOrdenesCompraPorAutorizar");
                 // the main user sees the orders made from quotes (in CONTPAQi, authorized) by the users he authorizes,
-                // newest first, with the supplier and the amount that the capture saved for the quote
+                // newest first, and their count
                 Assert.Equal(Folios(deBeto, deAna), Solo(Visibles(dgv, "No_OC"), deAna, deBeto));
+                Assert.Equal(dgv.Rows.Count.ToString(), Campo<Label>(menu, "lblCantidadOCPA").Text);
+                // with the request's priority, its requester and project, the supplier and the amount that the capture saved for the quote
                 var fila = dgv.Rows[Fila(dgv, "No_OC", deAna)];
+                Assert.Equal(new[] { "Media", "Administrador", "2" }, new[] { "cPrioridadOCPA", "cSolicitanteOCPA", "cIDProyectoOCPA" }.Select(c => fila.Cells[c].Value.ToString().Trim()));
                 Assert.EndsWith("-Oficinas Modernas", fila.Cells["cProveedorOCPA"].Value.ToString());
-                Assert.Equal(Datos.Importe("papel"), Convert.ToDecimal(fila.Cells["TOTAL"].Value));
+                Assert.Equal(Datos.Importe("papel"), Convert.ToDecimal(fila.Cells["cMontoOCPA"].Value));
                 Marcar(menu, "chkMisOCPorAut", true);
                 Assert.Equal(Folios(deAna), Solo(Visibles(dgv, "No_OC"), deAna, deBeto));
                 Marcar(menu, "chkMisOCPorAut", false);
@@ -262,8 +265,12 @@ namespace Sistema_Presupuesto.Tests
                 // the orders authorized in CONTPAQi, authorized by the user that made them, not yet supplied
                 var mias = Folios(deAna, deBeto).OrderBy(f => f).ToArray();
                 Assert.Equal(mias, Solo(Visibles(dgv, "No_OC"), deAna, deBeto).OrderBy(f => f));
+                // with who authorized it, its status, supplier, CONTPAQi folio and the request's project
                 var fila = dgv.Rows[Fila(dgv, "No_OC", deAna)];
-                Assert.Equal(new[] { "Oficinas Modernas", "AUTORIZADA" }, new[] { "cProveedorOCA", "Stado_oc" }.Select(c => fila.Cells[c].Value.ToString()));
+                string folio;
+                using (var conexion = Entorno.Conexion())
+                    folio = new clsFunciones().getSelectQueryString("OrdenesCompra", "IDDocumentoComercial", "IDOrdenCompra = " + deAna, conexion);
+                Assert.Equal(new[] { "Administrador", "AUTORIZADA", "Oficinas Modernas", folio, "Oficinas" }, new[] { "cCompradorOCA", "cEstatus", "cProveedorOCA", "cFolioComercial", "cProyecto" }.Select(c => fila.Cells[c].Value.ToString()));
                 Marcar(menu, "chkFSurtidos", true);
                 Assert.Empty(Solo(Visibles(dgv, "No_OC"), deAna, deBeto));
                 Marcar(menu, "chkFTodos", true);
@@ -349,7 +356,7 @@ namespace Sistema_Presupuesto.Tests
 
         static string Proyecto(DataGridViewRow r)
         {
-            foreach (var columna in new[] { "cIDProyectoSA", "cIDProyectoCotizacion", "cantidadProyID", "cIDProyectoSolicitud", "solicitudProyectoID" })
+            foreach (var columna in new[] { "cIDProyectoSA", "cIDProyectoCotizacion", "cIDProyectoOCPA", "cIDProyectoSolicitud", "cIDProyecto" })
                 if (r.DataGridView.Columns.Contains(columna))
                     return r.Cells[columna].Value.ToString();
             return null;
@@ -528,6 +535,8 @@ namespace Sistema_Presupuesto.Tests
             sembrado = true;
             string hoy = DateTime.Today.ToString("yyyy-MM-dd");
             Func<int, string> dia = n => DateTime.Today.AddDays(-n).ToString("yyyy-MM-dd");
+            // the department COMPRAS, named in the departments window, where Beto is made
+            SolicitudesTests.Datos();
             using (var menu = AdministracionTests.AbrirMenu())
                 AdministracionTests.AgregarUsuario(menu, "beto", "Beto Almacén", "Beto.123", null, "COMPRAS");
             // quienes firman los rangos de montos (frmMontos no abre sin ellos)
@@ -538,10 +547,6 @@ namespace Sistema_Presupuesto.Tests
             Entorno.Ejecutar(@"
 INSERT INTO PROYECTOS (IDPROYECTO, CODIGO, NOMBRE) VALUES (1, 'P-01', 'Nave industrial');
 INSERT INTO PROYECTOS (IDPROYECTO, CODIGO, NOMBRE) VALUES (2, 'P-02', 'Oficinas');
-INSERT INTO Sis_Usuarios (ID_Usuario, nombre, apellido1) VALUES (1, 'Ana', 'Compras');
-INSERT INTO Sis_Usuarios (ID_Usuario, nombre, apellido1) VALUES (" + Beto + @", 'Beto', 'Almacén');
-INSERT INTO CatUsuario (idUsuario, NOMBRE) VALUES (1, 'Ana Compras');
-INSERT INTO CatUsuario (idUsuario, NOMBRE) VALUES (" + Beto + @", 'Beto Almacén');
 INSERT INTO To_Verificar_Permiso (Usuario, Numero_Solicitante) VALUES (1, 'SOL|OC|VER|COTIZACION');
 INSERT INTO GralPermisos (Descripcion) VALUES ('Usuarios');
 INSERT INTO GralPermisoUsuario (IdUsuario, IdPermiso, NuevoActivo, BorrarActivo, CambiosActivo, ImprimirActivo) VALUES (1, 1, 1, 1, 1, 1);

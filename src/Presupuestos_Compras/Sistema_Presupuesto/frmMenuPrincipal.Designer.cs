@@ -1386,18 +1386,21 @@ namespace Sistema_Presupuesto
             // cPrioridadPE
             // 
             this.cPrioridadPE.HeaderText = "Prioridad";
-            this.cPrioridadPE.Name = "cPrioridadPE";
+            this.cPrioridadPE.Name = "Prioridad";
+            this.cPrioridadPE.DataPropertyName = "Prioridad";
             // 
             // cIDPresupuestoEjercidoPE
             // 
             this.cIDPresupuestoEjercidoPE.HeaderText = "ID presupuesto ejercido";
-            this.cIDPresupuestoEjercidoPE.Name = "cIDPresupuestoEjercidoPE";
+            this.cIDPresupuestoEjercidoPE.Name = "IdPresupuestoE";
+            this.cIDPresupuestoEjercidoPE.DataPropertyName = "IdPresupuestoE";
             this.cIDPresupuestoEjercidoPE.Visible = false;
             // 
             // cIDDepartamentoPE
             // 
             this.cIDDepartamentoPE.HeaderText = "ID departamento";
-            this.cIDDepartamentoPE.Name = "cIDDepartamentoPE";
+            this.cIDDepartamentoPE.Name = "IDDepartamento";
+            this.cIDDepartamentoPE.DataPropertyName = "IDDepartamento";
             this.cIDDepartamentoPE.Visible = false;
             // 
             // cCodigoDepartamentoPE
@@ -1413,39 +1416,46 @@ namespace Sistema_Presupuesto
             // cIDUsuarioSolicitantePE
             // 
             this.cIDUsuarioSolicitantePE.HeaderText = "ID usuario solicitante";
-            this.cIDUsuarioSolicitantePE.Name = "cIDUsuarioSolicitantePE";
+            this.cIDUsuarioSolicitantePE.Name = "IDUsuario";
+            this.cIDUsuarioSolicitantePE.DataPropertyName = "IDUsuario";
             this.cIDUsuarioSolicitantePE.Visible = false;
             // 
             // cNombreUsuarioPE
             // 
             this.cNombreUsuarioPE.HeaderText = "Nombre usuario";
-            this.cNombreUsuarioPE.Name = "cNombreUsuarioPE";
+            this.cNombreUsuarioPE.Name = "NombreUsuario";
+            this.cNombreUsuarioPE.DataPropertyName = "NombreUsuario";
             // 
             // cFechaPE
             // 
             this.cFechaPE.HeaderText = "Fecha";
-            this.cFechaPE.Name = "cFechaPE";
+            this.cFechaPE.Name = "FechaRegistro";
+            this.cFechaPE.DataPropertyName = "FechaRegistro";
             // 
             // cIDProyectoPE
             // 
             this.cIDProyectoPE.HeaderText = "ID proyecto";
-            this.cIDProyectoPE.Name = "cIDProyectoPE";
+            this.cIDProyectoPE.Name = "IDProyecto";
+            this.cIDProyectoPE.DataPropertyName = "IDProyecto";
             this.cIDProyectoPE.Visible = false;
             // 
             // cCodigoProyectoPE
             // 
             this.cCodigoProyectoPE.HeaderText = "Código proyecto";
-            this.cCodigoProyectoPE.Name = "cCodigoProyectoPE";
+            this.cCodigoProyectoPE.Name = "CodigoProyecto";
+            this.cCodigoProyectoPE.DataPropertyName = "CodigoProyecto";
             // 
             // cNombreProyectoPE
             // 
             this.cNombreProyectoPE.HeaderText = "Nombre proyecto";
-            this.cNombreProyectoPE.Name = "cNombreProyectoPE";
+            this.cNombreProyectoPE.Name = "NombreProyecto";
+            this.cNombreProyectoPE.DataPropertyName = "NombreProyecto";
             // 
             // cObservacionesPE
             // 
             this.cObservacionesPE.HeaderText = "Observaciones";
-            this.cObservacionesPE.Name = "cObservacionesPE";
+            this.cObservacionesPE.Name = "Observaciones";
+            this.cObservacionesPE.DataPropertyName = "Observaciones";
             // 
             // cTipoPE
             // 
@@ -1476,7 +1486,8 @@ namespace Sistema_Presupuesto
             // cDocumentoPDFPE
             // 
             this.cDocumentoPDFPE.HeaderText = "Documento PDFPE";
-            this.cDocumentoPDFPE.Name = "cDocumentoPDFPE";
+            this.cDocumentoPDFPE.Name = "ArchivoDirectorioTemporal";
+            this.cDocumentoPDFPE.DataPropertyName = "ArchivoDirectorioTemporal";
             // 
             // cFechaAutorizacionPE
             // 
@@ -1492,7 +1503,8 @@ namespace Sistema_Presupuesto
             // cIDClass1PE
             // 
             this.cIDClass1PE.HeaderText = "ID class 1PE";
-            this.cIDClass1PE.Name = "cIDClass1PE";
+            this.cIDClass1PE.Name = "IDClasificacion1";
+            this.cIDClass1PE.DataPropertyName = "IDClasificacion1";
             this.cIDClass1PE.Visible = false;
             // 
             // cValorClass1PE
@@ -1503,7 +1515,8 @@ namespace Sistema_Presupuesto
             // cIDClass2PE
             // 
             this.cIDClass2PE.HeaderText = "ID class 2PE";
-            this.cIDClass2PE.Name = "cIDClass2PE";
+            this.cIDClass2PE.Name = "IDClasificacion2";
+            this.cIDClass2PE.DataPropertyName = "IDClasificacion2";
             this.cIDClass2PE.Visible = false;
             // 
             // cValorClass2PE
@@ -1514,42 +1527,50 @@ namespace Sistema_Presupuesto
             // cTextoExtra1PE
             // 
             this.cTextoExtra1PE.HeaderText = "Texto extra 1PE";
-            this.cTextoExtra1PE.Name = "cTextoExtra1PE";
+            this.cTextoExtra1PE.Name = "CampoExtra1";
+            this.cTextoExtra1PE.DataPropertyName = "CampoExtra1";
             // 
             // cTextoExtra2PE
             // 
             this.cTextoExtra2PE.HeaderText = "Texto extra 2PE";
-            this.cTextoExtra2PE.Name = "cTextoExtra2PE";
+            this.cTextoExtra2PE.Name = "CampoExtra2";
+            this.cTextoExtra2PE.DataPropertyName = "CampoExtra2";
             // 
             // cTextoExtra3PE
             // 
             this.cTextoExtra3PE.HeaderText = "Texto extra 3PE";
-            this.cTextoExtra3PE.Name = "cTextoExtra3PE";
+            this.cTextoExtra3PE.Name = "CampoExtra3";
+            this.cTextoExtra3PE.DataPropertyName = "CampoExtra3";
             // 
             // cFechaExtraPE
             // 
             this.cFechaExtraPE.HeaderText = "Fecha extra";
-            this.cFechaExtraPE.Name = "cFechaExtraPE";
+            this.cFechaExtraPE.Name = "CampoExtra8";
+            this.cFechaExtraPE.DataPropertyName = "CampoExtra8";
             // 
             // cImporteExtra1PE
             // 
             this.cImporteExtra1PE.HeaderText = "Importe extra 1PE";
-            this.cImporteExtra1PE.Name = "cImporteExtra1PE";
+            this.cImporteExtra1PE.Name = "CampoExtra4";
+            this.cImporteExtra1PE.DataPropertyName = "CampoExtra4";
             // 
             // cImporteExtra2PE
             // 
             this.cImporteExtra2PE.HeaderText = "Importe extra 2PE";
-            this.cImporteExtra2PE.Name = "cImporteExtra2PE";
+            this.cImporteExtra2PE.Name = "CampoExtra5";
+            this.cImporteExtra2PE.DataPropertyName = "CampoExtra5";
             // 
             // cImporteExtra3PE
             // 
             this.cImporteExtra3PE.HeaderText = "Importe extra 3PE";
-            this.cImporteExtra3PE.Name = "cImporteExtra3PE";
+            this.cImporteExtra3PE.Name = "CampoExtra6";
+            this.cImporteExtra3PE.DataPropertyName = "CampoExtra6";
             // 
             // cImporteExtra4PE
             // 
             this.cImporteExtra4PE.HeaderText = "Importe extra 4PE";
-            this.cImporteExtra4PE.Name = "cImporteExtra4PE";
+            this.cImporteExtra4PE.Name = "CampoExtra7";
+            this.cImporteExtra4PE.DataPropertyName = "CampoExtra7";
             // 
             // cIDCompradorPE
             // 
@@ -1671,6 +1692,7 @@ namespace Sistema_Presupuesto
             // 
             this.cPrioridadOCPA.HeaderText = "Prioridad";
             this.cPrioridadOCPA.Name = "cPrioridadOCPA";
+            this.cPrioridadOCPA.DataPropertyName = "Prioridad";
             // 
             // cCompradorOCPA
             // 
@@ -1716,6 +1738,7 @@ namespace Sistema_Presupuesto
             // 
             this.cMontoOCPA.HeaderText = "Monto";
             this.cMontoOCPA.Name = "cMontoOCPA";
+            this.cMontoOCPA.DataPropertyName = "Monto_Total_Total";
             // 
             // cMonedaOCPA
             // 
@@ -1754,6 +1777,7 @@ namespace Sistema_Presupuesto
             // 
             this.cIDProyectoOCPA.HeaderText = "ID proyecto";
             this.cIDProyectoOCPA.Name = "cIDProyectoOCPA";
+            this.cIDProyectoOCPA.DataPropertyName = "cantidadProyID";
             this.cIDProyectoOCPA.Visible = false;
             // 
             // cCodigoProyectoOCPA
@@ -1912,6 +1936,7 @@ namespace Sistema_Presupuesto
             // 
             this.cEstatus.HeaderText = "Estatus";
             this.cEstatus.Name = "cEstatus";
+            this.cEstatus.DataPropertyName = "Stado_oc";
             // 
             // cGeneracionOC
             // 
@@ -1957,6 +1982,7 @@ namespace Sistema_Presupuesto
             // 
             this.cFolioComercial.HeaderText = "Folio comercial";
             this.cFolioComercial.Name = "cFolioComercial";
+            this.cFolioComercial.DataPropertyName = "NUMERO_OC";
             // 
             // cConcepto
             // 
@@ -2000,17 +2026,20 @@ namespace Sistema_Presupuesto
             // 
             this.cIDProyecto.HeaderText = "ID proyecto";
             this.cIDProyecto.Name = "cIDProyecto";
+            this.cIDProyecto.DataPropertyName = "solicitudProyectoID";
             this.cIDProyecto.Visible = false;
             // 
             // cCodigoProyecto
             // 
             this.cCodigoProyecto.HeaderText = "Código proyecto";
             this.cCodigoProyecto.Name = "cCodigoProyecto";
+            this.cCodigoProyecto.DataPropertyName = "PROYECTO";
             // 
             // cProyecto
             // 
             this.cProyecto.HeaderText = "Proyecto";
             this.cProyecto.Name = "cProyecto";
+            this.cProyecto.DataPropertyName = "PROYECTO_NOMBRE";
             // 
             // tsmiRoles
             // 
