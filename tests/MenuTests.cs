@@ -181,8 +181,8 @@ namespace Sistema_Presupuesto.Tests
                 Assert.Equal(Folios(papel, tornillos, parcial).OrderBy(f => f), todas.OrderBy(f => f));
                 var fila = dgv.Rows[Fila(dgv, "cIDCotizacion", tornillos)];
                 Assert.Equal(new[] { "Oficinas Modernas", Datos.Folios["tornillos"].ToString(), "201" }, new[] { "cProveedor", "cSolicitud", "cEstatusCaptura" }.Select(c => fila.Cells[c].Value.ToString()));
-                // with the request's priority and department, who made it, and the currency and amount of the capture
-                Assert.All(new[] { "cPrioridadCotizacion", "cDepartamento", "cComprador", "cMoneda" }, c => Assert.NotEqual("", fila.Cells[c].Value?.ToString() ?? ""));
+                // with the request's priority and department, who sent the quote (the user, on Beto's request), and the currency and amount of the capture
+                Assert.Equal(new[] { "Media", "COMPRAS", "Administrador", "pesos" }, new[] { "cPrioridadCotizacion", "cDepartamento", "cComprador", "cMoneda" }.Select(c => fila.Cells[c].Value.ToString()));
                 Assert.Equal(Datos.Importe("tornillos"), Convert.ToDecimal(fila.Cells["cImporte"].Value));
                 // the one captured with a line without price has partials
                 Marcar(menu, "chkbConParcialesCC", true, "chkbConParcialesCC_Click");
@@ -191,7 +191,9 @@ namespace Sistema_Presupuesto.Tests
                 Assert.False(Campo<CheckBox>(menu, "chkbConParcialesCC").Checked);
                 Assert.Empty(Solo(Visibles(dgv, "cIDCotizacion"), papel, tornillos, parcial));
                 Marcar(menu, "chkbSinCapturaCC", false, "chkbSinCapturaCC_Click");
+                // the quotes that the user sent, the one on Beto's request too
                 Marcar(menu, "chkbMisCotizacionesCapturadas", true, "chkbMisCotizacionesCapturadas_Click");
+                Assert.Equal(todas.OrderBy(f => f), Solo(Visibles(dgv, "cIDCotizacion"), papel, tornillos, parcial).OrderBy(f => f));
                 Assert.All(dgv.Rows.Cast<DataGridViewRow>(), r => Assert.Equal("1", r.Cells["cIDUsuarioSolicitanteCotizado"].Value.ToString()));
                 Marcar(menu, "chkbMisCotizacionesCapturadas", false, "chkbMisCotizacionesCapturadas_Click");
                 SinMensajes(dialogos);
