@@ -214,8 +214,8 @@ namespace Sistema_Presupuesto.Tests
                 var menu = AbrirMenu();
                 SinMensajes(dialogos);
                 var dgv = Campo<DataGridView>(menu, "dgvOrdenesCompraPorAutorizar");
-                // the main user sees the orders made from quotes (in CONTPAQi, authorized) by the users he authorizes,
-                // newest first, and their count
+                // the main user sees the orders made from quotes (in CONTPAQi, authorized in the capture or in the order's window)
+                // by the users he authorizes, newest first, and their count
                 Assert.Equal(Folios(deBeto, deAna), Solo(Visibles(dgv, "No_OC"), deAna, deBeto));
                 Assert.Equal(dgv.Rows.Count.ToString(), Campo<Label>(menu, "lblCantidadOCPA").Text);
                 // with the request's priority, its requester and project, the supplier and the amount that the capture saved for the quote
@@ -524,7 +524,8 @@ namespace Sistema_Presupuesto.Tests
     // Rows of the menu's tabs: two users (Ana, the main user, and Beto, made in frmUsuarios) and two projects, with the
     // catalogs of other systems that some tabs join;
     // the documents are made by the program's own jobs: requests saved in frmSolicitud (pending, or signed and so
-    // authorized), quotes for the authorized ones captured in frmCapturaCotizacion and turned into orders in CONTPAQi.
+    // authorized), quotes for the authorized ones captured in frmCapturaCotizacion and turned into orders in CONTPAQi
+    // (authorized by the capture, or signed in the order's window).
     static class Datos
     {
         static bool sembrado;
@@ -577,7 +578,10 @@ INSERT INTO Proyecto (tNumProy, Descripcion) VALUES ('P-02', 'Oficinas');
             Folios["tornillos"] = SolicitudGuardada(Beto, "P-01", "Tornillería del menú", true);
             foreach (var (solicitud, precio) in new[] { ("papel", "5"), ("tornillos", "6") })
             {
-                Folios["orden " + solicitud] = OrdenesTests.OrdenDeCotizacion(true, Folios[solicitud], precio);
+                // Ana's order authorized by the capture; Beto's left to authorize and signed in the order's window
+                Folios["orden " + solicitud] = OrdenesTests.OrdenDeCotizacion(solicitud == "papel", Folios[solicitud], precio);
+                if (solicitud == "tornillos")
+                    OrdenesTests.AutorizarPorPrioridad(Folios["orden " + solicitud]);
                 using (var conexion = Entorno.Conexion())
                     Folios["cotización " + solicitud] = new clsFunciones().getSelectQueryInt("OrdenesCompra", "IDCotizacion", "IDOrdenCompra = " + Folios["orden " + solicitud], conexion);
             }

@@ -279,7 +279,7 @@ namespace Sistema_Presupuesto.Tests
         }
 
         // Autoriza la orden en su ventana el usuario 1, autorizador de prioridad 1: sin pasar por la ventana de firmas.
-        static List<string> AutorizarPorPrioridad(int oc)
+        internal static List<string> AutorizarPorPrioridad(int oc)
         {
             return ConFirmas(oc, () =>
             {
