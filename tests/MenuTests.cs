@@ -181,8 +181,8 @@ namespace Sistema_Presupuesto.Tests
                 Assert.Equal(Folios(papel, tornillos, parcial).OrderBy(f => f), todas.OrderBy(f => f));
                 var fila = dgv.Rows[Fila(dgv, "cIDCotizacion", tornillos)];
                 Assert.Equal(new[] { "Oficinas Modernas", Datos.Folios["tornillos"].ToString(), "201" }, new[] { "cProveedor", "cSolicitud", "cEstatusCaptura" }.Select(c => fila.Cells[c].Value.ToString()));
-                // with the request's priority and department, who made it, and the currency and amount of the capture
-                Assert.All(new[] { "cPrioridadCotizacion", "cDepartamento", "cComprador", "cMoneda" }, c => Assert.NotEqual("", fila.Cells[c].Value?.ToString() ?? ""));
+                // with the request's priority and department, who sent the quote (the user, on Beto's request), and the currency and amount of the capture
+                Assert.Equal(new[] { "Media", "COMPRAS", "Administrador", "pesos" }, new[] { "cPrioridadCotizacion", "cDepartamento", "cComprador", "cMoneda" }.Select(c => fila.Cells[c].Value.ToString()));
                 Assert.Equal(Datos.Importe("tornillos"), Convert.ToDecimal(fila.Cells["cImporte"].Value));
                 // the one captured with a line without price has partials
                 Marcar(menu, "chkbConParcialesCC", true, "chkbConParcialesCC_Click");
@@ -191,7 +191,9 @@ namespace Sistema_Presupuesto.Tests
                 Assert.False(Campo<CheckBox>(menu, "chkbConParcialesCC").Checked);
                 Assert.Empty(Solo(Visibles(dgv, "cIDCotizacion"), papel, tornillos, parcial));
                 Marcar(menu, "chkbSinCapturaCC", false, "chkbSinCapturaCC_Click");
+                // the quotes that the user sent, the one on Beto's request too
                 Marcar(menu, "chkbMisCotizacionesCapturadas", true, "chkbMisCotizacionesCapturadas_Click");
+                Assert.Equal(todas.OrderBy(f => f), Solo(Visibles(dgv, "cIDCotizacion"), papel, tornillos, parcial).OrderBy(f => f));
                 Assert.All(dgv.Rows.Cast<DataGridViewRow>(), r => Assert.Equal("1", r.Cells["cIDUsuarioSolicitanteCotizado"].Value.ToString()));
                 Marcar(menu, "chkbMisCotizacionesCapturadas", false, "chkbMisCotizacionesCapturadas_Click");
                 SinMensajes(dialogos);
@@ -212,12 +214,15 @@ namespace Sistema_Presupuesto.Tests
                 var menu = AbrirMenu();
                 SinMensajes(dialogos);
                 var dgv = Campo<DataGridView>(menu, "dgvOrdenesCompraPorAutorizar");
-                // the main user sees the orders made from quotes (in CONTPAQi, authorized) by the users he authorizes,
-                // newest first, with the supplier and the amount that the capture saved for the quote
+                // the main user sees the orders made from quotes (in CONTPAQi, authorized in the capture or in the order's window)
+                // by the users he authorizes, newest first, and their count
                 Assert.Equal(Folios(deBeto, deAna), Solo(Visibles(dgv, "No_OC"), deAna, deBeto));
+                Assert.Equal(dgv.Rows.Count.ToString(), Campo<Label>(menu, "lblCantidadOCPA").Text);
+                // with the request's priority, its requester and project, the supplier and the amount that the capture saved for the quote
                 var fila = dgv.Rows[Fila(dgv, "No_OC", deAna)];
+                Assert.Equal(new[] { "Media", "Administrador", "2" }, new[] { "cPrioridadOCPA", "cSolicitanteOCPA", "cIDProyectoOCPA" }.Select(c => fila.Cells[c].Value.ToString().Trim()));
                 Assert.EndsWith("-Oficinas Modernas", fila.Cells["cProveedorOCPA"].Value.ToString());
-                Assert.Equal(Datos.Importe("papel"), Convert.ToDecimal(fila.Cells["TOTAL"].Value));
+                Assert.Equal(Datos.Importe("papel"), Convert.ToDecimal(fila.Cells["cMontoOCPA"].Value));
                 Marcar(menu, "chkMisOCPorAut", true);
                 Assert.Equal(Folios(deAna), Solo(Visibles(dgv, "No_OC"), deAna, deBeto));
                 Marcar(menu, "chkMisOCPorAut", false);
@@ -262,8 +267,12 @@ namespace Sistema_Presupuesto.Tests
                 // the orders authorized in CONTPAQi, authorized by the user that made them, not yet supplied
                 var mias = Folios(deAna, deBeto).OrderBy(f => f).ToArray();
                 Assert.Equal(mias, Solo(Visibles(dgv, "No_OC"), deAna, deBeto).OrderBy(f => f));
+                // with who authorized it, its status, supplier, CONTPAQi folio and the request's project
                 var fila = dgv.Rows[Fila(dgv, "No_OC", deAna)];
-                Assert.Equal(new[] { "Oficinas Modernas", "AUTORIZADA" }, new[] { "cProveedorOCA", "Stado_oc" }.Select(c => fila.Cells[c].Value.ToString()));
+                string folio;
+                using (var conexion = Entorno.Conexion())
+                    folio = new clsFunciones().getSelectQueryString("OrdenesCompra", "IDDocumentoComercial", "IDOrdenCompra = " + deAna, conexion);
+                Assert.Equal(new[] { "Administrador", "AUTORIZADA", "Oficinas Modernas", folio, "Oficinas" }, new[] { "cCompradorOCA", "cEstatus", "cProveedorOCA", "cFolioComercial", "cProyecto" }.Select(c => fila.Cells[c].Value.ToString()));
                 Marcar(menu, "chkFSurtidos", true);
                 Assert.Empty(Solo(Visibles(dgv, "No_OC"), deAna, deBeto));
                 Marcar(menu, "chkFTodos", true);
@@ -349,7 +358,7 @@ namespace Sistema_Presupuesto.Tests
 
         static string Proyecto(DataGridViewRow r)
         {
-            foreach (var columna in new[] { "cIDProyectoSA", "cIDProyectoCotizacion", "cantidadProyID", "cIDProyectoSolicitud", "solicitudProyectoID" })
+            foreach (var columna in new[] { "cIDProyectoSA", "cIDProyectoCotizacion", "cIDProyectoOCPA", "cIDProyectoSolicitud", "cIDProyecto" })
                 if (r.DataGridView.Columns.Contains(columna))
                     return r.Cells[columna].Value.ToString();
             return null;
@@ -515,7 +524,8 @@ namespace Sistema_Presupuesto.Tests
     // Rows of the menu's tabs: two users (Ana, the main user, and Beto, made in frmUsuarios) and two projects, with the
     // catalogs of other systems that some tabs join;
     // the documents are made by the program's own jobs: requests saved in frmSolicitud (pending, or signed and so
-    // authorized), quotes for the authorized ones captured in frmCapturaCotizacion and turned into orders in CONTPAQi.
+    // authorized), quotes for the authorized ones captured in frmCapturaCotizacion and turned into orders in CONTPAQi
+    // (authorized by the capture, or signed in the order's window).
     static class Datos
     {
         static bool sembrado;
@@ -528,6 +538,8 @@ namespace Sistema_Presupuesto.Tests
             sembrado = true;
             string hoy = DateTime.Today.ToString("yyyy-MM-dd");
             Func<int, string> dia = n => DateTime.Today.AddDays(-n).ToString("yyyy-MM-dd");
+            // the department COMPRAS, named in the departments window, where Beto is made
+            SolicitudesTests.Datos();
             using (var menu = AdministracionTests.AbrirMenu())
                 AdministracionTests.AgregarUsuario(menu, "beto", "Beto Almacén", "Beto.123", null, "COMPRAS");
             // quienes firman los rangos de montos (frmMontos no abre sin ellos)
@@ -538,10 +550,6 @@ namespace Sistema_Presupuesto.Tests
             Entorno.Ejecutar(@"
 INSERT INTO PROYECTOS (IDPROYECTO, CODIGO, NOMBRE) VALUES (1, 'P-01', 'Nave industrial');
 INSERT INTO PROYECTOS (IDPROYECTO, CODIGO, NOMBRE) VALUES (2, 'P-02', 'Oficinas');
-INSERT INTO Sis_Usuarios (ID_Usuario, nombre, apellido1) VALUES (1, 'Ana', 'Compras');
-INSERT INTO Sis_Usuarios (ID_Usuario, nombre, apellido1) VALUES (" + Beto + @", 'Beto', 'Almacén');
-INSERT INTO CatUsuario (idUsuario, NOMBRE) VALUES (1, 'Ana Compras');
-INSERT INTO CatUsuario (idUsuario, NOMBRE) VALUES (" + Beto + @", 'Beto Almacén');
 INSERT INTO To_Verificar_Permiso (Usuario, Numero_Solicitante) VALUES (1, 'SOL|OC|VER|COTIZACION');
 INSERT INTO GralPermisos (Descripcion) VALUES ('Usuarios');
 INSERT INTO GralPermisoUsuario (IdUsuario, IdPermiso, NuevoActivo, BorrarActivo, CambiosActivo, ImprimirActivo) VALUES (1, 1, 1, 1, 1, 1);
@@ -570,7 +578,10 @@ INSERT INTO Proyecto (tNumProy, Descripcion) VALUES ('P-02', 'Oficinas');
             Folios["tornillos"] = SolicitudGuardada(Beto, "P-01", "Tornillería del menú", true);
             foreach (var (solicitud, precio) in new[] { ("papel", "5"), ("tornillos", "6") })
             {
-                Folios["orden " + solicitud] = OrdenesTests.OrdenDeCotizacion(true, Folios[solicitud], precio);
+                // Ana's order authorized by the capture; Beto's left to authorize and signed in the order's window
+                Folios["orden " + solicitud] = OrdenesTests.OrdenDeCotizacion(solicitud == "papel", Folios[solicitud], precio);
+                if (solicitud == "tornillos")
+                    OrdenesTests.AutorizarPorPrioridad(Folios["orden " + solicitud]);
                 using (var conexion = Entorno.Conexion())
                     Folios["cotización " + solicitud] = new clsFunciones().getSelectQueryInt("OrdenesCompra", "IDCotizacion", "IDOrdenCompra = " + Folios["orden " + solicitud], conexion);
             }
