@@ -385,6 +385,12 @@ namespace Sistema_Presupuesto.Tests
         {
             using var menu = AbrirMenu();
             AgregarUsuario(menu, usuario, nombre, "Clave.123");
+            return Permisos(menu, usuario, casillas);
+        }
+
+        // Marca las casillas dadas en la ventana de permisos del usuario (abierta desde frmUsuarios) y las guarda; devuelve su id.
+        internal static int Permisos(frmMenuPrincipal menu, string usuario, params string[] casillas)
+        {
             EnForma<frmUsuarios>(() => Invocar(menu, "usuariosToolStripMenuItem_Click"), forma =>
             {
                 AbrirUsuario(forma, usuario);

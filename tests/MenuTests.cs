@@ -152,17 +152,22 @@ namespace Sistema_Presupuesto.Tests
             int material = Datos.Folios["material"], papel = Datos.Folios["papel"], tornillos = Datos.Folios["tornillos"];
             using (var dialogos = new Dialogos())
             {
-                var menu = AbrirMenu();
+                // Beto, who sends quotes
+                var menu = AbrirMenu(Datos.Beto);
                 SinMensajes(dialogos);
                 var dgv = Campo<DataGridView>(menu, "dgvSolicitudesAutorizadas");
                 // the requests signed in frmSolicitud (authorized), of the user's department
                 Assert.Equal(Folios(tornillos, papel), Solo(Visibles(dgv, "cSolicitudA"), material, papel, tornillos));
                 Assert.Equal("Papel bond del menú", dgv.Rows[Fila(dgv, "cSolicitudA", papel)].Cells["cObservacionesSA"].Value.ToString());
                 Marcar(menu, "chkMisSolAut", true);
-                Assert.Equal(Folios(papel), Solo(Visibles(dgv, "cSolicitudA"), papel, tornillos));
+                Assert.Equal(Folios(tornillos), Solo(Visibles(dgv, "cSolicitudA"), papel, tornillos));
                 Marcar(menu, "chkMisSolAut", false);
-                var cotizar = DobleClic<frmCotizar>(menu, "dgvSolicitudesAutorizadas", "dgvSolicitudesAutorizadas_CellDoubleClick", Fila(dgv, "cSolicitudA", tornillos), out _);
-                Assert.Equal(tornillos, cotizar.idSolicitud);
+                // the quotes window lists everyone's authorized requests to him
+                string[] porCotizar = null;
+                var cotizar = DobleClic<frmCotizar>(menu, "dgvSolicitudesAutorizadas", "dgvSolicitudesAutorizadas_CellDoubleClick", Fila(dgv, "cSolicitudA", papel), out _,
+                    f => porCotizar = Campo<DataGridView>(f, "dgvSolicitudes").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()).ToArray());
+                Assert.Equal(papel, cotizar.idSolicitud);
+                Assert.Equal(Folios(papel, tornillos), Solo(porCotizar, papel, tornillos));
             }
         }
 
@@ -512,7 +517,7 @@ namespace Sistema_Presupuesto.Tests
         }
     }
 
-    // Rows of the menu's tabs: two users (Ana, the main user, and Beto, made in frmUsuarios) and two projects, with the
+    // Rows of the menu's tabs: two users (Ana, the main user, and Beto, made in frmUsuarios with the permission to send quotes) and two projects, with the
     // catalogs of other systems that some tabs join;
     // the documents are made by the program's own jobs: requests saved in frmSolicitud (pending, or signed and so
     // authorized), quotes for the authorized ones captured in frmCapturaCotizacion and turned into orders in CONTPAQi.
@@ -528,8 +533,13 @@ namespace Sistema_Presupuesto.Tests
             sembrado = true;
             string hoy = DateTime.Today.ToString("yyyy-MM-dd");
             Func<int, string> dia = n => DateTime.Today.AddDays(-n).ToString("yyyy-MM-dd");
+            // the department COMPRAS and the signer of requests (SolicitudesTests); Beto sends quotes (permissions window)
+            SolicitudesTests.Datos();
             using (var menu = AdministracionTests.AbrirMenu())
+            {
                 AdministracionTests.AgregarUsuario(menu, "beto", "Beto Almacén", "Beto.123", null, "COMPRAS");
+                AdministracionTests.Permisos(menu, "beto", "chkEnvioCotizacion");
+            }
             // quienes firman los rangos de montos (frmMontos no abre sin ellos)
             using (var menu = AdministracionTests.AbrirMenu())
                 AdministracionTests.SembrarFirmasDeMontos(menu);

@@ -274,8 +274,6 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Destino' AND object_id = 
 IF OBJECT_ID('proyecto') IS NULL CREATE TABLE proyecto (IDProyecto int IDENTITY(1,1) PRIMARY KEY, tNumProy varchar(30), Descripcion varchar(150), tFecAlta datetime DEFAULT GETDATE(), tFecFin datetime, Activo int DEFAULT 1)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Activo' AND object_id = OBJECT_ID('proyecto')) ALTER TABLE proyecto ADD Activo int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'NumeroDecimales' AND object_id = OBJECT_ID('Parametros')) ALTER TABLE Parametros ADD NumeroDecimales int
-IF OBJECT_ID('CuentasUsuario') IS NULL CREATE TABLE CuentasUsuario (CIDUSUARIO int PRIMARY KEY, CESTADOUSUARIO bit, CCOTIZAR bit)
-IF NOT EXISTS (SELECT * FROM CuentasUsuario WHERE CIDUSUARIO = 1) INSERT INTO CuentasUsuario VALUES (1, 1, 0)
 IF OBJECT_ID('tblTableConceptoCompra') IS NULL CREATE TABLE tblTableConceptoCompra (idConcepto int PRIMARY KEY, activo bit)
 IF NOT EXISTS (SELECT * FROM tblTableConceptoCompra WHERE idConcepto = 13) INSERT INTO tblTableConceptoCompra (idConcepto, activo) VALUES (13, 1)
 -- la solicitud guardada en frmSolicitud (SolM, sus partidas en Solicitudes) tal como la lee el envío: partidas, motivo y campos extras
@@ -949,6 +947,9 @@ GO
 -- Los permisos de procesos que leen las pestañas del menú al abrir un documento ("…|true|…": 2 envío de cotizaciones,
 -- 3 órdenes de compra, 5 captura de cotizaciones) son los que guarda la ventana de permisos para el usuario.
 IF OBJECT_ID('COTIZAR') IS NULL EXEC('CREATE VIEW COTIZAR AS SELECT UsuarioId AS cpclsidcla, REPLACE(REPLACE(SolicitudesPermisos, ''1'', ''true''), ''0'', ''false'') AS cpclssol FROM UsuariosPermisos')
+-- El envío de cotizaciones lista las solicitudes autorizadas de todos a quien está activo en la ventana de usuarios y tiene el permiso de
+-- envío de cotizaciones de la ventana de permisos; sin ese permiso (CCOTIZAR), sólo las suyas.
+IF OBJECT_ID('CuentasUsuario') IS NULL EXEC('CREATE VIEW CuentasUsuario AS SELECT U.idUsuario AS CIDUSUARIO, CASE WHEN U.Activo = 1 THEN ''True'' ELSE ''False'' END AS CESTADOUSUARIO, CASE WHEN SUBSTRING(P.SolicitudesPermisos, 5, 1) = ''1'' THEN ''False'' ELSE ''True'' END AS CCOTIZAR FROM Presupuesto_Usuario U LEFT JOIN UsuariosPermisos P ON P.UsuarioId = U.idUsuario')
 GO
 
 -- Quién firma las solicitudes (S) y las órdenes de compra (OC); la forma las consulta por estos nombres
