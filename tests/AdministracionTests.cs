@@ -350,7 +350,7 @@ namespace Sistema_Presupuesto.Tests
         }
             // ---- 55. Usuarios: alta con departamentos e imagen de firma, cambio y baja; carga desde Excel ----
 
-        static void AbrirUsuario(frmUsuarios forma, string usuario)
+        internal static void AbrirUsuario(frmUsuarios forma, string usuario)
         {
             var dgv = Campo<DataGridView>(forma, "dgvUsuarios");
             Seleccionar(forma, dgv, Fila(dgv, 1, usuario), "dgvUsuarios_CellDoubleClick");

@@ -70,7 +70,6 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Empresa' AND object_id = 
 IF NOT EXISTS (SELECT * FROM Empresas) INSERT INTO Empresas (Empresa) VALUES ('Empresa')
 IF OBJECT_ID('GralPermisos') IS NULL CREATE TABLE GralPermisos (IdPermiso int IDENTITY(1,1) PRIMARY KEY, Descripcion varchar(100))
 IF OBJECT_ID('GralPermisoUsuario') IS NULL CREATE TABLE GralPermisoUsuario (IdPermisoUsuario int IDENTITY(1,1) PRIMARY KEY, IdUsuario int, IdPermiso int, NuevoActivo bit DEFAULT 1, BorrarActivo bit DEFAULT 1, CambiosActivo bit DEFAULT 1, ImprimirActivo bit DEFAULT 1)
-IF OBJECT_ID('GralPermisoUsuarioSolicitud') IS NULL CREATE TABLE GralPermisoUsuarioSolicitud (IdUsuario int, PermisoLun bit DEFAULT 1, PermisoMar bit DEFAULT 1, PermisoMie bit DEFAULT 1, PermisoJue bit DEFAULT 1, PermisoVie bit DEFAULT 1, PermisoSab bit DEFAULT 1, PermisoDom bit DEFAULT 1, ID int IDENTITY(1,1) PRIMARY KEY)
 -- Solicitudes en autorización (pestaña Solicitudes)
 IF OBJECT_ID('M_CON_PreRequisitosCapSol_Detalle') IS NULL CREATE TABLE M_CON_PreRequisitosCapSol_Detalle (Id int IDENTITY(1,1) PRIMARY KEY, Con_descripcion varchar(200), Con_estatus varchar(5) DEFAULT 'A', Con_departamento int, Con_usuario int, Con_activo bit)
 -- con un requisito de captura registrado el usuario ve las solicitudes de todos los departamentos (sin él, la pestaña las filtra por un conteo)
@@ -160,7 +159,6 @@ GO
 
 -- ==== Solicitudes [solicitudes] ====
 IF NOT EXISTS (SELECT * FROM Global) INSERT INTO Global (RFCEmpresa1) VALUES ('EPR010101AAA')
-IF NOT EXISTS (SELECT * FROM GralPermisoUsuarioSolicitud WHERE IdUsuario = 1) INSERT INTO GralPermisoUsuarioSolicitud (IdUsuario, PermisoLun, PermisoMar, PermisoMie, PermisoJue, PermisoVie, PermisoSab, PermisoDom) VALUES (1, 1, 1, 1, 1, 1, 1, 1)
 IF OBJECT_ID('RutaDocumentoSolicitud') IS NULL CREATE TABLE RutaDocumentoSolicitud (ID int IDENTITY(1,1) PRIMARY KEY, SolicitudCompraC varchar(500), CodigoGenerado int, EditadoFechaSol int)
 IF NOT EXISTS (SELECT * FROM RutaDocumentoSolicitud) INSERT INTO RutaDocumentoSolicitud (SolicitudCompraC, CodigoGenerado, EditadoFechaSol) VALUES ('', 0, 1)
 IF OBJECT_ID('VAL_CUENTAS_EGRESOS') IS NULL CREATE TABLE VAL_CUENTAS_EGRESOS (CUENTA int IDENTITY(1,1) PRIMARY KEY, CLAVE varchar(30), NOMBRE varchar(100), NO_SOL_COMP int)
@@ -913,6 +911,8 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'FechaAlta' AND object_id 
 IF OBJECT_ID('trUsuariosVentana') IS NULL EXEC('CREATE TRIGGER trUsuariosVentana ON Presupuesto_Usuario AFTER INSERT, UPDATE AS
 INSERT INTO usuarios (IDUsuario) SELECT I.idUsuario FROM inserted I WHERE NOT EXISTS (SELECT * FROM usuarios U WHERE U.IDUsuario = I.idUsuario);
 UPDATE usuarios SET Nombre = I.Nombre, NombreCompleto = I.Nombre, Activo = I.Activo, IDDepartamento = I.idDepartamento, DeptoGlobal = ISNULL(I.TodosDepartamentos, 0), ConsultaTodos = ISNULL(I.Consulta, 0), VistoBuenoCompras = ISNULL(I.VistoBueno, 0) FROM inserted I WHERE usuarios.IDUsuario = I.idUsuario')
+-- Los días en que cada usuario captura solicitudes, como los guarda la ventana de usuarios ("1,1,1,1,1,0,0", de lunes a domingo).
+IF OBJECT_ID('GralPermisoUsuarioSolicitud') IS NULL EXEC('CREATE VIEW GralPermisoUsuarioSolicitud AS SELECT idUsuario AS IdUsuario, SUBSTRING(PermisoCapturarSolicitud, 1, 1) AS PermisoLun, SUBSTRING(PermisoCapturarSolicitud, 3, 1) AS PermisoMar, SUBSTRING(PermisoCapturarSolicitud, 5, 1) AS PermisoMie, SUBSTRING(PermisoCapturarSolicitud, 7, 1) AS PermisoJue, SUBSTRING(PermisoCapturarSolicitud, 9, 1) AS PermisoVie, SUBSTRING(PermisoCapturarSolicitud, 11, 1) AS PermisoSab, SUBSTRING(PermisoCapturarSolicitud, 13, 1) AS PermisoDom, idUsuario AS ID FROM Presupuesto_Usuario')
 IF OBJECT_ID('UsuariosDeptos') IS NULL CREATE TABLE UsuariosDeptos (Id_Usuario int NOT NULL, Id_Departamento int NOT NULL)
 IF OBJECT_ID('UsuariosPermisosPuestos') IS NULL CREATE TABLE UsuariosPermisosPuestos (Id_Usuario int NOT NULL, Id_PermisoPuesto int NOT NULL)
 IF OBJECT_ID('BAJA') IS NULL CREATE TABLE BAJA (ID_USUARIO int NOT NULL, BAJAS varchar(20) NULL DEFAULT '0')
@@ -924,7 +924,7 @@ IF NOT EXISTS (SELECT * FROM GralPermisos WHERE IdPermiso = 1) INSERT INTO GralP
 -- usuario, que prefiere a la de la empresa).
 IF NOT EXISTS (SELECT * FROM Presupuesto_Depto WHERE idDepartamento = 1) INSERT INTO Presupuesto_Depto (idDepartamento, Nombre_Departamento, Activo) VALUES (1, 'Administración', 1)
 IF NOT EXISTS (SELECT * FROM Presupuesto_Puestos WHERE ID_PUESTO = 1) INSERT INTO Presupuesto_Puestos (ID_PUESTO, NOMBRE_PUESTO, ACTIVO) VALUES (1, 'Administrador', 1)
-IF NOT EXISTS (SELECT * FROM Presupuesto_Usuario WHERE idUsuario = 1) INSERT INTO Presupuesto_Usuario (idUsuario, Usuario, Nombre, Palabra_Secreta, idDepartamento, idPuesto, Activo, TodosDepartamentos, FIRMA_AUT) VALUES (1, 'admin', 'Administrador', 'djPnw17oF4U=', 1, 1, 1, 1, 0)
+IF NOT EXISTS (SELECT * FROM Presupuesto_Usuario WHERE idUsuario = 1) INSERT INTO Presupuesto_Usuario (idUsuario, Usuario, Nombre, Palabra_Secreta, idDepartamento, idPuesto, Activo, TodosDepartamentos, FIRMA_AUT, PermisoCapturarSolicitud) VALUES (1, 'admin', 'Administrador', 'djPnw17oF4U=', 1, 1, 1, 1, 0, '1,1,1,1,1,1,1')
 IF NOT EXISTS (SELECT * FROM GralPermisoUsuario WHERE IdUsuario = 1) INSERT INTO GralPermisoUsuario (IdUsuario, IdPermiso, NuevoActivo, BorrarActivo, CambiosActivo, ImprimirActivo) VALUES (1, 1, 1, 1, 1, 1)
 IF NOT EXISTS (SELECT * FROM UsuariosPermisos WHERE UsuarioId = 1) INSERT INTO UsuariosPermisos (UsuarioId, Crear, SolicitudesPermisos, MovimientosPresPermisos, ActFirmas, ActSeg, PresupuestosPermisos, PresProyect, PresProyectClas, Ejercido, CamBorrSols) VALUES (1, '1|1|1|1|1|1', '1|1|1|1|1|1|1|1|1|1', '1|1', '1|1|1|1|1', '1|1|1|1|1|1|1|1|1', '1|1|1', '1|1|1', '1|1|1', 1, '1')
 IF NOT EXISTS (SELECT * FROM BAJA WHERE ID_USUARIO = 1) INSERT INTO BAJA (ID_USUARIO, BAJAS) VALUES (1, '1')
