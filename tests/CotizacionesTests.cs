@@ -55,14 +55,14 @@ namespace Sistema_Presupuesto.Tests
             SolicitudesTests.Producto("P002", "Plumas azules");
         }
 
-        // Una solicitud del usuario 1 (10 Hojas carta y 20 Plumas azules, con el documento dado) guardada en frmSolicitud y firmada
+        // Una solicitud del usuario dado (10 Hojas carta y 20 Plumas azules, con el documento dado) guardada en frmSolicitud y firmada
         // por LUIS; devuelve su folio.
-        internal static int SolicitudAutorizada(string documento = "")
+        internal static int SolicitudAutorizada(string documento = "", int usuario = 1)
         {
             QuienPideYQuienFirma();
             Proveedores();
             Foliar();
-            return SolicitudesTests.SolicitudGuardada("P001", "Hojas carta", "Papelería para obra", true, cantidad: "10", antes: s =>
+            return SolicitudesTests.SolicitudGuardada("P001", "Hojas carta", "Papelería para obra", true, usuario, cantidad: "10", antes: s =>
             {
                 SolicitudesTests.AgregarPartida(s, "P002", "20");
                 s.GetType().GetField("ArchDirectTemp", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(s, documento);
@@ -229,7 +229,13 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void EnviarCotizaciones()
         {
-            int folio = SolicitudAutorizada();
+            // la pide ANA, dada de alta en frmUsuarios con su correo
+            QuienPideYQuienFirma();
+            using (var menu = AbrirMenu())
+                AdministracionTests.AgregarUsuario(menu, "ana", "ANA RUIZ", "Ana.24", f => Campo<TextBox>(f, "txtCorreo").Text = "ana@empresa.mx", "COMPRAS", "Administrador");
+            int folio;
+            using (SqlConnection c = Entorno.Conexion())
+                folio = SolicitudAutorizada(usuario: new clsFunciones().getSelectQueryInt("Presupuesto_Usuario", "idUsuario", "Usuario = 'ana'", c));
             ProveedoresContpaqi();
             var buzon = new BuzonSmtp();
             Entorno.Ejecutar("DELETE FROM admClientes WHERE CCODIGOCLIENTE = 'PRV02'; INSERT INTO admClientes (CCODIGOCLIENTE, CEMAIL1, CEMAIL2) VALUES ('PRV02', 'compras@oficinas.mx', '')\n" +
@@ -257,6 +263,11 @@ namespace Sistema_Presupuesto.Tests
             Assert.True(correo != null, string.Join(" | ", mensajes));
             Assert.Contains("To: compras@oficinas.mx", correo);
             Assert.Contains("From: compras@empresa.mx", correo);
+            // el asunto lleva el correo de quien pidió la solicitud, que el envío busca por el número de la cotización
+            string asunto = System.Text.RegularExpressions.Regex.Match(correo, "(?im)^Subject: (.*(\r?\n[ \t].*)*)").Groups[1].Value;
+            asunto = System.Text.RegularExpressions.Regex.Replace(asunto, "\\?=\\s*|=\\?utf-8\\?Q\\?", "", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+            asunto = Uri.UnescapeDataString(System.Text.RegularExpressions.Regex.Replace(asunto, "=([0-9A-F]{2})", "%$1").Replace('_', ' '));
+            Assert.Equal("Cotización - ana@empresa.mx, solicitud interna - " + folio, asunto);
             // el PDF adjunto lleva las partidas de la cotización
             string pdf = Path.GetTempFileName();
             File.WriteAllBytes(pdf, Convert.FromBase64String(System.Text.RegularExpressions.Regex.Match(correo, "content-type: application/pdf.*\n.*\ncontent-disposition: attachment.*\n\n([A-Za-z0-9+/=\n]+)").Groups[1].Value));

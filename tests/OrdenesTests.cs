@@ -593,6 +593,7 @@ namespace Sistema_Presupuesto.Tests
             {
                 ServidorDeCorreo(buzon.Puerto);
                 Form correos = null;
+                List<string> ofrecidos = null;
                 var mensajes = AbrirOrden(oc, f => Clic(f, "tsbReenviarOrdenCompra_Click"), DialogResult.OK, f =>
                 {
                     if (!(f is FrmCorreosEnvio)) return true;
@@ -600,11 +601,17 @@ namespace Sistema_Presupuesto.Tests
                     {
                         correos = f;
                         Campo<TextBox>(f, "txtPara").Text = "ventas@papelera.mx";
-                        f.BeginInvoke((Action)(() => Clic(f, "btnAceptar_Click")));
+                        f.BeginInvoke((Action)(() =>
+                        {
+                            ofrecidos = Campo<CheckedListBox>(f, "clbCorreos").Items.Cast<string>().ToList();
+                            Clic(f, "btnAceptar_Click");
+                        }));
                     }
                     return false;
                 });
                 correos.Dispose();
+                // los correos de los usuarios como los guardó la ventana de usuarios (LUIS, quien firma la solicitud)
+                Assert.Contains("luis@empresa.mx", ofrecidos);
                 Assert.Equal(new[] { "Al pedido se le han adjuntado los pdfs cotizaciones" }, mensajes);
                 Assert.Single(buzon.Correos);
                 Assert.Contains("To: ventas@papelera.mx", buzon.Correos[0]);
