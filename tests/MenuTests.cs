@@ -292,12 +292,21 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void Job14_RefrescoOcultarMaximizarFiltroPorProyectoYBuscarSolicitud()
         {
+            // the refresh time chosen in the other-settings window is the menu's at its next opening
+            using (var configuracion = AdministracionTests.AbrirMenu())
+                AdministracionTests.EnForma<frmOtrasConfiguraciones>(() => Llamar(configuracion, "tsmiOtrasConfiguraciones_Click", null, EventArgs.Empty), f =>
+                {
+                    Campo<CheckBox>(f, "chkRefresh").Checked = true;
+                    Campo<ComboBox>(f, "cbTiempo").SelectedItem = "15 min";
+                    Llamar(f, "tsbGuardarOtrasConfig_Click", null, EventArgs.Empty);
+                });
             frmMenuPrincipal menu;
             using (var dialogos = new Dialogos())
             {
                 menu = AbrirMenu();
                 SinMensajes(dialogos);
             }
+            Assert.Equal(900000, menu.Refrescar.Interval);
             var solicitudes = Campo<DataGridView>(menu, "dgvSolicitudes");
             var solAut = Campo<DataGridView>(menu, "dgvSolicitudesAutorizadas");
             var cotizaciones = Campo<DataGridView>(menu, "dgvCotizacionesCapturadas");

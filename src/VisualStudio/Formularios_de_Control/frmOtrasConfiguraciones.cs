@@ -44,22 +44,22 @@ namespace Sistema_Presupuesto
                 if (registro.GetDecimal(8) == 300000)
                 {
                     tiempo = 300000;
-                    cbTiempo.Text = "5 minutos";
+                    cbTiempo.Text = "5 min";
                 }
                 if (registro.GetDecimal(8) == 900000)
                 {
                     tiempo = 900000;
-                    cbTiempo.Text = "15 minutos";
+                    cbTiempo.Text = "15 min";
                 }
                 if (registro.GetDecimal(8) == 1800000)
                 {
                     tiempo = 1800000;
-                    cbTiempo.Text = "30 minutos";
+                    cbTiempo.Text = "30 min";
                 }
                 if (registro.GetDecimal(8) == 3600000)
                 {
                     tiempo = 3600000;
-                    cbTiempo.Text = "1 Hora";
+                    cbTiempo.Text = "60 min";
                 }
 
                 if (registro.GetString(11).Trim().Length > 0)

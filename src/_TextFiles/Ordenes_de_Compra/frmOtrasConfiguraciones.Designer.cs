@@ -382,10 +382,10 @@ namespace Sistema_Presupuesto
             this.cbTiempo.TabIndex = 0;
             this.cbTiempo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbTiempo.Items.AddRange(new object[] {
-            "5 MIN",
-            "15 MIN",
-            "30 MIN",
-            "60 MIN"});
+            "5 min",
+            "15 min",
+            "30 min",
+            "60 min"});
             // 
             // groupBox6
             // 
