@@ -350,7 +350,7 @@ namespace Sistema_Presupuesto.Tests
         }
             // ---- 55. Usuarios: alta con departamentos e imagen de firma, cambio y baja; carga desde Excel ----
 
-        static void AbrirUsuario(frmUsuarios forma, string usuario)
+        internal static void AbrirUsuario(frmUsuarios forma, string usuario)
         {
             var dgv = Campo<DataGridView>(forma, "dgvUsuarios");
             Seleccionar(forma, dgv, Fila(dgv, 1, usuario), "dgvUsuarios_CellDoubleClick");
@@ -385,6 +385,12 @@ namespace Sistema_Presupuesto.Tests
         {
             using var menu = AbrirMenu();
             AgregarUsuario(menu, usuario, nombre, "Clave.123");
+            return Permisos(menu, usuario, casillas);
+        }
+
+        // Marca las casillas dadas en la ventana de permisos del usuario (abierta desde frmUsuarios) y las guarda; devuelve su id.
+        internal static int Permisos(frmMenuPrincipal menu, string usuario, params string[] casillas)
+        {
             EnForma<frmUsuarios>(() => Invocar(menu, "usuariosToolStripMenuItem_Click"), forma =>
             {
                 AbrirUsuario(forma, usuario);
@@ -931,6 +937,7 @@ namespace Sistema_Presupuesto.Tests
                 Campo<CheckBox>(forma, "chkActPresupuesto").Checked = true;
                 Campo<RadioButton>(forma, "rbPresAnual").Checked = true;
                 Campo<ComboBox>(forma, "cbCantProv").Text = "4";
+                Campo<ComboBox>(forma, "cbTiempo").SelectedItem = "30 min";
                 Campo<TextBox>(forma, "txtRutaDocumentos").Text = "/datos/documentos";
                 Campo<TextBox>(forma, "txtDireccionA").Text = "Calle Norte 5";
                 Campo<TextBox>(forma, "txtCPA").Text = "64000";
@@ -947,11 +954,12 @@ namespace Sistema_Presupuesto.Tests
                 leido.Add(Campo<RadioButton>(forma, "rbPresAnual").Checked);
                 leido.Add(Campo<CheckBox>(forma, "chkActPresupuesto").Checked);
                 leido.Add(Campo<ComboBox>(forma, "cbCantProv").Text);
+                leido.Add(Campo<ComboBox>(forma, "cbTiempo").Text);
                 leido.Add(Campo<TextBox>(forma, "txtRutaDocumentos").Text);
                 leido.Add(Campo<TextBox>(forma, "txtDireccionA").Text);
                 leido.Add(Campo<TextBox>(forma, "txtRFCA").Text);
             });
-            Assert.Equal(new object[] { true, true, "4", "/datos/documentos", "Calle Norte 5", "EMP020202BBB" }, leido);
+            Assert.Equal(new object[] { true, true, "4", "30 min", "/datos/documentos", "Calle Norte 5", "EMP020202BBB" }, leido);
         }
 
         [Fact]

@@ -152,17 +152,22 @@ namespace Sistema_Presupuesto.Tests
             int material = Datos.Folios["material"], papel = Datos.Folios["papel"], tornillos = Datos.Folios["tornillos"];
             using (var dialogos = new Dialogos())
             {
-                var menu = AbrirMenu();
+                // Beto, who sends quotes
+                var menu = AbrirMenu(Datos.Beto);
                 SinMensajes(dialogos);
                 var dgv = Campo<DataGridView>(menu, "dgvSolicitudesAutorizadas");
                 // the requests signed in frmSolicitud (authorized), of the user's department
                 Assert.Equal(Folios(tornillos, papel), Solo(Visibles(dgv, "cSolicitudA"), material, papel, tornillos));
                 Assert.Equal("Papel bond del menú", dgv.Rows[Fila(dgv, "cSolicitudA", papel)].Cells["cObservacionesSA"].Value.ToString());
                 Marcar(menu, "chkMisSolAut", true);
-                Assert.Equal(Folios(papel), Solo(Visibles(dgv, "cSolicitudA"), papel, tornillos));
+                Assert.Equal(Folios(tornillos), Solo(Visibles(dgv, "cSolicitudA"), papel, tornillos));
                 Marcar(menu, "chkMisSolAut", false);
-                var cotizar = DobleClic<frmCotizar>(menu, "dgvSolicitudesAutorizadas", "dgvSolicitudesAutorizadas_CellDoubleClick", Fila(dgv, "cSolicitudA", tornillos), out _);
-                Assert.Equal(tornillos, cotizar.idSolicitud);
+                // the quotes window lists everyone's authorized requests to him
+                string[] porCotizar = null;
+                var cotizar = DobleClic<frmCotizar>(menu, "dgvSolicitudesAutorizadas", "dgvSolicitudesAutorizadas_CellDoubleClick", Fila(dgv, "cSolicitudA", papel), out _,
+                    f => porCotizar = Campo<DataGridView>(f, "dgvSolicitudes").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()).ToArray());
+                Assert.Equal(papel, cotizar.idSolicitud);
+                Assert.Equal(Folios(papel, tornillos), Solo(porCotizar, papel, tornillos));
             }
         }
 
@@ -296,12 +301,21 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void Job14_RefrescoOcultarMaximizarFiltroPorProyectoYBuscarSolicitud()
         {
+            // the refresh time chosen in the other-settings window is the menu's at its next opening
+            using (var configuracion = AdministracionTests.AbrirMenu())
+                AdministracionTests.EnForma<frmOtrasConfiguraciones>(() => Llamar(configuracion, "tsmiOtrasConfiguraciones_Click", null, EventArgs.Empty), f =>
+                {
+                    Campo<CheckBox>(f, "chkRefresh").Checked = true;
+                    Campo<ComboBox>(f, "cbTiempo").SelectedItem = "15 min";
+                    Llamar(f, "tsbGuardarOtrasConfig_Click", null, EventArgs.Empty);
+                });
             frmMenuPrincipal menu;
             using (var dialogos = new Dialogos())
             {
                 menu = AbrirMenu();
                 SinMensajes(dialogos);
             }
+            Assert.Equal(900000, menu.Refrescar.Interval);
             var solicitudes = Campo<DataGridView>(menu, "dgvSolicitudes");
             var solAut = Campo<DataGridView>(menu, "dgvSolicitudesAutorizadas");
             var cotizaciones = Campo<DataGridView>(menu, "dgvCotizacionesCapturadas");
@@ -521,7 +535,7 @@ namespace Sistema_Presupuesto.Tests
         }
     }
 
-    // Rows of the menu's tabs: two users (Ana, the main user, and Beto, made in frmUsuarios) and two projects, with the
+    // Rows of the menu's tabs: two users (Ana, the main user, and Beto, made in frmUsuarios with the permission to send quotes) and two projects, with the
     // catalogs of other systems that some tabs join;
     // the documents are made by the program's own jobs: requests saved in frmSolicitud (pending, or signed and so
     // authorized), quotes for the authorized ones captured in frmCapturaCotizacion and turned into orders in CONTPAQi
@@ -538,10 +552,13 @@ namespace Sistema_Presupuesto.Tests
             sembrado = true;
             string hoy = DateTime.Today.ToString("yyyy-MM-dd");
             Func<int, string> dia = n => DateTime.Today.AddDays(-n).ToString("yyyy-MM-dd");
-            // the department COMPRAS, named in the departments window, where Beto is made
+            // the department COMPRAS and the signer of requests (SolicitudesTests); Beto sends quotes (permissions window)
             SolicitudesTests.Datos();
             using (var menu = AdministracionTests.AbrirMenu())
+            {
                 AdministracionTests.AgregarUsuario(menu, "beto", "Beto Almacén", "Beto.123", null, "COMPRAS");
+                AdministracionTests.Permisos(menu, "beto", "chkEnvioCotizacion");
+            }
             // quienes firman los rangos de montos (frmMontos no abre sin ellos)
             using (var menu = AdministracionTests.AbrirMenu())
                 AdministracionTests.SembrarFirmasDeMontos(menu);
@@ -553,7 +570,6 @@ INSERT INTO PROYECTOS (IDPROYECTO, CODIGO, NOMBRE) VALUES (2, 'P-02', 'Oficinas'
 INSERT INTO To_Verificar_Permiso (Usuario, Numero_Solicitante) VALUES (1, 'SOL|OC|VER|COTIZACION');
 INSERT INTO GralPermisos (Descripcion) VALUES ('Usuarios');
 INSERT INTO GralPermisoUsuario (IdUsuario, IdPermiso, NuevoActivo, BorrarActivo, CambiosActivo, ImprimirActivo) VALUES (1, 1, 1, 1, 1, 1);
-INSERT INTO GralPermisoUsuarioSolicitud (IdUsuario) VALUES (1);
 INSERT INTO tt_budget (tt_id, Cost, Budget, yr) VALUES (9039, 'M1', 'Menú', 2039);
 IF NOT EXISTS (SELECT * FROM PARAusuario WHERE IdUsuario = 1) INSERT INTO PARAusuario (IdUsuario, CodDepartamento) VALUES (1, 'CMP');
 INSERT INTO COMCOTcabecera (CotSOLNUM, CotPROVEEDOR, CotFECHA, ObsAnalistaCom, CotDESCRIPCION, IDESTATUS, CotSTATUS, CodDEPARTAMENTO) VALUES (71, 'Papelería del Centro', GETDATE(), '', 'Hojas', 1, 1, 'CMP');

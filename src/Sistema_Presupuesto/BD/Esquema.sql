@@ -70,7 +70,6 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Empresa' AND object_id = 
 IF NOT EXISTS (SELECT * FROM Empresas) INSERT INTO Empresas (Empresa) VALUES ('Empresa')
 IF OBJECT_ID('GralPermisos') IS NULL CREATE TABLE GralPermisos (IdPermiso int IDENTITY(1,1) PRIMARY KEY, Descripcion varchar(100))
 IF OBJECT_ID('GralPermisoUsuario') IS NULL CREATE TABLE GralPermisoUsuario (IdPermisoUsuario int IDENTITY(1,1) PRIMARY KEY, IdUsuario int, IdPermiso int, NuevoActivo bit DEFAULT 1, BorrarActivo bit DEFAULT 1, CambiosActivo bit DEFAULT 1, ImprimirActivo bit DEFAULT 1)
-IF OBJECT_ID('GralPermisoUsuarioSolicitud') IS NULL CREATE TABLE GralPermisoUsuarioSolicitud (IdUsuario int, PermisoLun bit DEFAULT 1, PermisoMar bit DEFAULT 1, PermisoMie bit DEFAULT 1, PermisoJue bit DEFAULT 1, PermisoVie bit DEFAULT 1, PermisoSab bit DEFAULT 1, PermisoDom bit DEFAULT 1, ID int IDENTITY(1,1) PRIMARY KEY)
 -- Solicitudes en autorización (pestaña Solicitudes)
 IF OBJECT_ID('M_CON_PreRequisitosCapSol_Detalle') IS NULL CREATE TABLE M_CON_PreRequisitosCapSol_Detalle (Id int IDENTITY(1,1) PRIMARY KEY, Con_descripcion varchar(200), Con_estatus varchar(5) DEFAULT 'A', Con_departamento int, Con_usuario int, Con_activo bit)
 -- con un requisito de captura registrado el usuario ve las solicitudes de todos los departamentos (sin él, la pestaña las filtra por un conteo)
@@ -160,7 +159,6 @@ GO
 
 -- ==== Solicitudes [solicitudes] ====
 IF NOT EXISTS (SELECT * FROM Global) INSERT INTO Global (RFCEmpresa1) VALUES ('EPR010101AAA')
-IF NOT EXISTS (SELECT * FROM GralPermisoUsuarioSolicitud WHERE IdUsuario = 1) INSERT INTO GralPermisoUsuarioSolicitud (IdUsuario, PermisoLun, PermisoMar, PermisoMie, PermisoJue, PermisoVie, PermisoSab, PermisoDom) VALUES (1, 1, 1, 1, 1, 1, 1, 1)
 IF OBJECT_ID('RutaDocumentoSolicitud') IS NULL CREATE TABLE RutaDocumentoSolicitud (ID int IDENTITY(1,1) PRIMARY KEY, SolicitudCompraC varchar(500), CodigoGenerado int, EditadoFechaSol int)
 IF NOT EXISTS (SELECT * FROM RutaDocumentoSolicitud) INSERT INTO RutaDocumentoSolicitud (SolicitudCompraC, CodigoGenerado, EditadoFechaSol) VALUES ('', 0, 1)
 IF OBJECT_ID('VAL_CUENTAS_EGRESOS') IS NULL CREATE TABLE VAL_CUENTAS_EGRESOS (CUENTA int IDENTITY(1,1) PRIMARY KEY, CLAVE varchar(30), NOMBRE varchar(100), NO_SOL_COMP int)
@@ -274,8 +272,6 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Destino' AND object_id = 
 IF OBJECT_ID('proyecto') IS NULL CREATE TABLE proyecto (IDProyecto int IDENTITY(1,1) PRIMARY KEY, tNumProy varchar(30), Descripcion varchar(150), tFecAlta datetime DEFAULT GETDATE(), tFecFin datetime, Activo int DEFAULT 1)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Activo' AND object_id = OBJECT_ID('proyecto')) ALTER TABLE proyecto ADD Activo int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'NumeroDecimales' AND object_id = OBJECT_ID('Parametros')) ALTER TABLE Parametros ADD NumeroDecimales int
-IF OBJECT_ID('CuentasUsuario') IS NULL CREATE TABLE CuentasUsuario (CIDUSUARIO int PRIMARY KEY, CESTADOUSUARIO bit, CCOTIZAR bit)
-IF NOT EXISTS (SELECT * FROM CuentasUsuario WHERE CIDUSUARIO = 1) INSERT INTO CuentasUsuario VALUES (1, 1, 0)
 IF OBJECT_ID('tblTableConceptoCompra') IS NULL CREATE TABLE tblTableConceptoCompra (idConcepto int PRIMARY KEY, activo bit)
 IF NOT EXISTS (SELECT * FROM tblTableConceptoCompra WHERE idConcepto = 13) INSERT INTO tblTableConceptoCompra (idConcepto, activo) VALUES (13, 1)
 -- la solicitud guardada en frmSolicitud (SolM, sus partidas en Solicitudes) tal como la lee el envío: partidas, motivo y campos extras
@@ -299,8 +295,9 @@ IF OBJECT_ID('Observaciones') IS NULL CREATE TABLE Observaciones (Id int IDENTIT
 IF OBJECT_ID('Unidades') IS NULL CREATE TABLE Unidades (UnidadCodigo varchar(30), UnidadMedida varchar(60), IDUNIDAD int NOT NULL PRIMARY KEY, NOMBRE varchar(60) NULL, ABREVIATURA varchar(10) NULL, IDUNIDADPAQ int NULL, Activo bit NULL DEFAULT 1)
 -- la cuenta de correo de cada usuario con que el envío manda la cotización al proveedor y el logo de su PDF: la configuración de correo de la empresa
 IF OBJECT_ID('UsuariosArchivos') IS NULL EXEC('CREATE VIEW UsuariosArchivos AS SELECT U.IDUsuario AS CodigoUsuario, T.SMTPHost AS Servidor, T.SMTPPort AS Puerto, ''False'' AS SSL, T.mailEnvio AS Correo, T.passEnvio AS Contrasena, ISNULL(T.imgCorreo, '''') AS Ruta, 1 AS ConfiguracionCorreo FROM tConfiguracionCorreos T CROSS JOIN Usuarios U')
--- la solicitud como la imprimen y la mandan por correo el envío y el surtido desde almacén, y quien la pidió
-IF OBJECT_ID('SolicitudCot') IS NULL EXEC('CREATE VIEW SolicitudCot AS SELECT M.idSolicitud AS IDSolicitudCot, 0 AS IDEncabezado, U.Correo AS CorreoUsuario, M.FechaSolicitud AS Fecha, M.observ1 AS Observaciones, M.idUsuario AS CodigoUsuario, M.Prioridad, M.observ1 AS MotivoCompra, M.idProyecto AS IDProyecto, M.idUsuario AS UsuarioGenero FROM SolM M LEFT JOIN Usuarios U ON U.IDUsuario = M.idUsuario')
+-- la solicitud como la imprimen el envío y el surtido desde almacén (por su número), y el correo de quien la pidió, que el correo
+-- al proveedor lee por el número de la cotización
+IF OBJECT_ID('SolicitudCot') IS NULL EXEC('CREATE VIEW SolicitudCot AS SELECT K.Id AS IDSolicitudCot, 0 AS IDEncabezado, (SELECT MAX(U.Correo) FROM Cotizaciones C INNER JOIN SolM S ON S.idSolicitud = C.IDSolicitudCot INNER JOIN Usuarios U ON U.IDUsuario = S.idUsuario WHERE C.IDCotizacion = K.Id) AS CorreoUsuario, M.FechaSolicitud AS Fecha, M.observ1 AS Observaciones, M.idUsuario AS CodigoUsuario, M.Prioridad, M.observ1 AS MotivoCompra, M.idProyecto AS IDProyecto, M.idUsuario AS UsuarioGenero FROM (SELECT idSolicitud AS Id FROM SolM UNION SELECT IDCotizacion FROM Cotizaciones) K LEFT JOIN SolM M ON M.idSolicitud = K.Id')
 IF OBJECT_ID('Vendedores') IS NULL EXEC('CREATE VIEW Vendedores AS SELECT IDUsuario AS IDVendedor, nombre AS MostrarNombre, '''' AS RutaFoto FROM Usuarios')
 IF OBJECT_ID('Sys_GlobalConfigFormatos') IS NULL CREATE TABLE Sys_GlobalConfigFormatos (IDEncabezado int, IDFormatoReporte int)
 IF OBJECT_ID('ReporteEncabezado') IS NULL CREATE TABLE ReporteEncabezado (IDEncabezado int, CodigoUsuario int, Descripcion varchar(250))
@@ -914,10 +911,12 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'UsuarioCreacion' AND obje
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDPERMISO' AND object_id = OBJECT_ID('Presupuesto_Usuario')) ALTER TABLE Presupuesto_Usuario ADD IDPERMISO int NULL
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'FechaAlta' AND object_id = OBJECT_ID('Presupuesto_Usuario')) ALTER TABLE Presupuesto_Usuario ADD FechaAlta datetime NULL
 -- usuarios sigue siendo tabla (el acceso la busca como tabla para saber si la empresa ya tiene su base): cada usuario que guarda
--- la ventana de usuarios queda en ella con su nombre, departamento, si ve todos los departamentos, si consulta y su visto bueno
+-- la ventana de usuarios queda en ella con su nombre, correo, departamento, si ve todos los departamentos, si consulta y su visto bueno
 IF OBJECT_ID('trUsuariosVentana') IS NULL EXEC('CREATE TRIGGER trUsuariosVentana ON Presupuesto_Usuario AFTER INSERT, UPDATE AS
 INSERT INTO usuarios (IDUsuario) SELECT I.idUsuario FROM inserted I WHERE NOT EXISTS (SELECT * FROM usuarios U WHERE U.IDUsuario = I.idUsuario);
-UPDATE usuarios SET Nombre = I.Nombre, NombreCompleto = I.Nombre, Activo = I.Activo, IDDepartamento = I.idDepartamento, DeptoGlobal = ISNULL(I.TodosDepartamentos, 0), ConsultaTodos = ISNULL(I.Consulta, 0), VistoBuenoCompras = ISNULL(I.VistoBueno, 0) FROM inserted I WHERE usuarios.IDUsuario = I.idUsuario')
+UPDATE usuarios SET Nombre = I.Nombre, NombreCompleto = I.Nombre, Correo = I.Correo, Activo = I.Activo, IDDepartamento = I.idDepartamento, DeptoGlobal = ISNULL(I.TodosDepartamentos, 0), ConsultaTodos = ISNULL(I.Consulta, 0), VistoBuenoCompras = ISNULL(I.VistoBueno, 0) FROM inserted I WHERE usuarios.IDUsuario = I.idUsuario')
+-- Los días en que cada usuario captura solicitudes, como los guarda la ventana de usuarios ("1,1,1,1,1,0,0", de lunes a domingo).
+IF OBJECT_ID('GralPermisoUsuarioSolicitud') IS NULL EXEC('CREATE VIEW GralPermisoUsuarioSolicitud AS SELECT idUsuario AS IdUsuario, SUBSTRING(PermisoCapturarSolicitud, 1, 1) AS PermisoLun, SUBSTRING(PermisoCapturarSolicitud, 3, 1) AS PermisoMar, SUBSTRING(PermisoCapturarSolicitud, 5, 1) AS PermisoMie, SUBSTRING(PermisoCapturarSolicitud, 7, 1) AS PermisoJue, SUBSTRING(PermisoCapturarSolicitud, 9, 1) AS PermisoVie, SUBSTRING(PermisoCapturarSolicitud, 11, 1) AS PermisoSab, SUBSTRING(PermisoCapturarSolicitud, 13, 1) AS PermisoDom, idUsuario AS ID FROM Presupuesto_Usuario')
 IF OBJECT_ID('UsuariosDeptos') IS NULL CREATE TABLE UsuariosDeptos (Id_Usuario int NOT NULL, Id_Departamento int NOT NULL)
 IF OBJECT_ID('UsuariosPermisosPuestos') IS NULL CREATE TABLE UsuariosPermisosPuestos (Id_Usuario int NOT NULL, Id_PermisoPuesto int NOT NULL)
 IF OBJECT_ID('BAJA') IS NULL CREATE TABLE BAJA (ID_USUARIO int NOT NULL, BAJAS varchar(20) NULL DEFAULT '0')
@@ -929,7 +928,7 @@ IF NOT EXISTS (SELECT * FROM GralPermisos WHERE IdPermiso = 1) INSERT INTO GralP
 -- usuario, que prefiere a la de la empresa).
 IF NOT EXISTS (SELECT * FROM Presupuesto_Depto WHERE idDepartamento = 1) INSERT INTO Presupuesto_Depto (idDepartamento, Nombre_Departamento, Activo) VALUES (1, 'Administración', 1)
 IF NOT EXISTS (SELECT * FROM Presupuesto_Puestos WHERE ID_PUESTO = 1) INSERT INTO Presupuesto_Puestos (ID_PUESTO, NOMBRE_PUESTO, ACTIVO) VALUES (1, 'Administrador', 1)
-IF NOT EXISTS (SELECT * FROM Presupuesto_Usuario WHERE idUsuario = 1) INSERT INTO Presupuesto_Usuario (idUsuario, Usuario, Nombre, Palabra_Secreta, idDepartamento, idPuesto, Activo, TodosDepartamentos, FIRMA_AUT) VALUES (1, 'admin', 'Administrador', 'djPnw17oF4U=', 1, 1, 1, 1, 0)
+IF NOT EXISTS (SELECT * FROM Presupuesto_Usuario WHERE idUsuario = 1) INSERT INTO Presupuesto_Usuario (idUsuario, Usuario, Nombre, Palabra_Secreta, idDepartamento, idPuesto, Activo, TodosDepartamentos, FIRMA_AUT, PermisoCapturarSolicitud) VALUES (1, 'admin', 'Administrador', 'djPnw17oF4U=', 1, 1, 1, 1, 0, '1,1,1,1,1,1,1')
 IF NOT EXISTS (SELECT * FROM GralPermisoUsuario WHERE IdUsuario = 1) INSERT INTO GralPermisoUsuario (IdUsuario, IdPermiso, NuevoActivo, BorrarActivo, CambiosActivo, ImprimirActivo) VALUES (1, 1, 1, 1, 1, 1)
 IF NOT EXISTS (SELECT * FROM UsuariosPermisos WHERE UsuarioId = 1) INSERT INTO UsuariosPermisos (UsuarioId, Crear, SolicitudesPermisos, MovimientosPresPermisos, ActFirmas, ActSeg, PresupuestosPermisos, PresProyect, PresProyectClas, Ejercido, CamBorrSols) VALUES (1, '1|1|1|1|1|1', '1|1|1|1|1|1|1|1|1|1', '1|1', '1|1|1|1|1', '1|1|1|1|1|1|1|1|1', '1|1|1', '1|1|1', '1|1|1', 1, '1')
 IF NOT EXISTS (SELECT * FROM BAJA WHERE ID_USUARIO = 1) INSERT INTO BAJA (ID_USUARIO, BAJAS) VALUES (1, '1')
@@ -952,6 +951,9 @@ GO
 -- Los permisos de procesos que leen las pestañas del menú al abrir un documento ("…|true|…": 2 envío de cotizaciones,
 -- 3 órdenes de compra, 5 captura de cotizaciones) son los que guarda la ventana de permisos para el usuario.
 IF OBJECT_ID('COTIZAR') IS NULL EXEC('CREATE VIEW COTIZAR AS SELECT UsuarioId AS cpclsidcla, REPLACE(REPLACE(SolicitudesPermisos, ''1'', ''true''), ''0'', ''false'') AS cpclssol FROM UsuariosPermisos')
+-- El envío de cotizaciones lista las solicitudes autorizadas de todos a quien está activo en la ventana de usuarios y tiene el permiso de
+-- envío de cotizaciones de la ventana de permisos; sin ese permiso (CCOTIZAR), sólo las suyas.
+IF OBJECT_ID('CuentasUsuario') IS NULL EXEC('CREATE VIEW CuentasUsuario AS SELECT U.idUsuario AS CIDUSUARIO, CASE WHEN U.Activo = 1 THEN ''True'' ELSE ''False'' END AS CESTADOUSUARIO, CASE WHEN SUBSTRING(P.SolicitudesPermisos, 5, 1) = ''1'' THEN ''False'' ELSE ''True'' END AS CCOTIZAR FROM Presupuesto_Usuario U LEFT JOIN UsuariosPermisos P ON P.UsuarioId = U.idUsuario')
 GO
 
 -- Quién firma las solicitudes (S) y las órdenes de compra (OC); la forma las consulta por estos nombres
@@ -1031,6 +1033,8 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'ELIMINAR_REGISTRO_COTIZAC
 IF NOT EXISTS (SELECT * FROM EMPRESA WHERE ID = 1) INSERT INTO EMPRESA (ID, NUM_COTIZACIONES, COTIZACIONES, RUTA_DOCUMENTOS, RUTA_DOCUMENTOS_COTIZACION, ALMACEN_SERVICIO, ID_SERVICIO, PRESUPUESTO_ANUAL, PRESUPUESTO_ACTIVO, PRESUPUESTO_PROYECTOS, IGNORAR_PRESUPUESTO_PROYECTOS, VINCULO_MOV_CLAS_PRES, VINCULO_MOV_CLAS_PRES_DOS, FAMILIA_ACERO, ACTIVAR_FECHA_SOLICITUD, USAR_RANGO_DIAS_DOCS, DIAS_RANGO_DOCS, CAPTURA_PROYECTO_OBLIGATORIO, USAR_CLAS_PRES, CLAS_PRES_SELECCIONADA, ELIMINAR_REGISTRO_COTIZACION) VALUES (1, 3, 0, '', '', '1', 0, 0, 0, 0, 0, 0, 0, 1, 0, 0, 1, 0, 0, 1, 0)
 IF OBJECT_ID('TIEMPO_CAJA') IS NULL CREATE TABLE TIEMPO_CAJA (TIEMPO decimal(18,0) NULL)
 IF NOT EXISTS (SELECT * FROM TIEMPO_CAJA) INSERT INTO TIEMPO_CAJA (TIEMPO) VALUES (300000)
+-- el tiempo de refresco y el rango de días de los documentos que el menú lee al abrir (GralParametros.Refrescar, "ms/1 o 0/días")
+IF OBJECT_ID('trTiempoCaja') IS NULL EXEC('CREATE TRIGGER trTiempoCaja ON TIEMPO_CAJA AFTER UPDATE AS UPDATE GralParametros SET Refrescar = CONVERT(varchar(20), CONVERT(int, I.TIEMPO)) + ''/'' + CONVERT(varchar(10), ISNULL(E.USAR_RANGO_DIAS_DOCS, 0)) + ''/'' + CONVERT(varchar(10), ISNULL(E.DIAS_RANGO_DOCS, 0)) FROM inserted I CROSS JOIN EMPRESA E WHERE E.ID = 1')
 IF OBJECT_ID('CONTPAQ') IS NULL CREATE TABLE CONTPAQ (RUTA_Contpaq varchar(250) NULL, RUTA_DOCUMENTOS varchar(250) NULL, RUTA_Compac varchar(250) NULL, EMPRESA varchar(250) NULL)
 IF NOT EXISTS (SELECT * FROM CONTPAQ) INSERT INTO CONTPAQ (RUTA_Contpaq, RUTA_DOCUMENTOS, RUTA_Compac, EMPRESA) VALUES ('', '', '', '')
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CAMPO1_TAB_ENT' AND object_id = OBJECT_ID('CONFIGURACION')) ALTER TABLE CONFIGURACION ADD CAMPO1_TAB_ENT varchar(50) NULL
