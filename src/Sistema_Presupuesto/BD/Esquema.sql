@@ -107,7 +107,6 @@ IF OBJECT_ID('CPCOTCONCEP') IS NULL CREATE TABLE CPCOTCONCEP (Id int IDENTITY(1,
 -- Órdenes de compra por autorizar
 IF OBJECT_ID('Sis_Parametros') IS NULL CREATE TABLE Sis_Parametros (Id int IDENTITY(1,1) PRIMARY KEY, ACTIVAR_RANGO_DIAS bit DEFAULT 0, ACTIVAR_MONTO bit DEFAULT 0, MAXIMO_DIAS_ORDENES_COMPRA int DEFAULT 30)
 IF NOT EXISTS (SELECT * FROM Sis_Parametros) INSERT INTO Sis_Parametros (ACTIVAR_RANGO_DIAS, ACTIVAR_MONTO, MAXIMO_DIAS_ORDENES_COMPRA) VALUES (0, 0, 30)
-IF OBJECT_ID('Sis_Usuarios') IS NULL EXEC('CREATE VIEW Sis_Usuarios AS SELECT idUsuario AS ID_Usuario, Nombre AS nombre, '''' AS apellido1, '''' AS apellido2 FROM Presupuesto_Usuario')
 IF OBJECT_ID('Sis_Categorias') IS NULL CREATE TABLE Sis_Categorias (Codigo_C varchar(20), Descripcion_C varchar(100), Tipo_Categoria varchar(50), Codigo_Prioridad int)
 IF NOT EXISTS (SELECT * FROM Sis_Categorias WHERE Tipo_Categoria = 'Prioridades') INSERT INTO Sis_Categorias (Codigo_C, Descripcion_C, Tipo_Categoria, Codigo_Prioridad) VALUES ('ALTA', 'Alta', 'Prioridades', 1)
 IF NOT EXISTS (SELECT * FROM Sis_Categorias WHERE Codigo_C = 'MEDIA') INSERT INTO Sis_Categorias (Codigo_C, Descripcion_C, Tipo_Categoria, Codigo_Prioridad) VALUES ('MEDIA', 'Media', 'Prioridades', 2)
@@ -116,16 +115,15 @@ IF OBJECT_ID('MFN_ORDENCOMPRA_DESTINOS') IS NULL CREATE TABLE MFN_ORDENCOMPRA_DE
 IF OBJECT_ID('MF_Proveedor') IS NULL CREATE TABLE MF_Proveedor (PROVEEDOR varchar(30) PRIMARY KEY, NOMBRE varchar(150))
 IF OBJECT_ID('MFN_ORDENCOMPRA_TIPOS') IS NULL CREATE TABLE MFN_ORDENCOMPRA_TIPOS (IdCatTipoOrdenCompra int PRIMARY KEY, CatTipoOrdenCompraDesc varchar(100))
 IF OBJECT_ID('MFN_ORDENCOMPRA_IMPORTANTE') IS NULL CREATE TABLE MFN_ORDENCOMPRA_IMPORTANTE (CatImportanteId int PRIMARY KEY, CatImportanteDesc varchar(100))
-IF OBJECT_ID('CatUsuario') IS NULL EXEC('CREATE VIEW CatUsuario AS SELECT idUsuario, Nombre AS NOMBRE FROM Presupuesto_Usuario')
 IF OBJECT_ID('MFN_ORDENCOMPRA_CONDICIONES') IS NULL CREATE TABLE MFN_ORDENCOMPRA_CONDICIONES (CatCondicionesId int PRIMARY KEY, CatCondicionesDesc varchar(100))
 IF OBJECT_ID('MFN_ORDENCOMPRA_CUENTAS') IS NULL CREATE TABLE MFN_ORDENCOMPRA_CUENTAS (CatCuentasId int PRIMARY KEY, CatCuentasDesc varchar(100))
-IF OBJECT_ID('MF_PROYECTO') IS NULL EXEC('CREATE VIEW MF_PROYECTO AS SELECT CONVERT(varchar(30), IDPROYECTO) AS NUMERO, NOMBRE FROM PROYECTOS')
 IF OBJECT_ID('MF_SAT_c_Moneda') IS NULL CREATE TABLE MF_SAT_c_Moneda (IdTipoMoneda int PRIMARY KEY, Clave varchar(5), Descripcion varchar(50), c_Moneda varchar(5), t_TipoCambio varchar(20))
 IF NOT EXISTS (SELECT * FROM MF_SAT_c_Moneda WHERE IdTipoMoneda = 1) INSERT INTO MF_SAT_c_Moneda (IdTipoMoneda, Clave, Descripcion, c_Moneda, t_TipoCambio) VALUES (1, 'MXN', 'Peso mexicano', 'MXN', '1')
 IF OBJECT_ID('Usuarios_Roles_MF') IS NULL CREATE TABLE Usuarios_Roles_MF (Id_Usr int PRIMARY KEY, Rol varchar(50))
 IF OBJECT_ID('To_Verificar_Permiso') IS NULL CREATE TABLE To_Verificar_Permiso (Usuario int PRIMARY KEY, Numero_Solicitante varchar(200))
 -- Filtro por proyecto (frmConsultaPaginado) y búsqueda de solicitudes (FrmBuscarSolicitud)
 IF OBJECT_ID('PROYECTOS') IS NULL CREATE TABLE PROYECTOS (IDPROYECTO int IDENTITY(1,1) PRIMARY KEY, CODIGO varchar(30), NOMBRE varchar(150), VALIDAR bit DEFAULT 0, tienePresupuesto bit DEFAULT 0, CERRADO bit DEFAULT 0)
+IF OBJECT_ID('MF_PROYECTO') IS NULL EXEC('CREATE VIEW MF_PROYECTO AS SELECT CONVERT(varchar(30), IDPROYECTO) AS NUMERO, NOMBRE FROM PROYECTOS')
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'VALIDAR' AND object_id = OBJECT_ID('PROYECTOS')) ALTER TABLE PROYECTOS ADD VALIDAR bit DEFAULT 0
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'tienePresupuesto' AND object_id = OBJECT_ID('PROYECTOS')) ALTER TABLE PROYECTOS ADD tienePresupuesto bit DEFAULT 0
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CERRADO' AND object_id = OBJECT_ID('PROYECTOS')) ALTER TABLE PROYECTOS ADD CERRADO bit DEFAULT 0
@@ -917,6 +915,9 @@ INSERT INTO usuarios (IDUsuario) SELECT I.idUsuario FROM inserted I WHERE NOT EX
 UPDATE usuarios SET Nombre = I.Nombre, NombreCompleto = I.Nombre, Correo = I.Correo, Activo = I.Activo, IDDepartamento = I.idDepartamento, DeptoGlobal = ISNULL(I.TodosDepartamentos, 0), ConsultaTodos = ISNULL(I.Consulta, 0), VistoBuenoCompras = ISNULL(I.VistoBueno, 0) FROM inserted I WHERE usuarios.IDUsuario = I.idUsuario')
 -- Los días en que cada usuario captura solicitudes, como los guarda la ventana de usuarios ("1,1,1,1,1,0,0", de lunes a domingo).
 IF OBJECT_ID('GralPermisoUsuarioSolicitud') IS NULL EXEC('CREATE VIEW GralPermisoUsuarioSolicitud AS SELECT idUsuario AS IdUsuario, SUBSTRING(PermisoCapturarSolicitud, 1, 1) AS PermisoLun, SUBSTRING(PermisoCapturarSolicitud, 3, 1) AS PermisoMar, SUBSTRING(PermisoCapturarSolicitud, 5, 1) AS PermisoMie, SUBSTRING(PermisoCapturarSolicitud, 7, 1) AS PermisoJue, SUBSTRING(PermisoCapturarSolicitud, 9, 1) AS PermisoVie, SUBSTRING(PermisoCapturarSolicitud, 11, 1) AS PermisoSab, SUBSTRING(PermisoCapturarSolicitud, 13, 1) AS PermisoDom, idUsuario AS ID FROM Presupuesto_Usuario')
+-- los usuarios de la ventana de usuarios como los leen las pestañas de órdenes de compra del menú
+IF OBJECT_ID('Sis_Usuarios') IS NULL EXEC('CREATE VIEW Sis_Usuarios AS SELECT idUsuario AS ID_Usuario, Nombre AS nombre, '''' AS apellido1, '''' AS apellido2 FROM Presupuesto_Usuario')
+IF OBJECT_ID('CatUsuario') IS NULL EXEC('CREATE VIEW CatUsuario AS SELECT idUsuario, Nombre AS NOMBRE FROM Presupuesto_Usuario')
 IF OBJECT_ID('UsuariosDeptos') IS NULL CREATE TABLE UsuariosDeptos (Id_Usuario int NOT NULL, Id_Departamento int NOT NULL)
 IF OBJECT_ID('UsuariosPermisosPuestos') IS NULL CREATE TABLE UsuariosPermisosPuestos (Id_Usuario int NOT NULL, Id_PermisoPuesto int NOT NULL)
 IF OBJECT_ID('BAJA') IS NULL CREATE TABLE BAJA (ID_USUARIO int NOT NULL, BAJAS varchar(20) NULL DEFAULT '0')
