@@ -292,11 +292,15 @@ namespace Sistema_Presupuesto.Tests
             var mensajes = ConFirmas(oc, () => AbrirOrden(oc, f => Clic(f, "tsbAutorizarOC_Click"), DialogResult.Yes, firmar));
             ventanaFirmas.Dispose();   // la ventana de la orden no libera la de firmas
             if (falla != null) throw falla;
-            Assert.Equal("admin,luis", firmantes);   // los del departamento de la solicitud, COMPRAS
             Assert.Equal(new[] { "Se remitió la orden de compra.", "La OC se generó exitosamente" }, mensajes);
             int luis;
             using (SqlConnection con = Entorno.Conexion())
+            {
                 luis = Convert.ToInt32(new SqlCommand("SELECT idUsuario FROM Presupuesto_Usuario WHERE Usuario = 'luis'", con).ExecuteScalar());
+                // los del departamento de la solicitud, COMPRAS (admin, luis y los que otras pruebas dieron de alta en él)
+                Assert.Contains("admin,luis", firmantes);
+                Assert.Equal(firmantes.Split(',').Length, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM Presupuesto_Usuario U INNER JOIN Presupuesto_Depto D ON D.idDepartamento = U.idDepartamento WHERE D.Nombre_Departamento = 'COMPRAS' AND U.Usuario IN ('" + firmantes.Replace(",", "','") + "')", con).ExecuteScalar()));
+            }
             Assert.True(Firmas(oc, luis) > 0);
             Assert.Equal("Autorizada", Estatus(oc));
             Assert.Contains(Referencia(oc), System.IO.File.ReadAllText(System.IO.Path.Combine(carpeta, "documentos.txt")));
