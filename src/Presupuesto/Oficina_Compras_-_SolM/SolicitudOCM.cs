@@ -259,7 +259,7 @@ namespace Sistema_Presupuesto
             }
 
             //llamamos nuevemente los datos para mostrarlos
-            DataTable dt = objFunciones.getSelectQueryBusquedaGrid("Solicitudes", "idSolicitudDetalle,Descripcion,idArticulo,Item,cantidad,Unidad,CentroCostos,nota1,idSolicitud,Estatus,codFamilia", "idSolicitud in (" + idSol + ")", cnn2);
+            DataTable dt = objFunciones.getSelectQueryBusquedaGrid("Solicitudes", "Item,idArticulo,Descripcion,cantidad,Unidad,CentroCostos,nota1,idSolicitudDetalle,Estatus,codFamilia,idSolicitud", "idSolicitud in (" + idSol + ")", cnn2);
             dgLista.Rows.Clear();
             int consecutivo = 0;
             foreach (DataRow row in dt.Rows)
