@@ -341,11 +341,17 @@ namespace Sistema_Presupuesto.Tests
                 Invocar(forma, "dgUsuariosDisponiblesSolicitud_DoubleClick");
                 Invocar(forma, "tsbGuardarFormasAutorizacion_Click");
             });
-            // Al volver a abrirla, la firma asignada aparece en su categoría.
+            // Al volver a abrirla, la firma asignada aparece en su categoría, y asignarla otra vez no la repite.
             List<string> asignadas = null;
-            EnForma<frmFirmas>(() => Invocar(menu, "tsmiFirmas_Click"), forma =>
-                asignadas = Campo<DataGridView>(forma, "dgFirmasAsignadasSolicitud").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value.ToString()).ToList());
+            var mensajes = EnForma<frmFirmas>(() => Invocar(menu, "tsmiFirmas_Click"), forma =>
+            {
+                var disponibles = Campo<DataGridView>(forma, "dgUsuariosDisponiblesSolicitud");
+                Seleccionar(forma, disponibles, Fila(disponibles, 0, "lgomez"));
+                Invocar(forma, "dgUsuariosDisponiblesSolicitud_DoubleClick");
+                asignadas = Campo<DataGridView>(forma, "dgFirmasAsignadasSolicitud").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value.ToString()).ToList();
+            });
             Assert.Equal(new[] { "Luis Gómez" }, asignadas);
+            Assert.Contains(mensajes, m => m.Contains("ya existe en usuarios asignados"));
             Assert.Equal("aperez", Valor("SELECT Administrativo FROM Sistema_Administracion_Configuracion_Firmas WHERE Categoria = 2"));
         }
             // ---- 55. Usuarios: alta con departamentos e imagen de firma, cambio y baja; carga desde Excel ----

@@ -141,7 +141,7 @@ namespace Sistema_Presupuesto
                 int asignado = 0;
                 foreach (DataGridViewRow fila in dgFirmasAsignadasSolicitud.Rows)
                 {
-                    if (dgUsuariosDisponiblesSolicitud.CurrentRow.Cells[0].Value.ToString().Equals(fila.Cells[0].Value.ToString()))
+                    if (dgUsuariosDisponiblesSolicitud.CurrentRow.Cells[0].Value.ToString().Equals(fila.Cells[1].Value.ToString()))
                     {
                         MessageBox.Show("El usuario " + dgUsuariosDisponiblesSolicitud.CurrentRow.Cells[0].Value.ToString() + " ya existe en usuarios asignados.", "Mensaje del Sistema", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         asignado = 1;
