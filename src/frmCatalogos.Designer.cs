@@ -153,6 +153,7 @@ namespace Sistema_Presupuesto
             dataGridViewCellStyle3.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
             this.dgvElementos.RowHeadersDefaultCellStyle = dataGridViewCellStyle3;
             this.dgvElementos.RowHeadersVisible = false;
+            this.dgvElementos.RowTemplate.Height = 30;
             this.dgvElementos.Size = new System.Drawing.Size(584, 183);
             this.dgvElementos.TabIndex = 5;
             this.dgvElementos.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvElementos_CellClick);

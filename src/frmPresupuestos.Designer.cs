@@ -107,6 +107,7 @@ namespace Sistema_Presupuesto
             this.dgvPresupuesto.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvPresupuesto.Location = new System.Drawing.Point(12, 58);
             this.dgvPresupuesto.Name = "dgvPresupuesto";
+            this.dgvPresupuesto.RowTemplate.Height = 30;
             this.dgvPresupuesto.Size = new System.Drawing.Size(1084, 291);
             this.dgvPresupuesto.TabIndex = 80;
             this.dgvPresupuesto.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvPresupuesto_CellEnter);

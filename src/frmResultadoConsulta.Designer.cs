@@ -67,6 +67,7 @@ namespace Sistema_Presupuesto
             this.dgridConsulta.RowHeadersDefaultCellStyle = estiloEncabezadoFilas;
             this.dgridConsulta.RowHeadersVisible = false;
             this.dgridConsulta.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dgridConsulta.RowTemplate.Height = 30;
             this.dgridConsulta.Size = new System.Drawing.Size(455, 127);
             this.dgridConsulta.TabIndex = 0;
             this.dgridConsulta.DoubleClick += new System.EventHandler(this.dgridConsulta_DoubleClick);

@@ -67,6 +67,7 @@ namespace Sistema_Presupuesto
             dataGridViewCellStyle3.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
             dataGridViewCellStyle3.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
             this.dgvCompra.RowHeadersDefaultCellStyle = dataGridViewCellStyle3;
+            this.dgvCompra.RowTemplate.Height = 30;
             this.dgvCompra.Size = new System.Drawing.Size(960, 290);
             this.dgvCompra.TabIndex = 0;
             this.dgvCompra.DoubleClick += new System.EventHandler(this.dgvCompra_DoubleClick);

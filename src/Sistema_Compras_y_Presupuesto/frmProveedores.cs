@@ -265,6 +265,7 @@ namespace Sistema_Presupuesto
             this.dgProveedores.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgProveedores.Location = new Point(0x10, 0x62);
             this.dgProveedores.Name = "dgProveedores";
+            this.dgProveedores.RowTemplate.Height = 30;
             this.dgProveedores.Size = new Size(0x27c, 0xe3);
             this.dgProveedores.TabIndex = 10;
             this.dgProveedores.MouseDoubleClick += new MouseEventHandler(this.dgProveedores_MouseDoubleClick);

@@ -302,7 +302,6 @@ namespace Sistema_Presupuesto
                 col.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
             }
 
-            dgvCotizaciones.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.AllCells;
             dgvCotizaciones.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
         }
 
@@ -554,6 +553,7 @@ namespace Sistema_Presupuesto
             this.dgvCotizaciones.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvCotizaciones.Location = new System.Drawing.Point(12, 65);
             this.dgvCotizaciones.Name = "dgvCotizaciones";
+            this.dgvCotizaciones.RowTemplate.Height = 30;
             this.dgvCotizaciones.Size = new System.Drawing.Size(986, 244);
             this.dgvCotizaciones.TabIndex = 5;
             this.dgvCotizaciones.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvCotizaciones_CellClick);

@@ -687,6 +687,7 @@ namespace Sistema_Presupuesto
             this.dgvSol.Name = "dgvSol";
             this.dgvSol.RowHeadersVisible = false;
             this.dgvSol.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            this.dgvSol.RowTemplate.Height = 30;
             this.dgvSol.Size = new Size(625, 245);
             this.dgvSol.TabIndex = 5;
             this.dgvSol.CellClick += new DataGridViewCellEventHandler(this.dgvSol_CellClick);

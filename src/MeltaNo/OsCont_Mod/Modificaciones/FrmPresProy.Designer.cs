@@ -204,6 +204,7 @@ namespace Sistema_Presupuesto
             this.dgvMovProy.MultiSelect = false;
             this.dgvMovProy.Name = "dgvMovProy";
             this.dgvMovProy.RowHeadersVisible = false;
+            this.dgvMovProy.RowTemplate.Height = 30;
             this.dgvMovProy.Size = new System.Drawing.Size(922, 232);
             this.dgvMovProy.TabIndex = 81;
             this.dgvMovProy.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvMovProy_CellEndEdit);
