@@ -219,7 +219,7 @@ namespace Sistema_Presupuesto
                 txtReferencia.Enabled = true;
                 dgvSol.DataSource = dt;
                 chkCol.Width = 20;
-                dgvSol.Columns[2].DefaultCellStyle.Format = formFecPC;
+                dgvSol.Columns[3].DefaultCellStyle.Format = formFecPC;
 
                 dgvSol.Columns[1].ReadOnly = true;
                 dgvSol.Columns[2].ReadOnly = true;
