@@ -225,7 +225,7 @@ namespace Sistema_Presupuesto.Tests
                 Assert.Equal(dgv.Rows.Count.ToString(), Campo<Label>(menu, "lblCantidadOCPA").Text);
                 // with the request's priority, its requester and project, the supplier and the amount that the capture saved for the quote
                 var fila = dgv.Rows[Fila(dgv, "No_OC", deAna)];
-                Assert.Equal(new[] { "Media", "Administrador", "2" }, new[] { "cPrioridadOCPA", "cSolicitanteOCPA", "cIDProyectoOCPA" }.Select(c => fila.Cells[c].Value.ToString().Trim()));
+                Assert.Equal(new[] { "Baja", "Administrador", "2" }, new[] { "cPrioridadOCPA", "cSolicitanteOCPA", "cIDProyectoOCPA" }.Select(c => fila.Cells[c].Value.ToString().Trim()));
                 Assert.EndsWith("-Oficinas Modernas", fila.Cells["cProveedorOCPA"].Value.ToString());
                 Assert.Equal(Datos.Importe("papel"), Convert.ToDecimal(fila.Cells["cMontoOCPA"].Value));
                 Marcar(menu, "chkMisOCPorAut", true);
@@ -590,7 +590,7 @@ INSERT INTO Proyecto (tNumProy, Descripcion) VALUES ('P-02', 'Oficinas');
             CotizacionesTests.Foliar();
             Folios["material"] = SolicitudGuardada(1, "P-01", "Material de oficina del menú", false);
             Folios["acero"] = SolicitudGuardada(Beto, "P-02", "Acero estructural del menú", false);
-            Folios["papel"] = SolicitudGuardada(1, "P-02", "Papel bond del menú", true);
+            Folios["papel"] = SolicitudGuardada(1, "P-02", "Papel bond del menú", true, s => Campo<ComboBox>(s, "cmbPrioridad").SelectedItem = "Baja");
             Folios["tornillos"] = SolicitudGuardada(Beto, "P-01", "Tornillería del menú", true);
             foreach (var (solicitud, precio) in new[] { ("papel", "5"), ("tornillos", "6") })
             {
@@ -615,7 +615,7 @@ INSERT INTO Proyecto (tNumProy, Descripcion) VALUES ('P-02', 'Oficinas');
 
         // A request of 20 packs of paper saved in frmSolicitud (SolicitudesTests), for the project picked; signed by Luis when firmar
         // (AUTORIZADA), else PENDIENTE. Returns the folio.
-        public static int SolicitudGuardada(int usuario, string proyecto, string observaciones, bool firmar) =>
-            SolicitudesTests.SolicitudGuardada("P001", "Hojas carta", observaciones, firmar, usuario, proyecto, "20");
+        public static int SolicitudGuardada(int usuario, string proyecto, string observaciones, bool firmar, Action<frmSolicitud> antes = null) =>
+            SolicitudesTests.SolicitudGuardada("P001", "Hojas carta", observaciones, firmar, usuario, proyecto, "20", antes);
     }
 }

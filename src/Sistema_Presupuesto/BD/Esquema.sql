@@ -110,6 +110,7 @@ IF NOT EXISTS (SELECT * FROM Sis_Parametros) INSERT INTO Sis_Parametros (ACTIVAR
 IF OBJECT_ID('Sis_Categorias') IS NULL CREATE TABLE Sis_Categorias (Codigo_C varchar(20), Descripcion_C varchar(100), Tipo_Categoria varchar(50), Codigo_Prioridad int)
 IF NOT EXISTS (SELECT * FROM Sis_Categorias WHERE Tipo_Categoria = 'Prioridades') INSERT INTO Sis_Categorias (Codigo_C, Descripcion_C, Tipo_Categoria, Codigo_Prioridad) VALUES ('ALTA', 'Alta', 'Prioridades', 1)
 IF NOT EXISTS (SELECT * FROM Sis_Categorias WHERE Codigo_C = 'MEDIA') INSERT INTO Sis_Categorias (Codigo_C, Descripcion_C, Tipo_Categoria, Codigo_Prioridad) VALUES ('MEDIA', 'Media', 'Prioridades', 2)
+IF NOT EXISTS (SELECT * FROM Sis_Categorias WHERE Codigo_C = 'BAJA') INSERT INTO Sis_Categorias (Codigo_C, Descripcion_C, Tipo_Categoria, Codigo_Prioridad) VALUES ('BAJA', 'Baja', 'Prioridades', 3)
 -- Órdenes de compra autorizadas
 IF OBJECT_ID('MFN_ORDENCOMPRA_DESTINOS') IS NULL CREATE TABLE MFN_ORDENCOMPRA_DESTINOS (Id int IDENTITY(1,1) PRIMARY KEY, OD_IdOrdenCompraCaptura int, OD_IdUsuarioOrdenesCompraAutorizadas int, OD_CampoLibre_1 varchar(100), OD_CampoLibre_2 varchar(100), OD_CampoLibre_3 varchar(100))
 IF OBJECT_ID('MF_Proveedor') IS NULL CREATE TABLE MF_Proveedor (PROVEEDOR varchar(30) PRIMARY KEY, NOMBRE varchar(150))
