@@ -943,6 +943,7 @@ namespace Sistema_Presupuesto.Tests
                 Campo<CheckBox>(forma, "chkActPresupuesto").Checked = true;
                 Campo<RadioButton>(forma, "rbPresAnual").Checked = true;
                 Campo<ComboBox>(forma, "cbCantProv").Text = "4";
+                Campo<CheckBox>(forma, "chkRefresh").Checked = true;
                 Campo<ComboBox>(forma, "cbTiempo").SelectedItem = "30 min";
                 Campo<TextBox>(forma, "txtRutaDocumentos").Text = "/datos/documentos";
                 Campo<TextBox>(forma, "txtDireccionA").Text = "Calle Norte 5";
@@ -960,12 +961,13 @@ namespace Sistema_Presupuesto.Tests
                 leido.Add(Campo<RadioButton>(forma, "rbPresAnual").Checked);
                 leido.Add(Campo<CheckBox>(forma, "chkActPresupuesto").Checked);
                 leido.Add(Campo<ComboBox>(forma, "cbCantProv").Text);
+                leido.Add(Campo<CheckBox>(forma, "chkRefresh").Checked);
                 leido.Add(Campo<ComboBox>(forma, "cbTiempo").Text);
                 leido.Add(Campo<TextBox>(forma, "txtRutaDocumentos").Text);
                 leido.Add(Campo<TextBox>(forma, "txtDireccionA").Text);
                 leido.Add(Campo<TextBox>(forma, "txtRFCA").Text);
             });
-            Assert.Equal(new object[] { true, true, "4", "30 min", "/datos/documentos", "Calle Norte 5", "EMP020202BBB" }, leido);
+            Assert.Equal(new object[] { true, true, "4", true, "30 min", "/datos/documentos", "Calle Norte 5", "EMP020202BBB" }, leido);
         }
 
         [Fact]
