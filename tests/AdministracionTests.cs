@@ -935,7 +935,7 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void OtrasConfiguracionesSeGuardanYSeVuelvenALeer()
         {
-            using var menu = AbrirMenu();
+            using var menu = AbrirMenu(UsuarioConPermisos("olga", "Olga Treviño", "chkOtrosConfiguraciones"));
             string almacen = null;
             var mensajes = EnForma<frmOtrasConfiguraciones>(() => Invocar(menu, "tsmiOtrasConfiguraciones_Click"), forma =>
             {

@@ -21,11 +21,11 @@ namespace Sistema_Presupuesto.Tests
 
         const string Fmt = "yyyy/MM/dd";
 
-        static frmMenuPrincipal AbrirMenu()
+        static frmMenuPrincipal AbrirMenu(int usuario = 1)
         {
             Entorno.ConfigurarAcceso();
-            var menu = new frmMenuPrincipal(1, Fmt, Entorno.Empresa, "", "Empresa de prueba", false, false);
-            menu.setDatosUsuario("ADMIN", 1);
+            var menu = new frmMenuPrincipal(usuario, Fmt, Entorno.Empresa, "", "Empresa de prueba", false, false);
+            menu.setDatosUsuario("ADMIN", usuario);
             menu.Show();
             return menu;
         }
@@ -70,12 +70,12 @@ namespace Sistema_Presupuesto.Tests
         }
 
         // Abre una forma desde el menú y, ya mostrada, hace lo que pida la prueba (los mensajes se contestan solos) y la cierra.
-        static System.Collections.Generic.List<string> DesdeElMenu<F>(string manejador, Action<F> accion, Func<Form, bool> otras = null, DialogResult respuesta = DialogResult.OK, Func<F, bool> cargada = null) where F : Form
+        static System.Collections.Generic.List<string> DesdeElMenu<F>(string manejador, Action<F> accion, Func<Form, bool> otras = null, DialogResult respuesta = DialogResult.OK, Func<F, bool> cargada = null, int usuario = 1) where F : Form
         {
-            return DesdeElMenu(menu => Llamar(menu, manejador), accion, otras, respuesta, cargada);
+            return DesdeElMenu(menu => Llamar(menu, manejador), accion, otras, respuesta, cargada, usuario);
         }
 
-        static System.Collections.Generic.List<string> DesdeElMenu<F>(Action<frmMenuPrincipal> abrir, Action<F> accion, Func<Form, bool> otras = null, DialogResult respuesta = DialogResult.OK, Func<F, bool> cargada = null) where F : Form
+        static System.Collections.Generic.List<string> DesdeElMenu<F>(Action<frmMenuPrincipal> abrir, Action<F> accion, Func<Form, bool> otras = null, DialogResult respuesta = DialogResult.OK, Func<F, bool> cargada = null, int usuario = 1) where F : Form
         {
             bool hecho = false, listo = false;
             Exception error = null;
@@ -97,7 +97,7 @@ namespace Sistema_Presupuesto.Tests
                 return false;
             });
             using (d)
-            using (frmMenuPrincipal menu = AbrirMenu())
+            using (frmMenuPrincipal menu = AbrirMenu(usuario))
             {
                 d.Mensajes.Clear();
                 abrir(menu);
@@ -209,7 +209,10 @@ namespace Sistema_Presupuesto.Tests
             Entorno.Ejecutar("SET IDENTITY_INSERT SolM ON; INSERT INTO SolM (idSolicitud) VALUES (" + folio + "); SET IDENTITY_INSERT SolM OFF; DELETE FROM SolM WHERE idSolicitud = " + folio);
         }
 
-        // Las carpetas de los documentos de las solicitudes y de las cotizaciones, guardadas en la ventana de otras configuraciones.
+        // Quien compra: hecha en la ventana de usuarios, con otras configuraciones en la de permisos.
+        static readonly Lazy<int> Compradora = new Lazy<int>(() => AdministracionTests.UsuarioConPermisos("ceci", "Cecilia Mora", "chkOtrosConfiguraciones"));
+
+        // Las carpetas de los documentos de las solicitudes y de las cotizaciones, guardadas por ella en la ventana de otras configuraciones.
         static void Carpetas(string solicitudes, string cotizaciones)
         {
             Dijo(DesdeElMenu<frmOtrasConfiguraciones>("tsmiOtrasConfiguraciones_Click", f =>
@@ -217,7 +220,7 @@ namespace Sistema_Presupuesto.Tests
                 Campo<TextBox>(f, "txtRutaDocumentos").Text = solicitudes;
                 Campo<TextBox>(f, "txtRutaDocCot").Text = cotizaciones;
                 Llamar(f, "tsbGuardarOtrasConfig_Click");
-            }), "Configuración Guardada");
+            }, usuario: Compradora.Value), "Configuración Guardada");
         }
 
         static T Control<T>(Form forma, string nombre) where T : Control

@@ -133,7 +133,6 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Comentario' AND object_id
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Total' AND object_id = OBJECT_ID('Documento')) ALTER TABLE Documento ADD Total money DEFAULT 0
 -- Opciones del menú: permisos de las ventanas y configuraciones avanzadas
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IdPermiso' AND object_id = OBJECT_ID('GralPermisoUsuario')) ALTER TABLE GralPermisoUsuario ADD IdPermiso int
-IF OBJECT_ID('CON_SP_ConfigAvanzados') IS NULL CREATE TABLE CON_SP_ConfigAvanzados (Con_usuario int PRIMARY KEY, resultado varchar(100) DEFAULT 'S|S|S|S|S|S|S|S|S')
 IF OBJECT_ID('CatalogoEmpresas') IS NULL CREATE TABLE CatalogoEmpresas (PeriodoBase varchar(4))
 IF NOT EXISTS (SELECT * FROM CatalogoEmpresas) INSERT INTO CatalogoEmpresas (PeriodoBase) VALUES (CONVERT(VARCHAR(4), YEAR(GETDATE())))
 -- Mis montos (casilla del menú): solicitudes con precio confirmado y órdenes de compra en trámite de los usuarios del departamento
@@ -991,8 +990,9 @@ IF OBJECT_ID('Administrativo') IS NULL EXEC('CREATE VIEW Administrativo AS SELEC
 IF OBJECT_ID('Sistema_Administracion_Usuario_Firmas') IS NULL EXEC('CREATE VIEW Sistema_Administracion_Usuario_Firmas AS SELECT U.idUsuario * 10 + C.categoria AS id, U.Usuario AS Administrativo, C.categoria FROM Presupuesto_Usuario U '
  + 'CROSS JOIN (SELECT 1 AS categoria UNION ALL SELECT 2 UNION ALL SELECT 3 UNION ALL SELECT 4) C WHERE U.FIRMA_AUT = 1')
 
--- Partes de las otras configuraciones que cada usuario puede cambiar (S/N separados por |)
-IF NOT EXISTS (SELECT * FROM CON_SP_ConfigAvanzados WHERE Con_usuario = 1) INSERT INTO CON_SP_ConfigAvanzados (Con_usuario, resultado) VALUES (1, 'S|S|S|S|S|S|S|S|S')
+-- Partes de las otras configuraciones que cada usuario puede cambiar (S/N separados por |): las casillas de configuraciones que le
+-- marca la ventana de permisos (ActSeg; 4 guardar, 5 campos extras, 6 impuestos, 7 retenciones, 8 descuentos)
+IF OBJECT_ID('CON_SP_ConfigAvanzados') IS NULL EXEC('CREATE VIEW CON_SP_ConfigAvanzados AS SELECT UsuarioId AS Con_usuario, REPLACE(REPLACE(ActSeg, ''1'', ''S''), ''0'', ''N'') AS resultado FROM UsuariosPermisos')
 
 -- Dirección fiscal de la empresa: domicilios del sistema contable y la dirección del emisor que se guarda
 IF OBJECT_ID('admDomicilios') IS NULL CREATE TABLE admDomicilios (CIDDIRECCION int NOT NULL PRIMARY KEY, CIDCATALOGO int NULL, CTIPOCATALOGO int NULL, CTIPODIRECCION int NULL, CNOMBRECALLE varchar(60) NULL, CNUMEROEXTERIOR varchar(30) NULL, CNUMEROINTERIOR varchar(30) NULL, CCOLONIA varchar(60) NULL, CCODIGOPOSTAL varchar(6) NULL, CCIUDAD varchar(60) NULL, CESTADO varchar(60) NULL, CPAIS varchar(60) NULL)
