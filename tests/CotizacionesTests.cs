@@ -209,8 +209,8 @@ namespace Sistema_Presupuesto.Tests
             Entorno.Ejecutar("SET IDENTITY_INSERT SolM ON; INSERT INTO SolM (idSolicitud) VALUES (" + folio + "); SET IDENTITY_INSERT SolM OFF; DELETE FROM SolM WHERE idSolicitud = " + folio);
         }
 
-        // Quien compra: hecha en la ventana de usuarios, con otras configuraciones en la de permisos.
-        static readonly Lazy<int> Compradora = new Lazy<int>(() => AdministracionTests.UsuarioConPermisos("ceci", "Cecilia Mora", "chkOtrosConfiguraciones"));
+        // Quien compra: hecha en la ventana de usuarios, con otras configuraciones, envío y captura de cotizaciones en la de permisos.
+        static readonly Lazy<int> Compradora = new Lazy<int>(() => AdministracionTests.UsuarioConPermisos("ceci", "Cecilia Mora", "chkOtrosConfiguraciones", "chkEnvioCotizacion", "chkCapturaCotizacion"));
 
         // Las carpetas de los documentos de las solicitudes y de las cotizaciones, guardadas por ella en la ventana de otras configuraciones.
         static void Carpetas(string solicitudes, string cotizaciones)
@@ -558,7 +558,7 @@ namespace Sistema_Presupuesto.Tests
         }
 
         // Captura de cotizaciones desde el menú: abre la cotización de la prueba (doble clic en la lista) y hace lo que pida la prueba.
-        internal static System.Collections.Generic.List<string> EnLaCaptura(int folio, Action<frmCapturaCotizacion> accion, Func<Form, bool> otras = null, DialogResult respuesta = DialogResult.OK)
+        internal static System.Collections.Generic.List<string> EnLaCaptura(int folio, Action<frmCapturaCotizacion> accion, Func<Form, bool> otras = null, DialogResult respuesta = DialogResult.OK, int usuario = 1)
         {
             return DesdeElMenu<frmCapturaCotizacion>("capturaDeCotizacionesToolStripMenuItem_Click", f =>
             {
@@ -566,7 +566,7 @@ namespace Sistema_Presupuesto.Tests
                 cotizaciones.CurrentCell = cotizaciones.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == folio.ToString()).Cells[1];
                 Llamar(f, "dgvCotizaciones_DoubleClick");
                 accion(f);
-            }, otras, respuesta, f => Campo<bool>(f, "inicio"));
+            }, otras, respuesta, f => Campo<bool>(f, "inicio"), usuario);
         }
 
         // Captura los precios dados de las partidas de la cotización (con IVA de 16 %) y la referencia dada, y la guarda; luego hace en la
@@ -710,8 +710,10 @@ namespace Sistema_Presupuesto.Tests
             {
                 try
                 {
+                    // la captura abierta por quien compra, con el envío y la captura de cotizaciones de la ventana de permisos
                     mensajes = EnLaCaptura(folio, f =>
                     {
+                        Assert.True(Control<Button>(f, "tsbReEnvioCorreo").Enabled);
                         Llamar(f, "tsbReEnvioCorreo_Click");
                         estado = Control<Label>(f, "lblMenEstCorr").Text;
                     }, f =>
@@ -719,7 +721,7 @@ namespace Sistema_Presupuesto.Tests
                         if (!(f is FrmCorreosEnvio)) return false;
                         Llamar(f, "btnAceptar_Click");
                         return false;
-                    });
+                    }, usuario: Compradora.Value);
                 }
                 finally { Entorno.Ejecutar("DELETE FROM tConfiguracionCorreos; UPDATE Presupuesto_Usuario SET Correo = NULL WHERE idUsuario = 1"); }
                 string correo = buzon.Correos.SingleOrDefault();

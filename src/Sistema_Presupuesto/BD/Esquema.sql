@@ -16,9 +16,6 @@ IF OBJECT_ID('SPS_Licencia') IS NULL CREATE TABLE SPS_Licencia (ID int IDENTITY(
 IF OBJECT_ID('ModuleVersionHistory') IS NULL CREATE TABLE ModuleVersionHistory (Id int IDENTITY(1,1) PRIMARY KEY, Version nvarchar(20) NULL)
 IF OBJECT_ID('ConfiguracionFechaAlmacenes') IS NULL CREATE TABLE ConfiguracionFechaAlmacenes (IdDatosEmpresa int, Campo1 nvarchar(10) NULL)
 IF NOT EXISTS (SELECT * FROM ConfiguracionFechaAlmacenes WHERE IdDatosEmpresa = 1) INSERT INTO ConfiguracionFechaAlmacenes (IdDatosEmpresa, Campo1) VALUES (1, '2')
--- Permisos de cada usuario por apartado y módulo (captura de cotizaciones; ver órdenes de compra al cancelar líneas). Se leen,
--- con los del menú que guarda la ventana de permisos, en la vista Permisos (Administración).
-IF OBJECT_ID('PermisosApartados') IS NULL CREATE TABLE PermisosApartados (IDUsuario int, IDPermiso int IDENTITY(1,1) PRIMARY KEY)
 -- Contraseñas de seguridad de cada usuario (frmModPass): pwdF va cifrada por el programa.
 IF OBJECT_ID('UsuarioSeguridad') IS NULL CREATE TABLE UsuarioSeguridad (IDUsuario int NOT NULL, pwdSis nvarchar(100) NULL, pwdF nvarchar(200) NULL, pwdC nvarchar(100) NULL)
 IF NOT EXISTS (SELECT * FROM UsuarioSeguridad WHERE IDUsuario = 1) INSERT INTO UsuarioSeguridad (IDUsuario, pwdSis, pwdF, pwdC) VALUES (1, 'admin', '', 'admin')
@@ -342,10 +339,6 @@ IF NOT EXISTS (SELECT * FROM SISTEMA_CONFIGURACION_GENERAL) INSERT INTO SISTEMA_
 IF OBJECT_ID('PRES_CAMPOSCONSULTAS') IS NULL CREATE TABLE PRES_CAMPOSCONSULTAS (CUR_ObjID varchar(100), CS_Nombre varchar(100), IDModulo int)
 IF OBJECT_ID('RETENCIONES_DESCUENTOS') IS NULL CREATE TABLE RETENCIONES_DESCUENTOS (ID int PRIMARY KEY, NombreIR_D varchar(30))
 IF NOT EXISTS (SELECT * FROM RETENCIONES_DESCUENTOS) INSERT INTO RETENCIONES_DESCUENTOS VALUES (1, 'IVA'), (2, 'IEPS'), (3, 'Impuesto 3'), (4, 'Ret. ISR'), (5, 'Ret. IVA'), (6, 'Descuento 1'), (7, 'Descuento 2'), (8, 'Descuento 3'), (9, 'Descuento 4'), (10, 'Descuento 5')
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDApartado' AND object_id = OBJECT_ID('PermisosApartados')) ALTER TABLE PermisosApartados ADD IDApartado int
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Modulo' AND object_id = OBJECT_ID('PermisosApartados')) ALTER TABLE PermisosApartados ADD Modulo int
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Permisos' AND object_id = OBJECT_ID('PermisosApartados')) ALTER TABLE PermisosApartados ADD Permisos varchar(100)
-IF NOT EXISTS (SELECT * FROM PermisosApartados WHERE IDApartado = 46 AND Modulo = 2 AND IDUsuario = 1) INSERT INTO PermisosApartados (IDUsuario, IDApartado, Modulo, Permisos) VALUES (1, 46, 2, '11111111111')
 IF OBJECT_ID('USUARIOS_DEPTOS') IS NULL CREATE TABLE USUARIOS_DEPTOS (IDUsuario int, IDDepartamento int, Principal int, Active int)
 IF OBJECT_ID('Cat_Notificaciones') IS NULL CREATE TABLE Cat_Notificaciones (IDApartado int, IDUsuario int, permitirVisto bit)
 IF OBJECT_ID('cotizacion_configuracion') IS NULL CREATE TABLE cotizacion_configuracion (rutaDocSolicitud varchar(250), rutaDocCotizacion varchar(250), idTipoRequisicion int, empresa varchar(100))
@@ -535,9 +528,6 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'ConsultaTodos' AND object
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'VistoBuenoCompras' AND object_id = OBJECT_ID('usuarios')) ALTER TABLE usuarios ADD VistoBuenoCompras int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'NombreCompleto' AND object_id = OBJECT_ID('usuarios')) ALTER TABLE usuarios ADD NombreCompleto varchar(150)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Cotizador' AND object_id = OBJECT_ID('usuarios')) ALTER TABLE usuarios ADD Cotizador int
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDUsuario' AND object_id = OBJECT_ID('PermisosApartados')) ALTER TABLE PermisosApartados ADD IDUsuario int
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Activo' AND object_id = OBJECT_ID('PermisosApartados')) ALTER TABLE PermisosApartados ADD Activo int
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CadenaPermisos' AND object_id = OBJECT_ID('PermisosApartados')) ALTER TABLE PermisosApartados ADD CadenaPermisos varchar(50)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDProv' AND object_id = OBJECT_ID('proveedores')) ALTER TABLE proveedores ADD IDProv int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Nombre' AND object_id = OBJECT_ID('proveedores')) ALTER TABLE proveedores ADD Nombre varchar(150)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Activo' AND object_id = OBJECT_ID('proveedores')) ALTER TABLE proveedores ADD Activo int
@@ -934,6 +924,9 @@ IF NOT EXISTS (SELECT * FROM UsuariosPermisos WHERE UsuarioId = 1) INSERT INTO U
 IF NOT EXISTS (SELECT * FROM BAJA WHERE ID_USUARIO = 1) INSERT INTO BAJA (ID_USUARIO, BAJAS) VALUES (1, '1')
 GO
 IF OBJECT_ID('Tbl_Usuarios') IS NULL EXEC('CREATE VIEW Tbl_Usuarios AS SELECT idUsuario AS Id, Usuario, Palabra_Secreta AS Contrasenia, Activo AS Estatus, Correo AS CorreoUsuarioEnvia, PasswordCorreo AS ContrasenaCorreoEnvia FROM Presupuesto_Usuario')
+-- Permisos de cada usuario por apartado y módulo: los de la captura de cotizaciones (apartado 46, módulo 2; 4 envío de cotizaciones,
+-- 10 captura) son los procesos que le marca la ventana de permisos.
+IF OBJECT_ID('PermisosApartados') IS NULL EXEC('CREATE VIEW PermisosApartados AS SELECT UsuarioId AS IDUsuario, UsuarioId AS IDPermiso, 46 AS IDApartado, 2 AS Modulo, SolicitudesPermisos AS Permisos, 1 AS Activo, CONVERT(varchar(50), NULL) AS CadenaPermisos FROM UsuariosPermisos')
 -- Los permisos del menú que lee el acceso (una lista "-1|-2|…" por grupo, -2 visible) son los que guarda la ventana de permisos
 -- ("0|1|…", 1 permitido), casilla por casilla en el mismo orden (los Movimientos del menú son los Presupuestos de la ventana);
 -- cada fila lleva además los permisos por apartado del usuario.
