@@ -190,24 +190,22 @@ namespace Sistema_Presupuesto.Tests
             }
         }
 
-        // Trabajo 6: cambiar las contraseñas de seguridad propias.
+        // Trabajo 6: cambiar las contraseñas de seguridad propias, como usuario hecho en la ventana de usuarios (su contraseña, la de Finnac).
         [Fact]
         public void CambiarContraseniasDeSeguridadLasGuarda()
         {
-            Entorno.ConfigurarAcceso();
+            int usuario = AdministracionTests.UsuarioConPermisos("sofia", "Sofía Ríos");
             using (var dialogos = new Dialogos(DialogResult.Yes))
-            using (var forma = new frmModPass(Entorno.Empresa, 1))
+            using (var forma = new frmModPass(Entorno.Empresa, usuario))
             {
                 forma.Show();
-                Assert.Equal("admin", Control<TextBox>(forma, "txtIS").Text);
-                Assert.False(Control<TextBox>(forma, "txtF").Enabled);
-                Control<TextBox>(forma, "txtIS").Text = Control<TextBox>(forma, "txtISC").Text = "Sis.2025";
-                Control<TextBox>(forma, "txtC").Text = Control<TextBox>(forma, "txtCC").Text = "Clips'25";
+                Assert.Equal("Clave.123", Control<TextBox>(forma, "txtF").Text);
+                Assert.False(Control<TextBox>(forma, "txtIS").Enabled);
+                Control<TextBox>(forma, "txtF").Text = Control<TextBox>(forma, "txtFC").Text = "Fin'2025";
                 Llamar(forma, "tsbAceptar_Click");
                 Assert.Equal("Las contraseñas han sido aztualizadas", dialogos.Mensajes.Last());
             }
-            Assert.Equal("Sis.2025", Leer("SELECT pwdSis FROM UsuarioSeguridad WHERE IDUsuario = 1"));
-            Assert.Equal("Clips'25", Leer("SELECT pwdC FROM UsuarioSeguridad WHERE IDUsuario = 1"));
+            Assert.Equal("Fin'2025", new clsFunciones().Desencriptar(Leer("SELECT pwdF FROM UsuarioSeguridad WHERE IDUsuario = " + usuario)));
         }
 
         // Trabajo 7: cerrar sesión vuelve al acceso; salir cierra las ventanas del programa.

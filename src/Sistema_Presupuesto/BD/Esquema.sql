@@ -898,9 +898,11 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'UsuarioCreacion' AND obje
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDPERMISO' AND object_id = OBJECT_ID('Presupuesto_Usuario')) ALTER TABLE Presupuesto_Usuario ADD IDPERMISO int NULL
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'FechaAlta' AND object_id = OBJECT_ID('Presupuesto_Usuario')) ALTER TABLE Presupuesto_Usuario ADD FechaAlta datetime NULL
 -- usuarios sigue siendo tabla (el acceso la busca como tabla para saber si la empresa ya tiene su base): cada usuario que guarda
--- la ventana de usuarios queda en ella con su nombre, correo, departamento, si ve todos los departamentos, si consulta y su visto bueno
+-- la ventana de usuarios queda en ella con su nombre, correo, departamento, si ve todos los departamentos, si consulta y su visto bueno;
+-- y en UsuarioSeguridad, que frmModPass lee y cambia, con su contraseña cifrada como la de Finnac (pwdF)
 IF OBJECT_ID('trUsuariosVentana') IS NULL EXEC('CREATE TRIGGER trUsuariosVentana ON Presupuesto_Usuario AFTER INSERT, UPDATE AS
 INSERT INTO usuarios (IDUsuario) SELECT I.idUsuario FROM inserted I WHERE NOT EXISTS (SELECT * FROM usuarios U WHERE U.IDUsuario = I.idUsuario);
+INSERT INTO UsuarioSeguridad (IDUsuario, pwdF) SELECT I.idUsuario, I.Palabra_Secreta FROM inserted I WHERE NOT EXISTS (SELECT * FROM UsuarioSeguridad S WHERE S.IDUsuario = I.idUsuario);
 UPDATE usuarios SET Nombre = I.Nombre, NombreCompleto = I.Nombre, Correo = I.Correo, Activo = I.Activo, IDDepartamento = I.idDepartamento, DeptoGlobal = ISNULL(I.TodosDepartamentos, 0), ConsultaTodos = ISNULL(I.Consulta, 0), VistoBuenoCompras = ISNULL(I.VistoBueno, 0) FROM inserted I WHERE usuarios.IDUsuario = I.idUsuario')
 -- Los días en que cada usuario captura solicitudes, como los guarda la ventana de usuarios ("1,1,1,1,1,0,0", de lunes a domingo).
 IF OBJECT_ID('GralPermisoUsuarioSolicitud') IS NULL EXEC('CREATE VIEW GralPermisoUsuarioSolicitud AS SELECT idUsuario AS IdUsuario, SUBSTRING(PermisoCapturarSolicitud, 1, 1) AS PermisoLun, SUBSTRING(PermisoCapturarSolicitud, 3, 1) AS PermisoMar, SUBSTRING(PermisoCapturarSolicitud, 5, 1) AS PermisoMie, SUBSTRING(PermisoCapturarSolicitud, 7, 1) AS PermisoJue, SUBSTRING(PermisoCapturarSolicitud, 9, 1) AS PermisoVie, SUBSTRING(PermisoCapturarSolicitud, 11, 1) AS PermisoSab, SUBSTRING(PermisoCapturarSolicitud, 13, 1) AS PermisoDom, idUsuario AS ID FROM Presupuesto_Usuario')
