@@ -16,9 +16,6 @@ IF OBJECT_ID('SPS_Licencia') IS NULL CREATE TABLE SPS_Licencia (ID int IDENTITY(
 IF OBJECT_ID('ModuleVersionHistory') IS NULL CREATE TABLE ModuleVersionHistory (Id int IDENTITY(1,1) PRIMARY KEY, Version nvarchar(20) NULL)
 IF OBJECT_ID('ConfiguracionFechaAlmacenes') IS NULL CREATE TABLE ConfiguracionFechaAlmacenes (IdDatosEmpresa int, Campo1 nvarchar(10) NULL)
 IF NOT EXISTS (SELECT * FROM ConfiguracionFechaAlmacenes WHERE IdDatosEmpresa = 1) INSERT INTO ConfiguracionFechaAlmacenes (IdDatosEmpresa, Campo1) VALUES (1, '2')
--- Permisos de cada usuario por apartado y módulo (captura de cotizaciones; ver órdenes de compra al cancelar líneas). Se leen,
--- con los del menú que guarda la ventana de permisos, en la vista Permisos (Administración).
-IF OBJECT_ID('PermisosApartados') IS NULL CREATE TABLE PermisosApartados (IDUsuario int, IDPermiso int IDENTITY(1,1) PRIMARY KEY)
 -- Contraseñas de seguridad de cada usuario (frmModPass): pwdF va cifrada por el programa.
 IF OBJECT_ID('UsuarioSeguridad') IS NULL CREATE TABLE UsuarioSeguridad (IDUsuario int NOT NULL, pwdSis nvarchar(100) NULL, pwdF nvarchar(200) NULL, pwdC nvarchar(100) NULL)
 IF NOT EXISTS (SELECT * FROM UsuarioSeguridad WHERE IDUsuario = 1) INSERT INTO UsuarioSeguridad (IDUsuario, pwdSis, pwdF, pwdC) VALUES (1, 'admin', '', 'admin')
@@ -134,7 +131,6 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Comentario' AND object_id
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Total' AND object_id = OBJECT_ID('Documento')) ALTER TABLE Documento ADD Total money DEFAULT 0
 -- Opciones del menú: permisos de las ventanas y configuraciones avanzadas
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IdPermiso' AND object_id = OBJECT_ID('GralPermisoUsuario')) ALTER TABLE GralPermisoUsuario ADD IdPermiso int
-IF OBJECT_ID('CON_SP_ConfigAvanzados') IS NULL CREATE TABLE CON_SP_ConfigAvanzados (Con_usuario int PRIMARY KEY, resultado varchar(100) DEFAULT 'S|S|S|S|S|S|S|S|S')
 IF OBJECT_ID('CatalogoEmpresas') IS NULL CREATE TABLE CatalogoEmpresas (PeriodoBase varchar(4))
 IF NOT EXISTS (SELECT * FROM CatalogoEmpresas) INSERT INTO CatalogoEmpresas (PeriodoBase) VALUES (CONVERT(VARCHAR(4), YEAR(GETDATE())))
 -- Mis montos (casilla del menú): solicitudes con precio confirmado y órdenes de compra en trámite de los usuarios del departamento
@@ -344,10 +340,6 @@ IF NOT EXISTS (SELECT * FROM SISTEMA_CONFIGURACION_GENERAL) INSERT INTO SISTEMA_
 IF OBJECT_ID('PRES_CAMPOSCONSULTAS') IS NULL CREATE TABLE PRES_CAMPOSCONSULTAS (CUR_ObjID varchar(100), CS_Nombre varchar(100), IDModulo int)
 IF OBJECT_ID('RETENCIONES_DESCUENTOS') IS NULL CREATE TABLE RETENCIONES_DESCUENTOS (ID int PRIMARY KEY, NombreIR_D varchar(30))
 IF NOT EXISTS (SELECT * FROM RETENCIONES_DESCUENTOS) INSERT INTO RETENCIONES_DESCUENTOS VALUES (1, 'IVA'), (2, 'IEPS'), (3, 'Impuesto 3'), (4, 'Ret. ISR'), (5, 'Ret. IVA'), (6, 'Descuento 1'), (7, 'Descuento 2'), (8, 'Descuento 3'), (9, 'Descuento 4'), (10, 'Descuento 5')
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDApartado' AND object_id = OBJECT_ID('PermisosApartados')) ALTER TABLE PermisosApartados ADD IDApartado int
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Modulo' AND object_id = OBJECT_ID('PermisosApartados')) ALTER TABLE PermisosApartados ADD Modulo int
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Permisos' AND object_id = OBJECT_ID('PermisosApartados')) ALTER TABLE PermisosApartados ADD Permisos varchar(100)
-IF NOT EXISTS (SELECT * FROM PermisosApartados WHERE IDApartado = 46 AND Modulo = 2 AND IDUsuario = 1) INSERT INTO PermisosApartados (IDUsuario, IDApartado, Modulo, Permisos) VALUES (1, 46, 2, '11111111111')
 IF OBJECT_ID('USUARIOS_DEPTOS') IS NULL CREATE TABLE USUARIOS_DEPTOS (IDUsuario int, IDDepartamento int, Principal int, Active int)
 IF OBJECT_ID('Cat_Notificaciones') IS NULL CREATE TABLE Cat_Notificaciones (IDApartado int, IDUsuario int, permitirVisto bit)
 IF OBJECT_ID('cotizacion_configuracion') IS NULL CREATE TABLE cotizacion_configuracion (rutaDocSolicitud varchar(250), rutaDocCotizacion varchar(250), idTipoRequisicion int, empresa varchar(100))
@@ -537,9 +529,6 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'ConsultaTodos' AND object
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'VistoBuenoCompras' AND object_id = OBJECT_ID('usuarios')) ALTER TABLE usuarios ADD VistoBuenoCompras int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'NombreCompleto' AND object_id = OBJECT_ID('usuarios')) ALTER TABLE usuarios ADD NombreCompleto varchar(150)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Cotizador' AND object_id = OBJECT_ID('usuarios')) ALTER TABLE usuarios ADD Cotizador int
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDUsuario' AND object_id = OBJECT_ID('PermisosApartados')) ALTER TABLE PermisosApartados ADD IDUsuario int
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Activo' AND object_id = OBJECT_ID('PermisosApartados')) ALTER TABLE PermisosApartados ADD Activo int
-IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'CadenaPermisos' AND object_id = OBJECT_ID('PermisosApartados')) ALTER TABLE PermisosApartados ADD CadenaPermisos varchar(50)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDProv' AND object_id = OBJECT_ID('proveedores')) ALTER TABLE proveedores ADD IDProv int
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Nombre' AND object_id = OBJECT_ID('proveedores')) ALTER TABLE proveedores ADD Nombre varchar(150)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Activo' AND object_id = OBJECT_ID('proveedores')) ALTER TABLE proveedores ADD Activo int
@@ -910,9 +899,11 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'UsuarioCreacion' AND obje
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'IDPERMISO' AND object_id = OBJECT_ID('Presupuesto_Usuario')) ALTER TABLE Presupuesto_Usuario ADD IDPERMISO int NULL
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'FechaAlta' AND object_id = OBJECT_ID('Presupuesto_Usuario')) ALTER TABLE Presupuesto_Usuario ADD FechaAlta datetime NULL
 -- usuarios sigue siendo tabla (el acceso la busca como tabla para saber si la empresa ya tiene su base): cada usuario que guarda
--- la ventana de usuarios queda en ella con su nombre, correo, departamento, si ve todos los departamentos, si consulta y su visto bueno
+-- la ventana de usuarios queda en ella con su nombre, correo, departamento, si ve todos los departamentos, si consulta y su visto bueno;
+-- y en UsuarioSeguridad, que frmModPass lee y cambia, con su contraseña cifrada como la de Finnac (pwdF)
 IF OBJECT_ID('trUsuariosVentana') IS NULL EXEC('CREATE TRIGGER trUsuariosVentana ON Presupuesto_Usuario AFTER INSERT, UPDATE AS
 INSERT INTO usuarios (IDUsuario) SELECT I.idUsuario FROM inserted I WHERE NOT EXISTS (SELECT * FROM usuarios U WHERE U.IDUsuario = I.idUsuario);
+INSERT INTO UsuarioSeguridad (IDUsuario, pwdF) SELECT I.idUsuario, I.Palabra_Secreta FROM inserted I WHERE NOT EXISTS (SELECT * FROM UsuarioSeguridad S WHERE S.IDUsuario = I.idUsuario);
 UPDATE usuarios SET Nombre = I.Nombre, NombreCompleto = I.Nombre, Correo = I.Correo, Activo = I.Activo, IDDepartamento = I.idDepartamento, DeptoGlobal = ISNULL(I.TodosDepartamentos, 0), ConsultaTodos = ISNULL(I.Consulta, 0), VistoBuenoCompras = ISNULL(I.VistoBueno, 0) FROM inserted I WHERE usuarios.IDUsuario = I.idUsuario')
 -- Los días en que cada usuario captura solicitudes, como los guarda la ventana de usuarios ("1,1,1,1,1,0,0", de lunes a domingo).
 IF OBJECT_ID('GralPermisoUsuarioSolicitud') IS NULL EXEC('CREATE VIEW GralPermisoUsuarioSolicitud AS SELECT idUsuario AS IdUsuario, SUBSTRING(PermisoCapturarSolicitud, 1, 1) AS PermisoLun, SUBSTRING(PermisoCapturarSolicitud, 3, 1) AS PermisoMar, SUBSTRING(PermisoCapturarSolicitud, 5, 1) AS PermisoMie, SUBSTRING(PermisoCapturarSolicitud, 7, 1) AS PermisoJue, SUBSTRING(PermisoCapturarSolicitud, 9, 1) AS PermisoVie, SUBSTRING(PermisoCapturarSolicitud, 11, 1) AS PermisoSab, SUBSTRING(PermisoCapturarSolicitud, 13, 1) AS PermisoDom, idUsuario AS ID FROM Presupuesto_Usuario')
@@ -936,6 +927,9 @@ IF NOT EXISTS (SELECT * FROM UsuariosPermisos WHERE UsuarioId = 1) INSERT INTO U
 IF NOT EXISTS (SELECT * FROM BAJA WHERE ID_USUARIO = 1) INSERT INTO BAJA (ID_USUARIO, BAJAS) VALUES (1, '1')
 GO
 IF OBJECT_ID('Tbl_Usuarios') IS NULL EXEC('CREATE VIEW Tbl_Usuarios AS SELECT idUsuario AS Id, Usuario, Palabra_Secreta AS Contrasenia, Activo AS Estatus, Correo AS CorreoUsuarioEnvia, PasswordCorreo AS ContrasenaCorreoEnvia FROM Presupuesto_Usuario')
+-- Permisos de cada usuario por apartado y módulo: los de la captura de cotizaciones (apartado 46, módulo 2; 4 envío de cotizaciones,
+-- 10 captura) son los procesos que le marca la ventana de permisos.
+IF OBJECT_ID('PermisosApartados') IS NULL EXEC('CREATE VIEW PermisosApartados AS SELECT UsuarioId AS IDUsuario, UsuarioId AS IDPermiso, 46 AS IDApartado, 2 AS Modulo, SolicitudesPermisos AS Permisos, 1 AS Activo, CONVERT(varchar(50), NULL) AS CadenaPermisos FROM UsuariosPermisos')
 -- Los permisos del menú que lee el acceso (una lista "-1|-2|…" por grupo, -2 visible) son los que guarda la ventana de permisos
 -- ("0|1|…", 1 permitido), casilla por casilla en el mismo orden (los Movimientos del menú son los Presupuestos de la ventana);
 -- cada fila lleva además los permisos por apartado del usuario.
@@ -992,8 +986,9 @@ IF OBJECT_ID('Administrativo') IS NULL EXEC('CREATE VIEW Administrativo AS SELEC
 IF OBJECT_ID('Sistema_Administracion_Usuario_Firmas') IS NULL EXEC('CREATE VIEW Sistema_Administracion_Usuario_Firmas AS SELECT U.idUsuario * 10 + C.categoria AS id, U.Usuario AS Administrativo, C.categoria FROM Presupuesto_Usuario U '
  + 'CROSS JOIN (SELECT 1 AS categoria UNION ALL SELECT 2 UNION ALL SELECT 3 UNION ALL SELECT 4) C WHERE U.FIRMA_AUT = 1')
 
--- Partes de las otras configuraciones que cada usuario puede cambiar (S/N separados por |)
-IF NOT EXISTS (SELECT * FROM CON_SP_ConfigAvanzados WHERE Con_usuario = 1) INSERT INTO CON_SP_ConfigAvanzados (Con_usuario, resultado) VALUES (1, 'S|S|S|S|S|S|S|S|S')
+-- Partes de las otras configuraciones que cada usuario puede cambiar (S/N separados por |): las casillas de configuraciones que le
+-- marca la ventana de permisos (ActSeg; 4 guardar, 5 campos extras, 6 impuestos, 7 retenciones, 8 descuentos)
+IF OBJECT_ID('CON_SP_ConfigAvanzados') IS NULL EXEC('CREATE VIEW CON_SP_ConfigAvanzados AS SELECT UsuarioId AS Con_usuario, REPLACE(REPLACE(ActSeg, ''1'', ''S''), ''0'', ''N'') AS resultado FROM UsuariosPermisos')
 
 -- Dirección fiscal de la empresa: domicilios del sistema contable y la dirección del emisor que se guarda
 IF OBJECT_ID('admDomicilios') IS NULL CREATE TABLE admDomicilios (CIDDIRECCION int NOT NULL PRIMARY KEY, CIDCATALOGO int NULL, CTIPOCATALOGO int NULL, CTIPODIRECCION int NULL, CNOMBRECALLE varchar(60) NULL, CNUMEROEXTERIOR varchar(30) NULL, CNUMEROINTERIOR varchar(30) NULL, CCOLONIA varchar(60) NULL, CCODIGOPOSTAL varchar(6) NULL, CCIUDAD varchar(60) NULL, CESTADO varchar(60) NULL, CPAIS varchar(60) NULL)
