@@ -239,6 +239,9 @@ namespace Sistema_Presupuesto.Tests
                 Campo<DateTimePicker>(forma, "dtpFecha").Value = new DateTime(2025, 3, 14);
                 Campo<TextBox>(forma, "txtTipoCambio").Text = (17.25m).ToString(System.Globalization.CultureInfo.CurrentCulture);
                 Invocar(forma, "tsbGuardar_Click");
+                Campo<DateTimePicker>(forma, "dtpFecha").Value = new DateTime(2025, 3, 14);
+                Campo<TextBox>(forma, "txtTipoCambio").Text = "18";
+                Invocar(forma, "tsbGuardar_Click");
                 var dgv = Campo<DataGridView>(forma, "dgvDatos");
                 Seleccionar(forma, dgv, 0, "dgvDatos_CellClick");
                 Campo<TextBox>(forma, "txtTipoCambio").Text = (17.5m).ToString(System.Globalization.CultureInfo.CurrentCulture);

@@ -239,7 +239,7 @@ public class Tipos
         if (b <= a) return 0;
         bool literal = b - a == 1 && t[a].K == Clase.Cadena;
         if (literal && !EsTexto(otro) && Traductor.FechaIso(t[a].T) is string iso) { t[a] = new Tok(Clase.Cadena, iso); return 0; }
-        if (literal && EsFecha(otro) && t[a].T.Trim().Length == 0) { t[a] = new Tok(Clase.Cadena, Motor.TextoFecha(Funciones.Vacia)); return 0; }
+        if (literal && EsFecha(otro) && Funciones.Fecha(t[a].T) is DateTime f) { t[a] = new Tok(Clase.Cadena, Motor.TextoFecha(f)); return 0; }
         if (otro == null) return 0;
         var propio = Inferir(t.GetRange(a, b - a));
         if (EsNumerico(otro) && EsTexto(propio))
