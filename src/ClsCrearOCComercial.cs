@@ -99,6 +99,7 @@ namespace Sistema_Presupuesto
                             }
                             if (estatus == 0)
                             {
+                                objFun.setUpdateQuery("OrdenesCompra", "IDComercial='" + objSDK.serieFolio + "'", "IDOrdenCompra=" + idOC.ToString(), con);
                                 if (idComercialDevolucion != 0)
                                 {
                                     objFun.setUpdateQuery("AMP_PREP", "idComercialDevolucion=" + idComercialDevolucion.ToString(), "id = " + retorno.ToString(), con);

@@ -566,8 +566,8 @@ namespace Sistema_Presupuesto.Tests
             }, otras, respuesta, f => Campo<bool>(f, "inicio"));
         }
 
-        // Captura los precios dados de las partidas de la cotización (con IVA de 16 %) y la referencia dada, y la guarda; luego hace en la
-        // captura lo que siga.
+        // Captura los precios dados de las partidas de la cotización (con IVA de 16 %) y la referencia dada (también como sus notas), y la
+        // guarda; luego hace en la captura lo que siga.
         internal static System.Collections.Generic.List<string> CapturarPrecios(int cotizacion, string[] precios, Action<frmCapturaCotizacion> despues = null, string referencia = null)
         {
             ProveedoresContpaqi();
@@ -580,7 +580,7 @@ namespace Sistema_Presupuesto.Tests
                     detalle.Rows[i].Cells[10].Value = "16";
                     Llamar(f, "dgvDetalle_CellEndEdit", detalle, new DataGridViewCellEventArgs(8, i));
                 }
-                if (referencia != null) Control<TextBox>(f, "txtRef").Text = referencia;
+                if (referencia != null) Control<TextBox>(f, "txtRef").Text = Control<TextBox>(f, "txtObservaciones").Text = referencia;
                 Llamar(f, "tsbModificarCotizacionC_Click");
                 despues?.Invoke(f);
             });

@@ -182,13 +182,17 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void J38_AutorizarYCrearEnCONTPAQi()
         {
-            int oc = OrdenDeCotizacion(false);
+            // antes, una orden del mismo proveedor con otras notas, que queda por enviar, y otra rechazada en su ventana, que marcada no se envía
+            OrdenDeCotizacion(false);
+            int rechazada = OrdenDeCotizacion(false), oc = OrdenDeCotizacion(false);
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM OCR_Autorizacion) INSERT INTO OCR_Autorizacion (OCR_IDOrdenCompra, OCR_Monto, OCR_NoAutorizadores, OCR_IDEstatus) VALUES (0, 100000, 0, '')");
+            RechazarEnVentana(rechazada);
             string documentos = System.IO.Path.Combine(CarpetaContable(), "documentos.txt");
             using (var d = new Dialogos(DialogResult.Yes))
             using (var menu = AbrirMenu())
             {
                 Assert.True(Campo<ToolStripMenuItem>(menu, "tsmiEnvComercial").Enabled);
-                MarcarOrdenes(menu, oc);
+                MarcarOrdenes(menu, rechazada, oc);
                 d.Mensajes.Clear();
                 Clic(menu, "tsmiEnvComercial_Click");
                 Assert.Contains("Se generó la Orden de Compra Sactisfactoriamente", d.Mensajes);
@@ -198,11 +202,18 @@ namespace Sistema_Presupuesto.Tests
                 Clic(menu, "tsmiEnvComercial_Click");
                 Assert.Equal(enviados, System.IO.File.ReadAllLines(documentos).Length);
             }
-            Assert.Contains(Referencia(oc), System.IO.File.ReadAllText(documentos));
             Assert.Contains("P001", System.IO.File.ReadAllText(System.IO.Path.Combine(CarpetaContable(), "movimientos.txt")));
-            Assert.Equal("AUTORIZADA", Estatus(oc));
+            Assert.Equal("AUTORIZADA|RECHAZADA", Estatus(oc) + "|" + Estatus(rechazada));
+            // su documento lleva las notas de su cotización (su referencia), y la orden guarda su serie y folio
+            var filas = System.IO.File.ReadAllLines(documentos).Select(l => l.Split('\t')).ToList();
+            var columna = filas[0].ToList();
             using (SqlConnection con = Entorno.Conexion())
-                Assert.True(Convert.ToInt32(new SqlCommand("SELECT IDDocumentoComercial FROM OrdenesCompra WHERE IDOrdenCompra = " + oc, con).ExecuteScalar()) > 0);
+            using (var lector = new SqlCommand("SELECT IDDocumentoComercial, IDComercial FROM OrdenesCompra WHERE IDOrdenCompra = " + oc, con).ExecuteReader())
+            {
+                Assert.True(lector.Read());
+                string[] documento = filas.Single(x => x[columna.IndexOf("CIDDOCUMENTO")] == lector.GetInt32(0).ToString());
+                Assert.Equal(Referencia(oc) + "|" + documento[columna.IndexOf("CSERIEDOCUMENTO")] + documento[columna.IndexOf("CFOLIO")], documento[columna.IndexOf("COBSERVACIONES")] + "|" + lector.GetString(1));
+            }
         }
 
         [Fact]
