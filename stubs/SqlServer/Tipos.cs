@@ -238,8 +238,7 @@ public class Tipos
     {
         if (b <= a) return 0;
         bool literal = b - a == 1 && t[a].K == Clase.Cadena;
-        if (literal && !EsTexto(otro) && Traductor.FechaIso(t[a].T) is string iso) { t[a] = new Tok(Clase.Cadena, iso); return 0; }
-        if (literal && EsFecha(otro) && Funciones.Fecha(t[a].T) is DateTime f) { t[a] = new Tok(Clase.Cadena, Motor.TextoFecha(f)); return 0; }
+        if (PonerFecha(t, a, b, otro)) return 0;
         if (otro == null) return 0;
         var propio = Inferir(t.GetRange(a, b - a));
         if (EsNumerico(otro) && EsTexto(propio))
@@ -309,15 +308,21 @@ public class Tipos
         Destinos(t);
     }
 
-    // Date strings (yyyyMMdd and '' too) going into date columns: INSERT … VALUES / SELECT, UPDATE … SET.
+    // A date string (yyyyMMdd and '' too) t[a..b) set against a column of type tipo, written into it or compared with it,
+    // becomes the date as the database keeps it; returns whether it did.
+    bool PonerFecha(List<Tok> t, int a, int b, string tipo)
+    {
+        if (b - a != 1 || t[a].K != Clase.Cadena) return false;
+        if (!EsTexto(tipo) && Traductor.FechaIso(t[a].T) is string iso) t[a] = new Tok(Clase.Cadena, iso);
+        else if (EsFecha(tipo) && Funciones.Fecha(t[a].T) is DateTime f) t[a] = new Tok(Clase.Cadena, Motor.TextoFecha(f));
+        else return false;
+        return true;
+    }
+
+    // Date strings going into date columns: INSERT … VALUES / SELECT, UPDATE … SET.
     void Destinos(List<Tok> t)
     {
         if (t.Count < 3) return;
-        void Poner(int a, int b, string tipo)
-        {
-            if (b - a == 1 && t[a].K == Clase.Cadena && !EsTexto(tipo) && Traductor.FechaIso(t[a].T) is string iso) t[a] = new Tok(Clase.Cadena, iso);
-            else if (b - a == 1 && t[a].K == Clase.Cadena && EsFecha(tipo) && Funciones.Fecha(t[a].T) is DateTime f) t[a] = new Tok(Clase.Cadena, Motor.TextoFecha(f));
-        }
         if (t[0].Es("INSERT"))
         {
             int i = t[1].Es("INTO") ? 2 : 1;
@@ -338,7 +343,7 @@ public class Tipos
                 {
                     int c = Traductor.Cierre(t, k);
                     var partes = Motor.Partes(t, k + 1, c);
-                    for (int n = 0; n < partes.Count; n++) Poner(partes[n].Item1, partes[n].Item2, TipoDe(n));
+                    for (int n = 0; n < partes.Count; n++) PonerFecha(t, partes[n].Item1, partes[n].Item2, TipoDe(n));
                     k = c + 1;
                     if (k < t.Count && t[k].Sim(",")) k++;
                 }
@@ -348,7 +353,7 @@ public class Tipos
                 int k = j + 1;
                 if (k < t.Count && (t[k].Es("DISTINCT") || t[k].Es("ALL"))) k++;
                 var partes = Motor.Partes(t, k, t.Count, true, out _);
-                for (int n = 0; n < partes.Count; n++) Poner(partes[n].Item1, partes[n].Item2, TipoDe(n));
+                for (int n = 0; n < partes.Count; n++) PonerFecha(t, partes[n].Item1, partes[n].Item2, TipoDe(n));
             }
         }
         else if (t[0].Es("UPDATE"))
@@ -360,7 +365,7 @@ public class Tipos
             {
                 int igual = a + 1 < b && t[a + 1].Sim("=") ? a + 1 : a + 3 < b && t[a + 1].Sim(".") && t[a + 3].Sim("=") ? a + 3 : -1;
                 if (igual < 0) continue;
-                Poner(igual + 1, b, Inferir(t.GetRange(a, igual - a)));
+                PonerFecha(t, igual + 1, b, Inferir(t.GetRange(a, igual - a)));
             }
         }
     }
