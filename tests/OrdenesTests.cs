@@ -185,7 +185,7 @@ namespace Sistema_Presupuesto.Tests
             // antes, una orden del mismo proveedor con otras notas, que queda por enviar, y otra rechazada en su ventana, que marcada no se envía
             OrdenDeCotizacion(false);
             int rechazada = OrdenDeCotizacion(false), oc = OrdenDeCotizacion(false);
-            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM OCR_Autorizacion) INSERT INTO OCR_Autorizacion (OCR_IDOrdenCompra, OCR_Monto, OCR_NoAutorizadores, OCR_IDEstatus) VALUES (0, 100000, 0, '')");
+            ReglaDeAutorizacion();
             RechazarEnVentana(rechazada);
             string documentos = System.IO.Path.Combine(CarpetaContable(), "documentos.txt");
             using (var d = new Dialogos(DialogResult.Yes))
@@ -384,6 +384,10 @@ namespace Sistema_Presupuesto.Tests
         }
 
         // Rechaza la orden desde su ventana, con el motivo dado.
+        // La regla de montos con que la ventana de la orden la autoriza o la rechaza (ninguna ventana escribe OCR_Autorizacion).
+        static void ReglaDeAutorizacion() =>
+            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM OCR_Autorizacion) INSERT INTO OCR_Autorizacion (OCR_IDOrdenCompra, OCR_Monto, OCR_NoAutorizadores, OCR_IDEstatus) VALUES (0, 100000, 0, '')");
+
         static List<string> RechazarEnVentana(int oc)
         {
             bool escrito = false;
@@ -416,7 +420,7 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void J36_RechazarEnLaVentana_GuardaElMotivoYLaOrdenQuedaRechazada()
         {
-            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM OCR_Autorizacion) INSERT INTO OCR_Autorizacion (OCR_IDOrdenCompra, OCR_Monto, OCR_NoAutorizadores, OCR_IDEstatus) VALUES (0, 100000, 0, '')");
+            ReglaDeAutorizacion();
             int oc = OrdenDeCotizacion(false);
             RechazarEnVentana(oc);
             Assert.Equal("RECHAZADA", Estatus(oc));
@@ -427,7 +431,7 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void J36_AutorizarEnLaVentana_CreaLaOrdenEnCONTPAQiYQuedaAutorizada()
         {
-            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM OCR_Autorizacion) INSERT INTO OCR_Autorizacion (OCR_IDOrdenCompra, OCR_Monto, OCR_NoAutorizadores, OCR_IDEstatus) VALUES (0, 100000, 0, '')");
+            ReglaDeAutorizacion();
             int oc = OrdenDeCotizacion(false);
             string carpeta = CarpetaContable();
             var mensajes = AbrirOrden(oc, f => Clic(f, "tsbAutorizarOC_Click"), DialogResult.Yes);
@@ -782,7 +786,7 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void J35_OrdenDeUnProveedorDesdeElMenu_SeDaDeAltaEnCONTPAQi()
         {
-            Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM OCR_Autorizacion) INSERT INTO OCR_Autorizacion (OCR_IDOrdenCompra, OCR_Monto, OCR_NoAutorizadores, OCR_IDEstatus) VALUES (0, 100000, 0, '')");
+            ReglaDeAutorizacion();
             int oc = OrdenDeCotizacion(false);
             string carpeta = CarpetaContable();
             string estatusEnLista = null;
