@@ -267,9 +267,7 @@ namespace Sistema_Presupuesto.Tests
             Assert.Contains("To: compras@oficinas.mx", correo);
             Assert.Contains("From: compras@empresa.mx", correo);
             // el asunto lleva el correo de quien pidió la solicitud, que el envío busca por el número de la cotización
-            string asunto = System.Text.RegularExpressions.Regex.Match(correo, "(?im)^Subject: (.*(\r?\n[ \t].*)*)").Groups[1].Value;
-            asunto = System.Text.RegularExpressions.Regex.Replace(asunto, "\\?=\\s*|=\\?utf-8\\?Q\\?", "", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
-            asunto = Uri.UnescapeDataString(System.Text.RegularExpressions.Regex.Replace(asunto, "=([0-9A-F]{2})", "%$1").Replace('_', ' '));
+            string asunto = MimeKit.MimeMessage.Load(new MemoryStream(System.Text.Encoding.UTF8.GetBytes(correo))).Subject;
             Assert.Equal("Cotización - ana@empresa.mx, solicitud interna - " + folio, asunto);
             // el PDF adjunto lleva las partidas de la cotización
             string pdf = Path.GetTempFileName();
