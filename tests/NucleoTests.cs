@@ -206,6 +206,12 @@ namespace Sistema_Presupuesto.Tests
                 Assert.Equal("Las contraseñas han sido aztualizadas", dialogos.Mensajes.Last());
             }
             Assert.Equal("Fin'2025", new clsFunciones().Desencriptar(Leer("SELECT pwdF FROM UsuarioSeguridad WHERE IDUsuario = " + usuario)));
+            // la nueva es la de su acceso, y la anterior ya no entra
+            using (SqlConnection conexion = Entorno.Conexion())
+            {
+                Assert.Equal(usuario, new clsFunciones().doObtenerUsuario("sofia", "Fin'2025", conexion));
+                Assert.Equal(0, new clsFunciones().doObtenerUsuario("sofia", "Clave.123", conexion));
+            }
         }
 
         // Trabajo 7: cerrar sesión vuelve al acceso; salir cierra las ventanas del programa.

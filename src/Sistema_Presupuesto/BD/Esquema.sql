@@ -16,9 +16,9 @@ IF OBJECT_ID('SPS_Licencia') IS NULL CREATE TABLE SPS_Licencia (ID int IDENTITY(
 IF OBJECT_ID('ModuleVersionHistory') IS NULL CREATE TABLE ModuleVersionHistory (Id int IDENTITY(1,1) PRIMARY KEY, Version nvarchar(20) NULL)
 IF OBJECT_ID('ConfiguracionFechaAlmacenes') IS NULL CREATE TABLE ConfiguracionFechaAlmacenes (IdDatosEmpresa int, Campo1 nvarchar(10) NULL)
 IF NOT EXISTS (SELECT * FROM ConfiguracionFechaAlmacenes WHERE IdDatosEmpresa = 1) INSERT INTO ConfiguracionFechaAlmacenes (IdDatosEmpresa, Campo1) VALUES (1, '2')
--- Contraseñas de seguridad de cada usuario (frmModPass): pwdF va cifrada por el programa.
+-- Contraseñas de seguridad de cada usuario (frmModPass): pwdF, la del acceso, va cifrada por el programa.
 IF OBJECT_ID('UsuarioSeguridad') IS NULL CREATE TABLE UsuarioSeguridad (IDUsuario int NOT NULL, pwdSis nvarchar(100) NULL, pwdF nvarchar(200) NULL, pwdC nvarchar(100) NULL)
-IF NOT EXISTS (SELECT * FROM UsuarioSeguridad WHERE IDUsuario = 1) INSERT INTO UsuarioSeguridad (IDUsuario, pwdSis, pwdF, pwdC) VALUES (1, 'admin', '', 'admin')
+IF NOT EXISTS (SELECT * FROM UsuarioSeguridad WHERE IDUsuario = 1) INSERT INTO UsuarioSeguridad (IDUsuario, pwdSis, pwdF, pwdC) VALUES (1, 'admin', 'djPnw17oF4U=', 'admin')
 -- Lo que el menú lee al abrir: parámetros generales (Refrescar = "ms/1 o 0/días"); los datos del usuario (CB_Usuario) son una vista al final.
 IF OBJECT_ID('GralParametros') IS NULL CREATE TABLE GralParametros (Cb_id int, Cb_UsuarioSolicitudPrin int NULL, Refrescar nvarchar(50) NULL)
 IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'Cb_UsuarioSolicitudPrin' AND object_id = OBJECT_ID('GralParametros')) ALTER TABLE GralParametros ADD Cb_UsuarioSolicitudPrin int NULL
@@ -905,7 +905,10 @@ IF NOT EXISTS (SELECT * FROM sys.columns WHERE name = 'FechaAlta' AND object_id 
 IF OBJECT_ID('trUsuariosVentana') IS NULL EXEC('CREATE TRIGGER trUsuariosVentana ON Presupuesto_Usuario AFTER INSERT, UPDATE AS
 INSERT INTO usuarios (IDUsuario) SELECT I.idUsuario FROM inserted I WHERE NOT EXISTS (SELECT * FROM usuarios U WHERE U.IDUsuario = I.idUsuario);
 INSERT INTO UsuarioSeguridad (IDUsuario, pwdF) SELECT I.idUsuario, I.Palabra_Secreta FROM inserted I WHERE NOT EXISTS (SELECT * FROM UsuarioSeguridad S WHERE S.IDUsuario = I.idUsuario);
+UPDATE UsuarioSeguridad SET pwdF = I.Palabra_Secreta FROM inserted I WHERE UsuarioSeguridad.IDUsuario = I.idUsuario AND ISNULL(UsuarioSeguridad.pwdF, '''') <> I.Palabra_Secreta;
 UPDATE usuarios SET Nombre = I.Nombre, NombreCompleto = I.Nombre, Correo = I.Correo, Activo = I.Activo, IDDepartamento = I.idDepartamento, DeptoGlobal = ISNULL(I.TodosDepartamentos, 0), ConsultaTodos = ISNULL(I.Consulta, 0), VistoBuenoCompras = ISNULL(I.VistoBueno, 0) FROM inserted I WHERE usuarios.IDUsuario = I.idUsuario')
+-- La contraseña de Finnac que cambia frmModPass es la del acceso del usuario (y la del acceso, su contraseña de Finnac).
+IF OBJECT_ID('trUsuarioSeguridad') IS NULL EXEC('CREATE TRIGGER trUsuarioSeguridad ON UsuarioSeguridad AFTER UPDATE AS UPDATE Presupuesto_Usuario SET Palabra_Secreta = I.pwdF FROM inserted I WHERE Presupuesto_Usuario.idUsuario = I.IDUsuario AND Presupuesto_Usuario.Palabra_Secreta <> I.pwdF')
 -- Los días en que cada usuario captura solicitudes, como los guarda la ventana de usuarios ("1,1,1,1,1,0,0", de lunes a domingo).
 IF OBJECT_ID('GralPermisoUsuarioSolicitud') IS NULL EXEC('CREATE VIEW GralPermisoUsuarioSolicitud AS SELECT idUsuario AS IdUsuario, SUBSTRING(PermisoCapturarSolicitud, 1, 1) AS PermisoLun, SUBSTRING(PermisoCapturarSolicitud, 3, 1) AS PermisoMar, SUBSTRING(PermisoCapturarSolicitud, 5, 1) AS PermisoMie, SUBSTRING(PermisoCapturarSolicitud, 7, 1) AS PermisoJue, SUBSTRING(PermisoCapturarSolicitud, 9, 1) AS PermisoVie, SUBSTRING(PermisoCapturarSolicitud, 11, 1) AS PermisoSab, SUBSTRING(PermisoCapturarSolicitud, 13, 1) AS PermisoDom, idUsuario AS ID FROM Presupuesto_Usuario')
 -- los usuarios de la ventana de usuarios como los leen las pestañas de órdenes de compra del menú
