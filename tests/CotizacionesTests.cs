@@ -603,25 +603,29 @@ namespace Sistema_Presupuesto.Tests
                 Control<RadioButton>(f, "rbtnDolares").Checked = true;
                 Control<TextBox>(f, "txtTC").Text = "20";
                 Control<ComboBox>(f, "TSCBConceptosOC").SelectedValue = "14";
+                Control<TextBox>(f, "txtObservaciones").Text = "Entregar por la tarde";
                 Llamar(f, "tsbModificarCotizacionC_Click");
-                guardada = detalle.Rows.Count + "|" + detalle.Rows[1].Cells[8].Value;
+                guardada = detalle.Rows.Count + "|" + detalle.Rows[1].Cells[8].Value + "|" + Control<TextBox>(f, "txtObservaciones").Text;
             });
             // al guardar, la captura vuelve a leer la cotización guardada sin ningún error (al abrirla sólo avisa que aún no tiene concepto)
             Assert.Equal(new[] { "Cambios Guardados con Exito" }, mensajes.Where(m => !m.StartsWith("No se ha asignado al proyecto un concepto")));
-            Assert.Equal("2|2.50", guardada);
+            Assert.Equal("2|2.50|Entregar por la tarde", guardada);
             string reabierta = null;
             // reabierta en dólares muestra el costo en dólares, y guardarla otra vez no lo vuelve a convertir
             for (int vez = 0; vez < 2; vez++)
                 EnLaCaptura(folio, f =>
                 {
                     reabierta = Control<RadioButton>(f, "rbtnDolares").Checked + "|" + Control<TextBox>(f, "txtTC").Text + "|" + Control<ComboBox>(f, "TSCBConceptosOC").SelectedValue
-                        + "|" + Control<DataGridView>(f, "dgvDetalle").Rows[1].Cells[8].Value;
+                        + "|" + Control<DataGridView>(f, "dgvDetalle").Rows[1].Cells[8].Value + "|" + Control<TextBox>(f, "txtObservaciones").Text;
                     Llamar(f, "tsbModificarCotizacionC_Click");
                 });
-            Assert.Equal("True|20.00|14|2.500000", reabierta);
-            // en dólares el costo de la partida se guarda en pesos (2.5 × 20)
+            Assert.Equal("True|20.00|14|2.500000|Entregar por la tarde", reabierta);
+            // en dólares el costo de la partida se guarda en pesos (2.5 × 20); las notas, en la cotización
             using (SqlConnection c = Entorno.Conexion())
+            {
+                Assert.Equal("Entregar por la tarde", new SqlCommand("SELECT NOTAS FROM Cotizaciones WHERE IDCotizacion = " + folio, c).ExecuteScalar());
                 Assert.Equal(50.0, Convert.ToDouble(new SqlCommand("SELECT COSTO_UNITARIO FROM COTIZACION_C_DET WHERE ID_PRODUCTO = 'P002' AND ID_COT_C = " + folio, c).ExecuteScalar()));
+            }
         }
 
         // Agregar una partida desde el catálogo de CONTPAQi y cambiar el producto de otra.

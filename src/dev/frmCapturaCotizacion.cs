@@ -84,6 +84,7 @@ namespace Sistema_Presupuesto
                         txtArchDirect = comillas(ArchDirectCotTemp);
                         txtMemoCot = "IMPORTE=" + importe.ToString() + ",ID_MONEDA=" + txtMoneda + ",IM_MO=" + importemone.ToString() + ",TIPO_CAMBIO=" + txtTipoCambio + ",CONCEPTO='" + TSCBConceptosOC.SelectedValue.ToString() + "',FECHA='" + System.DateTime.Today.ToString(formato) + "',ARCH_DIRECT='" + txtArchDirect + "',REFFACTOR='" + txtRef.Text.Replace("'", "''") + "',NOTAS='" + comillas(txtObservaciones.Text) + "', STATUS = '0',BITACOR=1,EXTRA1='" + comillas(camposExtras[0]) + "',EXTRA2='" + comillas(camposExtras[1]) + "',EXTRA3='" + comillas(camposExtras[2]) + "',EXTRA4='" + comillas(camposExtras[3]) + "',EXTRA5='" + comillas(camposExtras[4]) + "',EXTRA6='" + comillas(camposExtras[5]) + "',EXTRA7='" + comillas(camposExtras[6]) + "',EXTRA8='" + DateTime.ParseExact(camposExtras[7], formFecPC, null).ToString(formato) + "',FEC_ENT='" + dtpFechaEntrega.Value.ToString(formato) + "',AFE_CONTA=-1"; ;
                         objFunciones.setUpdateQuery("Cotizaciones", txtMemoCot, "IDCotizacion=" + idCotizacion.ToString(), cnn);
+                        dgvCotizaciones.Rows[dgvCotizaciones.SelectedCells[0].RowIndex].Cells[7].Value = txtObservaciones.Text;
 
                         for (int i = 0; i < dgvDetalle.Rows.Count; i++)
                         {
