@@ -383,11 +383,11 @@ namespace Sistema_Presupuesto.Tests
             Assert.Equal("COMPRAS|Media|Administrador", solicitud);
         }
 
-        // Rechaza la orden desde su ventana, con el motivo dado.
         // La regla de montos con que la ventana de la orden la autoriza o la rechaza (ninguna ventana escribe OCR_Autorizacion).
         static void ReglaDeAutorizacion() =>
             Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM OCR_Autorizacion) INSERT INTO OCR_Autorizacion (OCR_IDOrdenCompra, OCR_Monto, OCR_NoAutorizadores, OCR_IDEstatus) VALUES (0, 100000, 0, '')");
 
+        // Rechaza la orden desde su ventana, con el motivo dado.
         static List<string> RechazarEnVentana(int oc)
         {
             bool escrito = false;
