@@ -450,14 +450,18 @@ namespace Sistema_Presupuesto.Tests
             using (SqlConnection conexion = Entorno.Conexion())
                 Assert.Equal(Convert.ToInt32(u["idUsuario"]), new clsFunciones().doObtenerUsuario("mlopez", "Clave.123", conexion));
 
-            // Al abrirlo de nuevo, la forma muestra sus datos y su imagen de firma
-            EnForma<frmUsuarios>(() => Invocar(menu, "usuariosToolStripMenuItem_Click"), forma =>
+            // Al abrirlo de nuevo, la forma muestra sus datos, su firma y su imagen; guardarlo sin tocarla la conserva
+            mensajes = EnForma<frmUsuarios>(() => Invocar(menu, "usuariosToolStripMenuItem_Click"), forma =>
             {
                 AbrirUsuario(forma, "mlopez");
                 Assert.Equal("Adquisiciones", Campo<ComboBox>(forma, "cbDepartamento").Text);
+                Assert.Equal("mar24", Campo<TextBox>(forma, "txtFirma").Text);
                 Assert.NotNull(Campo<PictureBox>(forma, "pbFirmaDigital").Image);
                 Assert.Equal(new[] { "Almacén" }, Campo<DataGridView>(forma, "dgvDepartamento2").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()));
+                Invocar(forma, "tsbAceptar_Click");
             });
+            Assert.Contains("El Usuario a sido actualizado existosamente.", mensajes);
+            Assert.Equal("mar24", new clsFunciones().Desencriptar(Valor("SELECT Firma FROM Presupuesto_Usuario WHERE Usuario = 'mlopez'").ToString()));
         }
 
         [Fact]

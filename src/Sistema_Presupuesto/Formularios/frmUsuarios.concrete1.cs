@@ -449,7 +449,7 @@ namespace Sistema_Presupuesto
             cbDepartamento.SelectedIndex = cbDepartamento.FindStringExact(Convert.ToString(c[4]));
             cbPuesto.SelectedIndex = cbPuesto.FindStringExact(Convert.ToString(c[5]));
             chkFirma.Checked = valorVerdadero(c[6]);
-            txtFirma.Text = Convert.ToString(c[7]);
+            txtFirma.Text = objFunciones.Desencriptar(Convert.ToString(c[7]));
             txtCorreo.Text = Convert.ToString(c[8]);
             chkConsulta.Checked = valorVerdadero(c[9]);
             txtPassCorreo.Text = Convert.ToString(c[10]);
