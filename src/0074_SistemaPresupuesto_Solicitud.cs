@@ -24,7 +24,7 @@ namespace Sistema_Presupuesto
                 cbCompradores.SelectedIndex = -1;
                 //Es edición.
                 if (!solicitudConsultar.Equals("")) {
-                    int c = objFunciones.getSelectQueryInt("CLAVE_BENEFICIARIO", "VAL_SOL_COMPRAS", "NO_SOL=" + this.solicitudConsultar, conCC);
+                    int c = objFunciones.getSelectQueryInt("VAL_SOL_COMPRAS", "CLAVE_BENEFICIARIO", "NO_SOL=" + this.solicitudConsultar, conCC);
                     if (c != 0) {
                             //Si existe clave de proveedor se selecciona en el combo.
                             cbCompradores.SelectedValue = c;                        
@@ -76,8 +76,8 @@ namespace Sistema_Presupuesto
                             "UNION SELECT VAL_USUARIOS_CLAS.ID_CLAS1 FROM VAL_USUARIOS_CLAS WHERE VAL_USUARIOS_CLAS.IDUSUARIO = {0} AND VAL_USUARIOS_CLAS.ID_CLASIFICA IS NULL AND VAL_USUARIOS_CLAS.ID_CLAS2 IS NULL "
                             + "UNION SELECT VAL_USUARIOS_CLAS.ID_CLAS2 FROM VAL_USUARIOS_CLAS WHERE VAL_USUARIOS_CLAS.IDUSUARIO = {0} AND VAL_USUARIOS_CLAS.ID_CLASIFICA IS NULL AND VAL_USUARIOS_CLAS.ID_CLAS1 IS NULL)", iduser);
                     }                     
-                    dtClas1 = objFunciones.getSelectQueryBusquedaGrid("IDCLAS, DESCRIPCION",
-                    "VAL_CLASIFICA_SOL",
+                    dtClas1 = objFunciones.getSelectQueryBusquedaGrid("VAL_CLASIFICA_SOL",
+                    "IDCLAS, DESCRIPCION",
                     "COLUMNA = 1 AND ACTIVO = 1 AND COL_UTILIZADA = " +dtDatosClas.Rows[0][2].ToString() + agregarUsuario,
                     conCC);
                     if (dtClas1!=null && dtClas1.Rows.Count > 0) {
@@ -107,8 +107,8 @@ namespace Sistema_Presupuesto
                             "UNION SELECT VAL_USUARIOS_CLAS.ID_CLAS1 FROM VAL_USUARIOS_CLAS WHERE VAL_USUARIOS_CLAS.IDUSUARIO = {0} AND VAL_USUARIOS_CLAS.ID_CLASIFICA IS NULL AND VAL_USUARIOS_CLAS.ID_CLAS2 IS NULL "+
                             "UNION SELECT VAL_USUARIOS_CLAS.ID_CLAS2 FROM VAL_USUARIOS_CLAS WHERE VAL_USUARIOS_CLAS.IDUSUARIO = {0} AND VAL_USUARIOS_CLAS.ID_CLASIFICA IS NULL AND VAL_USUARIOS_CLAS.ID_CLAS1 IS NULL) ", iduser);
                     }
-                    dtClas2 = objFunciones.getSelectQueryBusquedaGrid("IDCLAS, DESCRIPCION",
-                    "VAL_CLASIFICA_SOL",
+                    dtClas2 = objFunciones.getSelectQueryBusquedaGrid("VAL_CLASIFICA_SOL",
+                    "IDCLAS, DESCRIPCION",
                     "COLUMNA = 2 AND ACTIVO = 1 AND COL_UTILIZADA = " + dtDatosClas.Rows[0][5].ToString() + agregarUsuario,
                     conCC);
                     if (dtClas2 !=null && dtClas2.Rows.Count > 0) {
@@ -171,8 +171,8 @@ namespace Sistema_Presupuesto
             wh = "CLAVE!='E' AND ESTATUS = 'A'";
             if (tipoProy == 1) {
                 if (actManejoPresProy == 1 && proyTieneMov > 0) {
-                    wh = "CASE WHEN (SELECT COUNT(*) FROM VAL_SOL_COMPRAS WHERE IDPROY=" + this.idProy.ToString() +
-                        ") > 0 THEN 1 ELSE " + wh;
+                    wh = "(SELECT COUNT(*) FROM VAL_SOL_COMPRAS WHERE IDPROY=" + this.idProy.ToString() +
+                        ") > 0 OR (" + wh + ")";
                 }
             }
 
@@ -380,7 +380,7 @@ namespace Sistema_Presupuesto
         //--> Cuando se elige un producto de la lista desplegable.
 
         private void cbProducto_SelectedIndexChanged(object sender, EventArgs e) {
-            if (cbProducto.Items.Count > 0 && cbCargado) {
+            if (cbProducto.Items.Count > 0 && cbCargado && cbProducto.SelectedValue != null) {
                 String cmp = "";
                 String tbl = "";
                 String wh = "";
@@ -423,8 +423,8 @@ namespace Sistema_Presupuesto
                                     } if (noVeces > 1) {
                                         foreach (DataRow dr1 in dtTempMovPres.Rows) {
                                             if (cbProducto.SelectedValue.ToString().Equals(dr1[0].ToString())) {
-                                                for(int i=0; i<(dtUmd.Rows.Count-1); i++) {
-                                                    if (!dtUmd.Rows[0][i].ToString().Equals(dr1[1].ToString())) {
+                                                for(int i=dtUmd.Rows.Count-1; i>=0; i--) {
+                                                    if (!umPendiente(dr1[0].ToString(), dtUmd.Rows[i][0].ToString())) {
                                                         dtUmd.Rows.RemoveAt(i);
                                                     }
                                                 }
@@ -457,6 +457,15 @@ namespace Sistema_Presupuesto
 
         }
 
+        private Boolean umPendiente(String producto, String unidad) {
+            foreach (DataRow dr in dtTempMovPres.Rows) {
+                if (producto.Equals(dr[0].ToString()) && unidad.Equals(dr[1].ToString())) {
+                    return true;
+                }
+            }
+            return false;
+        }
+
         private void cbProducto_TextChanged(object sender, EventArgs e) {
 
         }
@@ -477,10 +486,10 @@ namespace Sistema_Presupuesto
             this.txtUnidad.Text = "";
             this.cmbUm.DataSource = null;
             int claveProd = Convert.ToInt32(unidad);
-            int nExist = objFunciones.getSelectQueryId("CLAVE", "UNIDADES_MEDIDA_PRESUP",
+            int nExist = objFunciones.getSelectQueryId("UNIDADES_MEDIDA_PRESUP", "CLAVE",
                                                 "CLAVE=" + claveProd.ToString(), conexion);
             if (nExist == 0) {
-                String unidadAnterior = objFunciones.getSelectQueryString("DESCRIPCION", "UNIDAD_MEDIDA",
+                String unidadAnterior = objFunciones.getSelectQueryString("UNIDAD_MEDIDA", "DESCRIPCION",
                                                 "CLAVE = " + claveProd.ToString(), conexion);
                 txtUnidad.Text = unidadAnterior;
                 this.cmbUm.Items.Add(unidadAnterior);
@@ -488,12 +497,12 @@ namespace Sistema_Presupuesto
                 this.cmbUm.Enabled = false;
             } else {
                 //Caso, productos regulares.
-                DataTable dt = objFunciones.getSelectQueryBusquedaGrid("UNIDAD_MEDIDA.CLAVE, DESCRIPCION", 
-                "UNIDAD_MEDIDA, UNIDADES_MEDIDA_PRESUP", 
+                DataTable dt = objFunciones.getSelectQueryBusquedaGrid("UNIDAD_MEDIDA, UNIDADES_MEDIDA_PRESUP", 
+                "UNIDAD_MEDIDA.CLAVE, DESCRIPCION", 
                 "UNIDAD_MEDIDA.CLAVE = UNIDADES_MEDIDA_PRESUP.CLAVE_UNI_MED AND " +
                 "UNIDADES_MEDIDA_PRESUP.CLAVE="+claveProd.ToString(), conexion);
                 this.cmbUm.DisplayMember = "DESCRIPCION";
-                cmbUm.DataSource = dt.DefaultView;
+                cmbUm.DataSource = dt != null ? dt.DefaultView : null;
                 this.cmbUm.SelectedIndex = -1;
                 this.txtUnidad.Text = "";
                 this.cmbUm.Enabled = true;
@@ -590,7 +599,7 @@ namespace Sistema_Presupuesto
             try {
                 SqlCommand cmd2 = new SqlCommand(query, conCC);
                 SqlDataReader sqlDR = cmd2.ExecuteReader();
-				if (sqlDR.Read())
+				if (sqlDR.Read() && Convert.ToInt32(sqlDR[0]) == 1)
 					returnBool = true;
 			} catch (Exception e) {
                 System.Diagnostics.Debug.WriteLine(e);
