@@ -74,6 +74,7 @@ namespace Sistema_Presupuesto
                                     }
                                     else
                                     {
+                                        retorno = true;
                                         MessageBox.Show("Solicitud:" + solicitud + ",Es una solicitud que está por autorizar o ya fue autorizada, usted tiene el privilegio de autorizar.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                                     }
