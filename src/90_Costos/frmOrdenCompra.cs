@@ -333,20 +333,20 @@ namespace Sistema_Presupuesto
 
                 SqlConnection conexionOC = this.objConexionSQL.doConexionSQLContabilidad(empresa);
 
-                string idsolEliminar = objFunciones.getSelectQueryString(
+                string idSolicitud = objFunciones.getSelectQueryString(
                     "ordenescompra",
                     "min(SolicitudCompra)",
                     "idOrdenesCompra = " + idOrdenCompra.ToString(),
                     conexionOC);
 
-                idsolEliminar = objFunciones.getSelectQueryString(
+                string idsolEliminar = objFunciones.getSelectQueryString(
                     "solicitudescompra",
                     "min(cotizacion)",
-                    "idsolicitudesCompra = " + idsolEliminar,
+                    "idsolicitudesCompra = " + idSolicitud,
                     conexionOC);
 
                 objFunciones.setUpdateQuery("solicitudescompra", "cotizado = 0",
-                        "idsolicitudesCompra = " + idsolEliminar, conexionOC);
+                        "idsolicitudesCompra = " + idSolicitud, conexionOC);
 
                 objFunciones.setDeleteQuery("solicitudescantautorizadas",
                         "idsolicitudesCantAut = " + idsolEliminar, conexionOC);
@@ -368,7 +368,7 @@ namespace Sistema_Presupuesto
                         tipoProy = objFunciones.getSelectQueryInt(
                                 "clasificacionproducto",
                                 "cveTipoPres",
-                                "cveClasificacion = (SELECT cveClasificacion FROM presupuestosproyectos WHERE cveProyecto = " + this.idProyA.ToString(),
+                                "cveClasificacion = (SELECT cveClasificacion FROM presupuestosproyectos WHERE cveProyecto = " + this.idProyA.ToString() + ")",
                                 conexionOC);
 
                         /*
@@ -378,10 +378,10 @@ namespace Sistema_Presupuesto
                         {
                             dtTempMovPres = objFunciones.getSelectQueryBusquedaGrid(
                                 "movimientospres",
-                                "sum(movimientopres.CostoEstimado) as costoestimado, proyectos.CrPresupuesto AS centrodecosto, year(fechaptoruta) as anio",
+                                "sum(movimientospres.CostoEstimado) as costoestimado, proyectos.CrPresupuesto AS centrodecosto, year(fechaptoruta) as anio",
                                 "JOIN proyectos on movimientospres.cveProyecto = proyectos.cveProyecto " +
                                 "WHERE movimientospres.cveOrigen = " + idOrdenCompra.ToString() + " AND movimientospres.Tipo = 2 " +
-                                "GROUP BY year(movimientospres.fechaptoruta);",
+                                "GROUP BY proyectos.CrPresupuesto, year(movimientospres.fechaptoruta);",
                                 conexionOC);
 
                             if (dtTempMovPres != null && dtTempMovPres.Rows.Count > 0)
@@ -390,11 +390,11 @@ namespace Sistema_Presupuesto
                                 {
                                     objFunciones.setUpdateQuery(
                                         "presupuestosproyectos",
-                                        "dispo12 = dispo12 + " + dr[2].ToString() + ", " +
-                                            "costoestimado = costoestimado - " + dr[3].ToString(),
+                                        "dispo12 = dispo12 + " + dr[0].ToString() + ", " +
+                                            "costoestimado = costoestimado - " + dr[0].ToString(),
                                         "cveProyecto = " + this.idProyA.ToString() + " " +
-                                            "AND cveClasificacion = " + dr[0].ToString() + " " +
-                                            "AND anio = " + dr[1].ToString(),
+                                            "AND cveClasificacion = " + dr[1].ToString() + " " +
+                                            "AND anio = " + dr[2].ToString(),
                                         conexionOC);
                                 }
                             }
@@ -407,12 +407,12 @@ namespace Sistema_Presupuesto
                             idClasSelec = objFunciones.getSelectQueryInt(
                                 "ordenescompra",
                                 "cveClasificacion",
-                                "idOrdenesCompra = " + idsolEliminar,
+                                "idOrdenesCompra = " + idOrdenCompra.ToString(),
                                 conexionOC);
 
                             dtTempMovPres = objFunciones.getSelectQueryBusquedaGrid(
                                 "movimientospres",
-                                "sum(movimientopres.CostoEstimado) as costoestimado",
+                                "sum(movimientospres.CostoEstimado) as costoestimado",
                                 "JOIN proyectos on movimientospres.cveProyecto = proyectos.cveProyecto " +
                                 "WHERE movimientospres.cveOrigen = " + idOrdenCompra.ToString() + " AND movimientospres.Tipo = 2;",
                                 conexionOC);
