@@ -233,8 +233,8 @@ namespace Sistema_Presupuesto
                         sb.AppendLine(" " + IDSolicitud + ",");
                         sb.AppendLine(" " + IDUsuario + ",");
                         sb.AppendLine(" '" + DateTime.Now.ToString(formatoFecha) + "',");
-                        sb.AppendLine(" '" + correoElectronico + "',");
-                        sb.AppendLine(" '" + correoSalida + "')");
+                        sb.AppendLine(" '" + comillas(correoElectronico) + "',");
+                        sb.AppendLine(" '" + comillas(correoSalida) + "')");
 
 
                         objFunciones.setInsertQuery(sb.ToString(), conexionSql);
@@ -346,15 +346,17 @@ namespace Sistema_Presupuesto
             DataTable dtGlobal = new DataTable();
             string consulta, depto;
             int idRpt;
+            int idSol;
+            if (!int.TryParse(txtSolicitud.Text.Trim(), out idSol)) return;
                 //Extraer datos principales para reporte
                 SqlConnection conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
                 string tabla = "SolicitudCot as cot inner join Vendedores as ven on cot.UsuarioGenero=ven.IDVendedor ";
                 string indice = " cot.IDSolicitudCot,cot.Fecha,cot.Observaciones,cot.CodigoUsuario, cot.Prioridad, cot.MotivoCompra,cot.IDProyecto,ven.MostrarNombre,ven.RutaFoto";
-                string consulta2 = "IDSolicitudCot=" + txtSolicitud.Text;
+                string consulta2 = "IDSolicitudCot=" + idSol;
                 dtGlobal = objFunciones.getSelectQueryBusquedaGrid(tabla, indice, consulta2, conexion);
 
                 consulta = objFunciones.getSelectQueryString("UsuariosArchivos", "Ruta", "", conexion);
-                idRpt = objFunciones.getSelectQueryId("SolicitudCot", "IDEncabezado", "IDSolicitudCot=" + txtSolicitud.Text, conexion);
+                idRpt = objFunciones.getSelectQueryId("SolicitudCot", "IDEncabezado", "IDSolicitudCot=" + idSol, conexion);
                 if (idRpt == 0) idRpt = objFunciones.getSelectQueryBusqueda("Sys_GlobalConfigFormatos", "MAX(IDEncabezado)", "IDFormatoReporte = 3", conexion);
                 depto = objFunciones.getSelectQueryString("ReporteEncabezado", "Descripcion", "IDEncabezado = " + idRpt, conexion);
                 objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
