@@ -29,7 +29,7 @@ namespace Sistema_Presupuesto
             {
                 codProd += "'" + dgvRow.Cells[columna].Value.ToString().Replace("'", "''") + "', ";
             }
-            codProd = codProd.Substring(0, (codProd.Length - 2));
+            codProd = codProd.Length > 2 ? codProd.Substring(0, (codProd.Length - 2)) : "''";
             codProdAux = codProd;
 
             conValProdInac = objFunSQL.doConexionSQLContabilidad(empProdInac);
@@ -403,16 +403,17 @@ namespace Sistema_Presupuesto
                     else
                     {
                         strMesTipoPres = "Monto";
-                        for (int i = 0; i < dt1.Columns.Count; i++)
+                        for (int i = 0; i < 12 && i < dt1.Columns.Count; i++)
                         {
                             doPresupuesto += Double.Parse(dt1.Rows[0][i].ToString());
                         }
                     }
 
 
-                    doUtilizado = objFunciones.getSelectQueryDouble("PresupuestoMovimiento", "TOTAL",
+                    doUtilizado = objFunciones.getSelectQueryDouble("PresupuestoMovimiento", "ISNULL(SUM(TOTAL),0)",
                                                                       "Where IdTipoComOC = " + intTCpOC.ToString() +
-                                                                      " AND Estado = 'Activo' AND DATEPART(YEAR,Fecha) = " + anio + "", conrevPres);
+                                                                      " AND Estado = 'Activo' AND DATEPART(YEAR,Fecha) = " + anio +
+                                                                      (idTipoPres == 0 ? " AND DATEPART(MONTH,Fecha) = " + DateTime.Today.Month.ToString() : "") + "", conrevPres);
 
 
                     double doRes = doPresupuesto - doUtilizado - doMonto;
