@@ -51,7 +51,7 @@ namespace Sistema_Presupuesto
                     }
                     else
                     {
-                        if (cbProducto.Text == String.Empty || txtCantidad.Text == String.Empty
+                        if (cbProducto.Text == String.Empty || cmbUm.SelectedValue == null || txtCantidad.Text == String.Empty
                             || cbDepartamento.Text == String.Empty)
                         {
                             flag = true;
@@ -386,7 +386,7 @@ namespace Sistema_Presupuesto
                     objFunciones.setUpdateQuery("flag_autorizado", "td_docs", "iddocto = " + numDoc.ToString(), cnn);
                     objFuncionesConexionSQL.doCerrarConexionSQL(cnn);
                     SqlConnection cnn1 = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
-                    int depId = objFunciones.getSelectQueryId("Primary_Key", "[dbo].[tr_proy_depts_user]", "department = '" + cbDepartamento.Text.Replace("'", "''") + "'", cnn1);
+                    int depId = objFunciones.getSelectQueryId("[dbo].[tr_proy_depts_user]", "Primary_Key", "department = '" + cbDepartamento.Text.Replace("'", "''") + "'", cnn1);
                     objFuncionesConexionSQL.doCerrarConexionSQL(cnn1);
                     if (existeFirma)
                     {
@@ -522,9 +522,9 @@ namespace Sistema_Presupuesto
             DataTable dtPreciosCat = null;
 
             SqlConnection cnn = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
-            clasTotales = objFunciones.getSelectQueryString("idCatConstantesG", "tr_proycat_prescakeyid", "clasTotales = 1 and idproy = " + idClasSelec, cnn);
-            clasTotalesAdq = objFunciones.getSelectQueryString("idProdClasCons", "tr_productos_clas_cons_es", "cod = " + idClasSelec, cnn);
-            montoPres = objFunciones.getSelectQueryDouble("montoTotReq", "tr_proycat_prescakeyid", "idproy = " + idProy + " AND idCatConstantesG = " + idClasSelec, cnn);
+            clasTotales = objFunciones.getSelectQueryString("tr_proycat_prescakeyid", "idCatConstantesG", "clasTotales = 1 and idproy = " + idClasSelec, cnn);
+            clasTotalesAdq = objFunciones.getSelectQueryString("tr_productos_clas_cons_es", "idProdClasCons", "cod = " + idClasSelec, cnn);
+            montoPres = objFunciones.getSelectQueryDouble("tr_proycat_prescakeyid", "montoTotReq", "idproy = " + idProy + " AND idCatConstantesG = " + idClasSelec, cnn);
 
             int numRegs = dgvMovs.Rows.Count;
             int numCols = dgvMovs.Columns.Count;
@@ -542,16 +542,16 @@ namespace Sistema_Presupuesto
             if (filtroCods.Length > 0)
             {
                 filtroCods = filtroCods.Substring(0, filtroCods.Length - 2);
-                dtPreciosCat = objFunciones.getSelectQueryBusquedaGrid("tr_productos_precios_es", "precioPromedPond", "idProducto in (" + filtroCods + @")", cnn);
-                dtMovFacPro = objFunciones.getSelectQueryBusquedaGrid("idProducto, cantAdq, idpedCompD, ISNULL(idfacdocdet,0) idfacdocdet",
-                    "tr_pedods_proy_adq", "idProducto in (" + filtroCods + @")", cnn);
+                dtPreciosCat = objFunciones.getSelectQueryBusquedaGrid("tr_productos_precios_es", "idProducto, precioPromedPond", "idProducto in (" + filtroCods + @")", cnn);
+                dtMovFacPro = objFunciones.getSelectQueryBusquedaGrid("tr_pedods_proy_adq",
+                    "idProducto, cantAdq, idpedCompD, ISNULL(idfacdocdet,0) idfacdocdet", "idProducto in (" + filtroCods + @")", cnn);
             }
             if (dtMovFacPro == null || dtMovFacPro.Rows.Count == 0)
             {
                 if (filtroCods.Length > 0)
                 {
-                    dtMovFacPro = objFunciones.getSelectQueryBusquedaGrid("idProducto, cantAdq, idpedCompD, ISNULL(idfacdocdet,0) idfacdocdet",
-                    "tr_pedods_proy_adq", "idProducto in (" + filtroCods + @")", cnn);
+                    dtMovFacPro = objFunciones.getSelectQueryBusquedaGrid("tr_pedods_proy_adq",
+                    "idProducto, cantAdq, idpedCompD, ISNULL(idfacdocdet,0) idfacdocdet", "idProducto in (" + filtroCods + @")", cnn);
                 }
             }
 
@@ -602,7 +602,7 @@ namespace Sistema_Presupuesto
                     cantS = false;
                 }
 
-                double totYaexistCap = objFunciones.getSelectQueryDouble("pCapturado", "tr_proy_precioskey", "idProy = " + idProy + " AND idProdClasCons = " + idClasSelec, cnn);
+                double totYaexistCap = objFunciones.getSelectQueryDouble("tr_proy_precioskey", "pCapturado", "idProy = " + idProy + " AND idProdClasCons = " + idClasSelec, cnn);
                 double montoPresupDisp = montoPres - totYaexistCap - totalFProveedor;
                 if (montoPresupDisp < 0) { estatus = "ERROR"; }
 
