@@ -68,18 +68,18 @@ namespace Sistema_Presupuesto
 
                 if (estatus == 1)
                 {
-                    actualizarComprometidoCuenta(idDetalle, cuenta, monto, conexion);
+                    actualizarComprometidoCuenta(idSolicitud, cuenta, monto, conexion);
                 }
                 else
                 {
-                    actualizarComprometidoSegmento(idDetalle, cuenta, monto, idOC, conexion);
+                    actualizarComprometidoSegmento(idSolicitud, cuenta, monto, idOC, conexion);
                 }
 
                 if (respuesta)
                 {
                     objFunciones.setUpdateQuery("Ordencompra", "ESTATUS = 'ASIGNADA'", "IDSOLICITUD=" + idSolicitud, conexion);
                     objFunciones.setUpdateQuery("OrdenCompraDetalle", "ESTATUS = 'ASIGNADA'", "IDDETALLE =" + idDetalle, conexion);
-                    registrarSaldoPorSurtirMovimiento(idDetalle, idSolicitud, idOCM, conexion);
+                    registrarSaldoPorSurtirMovimiento(idOrdenCompra, idSolicitud, idDetalle, conexion);
                 }
                 if (!respuesta)
                 {
@@ -121,14 +121,14 @@ namespace Sistema_Presupuesto
                 }
                 else
                 {
-                    actualizarComprometidoSegmento(idDetalle, cuenta, monto, idOC, conexion);
+                    actualizarComprometidoSegmento(idSolicitud, cuenta, monto, idOC, conexion);
                 }
 
                 if (respuesta)
                 {
                     objFunciones.setUpdateQuery("Ordencompra", "ESTATUS = 'ASIGNADA'", "IDSOLICITUD=" + idSolicitud, conexion);
                     objFunciones.setUpdateQuery("OrdenCompraDetalle", "ESTATUS = 'ASIGNADA'", "IDDETALLE =" + idDetalle, conexion);
-                    registrarSaldoPorSurtir(idDetalle, idSolicitud, conexion);
+                    registrarSaldoPorSurtir(idOrdenCompra, idSolicitud, conexion);
                 }
                 if (!respuesta)
                 {
@@ -1025,7 +1025,7 @@ namespace Sistema_Presupuesto
         private void tsmiCancelar_Click(object sender, EventArgs e)
         {
             estatusProceso = false;
-            doEliminarOrdenesCompra(dgvCompra.CurrentRow.Cells[0].Value.ToString());
+            doEliminarOrdenesCompra(idOrdenCompra.ToString());
             Close();
         }
 
@@ -1191,7 +1191,7 @@ namespace Sistema_Presupuesto
         private void tsbEliminarOrdenCompra_Click(object sender, EventArgs e)
         {
             estatusProceso = false;
-            doEliminarOrdenesCompra(dgvCompra.CurrentRow.Cells[0].Value.ToString());
+            doEliminarOrdenesCompra(idOrdenCompra.ToString());
             Close();
         }
 
