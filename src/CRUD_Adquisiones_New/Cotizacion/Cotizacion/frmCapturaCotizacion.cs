@@ -249,7 +249,7 @@ namespace Sistema_Presupuesto
                     CtaCorr = this.objFunciones.getSelectQueryString("tbContabilidadConfiguracionGeneral", "ctaproveeduriaACDolar", "", conn);
                     this.objFuncionesConexionSQL.doCerrarConexionSQL(conn);                    
 
-                    frmReporte frm = new frmReporte(CtaCorr, SPPRepOrdenCompra, firmas, "Cotizacion.rpt", empresa);
+                    frmReporte frm = new frmReporte(CtaCorr, SPPRepOrdenCompra, firmas, nombreReporte, empresa);
                     mensajeEspera(false,"");
                     frm.ShowDialog();
                 }
