@@ -448,8 +448,7 @@ namespace Sistema_Presupuesto
 
             DataTable dt = new DataTable();
             
-            columns = @" aportacion + '|' + razon + '|' + pension + '|' + neto + '|' + descuento + '|' + descuentoA + '|' + descuentoB + '|' + descuentoC + '|' + descuentoD 
-                                + '|' + noAplica as TDato";
+            columns = @" aportacion, razon, pension, neto, descuento, descuentoA, descuentoB, descuentoC, descuentoD, noAplica";
 
             dt = objFunciones.getSelectQueryBusquedaGrid(@"CO_ConCom", columns, condicion2, conCPC);
             if (dt != null && dt.Rows.Count > 0)
