@@ -107,7 +107,7 @@ namespace Sistema_Presupuesto
                             {
                                 if (row[0].ToString().Equals(dtPresConFamArt.Rows[dgvFrom][0].ToString()))
                                 {
-                                    necAnu += Double.Parse(dtPresConFamArt.Rows[dgvFrom][1].ToString());
+                                    Double costoUnit = Double.Parse(dtPresConFamArt.Rows[dgvFrom][1].ToString());
                                     contMsj = int.Parse(dtPresConFamArt.Rows[dgvFrom][2].ToString());
                                     artFam = row[1].ToString();
 
@@ -122,7 +122,7 @@ namespace Sistema_Presupuesto
                                         }
                                         costoAgregado = true;
                                     }
-                                    necAnu += (Double.Parse(dtPresConFamArt.Rows[dgvFrom][1].ToString()) * cantNecAnu);
+                                    necAnu += (costoUnit * cantNecAnu);
                                 }
                                 else
                                 {
