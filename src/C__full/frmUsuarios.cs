@@ -207,8 +207,8 @@ namespace Sistema_Presupuesto
                         }
 
                         oWhere = (intUsuario + 1).ToString() + clsChar.decodeChar(131378) + textoSQL(nombre) + clsChar.decodeChar(131386) + textoSQL(usuario) + clsChar.decodeChar(131386) + objFunciones.Encriptar(passUsuario) + clsChar.decodeChar(183808) + (intPuestId + 1).ToString() + clsChar.decodeChar(176216) +
-                            intDepartamento.ToString() + clsChar.decodeChar(176216) + intPuesto.ToString() + clsChar.decodeChar(176216) + consultarTodo + clsChar.decodeChar(144528) + activarFirma + clsChar.decodeChar(145034) + textoSQL(correo) + clsChar.decodeChar(416552) + textoSQL(passCorreo) + clsChar.decodeChar(199928) +
-                            vistoBueno.ToString() + clsChar.decodeChar(664138) + textoSQL(telefono) + clsChar.decodeChar(199928) + verImp.ToString() + clsChar.decodeChar(144528) + recConformidad.ToString() + clsChar.decodeChar(144528) + activo + clsChar.decodeChar(664154);
+                            intDepartamento.ToString() + clsChar.decodeChar(176216) + intPuesto.ToString() + clsChar.decodeChar(176216) + numeroSQL(consultarTodo) + clsChar.decodeChar(144528) + numeroSQL(activarFirma) + clsChar.decodeChar(145034) + textoSQL(correo) + clsChar.decodeChar(416552) + textoSQL(passCorreo) + clsChar.decodeChar(199928) +
+                            numeroSQL(vistoBueno) + clsChar.decodeChar(664138) + textoSQL(telefono) + clsChar.decodeChar(199928) + numeroSQL(verImp) + clsChar.decodeChar(144528) + numeroSQL(recConformidad) + clsChar.decodeChar(144528) + numeroSQL(activo) + clsChar.decodeChar(664154);
 
                         if (activarFirma.Trim().Equals(clsChar.decodeChar(112484)))
                         {
@@ -252,15 +252,15 @@ namespace Sistema_Presupuesto
                     "', Palabra_Secreta = '" + objFunciones.Encriptar(passUsuario) +
                     "', idDepartamento = " + intDepartamento.ToString() +
                     ", idPuesto = " + intPuesto.ToString() +
-                    ", Consulta = " + consultarTodo +
-                    ", FIRMA_AUT = " + activarFirma +
+                    ", Consulta = " + numeroSQL(consultarTodo) +
+                    ", FIRMA_AUT = " + numeroSQL(activarFirma) +
                     ", Correo = '" + textoSQL(correo) +
                     "', PasswordCorreo = '" + textoSQL(passCorreo) +
-                    "', VistoBueno = " + vistoBueno.ToString() +
+                    "', VistoBueno = " + numeroSQL(vistoBueno) +
                     ", TodosDepartamentos = 0, Telefono = '" + textoSQL(telefono) +
-                    "', VerImportes = " + verImp.ToString() +
-                    ", RecibeConformidad = " + recConformidad.ToString() +
-                    ", Activo = " + activo;
+                    "', VerImportes = " + numeroSQL(verImp) +
+                    ", RecibeConformidad = " + numeroSQL(recConformidad) +
+                    ", Activo = " + numeroSQL(activo);
 
                 if (activarFirma.Trim().Equals(clsChar.decodeChar(112484)))
                 {
@@ -277,22 +277,22 @@ namespace Sistema_Presupuesto
                 objFunciones.setUpdateQuery(SQL, oQueryUpdate, oWhere, conection);
 
                 SQL = clsChar.decodeChar(13410);
-                oQueryUpdate = clsChar.decodeChar(665944) + Catalogos +
-                    clsChar.decodeChar(665974) + Usuarios +
-                    clsChar.decodeChar(666006) + Permisos +
-                    clsChar.decodeChar(666040) + Modulos +
-                    clsChar.decodeChar(666072) + Movimientos +
-                    clsChar.decodeChar(666112) + Avanzadas +
-                    clsChar.decodeChar(666148) + Configuracion +
-                    clsChar.decodeChar(666192) + ConfigMod +
-                    clsChar.decodeChar(666228) + EdicionCompra +
-                    clsChar.decodeChar(666272) + borrarSolicitudes +
-                    clsChar.decodeChar(666324) + solicitudOrdenCompra +
-                    clsChar.decodeChar(666382) + ConfigPres +
-                    clsChar.decodeChar(666434) + ConfigPresProy +
-                    clsChar.decodeChar(666468) + ConfigPresProyClas +
-                    clsChar.decodeChar(666510) + presEjercido +
-                    clsChar.decodeChar(666552) + autorizarCrearCotizacionSolicitud + clsChar.decodeChar(4694);
+                oQueryUpdate = clsChar.decodeChar(665944) + textoSQL(Catalogos) +
+                    clsChar.decodeChar(665974) + textoSQL(Usuarios) +
+                    clsChar.decodeChar(666006) + textoSQL(Permisos) +
+                    clsChar.decodeChar(666040) + textoSQL(Modulos) +
+                    clsChar.decodeChar(666072) + textoSQL(Movimientos) +
+                    clsChar.decodeChar(666112) + textoSQL(Avanzadas) +
+                    clsChar.decodeChar(666148) + textoSQL(Configuracion) +
+                    clsChar.decodeChar(666192) + textoSQL(ConfigMod) +
+                    clsChar.decodeChar(666228) + textoSQL(EdicionCompra) +
+                    clsChar.decodeChar(666272) + textoSQL(borrarSolicitudes) +
+                    clsChar.decodeChar(666324) + textoSQL(solicitudOrdenCompra) +
+                    clsChar.decodeChar(666382) + textoSQL(ConfigPres) +
+                    clsChar.decodeChar(666434) + textoSQL(ConfigPresProy) +
+                    clsChar.decodeChar(666468) + textoSQL(ConfigPresProyClas) +
+                    clsChar.decodeChar(666510) + textoSQL(presEjercido) +
+                    clsChar.decodeChar(666552) + textoSQL(autorizarCrearCotizacionSolicitud) + clsChar.decodeChar(4694);
 
                 oWhere = "IDUSUARIO = (SELECT TOP 1 idUsuario FROM Presupuesto_Usuario WHERE Usuario = '" + textoSQL(usuario) + clsChar.decodeChar(4590);
 
@@ -343,6 +343,11 @@ namespace Sistema_Presupuesto
         private static string textoSQL(string valor)
         {
             return valor == null ? null : valor.Replace("'", "''");
+        }
+
+        private static string numeroSQL(string valor)
+        {
+            return int.Parse(valor.Trim()).ToString();
         }
 
         private bool seleccionarArchivo(string extencion, string tipo, ref string dirImg)
