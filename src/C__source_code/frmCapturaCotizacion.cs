@@ -134,7 +134,7 @@ namespace Sistema_Presupuesto
             plImpuesto2.Visible = dgv.Columns[12].Visible || dgv.Columns[13].Visible;
             plImpuesto3.Visible = dgv.Columns[14].Visible || dgv.Columns[15].Visible;
             plRetencionISR.Visible = dgv.Columns[16].Visible || dgv.Columns[17].Visible;
-            plRetencionIVA.Visible = dgv.Columns[16].Visible || dgv.Columns[17].Visible;
+            plRetencionIVA.Visible = dgv.Columns[18].Visible || dgv.Columns[19].Visible;
             plDescuento1.Visible = dgv.Columns[20].Visible || dgv.Columns[21].Visible;
             plDescuento2.Visible = dgv.Columns[22].Visible || dgv.Columns[23].Visible;
             plDescuento3.Visible = dgv.Columns[24].Visible || dgv.Columns[25].Visible;
@@ -306,7 +306,7 @@ namespace Sistema_Presupuesto
             }
             objFuncionesConexionSQL.doCerrarConexionSQL(conexionSQL);
 
-            if (band)
+            if (band && dt != null)
             {
                 camposExtras = new String[8];
                 string GenerarCotizacion = "";
@@ -415,7 +415,7 @@ namespace Sistema_Presupuesto
             condicionUsr = "";
             if (idTipoUsuario == 2)
             {
-                condicionUsr += " WHERE (U.idUsuario = " + idUsuario.ToString() + " OR U.idUsuario IN (SELECT idUsuario FROM Usuario WHERE CaptCompras = 1 AND usuarioPadre = " + idUsuario.ToString() + ")";
+                condicionUsr += " WHERE (U.idUsuario = " + idUsuario.ToString() + " OR U.idUsuario IN (SELECT idUsuario FROM Usuario WHERE CaptCompras = 1 AND usuarioPadre = " + idUsuario.ToString() + "))";
             }
             condicionUsr += " ORDER BY U.nombre";
             cmbSolicitante.DropDownWidth = 283;
@@ -512,7 +512,7 @@ namespace Sistema_Presupuesto
             if (TipoCambio.Equals(""))
             {
                 TipoCambio = objFunciones.getSelectQueryString("TC", "TOP 1 TC", "WHERE Fecha <= '" +
-                System.DateTime.Today.ToString(formato) + "'", conexionSQL);
+                System.DateTime.Today.ToString(formato) + "' ORDER BY Fecha DESC", conexionSQL);
                 if (TipoCambio.Equals(""))
                 {
                     TipoCambio = "0.00";
