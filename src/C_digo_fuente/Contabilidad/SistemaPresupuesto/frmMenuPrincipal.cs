@@ -256,6 +256,13 @@ namespace Sistema_Presupuesto
             {
                 MessageBox.Show("Se produjo el error." + ex.Message, "Sistema Presupuesto", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
+            finally
+            {
+                if (conexion != null)
+                {
+                    objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
+                }
+            }
         }
 
         internal string obtenerFormatoFecha()
