@@ -87,7 +87,7 @@ namespace Sistema_Presupuesto
 
           SqlConnection conn1 = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
 
-          ocCreada = objFunciones.getSelectQueryInt("COTIZACION_C", "ID_OC_CREADA", "ID_COT_C = " + dgvCotizaciones.CurrentRow.Cells[1].Value.ToString(), conn1);
+          ocCreada = objFunciones.getSelectQueryInt("COTIZACION_C", "ID_OC_CREADA", "ID_COT_C = " + dgvCotizaciones.CurrentRow.Cells[0].Value.ToString(), conn1);
           if (ocCreada == 0)
           {
             tsbReaCot.Enabled = true;
@@ -132,7 +132,7 @@ namespace Sistema_Presupuesto
                 }
                 else if (tipoProy == 2)
                 {
-                  idClasSelec = objFunciones.getSelectQueryInt("COTIZACION_C", "ID_CLASIFICACION_PRES", "ID_COT_C = " + dgvCotizaciones.CurrentRow.Cells[1].Value.ToString(), conn1);
+                  idClasSelec = objFunciones.getSelectQueryInt("COTIZACION_C", "ID_CLASIFICACION_PRES", "ID_COT_C = " + dgvCotizaciones.CurrentRow.Cells[0].Value.ToString(), conn1);
                   if (idClasSelec > 0)
                   {
                     nomClas = objFunciones.getSelectQueryString("CLASIFICACION_PRES", "Nombre_Clasificacion", "ID_CLASIFICACION = " + idClasSelec.ToString(), conn1);
@@ -379,7 +379,7 @@ namespace Sistema_Presupuesto
                   {
                     dProv = DateTime.Now;
                   }
-                  importe = double.Parse(dr[5].ToString()) * double.Parse(dr[7].ToString());
+                  importe = double.Parse(dr[5].ToString()) * double.Parse(dr[8].ToString());
                   dgvDetalle.Rows.Add(dr[0].ToString(), dr[1].ToString(), dr[2].ToString(), dr[3].ToString(),
                                       dProv.ToString(formFecPC), dr[5].ToString(),
                                       dr[6].ToString(), dr[8].ToString(),
