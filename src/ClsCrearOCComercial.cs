@@ -102,7 +102,7 @@ namespace Sistema_Presupuesto
                                 objFun.setUpdateQuery("OrdenesCompra", "IDComercial='" + objSDK.serieFolio + "'", "IDOrdenCompra=" + idOC.ToString(), con);
                                 if (idComercialDevolucion != 0)
                                 {
-                                    objFun.setUpdateQuery("AMP_PREP", "idComercialDevolucion=" + idComercialDevolucion.ToString(), "id = " + retorno.ToString(), con);
+                                    objFun.setUpdateQuery("AMP_PREP", "idComercialDevolucion=" + retorno.ToString(), "id = " + idOC.ToString(), con);
                                 }
                             }
                             else
