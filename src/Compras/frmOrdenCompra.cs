@@ -47,7 +47,7 @@ namespace Sistema_Presupuesto
                             {
                                 foreach (DataRow r in dtTempMovPres.Rows)
                                 {
-                                    objFunciones.setUpdateQuery("niv6", "niv6 = '" + r[0].ToString(), "idProyecto =" + idProyA.ToString() + " AND niv4 = " + idClasSelec.ToString(), conBPC);
+                                    objFunciones.setUpdateQuery("niv6", "niv6 = '" + r[0].ToString() + "'", "idProyecto =" + idProyA.ToString() + " AND niv4 = " + idClasSelec.ToString(), conBPC);
                                 }
                             }
                         }
@@ -99,7 +99,7 @@ namespace Sistema_Presupuesto
                     objFunciones.setDeleteQuery("orden_compra_estatus", "idOrdenCompra =" + idOrdenCompra.ToString(), conBPC);
                     
                     objFunciones.setDeleteQuery("docPY_p", "pCo = 'COT' AND doc = '" + docCorreo + "' AND docCo = '" + docPy + "'", conBPC);
-                    objFunciones.setDeleteQuery("PY_p", "doc = '" + docCorreo + "' AND docCo = '" + docPy, conBPC);
+                    objFunciones.setDeleteQuery("PY_p", "doc = '" + docCorreo + "' AND docCo = '" + docPy + "'", conBPC);
                 }
                 
                 objConexionSQL.doCerrarConexionSQL(conBPC);
@@ -239,7 +239,7 @@ namespace Sistema_Presupuesto
                     tempColumn++;
                 }
 
-                querySQL = objFunciones.getSelectQueryString("clasConfigDef", "CATALOGO_CLASIFICACION_PROYECTOS", "", conBDE);
+                querySQL = objFunciones.getSelectQueryString("CATALOGO_CLASIFICACION_PROYECTOS", "clasConfigDef", "", conBDE);
                 if (querySQL != null && !querySQL.Equals(""))
                 {
                     tempColumn = columnaInicio;
