@@ -315,7 +315,7 @@ namespace Sistema_Presupuesto
 
             SqlConnection cnn = this.objFuncionesConexionSQL.doConexionSQLContabilidad(this.empresa);
 
-            campos = "CotNUM";
+            campos = "COUNT(CotNUM)";
             tablas = "COMCOTcabecera";
             condiciones = "WHERE IDESTATUS IN(1, 3) AND CotSTATUS = 1";
             numCotizaciones = this.objFunciones.getSelectQueryId(tablas, campos, condiciones, cnn);
@@ -339,9 +339,9 @@ namespace Sistema_Presupuesto
             condiciones = "Where IdUsuario = " + this.idUsuario.ToString();
             this.departamentoUsr = this.objFunciones.getSelectQueryString(tablas, campos, condiciones, cnn);
 
-            campos = "sum(COMCOTdetalle.CotIMPORTE) as 'Total',COMCOTcabecera.CotSOLNUM,COMCOTcabecera.CotNUM, COMCOTcabecera.CotPROVEEDOR, COMCOTcabecera.CotFECHA, COMCOTcabecera.ObsAnalistaCom, COMCOTcabecera.CotDESCRIPCION";
+            campos = "COMCOTcabecera.CotNUM, COMCOTcabecera.CotPROVEEDOR, COMCOTcabecera.CotFECHA, sum(COMCOTdetalle.CotIMPORTE) as 'Total', COMCOTcabecera.ObsAnalistaCom, COMCOTcabecera.CotDESCRIPCION, COMCOTcabecera.CotSOLNUM";
             tablas = "COMCOTcabecera inner join COMCOTdetalle ON COMCOTcabecera.CotNUM = COMCOTdetalle.CotNUM";
-            condiciones = "WHERE IDESTATUS IN(1, 3) AND CotSTATUS = 1 and CotSOLNUM = " + Convert.ToInt16(IdSolicitud2).ToString();
+            condiciones = "WHERE IDESTATUS IN(1, 3) AND CotSTATUS = 1 and CotSOLNUM = " + Convert.ToInt32(IdSolicitud2).ToString();
             if (!this.deptoGlobal)
                 condiciones = condiciones + " AND COMCOTcabecera.CodDEPARTAMENTO = '" + (this.departamentoUsr ?? "").Replace("'", "''") + "'";
             condiciones += " GROUP BY COMCOTcabecera.CotSOLNUM, COMCOTcabecera.CotNUM, COMCOTcabecera.CotPROVEEDOR, COMCOTcabecera.CotFECHA, COMCOTcabecera.ObsAnalistaCom, COMCOTcabecera.CotDESCRIPCION";
