@@ -19,13 +19,13 @@ namespace Sistema_Presupuesto
         public static extern int dbFieldChar(int hDbc, string FileName, int nField, StringBuilder Buffer, int nlen);
         
         [DllImport("DBFWIN32.DLL")]
-        public static extern int dbFieldMemo(int hDbc, string FileName, int nField, string Buffer, int nlen);
+        public static extern int dbFieldMemo(int hDbc, string FileName, int nField, StringBuilder Buffer, int nlen);
         
         [DllImport("DBFWIN32.DLL")]
         public static extern int dbFieldInt(int hDbc, string FileName, int nField, ref int lpInt);
         
         [DllImport("DBFWIN32.DLL")]
-        public static extern int dbFieldDouble(int hDbc, string FileName, int nField, double lpDouble);
+        public static extern int dbFieldDouble(int hDbc, string FileName, int nField, ref double lpDouble);
         
         [DllImport("DBFWIN32.DLL")]
         public static extern int dbGetNoLockBDE(int hDbc, string FileName, string TagName, string Key);
@@ -52,7 +52,7 @@ namespace Sistema_Presupuesto
         public static extern int dbTagSelect(int hDbc, string FileName, string TagName);
         
         [DllImport("DBFWIN32.DLL")]
-        public static extern int dbFieldNameChar(int hDbc, string FileName, string FieldName, string Buffer, int nlen);
+        public static extern int dbFieldNameChar(int hDbc, string FileName, string FieldName, StringBuilder Buffer, int nlen);
         
         [DllImport("shell32.dll")]
         public static extern int ShellExecute(int hwnd, string lpOperation, string lpFile, string lpParameters, string lpDirectory, int nShowCmd);
