@@ -25,13 +25,17 @@ namespace Sistema_Presupuesto
 
 		public void doCerrarConexionFoxPro(OdbcConnection conn)
 		{
-			conn.Close();
+			if (conn != null) conn.Close();
 		}
 
 		public int getSelectQueryInteger(string recibeTabla, string recibeCampos, string recibeWhere, string adminRuta)
 		{
 			clsFuncionesConexionFoxPro clsFuncionesConexionFoxPro = new clsFuncionesConexionFoxPro();
 			OdbcConnection conn = clsFuncionesConexionFoxPro.doConexionFoxPro(adminRuta);
+			if (conn == null)
+			{
+				return 0;
+			}
 			OdbcCommand odbcCommand = new OdbcCommand("select " + recibeCampos + " from " + recibeTabla + " where " + recibeWhere, conn);
 			OdbcDataReader odbcDataReader = odbcCommand.ExecuteReader();
 			int result = 0;
@@ -55,6 +59,10 @@ namespace Sistema_Presupuesto
 		{
 			clsFuncionesConexionFoxPro clsFuncionesConexionFoxPro = new clsFuncionesConexionFoxPro();
 			OdbcConnection conn = clsFuncionesConexionFoxPro.doConexionFoxPro(adminRuta);
+			if (conn == null)
+			{
+				return 0;
+			}
 			OdbcCommand odbcCommand = new OdbcCommand("select " + recibeCampos + " from " + recibeTabla + " " + recibeWhere, conn);
 			OdbcDataReader odbcDataReader = odbcCommand.ExecuteReader();
 			decimal result = default(decimal);
@@ -78,6 +86,10 @@ namespace Sistema_Presupuesto
 		{
 			clsFuncionesConexionFoxPro clsFuncionesConexionFoxPro = new clsFuncionesConexionFoxPro();
 			OdbcConnection conn = clsFuncionesConexionFoxPro.doConexionFoxPro(adminRuta);
+			if (conn == null)
+			{
+				return "";
+			}
 			OdbcCommand odbcCommand = new OdbcCommand("select " + recibeCampos + " from " + recibeTabla + " " + recibeWhere, conn);
 			OdbcDataReader odbcDataReader = odbcCommand.ExecuteReader();
 			string result = "";
@@ -102,6 +114,10 @@ namespace Sistema_Presupuesto
 		{
 			clsFuncionesConexionFoxPro clsFuncionesConexionFoxPro = new clsFuncionesConexionFoxPro();
 			OdbcConnection conn = clsFuncionesConexionFoxPro.doConexionFoxPro(adminRuta);
+			if (conn == null)
+			{
+				return null;
+			}
 			DataTable dataTable = new DataTable();
 			OdbcCommand odbcCommand = new OdbcCommand("select " + recibeCampos + " from " + recibeTabla + " where " + recibeWhere, conn);
 			OdbcDataReader odbcDataReader = odbcCommand.ExecuteReader();

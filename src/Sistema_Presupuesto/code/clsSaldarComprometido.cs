@@ -212,6 +212,7 @@ namespace Sistema_Presupuesto
             OdbcConnection conexion;
             string RutaEmpresaAM = objFuncionesConexionAdminPAQ.getRutaEmpresaAdminPAQ(empresaSQL);
             conexion = objFuncionesConexionFoxPro.doConexionFoxPro(RutaEmpresaAM);
+            if (conexion == null) return 0;
             OdbcCommand sqlcomm = new OdbcCommand("select CTOTAL from admMovimientos where CIDDOCUM01 = " + Ciddocum01, conexion);
             OdbcDataReader odbcr = sqlcomm.ExecuteReader();
             try
@@ -237,6 +238,7 @@ namespace Sistema_Presupuesto
             OdbcConnection conexion;
             string RutaEmpresaAM = objFuncionesConexionAdminPAQ.getRutaEmpresaAdminPAQ(empresaSQL);
             conexion = objFuncionesConexionFoxPro.doConexionFoxPro(RutaEmpresaAM);
+            if (conexion == null) return;
             OdbcCommand sqlcomm = new OdbcCommand("update admMovimientos set CCANCELADO=1 where CIDMOVIMIENTO =" + idMovimiento, conexion);
             sqlcomm.ExecuteNonQuery();
             objFuncionesConexionFoxPro.doCerrarConexionFoxPro(conexion);
