@@ -116,7 +116,8 @@ namespace Sistema_Presupuesto
                            filasAgrupadasPormovimiento[0][14],
                            filasAgrupadasPormovimiento[0][15],
                            filasAgrupadasPormovimiento[0][16],
-                           filasAgrupadasPormovimiento[0][17]
+                           filasAgrupadasPormovimiento[0][17],
+                           filasAgrupadasPormovimiento[0][18]
                        );
                     }
 

@@ -300,7 +300,7 @@ namespace Sistema_Presupuesto {
                 }
 
                 dtMovimientosPresupuestoEjercido.Rows.Add(new object[] { index, IDMovimiento, IDPresupuestoE, ID, codigo, nombre, IDTipo, tipo, importe,
-                    IDUnidad, UM, precioUnidad, precioTotal, existenciaAlmacen, cadExistenciaAlmacen, observaciones, IDMovCom, clasificacionPS, IDClasificacionProducto});
+                    IDUnidad, UM, precioUnidad, precioTotal, existenciaAlmacen, cadExistenciaAlmacen, observaciones, IDMovCom, clasificacionPS, IDClasificacion});
 
                 CALCULATE_ImporteTotal();
                 cbNombreMovimiento.SelectedIndex = -1;
