@@ -67,7 +67,7 @@ namespace Sistema_Presupuesto
 
                             if (dtgeneral != null && dtgeneral.Rows.Count > 0)
                             {
-                                monto_presupuestado = Convert.ToDouble(dtgeneral.Rows[0]["MontoPresupuestado"]);
+                                monto_presupuestado = dtgeneral.Rows[0]["MontoPresupuestado"] != DBNull.Value ? Convert.ToDouble(dtgeneral.Rows[0]["MontoPresupuestado"]) : 0;
                             }
                         }
 
