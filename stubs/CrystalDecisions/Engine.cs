@@ -56,6 +56,10 @@ namespace CrystalDecisions.CrystalReports.Engine
             InformePdf.Guardar(this, Path.Combine(cola, archivo + ".pdf"));
         }
 
+        public void Close()
+        {
+        }
+
         internal virtual string Titulo => nombre ?? "";
 
         internal IEnumerable<string> Lineas()

@@ -19,6 +19,7 @@ namespace Sistema_Presupuesto
             string tipoExp = "";
             string tipoBoleta = "";
             byte[] image = null;
+            CrystalDecisions.CrystalReports.Engine.ReportDocument myRd = null;
 
             try
             {
@@ -137,7 +138,7 @@ namespace Sistema_Presupuesto
                 }
 
                 objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
-                CrystalDecisions.CrystalReports.Engine.ReportDocument myRd = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
+                myRd = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
                 myRd.Load(Application.StartupPath + "/Plantillas/" + plantilla);
 
                 //SE DECLARAN LOS CAMPOS EN EL REPORTE EN BASE A LO RECIBIDO POR FILTROS Y LOS OBTENIDOS DE LAS QUERYS REALIZADAS.
@@ -226,7 +227,7 @@ namespace Sistema_Presupuesto
                     string cargoUsu = "";
 
                     cargoUsu = objFunciones.getSelectQueryString("CARGO_USUARIOS", "TBL_USUARIOS INNER JOIN TBL_COTIZACIONES ON TBL_COTIZACIONES.ID_USUARIO = TBL_USUARIOS.ID_USUARIO",
-                        "TBL_COTIZACIONES.ID_COTIZACION = " + miTablaP.Rows[0][23].ToString(), conexion);
+                        "TBL_COTIZACIONES.ID_COTIZACION = " + idCot.ToString(), conexion);
 
                     if (cargoUsu.Equals(""))
                     {
@@ -307,6 +308,14 @@ namespace Sistema_Presupuesto
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                if (myRd != null)
+                {
+                    myRd.Close();
+                    myRd.Dispose();
+                }
             }
         }
 
