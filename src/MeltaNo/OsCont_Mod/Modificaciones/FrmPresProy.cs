@@ -382,7 +382,7 @@ namespace Sistema_Presupuesto
 
                 if (!validarEstructuraDocumento(worksheet))
                 {
-                    int valCantTemp = 0;
+                    double valCantTemp = 0;
                     double valMontTemp = 0;
 
                     for (int i = 2; i <= worksheet.Dimension.End.Row; i++)
@@ -426,7 +426,7 @@ namespace Sistema_Presupuesto
 
                                             try
                                             {
-                                                valCantTemp = int.Parse(worksheet.Cells[i, 3].Value.ToString().Trim());
+                                                valCantTemp = double.Parse(worksheet.Cells[i, 3].Value.ToString().Trim());
                                             }
                                             catch (Exception ex1)
                                             {
@@ -963,13 +963,16 @@ namespace Sistema_Presupuesto
                 idPreProy = objFunSQL.getSelectQueryInt("PRESUPUESTOPROY", "IDPRESUPUESTOPROY", "IDPROYECTO = " + idProy.ToString(), conSQL);
                 idDet = objFunSQL.getSelectQueryInt("DETALLEMOV", "MAX(IDDET)", "", conSQL);
 
+                if (cbAlmacen.SelectedValue != null)
+                    objFunSQL.setUpdateQuery("PRESUPUESTOPROY", "IDALMACEN = " + cbAlmacen.SelectedValue.ToString(), "IDPRESUPUESTOPROY = " + idPreProy.ToString(), conSQL);
+
                 if (activarPresupuesto)
                 {
                     queryT.Clear();
                     queryT.AppendLine("UPDATE");
                     queryT.AppendLine("PROYECTOS");
                     queryT.AppendLine("SET tienePresupuesto = 1,");
-                    queryT.AppendLine("IDALMACEN = " + cbAlmacen.SelectedValue.ToString() + ",");
+                    queryT.AppendLine("IDALMACEN = " + (cbAlmacen.SelectedValue ?? 0).ToString() + ",");
                     queryT.AppendLine(string.Format("VALIDAR = {0}", Convert.ToInt32(chkbValidarPresupuesto.Checked)));
                     queryT.AppendLine("WHERE");
                     queryT.AppendLine("IDPROYECTO = " + idProy.ToString());
@@ -1048,7 +1051,7 @@ namespace Sistema_Presupuesto
                     queryT.AppendLine(string.Format("{0},", idProy));
                     queryT.AppendLine(string.Format("{0},", idUsuario));
                     queryT.AppendLine("'" + DateTime.Today.ToString(formatoSQL) + "',");
-                    queryT.AppendLine("0, " + cbAlmacen.SelectedValue.ToString() + ",");
+                    queryT.AppendLine("0, " + (cbAlmacen.SelectedValue ?? 0).ToString() + ",");
                     queryT.AppendLine(string.Format("{0},", tipoPres));
                     queryT.AppendLine(string.Format("{0})", Convert.ToInt32(chkbValidarPresupuesto.Checked)));
 
