@@ -153,11 +153,12 @@ namespace Sistema_Presupuesto
             try
             {
                 var textSearch = string.Empty;
+                var textUsuario = string.Empty;
 
                 if (this.chkOCAut.CheckState == CheckState.Checked)
                 {
                     // Mis ordenes...
-                    textSearch = $"IDUSUARIO = {this.idUsuario}";
+                    textUsuario = $"IDUSUARIO = {this.idUsuario}";
                 }
 
                 if (this.chkFParciales.CheckState == CheckState.Checked)
@@ -179,6 +180,11 @@ namespace Sistema_Presupuesto
                 {
                     // Conformidad...
                     textSearch += (textSearch != "") ? " OR Stado_oc LIKE 'CONFORMIDAD%'" : "Stado_oc LIKE 'CONFORMIDAD%'";
+                }
+
+                if (textUsuario != "")
+                {
+                    textSearch = (textSearch != "") ? $"{textUsuario} AND ({textSearch})" : textUsuario;
                 }
 
                 dtOrdenesCompraAutorizadas.DefaultView.RowFilter = textSearch;
@@ -553,7 +559,7 @@ namespace Sistema_Presupuesto
                             strSelect.AppendLine("INNER JOIN tblPlan_Actividades PA ON PP.Cod_actividad = PA.Cod_actividad ");
                             strSelect.AppendLine("LEFT JOIN tblCONT_preciosolicitado tblPS ON DLC.Con_estpreciosol = tblPS.Con_estadopresol ");
                             strSelect.AppendLine("LEFT JOIN tblAdmin_listaPioridad tblP ON DLC.Id_conprioridad = tblP.Pp_clavePrioridad ");
-                            strSelect.AppendLine("LEFT JOIN tblPlan_Actividades tblPA ON SD.TA_folioactividad = tblPA.Cod_actividad ");
+                            strSelect.AppendLine("LEFT JOIN tblPlan_Actividades tblPAct ON SD.TA_folioactividad = tblPAct.Cod_actividad ");
                             strSelect.AppendLine("LEFT JOIN tblCONT_Almacenes tblA ON LC.Con_subAlmacen = tblA.Con_codigoAlmacen ");
                             strSelect.AppendLine("LEFT JOIN tblCONT_tipoSolicitud tblT ON LC.Con_tiposol = tblT.Pp_tipoSol ");
                             strSelect.AppendLine("LEFT JOIN tblCONT_AlmacenesPrincipales tblPA ON tblA.Con_codigoAlmacenPrin = tblPA.Con_codigoAlmacenPrin ");
