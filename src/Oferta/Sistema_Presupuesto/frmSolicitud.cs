@@ -47,12 +47,12 @@ namespace Sistema_Presupuesto
                             sql.AppendLine(" and divi is null");
                             sql.AppendLine(" and idchequeo is null");
                             dt = objFunciones.getSelectQueryBusquedaGrid(sql.ToString(), conexionsqlContabilidad);
-                            if (dt != null)
+                            if (dt != null && dt.Rows.Count > 0)
                             {
                                 if (idTipoPres == 0)
                                 {
                                     int id = int.Parse(DateTime.Today.Month.ToString()) - 1;
-                                    total = double.Parse(dt.Rows[0][id].ToString());
+                                    total = valorDouble(dt.Rows[0][id]);
                                     condicionRangoFecha = " and mes = " + DateTime.Today.Month.ToString();
                                     mes = " and mes=" + DateTime.Today.Month.ToString();
                                 }
@@ -61,7 +61,7 @@ namespace Sistema_Presupuesto
                                     monedaNac = "";
                                     for (int j = 0; j < dt.Columns.Count; j++)
                                     {
-                                        total += double.Parse(dt.Rows[0][j].ToString());
+                                        total += valorDouble(dt.Rows[0][j]);
                                     }
                                 }
 
@@ -164,7 +164,8 @@ namespace Sistema_Presupuesto
 
                                 if (dt1 != null && dt1.Rows.Count > 0)
                                 {                                    
-                                    int cont = 0, cant = 0;
+                                    int cont = 0;
+                                    double cant = 0;
                                     double monto = 0, monto_individual = 0;
                                     bool modif = false;
                                     String informacionAux = "";
@@ -177,8 +178,8 @@ namespace Sistema_Presupuesto
                                             if (were.Equals(tiendoSe))
                                             {
                                                 monto += double.Parse(dt1.Rows[j][1].ToString());
-                                                cant = int.Parse(dt1.Rows[j][2].ToString());
-                                                informacionAux = rowOpciones[1].ToString();
+                                                cant = valorDouble(dt1.Rows[j][2]);
+                                                informacionAux = rowOpciones["codigo"].ToString();
                                                 if (!modif)
                                                 {
                                                     foreach (DataGridViewRow fila_x in dgvMovs.Rows)
@@ -232,15 +233,15 @@ namespace Sistema_Presupuesto
                                 " if(aprobacion=0 and estado not in ('A', 'M', 'X'), case importemon when 0 then importe else importemon end, " +
                                 "if(aprobacion<>0 and estado not in ('A', 'M', 'X'), importenac, 3))))  end as importe" +
                                 " from compcta ");
-                                sql.AppendLine(" where descri = ')" + idDepto + "' ");
+                                sql.AppendLine(" where descri = '" + idDepto + "' ");
                                 sql.AppendLine(" and anoproce = " + anio + " ");
                                 sql.AppendLine(" and estado<>'B' " + mes + " ");
                                 double totalComprometidosMensual = objFunciones.getSelectQueryDouble(sql.ToString(), conexionsqlContabilidad);
 
                                 double totalOtorgado = 0;
-                                totalOtorgado += totalComprometidos + totalComprometidosMensual;
+                                totalOtorgado += totalComprometidos;
 
-                                disp = total - totalComprometidos - totalComprometidosMensual - acumulado;
+                                disp = total - totalComprometidos - acumulado;
                                 if (disp < 0)
                                 {
                                     estado = "El Presupuesto SE EXCEDE por la cuantia ";
@@ -273,6 +274,15 @@ namespace Sistema_Presupuesto
                     }
                 }
             }
+        }
+
+        private static double valorDouble(object valor)
+        {
+            if (valor == null || valor == DBNull.Value || valor.ToString().Trim().Length == 0)
+            {
+                return 0;
+            }
+            return double.Parse(valor.ToString());
         }
         #endregion
     }
