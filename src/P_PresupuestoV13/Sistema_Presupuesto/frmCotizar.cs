@@ -253,12 +253,13 @@ namespace Sistema_Presupuesto {
             consulta = "CFOLIOCOM, CCODIGOCLIENTE, CFECHACREACION, CSERIEDOCUMENTO, CRAZONSOCIAL, " +
                                 "CSOLICITAAUTORIZACION , cConceptoCom, cAutoriza, cFechaAutorizacion, cComentarioAdmin, cIdMoneda, " +
                                 "cImporte, cAlmacenClave, cObservaciones, cRefiereSolicitud";
-            camposConsulta = "admPAQ.admDocumentos and CFORMATODOCUMENTO = " + formFecPC + " ";
+            camposConsulta = "admPAQ.admDocumentos";
             condicionConsulta = "ccancelado=0 " +
                                 "and idDocumento=cSolicitaAutorizacion " +
                                 "and cTipoCom=3 " +
                                 "and cconfirmado<>0 " +
-                                "and IDDOCUMENTO=" + idSolicitud.ToString();
+                                "and IDDOCUMENTO=" + idSolicitud.ToString() +
+                                " and CFORMATODOCUMENTO = '" + formFecPC + "'";
 
             if (!permisoSistema) {
                 condicionConsulta = condicionConsulta + " and " + cadenaConsulta + "";
@@ -375,7 +376,7 @@ namespace Sistema_Presupuesto {
                                                            row[12].ToString(),
                                                            row[13].ToString(),
                                                            row[14].ToString(),
-                                                           row[15].ToString()});
+                                                           ""});
 
                     if (controlExistencias) {
                         string anioI = DateTime.Now.Year.ToString();
@@ -402,7 +403,7 @@ namespace Sistema_Presupuesto {
                         drR.Close();
 
                         foreach (string cadena in cadenaInserciones) {
-                            string[] partes = cadena.Split(',');
+                            string[] partes = cadena.Split(new char[] { ',' }, 3);
                             SqlCommand commandActualizar = new SqlCommand("UPDATE TablaTemporalExistencias " +
                                                                           "SET cExistencia = @existencia, cExistenciaAlmacenes = @existenciaAlmacenes " +
                                                                           "WHERE cCodigoProducto = @codigoProducto", conexion);
@@ -444,7 +445,7 @@ namespace Sistema_Presupuesto {
                 cadena = cadena + almacen + ": " + objAdminPaq.getExistencia(codigoProducto, almacen, anio, mes, dia).ToString() + ",";
             }
             objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
-            return cadena.Substring(0, (cadena.Length - 1));
+            return cadena.Length > 0 ? cadena.Substring(0, cadena.Length - 1) : "";
         }
     }
 }
