@@ -894,10 +894,14 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void SincronizacionTraeLosAlmacenesDelSistemaContable()
         {
-            string carpeta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "sinc_" + Guid.NewGuid().ToString("N"));
-            System.IO.Directory.CreateDirectory(carpeta);
-            System.IO.File.WriteAllText(System.IO.Path.Combine(carpeta, "almacenes.txt"), "CIDALMACEN\tCCODIGOALMACEN\tCNOMBREALMACEN\n31\tALM31\tBodega norte\n32\tALM32\tBodega sur\n");
-            Assert.Equal(new[] { "El proceso terminó exitosamente." }, Sincronizar(carpeta, "chkAlmacenes"));
+            // la segunda sincronización encuentra los mismos almacenes por su id del sistema contable y los conserva
+            for (int vez = 0; vez < 2; vez++)
+            {
+                string carpeta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "sinc_" + Guid.NewGuid().ToString("N"));
+                System.IO.Directory.CreateDirectory(carpeta);
+                System.IO.File.WriteAllText(System.IO.Path.Combine(carpeta, "almacenes.txt"), "CIDALMACEN\tCCODIGOALMACEN\tCNOMBREALMACEN\n31\tALM31\tBodega norte\n32\tALM32\tBodega sur\n");
+                Assert.Equal(new[] { "El proceso terminó exitosamente." }, Sincronizar(carpeta, "chkAlmacenes"));
+            }
             DataTable dt = Consulta("SELECT IdAlmacenPaq, Codigo, Nombre FROM Almacen WHERE IdAlmacenPaq IN (31, 32) ORDER BY IdAlmacenPaq");
             Assert.Equal(new[] { "31/ALM31/Bodega norte", "32/ALM32/Bodega sur" }, dt.Rows.Cast<DataRow>().Select(r => r[0] + "/" + r[1] + "/" + r[2]));
         }

@@ -108,13 +108,13 @@ namespace Sistema_Presupuesto
 
 
             conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(rutaEmpresa);
-            objFunciones.setDeleteQuery("RELACIONUNIDADES", "", conexion);
             try
             {
                 clsFuncionesConexionFoxPro conexionFoxPro = new clsFuncionesConexionFoxPro();
                 OdbcConnection conPAQCOMPAddInOleDB = conexionFoxPro.doConexionFoxPro(strConsulta);
                 OdbcCommand cmdPAQCOMPAddInOleDB = new OdbcCommand(@"SELECT NUM_CIA, UNIDAD, CODIGO FROM RELACIONUNIDADES", conPAQCOMPAddInOleDB);
                 OdbcDataReader readerPAQCOMPAddInOleDB = cmdPAQCOMPAddInOleDB.ExecuteReader();
+                objFunciones.setDeleteQuery("RELACIONUNIDADES", "", conexion);
 
                 while (readerPAQCOMPAddInOleDB.Read())
                 {
@@ -130,6 +130,8 @@ namespace Sistema_Presupuesto
             {
                 Debug.WriteLine(ex.ToString());
                 objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
+                MessageBox.Show(ex.Message, Properties.Resources.grlAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
             objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
         }
@@ -195,7 +197,7 @@ namespace Sistema_Presupuesto
 
                     lError = SDK.fLeeDatoUnidad("cIdUnidad", txtIdUnidad, 12);
                     lError = SDK.fLeeDatoUnidad("cNombreUnidad", txtNombreUnidad, 61);
-                    lError = SDK.fLeeDatoUnidad("cAbreviaUnidad", txtAbreviaUnidad, 21);
+                    lError = SDK.fLeeDatoUnidad("cAbreviaUnidad", txtAbreviaUnidad, 4);
 
                     int idUnidad = Convert.ToInt32(txtIdUnidad.ToString().Trim());
                     int idUm = doBuscarUM(idUnidad);
@@ -264,7 +266,7 @@ namespace Sistema_Presupuesto
             conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(rutaEmpresa);
             int max = objFunciones.doObtenerMaximo("DEPARTAMENTOS", "iddpto", conexion);
             max++;
-            string tabla = "DEPARTAMENTOS", campos = "IDDPTO, CODIGO, NOMBRE, ACTIVO, AREA, SEGMENTO", datos = max.ToString() + ",'" + doEscaparSQL(codigo) + "','" + doEscaparSQL(nombre) + "','" + doEscaparSQL(segmento) + "' ";
+            string tabla = "DEPARTAMENTOS", campos = "IDDPTO, CODIGO, NOMBRE, SEGMENTO", datos = max.ToString() + ",'" + doEscaparSQL(codigo) + "','" + doEscaparSQL(nombre) + "','" + doEscaparSQL(segmento) + "' ";
             objFunciones.setInsertQuery(tabla, campos, datos, conexion);
             objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
         }
@@ -534,7 +536,7 @@ namespace Sistema_Presupuesto
         private void doUpdateAlmacen(int idAlmacen, String codigo, String nombreAlmacen)
         {
             conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(rutaEmpresa);
-            String tabla = "Almacen", datos = "IDALMACENPAQ = " + idAlmacen.ToString() + ", Codigo = '" + doEscaparSQL(codigo) + "', nombre = '" + doEscaparSQL(nombreAlmacen) + "' ", where = "IdAlmacen = " + idAlmacen.ToString();
+            String tabla = "Almacen", datos = "Codigo = '" + doEscaparSQL(codigo) + "', nombre = '" + doEscaparSQL(nombreAlmacen) + "' ", where = "IdAlmacen = " + idAlmacen.ToString();
             objFunciones.setUpdateQuery(tabla, datos, where, conexion);
             objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
         }
@@ -732,7 +734,7 @@ namespace Sistema_Presupuesto
                     strConsulta += ",Almacenes"; 
 
                 ProcessStartInfo processStartInfo = new ProcessStartInfo();
-                string strPath = System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase;
+                string strPath = System.Reflection.Assembly.GetExecutingAssembly().Location;
                 strPath = System.IO.Path.GetDirectoryName(strPath);
                 processStartInfo.FileName = strPath + "/SincronizacionCAA.exe";
                 processStartInfo.Arguments = strConsulta;
