@@ -83,7 +83,7 @@ namespace Sistema_Presupuesto
                                 if (IDTipoPresupuesto == 0) //mensual
                                 {
                                     int month = int.Parse(DateTime.Today.Month.ToString());
-                                    autorizado = double.Parse(dtRows.Rows[0][month].ToString());
+                                    foreach (DataRow rowAutorizado in dtRows.Rows) autorizado += double.Parse(rowAutorizado[month].ToString());
                                     clasificacionProducto = "ID_" + DateTime.Today.Month.ToString();
                                     descripcion = "--> " + DateTime.Today.Month.ToString();
                                 }
@@ -91,9 +91,9 @@ namespace Sistema_Presupuesto
                                 {
                                     msg = Msgs.Msg_049;
 
-                                    for (int i = 0; i < dtRows.Columns.Count; i++)
+                                    foreach (DataRow rowAutorizado in dtRows.Rows) for (int i = 1; i < dtRows.Columns.Count; i++)
                                     {
-                                        autorizado = autorizado + double.Parse(dtRows.Rows[0][i].ToString());
+                                        autorizado = autorizado + double.Parse(rowAutorizado[i].ToString());
                                     }
                                 }
 
@@ -146,7 +146,6 @@ namespace Sistema_Presupuesto
                                         {
                                             foreach (DataRow row2 in rows)
                                             {
-                                                ejercido += System.Convert.ToDouble(row2["Cantidad"]);
                                                 divisor = System.Convert.ToInt32(row2["ID"]);
                                                 filtro = row["descripcion"].ToString();
                                                 if (!flag_pasada)
@@ -316,11 +315,11 @@ namespace Sistema_Presupuesto
                     {
                         if (IDTipoPresupuesto == 0)
                         {//based on selected month
-                            result = result + double.Parse(row[int.Parse(dtpFecha.Value.Month.ToString())].ToString());
+                            result = result + double.Parse(row[int.Parse(dtpFecha.Value.Month.ToString()) - 1].ToString());
                         }
                         else
                         {//annual
-                            for (int i = 0; i <= dtPresupuesto.Columns.Count - 4; i++)
+                            for (int i = 0; i < dtPresupuesto.Columns.Count; i++)
                             {
                                 result = result + double.Parse(row[i].ToString());
                             }
