@@ -131,15 +131,26 @@ namespace Sistema_Presupuesto
                     condiciones = idSol + ",'"
                         + idArticulo + "','"
                         + articulo + "','"
-                        + row.Cells[1].Value.ToString() + "',"
+                        + comillas(row.Cells[1].Value.ToString()) + "',"
                         + float.Parse(row.Cells[4].Value.ToString()).ToString() + ",'"
-                        + row.Cells[5].Value.ToString() + "','"
-                        + row.Cells[6].Value.ToString() + "','"
+                        + comillas(row.Cells[5].Value.ToString()) + "','"
+                        + comillas(row.Cells[6].Value.ToString()) + "','"
                         + descripcionNombrePlan + "','"
                         + idArticulo + "','"
-                        + idArticulo + "',"
-                        + row.Cells[9].Value.ToString();
+                        + idArticulo + "','"
+                        + comillas(row.Cells[9].Value.ToString()) + "'";
                     error = objFunciones.setInsertQuery(valores, campos, condiciones, cnn2);
+                    if (error)
+                    {
+                        break;
+                    }
+                }
+
+                if (error)
+                {
+                    objFuncionesConexionSQL.doCerrarConexionSQL(cnn2);
+                    System.Windows.Forms.MessageBox.Show("Solicitud no guardada", "ERP Omega", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+                    return 0;
                 }
 
                 limpiarCampos();
@@ -213,7 +224,7 @@ namespace Sistema_Presupuesto
                 compradores = cbCompradores.SelectedValue.ToString();
             }
 
-            objFunciones.setUpdateQuery("SolM", "idDepartamento = " + solDepartamento + ",ITAutorizRequPres='" + tipoSolicitud + "',FechaSolicitud='" + fecha + "',idUsuario='" + iduser + "',Prioridad='" + prioridad + "',ITEstatus='" + estatus + "',CentroCostos='" + departamento + "',observ1='" + observ + "',ITDOC='" + file + "',ReqPresupuesto=" + reqPresupuesto + ",idDocCom=" + idDocCom + ",idProyecto=" + idProy + ",ClasePresup1=" + clas1 + ",ClasePresup2=" + clas2 + ",campoi1='" + camposExtras[0] + "',campoi2='" + camposExtras[1] + "',campoi3='" + camposExtras[2] + "',campodatetime='" + DateTime.Parse(camposExtras[7]).ToString(formatoFechaSQL) + "',campoext1=" + camposExtras[3] + ",campoext2=" + camposExtras[4] + ",campoext3=" + camposExtras[5] + ",campoext4=" + camposExtras[6] + ",idCompr=" + compradores, "idSolicitud = " + idSol, cnn2);
+            objFunciones.setUpdateQuery("SolM", "idDepartamento = '" + solDepartamento + "',ITAutorizRequPres='" + tipoSolicitud + "',FechaSolicitud='" + fecha + "',idUsuario='" + iduser + "',Prioridad='" + prioridad + "',ITEstatus='" + estatus + "',CentroCostos='" + departamento + "',observ1='" + observ + "',ITDOC='" + file + "',ReqPresupuesto=" + reqPresupuesto + ",idDocCom=" + idDocCom + ",idProyecto=" + idProy + ",ClasePresup1=" + clas1 + ",ClasePresup2=" + clas2 + ",campoi1='" + camposExtras[0] + "',campoi2='" + camposExtras[1] + "',campoi3='" + camposExtras[2] + "',campodatetime='" + DateTime.Parse(camposExtras[7]).ToString(formatoFechaSQL) + "',campoext1=" + camposExtras[3] + ",campoext2=" + camposExtras[4] + ",campoext3=" + camposExtras[5] + ",campoext4=" + camposExtras[6] + ",idCompr=" + compradores, "idSolicitud = " + idSol, cnn2);
 
 
             //CONSULTAMOS LOS CAMPOS QUE SE MANDARON A EDITAR, PARA ELIMINARLOS Y META RLOS NUEVAMENTE
@@ -241,20 +252,20 @@ namespace Sistema_Presupuesto
 
                     articulo = solicitudConsultar + ",'" + idArticulo + "','"
                         + comillas(row.Cells[3].Value.ToString()) + "','"
-                        + row.Cells[1].Value.ToString() + "',"
+                        + comillas(row.Cells[1].Value.ToString()) + "',"
                         + float.Parse(row.Cells[4].Value.ToString()).ToString() + ",'"
-                        + row.Cells[5].Value.ToString() + "','"
-                        + row.Cells[6].Value.ToString() + "','"
+                        + comillas(row.Cells[5].Value.ToString()) + "','"
+                        + comillas(row.Cells[6].Value.ToString()) + "','"
                         + desNomPlan + "','"
                         + idArticulo + "','"
-                        + idArticulo + "',"
-                        + row.Cells[9].Value.ToString();
+                        + idArticulo + "','"
+                        + comillas(row.Cells[9].Value.ToString()) + "'";
 
                     error = objFunciones.setInsertQuery("Solicitudes", "idSolicitud,idArticulo,Descripcion,Item,cantidad,Unidad,CentroCostos,nota1,idMov,codFamilia,Estatus", "" + articulo, cnn2);
                 }
                 else //update al grid en la tabla de Solicitudes
                 {
-                    objFunciones.setUpdateQuery("Solicitudes", "idArticulo='" + row.Cells[2].Value.ToString() + "',Descripcion='" + comillas(row.Cells[3].Value.ToString()) + "',Item='" + row.Cells[1].Value.ToString() + "',cantidad='" + float.Parse(row.Cells[4].Value.ToString()).ToString() + "',Unidad='" + row.Cells[5].Value.ToString() + "',CentroCostos='" + row.Cells[6].Value.ToString() + "',nota1='" + comillas(row.Cells[7].Value.ToString()) + "',idMov='" + row.Cells[2].Value.ToString() + "',codFamilia='" + row.Cells[2].Value.ToString() + "'", "idSolicitud in (" + idSol + ") and idSolicitudDetalle=" + row.Cells[8].Value.ToString(), cnn2);
+                    objFunciones.setUpdateQuery("Solicitudes", "idArticulo='" + row.Cells[2].Value.ToString() + "',Descripcion='" + comillas(row.Cells[3].Value.ToString()) + "',Item='" + comillas(row.Cells[1].Value.ToString()) + "',cantidad='" + float.Parse(row.Cells[4].Value.ToString()).ToString() + "',Unidad='" + comillas(row.Cells[5].Value.ToString()) + "',CentroCostos='" + comillas(row.Cells[6].Value.ToString()) + "',nota1='" + comillas(row.Cells[7].Value.ToString()) + "',idMov='" + row.Cells[2].Value.ToString() + "',codFamilia='" + row.Cells[2].Value.ToString() + "'", "idSolicitud in (" + idSol + ") and idSolicitudDetalle=" + row.Cells[8].Value.ToString(), cnn2);
                 }
             }
 
