@@ -196,11 +196,10 @@ namespace Sistema_Presupuesto
                 {
                     if (ComprobarPermisosRepetidosOC() == false)
                     {
-                        InsertarAutorizacionOC();
+                        agregarRegistroAutorizacion(IDOrdenCompraAutorizar, IDUsuarioAutorizar);
                         MessageBox.Show("Se remitió la orden de compra.",
                             "Autorizar Orden de Compra", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         CargarUsuariosAutorizacion(IDOrdenCompraAutorizar);
-                        agregarRegistroAutorizacion(IDOrdenCompraAutorizar, IDUsuarioAutorizar);
                         txtUsuario.Text = "";
                         txtFirma.Text = "";
                         this.Size = new Size(454, 296);
@@ -231,7 +230,6 @@ namespace Sistema_Presupuesto
                 {
                     if (ComprobarPermisosRepetidosOC() == false)
                     {
-                        InsertarAutorizacionOC();
                         MessageBox.Show("Se remitió la orden de compra.",
                             "Rechazar Orden de Compra", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         CargarUsuariosAutorizacion(IDOrdenCompraAutorizar);
@@ -503,7 +501,7 @@ namespace Sistema_Presupuesto
                 if (usuariosSeleccionados.Length >= 2)
                     usuariosSeleccionados = usuariosSeleccionados.Substring(0, usuariosSeleccionados.Length - 2);
             }
-            if (aMi)
+            if (aMi && todos)
                 usuariosSeleccionados += "; " + IDUsuarioFirma;
             if (todos)
             {
@@ -523,7 +521,7 @@ namespace Sistema_Presupuesto
             }
             else
             {
-                correo = obtenerCorreo(usuariosSeleccionados);
+                correo = obtenerCorreo(usuariosSeleccionados) + (aMi ? ";" + obtenerCorreo(IDUsuarioFirma) : "");
                 CCcorreo = "";
             }           
         }
@@ -639,7 +637,7 @@ namespace Sistema_Presupuesto
             objConexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
             tablaQuery = "tb_SolicitudTemporalEstado";
             camposQ = "*";
-            sWhere = "IDUsuario = " + IDUsuarioFirma + " AND IDSolicitudTemporal = " + IDOrdenCompraAutorizar + "";
+            sWhere = "IDUsuario = " + IDUsuarioAutorizar + " AND IDSolicitudTemporal = " + IDOrdenCompraAutorizar + "";
             DataTable objDatos = objFunciones.getSelectQueryBusquedaGrid(tablaQuery, camposQ, sWhere, objConexion);
             if (objDatos == null)
             {
