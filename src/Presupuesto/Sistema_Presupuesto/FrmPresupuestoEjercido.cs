@@ -215,7 +215,7 @@ namespace Sistema_Presupuesto
                     this.IDMovimientoBorrarSQL += this.IDMovimientoBorrarSQL != "" ? Constantes.CaracterComa + dgvMovimientos.CurrentRow.Cells[Constantes.colDataGridViewMovimientosPE_IDMovimiento].Value.ToString() : dgvMovimientos.CurrentRow.Cells[Constantes.colDataGridViewMovimientosPE_IDMovimiento].Value.ToString();
                 }
 
-                dtMovimientosPresupuestoEjercido.Rows.RemoveAt(dgvMovimientos.CurrentRow.Index);
+                dtMovimientosPresupuestoEjercido.Rows.Remove(((DataRowView)dgvMovimientos.CurrentRow.DataBoundItem).Row);
             }
         }
 
@@ -623,6 +623,7 @@ namespace Sistema_Presupuesto
             }
             catch (Exception ex)
             {
+                estatus = false;
                 MessageBox.Show(Constantes.MsgErrorConexionSQL + ex.Message, Constantes.TituloMensajeError, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
 
