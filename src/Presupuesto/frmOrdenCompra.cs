@@ -20,14 +20,14 @@ namespace Sistema_Presupuesto
 
             if (tipoSolicitante == 2)
             {
-                criterio = "CUN = (SELECT CUN FROM BUSUARIOS WHERE BUSU_IDUSUARIO = " + idUsuario + ") OR " + " BUSU_IDUSUARIO = " + idUsuario + " ";
+                criterio = " WHERE CUN = (SELECT CUN FROM BUSUARIOS WHERE BUSU_IDUSUARIO = " + idUsuario + ") OR " + " BUSU_IDUSUARIO = " + idUsuario + " ";
             }
             else
             {
                 criterio = "";
             }
 
-            listaSolicitantes = objFunciones.getSelectQueryBusquedaGrid("BUSUARIOS, BPARAMETROS",
+            listaSolicitantes = objFunciones.getSelectQueryBusquedaGrid("BUSUARIOS",
                                                                         "BUSU_IDUSUARIO, BUSU_PRIMER_NOMBRE AS 'SOLICITANTES'", criterio, conexion);
 
             if (listaSolicitantes != null)
@@ -96,7 +96,7 @@ namespace Sistema_Presupuesto
             string formatoFechaBD = objFunciones.doObtenerFormatoFecha(conexion);
 
             DataTable listaOrdenCompra;
-            string campos = "PR.IdProyA, OC.IdOrdenCompraProveedor AS 'OrdenCompra', OC.ContactoOC, PR.BPROY_DESCRIPCION AS 'Departamento',OC.FechaElaboroOC," +
+            string campos = "PR.IdProyA, OC.IdOrdenCompraProveedor AS 'OrdenCompra', OC.ContactoOC, OC.FechaElaboroOC, PR.BPROY_DESCRIPCION AS 'Departamento'," +
                             " OC.COnceptoBase, OC.COnceptoEstatus, OC.TipoMoneda, OC.ordenCompraValida,OC.ordenCompraValidaPR, OC.compraConsumible";
             string tabla = "BornesProyecto AS PR INNER JOIN CL" + sysFormat + "..PARC AS C ON PR.CLIENTE_ID = C.CCODCLIENTE" +
                             " INNER JOIN COCOrdenCompra AS OC ON C.CIDCLIENTEPROVEEDOR = OC.IdProveedor " +
@@ -151,7 +151,7 @@ namespace Sistema_Presupuesto
 
             if (chkCotizacion.Checked && txtCotizacionB.Text != "")
             {
-                criterio = criterio + " AND PR.BPROY_NO_COTIZACION like '%" + txtCotizacionB.Text.Replace("'", "''");
+                criterio = criterio + " AND PR.BPROY_NO_COTIZACION like '%" + txtCotizacionB.Text.Replace("'", "''") + "%'";
             }
 
             if (chkFecha.Checked)
@@ -161,7 +161,7 @@ namespace Sistema_Presupuesto
 
             if (chkProveedor.Checked && cmbProveedores.SelectedIndex != -1)
             {
-                criterio = criterio + " AND C.CCODCLIENTE = '" + cmbProveedores.SelectedValue.ToString();
+                criterio = criterio + " AND C.CCODCLIENTE = '" + cmbProveedores.SelectedValue.ToString().Replace("'", "''") + "'";
             }
 
             if (chkDepartamento.Checked && cmbDepartamentos.SelectedIndex != -1)
@@ -186,14 +186,14 @@ namespace Sistema_Presupuesto
 
             criterio = criterio + validarFecha + " ORDER BY OC.IdOrdenCompraProveedor";
 
-            listaOrdenCompra = objFunciones.getSelectQueryBusquedaGrid(campos, tabla, criterio, conexion);
+            listaOrdenCompra = objFunciones.getSelectQueryBusquedaGrid("SELECT " + campos + " FROM " + tabla + criterio, conexion);
             if (listaOrdenCompra != null)
             {
                 foreach (DataRow renglon in listaOrdenCompra.Rows)
                 {
-                    string contacto = objFunciones.getSelectQueryString("PARC.CNOMBREC", "PARC, COCOrdenCompra",
-                        "PARC.CIDCLIENTEPROVEEDOR = COCOrdenCompra.IdProveedor AND OC.IdOrdenCompraProveedor = " + renglon[1].ToString(), conexion);
-                    string proveedorOC = objFunciones.getSelectQueryString("CRAZONSOCIAL", "COCOrdenCompra", "IdOrdenCompraProveedor = " + renglon[1].ToString(), conexion);
+                    string contacto = objFunciones.getSelectQueryString("PARC, COCOrdenCompra", "PARC.CNOMBREC",
+                        "PARC.CIDCLIENTEPROVEEDOR = COCOrdenCompra.IdProveedor AND COCOrdenCompra.IdOrdenCompraProveedor = " + renglon[1].ToString(), conexion);
+                    string proveedorOC = objFunciones.getSelectQueryString("COCOrdenCompra", "CRAZONSOCIAL", "IdOrdenCompraProveedor = " + renglon[1].ToString(), conexion);
                     string strFecha = renglon[3].ToString();
                     DateTime fechaOrdenCompra = Convert.ToDateTime(strFecha);
                     dgvOrdenCompra.Rows.Add(new Object[] { renglon[0].ToString(), int.Parse(renglon[1].ToString()), renglon[2].ToString(),
@@ -250,7 +250,7 @@ namespace Sistema_Presupuesto
                     if (enviado)
                     {
                         //Despues de crear el PDF se busca su ruta para mostrarlo
-                        rutaEmpresa = rutaEmpresa + "/TRABAJO/Impresion/" + claveDoc + cveDoc +" .pdf";
+                        rutaEmpresa = rutaEmpresa + "/TRABAJO/Impresion/" + claveDoc + cveDoc + ".pdf";
 
                         if (File.Exists(rutaEmpresa))
                         {
@@ -463,7 +463,7 @@ namespace Sistema_Presupuesto
         {
             if (crystalInstalado())
             {
-                doEnviarOrdenCompraPorCorreo(Convert.ToInt16(txtIDOrdenCompra.Text), 2);
+                doEnviarOrdenCompraPorCorreo(Convert.ToInt32(txtIDOrdenCompra.Text), 2);
             }
             else
             {
