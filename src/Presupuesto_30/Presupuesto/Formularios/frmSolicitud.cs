@@ -489,7 +489,7 @@ namespace Sistema_Presupuesto
 						cbDepartamento.SelectedIndex = -1;
 						tabla = "Departamentos";
 						cmdText = "nomDepartamento";
-						where = "where idDepartamento = (select nomDepartamento from nomDepsXUs where idUsuario = " + iduser + ")";
+						where = "where nomDepartamento = (select nomDepartamento from nomDepsXUs where idUsuario = " + iduser + ")";
 						departamento = objFunciones.getSelectQueryString(tabla, cmdText, where, objSQLConnection);
 						cbDepartamento.Text = departamento;
 					}
