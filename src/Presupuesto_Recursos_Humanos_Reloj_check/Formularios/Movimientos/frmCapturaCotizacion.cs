@@ -104,6 +104,7 @@ namespace Sistema_Presupuesto
 
                 tt = "UPDATE tbCotizaciones SET TOTAL = " + ttt2.ToString() ;
                 objFunciones.setUpdateQuery("tbCotizaciones", tt, " tbCotizaciones.IDCotizacion = " + consul2, cnn);
+                objFuncionesConexionSQL.doCerrarConexionSQL(cnn);
 
 
             }
@@ -221,7 +222,7 @@ namespace Sistema_Presupuesto
         {
             SqlConnection cnn = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
             Boolean autorizado = false;
-            int idusuario = objFunciones.getSelectQueryId("FIRMAPRODUCCION", "IDPersonal", "  MONTO_SUPERIOR <= ", cnn);
+            int idusuario = objFunciones.getSelectQueryId("FIRMAPRODUCCION", "IDPersonal", "  MONTO_SUPERIOR <= " + monto.ToString(), cnn);
             if (idusuario == iduser)
             {
                 autorizado = true;
