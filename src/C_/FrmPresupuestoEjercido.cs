@@ -66,13 +66,13 @@ namespace Sistema_Presupuesto
                         /*****************************CAMPOS EXTRAS*************************************/
                         if (camposExtras != null && camposExtras.Length > 0)
                         {
-                            CampoExtra1 = camposExtras[0];
-                            CampoExtra2 = camposExtras[1];
-                            CampoExtra3 = camposExtras[2];
-                            CampoExtra4 = camposExtras[3];
-                            CampoExtra5 = camposExtras[4];
-                            CampoExtra6 = camposExtras[5];
-                            CampoExtra7 = camposExtras[6];
+                            CampoExtra1 = DELETE_Comillas(camposExtras[0] ?? "");
+                            CampoExtra2 = DELETE_Comillas(camposExtras[1] ?? "");
+                            CampoExtra3 = DELETE_Comillas(camposExtras[2] ?? "");
+                            CampoExtra4 = DELETE_Comillas(camposExtras[3] ?? "");
+                            CampoExtra5 = DELETE_Comillas(camposExtras[4] ?? "");
+                            CampoExtra6 = DELETE_Comillas(camposExtras[5] ?? "");
+                            CampoExtra7 = DELETE_Comillas(camposExtras[6] ?? "");
                             CampoExtra8 = camposExtras[7];
                         }
 

@@ -97,13 +97,13 @@ namespace Sistema_Presupuesto
                             }
                             if (camposExtras != null && camposExtras.Length > 0)
                             {
-                                var_Dato1 = camposExtras[0];
-                                var_Dato2 = camposExtras[1];
-                                var_Dato3 = camposExtras[2];
-                                var_Dato4 = camposExtras[3];
-                                var_Dato5 = camposExtras[4];
-                                var_Dato6 = camposExtras[5];
-                                var_Dato7 = camposExtras[6];
+                                var_Dato1 = DELETE_Comillas(camposExtras[0]);
+                                var_Dato2 = DELETE_Comillas(camposExtras[1]);
+                                var_Dato3 = DELETE_Comillas(camposExtras[2]);
+                                var_Dato4 = DELETE_Comillas(camposExtras[3]);
+                                var_Dato5 = DELETE_Comillas(camposExtras[4]);
+                                var_Dato6 = DELETE_Comillas(camposExtras[5]);
+                                var_Dato7 = DELETE_Comillas(camposExtras[6]);
                                 var_Dato8 = camposExtras[7].Trim().Length > 0 ? Convert.ToDateTime(camposExtras[7]).ToString(formatoFechaSQL) : "";
                             }
                             #endregion
