@@ -184,21 +184,21 @@ namespace Sistema_Presupuesto
                         valor = arrImpRet[campoImpRet - 1].ToString();
                         if (valor[1].Equals('1'))
                         {
-                            campo = "SELECT(PorcentajeIva) FROM Productos WHERE Id = " + campoImpRet + " AND IdCategoria = " + valorIdSql(idProdcuto) + "";
+                            campo = "(SELECT(PorcentajeIva) FROM Productos WHERE Id = " + campoImpRet + " AND IdCategoria = " + valorIdSql(idProdcuto) + ")";
                         }
                         else if (valor[1].Equals('2'))
                         {
-                            campo = "SELECT(PorcentajeIva) FROM ImpuestosRetenciones WHERE Id = " + campoImpRet + "";
+                            campo = "(SELECT(PorcentajeIva) FROM ImpuestosRetenciones WHERE Id = " + campoImpRet + ")";
                         }
                         else if (valor[1].Equals('5'))
                         {
-                            campo = "SELECT(PorcentajeIva) FROM Proveedores WHERE Id = " + campoImpRet + " AND Id = " + valorIdSql(idProveedor) + "";
+                            campo = "(SELECT(PorcentajeIva) FROM Proveedores WHERE Id = " + campoImpRet + " AND Id = " + valorIdSql(idProveedor) + ")";
                         }
                         else if (valor[1].Equals('6'))
                         {
-                            campo = "CASE WHEN (SELECT PorcentajeIva FROM Productos WHERE Id = " + campoImpRet + ") != 0 THEN SELECT(PorcentajeIva) FROM Productos WHERE Id = " + campoImpRet + " " +
+                            campo = "CASE WHEN (SELECT PorcentajeIva FROM Productos WHERE Id = " + campoImpRet + ") != 0 THEN (SELECT PorcentajeIva FROM Productos WHERE Id = " + campoImpRet + ") " +
                                 "WHEN (SELECT PorcentajeIva FROM Proveedor WHERE Id = " + campoImpRet + ") != 0 " +
-                                "THEN SELECT(PorcentajeIva) FROM Proveedor WHERE Id = " + campoImpRet + " " +
+                                "THEN (SELECT PorcentajeIva FROM Proveedor WHERE Id = " + campoImpRet + ") " +
                                 "WHEN (SELECT PorcentajeIva FROM Productos WHERE Id = " + campoImpRet + ") = 0 " +
                                 "AND(SELECT PorcentajeIva FROM Proveedor WHERE Id = " + valorIdSql(idProveedor) + ") = 0 " +
                                 "AND(SELECT PorcentajeIva FROM Productos WHERE IdCategoria = " + valorIdSql(idProdcuto) + ") = 0 " +
@@ -206,9 +206,9 @@ namespace Sistema_Presupuesto
                         }
                         else if (valor[1].Equals('7'))
                         {
-                            campo = "CASE WHEN(CASE WHEN (SELECT PorcentajeIva FROM Productos WHERE Id = " + campoImpRet + ") != 0 THEN SELECT(PorcentajeIva) FROM Productos WHERE Id = " + campoImpRet + " " +
+                            campo = "CASE WHEN(CASE WHEN (SELECT PorcentajeIva FROM Productos WHERE Id = " + campoImpRet + ") != 0 THEN (SELECT PorcentajeIva FROM Productos WHERE Id = " + campoImpRet + ") " +
                                 "WHEN (SELECT PorcentajeIva FROM Proveedor WHERE Id = " + campoImpRet + ") != 0 " +
-                                "THEN SELECT(PorcentajeIva) FROM Proveedor WHERE Id = " + campoImpRet + " " +
+                                "THEN (SELECT PorcentajeIva FROM Proveedor WHERE Id = " + campoImpRet + ") " +
                                 "WHEN(SELECT PorcentajeIva FROM Productos WHERE Id = " + campoImpRet + " AND IdCategoria = " + valorIdSql(idProdcuto) + ") = 0 " +
                                 "AND(SELECT PorcentajeIva FROM Proveedor WHERE Id = " + valorIdSql(idProveedor) + ") = 0 " +
                                 "THEN 0 END) != 0 THEN 1 ELSE 0 END";
@@ -222,31 +222,31 @@ namespace Sistema_Presupuesto
                         valor = arrImpRet[campoImpRet + 2].ToString();
                         if (valor[1].Equals('1'))
                         {
-                            campo = "SELECT(PorcentajeIva" + campoImpRet + ") FROM Proveedor WHERE Id = " + valorIdSql(idProveedor) + "";
+                            campo = "(SELECT(PorcentajeIva" + campoImpRet + ") FROM Proveedor WHERE Id = " + valorIdSql(idProveedor) + ")";
                         }
                         else if (valor[1].Equals('3'))
                         {
-                            campo = "SELECT(PorcentajeIva" + campoImpRet + ") FROM ImpuestosRetenciones WHERE Id = 12";
+                            campo = "(SELECT(PorcentajeIva" + campoImpRet + ") FROM ImpuestosRetenciones WHERE Id = 12)";
                         }
                         else if (valor[1].Equals('4'))
                         {
-                            campo = "SELECT(PorcentajeIva" + campoImpRet + ") FROM Productos WHERE Id = " + campoImpRet + " AND IdCategoria = " + valorIdSql(idProdcuto) + "";
+                            campo = "(SELECT(PorcentajeIva" + campoImpRet + ") FROM Productos WHERE Id = " + campoImpRet + " AND IdCategoria = " + valorIdSql(idProdcuto) + ")";
                         }
                         else if (valor[1].Equals('7'))
                         {
-                            campo = "CASE WHEN(SELECT PorcentajeIva" + campoImpRet + " FROM Productos) != 0 THEN SELECT(PorcentajeIva" + campoImpRet + ") FROM Productos " +
-                                "WHEN (SELECT PorcentajeIva" + campoImpRet + " FROM Proveedor) != 0 " +
-                                "THEN SELECT(PorcentajeIva" + campoImpRet + ") FROM Proveedor " +
-                                "WHEN(SELECT PorcentajeIva" + campoImpRet + " FROM Productos) = 0 " +
+                            campo = "CASE WHEN(SELECT PorcentajeIva" + campoImpRet + " FROM Productos WHERE Id = " + campoImpRet + " AND IdCategoria = " + valorIdSql(idProdcuto) + ") != 0 THEN (SELECT PorcentajeIva" + campoImpRet + " FROM Productos WHERE Id = " + campoImpRet + " AND IdCategoria = " + valorIdSql(idProdcuto) + ") " +
+                                "WHEN (SELECT PorcentajeIva" + campoImpRet + " FROM Proveedor WHERE Id = " + valorIdSql(idProveedor) + ") != 0 " +
+                                "THEN (SELECT PorcentajeIva" + campoImpRet + " FROM Proveedor WHERE Id = " + valorIdSql(idProveedor) + ") " +
+                                "WHEN(SELECT PorcentajeIva" + campoImpRet + " FROM Productos WHERE Id = " + campoImpRet + " AND IdCategoria = " + valorIdSql(idProdcuto) + ") = 0 " +
                                 "AND(SELECT PorcentajeIva FROM Proveedor WHERE Id = " + valorIdSql(idProveedor) + ") = 0 " +
                                 "AND(SELECT PorcentajeIva FROM Productos WHERE IdCategoria = " + valorIdSql(idProdcuto) + ") = 0 " +
                                 "THEN 0 END";
                         }
                         else if (valor[1].Equals('8'))
                         {
-                            campo = "CASE WHEN(CASE WHEN(SELECT PorcentajeIva" + campoImpRet + " FROM Proveedor) != 0 THEN SELECT(PorcentajeIva" + campoImpRet + ") FROM Proveedor " +
-                                "WHEN(SELECT PorcentajeIva" + campoImpRet + " FROM Productos) != 0 " +
-                                "THEN SELECT(PorcentajeIva" + campoImpRet + ") FROM Productos " +
+                            campo = "CASE WHEN(CASE WHEN(SELECT PorcentajeIva" + campoImpRet + " FROM Proveedor WHERE Id = " + valorIdSql(idProveedor) + ") != 0 THEN (SELECT PorcentajeIva" + campoImpRet + " FROM Proveedor WHERE Id = " + valorIdSql(idProveedor) + ") " +
+                                "WHEN(SELECT PorcentajeIva" + campoImpRet + " FROM Productos WHERE Id = " + campoImpRet + " AND IdCategoria = " + valorIdSql(idProdcuto) + ") != 0 " +
+                                "THEN (SELECT PorcentajeIva" + campoImpRet + " FROM Productos WHERE Id = " + campoImpRet + " AND IdCategoria = " + valorIdSql(idProdcuto) + ") " +
                                 "WHEN(SELECT PorcentajeIva" + campoImpRet + " FROM Productos WHERE IdCategoria = " + valorIdSql(idProdcuto) + ") = 0 " +
                                 "AND(SELECT PorcentajeIva FROM Proveedor WHERE Id = " + valorIdSql(idProveedor) + ") = 0 " +
                                 "THEN 0 END) != 0 THEN 1 ELSE 0 END";
