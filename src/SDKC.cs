@@ -371,7 +371,7 @@ namespace Sistema_Presupuesto
         public static extern Int32 fBuscaUnidad(String aNombreUnidad);
 
         [DllImport("MGW_SDK.DLL")]
-        public static extern Int32 fLeeDatoUnidad(String aCampo, String aValor, Int32 aLen);
+        public static extern Int32 fLeeDatoUnidad(String aCampo, StringBuilder aValor, Int32 aLen);
 
 
         [DllImport("MGW_SDK.DLL")]
