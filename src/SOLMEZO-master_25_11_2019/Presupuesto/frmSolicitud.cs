@@ -158,14 +158,14 @@ namespace Sistema_Presupuesto
             tabla = "[SP_DET_SOLICITUD_COMPRA]";
             campos = "pw.IDMA_FORM, [Codigo Producto], [Producto], [Descripcion], [Unidad], [Cantidad], "
                 + "[Moneda], [Precio Est], [Total], [OBs_detalle], [Estatus], [Departamento], [Fecha Solicitud], [PrioridadCompra]";
-            filtro = "[IdSolicitudPresupuesto] = " + Convert.ToInt16(solicitudConsultar).ToString();
+            filtro = "[IdSolicitudPresupuesto] = " + Convert.ToInt32(solicitudConsultar).ToString();
             tablePrueba = objFunciones.getSelectQueryBusquedaGrid(tabla, campos, filtro, conection);
 
             // solicitud de compra
             query = objFunciones.getSelectQueryString("[PW_MAFORM]", "PWF_MAFORM_Ruta", "PW_MAFORM.PWF_MAFORM_DM1 = 2", conection);
 
-            IdMAFORM = objFunciones.getSelectQueryId("[SOLICITUD_COMPRA_MAST]", "[IdMAFORM]", "[IDSOLPRES] = " + Convert.ToInt16(solicitudConsultar).ToString(), conection);
-            if (IdMAFORM == 0) IdMAFORM = objFunciones.getSelectQueryBusqueda("top 1 IDMA_FORM", "PW_RES_SOLICITUD_COMPRA", "[Id Solicitud] = " + Convert.ToInt16(solicitudConsultar).ToString(), conection);
+            IdMAFORM = objFunciones.getSelectQueryId("[SOLICITUD_COMPRA_MAST]", "[IdMAFORM]", "[IDSOLPRES] = " + Convert.ToInt32(solicitudConsultar).ToString(), conection);
+            if (IdMAFORM == 0) IdMAFORM = objFunciones.getSelectQueryBusqueda("top 1 IDMA_FORM", "PW_RES_SOLICITUD_COMPRA", "[Id Solicitud] = " + Convert.ToInt32(solicitudConsultar).ToString(), conection);
             query2 = objFunciones.getSelectQueryString("PW_MAFORM", "PWF_MAFORM_Ruta", "PWF_MAFORM_IDMAFORM = " + IdMAFORM.ToString(), conection);
             objFuncionesConexionSQL.doCerrarConexionSQL(conection);
 
