@@ -570,7 +570,7 @@ namespace Sistema_Presupuesto
                 if (dgvSolicitudesAutorizadas.Rows.Count > 0)
                 {
                     conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
-                    string comparativoPrecio = objFunciones.getSelectQueryString("AdmMultiCampos", "Nombre", "IdEmpresa = 1 AND Activo = 1 AND  Grupo = 'ComparativoPrecio'" + idUsuario.ToString(), conexion);
+                    string comparativoPrecio = objFunciones.getSelectQueryString("AdmMultiCampos", "Nombre", "IdEmpresa = 1 AND Activo = 1 AND  Grupo = 'ComparativoPrecio'", conexion);
                     objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
                     string[] arr;
                     arr = comparativoPrecio.Split('|');
