@@ -295,9 +295,9 @@ namespace Sistema_Presupuesto
                             this.querySB.AppendLine("'" + INSERT_Comillas(this.observacionesComprador) + "',");  //ObservacionesComprador
                             this.querySB.AppendLine("'" + System.DateTime.Now.ToString(formatoFecha) + "',"); //FechaEmision
                             this.querySB.AppendLine("'" + DateTime.ParseExact("01/01/1900 12:00:00", "dd/MM/yyyy hh:mm:ss", null).ToString(formatoFecha) + "',"); //FechaRequerida
-                            this.querySB.AppendLine(string.Format("'{0}',", dtDatosSolicitud.Rows[0]["Referencia"])); //Referencia
-                            this.querySB.AppendLine(string.Format("'{0}',", dtDatosSolicitud.Rows[0]["Condicion"]));  //Condicion
-                            this.querySB.AppendLine(string.Format("'{0}',", dtDatosSolicitud.Rows[0]["FormaEnvio"]));  //FormaEnvio
+                            this.querySB.AppendLine(string.Format("'{0}',", INSERT_Comillas(dtDatosSolicitud.Rows[0]["Referencia"].ToString()))); //Referencia
+                            this.querySB.AppendLine(string.Format("'{0}',", INSERT_Comillas(dtDatosSolicitud.Rows[0]["Condicion"].ToString())));  //Condicion
+                            this.querySB.AppendLine(string.Format("'{0}',", INSERT_Comillas(dtDatosSolicitud.Rows[0]["FormaEnvio"].ToString())));  //FormaEnvio
                             this.querySB.AppendLine("0,");  //SubTotal
                             this.querySB.AppendLine("0,");  //IVA
                             this.querySB.AppendLine("0,");  //IEPS
@@ -306,13 +306,13 @@ namespace Sistema_Presupuesto
                             this.querySB.AppendLine(string.Format("{0},", dtDatosSolicitud.Rows[0]["TipoCambio"]));  //TipoCambio
                             this.querySB.AppendLine("'Solicitud',"); //Origen
                             this.querySB.AppendLine("NULL,");  //Prioridad
-                            this.querySB.AppendLine("'" + this.camposExtras[0] + "',");  //CampoExtra1
-                            this.querySB.AppendLine("'" + this.camposExtras[1] + "',");  //CampoExtra2
-                            this.querySB.AppendLine("'" + this.camposExtras[2] + "',");  //CampoExtra3
-                            this.querySB.AppendLine("'" + this.camposExtras[3] + "',");  //CampoExtra4
-                            this.querySB.AppendLine("'" + this.camposExtras[4] + "',");  //CampoExtra5
-                            this.querySB.AppendLine("'" + this.camposExtras[5] + "',");  //CampoExtra6
-                            this.querySB.AppendLine("'" + this.camposExtras[6] + "',");  //CampoExtra7
+                            this.querySB.AppendLine("'" + INSERT_Comillas(this.camposExtras[0] ?? "") + "',");  //CampoExtra1
+                            this.querySB.AppendLine("'" + INSERT_Comillas(this.camposExtras[1] ?? "") + "',");  //CampoExtra2
+                            this.querySB.AppendLine("'" + INSERT_Comillas(this.camposExtras[2] ?? "") + "',");  //CampoExtra3
+                            this.querySB.AppendLine("'" + INSERT_Comillas(this.camposExtras[3] ?? "") + "',");  //CampoExtra4
+                            this.querySB.AppendLine("'" + INSERT_Comillas(this.camposExtras[4] ?? "") + "',");  //CampoExtra5
+                            this.querySB.AppendLine("'" + INSERT_Comillas(this.camposExtras[5] ?? "") + "',");  //CampoExtra6
+                            this.querySB.AppendLine("'" + INSERT_Comillas(this.camposExtras[6] ?? "") + "',");  //CampoExtra7
                             this.querySB.AppendLine("'" + documentoUsuario + "'"); //CampoExtra8
                             this.querySB.AppendLine(")");
 
@@ -571,8 +571,8 @@ namespace Sistema_Presupuesto
                             this.querySB.AppendLine("'" + System.DateTime.Now.ToString(formatoFecha) + "',"); //FechaEmision
                             this.querySB.AppendLine("'" + DateTime.ParseExact("01/01/1900 12:00:00", "dd/MM/yyyy hh:mm:ss", null).ToString(formatoFecha) + "',"); //FechaRequerida
                             this.querySB.AppendLine("'',"); //Referencia
-                            this.querySB.AppendLine(string.Format("'{0}',", dtOrdenCompra.Rows[0]["CondicionPago"]));  //Condicion
-                            this.querySB.AppendLine(string.Format("'{0}',", dtOrdenCompra.Rows[0]["FormaEnvio"]));  //FormaEnvio
+                            this.querySB.AppendLine(string.Format("'{0}',", INSERT_Comillas(dtOrdenCompra.Rows[0]["CondicionPago"].ToString())));  //Condicion
+                            this.querySB.AppendLine(string.Format("'{0}',", INSERT_Comillas(dtOrdenCompra.Rows[0]["FormaEnvio"].ToString())));  //FormaEnvio
                             this.querySB.AppendLine(string.Format("{0},", dtOrdenCompra.Rows[0]["SubTotal"]));  //SubTotal
                             this.querySB.AppendLine(string.Format("{0},", dtOrdenCompra.Rows[0]["IVA"]));  //IVA
                             this.querySB.AppendLine("0,");  //IEPS
