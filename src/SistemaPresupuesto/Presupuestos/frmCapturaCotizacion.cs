@@ -236,7 +236,7 @@ namespace Sistema_Presupuesto
                         row[15].ToString(),
                         row[16].ToString(),
                         row[17].ToString(),
-                        row[18].ToString()
+                        row[17].ToString()
                         );
                 }
             }
