@@ -179,7 +179,7 @@ namespace Sistema_Presupuesto
                         in2 = in2 + "0";
 
 
-                        objFunciones.setDeleteQuery("UsuariosDeptos", "Id_Usuario="+idUsuarioDep+" and Id_Departamento not in ("+in2+");", conUDU);
+                        objFunciones.setDeleteQuery("UsuariosDeptos", "Id_Usuario="+idUsuarioDep+" and Id_Departamento in ("+in2+");", conUDU);
                     }
 
                     //agregar nuevas configuraciones
