@@ -90,17 +90,17 @@ namespace Sistema_Presupuesto
                     idConfiguracion = 1;
 
                     objFunciones.setInsertQuery("EMPRESA", "ID," + // Insertando en el registro correspondiente a la empresa en la BD de Contabilidad. 
-                                                           "FECHA_CREACION," +
-                                                           "ID_EMPRESA_CXCP," +
-                                                           "TAMANIO_PAGINA_EXPORTACION," +
+                                                           "NUM_COTIZACIONES," +
+                                                           "COTIZACIONES," +
+                                                           "RUTA_DOCUMENTOS," +
                                                            "ALMACEN_SERVICIO," +
                                                            "ID_SERVICIO," +
                                                            "PRESUPUESTO_ACTIVO," +
                                                            "PRESUPUESTO_ANUAL," +
                                                            "FAMILIA_ACERO," +
                                                            "ACTIVAR_FECHA_SOLICITUD," +
+                                                           "RUTA_DOCUMENTOS_COTIZACION," +
                                                            "IMPUESTOS_OMITIDOS_FACTURAR," +
-                                                           "RUTA_DOCUMENTOS," +
                                                            "VERSION_SISTEMA," +
                                                            "PRESUPUESTO_PROYECTOS," +
                                                            "IGNORAR_PRESUPUESTO_PROYECTOS," +
@@ -117,8 +117,8 @@ namespace Sistema_Presupuesto
                                                            rutaDoc + "," +
                                                            cbAlmacen.SelectedValue.ToString() + "," +
                                                            idServicio.ToString() + "," +
-                                                           periodoPresMedida  + "," +
                                                            activarPresupuesto + "," +
+                                                           periodoPresMedida  + "," +
                                                            cbFamilia.SelectedValue.ToString() + "," + 
                                                            (chkEditFecSol.Checked ? 1 : 0) + ","+
                                                            rutaDocCot + "," + 
