@@ -253,7 +253,7 @@ namespace Sistema_Presupuesto
                     if (resultado.Equals("0"))
                     {
                         objclsFunciones.setUpdateQuery("ALTER TABLE AYADOCSRECHAZADOS ADD ID_USUARIORESUELVE NUMERIC(38,0)", conABD2);
-                        objclsFunciones.setUpdateQuery("ALTER TABLE AYADOCSRECHAZADOS ADD CONSTRAINT DAYA_DOCRECH2 FOREIGN KEY (ID_USUARIORESUELVE) REFERENCES CATRECHAZOS (ID_RECHAZO)", conABD2);
+                        objclsFunciones.setUpdateQuery("ALTER TABLE AYADOCSRECHAZADOS ADD CONSTRAINT DAYA_DOCRECH2 FOREIGN KEY (ID_USUARIORESUELVE) REFERENCES KPAEMPLEADO (ID_USUARIO)", conABD2);
                     }
                     else if (resultado.Equals(""))
                         exito = false;
@@ -417,7 +417,7 @@ namespace Sistema_Presupuesto
                     if (resultado.Equals("0"))
                     {
                         objclsFunciones.setUpdateQuery("ALTER TABLE AYADOCSRECHAZADOS ADD DOCRESUELTO NUMERIC(1,0) DEFAULT 0 NOT NULL", conABD2);
-                        objclsFunciones.setUpdateQuery("ALTER TABLE AYADOCSRECHAZADOS ADD MOTIVO_RESOLVER VARCHAR(800)  NOT NULL", conABD2);
+                        objclsFunciones.setUpdateQuery("ALTER TABLE AYADOCSRECHAZADOS ADD MOTIVO_RESOLVER VARCHAR(800) DEFAULT '' NOT NULL", conABD2);
                     }
                     else if (resultado.Equals(""))
                         exito = false;
