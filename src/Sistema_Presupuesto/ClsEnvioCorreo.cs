@@ -220,7 +220,7 @@ namespace Sistema_Presupuesto
 
             if (objFun.getSelectQueryStringArray("estrConfEnvCorreosOC3", "execute " +
                 "estrConfEnvCorreosOC3" +
-                ", " + tipo +
+                " " + tipo +
                 ",'3'", "tEditOF2OC" + numero, conEnvCorreo, ref datosCorreo))
             {
                 String firma = "";
@@ -284,9 +284,9 @@ namespace Sistema_Presupuesto
                 mailDirection = ventCorreosEnvio.GET_CorreosEnviar();
                 mailCC = ventCorreosEnvio.GET_ConCopia();
 
-                mailSubject = tipoDocumento + " actualizado en la fecha " + numero;
-                mailContent = "<font face='calibri' color='black'>El usuario " + numero +
-                    " de la empresa " + DateTime.Today.ToShortDateString();
+                mailSubject = tipoDocumento + " actualizado en la fecha " + DateTime.Today.ToShortDateString();
+                mailContent = "<font face='calibri' color='black'>El usuario " + tipo +
+                    " de la empresa " + empresa;
                 return true;
             }
             
@@ -402,8 +402,8 @@ namespace Sistema_Presupuesto
 
                     //Prepara la conexión
                     SmtpClient MySMTP = new SmtpClient();                     //Cliente de la conexión, Host y el puerto
-                    MySMTP.Host = tablaDatos.Rows[0][1].ToString();
-                    MySMTP.Port = Convert.ToInt32(tablaDatos.Rows[0][2].ToString());
+                    MySMTP.Host = tablaDatos.Rows[0][0].ToString();
+                    MySMTP.Port = Convert.ToInt32(tablaDatos.Rows[0][1].ToString());
 
                     if (tablaDatos.Rows[0][3].ToString().Equals("si") || tablaDatos.Rows[0][3].ToString().Equals("1"))
                     {
