@@ -7,6 +7,7 @@ using System.Data.SqlClient;
 using System.IO;
 using System.Diagnostics;
 using System.Reflection;
+using System.Runtime.InteropServices;
 
 namespace Sistema_Presupuesto
 {
@@ -17,11 +18,11 @@ namespace Sistema_Presupuesto
 
         public int exportarExcel(System.Data.DataTable tablaConDatos, int modoExportAdd, String rutaExportAdd)
         {
-            Microsoft.Office.Interop.Excel.Application xlApp;
-            Microsoft.Office.Interop.Excel.Workbook xlWorkBook;
+            Microsoft.Office.Interop.Excel.Application xlApp = null;
+            Microsoft.Office.Interop.Excel.Workbook xlWorkBook = null;
             Microsoft.Office.Interop.Excel.Worksheet xlWorkSheet;
 
-            Microsoft.Office.Interop.Excel.XlFileFormat xlExtension = XlFileFormat.xlWorkbookNormal;
+            Microsoft.Office.Interop.Excel.XlFileFormat xlExtension = XlFileFormat.xlOpenXMLWorkbook;
 
             object misValue = Missing.Value;
             int iniFila, iniColumna;
@@ -265,7 +266,10 @@ namespace Sistema_Presupuesto
 
 
                     /*Llenar encabezados*/
-                    xlWorkSheet.Cells[1, i + 1].Value2 = tablaConDatos.Columns[i].ColumnName;
+                    if (modoExport != 2 && modoExport != 3)
+                    {
+                        xlWorkSheet.Cells[1, i + 1].Value2 = tablaConDatos.Columns[i].ColumnName;
+                    }
 
                 }
                 xlWorkSheet.Rows[1].Interior.Color = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.LightGray);
@@ -274,6 +278,10 @@ namespace Sistema_Presupuesto
                 //guardar cuando no es facturas
                 if (modoExport != 3)
                 {
+                    if (File.Exists(@"C:\Norvalia\Sistema Presupuestos Norvalia\Resultados de busqueda\Resultados.xlsx"))
+                    {
+                        File.Delete(@"C:\Norvalia\Sistema Presupuestos Norvalia\Resultados de busqueda\Resultados.xlsx");
+                    }
                     xlWorkSheet.SaveAs(@"C:\Norvalia\Sistema Presupuestos Norvalia\Resultados de busqueda\Resultados.xlsx"
                     , xlExtension);
                     fiExporto = true;
@@ -281,20 +289,36 @@ namespace Sistema_Presupuesto
                 // fin - formatear excel
 
 
+                xlWorkBook.Close(false, misValue, misValue);
+                xlWorkBook = null;
+
                 if (fiExporto == true)
                 {
-                    System.Diagnostics.Process.Start(@"C:\Norvalia\Sistema Presupuestos Norvalia\Resultados de busqueda\Resultados.xlsx");
+                    System.Diagnostics.Process.Start(modoExport == 3 ? ruta : @"C:\Norvalia\Sistema Presupuestos Norvalia\Resultados de busqueda\Resultados.xlsx");
                 }
 
             }
 
             catch (DataException eE)
             {
-
+                MessageBox.Show("No se pudo generar el archivo de Excel: " + eE.Message, "Mensaje del Sistema", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             catch (Exception eE)
             {
-
+                MessageBox.Show("No se pudo generar el archivo de Excel: " + eE.Message, "Mensaje del Sistema", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                if (xlWorkBook != null)
+                {
+                    xlWorkBook.Close(false, misValue, misValue);
+                }
+                if (xlApp != null)
+                {
+                    xlApp.Quit();
+                    if (Marshal.IsComObject(xlApp))
+                        Marshal.ReleaseComObject(xlApp);
+                }
             }
 
 
