@@ -433,6 +433,14 @@ namespace Sistema_Presupuesto
             return v == "1" || v.Equals("True", StringComparison.OrdinalIgnoreCase);
         }
 
+        private void cargarPermisoCaptura(object valor)
+        {
+            string[] d = Convert.ToString(valor).Split(',');
+            CheckBox[] chks = { chkbLunes, chkbMartes, chkbMiercoles, chkbJueves, chkbViernes, chkbSabado, chkbDomingo };
+            for (int i = 0; i < chks.Length; i++)
+                chks[i].CheckState = (i < d.Length && d[i].Trim() == "0") ? CheckState.Unchecked : CheckState.Checked;
+        }
+
         private void Selecciona(DataGridView dgv = null)
         {
             dgv = dgv ?? dgvUsuarios;
@@ -444,7 +452,7 @@ namespace Sistema_Presupuesto
             txtID.Text = Convert.ToString(c[0]);
             txtUsuario.Text = Convert.ToString(c[1]);
             txtNombreUsuario.Text = Convert.ToString(c[2]);
-            txtPassword.Text = Convert.ToString(c[3]);
+            txtPassword.Text = valorVerdadero(c[16]) ? Convert.ToString(c[3]) : objFunciones.Desencriptar(Convert.ToString(c[3]));
             txtConfirmarPassword.Text = txtPassword.Text;
             cbDepartamento.SelectedIndex = cbDepartamento.FindStringExact(Convert.ToString(c[4]));
             cbPuesto.SelectedIndex = cbPuesto.FindStringExact(Convert.ToString(c[5]));
@@ -460,7 +468,8 @@ namespace Sistema_Presupuesto
             chkVerImp.Checked = valorVerdadero(c[14]);
             chkRecCon.Checked = valorVerdadero(c[15]);
             chkActivo.Checked = valorVerdadero(c[16]);
-            if (c[18] != null && c[18] != DBNull.Value) cbRoles.SelectedValue = c[18];
+            cargarPermisoCaptura(c[17]);
+            if (c[18] != null && c[18] != DBNull.Value) cbRoles.SelectedValue = c[18]; else cbRoles.SelectedIndex = -1;
             usuarioSelec = txtID.Text;
             activoTemp = chkActivo.Checked ? 1 : 0;
             obtenerFirma(txtID.Text);
