@@ -11,6 +11,8 @@ namespace Sistema_Presupuesto
 {
     public partial class frmSolicitud : Form
     {
+        private int? actManejoPresProyTemp;
+
         /// <summary>
         /// @since 22/11/2018
         /// </summary>
@@ -77,6 +79,10 @@ namespace Sistema_Presupuesto
          /// <param name="e"></param>
         private void btnProyecto_Click(object sender, EventArgs e)
         {
+            if (actManejoPresProyTemp.HasValue)
+            {
+                actManejoPresProy = actManejoPresProyTemp.Value;
+            }
             validarProyecto = false;
             frmConsultaPaginado frmConsultaProyecto = new frmConsultaPaginado(empresa, Properties.Resources.getProyectosSolicitudesQ, 2, true);
             if (frmConsultaProyecto.ShowDialog() == DialogResult.OK)
@@ -88,6 +94,7 @@ namespace Sistema_Presupuesto
                 proyTieneMov = 0;
                 if (validarProyecto)
                 {
+                    actManejoPresProyTemp = actManejoPresProy;
                     actManejoPresProy = 0;
                     tsbCrearCotizacion.Visible = true;
                     tsbGuardarSolicitud.Visible = true;
