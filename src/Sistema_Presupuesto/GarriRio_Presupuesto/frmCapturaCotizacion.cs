@@ -535,8 +535,8 @@ namespace Sistema_Presupuesto
             }
             else
             {
-                chkVisto.Enabled = true;
                 chkVisto.Checked = false;
+                chkVisto.Enabled = true;
             }
             objFuncionesConexionSQL.doCerrarConexionSQL(myConn);
         }
