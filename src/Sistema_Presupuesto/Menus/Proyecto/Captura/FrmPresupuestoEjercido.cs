@@ -99,6 +99,7 @@ namespace Sistema_Presupuesto {
                             string clasificacionSQL = (clasificacion ?? "").Replace("'", "''");
                             querySB.AppendLine("--PRODUCTOS E INFORMACIÓN DE MOVIMIENTOS");
                             querySB.AppendLine("SELECT DISTINCT");
+                            querySB.AppendLine("	PD.[ID],");
                             querySB.AppendLine("	PD.[Codigo],");
                             querySB.AppendLine("	PD.[Nombre],");
                             querySB.AppendLine("	[IDUnidadMedida] = ISNULL(PD.[IDUnidad], 0),");
@@ -150,7 +151,7 @@ namespace Sistema_Presupuesto {
                                         indexMob = 1;
                                     }
 
-                                    IDMob = Convert.ToInt32(dr["Codigo"]);
+                                    int.TryParse(Convert.ToString(dr["ID"]), out IDMob);
                                     codigoMob = dr["Codigo"].ToString();
                                     nombreMob = dr["Nombre"].ToString();
                                     IDTipoMob = 1;
@@ -166,8 +167,18 @@ namespace Sistema_Presupuesto {
                                         precioTotalMob, ExistenciaAlmacenMob, CadenaVerExitAlmMob, observacionesMob, IDMovCom, clasificacionPSMob, IDClasificacionProductoMob});
                                 }
 
+                                foreach (DataRow drCodigo in dtCodigosExcel.Rows) {
+                                    string codigoExcel = drCodigo["Código"].ToString();
+                                    if (codigoExcel.Trim().Length > 0 &&
+                                        dtInformacionProductosExcel.Select(String.Format("[Codigo] = '{0}'", codigoExcel.Replace("'", "''"))).Length == 0) {
+                                        codigosInexistentes += (codigosInexistentes != "") ?
+                                            String.Format(", [{0}]", codigoExcel) :
+                                            String.Format("[{0}]", codigoExcel);
+                                    }
+                                }
+
                                 if (codigosInexistentes.Trim().Length > 0) {
-                                    MessageBox.Show("Los siguientes códigos no han sido agregados a la documentación de movimientos porque no existen en la base de datos:\n",
+                                    MessageBox.Show("Los siguientes códigos no han sido agregados a la documentación de movimientos porque no existen en la base de datos:\n" + codigosInexistentes,
                                         "PS", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 }
                             }
