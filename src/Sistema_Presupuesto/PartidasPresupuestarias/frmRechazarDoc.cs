@@ -84,7 +84,7 @@ namespace Sistema_Presupuesto
                     "when IdTipoDocumento = 3 then 'Compromiso' " +
                     "when IdTipoDocumento = 4 then 'Solicitud' " +
                     "end as Doc, " +
-                    "CONVERT(VARCHAR, FechaSistema, " + System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern + " ) as Fecha,  " +
+                    "FechaSistema as Fecha,  " +
                     "Motivo ",
                     "where IdTipoMovimiento = 4 and IdTipoDocumento = " + idTipoDoc.ToString() + " and " +
                     "IdDocumento = " + idDoc.ToString(),
@@ -94,7 +94,7 @@ namespace Sistema_Presupuesto
                 {
                     lblInfoUsuario.Text = datosRechazo.Rows[0][0].ToString();
                     lblInfoDoc.Text = datosRechazo.Rows[0][1].ToString();
-                    lblInfoFecha.Text = datosRechazo.Rows[0][2].ToString();
+                    lblInfoFecha.Text = string.Format(CultureInfo.CurrentCulture, "{0:d}", datosRechazo.Rows[0][2]);
                     rtbObservacion.Text = datosRechazo.Rows[0][3].ToString();
                 }
                 else
