@@ -85,7 +85,8 @@ namespace Sistema_Presupuesto
         {
             if (e.RowIndex == -1 && e.ColumnIndex == 0)
             {
-                dgvDetalle.CurrentCell = dgvDetalle.Rows[dgvDetalle.CurrentCell.RowIndex].Cells[2];
+                if (dgvDetalle.CurrentCell != null)
+                    dgvDetalle.CurrentCell = dgvDetalle.Rows[dgvDetalle.CurrentCell.RowIndex].Cells[2];
                 foreach (DataGridViewRow row in dgvDetalle.Rows)
                 {
                     if (row.Cells[0].ReadOnly == false)
