@@ -751,7 +751,7 @@ namespace Sistema_Presupuesto
                     regreso += valUno * valDos;
                 }
                 else
-                    regreso = 0;
+                    continue;
 
 
             }
