@@ -77,7 +77,7 @@ namespace Sistema_Presupuesto
                                 {
                                     this.idClasSelec = this.objFunciones.getSelectQueryInt("CXP_SOLICITUD s INNER JOIN LINEA l ON l.idLinea = s.idLinea INNER JOIN TIPO_GASTO tg ON tg.idTipo = l.idTipo INNER JOIN CLASIFICACION c ON c.idClasificacion = tg.idClasificacion", "COUNT(*)", "s.idSolicitud = " + this.dgvOrdenCompra.CurrentRow.Cells[1].Value.ToString(), sqlConnection);
                                     if (this.idClasSelec > 0)
-                                        this.nomClas = this.objFunciones.getSelectQueryString("CXP_SOLICITUD s INNER JOIN LINEA l ON l.idLinea = s.idLinea INNER JOIN TIPO_GASTO tg ON tg.idTipo = l.idTipo INNER JOIN CLASIFICACION c ON c.idClasificacion = tg.idClasificacion", "c.nombre", "s.idSolicitud = " + this.idClasSelec.ToString(), sqlConnection);
+                                        this.nomClas = this.objFunciones.getSelectQueryString("CXP_SOLICITUD s INNER JOIN LINEA l ON l.idLinea = s.idLinea INNER JOIN TIPO_GASTO tg ON tg.idTipo = l.idTipo INNER JOIN CLASIFICACION c ON c.idClasificacion = tg.idClasificacion", "c.nombre", "s.idSolicitud = " + this.dgvOrdenCompra.CurrentRow.Cells[1].Value.ToString(), sqlConnection);
                                 }
                                 this.presAct = 0;
                                 this.tsbRevisarPresupuesto.Visible = true;
