@@ -66,6 +66,7 @@ namespace Sistema_Presupuesto
                                 empresaSeleccionada = objConexion.getEmpresa();
                                 modDoc = true;
                                 Boolean bProv = true;
+                                Boolean bCotizado = false;
                                 tsbExistencia.Enabled = false;
                                 tsbRechazarSolicitudCotizar.Enabled = false;
                                 tsbCotizar.Enabled = false;
@@ -128,8 +129,10 @@ namespace Sistema_Presupuesto
                                                 objSDK.doAltaMovimientoCotizacion(intMovID, dgvDetalleProv1);
 
                                             SDKC.fCierraEmpresa();
-
+                                            if (intRes == 0)//Guarda movimientos de compra en SQL.
+                                            {
                                             intCotiID = doInsertCotizacion(intMovID, intIdSolicitud, strQueryResult, txtCod1.Text, strProyectoCon, conn);
+                                            bCotizado = true;
 
                                             intMovID = 0;
                                             doInsertarDetalle(intCotiID, txtCod1.Text, conn, dgvDetalleProv1);//guarda detalle de cotización
@@ -150,6 +153,7 @@ namespace Sistema_Presupuesto
                                             {
                                                 crearReporte(intCotiID);
                                             }
+                                            }
 
                                             intCotiID = 0;
 
@@ -159,6 +163,7 @@ namespace Sistema_Presupuesto
                                             if (dtIntelisisEsModulo.Rows[0][0].ToString().Equals("2"))//Si el contpaqi instalado es intelisis como servidor
                                             {
                                                 intCotiID = doInsertCotizacion(0, intIdSolicitud, strQueryResult, txtCod1.Text, strProyectoCon, conn);
+                                                bCotizado = true;
                                                 doInsertarDetalle(intCotiID, txtCod1.Text, conn, dgvDetalleProv1);
 
                                                 if (cbCorreo1.CheckState == CheckState.Checked)
@@ -206,6 +211,7 @@ namespace Sistema_Presupuesto
                                             if (intRes == 0)//Guarda movimientos de compra en SQL.
                                             {
                                                 intCotiID = doInsertCotizacion(intMovID, intIdSolicitud, strQueryResult, txtCod2.Text, strProyectoCon, conn);
+                                                bCotizado = true;
                                                 intMovID = 0;
                                                 doInsertarDetalle(intCotiID, txtCod2.Text, conn, dgvDetalleProv2);
 
@@ -235,6 +241,7 @@ namespace Sistema_Presupuesto
                                             if (dtIntelisisEsModulo.Rows[0][0].ToString().Equals("2"))//Si el contpaqi instalado es intelisis como servidor
                                             {
                                                 intCotiID = doInsertCotizacion(0, intIdSolicitud, strQueryResult, txtCod2.Text, strProyectoCon, conn);
+                                                bCotizado = true;
                                                 doInsertarDetalle(intCotiID, txtCod2.Text, conn, dgvDetalleProv2);
 
                                                 if (cbCorreo2.CheckState == CheckState.Checked)
@@ -281,6 +288,7 @@ namespace Sistema_Presupuesto
                                             if (intRes == 0)//Guarda movimientos de compra en SQL.
                                             {
                                                 intCotiID = doInsertCotizacion(intMovID, intIdSolicitud, strQueryResult, txtCod3.Text, strProyectoCon, conn);
+                                                bCotizado = true;
                                                 intMovID = 0;
                                                 doInsertarDetalle(intCotiID, txtCod3.Text, conn, dgvDetalleProv3);
 
@@ -309,6 +317,7 @@ namespace Sistema_Presupuesto
                                             if (dtIntelisisEsModulo.Rows[0][0].ToString().Equals("2"))//Si el contpaqi instalado es intelisis como servidor
                                             {
                                                 intCotiID = doInsertCotizacion(0, intIdSolicitud, strQueryResult, txtCod3.Text, strProyectoCon, conn);
+                                                bCotizado = true;
                                                 doInsertarDetalle(intCotiID, txtCod3.Text, conn, dgvDetalleProv3);
 
                                                 if (cbCorreo3.CheckState == CheckState.Checked)
@@ -355,6 +364,7 @@ namespace Sistema_Presupuesto
                                             if (intRes == 0)//Guarda movimientos de compra en SQL.
                                             {
                                                 intCotiID = doInsertCotizacion(intMovID, intIdSolicitud, strQueryResult, txtCod4.Text, strProyectoCon, conn);
+                                                bCotizado = true;
                                                 intMovID = 0;
                                                 doInsertarDetalle(intCotiID, txtCod4.Text, conn, dgvDetalleProv4);
 
@@ -383,6 +393,7 @@ namespace Sistema_Presupuesto
                                             if (dtIntelisisEsModulo.Rows[0][0].ToString().Equals("2"))//Si el contpaqi instalado es intelisis como servidor
                                             {
                                                 intCotiID = doInsertCotizacion(0, intIdSolicitud, strQueryResult, txtCod4.Text, strProyectoCon, conn);
+                                                bCotizado = true;
                                                 doInsertarDetalle(intCotiID, txtCod4.Text, conn, dgvDetalleProv4);
 
                                                 if (cbCorreo4.CheckState == CheckState.Checked)
@@ -429,6 +440,7 @@ namespace Sistema_Presupuesto
                                             if (intRes == 0)//Guarda movimientos de compra en SQL.
                                             {
                                                 intCotiID = doInsertCotizacion(intMovID, intIdSolicitud, strQueryResult, txtCod5.Text, strProyectoCon, conn);
+                                                bCotizado = true;
                                                 intMovID = 0;
                                                 doInsertarDetalle(intCotiID, txtCod5.Text, conn, dgvDetalleProv5);
 
@@ -458,6 +470,7 @@ namespace Sistema_Presupuesto
                                             if (dtIntelisisEsModulo.Rows[0][0].ToString().Equals("2"))//Si el contpaqi instalado es intelisis como servidor
                                             {
                                                 intCotiID = doInsertCotizacion(0, intIdSolicitud, strQueryResult, txtCod5.Text, strProyectoCon, conn);
+                                                bCotizado = true;
                                                 doInsertarDetalle(intCotiID, txtCod5.Text, conn, dgvDetalleProv5);
 
                                                 if (cbCorreo5.CheckState == CheckState.Checked)
@@ -483,7 +496,7 @@ namespace Sistema_Presupuesto
                                     }
                                 }
                                 #endregion
-                                if (bProv == true)
+                                if (bProv == true || bCotizado)
                                 {
                                     /*Se cambia el estatus de la solicitud solo si se cumple alguna de las siguientes condiciones:
                                      - Se está usando la instalación DE CONTPAQI P Y EL MOVIMIENTO SE CREÓ CORRECTAMENTE, o
@@ -491,7 +504,7 @@ namespace Sistema_Presupuesto
                                   - */
                                     if (dtIntelisisEsModulo.Rows[0][0].ToString().Equals("0"))//SI EL inltelisis instalado es el modulo
                                     {
-                                        if (intRes == 0)//Si se realiza de forma correcta movimiento entonces se cambia el estatus
+                                        if (bCotizado)//Si se realiza de forma correcta movimiento entonces se cambia el estatus
                                         {
                                             conn = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
                                             strQuery = "Estatus = 'COTIZADA'";
@@ -500,7 +513,7 @@ namespace Sistema_Presupuesto
                                             objFunciones.setUpdateQuery(strTable, strQuery, strWhere, conn);
                                             MessageBox.Show("Intelisis GERENTES     Se realizó cotización correctamente.", "JallaNo", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                         }
-                                        if (intRes != 0)
+                                        if (!bCotizado)
                                         {
                                             MessageBox.Show("Intelisis GERENTES     No se pudo realizar la Compra. O ya fue cotizada por otro comprador.", "JallaNo", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                         }
