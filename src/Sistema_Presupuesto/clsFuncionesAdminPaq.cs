@@ -222,16 +222,21 @@ namespace Sistema_Presupuesto
             else
             {
                 lError = SDK.fEditarMovimiento();
-                lError = SDK.fSetDatoMovimiento(consts.Instance.GetString(197102), porcentajeIva.ToString());
-                lError = SDK.fSetDatoMovimiento(consts.Instance.GetString(197126), importeIva.ToString());
-                lError = SDK.fSetDatoMovimiento(consts.Instance.GetString(197150), retencion1.ToString());
-                lError = SDK.fSetDatoMovimiento(consts.Instance.GetString(197174), montoRet1.ToString());
-                lError = SDK.fSetDatoMovimiento(consts.Instance.GetString(197198), retencion2.ToString());
-                lError = SDK.fSetDatoMovimiento(consts.Instance.GetString(197222), montoRet2.ToString());
-                lError = SDK.fSetDatoMovimiento(consts.Instance.GetString(197246), montoDescuento.ToString());
-                lError = SDK.fSetDatoMovimiento(consts.Instance.GetString(197270), descuento.ToString());
-                lError = SDK.fSetDatoMovimiento(consts.Instance.GetString(197294), fecha);
-                lError = SDK.fGuardaMovimiento();
+                if (lError == 0) lError = SDK.fSetDatoMovimiento(consts.Instance.GetString(197102), porcentajeIva.ToString());
+                if (lError == 0) lError = SDK.fSetDatoMovimiento(consts.Instance.GetString(197126), importeIva.ToString());
+                if (lError == 0) lError = SDK.fSetDatoMovimiento(consts.Instance.GetString(197150), retencion1.ToString());
+                if (lError == 0) lError = SDK.fSetDatoMovimiento(consts.Instance.GetString(197174), montoRet1.ToString());
+                if (lError == 0) lError = SDK.fSetDatoMovimiento(consts.Instance.GetString(197198), retencion2.ToString());
+                if (lError == 0) lError = SDK.fSetDatoMovimiento(consts.Instance.GetString(197222), montoRet2.ToString());
+                if (lError == 0) lError = SDK.fSetDatoMovimiento(consts.Instance.GetString(197246), montoDescuento.ToString());
+                if (lError == 0) lError = SDK.fSetDatoMovimiento(consts.Instance.GetString(197270), descuento.ToString());
+                if (lError == 0) lError = SDK.fSetDatoMovimiento(consts.Instance.GetString(197294), fecha);
+                if (lError == 0) lError = SDK.fGuardaMovimiento();
+                if (lError != 0)
+                {
+                    fSDK.rError(lError);
+                    return 0;
+                }
                 return ilIdMovimiento;
             }
         }
