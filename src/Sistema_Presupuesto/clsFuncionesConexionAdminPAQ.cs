@@ -35,7 +35,7 @@ namespace Sistema_Presupuesto
             catch(Exception eA)
             {
                 RegistryKey key = Registry.LocalMachine.OpenSubKey(keyStr);
-                object verKey =  key.GetValue("InstallLocation");       
+                object verKey = (key == null) ? null : key.GetValue("InstallLocation");       
             }
         }
 
@@ -80,7 +80,13 @@ namespace Sistema_Presupuesto
             catch (Exception eA)
             {
                 RegistryKey key = Registry.LocalMachine.OpenSubKey(keyStr);
-                object verKey = key.GetValue("InstallLocation");
+                object verKey = (key == null) ? null : key.GetValue("InstallLocation");
+                if (verKey == null)
+                {
+                    MessageBox.Show("El programa comercial no esta instalado correctamente favor de revisar",
+                        "Sistema Presupuesto", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    return;
+                }
                  SDK.SetCurrentDirectory(verKey.ToString());
                 resultado = SDK.fSetNombrePAQ("CONTPAQ(R) I COMERCIAL");
             }
