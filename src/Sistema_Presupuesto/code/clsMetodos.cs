@@ -61,7 +61,7 @@ namespace Sistema_Presupuesto
                 {
                     int finPosicion = descripcion.IndexOf(posicionEncuentro);
                     if (finPosicion > -1) {
-                        descripcionFix = descripcion.Insert(finPosicion + 1, valorC); 
+                        descripcionFix = descripcion.Replace(valorC, valorC + valorC); 
                     }
                 }
                 else
