@@ -145,7 +145,7 @@ namespace Sistema_Presupuesto
         {
             if (txtEmisora.Text != string.Empty && txtTraspaso.Text != string.Empty && txtReceptora.Text != string.Empty)
             {
-                if (Convert.ToDouble(txtDisponible.Text) >= Convert.ToDouble(txtTraspaso.Text))
+                if (Convert.ToDouble(txtDisponible.Text, System.Globalization.CultureInfo.InvariantCulture) >= Convert.ToDouble(txtTraspaso.Text))
                 {
                     int i, Id1, Id2;
                     string parte1, parte2, parte3;

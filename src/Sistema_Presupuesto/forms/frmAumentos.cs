@@ -74,11 +74,11 @@ namespace Sistema_Presupuesto
 
             if(tipofrm == "nuevo Aumento")
             {
-                txtDisponibleNuevo.Text = (Convert.ToDouble(txtDisponible.Text) - Convert.ToDouble(txtMonto.Text)).ToString("#,##0.00", CultureInfo.InvariantCulture);
+                txtDisponibleNuevo.Text = (Convert.ToDouble(txtDisponible.Text, CultureInfo.InvariantCulture) - Convert.ToDouble(txtMonto.Text)).ToString("#,##0.00", CultureInfo.InvariantCulture);
             }
             if (tipofrm == "nuevo Rebaja")
             {
-                txtDisponibleNuevo.Text = (Convert.ToDouble(txtDisponible.Text) + Convert.ToDouble(txtMonto.Text)).ToString("#,##0.00", CultureInfo.InvariantCulture);
+                txtDisponibleNuevo.Text = (Convert.ToDouble(txtDisponible.Text, CultureInfo.InvariantCulture) + Convert.ToDouble(txtMonto.Text)).ToString("#,##0.00", CultureInfo.InvariantCulture);
             }
 
             MessageBox.Show("Datos Guardados Satisfactoriamente...!", "!Información!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -235,7 +235,7 @@ namespace Sistema_Presupuesto
 
                 if (tipo == "3")
                 {
-                    if (Convert.ToDouble(txtDisponible.Text) > 0)
+                    if (Convert.ToDouble(txtDisponible.Text, CultureInfo.InvariantCulture) > 0)
                         insertRegistro(tipo);
                     else
                         MessageBox.Show("Cuenta presenta Disponible Negativo", "!Información!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -272,11 +272,11 @@ namespace Sistema_Presupuesto
                     
                     if (tipofrm == "nuevo Aumento")
                     {
-                        txtDisponibleNuevo.Text = (Convert.ToDouble(txtDisponible.Text) - Convert.ToDouble(txtMonto.Text)).ToString("#,##0.00", CultureInfo.InvariantCulture);
+                        txtDisponibleNuevo.Text = (Convert.ToDouble(txtDisponible.Text, CultureInfo.InvariantCulture) - Convert.ToDouble(txtMonto.Text)).ToString("#,##0.00", CultureInfo.InvariantCulture);
                     }
                     if (tipofrm == "nuevo Rebaja")
                     {
-                        txtDisponibleNuevo.Text = (Convert.ToDouble(txtDisponible.Text) + Convert.ToDouble(txtMonto.Text)).ToString("#,##0.00", CultureInfo.InvariantCulture);
+                        txtDisponibleNuevo.Text = (Convert.ToDouble(txtDisponible.Text, CultureInfo.InvariantCulture) + Convert.ToDouble(txtMonto.Text)).ToString("#,##0.00", CultureInfo.InvariantCulture);
                     }
                 }
             }
