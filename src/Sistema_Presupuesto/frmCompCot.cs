@@ -46,7 +46,7 @@ namespace Sistema_Presupuesto
             this.tipoDoc = tipoDoc;
             this.conCompCot = conCompCot;
 
-            formatoPC = System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern;
+            formatoPC = formatoFechaDb(System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern);
         }
 
         public frmCompCot(DataTable dtPresupuestos, bool anual, int mes, string mensajeExtra, int tipoDoc = 3)
@@ -84,6 +84,24 @@ namespace Sistema_Presupuesto
             MinimizeBox = false;
             StartPosition = FormStartPosition.CenterScreen; this.Location = Screen.PrimaryScreen.WorkingArea.Location;
             FormBorderStyle = FormBorderStyle.FixedSingle;
+        }
+
+        private static string formatoFechaDb(string patron)
+        {
+            System.Text.StringBuilder sb = new System.Text.StringBuilder();
+            int i = 0;
+            while (i < patron.Length)
+            {
+                char c = patron[i]; int n = 1;
+                while (i + n < patron.Length && patron[i + n] == c) n++;
+                if (c == 'y') sb.Append(n <= 2 ? "%y" : "%Y");
+                else if (c == 'M') sb.Append(n == 1 ? "%c" : n == 2 ? "%m" : n == 3 ? "%b" : "%M");
+                else if (c == 'd') sb.Append(n == 1 ? "%e" : n == 2 ? "%d" : n == 3 ? "%a" : "%W");
+                else if (c == '%') sb.Append("%%", 0, 2).Append('%', (n - 1) * 2);
+                else if (c != '\'') sb.Append(c, n);
+                i += n;
+            }
+            return sb.ToString();
         }
 
         private void configDGV()
@@ -203,7 +221,7 @@ namespace Sistema_Presupuesto
                     "join movimientosreqcompracorp as m on m.idcomprascorporativas = c.idcomprascorporativas left join tproyecto as p on c.idproyecto = p.IdProyecto " +
                     "left join clasificacionproyecto as cp on c.IdClasificacionProyecto_Tarea = cp.idclasificacionproyecto join clasificacion as cl " +
                     "on cl.idclasificacion = cp.idclasificacion and(cl.tclasificacion = 1 or cl.tclasificacion = 3)",
-                    "cl.clasificacion, SUM(precioUnitario*m.cantidad + m.cantidadExtra) as Total2, SUM(TotalEjercido) as Total",
+                    "cl.clasificacion, SUM(precioUnitario*(m.cantidad + m.cantidadExtra)) as Total2, SUM(TotalEjercido) as Total",
                     "pcd.IdProyecto = " + idPresProy.ToString() + " group by cl.clasificacion",
                     conCompCot);
             }
