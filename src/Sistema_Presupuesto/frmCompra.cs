@@ -140,7 +140,7 @@ namespace Sistema_Presupuesto
                 /* Se actualizan movimientos y totales de la OC en afectación */
                 doAfectaDocto();
 
-                objFuncion.setUpdateQuery("ste_ordenCompra", "pkAdminpaqOcAutorizada = ", "numPoliza = " + idOrdenTexto, conexion);
+                objFuncion.setUpdateQuery("ste_ordenCompra", "pkAdminpaqOcAutorizada = " + idDocumento.ToString(), "pkId = " + idOrdenTexto, conexion);
             }
 
             int pkProv = Convert.ToInt32(dgvCotizaciones.CurrentRow.Cells[0].Value.ToString());
@@ -171,7 +171,7 @@ namespace Sistema_Presupuesto
             conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
 
             string correoPrv = objFunciones.getSelectQueryString(
-                "panCorreo", "ste_proveedor", "pkAdminpaqOC = " + idOrdenCompra.ToString(), conexion);
+                "ste_proveedor", "panCorreo", "pkAdminpaqOC = " + idOrdenCompra.ToString(), conexion);
 
             float tieneRTIP = objFunciones.getSelectQueryFloat(
                 "ste_ordenCompra", "aGenerarRTIP", "pkAdminpaqOC = " + idOrdenCompra.ToString(), conexion);
@@ -263,8 +263,8 @@ namespace Sistema_Presupuesto
 
             foreach (string ids in movtosIds)
             {
-                string[] ar = ids.Split('|');
-                query2 = "( cAfectaCostoInv=0, cMovtoFAlta=getdate(), cMovId=" + idDocumento + ", cMovFId=" + ar[1];
+                string[] ar = ids.Split(new string[] { "||" }, StringSplitOptions.None);
+                query2 = "cAfectaCostoInv=0, cMovtoFAlta=getdate(), cMovId=" + idDocumento + ", cMovFId=" + ar[1];
                 objFunciones.setUpdateQuery("admMovimientos", query2, "admRemisiones.panId=" + ar[0], conexion);
             }
         }
