@@ -295,16 +295,16 @@ namespace Sistema_Presupuesto
 
             SqlConnection CONSQL = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
             /*OBSERVACIONES */
-            campos = "DISTINCT iID";
-            tabla = "mObservaciones";
+            campos = "p.mObservaciones";
+            tabla = "movimientoParcialitardalnenor p";
             filtro = "p.iRequisicion='" + txtID.Text.Replace("'", "''") + "'";
-            txtObservaciones.Text = objFunciones.getSelectQueryString(campos, tabla, filtro, CONSQL);
+            txtObservaciones.Text = objFunciones.getSelectQueryString(tabla, campos, filtro, CONSQL);
 
             /*DOCUMENTO DIGITALIZADO */
-            campos = "DISTINCT iID";
-            tabla = "STPDFRUTAARCHIVO";
+            campos = "p.STPDFRUTAARCHIVO";
+            tabla = "movimientoParcialitardalnenor p";
             filtro = "p.iRequisicion='" + txtID.Text.Replace("'", "''") + "'";
-            ArchDirectSolTemp = objFunciones.getSelectQueryString(campos, tabla, filtro, CONSQL);
+            ArchDirectSolTemp = objFunciones.getSelectQueryString(tabla, campos, filtro, CONSQL);
             txtDocSol.Text = Path.GetFileName(rutaDocSol + "/" + ArchDirectSolTemp);
             if (txtDocSol.Text.Trim().Length > 0)
             {
@@ -315,8 +315,8 @@ namespace Sistema_Presupuesto
             /*PRODUCTOS/ARTICULOS */
             campos = "ISNULL(p.iProveedor,0),ISNULL(p.iCondicionPago,0), p.STMOTIVOCOMPRA, ISNULL(p.STLUGARENTREGA,'')";
             tabla = "frmCotizar p";
-            filtro = "1=1";
-            temporal = objFunciones.getSelectQueryBusquedaGrid(campos, tabla, filtro, CONSQL);
+            filtro = "p.iRequisicion='" + txtID.Text.Replace("'", "''") + "'";
+            temporal = objFunciones.getSelectQueryBusquedaGrid(tabla, campos, filtro, CONSQL);
 
             objFuncionesConexionSQL.doCerrarConexionSQL(CONSQL);
 
