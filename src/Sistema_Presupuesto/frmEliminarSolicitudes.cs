@@ -88,9 +88,14 @@ namespace Sistema_Presupuesto
                     condicion = "Convert(IDSolicitud, 'System.String') LIKE '%" + texto + "%' Or Convert(IDUsuarioSolicita, 'System.String') LIKE '%" + texto + "%' " +
                   "Or Convert(IDProveedor, 'System.String') LIKE '%" + texto + "%' Or Comentario LIKE '%" + texto + "%'";
                 }
+                else if (permisoEliminar)
+                {
+                    condicion = "Convert(IDCotizacion, 'System.String') LIKE '%" + texto + "%' Or Convert(IDUsuarioCot, 'System.String') LIKE '%" + texto + "%' " +
+                  "Or Convert(IDProveedor, 'System.String') LIKE '%" + texto + "%' Or Comentario LIKE '%" + texto + "%'";
+                }
                 else
                 {
-                    condicion = "Convert(IDSolicitud, 'System.String') LIKE '%" + texto + "%' Or Convert(IDUsuarioCotiza, 'System.String') LIKE '%" + texto + "%' " +
+                    condicion = "Convert(IDUsuarioCotiza, 'System.String') LIKE '%" + texto + "%' " +
                   "Or Convert(IDProveedorCotiza, 'System.String') LIKE '%" + texto + "%' Or Convert(IDCotizacion, 'System.String') LIKE '%" + texto +
                   "%' Or Comentario LIKE '%" + texto + "%' Or Convert(IDSolicitudCotizacion, 'System.String') LIKE '%" + texto + "%'";
                 }
@@ -437,7 +442,7 @@ namespace Sistema_Presupuesto
                 ch1 = (DataGridViewCheckBoxCell)row.Cells[0];
                 if (Convert.ToBoolean(ch1.EditedFormattedValue))
                 {
-                    IDSols += IDSols != "" ? ", " + row.Cells[1].Value.ToString() : "'" + row.Cells[1].Value.ToString();
+                    IDSols += IDSols != "" ? "', '" + row.Cells[1].Value.ToString() : "'" + row.Cells[1].Value.ToString();
                     IDSolsDel += IDSolsDel != "" ? ", " + row.Cells[9].Value.ToString().Replace("'", "''") : "'" + row.Cells[9].Value.ToString().Replace("'", "''");
                 }
             }
