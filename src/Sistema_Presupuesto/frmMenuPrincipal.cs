@@ -35,6 +35,7 @@ namespace Sistema_Presupuesto
         /// <param name="e"><seealso cref="DataGridViewCellEventArgs"/></param>
         private void dgvPresupuestoEjercido_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (dgvPresupuestoEjercido.CurrentRow == null) return;
             FrmPresupuestoEjercido formulario = new FrmPresupuestoEjercido();
             formulario.estatusOpcion = Constantes.txtEDIT;
 
@@ -89,7 +90,7 @@ namespace Sistema_Presupuesto
                     "Mitanor Xpress",
                     MessageBoxButtons.YesNo,
                     MessageBoxIcon.Information);
-            if (respuesta == DialogResult.Yes)
+            if (respuesta == DialogResult.Yes && dgvPresupuestoEjercido.CurrentRow != null)
             {
                 string idPres = dgvPresupuestoEjercido.CurrentRow.Cells["IdPresupuestoE"].Value.ToString();
 
@@ -290,6 +291,13 @@ namespace Sistema_Presupuesto
                     "Mitanor Xpress",
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Information);
+            }
+            finally
+            {
+                if (conexion != null && conexion.State == ConnectionState.Open)
+                {
+                    objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
+                }
             }
         }
 
