@@ -472,7 +472,7 @@ namespace Sistema_Presupuesto
             if (!autorizada)
                 if (prioridad == l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(194624))
                     if (!enviada)
-                        doEnviarCorreo(prioridad);
+                        enviada = doEnviarCorreo(prioridad);
 
             if (tipoDocumento == l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(107268))
             {
