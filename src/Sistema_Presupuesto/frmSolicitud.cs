@@ -136,7 +136,7 @@ namespace Sistema_Presupuesto {
         private void tsmiRechazar_Click(object sender, EventArgs e) {
             SqlConnection conPstn = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
             objFunciones.setUpdateQuery("MovSolicitud", "Estatus = 'RECHAZADA', autorizo = " + iduser,
-                "ID = " + Convert.ToInt16(solicitudConsultar), conPstn);
+                "ID = " + Convert.ToInt32(solicitudConsultar), conPstn);
             objFuncionesConexionSQL.doCerrarConexionSQL(conPstn);
             MessageBox.Show("Solicitud Rechazada.", "Sistema_Presupuesto", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
@@ -148,7 +148,7 @@ namespace Sistema_Presupuesto {
 
             objFuncionesConexionSQL.doCerrarConexionSQL(conCfg);
 
-            frmRequiereAutorizacion objReqAuto = new frmRequiereAutorizacion(empresa, Convert.ToInt16(solicitudConsultar), "SOLICITUD", cmbPrioridad.Text, idReqAut);
+            frmRequiereAutorizacion objReqAuto = new frmRequiereAutorizacion(empresa, Convert.ToInt32(solicitudConsultar), "SOLICITUD", cmbPrioridad.Text, idReqAut);
             objReqAuto.ShowDialog();
 
             if (objReqAuto.getEstatusAutorizacion()) {
