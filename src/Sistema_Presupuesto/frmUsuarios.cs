@@ -22,7 +22,7 @@ namespace Sistema_Presupuesto
                     ruta = txtRutaExcel.Text;
                 }
                 //Abrir el Excel
-                var package = new OfficeOpenXml.ExcelPackage(new FileInfo(txtRutaExcel.Text));
+                var package = new OfficeOpenXml.ExcelPackage(new FileInfo(ruta));
                 OfficeOpenXml.ExcelWorksheet Sheet = package.Workbook.Worksheets.First();
                 if (Sheet.Cells[2, 1].Value == null || Sheet.Cells[2, 1].Value.ToString() != "1TELMEXHG")
                 {
