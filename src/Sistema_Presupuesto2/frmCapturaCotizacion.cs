@@ -120,6 +120,7 @@ namespace Sistema_Presupuesto
                                                         idDocumentoAuto = 0;
                                                         idDocumentoAuto = objFunciones.doObtenerMaximo("IDDocumentosFirmas", "ControlDocumentosFirmas", conexion) + 1;
                                                         cantFirmasAutorizadas = objFunciones.getSelectQueryString("DatoExtra1", "ControlDocumentosFirmas", "AND IDDocumentosFirmas =" + idDocumentoAuto.ToString() + " AND IDTipoLiberacion = 0", conexion);
+                                                        if (cantFirmasAutorizadas.Trim().Length == 0) cantFirmasAutorizadas = "0";
                                                         if (Convert.ToInt32(queryVerifAut) == 0)
                                                         {
                                                             MessageBox.Show("No se encuentra asignado como usuario autorizado.", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -179,8 +180,10 @@ namespace Sistema_Presupuesto
                                                                             ff.ShowDialog();
                                                                             queryVerifAut = objFunciones.getSelectQueryString("DatoExtra1", "ControlDocumentosFirmas", "", conexion);
                                                                             cantFirmasAutorizadas = objFunciones.getSelectQueryString("DatoExtra1", "ControlDocumentosFirmas", "AND IDDocumentosFirmas =" + idDocumentoAuto.ToString() + " AND IDTipoLiberacion = 0", conexion);
+                                                                            if (cantFirmasAutorizadas.Trim().Length == 0) cantFirmasAutorizadas = "0";
                                                                             if (int.Parse(cantFirmasAutorizadas) >= cantFirmas)
                                                                             {
+                                                                                autorizaUsuario = true;
                                                                                 if (autorizaUsuario)
                                                                                 {
                                                                                     GenerarOCComercial1(montoCotizacion);
