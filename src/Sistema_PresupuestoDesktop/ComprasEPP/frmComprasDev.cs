@@ -24,9 +24,9 @@ namespace Sistema_Presupuesto
 
             foreach (DataGridViewRow row in dgv1.Rows)
             {
-                codigos += " Codigo = " + row.Cells[1].Value.ToString() + " o";
+                codigos += " Codigo = " + row.Cells[1].Value.ToString() + " OR";
             }
-            codigos = codigos.Substring(0, codigos.Length - 2);
+            codigos = codigos.Substring(0, codigos.Length - 3);
 
             if (idTipoPres == 0)
             {
@@ -96,7 +96,7 @@ namespace Sistema_Presupuesto
                 dt2 = objFunciones.getSelectQueryBusquedaGrid(DcProdCom.Tablas.DETCLASIFICACIONESPRESPROY,
                     "IdClasEjePrimPartidaFormula, Ene, Feb, Mar, Abr, May, Jun, Jul, Ago, Sep, Oct, Nov, Dic, Anio, NumPartida, 0.0 AS Solicitado, '0' AS Ejercido",
                     "IdClasEjePrimPartidaFormula IN ( SELECT IdClasEjePrimPartidaFormula FROM DETCLASIFICACIONESPRESPROY WHERE TipoMovPOA = 0 AND Anio = " + anio
-                    + " AND IdClasificacion IN ( " + clasificacionProd + " ) AND (IdOCNA <> " + idOCNADoc + ") ) AND (IdClasificacion = " + idDepto + ")", conrevPres
+                    + " AND IdClasificacion IN ( " + clasificacionProd + " ) AND (IdOCNA <> " + idOCNADoc + ") )" + (idDepto.Equals("") ? "" : " AND (IdClasificacion = " + idDepto + ")"), conrevPres
                 );
 
                 ///Datos de la partidas ejercidas.
@@ -114,21 +114,26 @@ namespace Sistema_Presupuesto
                     double disponible;
                     string cg;
 
+                    foreach (DataRow rowTotal in cantActualGlobal.Rows)
+                    {
+                        rowTotal[4] = 0.0;
+                    }
+
                     foreach (DataGridViewRow row in dgv1.Rows)
                     {
-                        for (int i = cont; i < cantActualGlobal.Rows.Count; i++)
+                        for (int i = 0; i < cantActualGlobal.Rows.Count; i++)
                         {
-                            if (row.Cells[0].Value.ToString().Equals(cantActualGlobal.Rows[i][0].ToString()))
+                            if (row.Cells[1].Value.ToString().Equals(cantActualGlobal.Rows[i][0].ToString()))
                             {
                                 //Si es en pesos se guarda la cantidad recibida (cantidad) * precioUnitario (pesos) = subtotal
                                 if (!rbtnDolares.Checked)
                                 {
-                                    cantActualGlobal.Rows[i][4] = double.Parse(row.Cells[4].Value.ToString()) * double.Parse(row.Cells[6].Value.ToString());
+                                    cantActualGlobal.Rows[i][4] = double.Parse(cantActualGlobal.Rows[i][4].ToString()) + double.Parse(row.Cells[4].Value.ToString()) * double.Parse(row.Cells[6].Value.ToString());
                                 }
                                 //Si es en dolares se hacer el calculo de subtotal (cantidad * precio dolares * tipo de cambio) = subtotal.
                                 else
                                 {
-                                    cantActualGlobal.Rows[i][4] = double.Parse(row.Cells[4].Value.ToString()) * double.Parse(row.Cells[6].Value.ToString()) * double.Parse(txtTC.Text);
+                                    cantActualGlobal.Rows[i][4] = double.Parse(cantActualGlobal.Rows[i][4].ToString()) + double.Parse(row.Cells[4].Value.ToString()) * double.Parse(row.Cells[6].Value.ToString()) * double.Parse(txtTC.Text);
                                 }
                             }
                         }
