@@ -420,6 +420,7 @@ namespace Sistema_Presupuesto
                     }
                 }
             }
+            objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
         }
 
         private string doObtenerNombreProveedor(string codigo)
@@ -530,7 +531,9 @@ namespace Sistema_Presupuesto
             opcional = Cadenas.ACTIVO + " = 1 and " + Cadenas.USUARIOS + "." + Cadenas.ID_USUARIO + " = " +
             Cadenas.MONTOS_AUTORIZADOS + "." + Cadenas.ID_USUARIO + " and " + Cadenas.MONTOS_AUTORIZADOS +
             "." + Cadenas.ACTIVO + " = 1 and " +
-            Cadenas.USUARIOS + "." + Cadenas.ACTIVO + " = " + Cadenas.MONTOS_AUTORIZADOS + "." + Cadenas.ACTIVO;
+            Cadenas.USUARIOS + "." + Cadenas.ACTIVO + " = " + Cadenas.MONTOS_AUTORIZADOS + "." + Cadenas.ACTIVO +
+            " and " + monto + " <= " + Cadenas.MONTOS_AUTORIZADOS + "." + Cadenas.MONTO_MAX +
+            " and " + monto + " >= " + Cadenas.MONTOS_AUTORIZADOS + "." + Cadenas.MONTO_MIN;
 
 
             idUsuarioAutorizado = objFunciones.getSelectQueryId(campos_a_usar, accion, opcional, conexion);
