@@ -96,7 +96,7 @@ namespace Sistema_Presupuesto
                     foreach (DataRow rowDepartamento in dtSourceDepto.Rows)
                     {
                         spname = "ID_DEPARTAMENTO = " + rowDepartamento[0].ToString();
-                        objFunciones.setDeleteQuery(query, spname, conexion);
+                        objFunciones.setDeleteQuery("PS_LicOperacionDepartamento", spname, conexion);
                         query = "PS_LicOperacionDepartamento";
                         objFunciones.setDeleteQuery(query, spname, conexion);
                         query = "PS_LicOperacionUsuario";
