@@ -116,7 +116,7 @@ namespace Sistema_Presupuesto
             string from = "(SELECT F.IDOrdenCompra AS ORDEN_COMPRA_ID, F.IDSolicitud, ISNULL(D.nomDepartamento, '') AS Departamento, FORMAT(F.FechaGeneracion, N'" + sysFormat + "') AS FECHAS, ISNULL(S.Prioridad, '') AS Prioridad, ISNULL(F.CodProveedor, '') AS CodProveedor, " + "ISNULL((SELECT TOP 1 U.NombreCompleto FROM Usuarios U WHERE U.IDUsuario = S.IDUsuario), '') AS Solicitante, F.Estatus, '' AS Observaciones, ISNULL(F.IDComercial, 0) AS IDComercial, ISNULL(S.ITDOC, '') AS DocumentoSolicitud, ISNULL(F.DocumentoCotizacion, '') AS DocumentoCotizacion, ISNULL(F.CodigoConcepto, '') AS CodigoConcepto, " + "'' AS IDProyecto, '' AS CodigoProyecto, '' AS NombreProyecto, S.IDDepartamento AS ID_DEPTO, F.FechaGeneracion AS FECHA, F.FechaGeneracion AS FECHAX, '' AS TIPO_COTIZACION ";
             if (autorizadaExt)
             {
-                from += "FROM SISPRESUPUESTOS_DOCUMENTOS_ORDENES_COMPRAS F, (SELECT DOCUMENTO, FECHA, ROW_NUMBER() OVER (PARTITION BY DOCUMENTO ORDER BY ID_AUTORIZACION DESC) AS RowNum "
+                from += "FROM SISPRESUPUESTOS_DOCUMENTOS_ORDENES_COMPRAS F INNER JOIN SolM S ON F.IDSolicitud = S.idSolicitud LEFT JOIN Departamentos D ON S.idDepartamento = D.idDepartamento, (SELECT DOCUMENTO, FECHA, ROW_NUMBER() OVER (PARTITION BY DOCUMENTO ORDER BY ID_AUTORIZACION DESC) AS RowNum "
                         + "FROM SISPRESUPUESTOS_AUTORIZACIONES_XML_XLIC WHERE DOCUMENTO IS NOT NULL) Y ";
             }
             else
