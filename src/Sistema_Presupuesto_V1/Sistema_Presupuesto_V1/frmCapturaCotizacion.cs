@@ -134,7 +134,16 @@ namespace Sistema_Presupuesto
                         if (e.ColumnIndex == 5)
                         {
                             //Revisar pendiente
-                            e.Cancel = validarPendiente(true, dgvDetalle[32, e.RowIndex].Value.ToString(), dgvDetalle[7, e.RowIndex].Value.ToString(), Double.Parse(e.FormattedValue.ToString()));
+                            double cantidadTemp;
+                            if (double.TryParse(e.FormattedValue.ToString(), out cantidadTemp))
+                            {
+                                e.Cancel = validarPendiente(true, dgvDetalle[32, e.RowIndex].Value.ToString(), dgvDetalle[7, e.RowIndex].Value.ToString(), cantidadTemp);
+                            }
+                            else
+                            {
+                                MessageBox.Show(Resources.PLTINOVC, Resources.ERROR, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                e.Cancel = true;
+                            }
                         }
                     }
                 }
@@ -145,18 +154,24 @@ namespace Sistema_Presupuesto
                 {
                     if (e.ColumnIndex == 5 || e.ColumnIndex == 8)
                     {
-                        double totalPartida = 0.0, tctemp = 0.0;
+                        double totalPartida = 0.0, tctemp = 0.0, valorTemp;
+                        if (!double.TryParse(e.FormattedValue.ToString(), out valorTemp))
+                        {
+                            MessageBox.Show(Resources.PLTINOVC, Resources.ERROR, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            e.Cancel = true;
+                            return;
+                        }
                         if (e.ColumnIndex == 5)
                         {
-                            totalPartida = double.Parse(e.FormattedValue.ToString()) * double.Parse(dgvDetalle[8, e.RowIndex].Value.ToString());
+                            totalPartida = valorTemp * double.Parse(dgvDetalle[8, e.RowIndex].Value.ToString());
                         }
                         else if (e.ColumnIndex == 8)
                         {
-                            totalPartida = double.Parse(e.FormattedValue.ToString()) * double.Parse(dgvDetalle[5, e.RowIndex].Value.ToString());
+                            totalPartida = valorTemp * double.Parse(dgvDetalle[5, e.RowIndex].Value.ToString());
                         }
                         if (rbtnDolares.Checked)
                         {
-                            tctemp = double.Parse(txtTC.Text);
+                            double.TryParse(txtTC.Text, out tctemp);
                             if (tctemp > 0.0)
                             {
                                 totalPartida *= tctemp;
