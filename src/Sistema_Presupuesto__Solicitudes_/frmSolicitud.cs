@@ -43,18 +43,20 @@ namespace Sistema_Presupuesto
                     foreach (DataRow r in distinctValues.Rows)
                     {
                         valorcalculado = 0;
+                        double importecalculado = 0;
                         DataRow[] obtenerEntradasRepetidas = dtConsolidar.Select(string.Format("Articulo='{0}'", r[0].ToString().Replace("'", "''")));
                         foreach (DataRow rx in obtenerEntradasRepetidas)
                         {
                             valorcalculado += System.Convert.ToDouble(rx["Cantidad"]);
+                            importecalculado += System.Convert.ToDouble(rx["Importe"]);
                         }
 
-                        final.Rows.Add(numrow, obtenerEntradasRepetidas[0][1],
+                        final.Rows.Add(obtenerEntradasRepetidas[0][0], obtenerEntradasRepetidas[0][1],
                             obtenerEntradasRepetidas[0][2],
                             obtenerEntradasRepetidas[0][3],
                             valorcalculado,
                             obtenerEntradasRepetidas[0][5],
-                            obtenerEntradasRepetidas[0][6],
+                            importecalculado,
                             obtenerEntradasRepetidas[0][7],
                             obtenerEntradasRepetidas[0][8],
                             obtenerEntradasRepetidas[0][9],
@@ -141,10 +143,10 @@ namespace Sistema_Presupuesto
                 {
                     tableName = "SolM SM inner join Solicitudes S on S.idSolicitud = SM.idSolicitud left join Presupuesto_Usuario U on U.idUsuario = SM.idUsuario left join Departamentos D on D.idDepartamento = SM.idDepartamento";
                     campoBuscar = "U.nombre AS Nombre, D.nomDepartamento AS Departamento, SM.FechaSolicitud AS Fecha, SM.idSolicitud AS Numero_Solicitud, SM.Prioridad, U.nombre AS Solicitado_Por, S.cantidad AS Cantidad, S.idArticulo AS Codigo, S.Descripcion, 0 AS Precio, 0 AS Importe, 0 AS Impuestos, '' AS Autorizado_Por, SM.observ1 AS Observaciones, S.Unidad, '' AS Codigo_Proyecto, '' AS Nombre_Proyecto, '' AS Clas1, '' AS Clas2, '' AS Lbl_Clas1, '' AS Lbl_Clas2";
-                    valorBuscar = " WHERE SM.idSolicitud = " + Convert.ToInt16(solicitudConsultar).ToString();
+                    valorBuscar = " WHERE SM.idSolicitud = " + Convert.ToInt32(solicitudConsultar).ToString();
                     reporte = objFunciones.getSelectQueryBusquedaGrid(tableName, campoBuscar, valorBuscar, cone);
 
-                    id = (int)objFunciones.getSelectQueryId("DocumentoNum", "IDDocumentoNum", "Clave = " + Convert.ToInt16(solicitudConsultar), cone);
+                    id = (int)objFunciones.getSelectQueryId("DocumentoNum", "IDDocumentoNum", "Clave = " + Convert.ToInt32(solicitudConsultar), cone);
                     fb = objFunciones.getSelectQueryString("DocumentoDescripcion", "Descripcion", "IDDocumentoDescripcion = " + id, cone);
                     if (fb == null)
                     {
@@ -221,7 +223,7 @@ namespace Sistema_Presupuesto
                 frmRechazarDoc mt;
                 if (rechazado)
                 {
-                    mt = new frmRechazarDoc(empresa, formatoFechaSQL, iduser, 1, Convert.ToInt16(solicitudConsultar), 2, true);
+                    mt = new frmRechazarDoc(empresa, formatoFechaSQL, iduser, 1, Convert.ToInt32(solicitudConsultar), 2, true);
                     mt.ShowDialog();
                 }
                 else
@@ -229,7 +231,7 @@ namespace Sistema_Presupuesto
                     DialogResult MsgResult = MessageBox.Show("¿Desea rechazar el documento?", "Sistema Presupuesto", MessageBoxButtons.YesNo);
                     if (MsgResult == DialogResult.Yes)
                     {
-                        mt = new frmRechazarDoc(empresa, formatoFechaSQL, iduser, 1, Convert.ToInt16(solicitudConsultar), 2, false);
+                        mt = new frmRechazarDoc(empresa, formatoFechaSQL, iduser, 1, Convert.ToInt32(solicitudConsultar), 2, false);
                         if (Convert.ToString(iduser).Equals(usuarioCreoSolicitud))
                         {
                             if (mt.ShowDialog() == DialogResult.OK)
