@@ -424,7 +424,7 @@ namespace Sistema_Presupuesto
                                 {
                                     fechaRegistro = DateTime.Now;
                                 }
-                                cantidadSubtotal = double.Parse(dr[5].ToString()) * double.Parse(dr[7].ToString());
+                                cantidadSubtotal = double.Parse(dr[5].ToString()) * double.Parse(dr[8].ToString());
 
                                 dgvDetalle.Rows.Add(
                                 dr[0].ToString(), //idOferpart
@@ -436,9 +436,9 @@ namespace Sistema_Presupuesto
                                 dr[5].ToString(), //invID
                                     
                                     dr[6].ToString(), // Materia
-                                dr[8].ToString(),
-                                cantidadSubtotal.ToString(),//subT A
+                                dr[7].ToString(),
                                 double.Parse(dr[8].ToString()).ToString("#,##0.00", CultureInfo.InvariantCulture),
+                                cantidadSubtotal.ToString(),//subT A
                                 dr[9].ToString(), //PreMSI
                                 dr[10].ToString(), //PaPa
                                 dr[11].ToString(),  //aPaPC
@@ -460,6 +460,7 @@ namespace Sistema_Presupuesto
                                 dr[27].ToString(),
                                 dr[28].ToString(),
                                 dr[29].ToString().Trim(),
+                                dr[30].ToString(),
                                 dr[31].ToString(),
                                 dr[32].ToString()
                                     );
