@@ -146,7 +146,7 @@ namespace Sistema_Presupuesto
             double Costo = 0;
 
             idCotDoc = long.Parse(idCotDoc, System.Globalization.CultureInfo.InvariantCulture).ToString(System.Globalization.CultureInfo.InvariantCulture);
-            idGrupoBg = objFunciones.getSelectQueryInt("IdGrupo", "inv_grupobg_cotiza", " WHERE IdDocumento = " + idCotDoc, conrevPres);
+            idGrupoBg = objFunciones.getSelectQueryInt("inv_grupobg_cotiza", "IdGrupo", " WHERE IdDocumento = " + idCotDoc, conrevPres);
             
 
             if (objFunciones.getSelectQueryInt("dbo.Presupuesto_Anio", "Anio", " WHERE Anio = " + anio + " AND IdGrupo = " + idGrupoBg.ToString(), conrevPres) > 0)
@@ -181,7 +181,7 @@ namespace Sistema_Presupuesto
                     {
                         presupAcum = double.Parse(dtPresup.Rows[0][int.Parse(System.DateTime.Today.Month.ToString()) - 1].ToString());
                         sMes = "_" + System.DateTime.Today.Month.ToString();
-                        sFiltroMes = "|" + System.DateTime.Today.Month.ToString();
+                        sFiltroMes = System.DateTime.Today.Month.ToString();
                     }
                     else
                     {
@@ -194,7 +194,7 @@ namespace Sistema_Presupuesto
 
 
 
-                    consumo = objFunciones.getSelectQueryDouble("SUM(Monto)", "Presupuesto_Consolidado", "WHERE IdDepartDoc = " + idDepartDoc + " AND Anio = " + anio + sMes + " ORDER BY IdConsolidado", conrevPres);
+                    consumo = objFunciones.getSelectQueryDouble("Presupuesto_Consolidado", "SUM(Monto)", "WHERE IdDepartDoc = " + idDepartDoc + " AND Anio = '" + anio + sMes + "'", conrevPres);
                     // si hubiera consumos en Facturas Eléctricas
 
 
