@@ -9,6 +9,11 @@ namespace Sistema_Presupuesto
 {
     public partial class FrmPresupuestoEjercido : Form
     {
+        private static string EscaparSql(object valor)
+        {
+            return Convert.ToString(valor).Replace("'", "''");
+        }
+
         double Total_OrdenCompraAutorizadasClasificacion(string IDDepartamento, string year, string mensual, string IDsProductos)
         {
             double sumatoriaFam = 0;
@@ -23,13 +28,13 @@ namespace Sistema_Presupuesto
                 querySB.AppendLine(@"INNER JOIN PRODUCTO WITH(NOLOCK) ON ORDEN_COMPRA.IDPRODUCTO=PRODUCTO.IDPRODUCTO");
                 querySB.AppendLine(@"WHERE  ACTIVO = 1");
 
-                querySB.AppendLine(@"AND NUMERICOKEY IN (SELECT IDNUMERICO FROM NUMERICO WHERE NUMERICOKEY = '"+ clasificacion + @"')");
+                querySB.AppendLine(@"AND NUMERICOKEY IN (SELECT IDNUMERICO FROM NUMERICO WHERE NUMERICOKEY = '"+ EscaparSql(clasificacion) + @"')");
 
                 querySB.AppendLine(@"");
                 querySB.AppendLine(@"");
 
-                querySB.AppendLine(@"AND IDDEPARTAMENTO="+ IDDepartamento + @" ");
-                querySB.AppendLine(@"and YEAR(ANIO)="+ year + @" ");
+                querySB.AppendLine(@"AND IDDEPARTAMENTO="+ Convert.ToInt32(IDDepartamento) + @" ");
+                querySB.AppendLine(@"and YEAR(ANIO)="+ Convert.ToInt32(year) + @" ");
                 querySB.AppendLine(mensual);
                 querySB.AppendLine(@"AND PRODUCTO.IDPRODUCTO IN (" + IDsProductos + @")");
 
@@ -51,6 +56,7 @@ namespace Sistema_Presupuesto
             catch (Exception ex)
             {
                 MessageBox.Show("Hubo un error: " + ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                throw;
             }
 
             return sumatoriaFam;
@@ -69,7 +75,7 @@ namespace Sistema_Presupuesto
                 querySB.AppendLine(@"FROM MOVIMIENTOS_PRESUPUESTO_EJERCIDO PE WITH(NOLOCK) ");
                 querySB.AppendLine(@"INNER JOIN PRODUCTO WITH(NOLOCK)ON PE.IDPRODUCTO=PRODUCTO.IDPRODUCTO ");
                 querySB.AppendLine(@"WHERE ACTIVO = 1 AND NUMERICOKEY IN
-				(SELECT IDNUMERICO FROM NUMERICO WHERE NUMERICOKEY = '" + @clasificacion + @"')");
+				(SELECT IDNUMERICO FROM NUMERICO WHERE NUMERICOKEY = '" + EscaparSql(@clasificacion) + @"')");
 
                 querySB.AppendLine(@"and YEAR(ANIO)="+year+@" ");
                 querySB.AppendLine(@"AND IDDEPARTAMENTO="+ IDDepartamento + @" ");
@@ -87,7 +93,7 @@ namespace Sistema_Presupuesto
                 querySB.AppendLine(@"     ,0");
 
                 querySB.AppendLine(@"FROM dbo.PRODUCTO WITH (NOLOCK) INNER JOIN dbo.NUMERICO  WITH (NOLOCK) ");
-                querySB.AppendLine(@"ON PRODUCTO.NUMERICOKEY = NUMERICO.IDNUMERICO WHERE NUMERICO.NUMERICOKEY ='"+ @clasificacion + @"';");
+                querySB.AppendLine(@"ON PRODUCTO.NUMERICOKEY = NUMERICO.IDNUMERICO WHERE NUMERICO.NUMERICOKEY ='"+ EscaparSql(@clasificacion) + @"';");
 
                 dtImportesMPE = objFunciones.getSelectQueryBusquedaGrid(querySB.ToString(), conexionSQL);
 
@@ -277,7 +283,7 @@ namespace Sistema_Presupuesto
                 foreach (DataRow drrow in dtMovimientosPresupuestoEjercido.Rows)
                 {
                     IDsProductos += IDsProductos == "" ? string.Format("'{0}'", drrow[4]) : string.Format(",'{0}'", drrow[4]);
-                    IDsProductosSINNO += IDsProductosSINNO == "" ? string.Format("'{0}'", drrow[3]) : string.Format(",'{0}'", drrow[3]);
+                    IDsProductosSINNO += IDsProductosSINNO == "" ? string.Format("'{0}'", EscaparSql(drrow[3])) : string.Format(",'{0}'", EscaparSql(drrow[3]));
                     IDsProductos_BIT += IDsProductos_BIT == "" ? string.Format("'{0}'", drrow[18]) : string.Format(",'{0}'", drrow[18]);
                 }
 
@@ -387,6 +393,7 @@ namespace Sistema_Presupuesto
             catch (Exception ex)
             {
                 MessageBox.Show("Hubo un error: " + ex.Message, "MIO® - Presupuesto Ejercido", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                isValid = false;
             }
            
             return isValid;
