@@ -43,15 +43,15 @@ namespace Sistema_Presupuesto
                             
                             cantSt += (double.Parse(row[4].ToString()) * double.Parse(row[8].ToString()));
                             cantIVA += double.Parse(row[10].ToString());
-                            cantImp2 += double.Parse(row[10].ToString());
-                            cantImp3 += double.Parse(row[10].ToString());
-                            cantiSR += double.Parse(row[12].ToString());
-                            cantiIVA += double.Parse(row[14].ToString());
-                            cantDesc += double.Parse(row[16].ToString());
-                            cantDesc2 += double.Parse(row[16].ToString());
-                            cantDesc3 += double.Parse(row[16].ToString());
-                            cantDesc4 += double.Parse(row[16].ToString());
-                            cantDesc5 += double.Parse(row[16].ToString());
+                            cantImp2 += double.Parse(row[12].ToString());
+                            cantImp3 += double.Parse(row[14].ToString());
+                            cantiSR += double.Parse(row[16].ToString());
+                            cantiIVA += double.Parse(row[18].ToString());
+                            cantDesc += double.Parse(row[20].ToString());
+                            cantDesc2 += double.Parse(row[22].ToString());
+                            cantDesc3 += double.Parse(row[24].ToString());
+                            cantDesc4 += double.Parse(row[26].ToString());
+                            cantDesc5 += double.Parse(row[28].ToString());
                         }
                         lblCantST.Text = cantSt.ToString("C2");
                         lblCantIVA.Text = cantIVA.ToString("C2");
@@ -86,7 +86,8 @@ namespace Sistema_Presupuesto
         private void procesoCancelarLinea()
         {
             bool seleccionado = false;
-            dgvDetalle.CurrentCell = dgvDetalle.Rows[dgvDetalle.CurrentCell.RowIndex].Cells[2];
+            if (dgvDetalle.CurrentCell != null)
+                dgvDetalle.CurrentCell = dgvDetalle.Rows[dgvDetalle.CurrentCell.RowIndex].Cells[2];
             foreach (DataGridViewRow row in dgvDetalle.Rows)
             {
                 if (row.Cells[0].Value.ToString().Equals("True"))
@@ -149,6 +150,9 @@ namespace Sistema_Presupuesto
                                 {
                                     ventanaEspera(false, false, "");
                                     SDKC.rError(SDKC.lError);
+                                    SDKC.fCierraEmpresa();
+                                    SDKC.fTerminaSDK();
+                                    return;
                                 }
                             }
                         }
