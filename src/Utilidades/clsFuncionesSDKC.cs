@@ -224,7 +224,7 @@ namespace Sistema_Presupuesto
                     SDKC.lError = SDKC.fEditaCteProv();
                     SDKC.lError = SDKC.fSetDatoCteProv("CRAZONSOCIAL", razonSocialNombre);
                     SDKC.lError = SDKC.fSetDatoCteProv("CRFC", RFC);
-                    SDKC.lError = SDKC.fSetDatoCteProv("CTIPOCLIENTE", estatus.ToString());
+                    SDKC.lError = SDKC.fSetDatoCteProv("CESTATUS", estatus.ToString());
                     SDKC.lError = SDKC.fSetDatoCteProv("CNOMBREMONEDA", moneda);
                     SDKC.lError = SDKC.fSetDatoCteProv("CEMAIL1", email1);
                     SDKC.lError = SDKC.fSetDatoCteProv("CEMAIL2", email2);
@@ -253,7 +253,7 @@ namespace Sistema_Presupuesto
                     SDKC.lError = SDKC.fEditaCteProv();
                     SDKC.lError = SDKC.fSetDatoCteProv("CRAZONSOCIAL", razonSocialNombre);
                     SDKC.lError = SDKC.fSetDatoCteProv("CRFC", RFC);
-                    SDKC.lError = SDKC.fSetDatoCteProv("CTIPOCLIENTE", estatus.ToString());
+                    SDKC.lError = SDKC.fSetDatoCteProv("CESTATUS", estatus.ToString());
                     SDKC.lError = SDKC.fSetDatoCteProv("CNOMBREMONEDA", moneda);
                     SDKC.lError = SDKC.fSetDatoCteProv("CEMAIL1", email1);
                     SDKC.lError = SDKC.fSetDatoCteProv("CEMAIL2", email2);
@@ -263,7 +263,7 @@ namespace Sistema_Presupuesto
                     SDKC.lError = SDKC.fInsertaDireccion();
                     SDKC.lError = SDKC.fSetDatoDireccion("CDIRECCIONCOMPLETA", "");
                     SDKC.lError = SDKC.fSetDatoDireccion("CIDCATALOGO", idCliente.ToString());
-                    SDKC.lError = SDKC.fSetDatoDireccion("CTIPOCATALOGO", "0");
+                    SDKC.lError = SDKC.fSetDatoDireccion("CTIPOCATALOGO", "1");
                     SDKC.lError = SDKC.fSetDatoDireccion("CNOMBRECALLE", calle);
                     SDKC.lError = SDKC.fSetDatoDireccion("CCOLONIA", colonia);
                     SDKC.lError = SDKC.fSetDatoDireccion("CPAIS", pais);
@@ -474,6 +474,7 @@ namespace Sistema_Presupuesto
                 docOrdenCom.aSistemaOrigen = 0;
                 docOrdenCom.aAfecta = 0;
                 docOrdenCom.aCodConcepto = conceptoOC;
+                docOrdenCom.aFecha = DateTime.Now.Month.ToString() + "/" + DateTime.Now.Day.ToString() + "/" + DateTime.Now.Year.ToString();
 
                 docOrdenCom.aCodigoAgente = "";
                 docOrdenCom.aCodigoCteProv = codigoP;
@@ -560,7 +561,7 @@ namespace Sistema_Presupuesto
                 {
                     movCoti = new SDKC.tMovimiento();
                     movCoti.aCodProdSer = dgvDetalleProv.Rows[i][2].ToString();
-                    movCoti.aUnidades = Convert.ToInt32(dgvDetalleProv.Rows[i][3].ToString());
+                    movCoti.aUnidades = Convert.ToDouble(dgvDetalleProv.Rows[i][3].ToString());
                     movCoti.aCodAlmacen = "1";
                     movCoti.aReferencia = "";
                     movCoti.aCodClasificacion = "";
