@@ -31,7 +31,7 @@ namespace Sistema_Presupuesto {
                     importeD = Convert.ToDecimal(txtImporteDLLS.Text);
                     tipoMoneda = "CAMBIO";
                 }
-                string concepto = TSCBConceptosOC.SelectedValue.ToString();
+                string concepto = Convert.ToString(TSCBConceptosOC.SelectedValue);
                 if (concepto == null) {
                     concepto = "IMPORTACION DE PROVEEDOR (PASE)";
                 } else {
@@ -151,6 +151,7 @@ namespace Sistema_Presupuesto {
                 dgvDetalle_CellEndEdit(dgvDetalle, new DataGridViewCellEventArgs(0, 0));
                 productos = productos + " codigoProducto = '" + row.Cells[2].Value.ToString().Replace("'", "''") + "' OR";
             }
+            if (productos.Length == 0) { return; }
             productos = productos.Remove(productos.Length - 2);
             if (rbtnPesos.Checked) {
                 moneda = "P";
