@@ -165,7 +165,7 @@ namespace Sistema_Presupuesto
 
                 if (tipoProy == 1)
                 {
-                    objFunciones.setUpdateQuery("MovimientosPresupuestoProy", "CostoUnitario=" + dr.Cells[5].Value.ToString() + ",CostoUnitarioMN=" + costoUnitMN.ToString() + "", " Id_PresProy=" + idProy.ToString() + " AND Id_Producto='" + dr.Cells[32].Value.ToString() + "' AND Id_UMedida= " + dr.Cells[7].Value.ToString(), connectionSQL);
+                    objFunciones.setUpdateQuery("MovimientosPresupuestoProy", "CostoUnitario=" + double.Parse(dr.Cells[5].Value.ToString()).ToString() + ",CostoUnitarioMN=" + costoUnitMN.ToString() + "", " Id_PresProy=" + idProy.ToString() + " AND Id_Producto='" + dr.Cells[32].Value.ToString().Replace("'", "''") + "' AND Id_UMedida= '" + dr.Cells[7].Value.ToString().Replace("'", "''") + "'", connectionSQL);
                 }
                 else if (tipoProy == 2)
                 {
