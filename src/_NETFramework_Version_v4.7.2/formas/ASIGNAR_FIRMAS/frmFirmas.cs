@@ -169,8 +169,8 @@ namespace Sistema_Presupuesto
             {
                 DataTable destino = dgUsuariosDisponiblesSolicitud.DataSource as DataTable;
                 DataRow fila = destino.NewRow();
-                fila["usuario"] = dgFirmasAsignadasSolicitud.CurrentRow.Cells[1].Value.ToString();
-                fila["nombre"] = dgFirmasAsignadasSolicitud.CurrentRow.Cells[2].Value.ToString();
+                fila["Administrativo"] = dgFirmasAsignadasSolicitud.CurrentRow.Cells[1].Value.ToString();
+                fila["descripci"] = dgFirmasAsignadasSolicitud.CurrentRow.Cells[2].Value.ToString();
                 destino.Rows.Add(fila);
                 dgUsuariosDisponiblesSolicitud.DataSource = destino;
 
@@ -344,9 +344,9 @@ namespace Sistema_Presupuesto
         {
             SqlConnection conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
             doGuardarSolicitudes(conexion);
-            doGuardarIncrementos(conexion);
-            doGuardarTraspasos(conexion);
-            doGuardarDisminuciones(conexion);
+            if (dgFirmasAsignadasIncremento.DataSource != null) doGuardarIncrementos(conexion);
+            if (dgFirmasAsignadasTraspasos.DataSource != null) doGuardarTraspasos(conexion);
+            if (dgFirmasAsignadasDisminuciones.DataSource != null) doGuardarDisminuciones(conexion);
             objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
             MessageBox.Show("Guardado correctamente", "Mensaje del Sistema", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
