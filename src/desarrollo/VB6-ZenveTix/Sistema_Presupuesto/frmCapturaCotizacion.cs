@@ -27,16 +27,16 @@ namespace Sistema_Presupuesto
             {
                 try
                 {
-                    float pu = float.Parse(dgvDetalle.Rows[iii].Cells[8].Value.ToString());
-                    float cv = float.Parse(dgvDetalle.Rows[iii].Cells[5].Value.ToString());
-                    float importePartida = pu * cv;
+                    double pu = double.Parse(dgvDetalle.Rows[iii].Cells[8].Value.ToString());
+                    double cv = double.Parse(dgvDetalle.Rows[iii].Cells[5].Value.ToString());
+                    double importePartida = pu * cv;
 
                     string desc = dgvDetalle.Rows[iii].Cells[16].Value.ToString().Replace("%", "");
                     if (desc != "")
                     {
-                        float desc1 = float.Parse(desc);
-                        float descTot = importePartida * (desc1 / 100f);
-                        dgvDetalle.Rows[iii].Cells[16].Value = descTot.ToString("0.0000", System.Globalization.CultureInfo.InvariantCulture);
+                        double desc1 = double.Parse(desc);
+                        double descTot = importePartida * (desc1 / 100d);
+                        dgvDetalle.Rows[iii].Cells[17].Value = descTot.ToString("0.0000", System.Globalization.CultureInfo.InvariantCulture);
                         importePartida -= descTot;
                     }
                     sumaDetalle += importePartida;
@@ -45,9 +45,9 @@ namespace Sistema_Presupuesto
                     desc = dgvDetalle.Rows[iii].Cells[10].Value.ToString().Replace("%", "");
                     if (desc != "")
                     {
-                        float desc1 = float.Parse(desc);
-                        float gastoTot = importePartida * (desc1 / 100f);
-                        dgvDetalle.Rows[iii].Cells[10].Value = gastoTot.ToString("0.0000", System.Globalization.CultureInfo.InvariantCulture);
+                        double desc1 = double.Parse(desc);
+                        double gastoTot = importePartida * (desc1 / 100d);
+                        dgvDetalle.Rows[iii].Cells[11].Value = gastoTot.ToString("0.0000", System.Globalization.CultureInfo.InvariantCulture);
                         sumaDetalle += gastoTot;
                         sumaDetalle = Math.Round(sumaDetalle, 4);
                     }
@@ -57,9 +57,9 @@ namespace Sistema_Presupuesto
                         desc = dgvDetalle.Rows[iii].Cells[ii].Value.ToString().Replace("%", "");
                         if (desc != "")
                         {
-                            float desc1 = float.Parse(desc);
-                            float descTot = importePartida * (desc1 / 100f);
-                            dgvDetalle.Rows[iii].Cells[ii].Value = descTot.ToString("0.0000", System.Globalization.CultureInfo.InvariantCulture);
+                            double desc1 = double.Parse(desc);
+                            double descTot = importePartida * (desc1 / 100d);
+                            dgvDetalle.Rows[iii].Cells[ii + 1].Value = descTot.ToString("0.0000", System.Globalization.CultureInfo.InvariantCulture);
                             sumaDetalle -= descTot;
                             sumaDetalle = Math.Round(sumaDetalle, 4);
                         }
@@ -174,7 +174,7 @@ namespace Sistema_Presupuesto
 
                 string descStr;
                 float P = 0, P1 = 0, P2 = 0, P3 = 0;
-                descStr = dgvDetalle.Rows[i].Cells[15].Value.ToString().Replace("%", "");
+                descStr = dgvDetalle.Rows[i].Cells[16].Value.ToString().Replace("%", "");
                 if (descStr != "")
                 {
                     P = float.Parse(descStr);
@@ -182,19 +182,19 @@ namespace Sistema_Presupuesto
                     precioP -= pd1;
 
                 }
-                descStr = dgvDetalle.Rows[i].Cells[9].Value.ToString().Replace("%", "");
+                descStr = dgvDetalle.Rows[i].Cells[10].Value.ToString().Replace("%", "");
                 if (descStr != "")
                 {
                     P1 = float.Parse(descStr);
                     pg1 = precioP * (P1 / 100f);
                 }
-                descStr = dgvDetalle.Rows[i].Cells[11].Value.ToString().Replace("%", "");
+                descStr = dgvDetalle.Rows[i].Cells[12].Value.ToString().Replace("%", "");
                 if (descStr != "")
                 {
                     P2 = float.Parse(descStr);
                     pg2 = precioP * (P2 / 100f);
                 }
-                descStr = dgvDetalle.Rows[i].Cells[13].Value.ToString().Replace("%", "");
+                descStr = dgvDetalle.Rows[i].Cells[14].Value.ToString().Replace("%", "");
                 if (descStr != "")
                 {
                     P3 = float.Parse(descStr);
