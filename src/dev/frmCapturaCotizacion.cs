@@ -37,13 +37,13 @@ namespace Sistema_Presupuesto
                     if (comprobarConSQL(cnn, true))
                     {
                         Int32 partidaID = 0;
-                        Single costoMone = 0;
-                        Single tc = 0;
-                        Single importe = 0;
-                        Single importePartida = 0;
-                        Single importemone = 0;
-                        Single cantidad = 0;
-                        Single tpc2 = 0;
+                        Double costoMone = 0;
+                        Double tc = 0;
+                        Double importe = 0;
+                        Double importePartida = 0;
+                        Double importemone = 0;
+                        Double cantidad = 0;
+                        Double tpc2 = 0;
                         Single iva = 0;
                         Single ieps = 0;
                         Single ivar = 0;
@@ -74,13 +74,15 @@ namespace Sistema_Presupuesto
                         idCotizacion = Int32.Parse(dgvCotizaciones.Rows[dgvCotizaciones.SelectedCells[0].RowIndex].Cells[0].Value.ToString());
 
                         //ACTUALIZAR MAESTRO
-                        importe = Single.Parse(txtImporte.Text.Trim());
+                        importe = Double.Parse(txtImporte.Text.Trim());
                         if (!rbtnPesos.Checked)
                         {
                             txtMoneda = "2";
-                            importemone = Single.Parse(txtImporteDLLS.Text.Trim());
+                            importemone = Double.Parse(txtImporteDLLS.Text.Trim());
                         }
-                        txtTipoCambio = txtTC.Text;
+                        double tipoCambioTemp = 0;
+                        double.TryParse(txtTC.Text, out tipoCambioTemp);
+                        txtTipoCambio = tipoCambioTemp.ToString();
                         txtArchDirect = comillas(ArchDirectCotTemp);
                         txtMemoCot = "IMPORTE=" + importe.ToString() + ",ID_MONEDA=" + txtMoneda + ",IM_MO=" + importemone.ToString() + ",TIPO_CAMBIO=" + txtTipoCambio + ",CONCEPTO='" + Convert.ToString(TSCBConceptosOC.SelectedValue) + "',FECHA='" + System.DateTime.Today.ToString(formato) + "',ARCH_DIRECT='" + txtArchDirect + "',REFFACTOR='" + txtRef.Text.Replace("'", "''") + "',NOTAS='" + comillas(txtObservaciones.Text) + "', STATUS = '0',BITACOR=1,EXTRA1='" + comillas(camposExtras[0]) + "',EXTRA2='" + comillas(camposExtras[1]) + "',EXTRA3='" + comillas(camposExtras[2]) + "',EXTRA4='" + comillas(camposExtras[3]) + "',EXTRA5='" + comillas(camposExtras[4]) + "',EXTRA6='" + comillas(camposExtras[5]) + "',EXTRA7='" + comillas(camposExtras[6]) + "',EXTRA8='" + DateTime.ParseExact(camposExtras[7], formFecPC, null).ToString(formato) + "',FEC_ENT='" + dtpFechaEntrega.Value.ToString(formato) + "',AFE_CONTA=-1"; ;
                         objFunciones.setUpdateQuery("Cotizaciones", txtMemoCot, "IDCotizacion=" + idCotizacion.ToString(), cnn);
@@ -91,7 +93,7 @@ namespace Sistema_Presupuesto
                             costoMone = 0;
                             tc = 0;
                             partidaID = System.Convert.ToInt32(dgvDetalle.Rows[i].Cells[0].Value.ToString());
-                            cantidad = Single.Parse(dgvDetalle.Rows[i].Cells[5].Value.ToString());
+                            cantidad = Double.Parse(dgvDetalle.Rows[i].Cells[5].Value.ToString());
                             iva = Single.Parse(dgvDetalle.Rows[i].Cells[10].Value.ToString());
                             ieps = Single.Parse(dgvDetalle.Rows[i].Cells[11].Value.ToString());
                             ivar = Single.Parse(dgvDetalle.Rows[i].Cells[12].Value.ToString());
@@ -112,7 +114,7 @@ namespace Sistema_Presupuesto
                             ot = Single.Parse(dgvDetalle.Rows[i].Cells[27].Value.ToString());
                             dto_m = Single.Parse(dgvDetalle.Rows[i].Cells[28].Value.ToString());
                             dto = Single.Parse(dgvDetalle.Rows[i].Cells[29].Value.ToString());
-                            tpc2 = Single.Parse(dgvDetalle.Rows[i].Cells[8].Value.ToString());
+                            tpc2 = Double.Parse(dgvDetalle.Rows[i].Cells[8].Value.ToString());
                             DataGridViewComboBoxCell cmbCell2 = (DataGridViewComboBoxCell)dgvDetalle.Rows[i].Cells[30];
                             tipocot = cmbCell2.Value.ToString().Trim();
 
@@ -124,7 +126,7 @@ namespace Sistema_Presupuesto
                                 }
                                 else
                                 {
-                                    tc = Single.Parse(txtTipoCambio);
+                                    tc = Double.Parse(txtTipoCambio);
                                     costoMone = tpc2;
                                     tpc2 = tpc2 * tc;
                                 }
