@@ -50,6 +50,7 @@ namespace Sistema_Presupuesto
             if (lRetVal != 0)
             {
                 System.Windows.Forms.MessageBox.Show("Imposible acceder a la raiz del Registro del Sistema");
+                return;
             }
             uint ilptrSize = 1024;
             System.Text.StringBuilder oValue = new System.Text.StringBuilder(1024);
@@ -58,6 +59,7 @@ namespace Sistema_Presupuesto
             if (lRetVal != 0)
             {
                 lRetVal = SDK.RegCloseKey(HKEY_LOCAL_MACHINE_CURR_VERSION);
+                return;
             }
             lRetVal = SDK.SetCurrentDirectory(oValue.ToString());         
             SDK.fSetNombrePAQ(sPaq);
