@@ -39,14 +39,14 @@ namespace Sistema_Presupuesto {
                 int j = 0;
                 bool b = true;
                 foreach (DataRow rp in dtPres.Rows) {
-                    if (!rp[2].ToString().Equals("pesos") & b) {
+                    if (rp[2].ToString().Equals("pesos") & b) {
                         cotMoneda += rp[2].ToString() + "','";
                     } else {
                         if (b) {
                             cotMoneda = "";
                             b = false;
                         }
-                        if (rp[2].ToString().Equals("pesos")) {
+                        if (!rp[2].ToString().Equals("pesos")) {
                             cotMoneda += rp[1].ToString() + "','";
                             j++;
                         }
@@ -63,7 +63,7 @@ namespace Sistema_Presupuesto {
                     MessageBox.Show(msg1 + cotMoneda + " en moneda dolares en el Documento Presupuestal, " + msg2 + "solo se permiten en pesos.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return !noIgnorarPresProy;
                 } else {
-                    dtDoc = objFunciones.getSelectQueryBusquedaGrid("sp_getClasifPresDoc", "IdClasfPresup", "and AnioDoc = " + anio + " and IdClasfPresup " + rangoClas + " and IdCotVinc = " + idCot + " and IdConcepto not in(1, 4, 89) and IdDeptoDoc = " + depDoc + " order by IdClasfPresup", conrevPres);
+                    dtDoc = objFunciones.getSelectQueryBusquedaGrid("sp_getClasifPresDoc", "IdClasfPresup", "and AnioDoc = " + anio + " and IdClasfPresup " + rangoClas + " and IdCotVinc = " + idCot + " and IdConcepto not in(1, 4, 89)" + idDeptoDoc + " order by IdClasfPresup", conrevPres);
                     dtIngAsignadosAnt = objFunciones.getSelectQueryBusquedaGrid("sp_getIngAsignAnteriormente", "sum(case when idclasprescotdocvinc " + rangoClas + " then CantidadCot else 0 end) as sumCant, idclasprescotdocvinc", " where idconceptocotdocvinc not in (1, 4)" + idDeptoDoc + " and Year(FechaDocVinc) = " + anio + msgClasCot + " and idclasprescotdocvinc " + rangoClas + " and idclaspresdocvinc " + rangoClas + " and idcotdocvinc = " + idCot + " group by idclasprescotdocvinc having idclasprescotdocvinc " + rangoClas, conrevPres);
                     if (dtDoc != null && dtDoc.Rows.Count > 0) {
                         foreach (DataGridViewRow dgv in dgv1.Rows) {
@@ -124,7 +124,7 @@ namespace Sistema_Presupuesto {
                         sb.AppendLine("inner join CAT_DOCU_DOCTOS c");
                         sb.AppendLine("on c.NUM_FOLIO = mf.IdCotizacion");
                         sb.AppendLine("and c.AnioDoc = " + anio + " ");
-                        sb.AppendLine("and c.cd_deptodoc = " + depDoc + " ");
+                        sb.AppendLine(depDoc.Equals("") ? "" : "and c.cd_deptodoc = " + depDoc + " ");
                         sb.AppendLine("inner join NombClasifPresup n on (n.IdTipoClasificacion " + rangoClas + ")");
                         sb.AppendLine("and n.Id = c.ClasPresup and c.IdTipoClasificacion " + rangoClas);
                         sb.AppendLine("inner join TipoClasifPresup t");
