@@ -67,7 +67,7 @@ namespace Sistema_Presupuesto
                             querySB.AppendLine("     , CONVERT(varchar(MAX), CONVERT(time, max(solicitudd.FECHAHORAALTA), 0)) AS HoraRegistro");
                             querySB.AppendLine("     , FEC_COM AS FechaRegistro");
                             querySB.AppendLine("     , CC AS CCosto");
-                            querySB.AppendLine(@"     , DATEDIFF(dd, solicitudd.FEC_COM, '" + DateTime.ParseExact("09/04/2018", "dd/MM/yyyy", null).ToString(formatoFechaSQL) + "') AS Holgura");
+                            querySB.AppendLine(@"     , DATEDIFF(dd, solicitudd.FEC_COM, '" + DateTime.Today.ToString(formatoFechaSQL) + "') AS Holgura");
                             querySB.AppendLine("     , (SELECT TOP 1 cotizacion.documento FROM " + tablaCotizacion + " cotizacion WHERE cotizacion.IDSOLIC = solicitudd.IDSOLICND ORDER BY cotizacion.SERIE DESC) AS Cotizacio");
                             querySB.AppendLine(@"     , COALESCE((SELECT TOP 1 CONVERT(int, FOLIO) FROM " + tablaCompras + " compras WHERE compras.ID = (SELECT TOP 1 cotizacion.REFCOMPRA FROM " + tablaCotizacion + " cotizacion WHERE cotizacion.IDSOLIC = solicitudd.IDSOLICND ORDER BY cotizacion.SERIE DESC)), 0) AS OrdenCompra");
                             querySB.AppendLine("     , (SELECT cpprov.ccnomprov FROM cpprov WHERE cpprov.ccidprov COLLATE SQL_Latin1_General_BIN = solicitudd.IDPROVEED) AS Proveedor");
@@ -88,7 +88,7 @@ namespace Sistema_Presupuesto
                                     querySB.AppendLine("      AND departa_final LIKE '%" + departamentosAutorizados + "%' AND " + IDsDepartamentosAutorizadosUsuario + "");
                                 }
                             } else {
-                                querySB.AppendLine(@"      AND solicitudd.usuario = '" + departamentosAutorizados);
+                                querySB.AppendLine(@"      AND solicitudd.usuario = '" + departamentosAutorizados + "'");
                             }
 
                             querySB.AppendLine("GROUP BY SolicitudD.IDSOLICND, SolicitudD.Codigo_Fo, SolicitudD.Codigo_P1, SolicitudD.Codigo_P2, SolicitudD.Codigo_P3, SolicitudD.FEC_COM, SolicitudD.CC, SolicitudD.IDPROVEED, SolicitudD.CODFAM_P1, SolicitudD.STATUS_AUT, SolicitudD.STATUS_REC, SolicitudD.ENTREGADO, SolicitudD.Compra, SolicitudD.NOMBRE, SolicitudD.SOLICITUD");
@@ -155,10 +155,10 @@ namespace Sistema_Presupuesto
 
                     if (validarRelacionDepartamento) {
                         if (usuarioSinFiltroPorDepartamentos) {
-                            querySB.AppendLine(@"AND cotizacion.IDSOLIC IN (SELECT solicitud.IDSOLICND FROM " + tablaSolicitud + " solicitud WHERE solicitud.NOMBRE LIKE '%" + departamentosAutorizados + @"%' AND " + IDsDepartamentosAutorizadosUsuario + ")");
+                            querySB.AppendLine(@"AND cotizacion.IDSOLIC IN (SELECT solicitud.IDSOLICND FROM " + tablaSolicitud + " solicitud WHERE solicitud.departa_final LIKE '%" + departamentosAutorizados + @"%' AND " + IDsDepartamentosAutorizadosUsuario + ")");
                         }
                     } else {
-                        querySB.AppendLine(@"AND cotizacion.IDSOLIC IN (SELECT solicitud.IDSOLICND FROM " + tablaSolicitud + " solicitud WHERE solicitud.usuario = '" + departamentosAutorizados);
+                        querySB.AppendLine(@"AND cotizacion.IDSOLIC IN (SELECT solicitud.IDSOLICND FROM " + tablaSolicitud + " solicitud WHERE solicitud.usuario = '" + departamentosAutorizados + "')");
                     }
 
                     querySB.AppendLine("ORDER BY FEC_COT DESC");
@@ -208,7 +208,7 @@ namespace Sistema_Presupuesto
                         querySB.AppendLine("     , (SELECT codfam_p1.DESCRIPCIO FROM codfam_p1 WHERE codfam_p1.CODFAM_P1 COLLATE sql_latin1_general_bin = COMPRAS.CODFAM_G2) AS Partida");
                         querySB.AppendLine("     , compraD.AUTORIZADO");
                         querySB.AppendLine("     , pagado AS Pagada");
-                        querySB.AppendLine("     , DATEDIFF(dd, Fecha, '" + DateTime.ParseExact("09/04/2018", "dd/MM/yyyy", null).ToString(formatoFechaSQL) + "') AS Holgura");
+                        querySB.AppendLine("     , DATEDIFF(dd, Fecha, '" + DateTime.Today.ToString(formatoFechaSQL) + "') AS Holgura");
                         querySB.AppendLine("     , CODFAMART AS Codigo");
                         querySB.AppendLine("     , NOMDOLAR AS Nombre");
                         querySB.AppendLine("     , proyectos.NOMBRE AS Proyecto");
@@ -239,7 +239,7 @@ namespace Sistema_Presupuesto
                             }
                         } else {
                             querySB.AppendLine("      AND");
-                            querySB.AppendLine("      compras.CONSECUT in (SELECT CONSECUT FROM " + tablaSolicitud + " solicitud WHERE usuario = '" + departamentosAutorizados);
+                            querySB.AppendLine("      compras.CONSECUT in (SELECT CONSECUT FROM " + tablaSolicitud + " solicitud WHERE usuario = '" + departamentosAutorizados + "')");
                         }
 
                         querySB.AppendLine("ORDER BY Fecha DESC, NumeroPartida");
