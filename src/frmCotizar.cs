@@ -273,7 +273,7 @@ namespace Sistema_Presupuesto
                     {
                         idsol = idsol + "'" + filas.Cells[1].Value.ToString().Replace("'", "''") + "', ";
                     }
-                    idsol = idsol.Remove(idsol.Length - 2);
+                    idsol = idsol.Length > 0 ? idsol.Remove(idsol.Length - 2) : "''";
                     tabla = "vwImportCatProv";
                     columnas = "idProveedor AS ID, Código AS CODIGO, Proveedor, Documentos, Solicitudes";
                     condicion = "Solicitudes IN (" + idsol + ") ORDER BY Proveedor";
