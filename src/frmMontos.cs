@@ -240,8 +240,8 @@ namespace Sistema_Presupuesto
             while (dr.Read())
             {
                 numMonto = dr.GetInt32(0);
-                float mInicio = float.Parse(dr.GetDouble(1).ToString());
-                float mFin = float.Parse(dr.GetDouble(2).ToString());
+                double mInicio = dr.GetDouble(1);
+                double mFin = dr.GetDouble(2);
                 bool mAutorizacion = dr.GetBoolean(3);
 
                 if (numMonto == 1) // Configuración para el monto 1
@@ -555,7 +555,7 @@ namespace Sistema_Presupuesto
             if (existeConfiguracion != 0)
             {
                 // Si existe, actualiza la configuración de los montos
-                string update = "MontoInicio = " + montoInicio.ToString() + ", MontoLimite = " + montoLimite.ToString() +
+                string update = "MontoInicio = " + montoInicio.ToString(CultureInfo.InvariantCulture) + ", MontoLimite = " + montoLimite.ToString(CultureInfo.InvariantCulture) +
                                 ", Autorizacion = " + autorizacion.ToString() + ", Firmas = " + cantidad.ToString();
                 objFunciones.setUpdateQuery("Montos", update, "NumMonto = " + existeConfiguracion.ToString(), conexion);
             }
@@ -563,7 +563,7 @@ namespace Sistema_Presupuesto
             {
                 // Si no existe, inserta la nueva configuración
                 string campos = "NumMonto, MontoInicio, MontoLimite, Autorizacion, Firmas";
-                string valores = numMonto.ToString() + @", " + montoInicio.ToString() + @", " + montoLimite.ToString() + @", " + autorizacion.ToString() + @", " + cantidad.ToString();
+                string valores = numMonto.ToString() + @", " + montoInicio.ToString(CultureInfo.InvariantCulture) + @", " + montoLimite.ToString(CultureInfo.InvariantCulture) + @", " + autorizacion.ToString() + @", " + cantidad.ToString();
                 objFunciones.setInsertQuery("Montos", campos, valores, conexion);
             }
 

@@ -89,8 +89,8 @@ namespace Sistema_Presupuesto
             {
                 try
                 {
-                    montoInicio1 = float.Parse(txtMontoInicio1.Text);
-                    montoFin1 = float.Parse(txtMontoFin1.Text);
+                    montoInicio1 = double.Parse(txtMontoInicio1.Text);
+                    montoFin1 = double.Parse(txtMontoFin1.Text);
 
                     if (montoFin1 <= montoInicio1)
                     {
@@ -133,8 +133,8 @@ namespace Sistema_Presupuesto
             {
                 try
                 {
-                    montoInicio2 = float.Parse(txtMontoInicio2.Text);
-                    montoFin2 = float.Parse(txtMontoFin2.Text);
+                    montoInicio2 = double.Parse(txtMontoInicio2.Text);
+                    montoFin2 = double.Parse(txtMontoFin2.Text);
 
                     if (montoInicio2 <= montoFin1)
                     {
@@ -176,8 +176,8 @@ namespace Sistema_Presupuesto
             {
                 try
                 {
-                    montoInicio3 = float.Parse(txtMontoInicio3.Text);
-                    montoFin3 = float.Parse(txtMontoFin3.Text);
+                    montoInicio3 = double.Parse(txtMontoInicio3.Text);
+                    montoFin3 = double.Parse(txtMontoFin3.Text);
 
                     if (montoInicio3 <= montoFin2)
                     {
@@ -218,8 +218,8 @@ namespace Sistema_Presupuesto
             {
                 try
                 {
-                    montoInicio4 = float.Parse(txtMontoInicio4.Text);
-                    montoFin4 = float.Parse(txtMontoFin4.Text);
+                    montoInicio4 = double.Parse(txtMontoInicio4.Text);
+                    montoFin4 = double.Parse(txtMontoFin4.Text);
                     if (montoInicio4 <= montoFin3)
                     {
                         MessageBox.Show("El rando de monto 4 debe ser mayor que el monto 3.", "Alerta Requerida", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -260,8 +260,8 @@ namespace Sistema_Presupuesto
             {
                 try
                 {
-                    montoInicio5 = float.Parse(txtMontoInicio5.Text);
-                    montoFin5 = float.Parse(txtMontoFin5.Text);
+                    montoInicio5 = double.Parse(txtMontoInicio5.Text);
+                    montoFin5 = double.Parse(txtMontoFin5.Text);
 
                     if (montoInicio5 <= montoFin4)
                     {
@@ -302,8 +302,8 @@ namespace Sistema_Presupuesto
             {
                 try
                 {
-                    montoInicio6 = float.Parse(txtMontoInicio6.Text);
-                    montoFin6 = float.Parse(txtMontoFin6.Text);
+                    montoInicio6 = double.Parse(txtMontoInicio6.Text);
+                    montoFin6 = double.Parse(txtMontoFin6.Text);
 
                     if (montoInicio6 <= montoFin5)
                     {
