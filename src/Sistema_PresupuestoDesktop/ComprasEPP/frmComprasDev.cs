@@ -10,7 +10,6 @@ namespace Sistema_Presupuesto
     {
         private bool validarPresupuestoConFamilia(string idOCNADoc, string idDeptoDoc, string anio, DataGridView dgv1, SqlConnection conrevPres, bool avisoOK)
         {
-            int cont = 0;
             double presAnu = 0, pedidosSinSurtir = 0, presAprobado = 0, pedidos = 0, cantAprobada = 0;
             bool hayOK = false;
             string pesupuestosProyClasesEjePrim = "";
@@ -137,10 +136,7 @@ namespace Sistema_Presupuesto
                                 }
                             }
                         }
-                        cont++;
                     }
-
-                    cont = 0;
 
                     //Solo se hacen comparaciones de lo encontrado en el presupuesto contra la Orden de Compra
                     //en caso de haber un presupuesto existente.

@@ -125,6 +125,13 @@ namespace Sistema_Presupuesto
                     e.Cancel = false;
                 }
             }
+            double valorTemp = 0.0;
+            if (!e.Cancel && proyTieneMov > 0 && (e.ColumnIndex == 5 || e.ColumnIndex == 8) &&
+                !double.TryParse(e.FormattedValue.ToString(), out valorTemp))
+            {
+                MessageBox.Show(Resources.PLTINOVC, Resources.ERROR, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                e.Cancel = true;
+            }
             if (!e.Cancel)
             {
                 if (proyTieneMov > 0)
@@ -134,16 +141,7 @@ namespace Sistema_Presupuesto
                         if (e.ColumnIndex == 5)
                         {
                             //Revisar pendiente
-                            double cantidadTemp;
-                            if (double.TryParse(e.FormattedValue.ToString(), out cantidadTemp))
-                            {
-                                e.Cancel = validarPendiente(true, dgvDetalle[32, e.RowIndex].Value.ToString(), dgvDetalle[7, e.RowIndex].Value.ToString(), cantidadTemp);
-                            }
-                            else
-                            {
-                                MessageBox.Show(Resources.PLTINOVC, Resources.ERROR, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                                e.Cancel = true;
-                            }
+                            e.Cancel = validarPendiente(true, dgvDetalle[32, e.RowIndex].Value.ToString(), dgvDetalle[7, e.RowIndex].Value.ToString(), valorTemp);
                         }
                     }
                 }
@@ -154,13 +152,7 @@ namespace Sistema_Presupuesto
                 {
                     if (e.ColumnIndex == 5 || e.ColumnIndex == 8)
                     {
-                        double totalPartida = 0.0, tctemp = 0.0, valorTemp;
-                        if (!double.TryParse(e.FormattedValue.ToString(), out valorTemp))
-                        {
-                            MessageBox.Show(Resources.PLTINOVC, Resources.ERROR, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                            e.Cancel = true;
-                            return;
-                        }
+                        double totalPartida = 0.0, tctemp = 0.0;
                         if (e.ColumnIndex == 5)
                         {
                             totalPartida = valorTemp * double.Parse(dgvDetalle[8, e.RowIndex].Value.ToString());

@@ -9,11 +9,6 @@ namespace Sistema_Presupuesto
 {
     public partial class FrmPresupuestoEjercido : Form
     {
-        private static string EscaparSql(object valor)
-        {
-            return Convert.ToString(valor).Replace("'", "''");
-        }
-
         double Total_OrdenCompraAutorizadasClasificacion(string IDDepartamento, string year, string mensual, string IDsProductos)
         {
             double sumatoriaFam = 0;
@@ -28,7 +23,7 @@ namespace Sistema_Presupuesto
                 querySB.AppendLine(@"INNER JOIN PRODUCTO WITH(NOLOCK) ON ORDEN_COMPRA.IDPRODUCTO=PRODUCTO.IDPRODUCTO");
                 querySB.AppendLine(@"WHERE  ACTIVO = 1");
 
-                querySB.AppendLine(@"AND NUMERICOKEY IN (SELECT IDNUMERICO FROM NUMERICO WHERE NUMERICOKEY = '"+ EscaparSql(clasificacion) + @"')");
+                querySB.AppendLine(@"AND NUMERICOKEY IN (SELECT IDNUMERICO FROM NUMERICO WHERE NUMERICOKEY = '"+ EscapeQuotes(clasificacion) + @"')");
 
                 querySB.AppendLine(@"");
                 querySB.AppendLine(@"");
@@ -75,7 +70,7 @@ namespace Sistema_Presupuesto
                 querySB.AppendLine(@"FROM MOVIMIENTOS_PRESUPUESTO_EJERCIDO PE WITH(NOLOCK) ");
                 querySB.AppendLine(@"INNER JOIN PRODUCTO WITH(NOLOCK)ON PE.IDPRODUCTO=PRODUCTO.IDPRODUCTO ");
                 querySB.AppendLine(@"WHERE ACTIVO = 1 AND NUMERICOKEY IN
-				(SELECT IDNUMERICO FROM NUMERICO WHERE NUMERICOKEY = '" + EscaparSql(@clasificacion) + @"')");
+				(SELECT IDNUMERICO FROM NUMERICO WHERE NUMERICOKEY = '" + EscapeQuotes(@clasificacion) + @"')");
 
                 querySB.AppendLine(@"and YEAR(ANIO)="+year+@" ");
                 querySB.AppendLine(@"AND IDDEPARTAMENTO="+ IDDepartamento + @" ");
@@ -93,7 +88,7 @@ namespace Sistema_Presupuesto
                 querySB.AppendLine(@"     ,0");
 
                 querySB.AppendLine(@"FROM dbo.PRODUCTO WITH (NOLOCK) INNER JOIN dbo.NUMERICO  WITH (NOLOCK) ");
-                querySB.AppendLine(@"ON PRODUCTO.NUMERICOKEY = NUMERICO.IDNUMERICO WHERE NUMERICO.NUMERICOKEY ='"+ EscaparSql(@clasificacion) + @"';");
+                querySB.AppendLine(@"ON PRODUCTO.NUMERICOKEY = NUMERICO.IDNUMERICO WHERE NUMERICO.NUMERICOKEY ='"+ EscapeQuotes(@clasificacion) + @"';");
 
                 dtImportesMPE = objFunciones.getSelectQueryBusquedaGrid(querySB.ToString(), conexionSQL);
 
@@ -283,7 +278,7 @@ namespace Sistema_Presupuesto
                 foreach (DataRow drrow in dtMovimientosPresupuestoEjercido.Rows)
                 {
                     IDsProductos += IDsProductos == "" ? string.Format("'{0}'", drrow[4]) : string.Format(",'{0}'", drrow[4]);
-                    IDsProductosSINNO += IDsProductosSINNO == "" ? string.Format("'{0}'", EscaparSql(drrow[3])) : string.Format(",'{0}'", EscaparSql(drrow[3]));
+                    IDsProductosSINNO += IDsProductosSINNO == "" ? string.Format("'{0}'", EscapeQuotes(drrow[3].ToString())) : string.Format(",'{0}'", EscapeQuotes(drrow[3].ToString()));
                     IDsProductos_BIT += IDsProductos_BIT == "" ? string.Format("'{0}'", drrow[18]) : string.Format(",'{0}'", drrow[18]);
                 }
 
