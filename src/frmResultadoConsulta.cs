@@ -74,7 +74,7 @@ namespace Sistema_Presupuesto
         {
 
             DataTable dt = (DataTable)dgridConsulta.DataSource;
-            string texto = txtBuscar.Text.Trim().Replace("'", "''");
+            string texto = txtBuscar.Text.Trim().Replace("'", "''").Replace("[", "[[]").Replace("%", "[%]").Replace("*", "[*]");
 
             if (ltablaBusqueda.Text == "Presupuestos")
                 dt.DefaultView.RowFilter = string.Format("CONVERT([{0}],System.String)LIKE'%{1}%'", dt.Columns[dt.Columns.Count - 1], texto) + " OR " + string.Format("CONVERT([{0}],System.String)LIKE'%{1}%'", dt.Columns[1], texto) + " OR " + string.Format("CONVERT([{0}],System.String)LIKE'%{1}%'", dt.Columns[2], texto) + " OR " + string.Format("CONVERT([{0}],System.String)LIKE'%{1}%'", dt.Columns[3], texto);

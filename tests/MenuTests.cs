@@ -533,6 +533,31 @@ namespace Sistema_Presupuesto.Tests
                 SinMensajes(dialogos);
             }
         }
+
+        // A term with a wildcard or a bracket in it is searched as typed: "50% x" matches no project, and the popup stays up.
+        [Fact]
+        public void LaBusquedaTomaLosComodinesComoTexto()
+        {
+            var visibles = new List<int>();
+            using (var dialogos = new Dialogos(DialogResult.OK, Anotar(f =>
+            {
+                if (!(f is frmResultadoConsulta r) || !Mostrada(f)) return false;
+                var dgv = Campo<DataGridView>(r, "dgridConsulta");
+                foreach (string texto in new[] { "50% x", "[P]-01", "P-01" })
+                {
+                    Campo<TextBox>(r, "txtBuscar").Text = texto;
+                    visibles.Add(dgv.Rows.Count);
+                }
+                Llamar(r, "tsbcerrarBusqueda_Click", r, EventArgs.Empty);
+                return false;
+            })))
+            using (var conexion = Entorno.Conexion())
+            {
+                new clsFunciones().getSelectQueryBusqueda("PROYECTOS", "IDPROYECTO, CODIGO, NOMBRE", "IDPROYECTO < 100 ORDER BY IDPROYECTO", conexion);
+                Assert.Equal(new[] { 0, 0, 1 }, visibles);
+                SinMensajes(dialogos);
+            }
+        }
     }
 
     // Rows of the menu's tabs: two users (Ana, the main user, and Beto, made in frmUsuarios with the permission to send quotes) and two projects, with the

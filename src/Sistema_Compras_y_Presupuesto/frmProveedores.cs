@@ -110,7 +110,7 @@ namespace Sistema_Presupuesto
                 return;
             }
             DataView dv = dt.DefaultView;
-            dv.RowFilter = string.Format("Nit like '%{0}%' or Nombre like '%{0}%'", this.txtBuscar.Text.Replace("'", "''"));
+            dv.RowFilter = string.Format("Nit like '%{0}%' or Nombre like '%{0}%'", this.txtBuscar.Text.Replace("'", "''").Replace("[", "[[]").Replace("%", "[%]").Replace("*", "[*]"));
         }
 
         public string getNombreProveedor()
