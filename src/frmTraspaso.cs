@@ -136,7 +136,8 @@ namespace Sistema_Presupuesto
             {
                 txtID2.Text = Cuenta.ToString();
                 txtDisponibleAnt.Text = disponible.ToString("#,##0.00", System.Globalization.CultureInfo.InvariantCulture);
-                txtDisponibleNuevo.Text = (Convert.ToDouble(txtTraspaso.Text) + Convert.ToDouble(txtDisponibleAnt.Text)).ToString("#,##0.00", System.Globalization.CultureInfo.InvariantCulture);
+                if (txtTraspaso.Text != string.Empty)
+                    txtDisponibleNuevo.Text = (Convert.ToDouble(txtTraspaso.Text) + Convert.ToDouble(txtDisponibleAnt.Text)).ToString("#,##0.00", System.Globalization.CultureInfo.InvariantCulture);
             }
        }
 
