@@ -65,10 +65,10 @@ namespace Sistema_Presupuesto
 
                         if (rbtnDolares1.Checked)
                         {
-                            costoTotal1 += Single.Parse(row.Cells[8].Value.ToString()) * cantComprar;
-                            costoTotal1 -= montoDocto;
+                            float costoFila = (Single.Parse(row.Cells[8].Value.ToString()) * cantComprar) - montoDocto;
+                            costoTotal1 += costoFila;
                             tcTotal1 = Single.Parse(txtTC1.Text);
-                            montoTotal1 += costoTotal1 * tcTotal1;
+                            montoTotal1 += costoFila * tcTotal1;
                         }
                         else
                         {
@@ -218,10 +218,10 @@ namespace Sistema_Presupuesto
 
                         if (rbtnDolares2.Checked)
                         {
-                            costoTotal1 += Single.Parse(row.Cells[8].Value.ToString()) * cantComprar;
-                            costoTotal1 -= montoDocto;
+                            float costoFila = (Single.Parse(row.Cells[8].Value.ToString()) * cantComprar) - montoDocto;
+                            costoTotal1 += costoFila;
                             tcTotal1 = Single.Parse(txtTC2.Text);
-                            montoTotal1 += costoTotal1 * tcTotal1;
+                            montoTotal1 += costoFila * tcTotal1;
                         }
                         else
                         {
@@ -282,7 +282,7 @@ namespace Sistema_Presupuesto
                             float montoPercepcionUS = 0;
                             float montoRetencion = 0;
                             float montoRetencionUS = 0;
-                            codigoAlterno = row.Cells[6].Value.ToString(); // codigo alterno
+                            codigoAlterno = row.Cells[7].Value.ToString(); // codigo alterno
 
                             numCuenta = row.Cells[3].Value.ToString();
                             numSubCuenta = row.Cells[4].Value.ToString();
@@ -369,10 +369,10 @@ namespace Sistema_Presupuesto
 
                         if (rbtnDolares3.Checked)
                         {
-                            costoTotal1 += Single.Parse(row.Cells[8].Value.ToString()) * cantComprar;
-                            costoTotal1 -= montoDocto;
+                            float costoFila = (Single.Parse(row.Cells[8].Value.ToString()) * cantComprar) - montoDocto;
+                            costoTotal1 += costoFila;
                             tcTotal1 = Single.Parse(txtTC3.Text);
-                            montoTotal1 += costoTotal1 * tcTotal1;
+                            montoTotal1 += costoFila * tcTotal1;
                         }
                         else
                         {
@@ -401,7 +401,8 @@ namespace Sistema_Presupuesto
                         maxOCDetalle + "', '" + doEscaparTexto(txtCodProv3.Text) + "', '" + doEscaparTexto(txtCodDepartamento.Text) + "', '"
                         + montoTotal1 + "', '" + costoTotal1 + "', '" + tcTotal1 + "', '" + codigoCotizacion + "', '" +
                         monto + "', '" +
-                        doEscaparTexto(estatus) + "', '" + DateTime.Now.ToString(formato) + "', '" + doEscaparTexto(Wreng3) + "');";
+                        doEscaparTexto(estatus) + "', '" + DateTime.Now.ToString(formato) + "', '" + doEscaparTexto(Wreng3) + "', '" +
+                        DateTime.Now.ToString(formato) + "');";
 
                     objFunciones.setInsertQuery(tablaOC, columnasOC, doQuery,
                         conSQL); // insertar en table cuenta de orden de compra
@@ -432,7 +433,7 @@ namespace Sistema_Presupuesto
                             float montoPercepcionUS = 0;
                             float montoRetencion = 0;
                             float montoRetencionUS = 0;
-                            codigoAlterno = row.Cells[6].Value.ToString(); // codigo alterno
+                            codigoAlterno = row.Cells[7].Value.ToString(); // codigo alterno
 
                             numCuenta = row.Cells[3].Value.ToString();
                             numSubCuenta = row.Cells[4].Value.ToString();
@@ -520,10 +521,10 @@ namespace Sistema_Presupuesto
 
                         if (rbtnDolares3.Checked)
                         {
-                            costoTotal1 += Single.Parse(row.Cells[8].Value.ToString()) * cantComprar;
-                            costoTotal1 -= montoDocto;
+                            float costoFila = (Single.Parse(row.Cells[8].Value.ToString()) * cantComprar) - montoDocto;
+                            costoTotal1 += costoFila;
                             tcTotal1 = Single.Parse(txtTC4.Text);
-                            montoTotal1 += costoTotal1 * tcTotal1;
+                            montoTotal1 += costoFila * tcTotal1;
                         }
                         else
                         {
@@ -554,7 +555,8 @@ namespace Sistema_Presupuesto
                         maxOCDetalle + "', '" + doEscaparTexto(txtCodProv4.Text) + "', '" + doEscaparTexto(txtCodDepartamento.Text) + "', '"
                         + montoTotal1 + "', '" + costoTotal1 + "', '" + tcTotal1 + "', '" + codigoCotizacion + "', '" +
                         monto + "', '" +
-                        doEscaparTexto(estatus) + "', '" + DateTime.Now.ToString(formato) + "', '" + doEscaparTexto(Wreng4) + "');";
+                        doEscaparTexto(estatus) + "', '" + DateTime.Now.ToString(formato) + "', '" + doEscaparTexto(Wreng4) + "', '" +
+                        DateTime.Now.ToString(formato) + "');";
 
                     objFunciones.setInsertQuery(tablaOC, columnasOC, doQuery,
                         conSQL); // insertar en table cuenta de orden de compra
@@ -586,7 +588,7 @@ namespace Sistema_Presupuesto
                             float montoPercepcionUS = 0;
                             float montoRetencion = 0;
                             float montoRetencionUS = 0;
-                            codigoAlterno = row.Cells[6].Value.ToString(); // codigo alterno
+                            codigoAlterno = row.Cells[7].Value.ToString(); // codigo alterno
 
                             numCuenta = row.Cells[3].Value.ToString();
                             numSubCuenta = row.Cells[4].Value.ToString();
@@ -626,8 +628,8 @@ namespace Sistema_Presupuesto
                                 costoRegional = Double.Parse(row.Cells[8].Value.ToString());
                             }
 
-                            montoTotalMda = Double.Parse(row.Cells[9].Value.ToString());
-                            precioMda = Double.Parse(row.Cells[8].Value.ToString());
+                            montoTotalMda = Double.Parse(row.Cells[10].Value.ToString());
+                            precioMda = Double.Parse(row.Cells[9].Value.ToString());
                             montoImpuesto = Single.Parse(row.Cells[15].Value.ToString());
                             montoImpuestoUS = Single.Parse(row.Cells[16].Value.ToString());
                             montoPercepcion = Single.Parse(row.Cells[11].Value.ToString());
@@ -675,10 +677,10 @@ namespace Sistema_Presupuesto
 
                         if (rbtnDolares3.Checked)
                         {
-                            costoTotal1 += Single.Parse(row.Cells[8].Value.ToString()) * cantComprar;
-                            costoTotal1 -= montoDocto;
+                            float costoFila = (Single.Parse(row.Cells[8].Value.ToString()) * cantComprar) - montoDocto;
+                            costoTotal1 += costoFila;
                             tcTotal1 = Single.Parse(txtTC5.Text);
-                            montoTotal1 += costoTotal1 * tcTotal1;
+                            montoTotal1 += costoFila * tcTotal1;
                         }
                         else
                         {
@@ -708,7 +710,8 @@ namespace Sistema_Presupuesto
                         maxOCDetalle + "', '" + doEscaparTexto(txtCodProv5.Text) + "', '" + doEscaparTexto(txtCodDepartamento.Text) + "', '"
                         + montoTotal1 + "', '" + costoTotal1 + "', '" + tcTotal1 + "', '" + codigoCotizacion + "', '" +
                         monto + "', '" +
-                        doEscaparTexto(estatus) + "', '" + DateTime.Now.ToString(formato) + "', '" + doEscaparTexto(Wreng5) + "');";
+                        doEscaparTexto(estatus) + "', '" + DateTime.Now.ToString(formato) + "', '" + doEscaparTexto(Wreng5) + "', '" +
+                        DateTime.Now.ToString(formato) + "');";
 
                     objFunciones.setInsertQuery(tablaOC, columnasOC, doQuery,
                         conSQL); // insertar en table cuenta de orden de compra
@@ -741,7 +744,7 @@ namespace Sistema_Presupuesto
                             float montoPercepcionUS = 0;
                             float montoRetencion = 0;
                             float montoRetencionUS = 0;
-                            codigoAlterno = row.Cells[6].Value.ToString(); // codigo alterno
+                            codigoAlterno = row.Cells[7].Value.ToString(); // codigo alterno
 
                             numCuenta = row.Cells[3].Value.ToString();
                             numSubCuenta = row.Cells[4].Value.ToString();
