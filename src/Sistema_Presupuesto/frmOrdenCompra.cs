@@ -38,7 +38,7 @@ namespace Sistema_Presupuesto
         int tipoProy;
         string rutaEmpresa = "";
         string validarFecha = "";
-        string estado = l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(125542);
+        string estado = CadenasOcultas.Obtener(125542);
         string departamentoUsr = "";
         string idDepart = "";
         string iddepartamentoUsr = "";
@@ -64,7 +64,7 @@ namespace Sistema_Presupuesto
         DateTime fechaVenceLicencia;
         bool autorizadaExt;
         bool existeCONTPAQi;
-        public string modoInicio = l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(125674);
+        public string modoInicio = CadenasOcultas.Obtener(125674);
         string[] camposExtras;
         bool noIgnorarPresProy;
         double pendPresProy;

@@ -46,83 +46,83 @@ namespace Sistema_Presupuesto
 
             label1.AutoSize = true;
             label1.Location = new System.Drawing.Point(12, 29);
-            label1.Name = l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(129644);
+            label1.Name = CadenasOcultas.Obtener(129644);
 
             label1.Size = new System.Drawing.Size(224, 13);
             label1.TabIndex = 0;
-            label1.Text = l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(607772);
+            label1.Text = CadenasOcultas.Obtener(607772);
 
             btnAutorizar.Location = new System.Drawing.Point(44, 73);
-            btnAutorizar.Name = l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(607864);
+            btnAutorizar.Name = CadenasOcultas.Obtener(607864);
 
             btnAutorizar.Size = new System.Drawing.Size(104, 32);
             btnAutorizar.TabIndex = 1;
-            btnAutorizar.Text = l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(607892);
+            btnAutorizar.Text = CadenasOcultas.Obtener(607892);
 
             btnAutorizar.UseVisualStyleBackColor = true;
             btnAutorizar.Click += new System.EventHandler(btnAutorizar_Click);
             btnNotificar.Location = new System.Drawing.Point(180, 73);
-            btnNotificar.Name = l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(607926);
+            btnNotificar.Name = CadenasOcultas.Obtener(607926);
  
             btnNotificar.Size = new System.Drawing.Size(119, 32);
             btnNotificar.TabIndex = 2;
-            btnNotificar.Text = l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(607954);
+            btnNotificar.Text = CadenasOcultas.Obtener(607954);
  
             btnNotificar.UseVisualStyleBackColor = true;
             btnNotificar.Click += new System.EventHandler(btnNotificar_Click);
 
             label2.AutoSize = true;
-            label2.Font = new System.Drawing.Font(l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(137798), 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)(0));
+            label2.Font = new System.Drawing.Font(CadenasOcultas.Obtener(137798), 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)(0));
             label2.Location = new System.Drawing.Point(53, 26);
-            label2.Name = l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(129628);
+            label2.Name = CadenasOcultas.Obtener(129628);
 
             label2.Size = new System.Drawing.Size(46, 13);
             label2.TabIndex = 3;
-            label2.Text = l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(217550);
+            label2.Text = CadenasOcultas.Obtener(217550);
 
             label3.AutoSize = true;
-            label3.Font = new System.Drawing.Font(l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(137798), 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)(0));
+            label3.Font = new System.Drawing.Font(CadenasOcultas.Obtener(137798), 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)(0));
             label3.Location = new System.Drawing.Point(53, 65);
-            label3.Name = l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(130074);
+            label3.Name = CadenasOcultas.Obtener(130074);
  
             label3.Size = new System.Drawing.Size(35, 13);
             label3.TabIndex = 4;
-            label3.Text = l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(217534);
+            label3.Text = CadenasOcultas.Obtener(217534);
 
-            txtUsuario.Font = new System.Drawing.Font(l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(137798), 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)(0));
+            txtUsuario.Font = new System.Drawing.Font(CadenasOcultas.Obtener(137798), 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)(0));
             txtUsuario.Location = new System.Drawing.Point(105, 23);
-            txtUsuario.Name = l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(154666);
+            txtUsuario.Name = CadenasOcultas.Obtener(154666);
  
             txtUsuario.Size = new System.Drawing.Size(147, 20);
             txtUsuario.TabIndex = 0;
 
-            txtFirma.Font = new System.Drawing.Font(l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(137798), 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)(0));
+            txtFirma.Font = new System.Drawing.Font(CadenasOcultas.Obtener(137798), 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)(0));
             txtFirma.Location = new System.Drawing.Point(105, 62);
-            txtFirma.Name = l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(217570);
+            txtFirma.Name = CadenasOcultas.Obtener(217570);
 
             txtFirma.Size = new System.Drawing.Size(147, 20);
             txtFirma.TabIndex = 1;
             txtFirma.UseSystemPasswordChar = true;
 
-            button1.Font = new System.Drawing.Font(l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(137798), 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)(0));
+            button1.Font = new System.Drawing.Font(CadenasOcultas.Obtener(137798), 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)(0));
             button1.Image = global::Sistema_Presupuesto.Properties.Resources.aceptar;
             button1.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             button1.Location = new System.Drawing.Point(55, 97);
-            button1.Name = l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(365382);
+            button1.Name = CadenasOcultas.Obtener(365382);
             button1.Size = new System.Drawing.Size(92, 31);
             button1.TabIndex = 2;
-            button1.Text = l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(217504);
+            button1.Text = CadenasOcultas.Obtener(217504);
             button1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             button1.UseVisualStyleBackColor = true;
             button1.Click += new System.EventHandler(button1_Click);
-            button2.Font = new System.Drawing.Font(l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(137798), 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)(0));
+            button2.Font = new System.Drawing.Font(CadenasOcultas.Obtener(137798), 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)(0));
             button2.Image = global::Sistema_Presupuesto.Properties.Resources.cancelar;
             button2.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             button2.Location = new System.Drawing.Point(163, 97);
-            button2.Name = l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(607996);
+            button2.Name = CadenasOcultas.Obtener(607996);
             button2.Size = new System.Drawing.Size(89, 31);
             button2.TabIndex = 3;
-            button2.Text = l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(126272);
+            button2.Text = CadenasOcultas.Obtener(126272);
             button2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             button2.UseVisualStyleBackColor = true;
             button2.Click += new System.EventHandler(button2_Click);
@@ -132,13 +132,13 @@ namespace Sistema_Presupuesto
             groupBox1.Controls.Add(button1);
             groupBox1.Controls.Add(label3);
             groupBox1.Controls.Add(txtFirma);
-            groupBox1.Font = new System.Drawing.Font(l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(137798), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, (byte)(0));
+            groupBox1.Font = new System.Drawing.Font(CadenasOcultas.Obtener(137798), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, (byte)(0));
             groupBox1.Location = new System.Drawing.Point(12, 130);
-            groupBox1.Name = l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(143472);
+            groupBox1.Name = CadenasOcultas.Obtener(143472);
             groupBox1.Size = new System.Drawing.Size(300, 145);
             groupBox1.TabIndex = 3;
             groupBox1.TabStop = false;
-            groupBox1.Text = l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(166240);
+            groupBox1.Text = CadenasOcultas.Obtener(166240);
 
             AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -148,10 +148,10 @@ namespace Sistema_Presupuesto
             Controls.Add(btnNotificar);
             Controls.Add(btnAutorizar);
             Controls.Add(label1);
-            Icon = (System.Drawing.Icon)resources.GetObject(l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(130874));
-            Name = l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(608014);
+            Icon = (System.Drawing.Icon)resources.GetObject(CadenasOcultas.Obtener(130874));
+            Name = CadenasOcultas.Obtener(608014);
             StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            Text = l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(111886);
+            Text = CadenasOcultas.Obtener(111886);
             FormClosing += new System.Windows.Forms.FormClosingEventHandler(frmRequiereAutorizacion_FormClosing);
             Load += new System.EventHandler(frmRequiereAutorizacion_Load);
 

@@ -48,11 +48,11 @@ namespace Sistema_Presupuesto
             this.tipoDocumento = tipoDocumento;
             this.idDepartamento = idDepartamento;
 
-            if (tipoDocumento == l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(107268))
+            if (tipoDocumento == CadenasOcultas.Obtener(107268))
                 categoria = 1;
-            else if (tipoDocumento == l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(275376))
+            else if (tipoDocumento == CadenasOcultas.Obtener(275376))
                 categoria = 2;
-            else if (tipoDocumento == l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(208002))
+            else if (tipoDocumento == CadenasOcultas.Obtener(208002))
                 categoria = 3;
         }
 
@@ -76,13 +76,13 @@ namespace Sistema_Presupuesto
             this.monto = monto;
             this.idOrdenCompra = idOrdenCompra;
 
-            label1.Text = l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(601506);
+            label1.Text = CadenasOcultas.Obtener(601506);
 
-            if (tipoDocumento == l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(107268))
+            if (tipoDocumento == CadenasOcultas.Obtener(107268))
                 categoria = 1;
-            else if (tipoDocumento == l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(275376))
+            else if (tipoDocumento == CadenasOcultas.Obtener(275376))
                 categoria = 2;
-            else if (tipoDocumento == l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(208002))
+            else if (tipoDocumento == CadenasOcultas.Obtener(208002))
                 categoria = 3;
         }
 
@@ -96,13 +96,13 @@ namespace Sistema_Presupuesto
             if (doEnviarCorreo(prioridad))
             {
                 enviada = true;
-                MessageBox.Show(l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(601628), l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(111886), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(CadenasOcultas.Obtener(601628), CadenasOcultas.Obtener(111886), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 Close();
             }
             else
             {
                 enviada = false;
-                MessageBox.Show(l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(601700), l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(111886), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(CadenasOcultas.Obtener(601700), CadenasOcultas.Obtener(111886), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 Close();
             }
         }
@@ -125,7 +125,7 @@ namespace Sistema_Presupuesto
             string usuario = txtUsuario.Text.Replace("'", "''");
             string firma = objFunciones.Encriptar(txtFirma.Text);
 
-            if (tipoDocumento == l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(107268))
+            if (tipoDocumento == CadenasOcultas.Obtener(107268))
             {
                 int idUsrAutorizado = getAutorizado(usuario, firma);
                 if (idUsrAutorizado != 0)
@@ -133,16 +133,16 @@ namespace Sistema_Presupuesto
                     doUpdate(idUsrAutorizado);
                     autorizada = true;
 
-                    MessageBox.Show(l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(601866), l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(111886), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show(CadenasOcultas.Obtener(601866), CadenasOcultas.Obtener(111886), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     SqlConnection conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
-                    objFunciones.setUpdateQuery(l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(124018), l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(601912), l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(105122) + solicitud.ToString(), conexion);
+                    objFunciones.setUpdateQuery(CadenasOcultas.Obtener(124018), CadenasOcultas.Obtener(601912), CadenasOcultas.Obtener(105122) + solicitud.ToString(), conexion);
                     objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
                     Close();
                 }
                 else
                 {
                     autorizada = false;
-                    MessageBox.Show(l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(601992), l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(111886), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show(CadenasOcultas.Obtener(601992), CadenasOcultas.Obtener(111886), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     txtUsuario.Text = "";
                     txtFirma.Text = "";
                 }
@@ -152,7 +152,7 @@ namespace Sistema_Presupuesto
                 int firmasNecesarias = getCantidadFirmas(monto);
 
                 SqlConnection conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
-                firmasAutorizadas = objFunciones.getSelectQueryId(l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(190482), l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(602040), l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(602086) + idOrdenCompra.ToString(), conexion);
+                firmasAutorizadas = objFunciones.getSelectQueryId(CadenasOcultas.Obtener(190482), CadenasOcultas.Obtener(602040), CadenasOcultas.Obtener(602086) + idOrdenCompra.ToString(), conexion);
                 objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
 
                 bool isAutorizado = getAutorizacionOrden(usuario, firma, monto);
@@ -160,16 +160,16 @@ namespace Sistema_Presupuesto
                 if (isAutorizado)
                 {
                     conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
-                    int idUsuario = objFunciones.getSelectQueryId(l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(12214), l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(156390), l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(602132) + usuario + l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(602166) + firma + l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(4694), conexion);
+                    int idUsuario = objFunciones.getSelectQueryId(CadenasOcultas.Obtener(12214), CadenasOcultas.Obtener(156390), CadenasOcultas.Obtener(602132) + usuario + CadenasOcultas.Obtener(602166) + firma + CadenasOcultas.Obtener(4694), conexion);
                     agregarRegistroAutorizacion(conexion, idUsuario);
 
-                    firmasAutorizadas = objFunciones.getSelectQueryId(l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(190482), l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(602040), l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(602196) + idOrdenCompra.ToString(), conexion);
+                    firmasAutorizadas = objFunciones.getSelectQueryId(CadenasOcultas.Obtener(190482), CadenasOcultas.Obtener(602040), CadenasOcultas.Obtener(602196) + idOrdenCompra.ToString(), conexion);
                     objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
 
                     if (firmasNecesarias > firmasAutorizadas)
                     {
                         autorizada = false;
-                        DialogResult seguir = MessageBox.Show(l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(602242), l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(111886), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                        DialogResult seguir = MessageBox.Show(CadenasOcultas.Obtener(602242), CadenasOcultas.Obtener(111886), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                         if (seguir == DialogResult.Yes)
                         {
                             txtUsuario.Text = "";
@@ -183,7 +183,7 @@ namespace Sistema_Presupuesto
                     else
                     {
                         autorizada = true;
-                        MessageBox.Show(l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(602440), l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(111886), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        MessageBox.Show(CadenasOcultas.Obtener(602440), CadenasOcultas.Obtener(111886), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         Close();
                     }
 
@@ -191,7 +191,7 @@ namespace Sistema_Presupuesto
                 else
                 {
                     autorizada = false;
-                    MessageBox.Show(l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(602498), l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(111886), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show(CadenasOcultas.Obtener(602498), CadenasOcultas.Obtener(111886), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     txtUsuario.Text = "";
                     txtFirma.Text = "";
                 }
@@ -200,8 +200,8 @@ namespace Sistema_Presupuesto
 
         private void agregarRegistroAutorizacion(SqlConnection conexion, int idUsuario)
         {
-            int idMaximo = objFunciones.doObtenerMaximo(l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(190482), l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(209904), conexion) + 1;
-            objFunciones.setInsertQuery(l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(190482), l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(458034), idMaximo.ToString() + l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(176216) + idOrdenCompra.ToString() + l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(176216) + idUsuario.ToString(), conexion);
+            int idMaximo = objFunciones.doObtenerMaximo(CadenasOcultas.Obtener(190482), CadenasOcultas.Obtener(209904), conexion) + 1;
+            objFunciones.setInsertQuery(CadenasOcultas.Obtener(190482), CadenasOcultas.Obtener(458034), idMaximo.ToString() + CadenasOcultas.Obtener(176216) + idOrdenCompra.ToString() + CadenasOcultas.Obtener(176216) + idUsuario.ToString(), conexion);
         }
 
         private int getCantidadFirmas(double monto)
@@ -216,7 +216,7 @@ namespace Sistema_Presupuesto
 
             SqlConnection conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
 
-            string query = l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(462296);
+            string query = CadenasOcultas.Obtener(462296);
             SqlCommand cmd = new SqlCommand(query, conexion);
             SqlDataReader dr = cmd.ExecuteReader();
 
@@ -263,9 +263,9 @@ namespace Sistema_Presupuesto
 
         private void doUpdate(int usrAutorizado)
         {
-            string tabla = l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(3630);
-            string update = l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(602544) + usrAutorizado.ToString();
-            string where = l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(500042) + solicitud.ToString();
+            string tabla = CadenasOcultas.Obtener(3630);
+            string update = CadenasOcultas.Obtener(602544) + usrAutorizado.ToString();
+            string where = CadenasOcultas.Obtener(500042) + solicitud.ToString();
 
             SqlConnection conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
             objFunciones.setUpdateQuery(tabla, update, where, conexion);
@@ -277,24 +277,24 @@ namespace Sistema_Presupuesto
             bool result = false;
             SqlConnection conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
 
-            string tabla = l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(602626);
-            string where = l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(184608) + idOrdenCompra.ToString() + l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(602876) + usuario + l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(602938) + firma + l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(4694);
-            int resultado = objFunciones.getSelectQueryId(tabla, l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(209904), where, conexion);
+            string tabla = CadenasOcultas.Obtener(602626);
+            string where = CadenasOcultas.Obtener(184608) + idOrdenCompra.ToString() + CadenasOcultas.Obtener(602876) + usuario + CadenasOcultas.Obtener(602938) + firma + CadenasOcultas.Obtener(4694);
+            int resultado = objFunciones.getSelectQueryId(tabla, CadenasOcultas.Obtener(209904), where, conexion);
 
             if (resultado == 0)
             {
-                tabla = l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(603000);
-                string campo = l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(603252);
-                where = l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(603332) + usuario + l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(603432) + firma + l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(4694);
+                tabla = CadenasOcultas.Obtener(603000);
+                string campo = CadenasOcultas.Obtener(603252);
+                where = CadenasOcultas.Obtener(603332) + usuario + CadenasOcultas.Obtener(603432) + firma + CadenasOcultas.Obtener(4694);
                 int resultado1 = objFunciones.getSelectQueryId(tabla, campo, where, conexion);
 
                 if (resultado1 != 0)
                     result = true;
                 else
                 {
-                    tabla = l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(603466);
-                    campo = l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(603252);
-                    where = l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(603924) + usuario + l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(603432) + firma + l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(603992) + monto.ToString() + l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(604086) + monto.ToString();
+                    tabla = CadenasOcultas.Obtener(603466);
+                    campo = CadenasOcultas.Obtener(603252);
+                    where = CadenasOcultas.Obtener(603924) + usuario + CadenasOcultas.Obtener(603432) + firma + CadenasOcultas.Obtener(603992) + monto.ToString() + CadenasOcultas.Obtener(604086) + monto.ToString();
                     int resultado2 = objFunciones.getSelectQueryId(tabla, campo, where, conexion);
 
                     if (resultado2 != 0)
@@ -311,7 +311,7 @@ namespace Sistema_Presupuesto
         {
             int r = 0;
             SqlConnection conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
-            string query = l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(604174) + categoria.ToString() + l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(604546) + firma + l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(604604) + usuario + l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(4694);
+            string query = CadenasOcultas.Obtener(604174) + categoria.ToString() + CadenasOcultas.Obtener(604546) + firma + CadenasOcultas.Obtener(604604) + usuario + CadenasOcultas.Obtener(4694);
             try
             {
                 SqlCommand cmd = new SqlCommand(query, conexion);
@@ -340,51 +340,51 @@ namespace Sistema_Presupuesto
         {
 
             string correos = getCorreos();
-            string asunto = tipoDocumento + l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(604668) + prioridad;
+            string asunto = tipoDocumento + CadenasOcultas.Obtener(604668) + prioridad;
             bool result = false;
 
-            string mensaje = l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(604724);
+            string mensaje = CadenasOcultas.Obtener(604724);
 
-            if (tipoDocumento == l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(107268))
-                mensaje += l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(604856) + tipoDocumento + l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(604910) + solicitud.ToString() + l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(604940);
+            if (tipoDocumento == CadenasOcultas.Obtener(107268))
+                mensaje += CadenasOcultas.Obtener(604856) + tipoDocumento + CadenasOcultas.Obtener(604910) + solicitud.ToString() + CadenasOcultas.Obtener(604940);
             else
             {
                 SqlConnection conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
-                int cantFirmasRequeridas = objFunciones.getSelectQueryId(l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(5780), l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(103780), l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(247292) + idOrdenCompra.ToString(), conexion);
-                string firmasAutorizadasNombres = objFunciones.getSelectQueryString(l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(605000), l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(605194), l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(605230) + idOrdenCompra.ToString(), conexion);
-                mensaje += l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(605286) + tipoDocumento + l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(605348) + cantFirmasRequeridas.ToString() + l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(605402) + firmasAutorizadasNombres + l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(604940);
+                int cantFirmasRequeridas = objFunciones.getSelectQueryId(CadenasOcultas.Obtener(5780), CadenasOcultas.Obtener(103780), CadenasOcultas.Obtener(247292) + idOrdenCompra.ToString(), conexion);
+                string firmasAutorizadasNombres = objFunciones.getSelectQueryString(CadenasOcultas.Obtener(605000), CadenasOcultas.Obtener(605194), CadenasOcultas.Obtener(605230) + idOrdenCompra.ToString(), conexion);
+                mensaje += CadenasOcultas.Obtener(605286) + tipoDocumento + CadenasOcultas.Obtener(605348) + cantFirmasRequeridas.ToString() + CadenasOcultas.Obtener(605402) + firmasAutorizadasNombres + CadenasOcultas.Obtener(604940);
             }
 
-            mensaje += l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(605436);
+            mensaje += CadenasOcultas.Obtener(605436);
 
             if (correos != "")
             {
                 result = SendEmailWithOutlook(correos, asunto, mensaje, prioridad);
-                if (tipoDocumento == l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(107268) && result)
+                if (tipoDocumento == CadenasOcultas.Obtener(107268) && result)
                 {
                     SqlConnection conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
-                    objFunciones.setUpdateQuery(l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(124018), l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(211634), l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(105122) + solicitud.ToString(), conexion);
+                    objFunciones.setUpdateQuery(CadenasOcultas.Obtener(124018), CadenasOcultas.Obtener(211634), CadenasOcultas.Obtener(105122) + solicitud.ToString(), conexion);
                     objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
                 }
 
-                if (tipoDocumento == l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(107268) && !result)
+                if (tipoDocumento == CadenasOcultas.Obtener(107268) && !result)
                 {
                     SqlConnection conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
-                    objFunciones.setUpdateQuery(l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(124018), l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(211718), l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(105122) + solicitud.ToString(), conexion);
+                    objFunciones.setUpdateQuery(CadenasOcultas.Obtener(124018), CadenasOcultas.Obtener(211718), CadenasOcultas.Obtener(105122) + solicitud.ToString(), conexion);
                     objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
                 }
 
-                if (tipoDocumento == l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(208002) && result)
+                if (tipoDocumento == CadenasOcultas.Obtener(208002) && result)
                 {
                     SqlConnection conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
-                    objFunciones.setUpdateQuery(l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(5780), l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(211634), l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(6254) + idOrdenCompra.ToString(), conexion);
+                    objFunciones.setUpdateQuery(CadenasOcultas.Obtener(5780), CadenasOcultas.Obtener(211634), CadenasOcultas.Obtener(6254) + idOrdenCompra.ToString(), conexion);
                     objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
                 }
 
-                if (tipoDocumento == l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(208002) && !result)
+                if (tipoDocumento == CadenasOcultas.Obtener(208002) && !result)
                 {
                     SqlConnection conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
-                    objFunciones.setUpdateQuery(l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(5780), l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(605546), l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(6254) + idOrdenCompra.ToString(), conexion);
+                    objFunciones.setUpdateQuery(CadenasOcultas.Obtener(5780), CadenasOcultas.Obtener(605546), CadenasOcultas.Obtener(6254) + idOrdenCompra.ToString(), conexion);
                     objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
                 }
 
@@ -399,14 +399,14 @@ namespace Sistema_Presupuesto
             string correos = "";
 
             SqlConnection conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
-            int idContabilidad = objFunciones.getSelectQueryId(l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(26036), l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(169056), l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(534310), conexion);
-            int idMantenimiento = objFunciones.getSelectQueryId(l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(26036), l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(169056), l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(534390), conexion);
+            int idContabilidad = objFunciones.getSelectQueryId(CadenasOcultas.Obtener(26036), CadenasOcultas.Obtener(169056), CadenasOcultas.Obtener(534310), conexion);
+            int idMantenimiento = objFunciones.getSelectQueryId(CadenasOcultas.Obtener(26036), CadenasOcultas.Obtener(169056), CadenasOcultas.Obtener(534390), conexion);
 
             string selectQuery = "";
-            if (tipoDocumento == l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(208002))
-                selectQuery = l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(605638) + idOrdenCompra.ToString() + l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(606304) + idDepartamentoCorreo.ToString() + l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(535784) + idContabilidad.ToString() + l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(606962) + idMantenimiento.ToString() + l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(607040) + monto.ToString() + l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(458614) + monto.ToString() + l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(607090) + idOrdenCompra.ToString() + l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(536196);
+            if (tipoDocumento == CadenasOcultas.Obtener(208002))
+                selectQuery = CadenasOcultas.Obtener(605638) + idOrdenCompra.ToString() + CadenasOcultas.Obtener(606304) + idDepartamentoCorreo.ToString() + CadenasOcultas.Obtener(535784) + idContabilidad.ToString() + CadenasOcultas.Obtener(606962) + idMantenimiento.ToString() + CadenasOcultas.Obtener(607040) + monto.ToString() + CadenasOcultas.Obtener(458614) + monto.ToString() + CadenasOcultas.Obtener(607090) + idOrdenCompra.ToString() + CadenasOcultas.Obtener(536196);
             else
-                selectQuery = l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(607386) + idDepartamento.ToString();
+                selectQuery = CadenasOcultas.Obtener(607386) + idDepartamento.ToString();
 
             try
             {
@@ -420,7 +420,7 @@ namespace Sistema_Presupuesto
                         if (correos == "")
                             correos = dr.GetString(0);
                         else
-                            correos = correos + l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(536204) + dr.GetString(0);
+                            correos = correos + CadenasOcultas.Obtener(536204) + dr.GetString(0);
                     }
                 }
             }
@@ -440,18 +440,18 @@ namespace Sistema_Presupuesto
             try
             {
                 Application outlookApp = new Application();
-                NameSpace outlookNs = outlookApp.GetNamespace(l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(194994));
+                NameSpace outlookNs = outlookApp.GetNamespace(CadenasOcultas.Obtener(194994));
                 var outlookMapFolder = outlookNs.GetDefaultFolder(OlDefaultFolders.olFolderInbox);
                 MailItem outlookMailItem = (MailItem)outlookApp.CreateItem(OlItemType.olMailItem);
                 outlookMailItem.Subject = mailSubject;
                 outlookMailItem.HTMLBody = mailContent;
                 outlookMailItem.To = mailDirection;
 
-                if (prioridad == l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(194624))
+                if (prioridad == CadenasOcultas.Obtener(194624))
                     outlookMailItem.Importance = OlImportance.olImportanceHigh;
-                else if (prioridad == l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(194636))
+                else if (prioridad == CadenasOcultas.Obtener(194636))
                     outlookMailItem.Importance = OlImportance.olImportanceNormal;
-                else if (prioridad == l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(110734))
+                else if (prioridad == CadenasOcultas.Obtener(110734))
                     outlookMailItem.Importance = OlImportance.olImportanceLow;
 
                 outlookMailItem.Send();
@@ -470,26 +470,26 @@ namespace Sistema_Presupuesto
         private void frmRequiereAutorizacion_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (!autorizada)
-                if (prioridad == l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(194624))
+                if (prioridad == CadenasOcultas.Obtener(194624))
                     if (!enviada)
                         enviada = doEnviarCorreo(prioridad);
 
-            if (tipoDocumento == l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(107268))
+            if (tipoDocumento == CadenasOcultas.Obtener(107268))
             {
                 if (!enviada && !autorizada)
                 {
                     SqlConnection conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
-                    objFunciones.setUpdateQuery(l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(124018), l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(607598), l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(105122) + solicitud.ToString(), conexion);
+                    objFunciones.setUpdateQuery(CadenasOcultas.Obtener(124018), CadenasOcultas.Obtener(607598), CadenasOcultas.Obtener(105122) + solicitud.ToString(), conexion);
                     objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
                 }
             }
 
-            if (tipoDocumento == l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(208002))
+            if (tipoDocumento == CadenasOcultas.Obtener(208002))
             {
                 if (!enviada && !autorizada)
                 {
                     SqlConnection conexion = objFuncionesConexionSQL.doConexionSQLContabilidad(empresa);
-                    objFunciones.setUpdateQuery(l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(5780), l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(607672), l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(6254) + idOrdenCompra.ToString(), conexion);
+                    objFunciones.setUpdateQuery(CadenasOcultas.Obtener(5780), CadenasOcultas.Obtener(607672), CadenasOcultas.Obtener(6254) + idOrdenCompra.ToString(), conexion);
                     objFuncionesConexionSQL.doCerrarConexionSQL(conexion);
                 }
             }

@@ -7,7 +7,6 @@ using CrystalDecisions.Shared;
 using CryptoSystem;
 using Presupuesto.Busquedas;
 using Sistema_Presupuesto;
-using l2vD8Fitdl8qSVEp19;
 
 namespace Sistema_Presupuesto
 {
@@ -379,104 +378,104 @@ namespace Sistema_Presupuesto
 
 		public void configControles(global::System.Data.SqlClient.SqlConnection conCC)
 		{
-			this.rutaDocSol = this.objFunciones.getSelectQueryString(mEqmoE9UxRmX9ogcto.qZdWvqGMnV(3304), mEqmoE9UxRmX9ogcto.qZdWvqGMnV(236422), "", conCC);
-			this.rutaDocCot = this.objFunciones.getSelectQueryString(mEqmoE9UxRmX9ogcto.qZdWvqGMnV(3304), mEqmoE9UxRmX9ogcto.qZdWvqGMnV(236458), "", conCC);
-			this.sumCampExt = this.objFunciones.getSelectQueryInt(mEqmoE9UxRmX9ogcto.qZdWvqGMnV(142880), mEqmoE9UxRmX9ogcto.qZdWvqGMnV(236536), "", conCC);
+			this.rutaDocSol = this.objFunciones.getSelectQueryString(CadenasOcultas.Obtener(3304), CadenasOcultas.Obtener(236422), "", conCC);
+			this.rutaDocCot = this.objFunciones.getSelectQueryString(CadenasOcultas.Obtener(3304), CadenasOcultas.Obtener(236458), "", conCC);
+			this.sumCampExt = this.objFunciones.getSelectQueryInt(CadenasOcultas.Obtener(142880), CadenasOcultas.Obtener(236536), "", conCC);
 			if (this.sumCampExt == 0)
 			{
 				this.btnCamExt.Enabled = false;
 			}
-			DataTable dtProveedores = this.objFunciones.getSelectQueryBusquedaGrid(mEqmoE9UxRmX9ogcto.qZdWvqGMnV(263804), mEqmoE9UxRmX9ogcto.qZdWvqGMnV(263830), mEqmoE9UxRmX9ogcto.qZdWvqGMnV(263900), conCC);
+			DataTable dtProveedores = this.objFunciones.getSelectQueryBusquedaGrid(CadenasOcultas.Obtener(263804), CadenasOcultas.Obtener(263830), CadenasOcultas.Obtener(263900), conCC);
 			if (dtProveedores != null && dtProveedores.Rows.Count > 0)
 			{
-				this.cmbProveedores.ValueMember = mEqmoE9UxRmX9ogcto.qZdWvqGMnV(159232);
-				this.cmbProveedores.DisplayMember = mEqmoE9UxRmX9ogcto.qZdWvqGMnV(120430);
+				this.cmbProveedores.ValueMember = CadenasOcultas.Obtener(159232);
+				this.cmbProveedores.DisplayMember = CadenasOcultas.Obtener(120430);
 				this.cmbProveedores.DataSource = dtProveedores.DefaultView;
 				this.tamanoDropComboBox(dtProveedores, 1, this.cmbProveedores, 30);
 				this.cmbProveedores.SelectedIndex = -1;
 			}
-			int nivelUsuario = this.objFunciones.getSelectQueryInt(mEqmoE9UxRmX9ogcto.qZdWvqGMnV(12214), mEqmoE9UxRmX9ogcto.qZdWvqGMnV(214766), mEqmoE9UxRmX9ogcto.qZdWvqGMnV(112010) + this.idUsuario.ToString(), conCC);
+			int nivelUsuario = this.objFunciones.getSelectQueryInt(CadenasOcultas.Obtener(12214), CadenasOcultas.Obtener(214766), CadenasOcultas.Obtener(112010) + this.idUsuario.ToString(), conCC);
 			string condicion = "";
 			if (nivelUsuario == 2)
 			{
-				condicion = mEqmoE9UxRmX9ogcto.qZdWvqGMnV(263994) + this.idUsuario.ToString() + mEqmoE9UxRmX9ogcto.qZdWvqGMnV(264170) + this.idUsuario.ToString() + mEqmoE9UxRmX9ogcto.qZdWvqGMnV(264364);
+				condicion = CadenasOcultas.Obtener(263994) + this.idUsuario.ToString() + CadenasOcultas.Obtener(264170) + this.idUsuario.ToString() + CadenasOcultas.Obtener(264364);
 			}
 			else
 			{
-				condicion = mEqmoE9UxRmX9ogcto.qZdWvqGMnV(264412);
+				condicion = CadenasOcultas.Obtener(264412);
 			}
-			DataTable dtDepartamentos = this.objFunciones.getSelectQueryBusquedaGrid(mEqmoE9UxRmX9ogcto.qZdWvqGMnV(264460), mEqmoE9UxRmX9ogcto.qZdWvqGMnV(264506), condicion, conCC);
+			DataTable dtDepartamentos = this.objFunciones.getSelectQueryBusquedaGrid(CadenasOcultas.Obtener(264460), CadenasOcultas.Obtener(264506), condicion, conCC);
 			if (dtDepartamentos != null && dtDepartamentos.Rows.Count > 0)
 			{
-				this.cmbDepartamentos.ValueMember = mEqmoE9UxRmX9ogcto.qZdWvqGMnV(169056);
-				this.cmbDepartamentos.DisplayMember = mEqmoE9UxRmX9ogcto.qZdWvqGMnV(116512);
+				this.cmbDepartamentos.ValueMember = CadenasOcultas.Obtener(169056);
+				this.cmbDepartamentos.DisplayMember = CadenasOcultas.Obtener(116512);
 				this.cmbDepartamentos.DataSource = dtDepartamentos.DefaultView;
 				this.tamanoDropComboBox(dtDepartamentos, 1, this.cmbDepartamentos, 30);
 				this.cmbDepartamentos.SelectedIndex = -1;
 			}
 			condicion = "";
-			DataTable dtSolicitantes = this.objFunciones.getSelectQueryBusquedaGrid(mEqmoE9UxRmX9ogcto.qZdWvqGMnV(234694), mEqmoE9UxRmX9ogcto.qZdWvqGMnV(264586), condicion, conCC);
+			DataTable dtSolicitantes = this.objFunciones.getSelectQueryBusquedaGrid(CadenasOcultas.Obtener(234694), CadenasOcultas.Obtener(264586), condicion, conCC);
 			if (dtSolicitantes != null && dtSolicitantes.Rows.Count > 0)
 			{
-				this.cmbSolicitante.ValueMember = mEqmoE9UxRmX9ogcto.qZdWvqGMnV(156390);
-				this.cmbSolicitante.DisplayMember = mEqmoE9UxRmX9ogcto.qZdWvqGMnV(116430);
+				this.cmbSolicitante.ValueMember = CadenasOcultas.Obtener(156390);
+				this.cmbSolicitante.DisplayMember = CadenasOcultas.Obtener(116430);
 				this.cmbSolicitante.DataSource = dtSolicitantes.DefaultView;
 				this.tamanoDropComboBox(dtSolicitantes, 1, this.cmbSolicitante, 30);
 				this.cmbSolicitante.SelectedIndex = -1;
 			}
 			if (nivelUsuario != 2)
 			{
-				condicion = mEqmoE9UxRmX9ogcto.qZdWvqGMnV(246140);
+				condicion = CadenasOcultas.Obtener(246140);
 			}
-			condicion += mEqmoE9UxRmX9ogcto.qZdWvqGMnV(302166);
-			DataTable dtCotizadores = this.objFunciones.getSelectQueryBusquedaGrid(mEqmoE9UxRmX9ogcto.qZdWvqGMnV(234694), mEqmoE9UxRmX9ogcto.qZdWvqGMnV(264586), condicion, this.conexion);
+			condicion += CadenasOcultas.Obtener(302166);
+			DataTable dtCotizadores = this.objFunciones.getSelectQueryBusquedaGrid(CadenasOcultas.Obtener(234694), CadenasOcultas.Obtener(264586), condicion, this.conexion);
 			if (dtCotizadores != null && dtCotizadores.Rows.Count > 0)
 			{
-				this.cmbCotizador.ValueMember = mEqmoE9UxRmX9ogcto.qZdWvqGMnV(156390);
-				this.cmbCotizador.DisplayMember = mEqmoE9UxRmX9ogcto.qZdWvqGMnV(116430);
+				this.cmbCotizador.ValueMember = CadenasOcultas.Obtener(156390);
+				this.cmbCotizador.DisplayMember = CadenasOcultas.Obtener(116430);
 				this.cmbCotizador.DataSource = dtCotizadores.DefaultView;
 				this.tamanoDropComboBox(dtCotizadores, 1, this.cmbCotizador, 30);
 				this.cmbCotizador.SelectedIndex = -1;
 			}
-			DataTable dtImpuestos = this.objFunciones.getSelectQueryBusquedaGrid(mEqmoE9UxRmX9ogcto.qZdWvqGMnV(123308), mEqmoE9UxRmX9ogcto.qZdWvqGMnV(220386), "", conCC);
+			DataTable dtImpuestos = this.objFunciones.getSelectQueryBusquedaGrid(CadenasOcultas.Obtener(123308), CadenasOcultas.Obtener(220386), "", conCC);
 			if (dtImpuestos != null && dtImpuestos.Rows.Count > 0)
 			{
-				this.dgvDetalle.Columns[10].HeaderText = dtImpuestos.Rows[0][0].ToString().Trim() + mEqmoE9UxRmX9ogcto.qZdWvqGMnV(220790);
-				this.lblIVA.Text = dtImpuestos.Rows[0][0].ToString().Trim() + mEqmoE9UxRmX9ogcto.qZdWvqGMnV(119106);
+				this.dgvDetalle.Columns[10].HeaderText = dtImpuestos.Rows[0][0].ToString().Trim() + CadenasOcultas.Obtener(220790);
+				this.lblIVA.Text = dtImpuestos.Rows[0][0].ToString().Trim() + CadenasOcultas.Obtener(119106);
 				this.dgvDetalle.Columns[11].HeaderText = dtImpuestos.Rows[0][0].ToString().Trim();
-				this.dgvDetalle.Columns[12].HeaderText = dtImpuestos.Rows[0][1].ToString().Trim() + mEqmoE9UxRmX9ogcto.qZdWvqGMnV(220790);
-				this.lblImp2.Text = dtImpuestos.Rows[0][1].ToString().Trim() + mEqmoE9UxRmX9ogcto.qZdWvqGMnV(119106);
+				this.dgvDetalle.Columns[12].HeaderText = dtImpuestos.Rows[0][1].ToString().Trim() + CadenasOcultas.Obtener(220790);
+				this.lblImp2.Text = dtImpuestos.Rows[0][1].ToString().Trim() + CadenasOcultas.Obtener(119106);
 				this.dgvDetalle.Columns[13].HeaderText = dtImpuestos.Rows[0][1].ToString().Trim();
-				this.dgvDetalle.Columns[14].HeaderText = dtImpuestos.Rows[0][2].ToString().Trim() + mEqmoE9UxRmX9ogcto.qZdWvqGMnV(220790);
-				this.lblImp3.Text = dtImpuestos.Rows[0][2].ToString().Trim() + mEqmoE9UxRmX9ogcto.qZdWvqGMnV(119106);
+				this.dgvDetalle.Columns[14].HeaderText = dtImpuestos.Rows[0][2].ToString().Trim() + CadenasOcultas.Obtener(220790);
+				this.lblImp3.Text = dtImpuestos.Rows[0][2].ToString().Trim() + CadenasOcultas.Obtener(119106);
 				this.dgvDetalle.Columns[15].HeaderText = dtImpuestos.Rows[0][2].ToString().Trim();
-				this.dgvDetalle.Columns[16].HeaderText = dtImpuestos.Rows[0][3].ToString().Trim() + mEqmoE9UxRmX9ogcto.qZdWvqGMnV(220790);
-				this.lblRetISR.Text = dtImpuestos.Rows[0][3].ToString().Trim() + mEqmoE9UxRmX9ogcto.qZdWvqGMnV(119106);
+				this.dgvDetalle.Columns[16].HeaderText = dtImpuestos.Rows[0][3].ToString().Trim() + CadenasOcultas.Obtener(220790);
+				this.lblRetISR.Text = dtImpuestos.Rows[0][3].ToString().Trim() + CadenasOcultas.Obtener(119106);
 				this.dgvDetalle.Columns[17].HeaderText = dtImpuestos.Rows[0][3].ToString().Trim();
-				this.dgvDetalle.Columns[18].HeaderText = dtImpuestos.Rows[0][4].ToString().Trim() + mEqmoE9UxRmX9ogcto.qZdWvqGMnV(220790);
-				this.lblRetIVA.Text = dtImpuestos.Rows[0][4].ToString().Trim() + mEqmoE9UxRmX9ogcto.qZdWvqGMnV(119106);
+				this.dgvDetalle.Columns[18].HeaderText = dtImpuestos.Rows[0][4].ToString().Trim() + CadenasOcultas.Obtener(220790);
+				this.lblRetIVA.Text = dtImpuestos.Rows[0][4].ToString().Trim() + CadenasOcultas.Obtener(119106);
 				this.dgvDetalle.Columns[19].HeaderText = dtImpuestos.Rows[0][4].ToString().Trim();
-				this.dgvDetalle.Columns[20].HeaderText = dtImpuestos.Rows[0][5].ToString().Trim() + mEqmoE9UxRmX9ogcto.qZdWvqGMnV(220790);
-				this.lblDescuento.Text = dtImpuestos.Rows[0][5].ToString().Trim() + mEqmoE9UxRmX9ogcto.qZdWvqGMnV(119106);
+				this.dgvDetalle.Columns[20].HeaderText = dtImpuestos.Rows[0][5].ToString().Trim() + CadenasOcultas.Obtener(220790);
+				this.lblDescuento.Text = dtImpuestos.Rows[0][5].ToString().Trim() + CadenasOcultas.Obtener(119106);
 				this.dgvDetalle.Columns[21].HeaderText = dtImpuestos.Rows[0][5].ToString().Trim();
-				this.dgvDetalle.Columns[22].HeaderText = dtImpuestos.Rows[0][6].ToString().Trim() + mEqmoE9UxRmX9ogcto.qZdWvqGMnV(220790);
-				this.lblDesc2.Text = dtImpuestos.Rows[0][6].ToString().Trim() + mEqmoE9UxRmX9ogcto.qZdWvqGMnV(119106);
+				this.dgvDetalle.Columns[22].HeaderText = dtImpuestos.Rows[0][6].ToString().Trim() + CadenasOcultas.Obtener(220790);
+				this.lblDesc2.Text = dtImpuestos.Rows[0][6].ToString().Trim() + CadenasOcultas.Obtener(119106);
 				this.dgvDetalle.Columns[23].HeaderText = dtImpuestos.Rows[0][6].ToString().Trim();
-				this.dgvDetalle.Columns[24].HeaderText = dtImpuestos.Rows[0][7].ToString().Trim() + mEqmoE9UxRmX9ogcto.qZdWvqGMnV(220790);
-				this.lblDesc3.Text = dtImpuestos.Rows[0][7].ToString().Trim() + mEqmoE9UxRmX9ogcto.qZdWvqGMnV(119106);
+				this.dgvDetalle.Columns[24].HeaderText = dtImpuestos.Rows[0][7].ToString().Trim() + CadenasOcultas.Obtener(220790);
+				this.lblDesc3.Text = dtImpuestos.Rows[0][7].ToString().Trim() + CadenasOcultas.Obtener(119106);
 				this.dgvDetalle.Columns[25].HeaderText = dtImpuestos.Rows[0][7].ToString().Trim();
-				this.dgvDetalle.Columns[26].HeaderText = dtImpuestos.Rows[0][8].ToString().Trim() + mEqmoE9UxRmX9ogcto.qZdWvqGMnV(220790);
-				this.lblDesc4.Text = dtImpuestos.Rows[0][8].ToString().Trim() + mEqmoE9UxRmX9ogcto.qZdWvqGMnV(119106);
+				this.dgvDetalle.Columns[26].HeaderText = dtImpuestos.Rows[0][8].ToString().Trim() + CadenasOcultas.Obtener(220790);
+				this.lblDesc4.Text = dtImpuestos.Rows[0][8].ToString().Trim() + CadenasOcultas.Obtener(119106);
 				this.dgvDetalle.Columns[27].HeaderText = dtImpuestos.Rows[0][8].ToString().Trim();
-				this.dgvDetalle.Columns[28].HeaderText = dtImpuestos.Rows[0][9].ToString().Trim() + mEqmoE9UxRmX9ogcto.qZdWvqGMnV(220790);
-				this.lblDesc5.Text = dtImpuestos.Rows[0][9].ToString().Trim() + mEqmoE9UxRmX9ogcto.qZdWvqGMnV(119106);
+				this.dgvDetalle.Columns[28].HeaderText = dtImpuestos.Rows[0][9].ToString().Trim() + CadenasOcultas.Obtener(220790);
+				this.lblDesc5.Text = dtImpuestos.Rows[0][9].ToString().Trim() + CadenasOcultas.Obtener(119106);
 				this.dgvDetalle.Columns[29].HeaderText = dtImpuestos.Rows[0][9].ToString().Trim();
 			}
 		}
 
 		public void permisos(global::System.Data.SqlClient.SqlConnection conP)
 		{
-			string resultado = this.objFunciones.getSelectQueryString(mEqmoE9UxRmX9ogcto.qZdWvqGMnV(12214), mEqmoE9UxRmX9ogcto.qZdWvqGMnV(302478), mEqmoE9UxRmX9ogcto.qZdWvqGMnV(236496) + this.idUsuario.ToString(), conP);
+			string resultado = this.objFunciones.getSelectQueryString(CadenasOcultas.Obtener(12214), CadenasOcultas.Obtener(302478), CadenasOcultas.Obtener(236496) + this.idUsuario.ToString(), conP);
 			string[] valores = resultado.Split(new char[1]
 			{
 				'/'
@@ -484,12 +483,12 @@ namespace Sistema_Presupuesto
 			if (valores != null && valores.Length != 0)
 			{
 				this.iddepartamentoUsr = valores[0];
-				this.deptoGlobal = valores[1].Equals(mEqmoE9UxRmX9ogcto.qZdWvqGMnV(112484));
-				this.consultarTodos = valores[2].Equals(mEqmoE9UxRmX9ogcto.qZdWvqGMnV(112484));
-				this.boolVisto = valores[3].Equals(mEqmoE9UxRmX9ogcto.qZdWvqGMnV(112484));
-				this.chkVisto.Visible = valores[3].Equals(mEqmoE9UxRmX9ogcto.qZdWvqGMnV(112484));
+				this.deptoGlobal = valores[1].Equals(CadenasOcultas.Obtener(112484));
+				this.consultarTodos = valores[2].Equals(CadenasOcultas.Obtener(112484));
+				this.boolVisto = valores[3].Equals(CadenasOcultas.Obtener(112484));
+				this.chkVisto.Visible = valores[3].Equals(CadenasOcultas.Obtener(112484));
 			}
-			resultado = this.objFunciones.getSelectQueryString(mEqmoE9UxRmX9ogcto.qZdWvqGMnV(14116), mEqmoE9UxRmX9ogcto.qZdWvqGMnV(302790), "", conP);
+			resultado = this.objFunciones.getSelectQueryString(CadenasOcultas.Obtener(14116), CadenasOcultas.Obtener(302790), "", conP);
 			valores = resultado.Split(new char[1]
 			{
 				'/'
@@ -500,7 +499,7 @@ namespace Sistema_Presupuesto
 				this.idCarProd = Convert.ToInt32(valores[1]);
 				this.idTipoPres = Convert.ToInt32(valores[2]);
 			}
-			string permisosUsuario = this.objFunciones.getSelectQueryString(mEqmoE9UxRmX9ogcto.qZdWvqGMnV(13410), mEqmoE9UxRmX9ogcto.qZdWvqGMnV(236774), mEqmoE9UxRmX9ogcto.qZdWvqGMnV(112010) + this.idUsuario.ToString(), conP);
+			string permisosUsuario = this.objFunciones.getSelectQueryString(CadenasOcultas.Obtener(13410), CadenasOcultas.Obtener(236774), CadenasOcultas.Obtener(112010) + this.idUsuario.ToString(), conP);
 			if (permisosUsuario != null && !permisosUsuario.Equals(""))
 			{
 				this.verOC = short.Parse(permisosUsuario.Substring(6, 1));
@@ -512,23 +511,23 @@ namespace Sistema_Presupuesto
 			this.dgvDetalle.Rows.Clear();
 			this.dgvCotizaciones.Rows.Clear();
 			this.gbCondicionesBusqueda.Visible = true;
-			string selectText = mEqmoE9UxRmX9ogcto.qZdWvqGMnV(303030);
-			string whereText = mEqmoE9UxRmX9ogcto.qZdWvqGMnV(303350) + this.sysFormat + mEqmoE9UxRmX9ogcto.qZdWvqGMnV(303634);
-			string filtros = mEqmoE9UxRmX9ogcto.qZdWvqGMnV(304898);
+			string selectText = CadenasOcultas.Obtener(303030);
+			string whereText = CadenasOcultas.Obtener(303350) + this.sysFormat + CadenasOcultas.Obtener(303634);
+			string filtros = CadenasOcultas.Obtener(304898);
 			if (idOrdenCompra != 0)
 			{
-				filtros = filtros + mEqmoE9UxRmX9ogcto.qZdWvqGMnV(305140) + idOrdenCompra.ToString();
+				filtros = filtros + CadenasOcultas.Obtener(305140) + idOrdenCompra.ToString();
 			}
 			if (this.deptoGlobal)
 			{
 				if (this.consultarTodos)
 				{
-					filtros = filtros + mEqmoE9UxRmX9ogcto.qZdWvqGMnV(246200) + this.idUsuario.ToString() + mEqmoE9UxRmX9ogcto.qZdWvqGMnV(246378) + this.idUsuario.ToString() + mEqmoE9UxRmX9ogcto.qZdWvqGMnV(246574);
+					filtros = filtros + CadenasOcultas.Obtener(246200) + this.idUsuario.ToString() + CadenasOcultas.Obtener(246378) + this.idUsuario.ToString() + CadenasOcultas.Obtener(246574);
 				}
 			}
 			else
 			{
-				filtros = filtros + mEqmoE9UxRmX9ogcto.qZdWvqGMnV(246582) + this.iddepartamentoUsr;
+				filtros = filtros + CadenasOcultas.Obtener(246582) + this.iddepartamentoUsr;
 			}
 			if (busqueda)
 			{
@@ -536,30 +535,30 @@ namespace Sistema_Presupuesto
 				{
 					int folioCotizacion;
 					int.TryParse(this.txtCotizacionB.Text.Trim(), out folioCotizacion);
-					filtros = filtros + mEqmoE9UxRmX9ogcto.qZdWvqGMnV(305192) + folioCotizacion.ToString();
+					filtros = filtros + CadenasOcultas.Obtener(305192) + folioCotizacion.ToString();
 				}
 				if (this.chkFecha.Checked)
 				{
-					filtros = filtros + mEqmoE9UxRmX9ogcto.qZdWvqGMnV(305240) + this.dtpFechaB.Value.ToString(this.formatoFecha) + mEqmoE9UxRmX9ogcto.qZdWvqGMnV(4694);
+					filtros = filtros + CadenasOcultas.Obtener(305240) + this.dtpFechaB.Value.ToString(this.formatoFecha) + CadenasOcultas.Obtener(4694);
 				}
 				if (this.chkProveedor.Checked)
 				{
-					filtros = filtros + mEqmoE9UxRmX9ogcto.qZdWvqGMnV(305300) + this.cmbProveedores.SelectedValue.ToString();
+					filtros = filtros + CadenasOcultas.Obtener(305300) + this.cmbProveedores.SelectedValue.ToString();
 				}
 				if (this.chkDepartamento.Checked)
 				{
-					filtros = filtros + mEqmoE9UxRmX9ogcto.qZdWvqGMnV(246582) + this.cmbDepartamentos.SelectedValue.ToString();
+					filtros = filtros + CadenasOcultas.Obtener(246582) + this.cmbDepartamentos.SelectedValue.ToString();
 				}
 				if (this.chkSolicitante.Checked)
 				{
-					filtros = filtros + mEqmoE9UxRmX9ogcto.qZdWvqGMnV(305348) + this.cmbSolicitante.SelectedValue.ToString() + mEqmoE9UxRmX9ogcto.qZdWvqGMnV(3952);
+					filtros = filtros + CadenasOcultas.Obtener(305348) + this.cmbSolicitante.SelectedValue.ToString() + CadenasOcultas.Obtener(3952);
 				}
 				if (this.chkCotizador.Checked)
 				{
-					filtros = filtros + mEqmoE9UxRmX9ogcto.qZdWvqGMnV(305536) + this.cmbCotizador.SelectedValue.ToString() + mEqmoE9UxRmX9ogcto.qZdWvqGMnV(3952);
+					filtros = filtros + CadenasOcultas.Obtener(305536) + this.cmbCotizador.SelectedValue.ToString() + CadenasOcultas.Obtener(3952);
 				}
 			}
-			filtros += mEqmoE9UxRmX9ogcto.qZdWvqGMnV(305844);
+			filtros += CadenasOcultas.Obtener(305844);
 			DataTable dtOrdenes = this.objFunciones.getSelectQueryBusquedaGrid(selectText, whereText, filtros, conLCC);
 			if (dtOrdenes != null && dtOrdenes.Rows.Count > 0)
 			{
