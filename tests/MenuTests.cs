@@ -412,7 +412,7 @@ namespace Sistema_Presupuesto.Tests
             return false;
         }
 
-        // Issue 6: each menu item that opens a form opens it (every form it opens is closed at once).
+        // Each menu item that opens a form opens it (every form it opens is closed at once).
         [Fact]
         public void LasOpcionesDelMenuAbrenSusVentanas()
         {
