@@ -96,10 +96,10 @@ namespace Sistema_Presupuesto
                 dtInicio = this.funSQL.getSelectQueryBusquedaGrid("qVistaSalidasOperacionEncabezado", "DISTINCT cabEnt.idEntrada", "INNER JOIN qVistaSalidasLogistica AS Salidas ON Salidas.idOperacionDetalle = qVistaSalidasOperacionEncabezado.idOperacionDetalle INNER JOIN qLogAduanaEntradaVsSalida AS docEntVsSal ON Salidas.doctosalida_id = docEntVsSal.doctosalida_id INNER JOIN qVistaComercioExteriorEncabezado AS cabEnt ON cabEnt.Waybill = docEntVsSal.Waybill OUTER APPLY (SELECT TOP 1 cli2.id,cli2.nombre,cli2.RFC FROM clientes AS cli LEFT OUTER JOIN catClientesGrupos AS cliSub ON (cliSub.idClienteSubgrupo = 1 OR cliSub.idClienteSubgrupo=2) LEFT OUTER JOIN clientes AS cli2 ON cli2.id = cliSub.idCliente WHERE cli2.id is not NULL AND cliSub.idClienteSubgrupo in (1,2) and cli.id NOT IN (SELECT id FROM qVistaClientes) AND cli.id = qVistaSalidasOperacionEncabezado.idCliente OR (cli.id IN (SELECT id FROM qVistaClientes) AND cli.id = qVistaSalidasOperacionEncabezado.idCliente) ORDER BY cli.id DESC,cliSub.idConfiguracion) AS idCliente WHERE idEntrada > 0 ORDER BY idEntrada", this.conSQL);
             if (dtInicio != null && dtInicio.Rows.Count > 0)
             {
-                this.cbDocInicio.DataSource = (object)dtInicio;
+                this.cbDocInicio.DataSource = dtInicio;
                 this.cbDocInicio.DisplayMember = dtInicio.Columns[0].ColumnName;
                 dtFinal = dtInicio.Copy();
-                this.cbDocFinal.DataSource = (object)dtFinal;
+                this.cbDocFinal.DataSource = dtFinal;
                 this.cbDocFinal.DisplayMember = dtInicio.Columns[0].ColumnName;
                 this.cbDocFinal.SelectedIndex = dtFinal.Rows.Count - 1;
             }
