@@ -57,7 +57,7 @@ namespace Sistema_Presupuesto.Tests
             }
         }
 
-        // Job 1, reopening the access settings: the window shows what the save wrote (miconexion.sys), and keeps the
+        // Reopening the access settings, the window shows what the save wrote (miconexion.sys), and keeps the
         // refresh and notice settings that its save writes again.
         [Fact]
         public void Job01_LaConfiguracionDeAccesoMuestraLoGuardado()
@@ -123,7 +123,7 @@ static class Lanzador
     }
 }";
 
-        // Job 1 on a first start: saving the access settings (its Comercial and Contabilidad users filled in) restarts the program for real; the first process ends
+        // On a first start, saving the access settings (its Comercial and Contabilidad users filled in) restarts the program for real; the first process ends
         // and the new one lists the server's databases.
         [Fact]
         public void Job01_GuardarElAccesoReiniciaElProgramaYTerminaElAnterior()
@@ -164,7 +164,7 @@ static class Lanzador
             }
         }
 
-        // Job 3: on a company database (the accounting system's) without the program's tables the login creates them, and seeds the
+        // On a company database (the accounting system's) without the program's tables the login creates them, and seeds the
         // permissions (PermisosDORRIMEX, whose users are those of usuarios_sp_dorrimex); the login then reads it.
         [Fact]
         public void Job03_CrearLaBaseDeLaEmpresaSiembraLosPermisos()
@@ -189,7 +189,7 @@ static class Lanzador
                 Assert.Equal("16", new clsFunciones().getSelectQueryStringA("SELECT COUNT(*) FROM PermisosDORRIMEX", conexion));
         }
 
-        // Job 5: the login offers the licence window when it finds no valid licence (frmAccesoSistema.hayLicencia). A
+        // The login offers the licence window when it finds no valid licence (frmAccesoSistema.hayLicencia). A
         // made-up key is refused, nothing is stored where the checks read (Licencias, SPS_Licencia), and the window
         // answers No, so the login stops there.
         [Fact]

@@ -108,7 +108,7 @@ namespace Sistema_Presupuesto.Tests
         static int Fila(DataGridView dgv, string columna, int folio) =>
             dgv.Rows.Cast<DataGridViewRow>().First(r => r.Cells[columna].Value.ToString() == folio.ToString()).Index;
 
-        // Job 4: the menu's Load reads the user that frmUsuarios made (name, department, mail) with no error.
+        // The menu's Load reads the user that frmUsuarios made (name, department, mail) with no error.
         [Fact]
         public void Job04_ElMenuAbreConUnUsuarioDadoDeAltaEnUsuarios()
         {
@@ -478,7 +478,7 @@ namespace Sistema_Presupuesto.Tests
             }
         }
 
-        // Job 8, Ayuda › Manual de usuario: the PDF beside the program is handed to the system's opener (here an
+        // Ayuda › Manual de usuario: the PDF beside the program is handed to the system's opener (here an
         // xdg-open put first on the PATH, which writes down what it was given).
         [Fact]
         public void Job08_ElManualSeEntregaAlProgramaQueAbreDocumentos()

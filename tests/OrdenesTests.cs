@@ -444,7 +444,7 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void J43_AutorizacionesDeLaOrden()
         {
-            // la orden autorizada en su ventana (job 36) por el usuario 1
+            // la orden autorizada en su ventana por el usuario 1
             int oc = OrdenDeCotizacion(false);
             Assert.Contains("La OC se generó exitosamente", AutorizarPorPrioridad(oc));
             DataTable elaboro = null, autorizo = null;
@@ -713,7 +713,7 @@ namespace Sistema_Presupuesto.Tests
         public void J39_ImprimirLaOrdenConElFormatoDelSistemaContable()
         {
             Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM Tbl_Compras_RutasPDF WHERE Descripcion = '13') INSERT INTO Tbl_Compras_RutasPDF (Descripcion, Ruta, Principal) VALUES ('13', 'Plantillas/OrdenCompra.rdl', 1)");
-            // una orden autorizada en su ventana (job 36): su impresión busca el documento por la serie y el folio que guardó
+            // una orden autorizada en su ventana: su impresión busca el documento por la serie y el folio que guardó
             int oc = OrdenDeCotizacion(false);
             Assert.Contains("La OC se generó exitosamente", AutorizarPorPrioridad(oc));
             string visto = null, documento, referencia = Referencia(oc);
@@ -733,7 +733,7 @@ namespace Sistema_Presupuesto.Tests
         [Fact]
         public void J45_VolverACotizarDesdeUnaOrdenAutorizada()
         {
-            // una orden autorizada en su ventana (job 36)
+            // una orden autorizada en su ventana
             int oc = OrdenDeCotizacion(false);
             Assert.Contains("La OC se generó exitosamente", AutorizarPorPrioridad(oc));
             Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM proveedores WHERE CodigoProveedor = 'P002') INSERT INTO proveedores (Nombre, CodProveedor, CodigoProveedor, ProveedorLK, Tipo, Status, Activo) VALUES ('Ferretera del Bajío', 'P002', 'P002', 2, 'Proveedor', 'Alta', 1)");
