@@ -508,7 +508,7 @@ namespace Sistema_Presupuesto.Tests
         }
 
         // The search popup behind clsFunciones.getSelectQueryBusqueda: the callers ask it for one column
-        // (ControlesFormularios, frmCotizar, frmSolicitud…); the user filters by text and double-clicks a row.
+        // (frmCapturaCotizacion, frmCotizar, frmSolicitud…); the user filters by text and double-clicks a row.
         [Theory]
         [InlineData("IDPROYECTO", "2", 2)]
         [InlineData("IDPROYECTO, CODIGO, NOMBRE", "ofi", 2)]
