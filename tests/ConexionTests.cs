@@ -60,7 +60,7 @@ namespace Sistema_Presupuesto.Tests
         // Reopening the access settings, the window shows what the save wrote (miconexion.sys), and keeps the
         // refresh and notice settings that its save writes again.
         [Fact]
-        public void Job01_LaConfiguracionDeAccesoMuestraLoGuardado()
+        public void LaConfiguracionDeAccesoMuestraLoGuardado()
         {
             new clsFuncionesConexionSQL().setParametrosConexionSistema(Entorno.Servidor, Entorno.Usuario, Entorno.Clave, "comercial", "claveComercial", "conta", "claveConta", true, true);
             try
@@ -126,7 +126,7 @@ static class Lanzador
         // On a first start, saving the access settings (its Comercial and Contabilidad users filled in) restarts the program for real; the first process ends
         // and the new one lists the server's databases.
         [Fact]
-        public void Job01_GuardarElAccesoReiniciaElProgramaYTerminaElAnterior()
+        public void GuardarElAccesoReiniciaElProgramaYTerminaElAnterior()
         {
             string carpeta = Path.Combine(Path.GetTempPath(), "reinicio_" + Guid.NewGuid().ToString("N"));
             foreach (string archivo in Directory.GetFiles(Entorno.Carpeta, "*", SearchOption.AllDirectories).Where(a => Path.GetFileName(a) != "miconexion.sys"))
@@ -167,7 +167,7 @@ static class Lanzador
         // On a company database (the accounting system's) without the program's tables the login creates them, and seeds the
         // permissions (PermisosDORRIMEX, whose users are those of usuarios_sp_dorrimex); the login then reads it.
         [Fact]
-        public void Job03_CrearLaBaseDeLaEmpresaSiembraLosPermisos()
+        public void CrearLaBaseDeLaEmpresaSiembraLosPermisos()
         {
             string nueva = "EmpresaPermisos" + DateTime.Now.Ticks;
             Entorno.ConfigurarAcceso();
@@ -193,7 +193,7 @@ static class Lanzador
         // made-up key is refused, nothing is stored where the checks read (Licencias, SPS_Licencia), and the window
         // answers No, so the login stops there.
         [Fact]
-        public void Job05_UnaLicenciaInventadaSeRechazaYNoSeGuarda()
+        public void UnaLicenciaInventadaSeRechazaYNoSeGuarda()
         {
             const string guardadas = "SELECT (SELECT COUNT(*) FROM Licencias) + (SELECT COUNT(*) FROM SPS_Licencia)";
             Func<string> contar = () => { using (var conexion = Entorno.Conexion()) return new clsFunciones().getSelectQueryStringA(guardadas, conexion); };

@@ -110,7 +110,7 @@ namespace Sistema_Presupuesto.Tests
 
         // The menu's Load reads the user that frmUsuarios made (name, department, mail) with no error.
         [Fact]
-        public void Job04_ElMenuAbreConUnUsuarioDadoDeAltaEnUsuarios()
+        public void ElMenuAbreConUnUsuarioDadoDeAltaEnUsuarios()
         {
             using (var dialogos = new Dialogos())
             {
@@ -121,7 +121,7 @@ namespace Sistema_Presupuesto.Tests
         }
 
         [Fact]
-        public void Job09_SolicitudesEnAutorizacionMisSolicitudesYAbrirUna()
+        public void SolicitudesEnAutorizacionMisSolicitudesYAbrirUna()
         {
             int material = Datos.Folios["material"], acero = Datos.Folios["acero"], papel = Datos.Folios["papel"];
             using (var dialogos = new Dialogos())
@@ -147,7 +147,7 @@ namespace Sistema_Presupuesto.Tests
         }
 
         [Fact]
-        public void Job10_SolicitudesAutorizadasPorCotizarMisSolicitudesYAbrirUna()
+        public void SolicitudesAutorizadasPorCotizarMisSolicitudesYAbrirUna()
         {
             int material = Datos.Folios["material"], papel = Datos.Folios["papel"], tornillos = Datos.Folios["tornillos"];
             using (var dialogos = new Dialogos())
@@ -172,7 +172,7 @@ namespace Sistema_Presupuesto.Tests
         }
 
         [Fact]
-        public void Job11_CotizacionesCapturadasSusFiltrosYAbrirUna()
+        public void CotizacionesCapturadasSusFiltrosYAbrirUna()
         {
             int papel = Datos.Folios["cotización papel"], tornillos = Datos.Folios["cotización tornillos"], parcial = Datos.Folios["parcial"];
             using (var dialogos = new Dialogos())
@@ -211,7 +211,7 @@ namespace Sistema_Presupuesto.Tests
         }
 
         [Fact]
-        public void Job12_OrdenesPorAutorizarMisOrdenesYAbrirUna()
+        public void OrdenesPorAutorizarMisOrdenesYAbrirUna()
         {
             int deAna = Datos.Folios["orden papel"], deBeto = Datos.Folios["orden tornillos"];
             using (var dialogos = new Dialogos())
@@ -240,7 +240,7 @@ namespace Sistema_Presupuesto.Tests
         // "Mis montos": of the OCs to authorize, only those within the user's amount range (the range he signs in frmMontos,
         // that the double-click on an OC checks) stay on screen; the top one among those that go.
         [Fact]
-        public void Job12_MisMontosDejaLasOrdenesDentroDeSuRango()
+        public void MisMontosDejaLasOrdenesDentroDeSuRango()
         {
             int deAna = Datos.Folios["orden papel"], deBeto = Datos.Folios["orden tornillos"];
             decimal papel = Datos.Importe("papel"), tornillos = Datos.Importe("tornillos");
@@ -261,7 +261,7 @@ namespace Sistema_Presupuesto.Tests
         }
 
         [Fact]
-        public void Job13_OrdenesAutorizadasSusFiltrosYAbrirUna()
+        public void OrdenesAutorizadasSusFiltrosYAbrirUna()
         {
             int deAna = Datos.Folios["orden papel"], deBeto = Datos.Folios["orden tornillos"];
             using (var dialogos = new Dialogos())
@@ -299,7 +299,7 @@ namespace Sistema_Presupuesto.Tests
         }
 
         [Fact]
-        public void Job14_RefrescoOcultarMaximizarFiltroPorProyectoYBuscarSolicitud()
+        public void RefrescoOcultarMaximizarFiltroPorProyectoYBuscarSolicitud()
         {
             // the refresh time chosen in the other-settings window is the menu's at its next opening
             using (var configuracion = AdministracionTests.AbrirMenu())
@@ -481,7 +481,7 @@ namespace Sistema_Presupuesto.Tests
         // Ayuda › Manual de usuario: the PDF beside the program is handed to the system's opener (here an
         // xdg-open put first on the PATH, which writes down what it was given).
         [Fact]
-        public void Job08_ElManualSeEntregaAlProgramaQueAbreDocumentos()
+        public void ElManualSeEntregaAlProgramaQueAbreDocumentos()
         {
             string carpeta = Path.Combine(Path.GetTempPath(), "abridor_" + Guid.NewGuid().ToString("N")), recibido = Path.Combine(carpeta, "recibido");
             Directory.CreateDirectory(carpeta);

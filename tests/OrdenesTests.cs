@@ -39,7 +39,7 @@ namespace Sistema_Presupuesto.Tests
 
 
         [Fact]
-        public void J35_OrdenCompraParaUnProveedorAbreConSusCatalogos()
+        public void OrdenCompraParaUnProveedorAbreConSusCatalogos()
         {
             Entorno.Ejecutar("INSERT INTO proveedores (nombre, activo) VALUES ('Tornillería del Norte', 1)");
             List<string> proveedores = null;
@@ -85,7 +85,7 @@ namespace Sistema_Presupuesto.Tests
         }
 
         [Fact]
-        public void J37_AutorizarOrdenesMarcadas_UnaAutorizacionPorUsuarioYOrden()
+        public void AutorizarOrdenesMarcadas_UnaAutorizacionPorUsuarioYOrden()
         {
             int oc1 = OrdenDeCotizacion(false), oc2 = OrdenDeCotizacion(false), oc3 = OrdenDeCotizacion(false);
             using (var d = new Dialogos(DialogResult.Yes))
@@ -108,7 +108,7 @@ namespace Sistema_Presupuesto.Tests
         }
 
         [Fact]
-        public void J46_OtrosReportesSinElProgramaDeReportesLoDice()
+        public void OtrosReportesSinElProgramaDeReportesLoDice()
         {
             using (var d = new Dialogos())
             using (var menu = AbrirMenu())
@@ -120,7 +120,7 @@ namespace Sistema_Presupuesto.Tests
         }
 
         [Fact]
-        public void J47_ReporteDeOrdenesDeCompra()
+        public void ReporteDeOrdenesDeCompra()
         {
             int oc = OrdenDeCotizacion();
             DataGridView grid = null;
@@ -180,7 +180,7 @@ namespace Sistema_Presupuesto.Tests
 
 
         [Fact]
-        public void J38_AutorizarYCrearEnCONTPAQi()
+        public void AutorizarYCrearEnCONTPAQi()
         {
             // antes, una orden del mismo proveedor con otras notas, que queda por enviar, y otra rechazada en su ventana, que marcada no se envía
             OrdenDeCotizacion(false);
@@ -217,7 +217,7 @@ namespace Sistema_Presupuesto.Tests
         }
 
         [Fact]
-        public void J36_RevisarUnaOrden_SoloDentroDelMontoDelUsuario()
+        public void RevisarUnaOrden_SoloDentroDelMontoDelUsuario()
         {
             // quien revisa: un usuario con permiso de órdenes de compra en la ventana de permisos
             int revisa = AdministracionTests.UsuarioConPermisos("jrevisa", "Julia Revisa", "chkOrdenCompra");
@@ -367,7 +367,7 @@ namespace Sistema_Presupuesto.Tests
         static string Texto(Form f, string control) => f.Controls.Find(control, true).Single().Text;
 
         [Fact]
-        public void J36_LaVentanaDeLaOrdenCargaLaOrdenElegida()
+        public void LaVentanaDeLaOrdenCargaLaOrdenElegida()
         {
             int oc = OrdenDeCotizacion(false);
             string datos = null, solicitud = null;
@@ -418,7 +418,7 @@ namespace Sistema_Presupuesto.Tests
         }
 
         [Fact]
-        public void J36_RechazarEnLaVentana_GuardaElMotivoYLaOrdenQuedaRechazada()
+        public void RechazarEnLaVentana_GuardaElMotivoYLaOrdenQuedaRechazada()
         {
             ReglaDeAutorizacion();
             int oc = OrdenDeCotizacion(false);
@@ -429,7 +429,7 @@ namespace Sistema_Presupuesto.Tests
         }
 
         [Fact]
-        public void J36_AutorizarEnLaVentana_CreaLaOrdenEnCONTPAQiYQuedaAutorizada()
+        public void AutorizarEnLaVentana_CreaLaOrdenEnCONTPAQiYQuedaAutorizada()
         {
             ReglaDeAutorizacion();
             int oc = OrdenDeCotizacion(false);
@@ -442,7 +442,7 @@ namespace Sistema_Presupuesto.Tests
         }
 
         [Fact]
-        public void J43_AutorizacionesDeLaOrden()
+        public void AutorizacionesDeLaOrden()
         {
             // la orden autorizada en su ventana por el usuario 1
             int oc = OrdenDeCotizacion(false);
@@ -471,7 +471,7 @@ namespace Sistema_Presupuesto.Tests
         }
 
         [Fact]
-        public void J43_VerElPDFDeLaSolicitudDeLaOrden()
+        public void VerElPDFDeLaSolicitudDeLaOrden()
         {
             string carpeta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "evidencias_" + Guid.NewGuid().ToString("N"));
             System.IO.Directory.CreateDirectory(carpeta);
@@ -516,7 +516,7 @@ namespace Sistema_Presupuesto.Tests
         }
 
         [Fact]
-        public void J44_RevisarPresupuesto_DisponibleOExcedido()
+        public void RevisarPresupuesto_DisponibleOExcedido()
         {
             // el presupuesto del mes en curso, con su nombre
             string mes = new System.Globalization.CultureInfo("es-MX").DateTimeFormat.GetMonthName(DateTime.Today.Month);
@@ -525,7 +525,7 @@ namespace Sistema_Presupuesto.Tests
         }
 
         [Fact]
-        public void J39_ImprimirLaOrdenConCrystal()
+        public void ImprimirLaOrdenConCrystal()
         {
             // Crystal Reports instalado, como lo busca la ventana
             Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Business Objects\Crystal Reports").Dispose();
@@ -560,7 +560,7 @@ namespace Sistema_Presupuesto.Tests
 
         // Reenviar la orden al proveedor: se eligen los correos, el reporte de sus partidas va adjunto y la orden queda enviada.
         [Fact]
-        public void J40_EnviarLaOrdenPorCorreo()
+        public void EnviarLaOrdenPorCorreo()
         {
             Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Business Objects\Crystal Reports").Dispose();
             System.IO.Directory.CreateDirectory(System.IO.Path.Combine(Entorno.Carpeta, "PDF"));   // la carpeta de los PDF junto al programa
@@ -674,7 +674,7 @@ namespace Sistema_Presupuesto.Tests
         }
 
         [Fact]
-        public void J42_CancelarLineaDeOrden_ListaLasOrdenesVigentes()
+        public void CancelarLineaDeOrden_ListaLasOrdenesVigentes()
         {
             int vigente = OrdenDeCotizacion(), cancelada = OrdenDeCotizacion();
             Entorno.Ejecutar("UPDATE OrdenesCompra SET Cancelada = 1 WHERE IDOrdenCompra = " + cancelada);
@@ -687,7 +687,7 @@ namespace Sistema_Presupuesto.Tests
 
         // Cancelar la primera partida (10 hojas a 5): el movimiento de la orden en CONTPAQi queda cancelado con la cantidad por pedir.
         [Fact]
-        public void J42_CancelarUnaLineaDeLaOrdenEnCONTPAQi()
+        public void CancelarUnaLineaDeLaOrdenEnCONTPAQi()
         {
             int oc = OrdenDeCotizacion();
             List<string> partidas = null;
@@ -710,7 +710,7 @@ namespace Sistema_Presupuesto.Tests
         }
 
         [Fact]
-        public void J39_ImprimirLaOrdenConElFormatoDelSistemaContable()
+        public void ImprimirLaOrdenConElFormatoDelSistemaContable()
         {
             Entorno.Ejecutar("IF NOT EXISTS (SELECT * FROM Tbl_Compras_RutasPDF WHERE Descripcion = '13') INSERT INTO Tbl_Compras_RutasPDF (Descripcion, Ruta, Principal) VALUES ('13', 'Plantillas/OrdenCompra.rdl', 1)");
             // una orden autorizada en su ventana: su impresión busca el documento por la serie y el folio que guardó
@@ -731,7 +731,7 @@ namespace Sistema_Presupuesto.Tests
         }
 
         [Fact]
-        public void J45_VolverACotizarDesdeUnaOrdenAutorizada()
+        public void VolverACotizarDesdeUnaOrdenAutorizada()
         {
             // una orden autorizada en su ventana
             int oc = OrdenDeCotizacion(false);
@@ -784,7 +784,7 @@ namespace Sistema_Presupuesto.Tests
         }
 
         [Fact]
-        public void J35_OrdenDeUnProveedorDesdeElMenu_SeDaDeAltaEnCONTPAQi()
+        public void OrdenDeUnProveedorDesdeElMenu_SeDaDeAltaEnCONTPAQi()
         {
             ReglaDeAutorizacion();
             int oc = OrdenDeCotizacion(false);
@@ -819,7 +819,7 @@ namespace Sistema_Presupuesto.Tests
         }
 
         [Fact]
-        public void J41_ReactivarLaCotizacion_BorraLaOrdenYSusPartidas()
+        public void ReactivarLaCotizacion_BorraLaOrdenYSusPartidas()
         {
             int oc = OrdenDeCotizacion(false);
             // el usuario autoriza órdenes de su departamento por el monto: la ventana le muestra el botón
@@ -855,7 +855,7 @@ namespace Sistema_Presupuesto.Tests
         }
 
         [Fact]
-        public void J41_CancelarEnLaVentanaDeUnaOrden_LaCierra()
+        public void CancelarEnLaVentanaDeUnaOrden_LaCierra()
         {
             int oc = OrdenDeCotizacion(false);
             bool cerrada = false;
@@ -871,7 +871,7 @@ namespace Sistema_Presupuesto.Tests
         }
 
         [Fact]
-        public void J72_ComprasListaLasCotizacionesGanadoras()
+        public void ComprasListaLasCotizacionesGanadoras()
         {
             Entorno.Ejecutar("INSERT INTO COMCOTcabecera (CotSOLNUM, CotPROVEEDOR, CotFECHA, ObsAnalistaCom, CotDESCRIPCION, IDESTATUS, CotSTATUS, CodDEPARTAMENTO) VALUES (70, 'Tornillería del Norte', GETDATE(), '', 'Tornillos', 1, 1, 'CMP')");
             Entorno.Ejecutar("INSERT INTO COMCOTdetalle (CotNUM, CotIMPORTE) VALUES ((SELECT MAX(CotNUM) FROM COMCOTcabecera), 300)");
@@ -896,7 +896,7 @@ namespace Sistema_Presupuesto.Tests
         // Saldar lo comprometido contra lo pagado en AdminPAQ, desde el menú: el movimiento 501 (documento 71, pagado en un 25 %) y el
         // 601 (documento 81, pagado por completo), con 4 y 2 unidades pagadas según el SDK.
         [Fact]
-        public void J73_SaldarComprometido()
+        public void SaldarComprometido()
         {
             string carpeta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "saldar_" + Guid.NewGuid().ToString("N"));
             System.IO.Directory.CreateDirectory(carpeta);
