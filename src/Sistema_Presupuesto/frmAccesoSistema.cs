@@ -697,12 +697,12 @@ namespace Sistema_Presupuesto
                                                     break;
 
                                             }
-
-                                            //Mandamos datos a el frmMenuPrincipal
-                                            frmMenu.setDatosUsuario(txtUsuario.Text, idUsuario);
-                                            frmMenu.Show();
-                                            this.Dispose();
                                         }
+
+                                        //Mandamos datos a el frmMenuPrincipal
+                                        frmMenu.setDatosUsuario(txtUsuario.Text, idUsuario);
+                                        frmMenu.Show();
+                                        this.Dispose();
                                         #endregion
                                     }
         }
