@@ -296,8 +296,8 @@ namespace Sistema_Presupuesto
             }
             //consulta si esta agregado la condición a que si la recepción es igual a 1 o no por que si quiero validar es la disponibilidad 
             //2 = solicitado (entonces resto los egresos) 1 = recibido (resto los ingresos)
-            dtTempMovPres = objFunciones.getSelectQueryBusquedaGrid("niv1, niv2, niv3, IIF(movpres = 0, 2, IIF(movpres = 1, 0, IIF(movpres = 2, 1, '')))AS movpres, CAST(SUM(dispo) AS VARCHAR(50)) AS dispo",
-                        filtroMovPres, " niv6 = '" + idProyA.ToString() + "' AND activo = 1 GROUP BY niv1, niv2, niv3, movpres, niv2Desc", conBPC);
+            dtTempMovPres = objFunciones.getSelectQueryBusquedaGrid("VIEW_PROY_CONTABLE", "niv1, niv2, niv3, IIF(movpres = 0, 2, IIF(movpres = 1, 0, IIF(movpres = 2, 1, '')))AS movpres, CAST(SUM(dispo) AS VARCHAR(50)) AS dispo",
+                        " niv6 = '" + idProyA.ToString() + "' AND activo = 1" + filtroMovPres + " GROUP BY niv1, niv2, niv3, movpres, niv2Desc", conBPC);
             if(dtTempMovPres == null || (dtTempMovPres != null && dtTempMovPres.Rows.Count == 0))
             {
                 MessageBox.Show("Este proyecto no tiene movimientos presupuestales, favor de verificar.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
