@@ -139,7 +139,7 @@ namespace Sistema_Presupuesto
                                 objFunciones.setUpdateQuery("Cotizaciones", "StatusEnv = 3", "IDCotizacion = " + idCotizacion + "", myConnSOLCO);
                                 lblMenEstCorr.Text = "POR APROBAR";
                             }
-                            else if (!enviado && tipoEnvio == 2)
+                            else if (enviado && tipoEnvio == 1)
                             {
                                 objFunciones.setUpdateQuery("Cotizaciones", "StatusEnv = 4", "IDCotizacion = " + idCotizacion + "", myConnSOLCO);
                                 lblMenEstCorr.Text = "APROBADO";
