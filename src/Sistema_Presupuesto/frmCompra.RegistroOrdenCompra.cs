@@ -519,7 +519,7 @@ namespace Sistema_Presupuesto
                         Wreng4 = row.Cells[5].Value.ToString();
                         float cantComprar = Single.Parse(row.Cells[6].Value.ToString());
 
-                        if (rbtnDolares3.Checked)
+                        if (rbtnDolares4.Checked)
                         {
                             float costoFila = (Single.Parse(row.Cells[8].Value.ToString()) * cantComprar) - montoDocto;
                             costoTotal1 += costoFila;
@@ -618,7 +618,7 @@ namespace Sistema_Presupuesto
 
                             
 
-                            if (rbtnDolares3.Checked)
+                            if (rbtnDolares4.Checked)
                             {
                                 costoUS = Double.Parse(row.Cells[8].Value.ToString());
                                 costoRegional = costoUS * tcTotal1;
@@ -675,7 +675,7 @@ namespace Sistema_Presupuesto
                         Wreng5 = row.Cells[5].Value.ToString();
                         float cantComprar = Single.Parse(row.Cells[6].Value.ToString());
 
-                        if (rbtnDolares3.Checked)
+                        if (rbtnDolares5.Checked)
                         {
                             float costoFila = (Single.Parse(row.Cells[8].Value.ToString()) * cantComprar) - montoDocto;
                             costoTotal1 += costoFila;
@@ -774,7 +774,7 @@ namespace Sistema_Presupuesto
 
                             
 
-                            if (rbtnDolares3.Checked)
+                            if (rbtnDolares5.Checked)
                             {
                                 
                                 costoUS = Double.Parse(row.Cells[8].Value.ToString());
