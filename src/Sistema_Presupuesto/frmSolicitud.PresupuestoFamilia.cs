@@ -154,7 +154,7 @@ namespace Sistema_Presupuesto
                         }
 
                         DataTable dtPresActGral = objFunciones.getSelectQueryBusquedaGrid("getAprobacion" + clasificacion + "Solicitudes",
-                            "*", "idEstatus not in (3,4) and idDepartamento = " + idDepto + " and anio = " + anio + clasiPresAnual + " and clasificacion = '" + clasificacion + "' and tipo = '" + clasificacion + "' and idFamilia in (" + queryCatPres + ") ORDER BY Presupuesto" + clasificacion, conPresConFam);
+                            "*", "idEstatus not in (3,4) and idDepartamento = " + idDepto + " and anio = '" + anio + clasiPresAnual + "' and clasificacion = '" + clasificacion + "' and tipo = '" + clasificacion + "' and idFamilia in (" + queryCatPres + ") ORDER BY Presupuesto" + clasificacion, conPresConFam);
                         foreach(DataRow rows in dtDepaDetallePresupuesto.Rows)
                         {
                             if (idTipoPres == 0)
