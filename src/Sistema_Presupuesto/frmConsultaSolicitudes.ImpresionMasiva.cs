@@ -66,7 +66,7 @@ namespace Sistema_Presupuesto
                         //Verificar tipo de solicitud de modificacion.
                         if (miTablaP != null && miTablaP.Rows.Count > 0)
                         {
-                            tipoBoleta = comillas(miTablaP.Rows[0][11].ToString());
+                            tipoBoleta = comillas(miTablaP.Rows[0][2].ToString());
                         }
                     }
                     else
