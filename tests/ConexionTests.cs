@@ -151,7 +151,7 @@ static class Lanzador
             {
                 Assert.True(esperar(() => File.Exists(procesos) && File.ReadAllLines(procesos).Length == 2), "el programa no se reinició");
                 Assert.True(primero.WaitForExit(30000), "el proceso anterior sigue vivo");
-                Assert.True(esperar(() => File.Exists(empresas)), "el programa reiniciado no mostró el acceso");
+                Assert.True(esperar(() => File.Exists(empresas) && File.ReadAllLines(empresas).Length > 0), "el programa reiniciado no mostró el acceso");
                 Assert.Contains(Entorno.Empresa, File.ReadAllLines(empresas));
                 int segundo = int.Parse(File.ReadAllLines(procesos)[1]);
                 Assert.True(esperar(() => !Process.GetProcesses().Any(p => p.Id == segundo)), "el programa reiniciado no terminó al cancelar el acceso");
