@@ -381,8 +381,8 @@ namespace Sistema_Presupuesto
                 objFunciones.setInsertQuery(tabla, campo, valor, consql);
                 int idCompr = objFunciones.doObtenerMaximo("[CotizacionProveedor]", "[idCompra]", consql);
                 tabla = "[CotizacionProveedor_Det]";
-                campo = "[idCompra],[IdProducto],[Cantidad],[idMoneda],[tipoCambio],[CostoPondDolar],[PrecioImpuestos],[Precio],[DescuentoPorcentaje1],[DescuentoPorcentaje2],[DescuentoPorcentaje3],[Impuesto1Porcentaje],[Impuesto2Porcentaje] " +
-                    ",[DescuentoImporte],[Impuesto1Importe],[Impuesto2Importe],[CostoPondPeso],[Categoria]";
+                campo = "[idCompra],[IdProducto],[Cantidad],[Descripcion],[CostoPondPeso],[Partida],[FechaEntrega],[Almacen],[DescuentoPorcentaje1],[DescuentoPorcentaje2],[DescuentoPorcentaje3],[Impuesto1Porcentaje],[Impuesto2Porcentaje] " +
+                    ",[Impuesto1Importe],[Impuesto2Importe],[DescuentoImporte],[CostoPondDolar],[Categoria]";
                 Decimal costo, costoPesos, imp1Importe, imp2Importe, descImporte, dcto1, dcto2, dcto3, imp1, imp2;
                 dcto1 = 0;
                 dcto2 = 0;
