@@ -238,12 +238,12 @@ namespace Sistema_Presupuesto
                     if (tipoPres == 1)
                         dtPres = objFunSQL.getSelectQueryBusquedaGrid(
                             "DETALLEMOV[d] left join PRODUCTOS_MATERIALES[p] on d.IDPRODUCTO = p.IDPRODUCTOMATERIAL left join UNIDAD[u] on d.IDUNIDAD = u.IDUNIDAD",
-                            "d.IDDET[idRegMov],d.IDPRODUCTO[idProd],p.CODIGO, p.NOMBRE[Descripción], d.CANTIDAD_TOTAL_PEND[Total],d.CANTIDAD_TOTAL_PEND[CantPend],d.IDUNIDAD[idUn],u.CODIGO[CodUn],u.INFORMACION[Unidad], d.MONTO_TOTAL_PEND[MontoTotal], d.MONTO_TOTAL[MontTtlPend]",
+                            "d.IDDET[idRegMov],d.IDPRODUCTO[idProd],p.CODIGO, p.NOMBRE[Descripción], d.CANTIDAD_TOTAL_PEND[Total],ISNULL(d.GASTADO_PEND, d.CANTIDAD)[CantPend],d.IDUNIDAD[idUn],u.CODIGO[CodUn],u.INFORMACION[Unidad], d.MONTO_TOTAL_PEND[MontoTotal], d.MONTO_TOTAL[MontTtlPend]",
                             "d.IDMOV = (SELECT IDPRESUPUESTOPROY FROM PRESUPUESTOPROY WHERE IDPROYECTO = " + idProy.ToString() + ")", conGPP);
                     else if (tipoPres == 2)
                         dtPres = objFunSQL.getSelectQueryBusquedaGrid(
                             "DETALLEMOV[d] left join LISTACARACTERISTICAS [l] on d.IDPRODUCTO = l.IDLISTACARACT left join UNIDAD[u] on d.IDUNIDAD = u.IDUNIDAD",
-                            "d.IDDET[idRegMov],d.IDPRODUCTO[idProd],l.INFORMACION[Codigo], l.INFORMACION[Descripción], d.CANTIDAD_TOTAL_PEND[Total],d.CANTIDAD_TOTAL_PEND[CantPend],d.IDUNIDAD[idUn],u.CODIGO[CodUn],u.INFORMACION[Unidad], d.MONTO_TOTAL_PEND[MontoTotal], d.MONTO_TOTAL[MontTtlPend]",
+                            "d.IDDET[idRegMov],d.IDPRODUCTO[idProd],l.INFORMACION[Codigo], l.INFORMACION[Descripción], d.CANTIDAD_TOTAL_PEND[Total],ISNULL(d.GASTADO_PEND, d.CANTIDAD)[CantPend],d.IDUNIDAD[idUn],u.CODIGO[CodUn],u.INFORMACION[Unidad], d.MONTO_TOTAL_PEND[MontoTotal], d.MONTO_TOTAL[MontTtlPend]",
                             "d.IDMOV = (SELECT IDPRESUPUESTOPROY FROM PRESUPUESTOPROY WHERE IDPROYECTO = " + idProy.ToString() + ")", conGPP);
 
                     if (dtPres != null && dtPres.Rows.Count > 0)
