@@ -262,7 +262,7 @@ namespace Sistema_Presupuesto {
                                 " and CFORMATODOCUMENTO = '" + formFecPC + "'";
 
             if (!permisoSistema) {
-                condicionConsulta = condicionConsulta + " and " + cadenaConsulta + "";
+                condicionConsulta = condicionConsulta + " and idUsuario = '" + cadenaConsulta + "'";
             }
             condicionConsulta = condicionConsulta + "" + validarFecha + "";
 
