@@ -98,7 +98,7 @@ namespace Sistema_Presupuesto
                 error = objFunciones.setInsertQuery(valores, campos, condiciones, cnn2);
 
                 //Consultamos la ultima solicitud insertada para obtener el IDSolicitud
-                idSol = objFunciones.doObtenerMaximo("SolM", "idSolicitud", cnn2);
+                idSol = objFunciones.getSelectQueryInt("SELECT CONVERT(int, @@IDENTITY)", cnn2);
             }
             else
             {
@@ -110,7 +110,7 @@ namespace Sistema_Presupuesto
                 error = objFunciones.setInsertQuery(valores, campos, condiciones, cnn2);
 
                 //Consultamos la ultima solicitud insertada para obtener el IDSolicitud
-                idSol = objFunciones.doObtenerMaximo("SolM", "idSolicitud", cnn2);
+                idSol = objFunciones.getSelectQueryInt("SELECT CONVERT(int, @@IDENTITY)", cnn2);
             }
 
             if (!error)
