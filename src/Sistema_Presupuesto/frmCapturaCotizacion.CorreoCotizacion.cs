@@ -343,7 +343,7 @@ namespace Sistema_Presupuesto
 
             if (productosActivos)
             {
-                dTableProductosInactivos = objFunciones.getSelectQueryBusquedaGrid("PRODUCTOS_INACTIVOS", "DISTINCT(CCODIGOPRODUCTO)", "CCODIGOPRODUCTO IN (" + consProdInactivos + ")", myConnContProd);
+                dTableProductosInactivos = objFunciones.getSelectQueryBusquedaGrid("PRODUCTOS", "DISTINCT(Producto) AS CCODIGOPRODUCTO", "Producto IN (" + consProdInactivos + ")", myConnContProd);
 
                 noProductosInactivos = "";
 
