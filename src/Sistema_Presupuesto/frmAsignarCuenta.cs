@@ -989,10 +989,10 @@ namespace Sistema_Presupuesto
             if (disponible < monto && tipoAutorizacion == "BLOQUEO") {
                 MessageBox.Show("El monto de la compra excede el presupuesto dispobible.", "Asignar cuenta", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 dgvCompra.Rows[row].DefaultCellStyle.BackColor = Color.FromArgb(249, 97,97);
-                estatus = true;
+                estatus = false;
             }
 
-            if (tipoAutorizacion.Equals("ESTRICTO")){
+            else if (tipoAutorizacion.Equals("ESTRICTO")){
                 if (disponible >= monto)
                     estatus = true;
             }else if (tipoAutorizacion.Equals("PORCENTUAL1")){
