@@ -247,6 +247,13 @@ namespace Sistema_Presupuesto
                 //Obtener ID de puesto
                 intPuesto = objFunciones.getSelectQueryId("Presupuesto_Puestos", "ID_PUESTO", "NOMBRE_PUESTO = '" + textoSQL(puesto) + clsChar.decodeChar(4694), conection);
 
+                //Comprobar que existan los valores
+                if (intDepartamento == 0 || intPuesto == 0)
+                {
+                    objFuncionesConexionSQL.doCerrarConexionSQL(conection);
+                    return clsChar.decodeChar(664974) + usuario + clsChar.decodeChar(664816) + nombre + clsChar.decodeChar(intDepartamento == 0 ? 665270 : 665116);
+                }
+
                 SQL = "Presupuesto_Usuario";
                 oQueryUpdate = "Nombre = '" + textoSQL(nombre) +
                     "', Palabra_Secreta = '" + objFunciones.Encriptar(passUsuario) +
