@@ -502,22 +502,28 @@ namespace Sistema_Presupuesto.Tests
         public void CargaDeUsuariosDesdeExcel()
         {
             string archivo = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "usuarios_carga.xlsx");
-            using (var paquete = new OfficeOpenXml.ExcelPackage())
-            {
-                var hoja = paquete.Workbook.Worksheets.Add("Usuarios");
-                hoja.Cells[1, 1].Value = "Nombre";
-                hoja.Cells[2, 1].Value = "1TELMEXHG";
-                object[] fila = { "Rosa Díaz", "Comprador", "Almacén", "555-0101", "rdiaz", "Rosa.1", "1", "0", "", "0", "0", "0", "1", "rdiaz@empresa.mx", "" };
-                for (int c = 0; c < fila.Length; c++) hoja.Cells[3, c + 1].Value = fila[c];
-                paquete.SaveAs(new System.IO.FileInfo(archivo));
-            }
             using var menu = AbrirMenu();
-            var mensajes = EnForma<frmUsuarios>(() => Invocar(menu, "usuariosToolStripMenuItem_Click"), forma =>
+            List<string> Cargar(string departamento)
             {
-                Campo<TextBox>(forma, "txtRutaExcel").Text = archivo;
-                Invocar(forma, "btnCargarUsuarios_Click");
-            });
+                using (var paquete = new OfficeOpenXml.ExcelPackage())
+                {
+                    var hoja = paquete.Workbook.Worksheets.Add("Usuarios");
+                    hoja.Cells[1, 1].Value = "Nombre";
+                    hoja.Cells[2, 1].Value = "1TELMEXHG";
+                    object[] fila = { "Rosa Díaz", "Comprador", departamento, "555-0101", "rdiaz", "Rosa.1", "1", "0", "", "0", "0", "0", "1", "rdiaz@empresa.mx", "" };
+                    for (int c = 0; c < fila.Length; c++) hoja.Cells[3, c + 1].Value = fila[c];
+                    paquete.SaveAs(new System.IO.FileInfo(archivo));
+                }
+                return EnForma<frmUsuarios>(() => Invocar(menu, "usuariosToolStripMenuItem_Click"), forma =>
+                {
+                    Campo<TextBox>(forma, "txtRutaExcel").Text = archivo;
+                    Invocar(forma, "btnCargarUsuarios_Click");
+                });
+            }
+            var mensajes = Cargar("Almacén");
             Assert.Contains("Los usuarios se cargaron correctamente.", mensajes);
+            // cargarla otra vez con un departamento que no existe no le quita el suyo, y se avisa
+            Assert.Contains(Cargar("Bodega X"), m => m.StartsWith("Los siguientes puntos no fueron insertados: "));
             DataTable dt = Consulta("SELECT Nombre, Palabra_Secreta, idDepartamento, idPuesto, Telefono, Correo, Activo FROM Presupuesto_Usuario WHERE Usuario = 'rdiaz'");
             Assert.True(dt.Rows.Count == 1, string.Join(" | ", mensajes));
             Assert.Equal("Rosa Díaz", dt.Rows[0]["Nombre"]);

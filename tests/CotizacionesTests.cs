@@ -746,20 +746,26 @@ namespace Sistema_Presupuesto.Tests
         public void GenerarOrdenDeCompraDesdeLaCotizacion()
         {
             int folio = CotizacionPorCapturar();
-            // las Plumas azules se desactivan en la ventana de productos
-            DesdeElMenu<frmAdministracionProductos>("productosToolStripMenuItem_Click", f =>
+            // en la ventana de productos, las Plumas azules se desactivan o cambian de código
+            void Plumas(string boton, string codigo) => DesdeElMenu<frmAdministracionProductos>("productosToolStripMenuItem_Click", f =>
             {
                 var productos = Control<DataGridView>(f, "dgvDatos");
                 var fila = productos.Rows.Cast<DataGridViewRow>().First(r => r.Cells[2].Value?.ToString() == "Plumas azules");
                 productos.CurrentCell = fila.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
                 Llamar(f, "dgvDatos_CellClick", productos, new DataGridViewCellEventArgs(0, fila.Index));
-                Llamar(f, "tsbDesactivar_Click");
+                Control<TextBox>(f, "txtCodigo").Text = codigo;
+                Llamar(f, boton);
             }, null, DialogResult.Yes);
-            System.Collections.Generic.List<string> inactivo;
+            Plumas("tsbDesactivar_Click", "P002");
+            System.Collections.Generic.List<string> inactivo, noExiste;
             try { inactivo = EnLaCaptura(folio, f => Llamar(f, "tsbGenerarOCCotizacionC_Click")); }
             finally { Entorno.Ejecutar("UPDATE PRODUCTOS SET Activo = 1 WHERE NOMBRE = 'Plumas azules'"); }
+            Plumas("tsbGuardar_Click", "P002-B");
+            try { noExiste = EnLaCaptura(folio, f => Llamar(f, "tsbGenerarOCCotizacionC_Click")); }
+            finally { Plumas("tsbGuardar_Click", "P002"); }
             var sinLicencia = EnLaCaptura(folio, f => Llamar(f, "tsbGenerarOCCotizacionC_Click"));
             Dijo(inactivo, "El artículo: P002 seleccionado está inactivo");
+            Dijo(noExiste, "seleccionado no existe en la base de datos");
             Dijo(sinLicencia, "Se encontraron errores al momento de afectar la Compra-Venta");
         }
             // Pasada la licencia (lo que sigue es GenerarOCComercial1): la orden se da de alta en CONTPAQi con las partidas de la cotización, y en las órdenes del programa autorizada, con su autorización.
