@@ -991,7 +991,6 @@ namespace Sistema_Presupuesto
                 dgvCompra.Rows[row].DefaultCellStyle.BackColor = Color.FromArgb(249, 97,97);
                 estatus = false;
             }
-
             else if (tipoAutorizacion.Equals("ESTRICTO")){
                 if (disponible >= monto)
                     estatus = true;
